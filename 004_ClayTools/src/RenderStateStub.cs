@@ -1,0 +1,7 @@
+namespace ClayTools
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class RenderStateStub { }
+}

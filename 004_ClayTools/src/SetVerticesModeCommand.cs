@@ -1,0 +1,71 @@
+using System;
+using Triangulation;
+using System.Windows.Forms;
+using Rhino;
+using Rhino.Commands;
+using LocalizationGlobal.Localization;
+
+namespace ClayTools
+{
+    /// <summary>
+    /// Sets Clay elements 'Vertices selection mode'.
+    /// </summary>
+    [IxvanorCommandOptions(ClayType.Clay, Keys.D1)]
+    [System.Runtime.InteropServices.Guid("2c46ce89-f2e4-4de9-bd54-915e7bb70fc9")]
+    public class SetVerticesModeCommand : Command
+    {
+
+        private static SetVerticesModeCommand instance;
+        public SetVerticesModeCommand()
+        {
+            instance = this;
+        }
+        
+        ///<summary>The only instance of the SetVerticesModeCommand command.</summary>
+        public static SetVerticesModeCommand Instance
+        {
+            get { return instance; }
+        }
+        
+        public override string EnglishName
+        {
+            get { return Common.comClaySetSelectionModeVertices; }
+        }
+        public override string LocalName
+        {
+            get { return Localize.comClaySetSelectionModeVertices; }
+        }
+
+        /// <summary>
+        /// The clay check must pass before the mode changes; if it fails, the stored mode is left
+        /// as it was.
+        /// </summary>
+        protected override Result RunCommand( RhinoDoc doc, RunMode mode )
+        {
+            if (ClayBaseCommand.ExecuteClayCheck(doc, mode) != Result.Success)
+            {
+                return Result.Failure;
+            }
+
+            // The old mode is read before the new one is set. Running the command while already in
+            // vertex mode then returns Nothing and leaves the viewport alone.
+            var oldMode = ClayooPlugIn.Session.Options.CurrentSelectionMode;
+            ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.VerticesSelectionMode;
+
+            if (oldMode == ClayooPlugIn.Session.Options.CurrentSelectionMode)
+            {
+                return Result.Nothing;
+            }
+
+            // Only a viewport named "Wireframe" is switched to Shaded, and all other display modes
+            // are kept. The English name is compared, so this works under any UI language.
+            if (Rhino.RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.DisplayMode.EnglishName == "Wireframe")
+            {
+                Rhino.RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.DisplayMode = Rhino.Display.DisplayModeDescription.FindByName("Shaded");
+            }
+
+            doc.Views.Redraw();
+            return Result.Success;
+        }
+    }
+}

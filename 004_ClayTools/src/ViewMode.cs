@@ -1,0 +1,12 @@
+namespace ClayTools
+{
+	/// <summary>
+	/// Solid is 0 and is therefore the default value of this enum.
+	/// </summary>
+	public enum ViewMode
+	{
+		Solid,
+		Wireframe,
+		Points
+	}
+}

@@ -1,0 +1,5 @@
+using Rhino;
+using Rhino.Geometry;
+
+namespace Utils {
+}

@@ -1,0 +1,13 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Microsoft.VisualC;
+
+[StructLayout(LayoutKind.Sequential, Size = 40)]
+[MiscellaneousBits(64)]
+[DebugInfoInPDB]
+[NativeCppClass]
+internal unsafe struct IDataStore {
+    private long data;
+}

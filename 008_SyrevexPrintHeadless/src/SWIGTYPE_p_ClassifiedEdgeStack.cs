@@ -1,0 +1,29 @@
+namespace Syrevex.Print.Headless {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// This class wraps the pointer without owning it and never frees it, so lifetime stays with the
+/// native side.
+/// </summary>
+public class SWIGTYPE_p_ClassifiedEdgeStack {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_ClassifiedEdgeStack(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_ClassifiedEdgeStack() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  /// <summary>
+  /// A null argument maps to a zero handle, which native code sees as a null pointer.
+  /// </summary>
+  public static HandleRef getCPtr(SWIGTYPE_p_ClassifiedEdgeStack obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

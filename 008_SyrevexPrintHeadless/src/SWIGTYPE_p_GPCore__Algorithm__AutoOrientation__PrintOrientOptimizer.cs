@@ -1,0 +1,29 @@
+namespace Syrevex.Print.Headless {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// This class wraps the pointer without owning it. The constructor flag is ignored and there is no
+/// Dispose, so the native side must free the object.
+/// </summary>
+public class SWIGTYPE_p_GPCore__Algorithm__AutoOrientation__PrintOrientOptimizer {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_GPCore__Algorithm__AutoOrientation__PrintOrientOptimizer(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_GPCore__Algorithm__AutoOrientation__PrintOrientOptimizer() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  /// <summary>
+  /// A null wrapper yields a zero handle, so native callees receive a null pointer.
+  /// </summary>
+  public static HandleRef getCPtr(SWIGTYPE_p_GPCore__Algorithm__AutoOrientation__PrintOrientOptimizer obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

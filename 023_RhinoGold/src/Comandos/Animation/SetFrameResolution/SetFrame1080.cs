@@ -1,0 +1,56 @@
+using Rhino.Commands;
+using Rhino;
+using Rhino.UI;
+using RhinoGoldPlugIn;
+using RMA.UI;
+
+namespace RhinoGold.Comandos.Animation.SetFrameResolution
+{
+    /// <summary>
+    /// ScriptRunner style allows this command to run a script from inside RunCommand.
+    /// </summary>
+    [System.Runtime.InteropServices.Guid("a86b7e9b-06bc-41b2-a591-e84a2145ec4a")]
+	[CommandStyle(Rhino.Commands.Style.ScriptRunner)]
+        public class SetFrame1080 : Command
+    {
+        static SetFrame1080 _instance;
+
+        public SetFrame1080()
+        {
+            _instance = this;
+
+        }
+        public static SetFrame1080 TheCommand
+        {
+            get
+            {
+                return _instance;
+            }
+        }
+
+        public override string EnglishName
+        {
+            get { return RGLocalization.Common.comSetFrame1080; }
+        }
+        public override string LocalName
+        {
+            get { return RGLocalization.Localize.comSetFrame1080; }
+        }
+
+        protected override Result RunCommand(RhinoDoc doc, RunMode mode)
+        {
+            // Without a valid licence, nothing is logged to analytics and no script runs.
+            if (!RhinoGoldPlugIn.ThePlugin.SecurityPlugIn.LicenseIsValid())
+            {
+                RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
+                return Result.Cancel;
+            }
+            ThePlugin.AnalyticsAddCommand(EnglishName);
+            // The script's result is not checked, so the command reports Success once the licence
+            // passes.
+            bool a = RhinoApp.RunScript(RGLocalization.Common.comSetFrame1080, false);
+            return Result.Success;
+        }
+    }
+
+}

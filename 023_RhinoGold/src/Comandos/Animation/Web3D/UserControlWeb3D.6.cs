@@ -1,0 +1,24 @@
+using DevComponents.DotNetBar;
+using Newtonsoft.Json.Linq;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using RhinoGold.RhinoGoldSystem.Content;
+using RhinoGold.RhinoGoldSystem.Core;
+using RhinoGold.UI.Controls;
+using EvroTra.Animation.Web3DAnimation;
+using EvroTra.UI.FaceCam.Model;
+using System;
+using System.Windows.Forms;
+
+namespace RhinoGold.Comandos.Animation.Web3D
+{
+    public partial class UserControlWeb3D : MainRhinoGoldUserControl
+    {
+        /// <summary>
+        /// Has the same signature as a standard event handler. The delegate below has the same
+        /// shape, but for a parameterless update of control states.
+        /// </summary>
+        private delegate void FolderSelectionDelegate(object sender, EventArgs e);
+        private delegate void UpdateControlStatesDelegate();
+    }
+}

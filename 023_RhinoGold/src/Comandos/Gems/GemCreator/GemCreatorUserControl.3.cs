@@ -1,0 +1,6 @@
+using RhinoGold.UI.Controls;
+
+namespace RhinoGold.Comandos.Gems.GemCreator {
+	public partial class GemCreatorUserControl : MainRhinoGoldUserControl {
+	}
+}

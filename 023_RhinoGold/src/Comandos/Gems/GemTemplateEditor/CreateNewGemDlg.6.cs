@@ -1,0 +1,30 @@
+using DevComponents.DotNetBar;
+using HelpersLib;
+using Rhino;
+using Rhino.Geometry;
+using RhinoGold.Comandos.Gems.GemLibrary.GemTabs;
+using EvroTra.Metals;
+using EvroTra.Objects;
+using EvroTra.Tools;
+using EvroTra.TDParameters;
+using EvroTra.XMLModels;
+using RhinoWindows.Controls;
+using RGampX;
+using System.Windows.Forms;
+
+namespace RhinoGold.Comandos.Gems.GemTemplateEditor
+{
+    public partial class CreateNewGemDlg : DevComponents.DotNetBar.RibbonForm
+    {
+        /// <summary>
+        /// Members have explicit values 0 to 2, so reordering them does not change what a stored or
+        /// cast integer means.
+        /// </summary>
+        private enum DisplayMode2
+        {
+            Standard = 0,
+            Alternate = 1,
+            Custom = 2
+        }
+    }
+}

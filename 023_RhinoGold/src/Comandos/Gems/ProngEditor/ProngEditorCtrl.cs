@@ -1,0 +1,1478 @@
+using Icons;
+using DevComponents.DotNetBar;
+using DevComponents.Editors;
+using DevComponents.DotNetBar.Controls;
+using Extension_Library;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using Rhino.Input;
+using Rhino.Input.Custom;
+using RhinoGold.Comandos.Jewellery.ProngEditor;
+using RhinoGold.Properties;
+using RhinoGold.RhinoGoldSystem.Content;
+using RhinoGold.IXVANOR.Controls.SelectGeometry;
+using RhinoGold.UI.Controls;
+using EvroTra;
+using EvroTra.Geometry.Prongs;
+using EvroTra.Materials;
+using EvroTra.Objects;
+using EvroTra.Tools;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Point = System.Drawing.Point;
+
+namespace RhinoGold.Comandos.Gems.ProngEditor
+{
+	public class ProngEditorCtrl : MainRhinoGoldUserControl
+	{
+		/// <summary>
+		/// Returns a group index that every id belongs to, or -1 if none does. An id counts toward
+		/// a group only when its group list contains it, so the tally must equal ids.Count.
+		/// Example: three ids, group 5 on all three and group 7 on two gives 5. An empty list gives
+		/// -1 because nothing is tallied. If several groups qualify, the first one met in
+		/// dictionary order wins.
+		/// </summary>
+		public int GetCommonGroup(List<Guid> ids)
+		{
+			Dictionary<int, int> dictionary = new Dictionary<int, int>();
+			foreach (Guid id in ids)
+			{
+				int[] groupList = Rhino.RhinoDoc.ActiveDoc.Objects.Find(id)?.GetGroupList();
+				if (groupList != null)
+				{
+					foreach (int groupIndex in groupList)
+					{
+						if (dictionary.ContainsKey(groupIndex))
+						{
+							dictionary[groupIndex]++;
+						}
+						else
+						{
+							dictionary.Add(groupIndex, 1);
+						}
+					}
+				}
+			}
+			foreach (KeyValuePair<int, int> keyValuePair in dictionary)
+			{
+				if (keyValuePair.Value == ids.Count)
+				{
+					return keyValuePair.Key;
+				}
+			}
+			return -1;
+		}
+
+		public ProngEditorCtrl() : base(RGLocalization.Common.comProngEditor)
+		{
+			this.InitializeComponent();
+			this.labelX16.Text = RGLocalization.Localize.sTop;
+			this.labelX15.Text = RGLocalization.Localize.sOrientation;
+			this.labelX14.Text = RGLocalization.Localize.sMid;
+			this.labelX13.Text = RGLocalization.Localize.sHeight;
+			this.labelX18.Text = RGLocalization.Localize.sCap_Height;
+			this.labelX17.Text = RGLocalization.Localize.sBottom;
+			this.checkBoxX2.Text = RGLocalization.Localize.sSmooth_Cap;
+			base.SetTopic(RGLocalization.Localize.sProng_Editor);
+			System.Windows.Forms.ToolTip toolTip = new System.Windows.Forms.ToolTip();
+			toolTip.AutoPopDelay = 5000;
+			toolTip.InitialDelay = 500;
+			toolTip.ReshowDelay = 500;
+			toolTip.ShowAlways = true;
+			toolTip.SetToolTip(this.buttonX2, RGLocalization.Localize.sOK);
+			toolTip.SetToolTip(this.buttonX3, RGLocalization.Localize.sHelp);
+			toolTip.SetToolTip(this.buttonX4, RGLocalization.Localize.sCancel);
+			toolTip.SetToolTip(this.buttonX1, RGLocalization.Localize.sAdd);
+		}
+
+		public override void KillControl(bool addToDoc = true)
+		{
+			this.selectGeometry1.UnlockObjects();
+			this.selectGeometry1.ResetControl();
+			if (this._originalProng == null)
+			{
+				if (this._pe != null)
+				{
+					this._pe.Dispose();
+				}
+				base.KillControl(addToDoc);
+				return;
+			}
+			if (this._pe != null)
+			{
+				this._pe.Dispose();
+				if (addToDoc)
+				{
+					RhinoDoc.ActiveDoc.Views.RedrawEnabled = false;
+					int materialIndex = EvroTra.Kernel.LibraryMaterial.GetRhinoIndexMaterialByMaterial(this.selectGeometry3.Material, true);
+					// Computed before the loop below, because that loop removes ids from
+					// _originalProng as it replaces them.
+					int commonGroup = this.GetCommonGroup(this._originalProng);
+					// Content updates stay locked and redraw stays off until every prong is
+					// written. The begin/end undo pair makes the whole replacement one undo step.
+					ContentManager.Lock = true;
+					uint undoRecordSerialNumber = RhinoDoc.ActiveDoc.BeginUndoRecord(StringTable2.ReadString(249404));
+					using (IEnumerator<Prong> enumerator = this._pe.GetProngs().GetEnumerator())
+					{
+						while (enumerator.MoveNext())
+						{
+							Prong prong = enumerator.Current;
+							Brep geometry = prong.Brep();
+							ProngParameters parameters = prong.Parameters;
+							if (geometry != null && parameters != null)
+							{
+								ProngObject prongObject = new ProngObject(geometry, parameters, this._objectId);
+								int layerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex;
+								// Each rebuilt prong takes the place of the next original, front
+								// first, so it keeps that object's attributes. Rebuilt prongs
+								// beyond the original count are added new, with the panel's
+								// material, the current layer and the common group.
+								if (this._originalProng != null && this._originalProng.Any<Guid>())
+								{
+									RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(this._originalProng[0]), prongObject);
+									layerIndex = prongObject.Attributes.LayerIndex;
+									this._originalProng.RemoveAt(0);
+								}
+								else
+								{
+									RhinoDoc.ActiveDoc.Objects.AddRhinoObject(prongObject, prongObject.BrepGeometry);
+									ObjectAttributes objectAttributes = prongObject.Attributes.Duplicate();
+									objectAttributes.MaterialIndex = materialIndex;
+									objectAttributes.MaterialSource = ObjectMaterialSource.MaterialFromObject;
+									objectAttributes.LayerIndex = layerIndex;
+									bool modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongObject.Id, objectAttributes, true);
+									if (commonGroup != -1)
+									{
+										bool grouped = RhinoDoc.ActiveDoc.Groups.AddToGroup(commonGroup, prongObject.Id);
+									}
+								}
+							}
+						}
+					}
+					// Originals left over when there are fewer rebuilt prongs than originals are
+					// deleted.
+					if (this._originalProng != null)
+					{
+						this._originalProng.ForEach(id => RhinoDoc.ActiveDoc.Objects.Delete(id, true));
+					}
+					bool undoEnded = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecordSerialNumber);
+					ContentManager.Lock = false;
+					RhinoDoc.ActiveDoc.Views.RedrawEnabled = true;
+				}
+			}
+			// Originals were hidden while editing. This shows whatever ids remain in the list,
+			// which on cancel is all of them.
+			foreach (Guid guid in this._originalProng)
+			{
+				bool shown = RhinoDoc.ActiveDoc.Objects.Show(guid, true);
+			}
+			ProngMouseTool.ParametersChanged -= this.pe_UpdatePoingParameters;
+			this.selectGeometry4.FinishSelecting -= this.selectGeometry4_FinishSelecting;
+			this.selectGeometry4.StartSelecting -= this.selectGeometry4_StartSelecting;
+			this.selectGeometry1.StartSelecting -= this.selectGeometry1_StartSelecting;
+			base.KillControl(addToDoc);
+		}
+
+		/// <summary>
+		/// Restricts the prong pick to ProngObject instances.
+		/// </summary>
+		private static bool Predicate(RhinoObject rhinoObject, GeometryBase geometryBase, ComponentIndex componentIndex)
+		{
+			return rhinoObject is ProngObject;
+		}
+
+		private void buttonX1_Click(object sender, EventArgs e)
+		{
+			if (this._pe == null)
+			{
+				return;
+			}
+			ProngParameters parameters = this.CreateParameters();
+			this._pe.RebuildProngs(parameters, false, false);
+		}
+
+		private void buttonX4_Click(object sender, EventArgs e)
+		{
+			this.KillControl(false);
+		}
+
+		private void buttonX3_Click(object sender, EventArgs e)
+		{
+			EvroTra.Tools.Help.RunHelp(StringTable2.ReadString(249433));
+		}
+
+		private void buttonX2_Click(object sender, EventArgs e)
+		{
+			this.KillControl(true);
+		}
+
+		/// <summary>
+		/// Enter re-runs the value handler so a typed value is applied at once.
+		/// </summary>
+		private void textBoxTopsize_KeyUp(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+			{
+				this.textBoxTopsize_ValueChanged(sender, null);
+			}
+		}
+
+		private void textBoxMidsize_KeyUp(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+			{
+				this.textBoxMidsize_ValueChanged(sender, null);
+			}
+		}
+
+		private void textBoxBottomSize_KeyUp(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+			{
+				this.textBoxBottomSize_ValueChanged(sender, null);
+			}
+		}
+
+		/// <summary>
+		/// The inputs hold widths, while ProngParameters takes radii, so each width is halved.
+		/// Orientation goes from degrees to radians. TableHeight is the head height above the prong
+		/// height. Example: head 1.0, height 0.5, top 0.1 gives TableHeight 0.5 and RadiusTop 0.05.
+		/// </summary>
+		private ProngParameters CreateParameters()
+		{
+			return new ProngParameters
+			{
+				PlaneProng = Plane.Unset,
+				Orientation = RhinoMath.ToRadians((double)this.textBoxPropOrientation.Value),
+				RadiusBottom = this.textBoxBottomSize.Value / 2.0,
+				RadiusMid = this.textBoxMidsize.Value / 2.0,
+				RadiusTop = this.textBoxTopsize.Value / 2.0,
+				PavillionHeight = this.textBoxHeight.Value,
+				Shape = this.selectGeometry2.BaseCurve,
+				SmoothCap = this.checkBoxX2.Checked,
+				TableHeight = this.textBoxHeadHeigth.Value - this.textBoxHeight.Value,
+				CapHeight = this.textBoxCapHeight.Value
+			};
+		}
+
+		/// <summary>
+		/// This is the shared apply handler for every parameter input. It is skipped while
+		/// pe_UpdatePoing fills the panel. Storing the current widths as _prev* sets the baseline
+		/// for the next linked-size delta.
+		/// </summary>
+		private void checkBoxX2_CheckedChanged(object sender, EventArgs e)
+		{
+			if (this._pe == null)
+			{
+				return;
+			}
+			if (this._forceUpdateValues)
+			{
+				return;
+			}
+			ProngParameters parameters = this.CreateParameters();
+			this._prevMidSize = parameters.RadiusMid * 2.0;
+			this._prevTopsize = parameters.RadiusTop * 2.0;
+			this._prevBottomSize = parameters.RadiusBottom * 2.0;
+			this._pe.ApplyParametersToSelected(parameters);
+			RhinoDoc.ActiveDoc.Views.Redraw();
+		}
+
+		private void textBoxOrientation_KeyUp(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+			{
+				this.checkBoxX2_CheckedChanged(sender, null);
+			}
+		}
+
+		/// <summary>
+		/// The tool can raise this event from another thread, so the panel update is marshalled to
+		/// the control's thread with Invoke.
+		/// </summary>
+		private void pe_UpdatePoingParameters(object sender, ProngParametersArgs e)
+		{
+			ParametersHandler handler = new ParametersHandler(this.pe_UpdatePoing);
+			base.Invoke(handler, new object[]
+			{
+				e.Parameters
+			});
+		}
+
+		/// <summary>
+		/// Builds the tool's target mesh from visible breps (excluding prongs and gems), surfaces
+		/// and extrusions. An object is included when its bounding-box centre lies within 3.0 units
+		/// of a prong, or when a prong has no brep. It is appended once for each prong that meets
+		/// this test.
+		/// </summary>
+		private void ProngEditorCtrl_Load(object sender, EventArgs e)
+		{
+			ProngMouseTool.ParametersChanged += this.pe_UpdatePoingParameters;
+			this.selectGeometry4.FinishSelecting += this.selectGeometry4_FinishSelecting;
+			this.selectGeometry4.StartSelecting += this.selectGeometry4_StartSelecting;
+			this.selectGeometry1.StartSelecting += this.selectGeometry1_StartSelecting;
+			this.selectGeometry1.LoadRhinoPreSelectedGeometry(null, true);
+			List<ProngObject> prongs = (from o in RhinoDoc.ActiveDoc.Objects.GetObjectList(new ObjectEnumeratorSettings
+			{
+				ActiveObjects = true,
+				HiddenObjects = true,
+				ClassTypeFilter = typeof(ProngObject)
+			})
+			select o as ProngObject).ToList<ProngObject>();
+			// Stops when the document holds no prong objects; hidden ones are counted.
+			if (prongs?.Count < 1)
+			{
+				return;
+			}
+			List<RhinoObject> brepObjects = (from o in RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Brep).ToArray<RhinoObject>()
+			where !(o is ProngObject)
+			select o).ToList<RhinoObject>();
+			List<RhinoObject> surfaceObjects = RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Surface).ToList<RhinoObject>();
+			List<RhinoObject> extrusionObjects = RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Extrusion).ToList<RhinoObject>();
+			if (!brepObjects.Any<RhinoObject>() && !surfaceObjects.Any<RhinoObject>() && !extrusionObjects.Any<RhinoObject>())
+			{
+				return;
+			}
+			Mesh mesh = new Mesh();
+			foreach (RhinoObject rhinoObject in brepObjects)
+			{
+				if (!rhinoObject.IsHidden && !(rhinoObject is IGem))
+				{
+					Brep brep = rhinoObject.Geometry as Brep;
+					if (!(brep == null) && prongs != null)
+					{
+						foreach (ProngObject prongObject in prongs)
+						{
+							Brep prongBrep = prongObject.BrepGeometry;
+							bool isFar;
+							if (prongBrep == null)
+							{
+								isFar = false;
+							}
+							else
+							{
+								Point3d closestPoint = prongBrep.ClosestPoint(brep.GetBoundingBox(false).Center);
+								isFar = (closestPoint.DistanceTo(brep.GetBoundingBox(false).Center) > 3.0);
+							}
+							if (!isFar)
+							{
+								mesh.Append(brep.ToMesh(MeshingParameters.Smooth));
+							}
+						}
+					}
+				}
+			}
+			foreach (RhinoObject surfaceObject in surfaceObjects)
+			{
+				if (!surfaceObject.IsHidden)
+				{
+					Surface surface = surfaceObject.Geometry as Surface;
+					if (!(surface == null) && prongs != null)
+					{
+						foreach (ProngObject prongObject in prongs)
+						{
+							Brep prongBrep = prongObject.BrepGeometry;
+							bool isFar;
+							if (prongBrep == null)
+							{
+								isFar = false;
+							}
+							else
+							{
+								Point3d closestPoint = prongBrep.ClosestPoint(surface.GetBoundingBox(false).Center);
+								isFar = (closestPoint.DistanceTo(surface.GetBoundingBox(false).Center) > 3.0);
+							}
+							if (!isFar)
+							{
+								mesh.Append(surface.ToMesh(MeshingParameters.Smooth));
+							}
+						}
+					}
+				}
+			}
+			using (List<RhinoObject>.Enumerator enumerator = extrusionObjects.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					RhinoObject extrusionObject = enumerator.Current;
+					if (!extrusionObject.IsHidden)
+					{
+						Extrusion extrusion = extrusionObject.Geometry as Extrusion;
+						Mesh extrusionMesh = extrusion?.ToBrep()?.ToMesh(MeshingParameters.Smooth);
+						if (!(extrusionMesh == null) && prongs != null)
+						{
+							foreach (ProngObject prongObject in prongs)
+							{
+								Brep brepGeometry = prongObject.BrepGeometry;
+								bool isFar;
+								if (brepGeometry == null)
+								{
+									isFar = false;
+								}
+								else
+								{
+									Point3d closestPoint = brepGeometry.ClosestPoint(extrusionMesh.GetBoundingBox(false).Center);
+									isFar = (closestPoint.DistanceTo(extrusionMesh.GetBoundingBox(false).Center) > 3.0);
+								}
+								if (!isFar)
+								{
+									mesh.Append(extrusionMesh);
+								}
+							}
+						}
+					}
+				}
+			}
+			this._pe.SetTargetMesh(mesh);
+		}
+
+		/// <summary>
+		/// With the lock box checked, the other two widths move by the same delta. Example:
+		/// previous bottom 0.6 and new bottom 0.8 give a delta of 0.2, so mid 0.5 becomes 0.7.
+		/// _setAllValues stops those assignments from re-entering these handlers.
+		/// </summary>
+		private void textBoxBottomSize_ValueChanged(object sender, EventArgs e)
+		{
+			if (this._setAllValues || this._forceUpdateValues)
+			{
+				return;
+			}
+			this._sizeDelta = this.textBoxBottomSize.Value - this._prevBottomSize;
+			if (this.checkBoxX1.Checked)
+			{
+				this._setAllValues = true;
+				this.textBoxMidsize.Value += this._sizeDelta;
+				this.textBoxTopsize.Value += this._sizeDelta;
+				this._setAllValues = false;
+			}
+			this.checkBoxX2_CheckedChanged(null, null);
+		}
+
+		private void textBoxMidsize_ValueChanged(object sender, EventArgs e)
+		{
+			if (this._setAllValues || this._forceUpdateValues)
+			{
+				return;
+			}
+			this._sizeDelta = this.textBoxMidsize.Value - this._prevMidSize;
+			if (this.checkBoxX1.Checked)
+			{
+				this._setAllValues = true;
+				this.textBoxBottomSize.Value += this._sizeDelta;
+				this.textBoxTopsize.Value += this._sizeDelta;
+				this._setAllValues = false;
+			}
+			this.checkBoxX2_CheckedChanged(null, null);
+		}
+
+		private void textBoxTopsize_ValueChanged(object sender, EventArgs e)
+		{
+			if (this._setAllValues || this._forceUpdateValues)
+			{
+				return;
+			}
+			this._sizeDelta = this.textBoxTopsize.Value - this._prevTopsize;
+			if (this.checkBoxX1.Checked)
+			{
+				this._setAllValues = true;
+				this.textBoxMidsize.Value += this._sizeDelta;
+				this.textBoxBottomSize.Value += this._sizeDelta;
+				this._setAllValues = false;
+			}
+			this.checkBoxX2_CheckedChanged(null, null);
+		}
+
+		/// <summary>
+		/// Picking prongs again discards the current edit: the originals are shown again, the tool
+		/// is disposed and the list is cleared. At least one prong must be picked. Cancelling the
+		/// pick closes the panel without writing anything.
+		/// </summary>
+		private void selectGeometry1_StartSelecting(object sender, EventArgs e)
+		{
+			if (this._originalProng == null || this._originalProng.Count == 0)
+			{
+				return;
+			}
+			foreach (Guid id in this._originalProng)
+			{
+				RhinoDoc.ActiveDoc.Objects.Show(id, true);
+			}
+			this._pe.Dispose();
+			this._pe = null;
+			this._originalProng.Clear();
+			this.selectGeometry1.ResetControl();
+			GetObject getObject = new GetObject();
+			getObject.SetCustomGeometryFilter(new GetObjectGeometryFilter(ProngEditorCtrl.Predicate));
+			getObject.AcceptNothing(false);
+			GetResult result = getObject.GetMultiple(1, 0);
+			if (result == GetResult.Object)
+			{
+				RhinoDoc.ActiveDoc.Objects.Select(getObject.Objects());
+			}
+			else
+			{
+				this.KillControl(false);
+			}
+		}
+
+		private void selectGeometry1_SelectedGeometry(object sender, GeometryArgs e)
+		{
+			if (this.selectGeometry1.ProngsID == null || this.selectGeometry1.ProngsID.Count < 1)
+			{
+				return;
+			}
+			// The ids are copied, so later changes to the picker's list do not affect the prongs
+			// being edited.
+			this._originalProng = new List<Guid>(this.selectGeometry1.ProngsID);
+			RhinoGoldMaterial material;
+			RhinoObject rhinoObject = RhinoDoc.ActiveDoc.Objects.Find(this._originalProng[0]);
+			if (!(rhinoObject is ProngObject))
+			{
+				return;
+			}
+			ProngObject prongObject = rhinoObject as ProngObject;
+			Rhino.DocObjects.Material rhinoMaterial = RhinoDoc.ActiveDoc.Materials[prongObject.Attributes.MaterialIndex];
+			// The metal is read from the material's "Material" user string, parsed as a Guid. A
+			// string that is not a Guid makes the Guid constructor throw.
+			string userString = rhinoMaterial.GetUserString("Material");
+			if (!string.IsNullOrEmpty(userString))
+			{
+				Guid id = new Guid(userString);
+				if (EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(id, out material))
+				{
+					this.selectGeometry3.Material = material;
+				}
+				else
+				{
+					material = ((EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial != null) ? EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial : EvroTra.Kernel.LibraryMaterial.GetFirstMetalMaterial());
+				}
+			}
+			else
+			{
+				material = ((EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial != null) ? EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial : EvroTra.Kernel.LibraryMaterial.GetFirstMetalMaterial());
+			}
+			List<Prong> prongs = new List<Prong>();
+			using (List<Guid>.Enumerator enumerator = this._originalProng.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					Guid prongId = enumerator.Current;
+					RhinoObject prongRhinoObject = RhinoDoc.ActiveDoc.Objects.Find(prongId);
+					if (prongRhinoObject is ProngObject)
+					{
+						ProngObject selectedProng = prongRhinoObject as ProngObject;
+						prongs.Add(new Prong(selectedProng.Parameters));
+					}
+				}
+			}
+			// Target priority is none, then the first mesh, then the first brep, then the first
+			// surface.
+			if (this.selectGeometry4.RhinoObjects.Count == 0)
+			{
+				this._pe = new ProngMouseTool(prongs, true);
+			}
+			else if (this.selectGeometry4.Meshes.Count != 0)
+			{
+				this._pe = new ProngMouseTool(prongs, this.selectGeometry4.Meshes[0], true);
+			}
+			else if (this.selectGeometry4.Breps.Count != 0)
+			{
+				this._pe = new ProngMouseTool(prongs, this.selectGeometry4.Breps[0], true);
+			}
+			else if (this.selectGeometry4.Surfaces.Count != 0)
+			{
+				this._pe = new ProngMouseTool(prongs, this.selectGeometry4.Surfaces[0], true);
+			}
+			this._pe.SetActive(true);
+			// With more than one prong, the panel shows the first prong's parameters.
+			if (prongs.Count > 1)
+			{
+				this.pe_UpdatePoing(prongs[0].Parameters);
+			}
+			// The originals are hidden so only the tool's preview is seen. KillControl shows them
+			// again.
+			using (List<Guid>.Enumerator enumerator2 = this._originalProng.GetEnumerator())
+			{
+				while (enumerator2.MoveNext())
+				{
+					Guid prongId = enumerator2.Current;
+					RhinoDoc.ActiveDoc.Objects.Hide(prongId, true);
+				}
+			}
+		}
+
+		private void selectGeometry2_SelectedGeometry(object sender, GeometryArgs e)
+		{
+			this.checkBoxX2_CheckedChanged(null, null);
+		}
+
+		/// <summary>
+		/// The tool is paused while a target is being picked and resumed afterwards.
+		/// </summary>
+		private void selectGeometry4_FinishSelecting(object sender, EventArgs e)
+		{
+			if (this._pe != null)
+			{
+				this._pe.SetActive(true);
+			}
+		}
+
+		private void selectGeometry4_StartSelecting(object sender, EventArgs e)
+		{
+			if (this._pe != null)
+			{
+				this._pe.SetActive(false);
+			}
+		}
+
+		private void selectGeometry4_SelectedGeometry(object sender, GeometryArgs e)
+		{
+			if (this.selectGeometry4.RhinoObjects.Count == 0)
+			{
+				return;
+			}
+			if (this.selectGeometry4.BrepsID.Count == 0 && this.selectGeometry4.Meshes.Count == 0 && this.selectGeometry4.Surfaces.Count == 0)
+			{
+				return;
+			}
+			if (this._pe == null)
+			{
+				return;
+			}
+			// Breps are meshed coarsely. Picked meshes are used only when there are no breps or
+			// surfaces.
+			Mesh mesh = new Mesh();
+			if (this.selectGeometry4.Breps.Any<Brep>() || this.selectGeometry4.Surfaces.Any<Surface>())
+			{
+				foreach (Brep geometry in this.selectGeometry4.Breps)
+				{
+					Mesh[] source = Mesh.CreateFromBrep(geometry, MeshingParameters.Coarse);
+					if (source != null && source.Any<Mesh>())
+					{
+						foreach (Mesh brepMesh in source)
+						{
+							mesh.Append(brepMesh);
+						}
+					}
+				}
+			}
+			else if (this.selectGeometry4.Meshes.Any<Mesh>())
+			{
+				foreach (Mesh selectedMesh in this.selectGeometry4.Meshes)
+				{
+					mesh.Append(selectedMesh);
+				}
+			}
+			// The first picked object's id is passed to every ProngObject created on commit.
+			this._objectId = this.selectGeometry4.ObjectsID[0];
+			this._pe.SetTargetMesh(mesh);
+		}
+
+		/// <summary>
+		/// _forceUpdateValues is set first so the ValueChanged events raised by these assignments
+		/// do not push the values back into the tool. The _prev* baselines are reset to the
+		/// incoming widths.
+		/// </summary>
+		private void pe_UpdatePoing(ProngParameters p)
+		{
+			this._forceUpdateValues = true;
+			if (p == null)
+			{
+				return;
+			}
+			this.textBoxBottomSize.Value = (this._prevBottomSize = p.RadiusBottom * 2.0);
+			this.textBoxMidsize.Value = (this._prevMidSize = p.RadiusMid * 2.0);
+			this.textBoxTopsize.Value = (this._prevTopsize = p.RadiusTop * 2.0);
+			// The head input shows the total height, and the prong height input is that total
+			// minus TableHeight, which equals PavillionHeight.
+			double value = p.PavillionHeight + p.TableHeight;
+			this.textBoxHeadHeigth.Value = value;
+			this.textBoxHeight.Value = value - p.TableHeight;
+			this.textBoxPropOrientation.Value = RhinoMath.ToDegrees(p.Orientation);
+			this.textBoxCapHeight.Value = p.CapHeight;
+			this.selectGeometry2.BaseCurve = p.Shape;
+			this.checkBoxX2.Checked = p.SmoothCap;
+			this._forceUpdateValues = false;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(ProngEditorCtrl));
+			this.selectGeometry1 = new SelectGeometry();
+			this.selectGeometry2 = new SelectGeometry();
+			this.selectGeometry3 = new SelectGeometry();
+			this.buttonX3 = new ButtonX();
+			this.buttonX4 = new ButtonX();
+			this.buttonX2 = new ButtonX();
+			this.textBoxTopsize = new DoubleInput();
+			this.textBoxMidsize = new DoubleInput();
+			this.textBoxBottomSize = new DoubleInput();
+			this.textBoxPropOrientation = new DoubleInput();
+			this.textBoxCapHeight = new DoubleInput();
+			this.checkBoxX2 = new CheckBoxX();
+			this.labelX18 = new LabelX();
+			this.labelX15 = new LabelX();
+			this.labelX16 = new LabelX();
+			this.labelX14 = new LabelX();
+			this.labelX17 = new LabelX();
+			this.labelX19 = new LabelX();
+			this.labelX13 = new LabelX();
+			this.textBoxHeight = new DoubleInput();
+			this.textBoxHeadHeigth = new DoubleInput();
+			this.groupPanel2 = new GroupPanel();
+			this.tableLayoutPanel4 = new TableLayoutPanel();
+			this.tableLayoutPanel6 = new TableLayoutPanel();
+			this.tableLayoutPanel7 = new TableLayoutPanel();
+			this.panel3 = new Panel();
+			this.tableLayoutPanel5 = new TableLayoutPanel();
+			this.tableLayoutPanel3 = new TableLayoutPanel();
+			this.checkBoxX1 = new CheckBoxX();
+			this.selectGeometry4 = new SelectGeometry();
+			this.buttonX1 = new ButtonX();
+			this.tableLayoutPanel1 = new TableLayoutPanel();
+			this.tableLayoutPanel2 = new TableLayoutPanel();
+			this.panel1 = new Panel();
+			this.panel2 = new Panel();
+			((ISupportInitialize)this.textBoxTopsize).BeginInit();
+			((ISupportInitialize)this.textBoxMidsize).BeginInit();
+			((ISupportInitialize)this.textBoxBottomSize).BeginInit();
+			((ISupportInitialize)this.textBoxPropOrientation).BeginInit();
+			((ISupportInitialize)this.textBoxCapHeight).BeginInit();
+			((ISupportInitialize)this.textBoxHeight).BeginInit();
+			((ISupportInitialize)this.textBoxHeadHeigth).BeginInit();
+			((Control)this.groupPanel2).SuspendLayout();
+			this.tableLayoutPanel4.SuspendLayout();
+			this.tableLayoutPanel6.SuspendLayout();
+			this.tableLayoutPanel7.SuspendLayout();
+			this.panel3.SuspendLayout();
+			this.tableLayoutPanel5.SuspendLayout();
+			this.tableLayoutPanel3.SuspendLayout();
+			this.tableLayoutPanel1.SuspendLayout();
+			this.tableLayoutPanel2.SuspendLayout();
+			this.panel1.SuspendLayout();
+			this.panel2.SuspendLayout();
+			base.SuspendLayout();
+			this.selectGeometry1.BackColor = Color.Transparent;
+			this.selectGeometry1.BackgroundImage = (Image)resources.GetObject("selectGeometry1.BackgroundImage");
+			this.selectGeometry1.BailCurve = null;
+			this.selectGeometry1.BaseCurve = null;
+			this.selectGeometry1.ChannelProfile = null;
+			this.selectGeometry1.CurveType = CurveType.Any;
+			this.selectGeometry1.CustomDisplayText = null;
+			this.selectGeometry1.CustomToolTipBottomLeftText = null;
+			this.selectGeometry1.CustomToolTipBottomRightText = null;
+			this.selectGeometry1.CustomToolTipMainText = null;
+			this.selectGeometry1.CustomToolTipTopLeftText = null;
+			this.selectGeometry1.CustomToolTipTopRightText = null;
+			this.selectGeometry1.Dock = DockStyle.Fill;
+			this.selectGeometry1.Flash = true;
+			this.selectGeometry1.Flip = false;
+			this.selectGeometry1.GemTemplate = null;
+			this.selectGeometry1.GeometryType = GeometryType.Prong;
+			this.selectGeometry1.HideElements = true;
+			this.selectGeometry1.HideMainButton = false;
+			this.selectGeometry1.ImagePath = null;
+			this.selectGeometry1.IsSelecting = false;
+			this.selectGeometry1.LoadDefaultElement = true;
+			this.selectGeometry1.Location = new Point(3, 3);
+			this.selectGeometry1.LockElements = true;
+			this.selectGeometry1.Material = null;
+			this.selectGeometry1.Name = "selectGeometry1";
+			this.selectGeometry1.Profile = null;
+			this.selectGeometry1.QuantityInterval = false;
+			this.selectGeometry1.QuantityToSelect = 0U;
+			this.selectGeometry1.Required = true;
+			this.selectGeometry1.RhinoMold = false;
+			this.selectGeometry1.SecondRing = null;
+			this.selectGeometry1.ShankCurve = null;
+			this.selectGeometry1.ShowAddButton = false;
+			this.selectGeometry1.ShowFlipButton = false;
+			this.selectGeometry1.ShowTextInViewport = true;
+			this.selectGeometry1.SideCurve = null;
+			this.selectGeometry1.SignetTopCurve = null;
+			this.selectGeometry1.Size = new Size(168, 76);
+			this.selectGeometry1.SubObjectSelection = false;
+			this.selectGeometry1.TabIndex = 1;
+			this.selectGeometry1.Texture = null;
+			this.selectGeometry1.WorkAsButton = false;
+			this.selectGeometry1.SelectedGeometry += this.selectGeometry1_SelectedGeometry;
+			this.selectGeometry2.BackColor = Color.Transparent;
+			this.selectGeometry2.BackgroundImage = (Image)resources.GetObject("selectGeometry2.BackgroundImage");
+			this.selectGeometry2.BailCurve = null;
+			this.selectGeometry2.BaseCurve = null;
+			this.selectGeometry2.ChannelProfile = null;
+			this.selectGeometry2.CurveType = CurveType.Any;
+			this.selectGeometry2.CustomDisplayText = null;
+			this.selectGeometry2.CustomToolTipBottomLeftText = null;
+			this.selectGeometry2.CustomToolTipBottomRightText = null;
+			this.selectGeometry2.CustomToolTipMainText = null;
+			this.selectGeometry2.CustomToolTipTopLeftText = null;
+			this.selectGeometry2.CustomToolTipTopRightText = null;
+			this.selectGeometry2.Dock = DockStyle.Fill;
+			this.selectGeometry2.Flash = true;
+			this.selectGeometry2.Flip = false;
+			this.selectGeometry2.GemTemplate = null;
+			this.selectGeometry2.GeometryType = GeometryType.BaseCurve;
+			this.selectGeometry2.HideElements = false;
+			this.selectGeometry2.HideMainButton = false;
+			this.selectGeometry2.ImagePath = null;
+			this.selectGeometry2.IsSelecting = false;
+			this.selectGeometry2.LoadDefaultElement = true;
+			this.selectGeometry2.Location = new Point(177, 3);
+			this.selectGeometry2.LockElements = true;
+			this.selectGeometry2.Material = null;
+			this.selectGeometry2.Name = "selectGeometry2";
+			this.selectGeometry2.Profile = null;
+			this.selectGeometry2.QuantityInterval = false;
+			this.selectGeometry2.QuantityToSelect = 0U;
+			this.selectGeometry2.Required = true;
+			this.selectGeometry2.RhinoMold = false;
+			this.selectGeometry2.SecondRing = null;
+			this.selectGeometry2.ShankCurve = null;
+			this.selectGeometry2.ShowAddButton = false;
+			this.selectGeometry2.ShowFlipButton = false;
+			this.selectGeometry2.ShowTextInViewport = true;
+			this.selectGeometry2.SideCurve = null;
+			this.selectGeometry2.SignetTopCurve = null;
+			this.selectGeometry2.Size = new Size(168, 76);
+			this.selectGeometry2.SubObjectSelection = false;
+			this.selectGeometry2.TabIndex = 2;
+			this.selectGeometry2.Texture = null;
+			this.selectGeometry2.WorkAsButton = false;
+			this.selectGeometry2.SelectedGeometry += this.selectGeometry2_SelectedGeometry;
+			this.selectGeometry3.BackColor = Color.Transparent;
+			this.selectGeometry3.BackgroundImage = (Image)resources.GetObject("selectGeometry3.BackgroundImage");
+			this.selectGeometry3.BailCurve = null;
+			this.selectGeometry3.BaseCurve = null;
+			this.selectGeometry3.ChannelProfile = null;
+			this.selectGeometry3.CurveType = CurveType.Any;
+			this.selectGeometry3.CustomDisplayText = null;
+			this.selectGeometry3.CustomToolTipBottomLeftText = null;
+			this.selectGeometry3.CustomToolTipBottomRightText = null;
+			this.selectGeometry3.CustomToolTipMainText = null;
+			this.selectGeometry3.CustomToolTipTopLeftText = null;
+			this.selectGeometry3.CustomToolTipTopRightText = null;
+			this.selectGeometry3.Flash = true;
+			this.selectGeometry3.Flip = false;
+			this.selectGeometry3.GemTemplate = null;
+			this.selectGeometry3.GeometryType = GeometryType.MaterialMetal;
+			this.selectGeometry3.HideElements = false;
+			this.selectGeometry3.HideMainButton = false;
+			this.selectGeometry3.ImagePath = null;
+			this.selectGeometry3.IsSelecting = false;
+			this.selectGeometry3.LoadDefaultElement = true;
+			this.selectGeometry3.Location = new Point(3, 3);
+			this.selectGeometry3.LockElements = true;
+			this.selectGeometry3.Material = null;
+			this.selectGeometry3.Name = "selectGeometry3";
+			this.selectGeometry3.Profile = null;
+			this.selectGeometry3.QuantityInterval = false;
+			this.selectGeometry3.QuantityToSelect = 0U;
+			this.selectGeometry3.Required = true;
+			this.selectGeometry3.RhinoMold = false;
+			this.selectGeometry3.SecondRing = null;
+			this.selectGeometry3.ShankCurve = null;
+			this.selectGeometry3.ShowAddButton = false;
+			this.selectGeometry3.ShowFlipButton = false;
+			this.selectGeometry3.ShowTextInViewport = true;
+			this.selectGeometry3.SideCurve = null;
+			this.selectGeometry3.SignetTopCurve = null;
+			this.selectGeometry3.Size = new Size(71, 75);
+			this.selectGeometry3.SubObjectSelection = false;
+			this.selectGeometry3.TabIndex = 3;
+			this.selectGeometry3.Texture = null;
+			this.selectGeometry3.WorkAsButton = false;
+			this.buttonX3.AccessibleRole = AccessibleRole.PushButton;
+			this.buttonX3.ColorTable = (eButtonColor)8;
+			this.buttonX3.Image = Resources.help;
+			this.buttonX3.Location = new Point(70, 4);
+			this.buttonX3.Name = "buttonX3";
+			this.buttonX3.Size = new Size(25, 30);
+			this.buttonX3.Style = (eDotNetBarStyle)9;
+			this.buttonX3.TabIndex = 82;
+			this.buttonX3.Click += this.buttonX3_Click;
+			this.buttonX4.AccessibleRole = AccessibleRole.PushButton;
+			this.buttonX4.ColorTable = (eButtonColor)8;
+			this.buttonX4.Image = Resources.delete;
+			this.buttonX4.Location = new Point(36, 3);
+			this.buttonX4.Name = "buttonX4";
+			this.buttonX4.Size = new Size(25, 30);
+			this.buttonX4.Style = (eDotNetBarStyle)9;
+			this.buttonX4.TabIndex = 81;
+			this.buttonX4.Click += this.buttonX4_Click;
+			this.buttonX2.AccessibleRole = AccessibleRole.PushButton;
+			this.buttonX2.ColorTable = (eButtonColor)8;
+			this.buttonX2.Image = Resources.ICO_ACCEPT;
+			this.buttonX2.Location = new Point(3, 3);
+			this.buttonX2.Name = "buttonX2";
+			this.buttonX2.Size = new Size(25, 30);
+			this.buttonX2.Style = (eDotNetBarStyle)9;
+			this.buttonX2.TabIndex = 80;
+			this.buttonX2.Click += this.buttonX2_Click;
+			this.textBoxTopsize.BackgroundStyle.Class = "DateTimeInputBackground";
+			this.textBoxTopsize.BackgroundStyle.CornerType = eCornerType.Square;
+			this.textBoxTopsize.ButtonFreeText.Checked = true;
+			this.textBoxTopsize.ButtonFreeText.Shortcut = eShortcut.F2;
+			this.textBoxTopsize.Dock = DockStyle.Fill;
+			this.textBoxTopsize.FreeTextEntryMode = true;
+			this.textBoxTopsize.Increment = 0.05;
+			this.textBoxTopsize.InputHorizontalAlignment = (eHorizontalAlignment)1;
+			this.textBoxTopsize.Location = new Point(55, 3);
+			this.textBoxTopsize.MinValue = 0.01;
+			this.textBoxTopsize.Name = "textBoxTopsize";
+			this.textBoxTopsize.ShowUpDown = true;
+			this.textBoxTopsize.Size = new Size(331, 20);
+			this.textBoxTopsize.TabIndex = 85;
+			this.textBoxTopsize.Value = 0.1;
+			this.textBoxTopsize.ValueChanged += this.textBoxTopsize_ValueChanged;
+			this.textBoxTopsize.KeyUp += this.textBoxTopsize_KeyUp;
+			this.textBoxMidsize.BackgroundStyle.Class = "DateTimeInputBackground";
+			this.textBoxMidsize.BackgroundStyle.CornerType = eCornerType.Square;
+			this.textBoxMidsize.ButtonFreeText.Checked = true;
+			this.textBoxMidsize.ButtonFreeText.Shortcut = eShortcut.F2;
+			this.textBoxMidsize.Dock = DockStyle.Fill;
+			this.textBoxMidsize.FreeTextEntryMode = true;
+			this.textBoxMidsize.Increment = 0.05;
+			this.textBoxMidsize.InputHorizontalAlignment = (eHorizontalAlignment)1;
+			this.textBoxMidsize.Location = new Point(55, 26);
+			this.textBoxMidsize.MinValue = 0.01;
+			this.textBoxMidsize.Name = "textBoxMidsize";
+			this.textBoxMidsize.ShowUpDown = true;
+			this.textBoxMidsize.Size = new Size(331, 20);
+			this.textBoxMidsize.TabIndex = 86;
+			this.textBoxMidsize.Value = 0.1;
+			this.textBoxMidsize.ValueChanged += this.textBoxMidsize_ValueChanged;
+			this.textBoxMidsize.KeyUp += this.textBoxMidsize_KeyUp;
+			this.textBoxBottomSize.BackgroundStyle.Class = "DateTimeInputBackground";
+			this.textBoxBottomSize.BackgroundStyle.CornerType = eCornerType.Square;
+			this.textBoxBottomSize.ButtonFreeText.Checked = true;
+			this.textBoxBottomSize.ButtonFreeText.Shortcut = eShortcut.F2;
+			this.textBoxBottomSize.Dock = DockStyle.Fill;
+			this.textBoxBottomSize.FreeTextEntryMode = true;
+			this.textBoxBottomSize.Increment = 0.05;
+			this.textBoxBottomSize.InputHorizontalAlignment = (eHorizontalAlignment)1;
+			this.textBoxBottomSize.Location = new Point(55, 49);
+			this.textBoxBottomSize.MinValue = 0.01;
+			this.textBoxBottomSize.Name = "textBoxBottomSize";
+			this.textBoxBottomSize.ShowUpDown = true;
+			this.textBoxBottomSize.Size = new Size(331, 20);
+			this.textBoxBottomSize.TabIndex = 87;
+			this.textBoxBottomSize.Value = 0.1;
+			this.textBoxBottomSize.ValueChanged += this.textBoxBottomSize_ValueChanged;
+			this.textBoxBottomSize.KeyUp += this.textBoxBottomSize_KeyUp;
+			this.textBoxPropOrientation.BackgroundStyle.Class = "DateTimeInputBackground";
+			this.textBoxPropOrientation.BackgroundStyle.CornerType = eCornerType.Square;
+			this.textBoxPropOrientation.ButtonFreeText.Checked = true;
+			this.textBoxPropOrientation.ButtonFreeText.Shortcut = eShortcut.F2;
+			this.textBoxPropOrientation.Dock = DockStyle.Fill;
+			this.textBoxPropOrientation.FreeTextEntryMode = true;
+			this.textBoxPropOrientation.Increment = 1.0;
+			this.textBoxPropOrientation.InputHorizontalAlignment = (eHorizontalAlignment)1;
+			this.textBoxPropOrientation.Location = new Point(172, 59);
+			this.textBoxPropOrientation.MaxValue = 360.0;
+			this.textBoxPropOrientation.MinValue = 0.0;
+			this.textBoxPropOrientation.Name = "textBoxPropOrientation";
+			this.textBoxPropOrientation.ShowUpDown = true;
+			this.textBoxPropOrientation.Size = new Size(337, 20);
+			this.textBoxPropOrientation.TabIndex = 91;
+			this.textBoxPropOrientation.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxPropOrientation.KeyUp += this.textBoxOrientation_KeyUp;
+			this.textBoxCapHeight.BackgroundStyle.Class = "DateTimeInputBackground";
+			this.textBoxCapHeight.BackgroundStyle.CornerType = eCornerType.Square;
+			this.textBoxCapHeight.ButtonFreeText.Checked = true;
+			this.textBoxCapHeight.ButtonFreeText.Shortcut = eShortcut.F2;
+			this.textBoxCapHeight.Dock = DockStyle.Fill;
+			this.textBoxCapHeight.FreeTextEntryMode = true;
+			this.textBoxCapHeight.Increment = 0.05;
+			this.textBoxCapHeight.InputHorizontalAlignment = (eHorizontalAlignment)1;
+			this.textBoxCapHeight.Location = new Point(172, 87);
+			this.textBoxCapHeight.MinValue = 0.01;
+			this.textBoxCapHeight.Name = "textBoxCapHeight";
+			this.textBoxCapHeight.ShowUpDown = true;
+			this.textBoxCapHeight.Size = new Size(337, 20);
+			this.textBoxCapHeight.TabIndex = 92;
+			this.textBoxCapHeight.Value = 0.2;
+			this.textBoxCapHeight.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxCapHeight.KeyUp += this.textBoxOrientation_KeyUp;
+			this.checkBoxX2.BackColor = Color.Transparent;
+			this.checkBoxX2.BackgroundStyle.CornerType = eCornerType.Square;
+			this.checkBoxX2.Dock = DockStyle.Fill;
+			this.checkBoxX2.Location = new Point(3, 212);
+			this.checkBoxX2.Name = "checkBoxX2";
+			this.checkBoxX2.RightToLeft = RightToLeft.Yes;
+			this.checkBoxX2.Size = new Size(512, 15);
+			this.checkBoxX2.Style = (eDotNetBarStyle)9;
+			this.checkBoxX2.TabIndex = 93;
+			this.checkBoxX2.Text = "Smooth Cap: ";
+			this.checkBoxX2.CheckedChanged += this.checkBoxX2_CheckedChanged;
+			this.labelX18.BackColor = Color.Transparent;
+			this.labelX18.BackgroundStyle.CornerType = eCornerType.Square;
+			this.labelX18.Dock = DockStyle.Fill;
+			this.labelX18.Location = new Point(3, 87);
+			this.labelX18.Name = "labelX18";
+			this.labelX18.Size = new Size(163, 24);
+			this.labelX18.TabIndex = 94;
+			this.labelX18.Text = "Cap Height";
+			this.labelX18.TextAlignment = StringAlignment.Far;
+			this.labelX15.BackColor = Color.Transparent;
+			this.labelX15.BackgroundStyle.CornerType = eCornerType.Square;
+			this.labelX15.Dock = DockStyle.Fill;
+			this.labelX15.Location = new Point(3, 59);
+			this.labelX15.Name = "labelX15";
+			this.labelX15.Size = new Size(163, 22);
+			this.labelX15.TabIndex = 95;
+			this.labelX15.Text = "Orientation :";
+			this.labelX15.TextAlignment = StringAlignment.Far;
+			this.labelX16.BackColor = Color.Transparent;
+			this.labelX16.BackgroundStyle.CornerType = eCornerType.Square;
+			this.labelX16.Dock = DockStyle.Fill;
+			this.labelX16.Location = new Point(3, 3);
+			this.labelX16.Name = "labelX16";
+			this.labelX16.Size = new Size(46, 17);
+			this.labelX16.TabIndex = 96;
+			this.labelX16.Text = "Top :";
+			this.labelX16.TextAlignment = StringAlignment.Far;
+			this.labelX14.BackColor = Color.Transparent;
+			this.labelX14.BackgroundStyle.CornerType = eCornerType.Square;
+			this.labelX14.Dock = DockStyle.Fill;
+			this.labelX14.Location = new Point(3, 26);
+			this.labelX14.Name = "labelX14";
+			this.labelX14.Size = new Size(46, 17);
+			this.labelX14.TabIndex = 97;
+			this.labelX14.Text = "Mid :";
+			this.labelX14.TextAlignment = StringAlignment.Far;
+			this.labelX17.BackColor = Color.Transparent;
+			this.labelX17.BackgroundStyle.CornerType = eCornerType.Square;
+			this.labelX17.Dock = DockStyle.Fill;
+			this.labelX17.Location = new Point(3, 49);
+			this.labelX17.Name = "labelX17";
+			this.labelX17.Size = new Size(46, 17);
+			this.labelX17.TabIndex = 98;
+			this.labelX17.Text = "Bottom:";
+			this.labelX17.TextAlignment = StringAlignment.Far;
+			this.labelX19.BackColor = Color.Transparent;
+			this.labelX19.BackgroundStyle.CornerType = eCornerType.Square;
+			this.labelX19.Dock = DockStyle.Fill;
+			this.labelX19.Location = new Point(3, 31);
+			this.labelX19.Name = "labelX19";
+			this.labelX19.Size = new Size(163, 22);
+			this.labelX19.TabIndex = 102;
+			this.labelX19.Text = "Top Height";
+			this.labelX19.TextAlignment = StringAlignment.Far;
+			this.labelX13.BackColor = Color.Transparent;
+			this.labelX13.BackgroundStyle.CornerType = eCornerType.Square;
+			this.labelX13.Dock = DockStyle.Fill;
+			this.labelX13.Location = new Point(3, 3);
+			this.labelX13.Name = "labelX13";
+			this.labelX13.Size = new Size(163, 22);
+			this.labelX13.TabIndex = 101;
+			this.labelX13.Text = "Prong Height:";
+			this.labelX13.TextAlignment = StringAlignment.Far;
+			this.textBoxHeight.BackgroundStyle.Class = "DateTimeInputBackground";
+			this.textBoxHeight.BackgroundStyle.CornerType = eCornerType.Square;
+			this.textBoxHeight.ButtonFreeText.Checked = true;
+			this.textBoxHeight.ButtonFreeText.Shortcut = eShortcut.F2;
+			this.textBoxHeight.Dock = DockStyle.Fill;
+			this.textBoxHeight.FreeTextEntryMode = true;
+			this.textBoxHeight.Increment = 0.05;
+			this.textBoxHeight.InputHorizontalAlignment = (eHorizontalAlignment)1;
+			this.textBoxHeight.Location = new Point(172, 31);
+			this.textBoxHeight.MinValue = 0.01;
+			this.textBoxHeight.Name = "textBoxHeight";
+			this.textBoxHeight.ShowUpDown = true;
+			this.textBoxHeight.Size = new Size(337, 20);
+			this.textBoxHeight.TabIndex = 100;
+			this.textBoxHeight.Value = 0.5;
+			this.textBoxHeight.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxHeight.KeyUp += this.textBoxOrientation_KeyUp;
+			this.textBoxHeadHeigth.BackgroundStyle.Class = "DateTimeInputBackground";
+			this.textBoxHeadHeigth.BackgroundStyle.CornerType = eCornerType.Square;
+			this.textBoxHeadHeigth.ButtonFreeText.Checked = true;
+			this.textBoxHeadHeigth.ButtonFreeText.Shortcut = eShortcut.F2;
+			this.textBoxHeadHeigth.Dock = DockStyle.Fill;
+			this.textBoxHeadHeigth.FreeTextEntryMode = true;
+			this.textBoxHeadHeigth.Increment = 0.05;
+			this.textBoxHeadHeigth.InputHorizontalAlignment = (eHorizontalAlignment)1;
+			this.textBoxHeadHeigth.Location = new Point(172, 3);
+			this.textBoxHeadHeigth.MinValue = 0.01;
+			this.textBoxHeadHeigth.Name = "textBoxHeadHeigth";
+			this.textBoxHeadHeigth.ShowUpDown = true;
+			this.textBoxHeadHeigth.Size = new Size(337, 20);
+			this.textBoxHeadHeigth.TabIndex = 99;
+			this.textBoxHeadHeigth.Value = 1.0;
+			this.textBoxHeadHeigth.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxHeadHeigth.KeyUp += this.textBoxOrientation_KeyUp;
+			this.groupPanel2.CanvasColor = SystemColors.Control;
+			this.groupPanel2.ColorSchemeStyle = eDotNetBarStyle.Office2007;
+			this.groupPanel2.Controls.Add(this.tableLayoutPanel4);
+			this.groupPanel2.DisabledBackColor = Color.Empty;
+			this.groupPanel2.Dock = DockStyle.Fill;
+			this.groupPanel2.Location = new Point(3, 91);
+			this.groupPanel2.Name = "groupPanel2";
+			this.groupPanel2.Size = new Size(524, 251);
+			this.groupPanel2.Style.BackColor2SchemePart = eColorSchemePart.PanelBackground2;
+			this.groupPanel2.Style.BackColorGradientAngle = 90;
+			this.groupPanel2.Style.BackColorSchemePart = eColorSchemePart.PanelBackground;
+			this.groupPanel2.Style.BorderBottom = eStyleBorderType.Solid;
+			this.groupPanel2.Style.BorderBottomWidth = 1;
+			this.groupPanel2.Style.BorderColorSchemePart = eColorSchemePart.PanelBorder;
+			this.groupPanel2.Style.BorderLeft = eStyleBorderType.Solid;
+			this.groupPanel2.Style.BorderLeftWidth = 1;
+			this.groupPanel2.Style.BorderRight = eStyleBorderType.Solid;
+			this.groupPanel2.Style.BorderRightWidth = 1;
+			this.groupPanel2.Style.BorderTop = eStyleBorderType.Solid;
+			this.groupPanel2.Style.BorderTopWidth = 1;
+			this.groupPanel2.Style.CornerDiameter = 4;
+			this.groupPanel2.Style.CornerType = eCornerType.Rounded;
+			this.groupPanel2.Style.TextAlignment = eStyleTextAlignment.Center;
+			this.groupPanel2.Style.TextColorSchemePart = eColorSchemePart.PanelText;
+			this.groupPanel2.Style.TextLineAlignment = eStyleTextAlignment.Near;
+			this.groupPanel2.StyleMouseDown.CornerType = eCornerType.Square;
+			this.groupPanel2.StyleMouseOver.CornerType = eCornerType.Square;
+			this.groupPanel2.TabIndex = 103;
+			this.groupPanel2.Text = "Prong Parameters:";
+			this.tableLayoutPanel4.ColumnCount = 1;
+			this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
+			this.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel6, 0, 1);
+			this.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel7, 0, 0);
+			this.tableLayoutPanel4.Controls.Add(this.checkBoxX2, 0, 2);
+			this.tableLayoutPanel4.Dock = DockStyle.Fill;
+			this.tableLayoutPanel4.Location = new Point(0, 0);
+			this.tableLayoutPanel4.Name = "tableLayoutPanel4";
+			this.tableLayoutPanel4.RowCount = 3;
+			this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Percent, 42.58373f));
+			this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Percent, 57.41627f));
+			this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
+			this.tableLayoutPanel4.Size = new Size(518, 230);
+			this.tableLayoutPanel4.TabIndex = 105;
+			this.tableLayoutPanel6.ColumnCount = 2;
+			this.tableLayoutPanel6.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 169f));
+			this.tableLayoutPanel6.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 8f));
+			this.tableLayoutPanel6.Controls.Add(this.labelX13, 0, 0);
+			this.tableLayoutPanel6.Controls.Add(this.textBoxHeadHeigth, 1, 0);
+			this.tableLayoutPanel6.Controls.Add(this.textBoxCapHeight, 1, 3);
+			this.tableLayoutPanel6.Controls.Add(this.textBoxPropOrientation, 1, 2);
+			this.tableLayoutPanel6.Controls.Add(this.labelX19, 0, 1);
+			this.tableLayoutPanel6.Controls.Add(this.labelX18, 0, 3);
+			this.tableLayoutPanel6.Controls.Add(this.textBoxHeight, 1, 1);
+			this.tableLayoutPanel6.Controls.Add(this.labelX15, 0, 2);
+			this.tableLayoutPanel6.Dock = DockStyle.Fill;
+			this.tableLayoutPanel6.Location = new Point(3, 92);
+			this.tableLayoutPanel6.Name = "tableLayoutPanel6";
+			this.tableLayoutPanel6.RowCount = 4;
+			this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.Percent, 25f));
+			this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.Percent, 25f));
+			this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.Percent, 25f));
+			this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.Percent, 25f));
+			this.tableLayoutPanel6.Size = new Size(512, 114);
+			this.tableLayoutPanel6.TabIndex = 107;
+			this.tableLayoutPanel7.ColumnCount = 2;
+			this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 77f));
+			this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 98f));
+			this.tableLayoutPanel7.Controls.Add(this.selectGeometry3, 0, 0);
+			this.tableLayoutPanel7.Controls.Add(this.panel3, 1, 0);
+			this.tableLayoutPanel7.Dock = DockStyle.Fill;
+			this.tableLayoutPanel7.Location = new Point(3, 3);
+			this.tableLayoutPanel7.Name = "tableLayoutPanel7";
+			this.tableLayoutPanel7.RowCount = 1;
+			this.tableLayoutPanel7.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+			this.tableLayoutPanel7.Size = new Size(512, 83);
+			this.tableLayoutPanel7.TabIndex = 106;
+			this.panel3.BackColor = Color.Transparent;
+			this.panel3.BorderStyle = BorderStyle.FixedSingle;
+			this.panel3.Controls.Add(this.tableLayoutPanel5);
+			this.panel3.Dock = DockStyle.Fill;
+			this.panel3.Location = new Point(80, 3);
+			this.panel3.Name = "panel3";
+			this.panel3.Size = new Size(429, 77);
+			this.panel3.TabIndex = 104;
+			this.tableLayoutPanel5.ColumnCount = 2;
+			this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 32f));
+			this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+			this.tableLayoutPanel5.Controls.Add(this.tableLayoutPanel3, 1, 0);
+			this.tableLayoutPanel5.Controls.Add(this.checkBoxX1, 0, 0);
+			this.tableLayoutPanel5.Dock = DockStyle.Fill;
+			this.tableLayoutPanel5.Location = new Point(0, 0);
+			this.tableLayoutPanel5.Name = "tableLayoutPanel5";
+			this.tableLayoutPanel5.RowCount = 1;
+			this.tableLayoutPanel5.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+			this.tableLayoutPanel5.Size = new Size(427, 75);
+			this.tableLayoutPanel5.TabIndex = 104;
+			this.tableLayoutPanel3.ColumnCount = 2;
+			this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 52f));
+			this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+			this.tableLayoutPanel3.Controls.Add(this.labelX16, 0, 0);
+			this.tableLayoutPanel3.Controls.Add(this.labelX17, 0, 2);
+			this.tableLayoutPanel3.Controls.Add(this.textBoxBottomSize, 1, 2);
+			this.tableLayoutPanel3.Controls.Add(this.labelX14, 0, 1);
+			this.tableLayoutPanel3.Controls.Add(this.textBoxTopsize, 1, 0);
+			this.tableLayoutPanel3.Controls.Add(this.textBoxMidsize, 1, 1);
+			this.tableLayoutPanel3.Dock = DockStyle.Fill;
+			this.tableLayoutPanel3.Location = new Point(35, 3);
+			this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+			this.tableLayoutPanel3.RowCount = 3;
+			this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33333f));
+			this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33333f));
+			this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33333f));
+			this.tableLayoutPanel3.Size = new Size(389, 69);
+			this.tableLayoutPanel3.TabIndex = 105;
+			this.checkBoxX1.Anchor = AnchorStyles.None;
+			this.checkBoxX1.BackColor = Color.Transparent;
+			this.checkBoxX1.BackgroundStyle.CornerType = eCornerType.Square;
+			this.checkBoxX1.CheckBoxImageChecked = Resources.buttonLockLock_Image;
+			this.checkBoxX1.CheckBoxImageUnChecked = Resources.buttonLockUnlock_Image;
+			this.checkBoxX1.Location = new Point(3, 26);
+			this.checkBoxX1.Name = "checkBoxX1";
+			this.checkBoxX1.Size = new Size(26, 23);
+			this.checkBoxX1.Style = (eDotNetBarStyle)9;
+			this.checkBoxX1.TabIndex = 103;
+			this.selectGeometry4.BackColor = Color.Transparent;
+			this.selectGeometry4.BackgroundImage = (Image)resources.GetObject("selectGeometry4.BackgroundImage");
+			this.selectGeometry4.BailCurve = null;
+			this.selectGeometry4.BaseCurve = null;
+			this.selectGeometry4.ChannelProfile = null;
+			this.selectGeometry4.CurveType = CurveType.Any;
+			this.selectGeometry4.CustomDisplayText = null;
+			this.selectGeometry4.CustomToolTipBottomLeftText = null;
+			this.selectGeometry4.CustomToolTipBottomRightText = null;
+			this.selectGeometry4.CustomToolTipMainText = null;
+			this.selectGeometry4.CustomToolTipTopLeftText = null;
+			this.selectGeometry4.CustomToolTipTopRightText = null;
+			this.selectGeometry4.Dock = DockStyle.Fill;
+			this.selectGeometry4.Flash = true;
+			this.selectGeometry4.Flip = false;
+			this.selectGeometry4.GemTemplate = null;
+			this.selectGeometry4.GeometryType = GeometryType.Any;
+			this.selectGeometry4.HideElements = false;
+			this.selectGeometry4.HideMainButton = false;
+			this.selectGeometry4.ImagePath = null;
+			this.selectGeometry4.IsSelecting = false;
+			this.selectGeometry4.LoadDefaultElement = true;
+			this.selectGeometry4.Location = new Point(351, 3);
+			this.selectGeometry4.LockElements = true;
+			this.selectGeometry4.Material = null;
+			this.selectGeometry4.Name = "selectGeometry4";
+			this.selectGeometry4.Profile = null;
+			this.selectGeometry4.QuantityInterval = false;
+			this.selectGeometry4.QuantityToSelect = 1U;
+			this.selectGeometry4.Required = false;
+			this.selectGeometry4.RhinoMold = false;
+			this.selectGeometry4.SecondRing = null;
+			this.selectGeometry4.ShankCurve = null;
+			this.selectGeometry4.ShowAddButton = false;
+			this.selectGeometry4.ShowFlipButton = false;
+			this.selectGeometry4.ShowTextInViewport = true;
+			this.selectGeometry4.SideCurve = null;
+			this.selectGeometry4.SignetTopCurve = null;
+			this.selectGeometry4.Size = new Size(170, 76);
+			this.selectGeometry4.SubObjectSelection = false;
+			this.selectGeometry4.TabIndex = 104;
+			this.selectGeometry4.Texture = null;
+			this.selectGeometry4.WorkAsButton = false;
+			this.selectGeometry4.SelectedGeometry += this.selectGeometry4_SelectedGeometry;
+			this.buttonX1.AccessibleRole = AccessibleRole.PushButton;
+			this.buttonX1.ColorTable = (eButtonColor)3;
+			this.buttonX1.Dock = DockStyle.Fill;
+			this.buttonX1.Image = (Image)resources.GetObject("buttonX1.Image");
+			this.buttonX1.Location = new Point(3, 348);
+			this.buttonX1.Name = "buttonX1";
+			this.buttonX1.Size = new Size(524, 37);
+			this.buttonX1.SplitButton = true;
+			this.buttonX1.Style = (eDotNetBarStyle)9;
+			this.buttonX1.TabIndex = 105;
+			this.buttonX1.Click += this.buttonX1_Click;
+			this.tableLayoutPanel1.BackColor = Color.Transparent;
+			this.tableLayoutPanel1.ColumnCount = 1;
+			this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+			this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 0);
+			this.tableLayoutPanel1.Controls.Add(this.groupPanel2, 0, 1);
+			this.tableLayoutPanel1.Controls.Add(this.buttonX1, 0, 2);
+			this.tableLayoutPanel1.Dock = DockStyle.Top;
+			this.tableLayoutPanel1.Location = new Point(0, 0);
+			this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+			this.tableLayoutPanel1.RowCount = 4;
+			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 88f));
+			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 257f));
+			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 43f));
+			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 32f));
+			this.tableLayoutPanel1.Size = new Size(530, 389);
+			this.tableLayoutPanel1.TabIndex = 106;
+			this.tableLayoutPanel2.ColumnCount = 3;
+			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
+			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
+			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
+			this.tableLayoutPanel2.Controls.Add(this.selectGeometry1, 0, 0);
+			this.tableLayoutPanel2.Controls.Add(this.selectGeometry2, 1, 0);
+			this.tableLayoutPanel2.Controls.Add(this.selectGeometry4, 2, 0);
+			this.tableLayoutPanel2.Dock = DockStyle.Fill;
+			this.tableLayoutPanel2.Location = new Point(3, 3);
+			this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+			this.tableLayoutPanel2.RowCount = 1;
+			this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+			this.tableLayoutPanel2.Size = new Size(524, 82);
+			this.tableLayoutPanel2.TabIndex = 0;
+			this.panel1.BackColor = Color.Transparent;
+			this.panel1.Controls.Add(this.buttonX2);
+			this.panel1.Controls.Add(this.buttonX3);
+			this.panel1.Controls.Add(this.buttonX4);
+			this.panel1.Dock = DockStyle.Bottom;
+			this.panel1.Location = new Point(0, 840);
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new Size(530, 39);
+			this.panel1.TabIndex = 106;
+			this.panel2.AutoScroll = true;
+			this.panel2.Controls.Add(this.tableLayoutPanel1);
+			this.panel2.Dock = DockStyle.Fill;
+			this.panel2.Location = new Point(0, 19);
+			this.panel2.Name = "panel2";
+			this.panel2.Size = new Size(530, 821);
+			this.panel2.TabIndex = 107;
+			this.AutoScaleMode = AutoScaleMode.None;
+			this.AutoScroll = false;
+			this.Controls.Add(this.panel2);
+			this.Controls.Add(this.panel1);
+			this.Name = "ProngEditorCtrl";
+			this.Size = new Size(530, 879);
+			base.Load += this.ProngEditorCtrl_Load;
+			this.Controls.SetChildIndex(this.panel1, 0);
+			this.Controls.SetChildIndex(this.panel2, 0);
+			((ISupportInitialize)this.textBoxTopsize).EndInit();
+			((ISupportInitialize)this.textBoxMidsize).EndInit();
+			((ISupportInitialize)this.textBoxBottomSize).EndInit();
+			((ISupportInitialize)this.textBoxPropOrientation).EndInit();
+			((ISupportInitialize)this.textBoxCapHeight).EndInit();
+			((ISupportInitialize)this.textBoxHeight).EndInit();
+			((ISupportInitialize)this.textBoxHeadHeigth).EndInit();
+			((Control)this.groupPanel2).ResumeLayout(false);
+			this.tableLayoutPanel4.ResumeLayout(false);
+			this.tableLayoutPanel6.ResumeLayout(false);
+			this.tableLayoutPanel7.ResumeLayout(false);
+			this.panel3.ResumeLayout(false);
+			this.tableLayoutPanel5.ResumeLayout(false);
+			this.tableLayoutPanel3.ResumeLayout(false);
+			this.tableLayoutPanel1.ResumeLayout(false);
+			this.tableLayoutPanel2.ResumeLayout(false);
+			this.panel1.ResumeLayout(false);
+			this.panel2.ResumeLayout(false);
+			base.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// These hold the diameters last applied, used as the baseline for linked width changes.
+		/// </summary>
+		private double _prevTopsize;
+
+		private double _prevMidSize;
+
+		private double _prevBottomSize;
+
+		private double _sizeDelta;
+
+		/// <summary>
+		/// Ids of the prongs being edited. The commit consumes them front first.
+		/// </summary>
+		private List<Guid> _originalProng;
+
+		private bool _setAllValues;
+
+		private ProngMouseTool _pe;
+
+		private bool _forceUpdateValues;
+
+		/// <summary>
+		/// Stays Guid.Empty until a target is picked.
+		/// </summary>
+		private Guid _objectId = Guid.Empty;
+
+		private IContainer components = null;
+
+		private SelectGeometry selectGeometry1;
+
+		private SelectGeometry selectGeometry2;
+
+		private SelectGeometry selectGeometry3;
+
+		private ButtonX buttonX3;
+
+		private ButtonX buttonX4;
+
+		private ButtonX buttonX2;
+
+		private DoubleInput textBoxTopsize;
+
+		private DoubleInput textBoxMidsize;
+
+		private DoubleInput textBoxBottomSize;
+
+		private DoubleInput textBoxPropOrientation;
+
+		private DoubleInput textBoxCapHeight;
+
+		private CheckBoxX checkBoxX2;
+
+		private LabelX labelX18;
+
+		private LabelX labelX15;
+
+		private LabelX labelX16;
+
+		private LabelX labelX14;
+
+		private LabelX labelX17;
+
+		private LabelX labelX19;
+
+		private LabelX labelX13;
+
+		private DoubleInput textBoxHeight;
+
+		private DoubleInput textBoxHeadHeigth;
+
+		private GroupPanel groupPanel2;
+
+		private SelectGeometry selectGeometry4;
+
+		private ButtonX buttonX1;
+
+		private CheckBoxX checkBoxX1;
+
+		private Panel panel1;
+
+		private Panel panel2;
+
+		private TableLayoutPanel tableLayoutPanel4;
+
+		private TableLayoutPanel tableLayoutPanel6;
+
+		private TableLayoutPanel tableLayoutPanel7;
+
+		private Panel panel3;
+
+		private TableLayoutPanel tableLayoutPanel5;
+
+		private TableLayoutPanel tableLayoutPanel3;
+
+		private TableLayoutPanel tableLayoutPanel1;
+
+		private TableLayoutPanel tableLayoutPanel2;
+
+		/// <summary>
+		/// Signature used to Invoke pe_UpdatePoing on the control's thread.
+		/// </summary>
+		private delegate void ParametersHandler(ProngParameters p);
+	}
+}

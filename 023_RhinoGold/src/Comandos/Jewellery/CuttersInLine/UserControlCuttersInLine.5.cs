@@ -1,0 +1,34 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using RhinoGold.UI.Controls;
+using IXVANOR.Comandos.Setups;
+using IXVANOR.Comandos.Settings;
+using Rhino.Geometry;
+using EvroTra.Objects;
+using RhinoGold.Comandos.Jewellery.PaveSetup;
+using Rhino;
+using IXVANOR.Comandos.Jewellery.Settings;
+using Rhino.DocObjects;
+using DevComponents.Rendering;
+
+namespace RhinoGold.Comandos.Jewellery.CuttersInLine
+{
+    public partial class UserControlCuttersInLine: MainRhinoGoldUserControl
+    {
+        #region Private Delegates
+
+        /// <summary>
+        /// Callback signature taking one flag, named for enabling or disabling controls.
+        /// </summary>
+        private delegate void BoolInvokeDelegate( bool enabled );
+        /// <summary>
+        /// Same parameters as System.EventHandler, so ordinary event handler methods fit this
+        /// delegate.
+        /// </summary>
+        private delegate void GenericEventHandler( object sender, EventArgs e );
+
+        #endregion
+    }
+}

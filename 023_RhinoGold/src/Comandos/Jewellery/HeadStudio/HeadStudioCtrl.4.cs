@@ -1,0 +1,387 @@
+using Icons;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using RGLocalization;
+
+namespace RhinoGold.Comandos.Jewellery.HeadStudio
+{
+	public partial class HeadStudioCtrl : UserControl
+	{
+		/// <summary>
+		/// Edits are applied as deltas against the last selected head's ring, so every selected
+		/// head moves by the same amount and keeps its own offsets. The isBusy guard stops the Show
+		/// methods from feeding their own input writes back in here.
+		/// </summary>
+		private void OnParameterChanged(object sender, EventArgs e)
+		{
+			bool flag = this.isBusy;
+			if (!flag)
+			{
+				HeadUndoRedo headUndoRedo = this.headEditor;
+				bool flag2 = headUndoRedo != null;
+				if (flag2)
+				{
+					double value = this.diameterInput.Value;
+					double value2 = this.positionInput.Value;
+					double value3 = this.prongHeightInput.Value;
+					double value4 = this.prongAngleInput.Value;
+					// The offset is read in degrees and passed as a fraction of a full turn, so 90
+					// becomes 0.25. Unlike the other values, it is not turned into a delta.
+					double x = this.gemOffsetInput.Value / 360.0;
+					double num = this.headHeightInput.Value / 2.0;
+					List<HeadRingsProngs> heads = this.headEditor.GetHeads();
+					List<HeadRingsProngs> selectedHeads = this.headEditor.GetSelectedHeads();
+					int num2;
+					HeadRingsProngs lastSelected = this.headEditor.GetLastSelected(out num2);
+					bool flag3 = lastSelected == null;
+					if (!flag3)
+					{
+						EvroTra.Geometry.Head.HeadRingInfoArgs headRingInfoArgs = lastSelected.GetRingInfo(num2);
+						bool flag4 = headRingInfoArgs != null;
+						if (flag4)
+						{
+							// For example, an input of 5.0 and a last-selected diameter of 4.2
+							// give every selected head a change of +0.8.
+							value -= headRingInfoArgs.Diameter;
+							value2 -= headRingInfoArgs.Position;
+							value3 -= headRingInfoArgs.XFactor;
+							value4 -= headRingInfoArgs.YFactor;
+							num -= headRingInfoArgs.RadiusBend;
+							foreach (HeadRingsProngs item in selectedHeads)
+							{
+								bool flag5 = item != null;
+								if (flag5)
+								{
+									// Prong height and angle deltas are halved before they are
+									// applied, so an input change of 1.0 moves each head by 0.5.
+									item.SetNewRingParamsInc(value, value2, value3 / 2.0, value4 / 2.0, x, num);
+									List<EvroTra.Geometry.Head.HeadRingParameters> list;
+									List<EvroTra.Geometry.Head.HeadProngs.HeadProngParameters> list2;
+									item.GetCurrentParameters(out list2, out list);
+									// Snapshots are indexed by each head's position in GetHeads(),
+									// so both lists must stay in the same order.
+									this.headSnapshots[heads.IndexOf(item)].UpdateParameters(list);
+								}
+							}
+							this.UpdateProngsAndRails();
+							Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
+						}
+					}
+				}
+			}
+		}
+
+		private void OnInputKeyDown(object sender, KeyEventArgs e)
+		{
+			bool flag = e.KeyCode == Keys.Return;
+			if (flag)
+			{
+				// Return re-applies the current inputs even when no value changed. A null
+				// EventArgs is passed because the handler never reads it.
+				this.OnParameterChanged(sender, null);
+			}
+		}
+
+		private void OnElementsFlagCleared(object sender, EventArgs e)
+		{
+			bool fromElements = this.FromElements;
+			if (fromElements)
+			{
+				// The gems collected from the elements are temporary and are removed from the
+				// document before the panel resets.
+				using (List<EvroTra.Objects.GemObject>.Enumerator enumerator = this.gemSelector.Gems.GetEnumerator())
+				{
+					while (enumerator.MoveNext())
+					{
+						EvroTra.Objects.GemObject current = enumerator.Current;
+						Rhino.RhinoDoc.ActiveDoc.Objects.Delete(current.Id, true);
+					}
+				}
+				this.FromElements = false;
+				bool flag = this.headEditor != null;
+				if (flag)
+				{
+					using (List<HeadRingsProngs>.Enumerator enumerator2 = this.headEditor.GetHeads().GetEnumerator())
+					{
+						while (enumerator2.MoveNext())
+						{
+							HeadRingsProngs current2 = enumerator2.Current;
+							current2.ProngEditing = false;
+							current2.RingsEditing = false;
+						}
+					}
+				}
+				this.gemSelector.SetObjectsIDs(new List<Guid>());
+				this.gemObjectIds = new List<Guid>();
+				// The editing flags and id lists are cleared first, so the rebuild starts with no
+				// gem selection.
+				this.RebuildHeadsFromGems();
+			}
+		}
+
+		private void OnGeometryChanged(object sender, RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs e)
+		{
+			bool flag = this.headEditor != null;
+			if (flag)
+			{
+				bool flag2 = false;
+				List<HeadRingsProngs> heads = this.headEditor.GetHeads();
+				List<HeadRingsProngs> selectedHeads = this.headEditor.GetSelectedHeads();
+				foreach (HeadRingsProngs current in selectedHeads)
+				{
+					// Each head is caught on its own, so one failing head does not stop the rest.
+					// The message is shown only once, after the loop.
+					try
+					{
+						EvroTra.Geometry.RGCurve baseCurve = this.curveSelector.BaseCurve;
+						current.SetCurve(baseCurve);
+						List<EvroTra.Geometry.Head.HeadRingParameters> list;
+						List<EvroTra.Geometry.Head.HeadProngs.HeadProngParameters> list2;
+						current.GetCurrentParameters(out list2, out list);
+						this.headSnapshots[heads.IndexOf(current)].UpdateParameters(list2, list);
+					}
+					catch (EvroTra.Geometry.DynamicCapException)
+					{
+						flag2 = true;
+					}
+				}
+				this.UpdateProngsAndRails();
+				bool flag3 = flag2;
+				if (flag3)
+				{
+					DialogResult dialogResult = MessageBox.Show(EvroTra.Geometry.DynamicCapException.ProngsMessage);
+				}
+			}
+			// The view is redrawn even when there is no head editor.
+			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
+		}
+
+		private void OnGeometryRedraw(object sender, RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs e)
+		{
+			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
+		}
+
+		private void LoadFirstGem()
+		{
+			bool flag = this.gems == null || this.gems.Count == 0;
+			if (!flag)
+			{
+				bool flag2 = this.gems.Count > 0;
+				if (flag2)
+				{
+					// The current editor is dropped so the rebuild below replaces it.
+					this.headEditor = null;
+					this.ShowGemInfo(this.gems[0]);
+				}
+				this.RebuildHeadsFromGems();
+			}
+		}
+
+		private void UpdateProngsAndRails(List<HeadRingsProngs> heads)
+		{
+			bool flag = heads != null && heads.Count != 0 && this.headSnapshots != null;
+			if (flag)
+			{
+				bool flag2 = heads.Count > 0;
+				if (flag2)
+				{
+					// Head i is paired with snapshot i. Each head needs at least as many prongs
+					// and rings as its snapshot holds, or the indexing throws.
+					for (int i = 0; i < this.headSnapshots.Count; i++)
+					{
+						for (int j = 0; j < this.headSnapshots[i].ProngParameters.Count; j++)
+						{
+							heads[i].Prongs[j].SetCurveG(this.headSnapshots[i].ProngParameters[j].ProngGCurve);
+							heads[i].Prongs[j].SetCurveT(this.headSnapshots[i].ProngParameters[j].ProngTCurve);
+							heads[i].Prongs[j].SetCurveP(this.headSnapshots[i].ProngParameters[j].ProngPCurve);
+						}
+						for (int k = 0; k < this.headSnapshots[i].RingParameters.Count; k++)
+						{
+							heads[i].Rings[k].SetRail(this.headSnapshots[i].RingParameters[k].Rail);
+						}
+					}
+				}
+			}
+		}
+
+		private void UpdateProngsAndRails()
+		{
+			bool flag = this.headEditor == null;
+			if (!flag)
+			{
+				List<HeadRingsProngs> heads = this.headEditor.GetHeads();
+				this.UpdateProngsAndRails(heads);
+			}
+		}
+
+		private void ShowProngInfo(EvroTra.Geometry.Head.HeadProngInfoArgs e)
+		{
+			bool flag = e == null;
+			if (!flag)
+			{
+				// isBusy stays set while the inputs are filled, so their change events make no
+				// edits.
+				this.isBusy = true;
+				this.girdleDiameterInput.Value = (this.lastGirdleDiameter = e.DiameterProngGirdle);
+				this.tableDiameterInput.Value = (this.lastTableDiameter = e.DiameterProngTable);
+				this.pavilionDiameterInput.Value = (this.lastPavilionDiameter = e.DiameterProngPavillion);
+				this.totalHeightInput.Value = e.TotalHeigth;
+				this.belloGemInput.Value = e.BelloGem;
+				this.capHeightInput.Value = e.CapHeight;
+				this.prongCountInput.Value = e.ProngsNum;
+				this.gemInsideInput.Value = e.GemInside;
+				bool flag2 = e.Shape != null;
+				if (flag2)
+				{
+					this.curveSelector.BaseCurve = e.Shape;
+				}
+				this.gemsSwitch.Value = e.Straight;
+				this.isBusy = false;
+			}
+		}
+
+		private void ShowRingInfo(EvroTra.Geometry.Head.HeadRingInfoArgs e)
+		{
+			bool flag = e == null;
+			if (!flag)
+			{
+				this.isBusy = true;
+				this.gemCountInput.Value = e.RingsNum;
+				this.positionInput.Value = e.Position;
+				this.prongHeightInput.Value = e.XFactor;
+				this.prongAngleInput.Value = e.YFactor;
+				// Orient arrives in radians and is shown in degrees.
+				this.gemOffsetInput.Value = Rhino.RhinoMath.ToDegrees(e.Orient);
+				this.diameterInput.Value = e.Diameter;
+				bool flag2 = e.Shape != null;
+				if (flag2)
+				{
+					this.curveSelector.BaseCurve = e.Shape;
+				}
+				this.isBusy = false;
+			}
+		}
+
+		private void ShowGemInfo(EvroTra.Objects.IGem gem)
+		{
+			bool flag = gem == null;
+			if (!flag)
+			{
+				this.isBusy = true;
+				// Starting values are scaled from the gem's size. For example, an X of 6.5 gives
+				// 0.65, and a pavilion Z of 2.0 gives 1.92.
+				this.girdleDiameterInput.Value = (this.lastGirdleDiameter = gem.GetX() * 0.10000000000000001);
+				this.belloGemInput.Value = (this.lastPavilionDiameter = gem.GetPavillionZ() * 0.95999999999999996);
+				this.totalHeightInput.Value = (this.lastTableDiameter = gem.GetCrownZ() * 0.10000000000000001);
+				this.isBusy = false;
+			}
+		}
+
+		private void OnIncrementalChanged(object sender, EventArgs e)
+		{
+			bool flag = this.isBusy;
+			if (!flag)
+			{
+				HeadUndoRedo headUndoRedo = this.headEditor;
+				bool flag2 = headUndoRedo != null;
+				if (flag2)
+				{
+					// Only the selected heads take the incremental setting.
+					using (List<HeadRingsProngs>.Enumerator enumerator = this.headEditor.GetSelectedHeads().GetEnumerator())
+					{
+						while (enumerator.MoveNext())
+						{
+							HeadRingsProngs current = enumerator.Current;
+							current.Incremental = this.incrementalSwitch.Value;
+						}
+					}
+				}
+			}
+		}
+
+		private void OnModifyAllChanged(object sender, EventArgs e)
+		{
+			// This runs without the isBusy check, so a programmatic change to the switch also
+			// reaches the editor.
+			HeadUndoRedo headUndoRedo = this.headEditor;
+			bool flag = headUndoRedo != null;
+			if (flag)
+			{
+				this.headEditor.ModifyAll = this.modifyAllSwitch.Value;
+			}
+		}
+
+		private void OnProngsTabClicked(object sender, EventArgs e)
+		{
+			bool flag = this.isBusy;
+			if (!flag)
+			{
+				bool flag2 = this.headEditor == null;
+				if (!flag2)
+				{
+					this.headEditor.SetEditionMode(HeadEditionMode.Prongs);
+					Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
+				}
+			}
+		}
+
+		private void OnRailsTabClicked(object sender, EventArgs e)
+		{
+			bool busy = this.isBusy;
+			if (!busy)
+			{
+				bool flag = this.headEditor == null;
+				if (!flag)
+				{
+					this.headEditor.SetEditionMode(HeadEditionMode.Rails);
+					Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
+				}
+			}
+		}
+
+		private void InitializeToolTips()
+		{
+			ToolTip toolTip = new ToolTip();
+			toolTip.AutoPopDelay = 5000;
+			toolTip.InitialDelay = 500;
+			toolTip.ReshowDelay = 500;
+			// ShowAlways shows the tips even when the form is not active. The delays above are in
+			// milliseconds.
+			toolTip.ShowAlways = true;
+			toolTip.SetToolTip(this.gemInsidePicture, Localize.sGemInside);
+			toolTip.SetToolTip(this.prongsNumberPicture, Localize.sProngs_number);
+			toolTip.SetToolTip(this.gemIconBox, Localize.sHeight);
+			toolTip.SetToolTip(this.bellowGemPicture, Localize.sDepthBellowGem);
+			toolTip.SetToolTip(this.offsetIconBox, Localize.sTop_diameter);
+			toolTip.SetToolTip(this.angleIconBox, Localize.sMidDiameter);
+			toolTip.SetToolTip(this.bottomDiameterPicture, Localize.sBottomDiameter);
+			toolTip.SetToolTip(this.capHeightPicture, Localize.sCap_Height);
+			toolTip.SetToolTip(this.anglePicture, Localize.sAngle);
+			string text = string.Format(StringTable2.ReadString(148498), Localize.sGumballs, Localize.sIncrement);
+			toolTip.SetToolTip(this.gapIconBox, text);
+			toolTip.SetToolTip(this.straightPicture, Localize.sStraight);
+			toolTip.SetToolTip(this.countIconBox, Localize.sRings_Number);
+			toolTip.SetToolTip(this.girdleDistancePicture, Localize.sDistance_to_Girdle);
+			toolTip.SetToolTip(this.diameterPicture, Localize.sDiameter);
+			toolTip.SetToolTip(this.loadIconBox, Localize.sThick);
+			toolTip.SetToolTip(this.resetIconBox, Localize.sHeight);
+			toolTip.SetToolTip(this.orientationPicture, Localize.sOrientation);
+			toolTip.SetToolTip(this.infoIconBox, Localize.sRing_Diameter);
+			this.prongsTab2.Tooltip = Localize.sProngs;
+			this.prongsTab.Tooltip = Localize.sRails;
+			this.ringsVisibleCheckBox.Text = StringTable2.ReadString(189187) + Localize.sRings_Visible;
+			ThemeColors.SetForegroundColor(this.statusLabel);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			bool flag = disposing && this.components != null;
+			if (flag)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+using RhinoGold.UI.Controls;
+using EvroTra.Objects;
+using EvroTra.SystemConnectors;
+using EvroTra.RhinoConnectors;
+using EvroTra.Input.Forms;
+
+namespace RhinoGold.Comandos.Jewellery.Shank
+{
+    public partial class ShankUserControl : RhinoGoldPresetsUserControl
+    {
+        /// <summary>
+        /// Signature for a parameterless callback that returns a double read from the panel.
+        /// </summary>
+        private delegate double GetUserControlDouble();
+    }
+}

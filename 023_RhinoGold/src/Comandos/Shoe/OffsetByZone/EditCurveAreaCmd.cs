@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Rhino;
+using Rhino.Commands;
+using Rhino.Geometry;
+using Rhino.DocObjects;
+using Rhino.Collections;
+
+using RGLocalization;
+
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+using Rhino.Input.Custom;
+using Rhino.Input;
+
+namespace RhinoGold.Comandos.Shoe.OffsetByZone
+{
+    /// <summary>
+    /// Rhino keys the command on this GUID, so changing it makes Rhino treat this as a separate
+    /// command.
+    /// </summary>
+    [Guid("51e7b5eb-f54f-452c-b0e8-0e662aa16afb")]
+    public class EditCurveAreaCmd : Command
+    {
+        #region Private Fields
+        static EditCurveAreaCmd _instance;
+        /// <summary>
+        /// The preview arc, rebuilt on every mouse move. RunCommand splices in whatever this holds
+        /// when the third point is picked, not a curve built from the picked point itself.
+        /// </summary>
+        Curve plane;
+        /// <summary>
+        /// A copy of the picked curve. The handlers measure against it and the trim cuts it, so the
+        /// document curve is not touched until it is deleted.
+        /// </summary>
+        Curve sHeight;
+        OptionToggle oPt1Opt;
+        OptionToggle oPt2Opt;
+
+        OptionToggle oTrimOpt;
+
+        /// <summary>
+        /// The fixed ends of the preview arc: the first and second picks.
+        /// </summary>
+        Point3d pt;
+        Point3d ptRef;
+
+        /// <summary>
+        /// End directions taken from the picked curve at the two picks, so the arc leaves and meets
+        /// the curve along its own tangent.
+        /// </summary>
+        Vector3d vtt1;
+        Vector3d vtt2;
+        #endregion
+
+        #region Constructors
+        public EditCurveAreaCmd()
+        {
+            _instance = this;
+        }
+        #endregion
+
+        #region Properties
+        public static EditCurveAreaCmd Instance
+        {
+            get { return _instance; }
+        }
+
+        public override string EnglishName
+        {
+            get
+            {
+                return RGLocalization.Common.comEditCurveArea;
+            }
+        }
+
+        public override string LocalName
+        {
+            get
+            {
+                return RGLocalization.Localize.comEditCurveArea;
+            }
+        }
+        #endregion
+
+        #region Methods
+
+        protected override void OnHelp()
+        {
+        }
+        protected override Result RunCommand(RhinoDoc doc, RunMode mode)
+        {
+
+            // 1) Check license
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.HasCoreModuleLicense())
+            {
+                RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
+
+                return Result.Failure;
+            }            
+
+            // 2) Select Curve
+
+            GetPoint gp1 = new GetPoint();
+            gp1.EnableSnapToCurves(true);
+            GetResult gr = gp1.Get();
+
+            double t1;
+            Curve crv1 = gp1.PointOnCurve(out t1);
+            ObjRef curveObj = gp1.PointOnObject();
+
+            if (crv1 == null) return Result.Failure;
+
+            
+            // node 1 is current mouse
+            pt = gp1.Point();
+
+            // 1.1 Store curve direction
+            double u;
+            Curve aa = gp1.PointOnCurve(out u);
+            this.vtt1 = crv1.TangentAt(u);
+
+            // node 1 end
+            // node 2 is base curve
+            this.sHeight = crv1.DuplicateCurve();
+
+            GetPoint gp2 = new GetPoint();
+
+            gp2.EnableSnapToCurves(true);
+            GetResult gr2 = gp2.Get();
+
+            double t2;
+            Curve crv2 = gp2.PointOnCurve(out t2);
+            ObjRef curveObjB = gp2.PointOnObject();
+
+            this.ptRef = gp2.Point();
+
+            double v;
+            Curve bb = gp2.PointOnCurve(out v);
+            this.vtt2 = sHeight.TangentAt(v);
+
+            // node 2 end
+
+            if (crv2 == null) return Result.Failure;            
+
+            // Both picks must hit the same document object. A pick that lands on no object gives a
+            // null ObjRef and also stops here.
+            bool canContinue = curveObj != null && curveObjB != null && curveObj.ObjectId == curveObjB.ObjectId ? true : false;
+
+            // if point dont lay on same curve disable node 3 and rest.
+            if (!canContinue)
+            {
+                RhinoApp.WriteLine(RGLocalization.Localize.sThe_points_must_be_on_the_same_curve);
+                return Result.Failure;
+            }
+
+            // node 3
+
+            this.oPt1Opt = new OptionToggle(false, Localize.vbNo, Localize.vbYes);
+            this.oPt2Opt = new OptionToggle(false, Localize.vbNo, Localize.vbYes);
+
+            // Flips default to off and trim to on. The handlers read CurrentValue, so toggling
+            // during the pick changes the next preview.
+            this.oTrimOpt = new OptionToggle(true, Localize.vbNo, Localize.vbYes);
+
+            GetPoint gp3 = new GetPoint();
+
+            // block 1 - rebuild and preview the curve area while the mouse moves.
+            gp3.MouseMove += new EventHandler<GetPointMouseEventArgs>(OnMouseMove);
+            gp3.DynamicDraw += new EventHandler<GetPointDrawEventArgs>(OnDynamicDraw);
+
+            // block 2 - add curve options
+            int oi1 = gp3.AddOptionToggle(Localize.sFlipStart, ref this.oPt1Opt);
+            int oi2 = gp3.AddOptionToggle(Localize.sFlipEnd, ref this.oPt2Opt);
+            int oi4 = gp3.AddOptionToggle(Localize.sTrim, ref this.oTrimOpt);
+
+            bool loop = true;
+
+            while (loop == true)
+            {
+                // last block - a picked point ends the loop
+                if (gp3.Get() == GetResult.Point)
+                    loop = false;
+            }
+            
+            if(this.plane != null)
+            {
+                if(this.oTrimOpt.CurrentValue)
+                {
+                    double a, b;
+
+                    bool f1 = sHeight.ClosestPoint(plane.PointAtStart, out a);
+                    bool f2 = sHeight.ClosestPoint(plane.PointAtEnd, out b);
+
+                    // Sort so that a is the lower parameter, because the arc's start can lie
+                    // further along the base curve than its end. For example, a = 7 and b = 2
+                    // become a = 2 and b = 7.
+                    if(a > b)
+                    {
+                        var temp = b;
+                        b = a;
+                        a = temp;
+                    }
+                    
+                    // h1 is curve of curve without plane overlay
+                    var h1 = sHeight.Trim(sHeight.Domain.Min, a);
+                    var h2 = sHeight.Trim(b, sHeight.Domain.Max);
+                    var ls = new List<Curve>();
+
+                    if (h1 != null && h1.IsValid)
+                        ls.Add(h1);
+                    if (h2 != null && h2.IsValid)
+                        ls.Add(h2);
+                    ls.Add(plane);
+
+                    // Joining can give more than one curve. Each one is added with the original
+                    // object's attributes, then the original is deleted.
+                    var curvess = Curve.JoinCurves(ls);
+                    var att1 = curveObj.Object().Attributes;
+
+                    foreach (var curve in curvess)
+                    {
+                        var guid16 = doc.Objects.AddCurve(curve, att1);
+                    }
+
+                    bool del2 = doc.Objects.Delete(curveObj, true);
+
+                }
+                else
+                    doc.Objects.AddCurve(plane);
+            }
+
+
+            doc.Views.Redraw();
+
+            return Rhino.Commands.Result.Success;
+        }
+
+        /// <summary>
+        /// Draws the current arc, plus a line from the nearest point on the base curve to the
+        /// cursor labelled with its length. A cursor 2.5 units off the curve shows 2.5.
+        /// </summary>
+        private void OnDynamicDraw(object sender, GetPointDrawEventArgs e)
+        {
+
+            if (this.plane != null)
+            {
+                e.Display.DrawCurve(this.plane, Color.Purple, 2);
+
+                if (this.sHeight != null)
+                {
+                    double hh;
+
+                    var aqq = this.sHeight.ClosestPoint(e.CurrentPoint, out hh);
+                    Point3d qqq = this.sHeight.PointAt(hh);
+                    Point3d ccc = e.CurrentPoint;
+
+                    e.Display.DrawLine(new Line(qqq, ccc), Color.White, 2);
+
+                    double distance = qqq.DistanceTo(ccc);
+
+                    var str6 = string.Format(IXVANOR.Localization.Messages.LbMessage104270, distance);
+                    e.Display.Draw2dText(str6, Color.White, qqq, false, 12);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the arc as a degree-3 curve through the first pick, the cursor and the second
+        /// pick, using the stored tangents as end directions.
+        /// </summary>
+        private void OnMouseMove(object sender, GetPointMouseEventArgs e)
+        {
+            // quick exit point
+            if (this.sHeight == null) { return; }
+
+            // generate curve area
+
+            var clPts = new List<Point3d> { pt, e.Point, ptRef };
+
+            Vector3d f1 = this.vtt1;
+            Vector3d f2 = this.vtt2;
+
+
+            if (this.oPt1Opt.CurrentValue)
+            {
+                var ff1 = f1.Reverse();
+            }
+
+            if (this.oPt2Opt.CurrentValue)
+            {
+                var ff2 = f2.Reverse();
+            }
+
+            this.plane = Curve.CreateInterpolatedCurve(clPts, 3, CurveKnotStyle.Uniform, f1, f2);
+
+            // Redraw so that DynamicDraw shows the new arc.
+            RhinoDoc.ActiveDoc.Views.Redraw();
+        }
+        #endregion
+    }
+}

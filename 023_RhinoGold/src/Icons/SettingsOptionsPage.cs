@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using AccountManager;
+using CommonSkin;
+using File = System.IO.File;
+using RhinoGold.UI.Settings;
+using EvroTra.RhinoGoldSettings;
+using RhinoGoldRenderStudio;
+using RhinoGoldRenderStudio.Properties;
+using RGLocalization;
+using Rhino.UI;
+using Rhino.Runtime;
+using Localization = RhinoSlicerComponent.LOC.Localization;
+
+namespace Icons
+{
+    class SettingsOptionsPage : OptionsDialogPage
+    {
+        private readonly SettingsControl settingsControl;
+
+        public SettingsOptionsPage()
+            : base(Localize.AplicationTitle)
+        {
+            settingsControl = new SettingsControl();
+        }
+        public override object PageControl => settingsControl;
+
+        public override bool ShowDefaultsButton => true;
+
+        public override void OnCancel()
+        {
+            // Reapplies the control's values before base cancel handling.
+            settingsControl.ApplySettings();
+            base.OnCancel();
+        }
+
+        public override void OnCreateParent(IntPtr hwndParent)
+        {
+            // Reloads stored values each time the page opens, since one control instance is
+            // reused.
+            settingsControl.LoadSettings();
+        }
+
+        public override void OnDefaults()
+        {
+            EvroTra.RhinoGoldSettings.Settings.SaveSettingToRegistry();
+            Skin.Instance?.RestoreDefaultsOnRestart();
+            
+            // Defaults are set after the current values are saved to the registry, then the
+            // control reloads to show them.
+            EvroTra.RhinoGoldSettings.Settings.SetDefaults();
+
+            Skin.Instance?.RestoreDefaultsOnRestart();
+            settingsControl.LoadSettings();
+            var dialogResult = MessageBox.Show(string.Format(Localize.sThisChangeWillNotTakeEffectUntilYouRestart, Localize.AplicationTitle), Localize.AplicationTitle);
+        }
+
+        public override void OnSizeParent(int width, int height)
+        {
+            // Sizes the control to the page area the dialog supplies.
+            settingsControl.Width = width;
+            settingsControl.Height = height;
+            settingsControl.Refresh();
+            base.OnSizeParent(width, height);
+        }
+    }
+}

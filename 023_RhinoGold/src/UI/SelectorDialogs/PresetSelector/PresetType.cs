@@ -1,0 +1,10 @@
+namespace RhinoGold.UI.SelectorDialogs.PresetSelector
+{
+    public enum PresetType
+    {
+        Undefined,
+        Bezel,
+        Head,
+        Animation
+    }
+}

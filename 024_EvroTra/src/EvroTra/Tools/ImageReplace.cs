@@ -1,0 +1,32 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.Serialization;
+
+namespace EvroTra.Tools
+{
+	[DataContract]
+	internal class ImageReplace
+	{
+		[DataMember]
+		private byte[] _data;
+
+		internal ImageReplace (Image image)
+		{
+			using (var memoryStream = new MemoryStream()) {
+				image.Save (memoryStream, ImageFormat.Jpeg);
+				_data = memoryStream.ToArray ();
+			}
+		}
+
+		internal static Image ToImage (ImageReplace replace)
+		{
+			if (replace._data == null)
+				return null;
+			using (var stream = new MemoryStream(replace._data)) {
+				var result = Image.FromStream (stream);
+				return result;
+			}
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Belronix.Web.API.v2.Models.Attributes
+{
+    /// <summary>
+    /// custom attribute for FillColorOptionMetaData-Info of a type
+    /// </summary>
+    public class FillColorOptionMetaDataAttribute : Attribute
+    {      
+        /// <summary>
+        ///  Value of a type
+        /// </summary>
+        public string Value { get; set; }
+    }
+}
