@@ -931,7 +931,7 @@ namespace Extension_Library
                 else if (pair.Value is sbyte) rhObj.Geometry.UserDictionary.Set(pair.Key, (sbyte)pair.Value);
                 else if (pair.Value is IEnumerable<bool>) rhObj.Geometry.UserDictionary.Set(pair.Key, (IEnumerable<bool>)pair.Value);
                 else if (pair.Value is string) rhObj.Geometry.UserDictionary.Set(pair.Key, (string)pair.Value);
-                else if (pair.Value is Point) rhObj.Geometry.UserDictionary.Set(pair.Key, (Point)pair.Value);
+                else if (pair.Value is System.Drawing.Point) rhObj.Geometry.UserDictionary.Set(pair.Key, (System.Drawing.Point)pair.Value);
                 else if (pair.Value is Color) rhObj.Geometry.UserDictionary.Set(pair.Key, (Color)pair.Value);
                 else if (pair.Value is IEnumerable<string>) rhObj.Geometry.UserDictionary.Set(pair.Key, (IEnumerable<string>)pair.Value);
                 else if (pair.Value is IEnumerable<Guid>) rhObj.Geometry.UserDictionary.Set(pair.Key, (IEnumerable<Guid>)pair.Value);

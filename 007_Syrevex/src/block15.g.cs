@@ -32,7 +32,7 @@ internal unsafe struct GeoBootstrap {
 [NativeCppClass]
 [DebugInfoInPDB]
 [MiscellaneousBits(64)]
-internal unsafe struct GeoString {
+public unsafe partial struct GeoString {
     private long data;
 }
 
@@ -40,7 +40,7 @@ internal unsafe struct GeoString {
 [MiscellaneousBits(64)]
 [NativeCppClass]
 [DebugInfoInPDB]
-public unsafe struct GeoCString {
+public unsafe partial struct GeoCString {
     private long data;
 }
 

@@ -3,7 +3,6 @@ namespace Syrevex.Print.Headless {
 using System;
 using System.Runtime.InteropServices;
 
-using Syrevex.Print.Headless.Attributes;
 /// <summary>
 /// //////////////////////////////////////////////////////////////////
 /// 3D Print specific modifiers /////////////////////////////

@@ -151,7 +151,7 @@ namespace Syrevex.Print.Headless {
             if (csharpprintheadlessPINVOKE.SWIGPendingException.Pending) throw csharpprintheadlessPINVOKE.SWIGPendingException.Retrieve();
         }
 
-        public override string typeString() {
+        internal override string typeString() {
             string ret = csharpprintheadlessPINVOKE.FileOpenOptionsProperty_typeString(swigCPtr);
             if (csharpprintheadlessPINVOKE.SWIGPendingException.Pending) throw csharpprintheadlessPINVOKE.SWIGPendingException.Retrieve();
             return ret;

@@ -146,7 +146,7 @@ namespace Syrevex.Print.Headless {
             if (csharpprintheadlessPINVOKE.SWIGPendingException.Pending) throw csharpprintheadlessPINVOKE.SWIGPendingException.Retrieve();
         }
 
-        public override string typeString() {
+        internal override string typeString() {
             string ret = csharpprintheadlessPINVOKE.FileSaveOptionsProperty_typeString(swigCPtr);
             if (csharpprintheadlessPINVOKE.SWIGPendingException.Pending) throw csharpprintheadlessPINVOKE.SWIGPendingException.Retrieve();
             return ret;

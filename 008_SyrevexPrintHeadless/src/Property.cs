@@ -3,7 +3,6 @@ namespace Syrevex.Print.Headless {
 using System;
 using System.Runtime.InteropServices;
 
-using Syrevex.Print.Headless.Attributes;
 /// <summary>
 /// A Property is extensible object identified by a name.
 /// / * Properties are identified by a name ( a string )

@@ -5,6 +5,7 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using Syrevex.Print.Headless;
+using Mesh = Rhino.Geometry.Mesh;
 using Rhino.DocObjects;
 using System.Collections.Generic;
 using System.Windows.Forms;

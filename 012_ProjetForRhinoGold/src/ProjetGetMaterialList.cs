@@ -6,9 +6,8 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using System.Runtime.InteropServices;
-using UtilitiesLib;
-using Syrevex.Print.Headless.GPEnum;
-using Syrevex.Print.Headless.ExternalRhinoInterface;
+using static Syrevex.Print.Headless.GPEnum;
+using Syrevex.Print.Headless;
 
 namespace ProjetForRhinoGold
 {

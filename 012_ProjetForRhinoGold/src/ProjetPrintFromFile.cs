@@ -41,7 +41,7 @@ namespace ProjetForRhinoGold
             // Despite the name, this holds the result of PrintFromFile; a non-Ok code is only
             // written to the command line and the command still succeeds.
             GPEnum.ErrorCode readErr = RhinoProjetPlugIn.ProJet.PrintFromFile();
-            if (readErr != GPEnum.ErrorCode.Ok)
+            if (readErr != GPEnum.ErrorCode.NO_ERROR_OCCURRED)
                 RhinoApp.WriteLine(readErr.ToString());
 
             return Rhino.Commands.Result.Success;

@@ -40,7 +40,7 @@ namespace ProjetForRhinoGold
 
             // Any non-Ok code is written out, but the command result stays Success.
             GPEnum.ErrorCode readErr = RhinoProjetPlugIn.ProJet.PrintToFile();
-            if (readErr != GPEnum.ErrorCode.Ok)
+            if (readErr != GPEnum.ErrorCode.NO_ERROR_OCCURRED)
                 RhinoApp.WriteLine(readErr.ToString());
 
             return Rhino.Commands.Result.Success;

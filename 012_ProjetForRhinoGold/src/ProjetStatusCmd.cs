@@ -46,14 +46,14 @@ namespace ProjetForRhinoGold
             RhinoApp.Write("Device State is {0}", state);
 
             // Percent complete is asked for only while printing.
-            if (state == GPEnum.DeviceState.Printing)
+            if (state == GPEnum.DeviceState.DEVICE_STATE_PRINTING)
             {
                 int pct = jet.GetPercentComplete();
                 RhinoApp.WriteLine(string.Format("so how much?...{0}% complete", pct));
             }
             // A non-Ok status does not fail the command; it is reported and the result stays
             // Success.
-            if (err != GPEnum.ErrorCode.Ok)
+            if (err != GPEnum.ErrorCode.NO_ERROR_OCCURRED)
                 RhinoApp.WriteLine("Device Status otherwise returned: {0}", err);
             return Rhino.Commands.Result.Success;
 		}

@@ -61,7 +61,7 @@ namespace ProjetForRhinoGold
             // Read cartridge information
             string CartInfo;
             GPEnum.ErrorCode ec = Projet1200.GetCartridgeInfo(out CartInfo);
-            if (ec != GPEnum.ErrorCode.OK)
+            if (ec != GPEnum.ErrorCode.NO_ERROR_OCCURRED)
             {
                 RhinoApp.WriteLine("Failed to get cartridge information:" + ec.ToString());
                 return Result.Cancel;
@@ -73,7 +73,7 @@ namespace ProjetForRhinoGold
             Projet1200.RaftMeshes = new DataObjectArray();
             ec = Projet1200.GenerateSupport(Projet1200.InputMeshes, out Projet1200.SupportMeshes, out Projet1200.RaftMeshes, out Projet1200.SupportNativeData);
 
-            if (ec != GPEnum.ErrorCode.OK)
+            if (ec != GPEnum.ErrorCode.NO_ERROR_OCCURRED)
             {
                 RhinoApp.WriteLine("Failed to generate supports:" + ec.ToString());
                 return Result.Cancel;

@@ -6240,5 +6240,120 @@ namespace LocalizationGlobal.Localization {
                 return ResourceManager.GetString("Your_license_is_running__Enjoy_Clayoo_", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to As 3 0.
+        /// </summary>
+        public static string As_3_0 {
+            get {
+                return ResourceManager.GetString("As_3_0", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 5D14832929527E9DEBE4FFD1DB23DE5B.
+        /// </summary>
+        public static string _5D14832929527E9DEBE4FFD1DB23DE5B {
+            get {
+                return ResourceManager.GetString("_5D14832929527E9DEBE4FFD1DB23DE5B", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Set Frame 720p.
+        /// </summary>
+        public static string _ClaySetFrame720p {
+            get {
+                return ResourceManager.GetString("_ClaySetFrame720p", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Catmull Clark: .
+        /// </summary>
+        public static string sCatmullClark__ {
+            get {
+                return ResourceManager.GetString("sCatmullClark__", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cc.
+        /// </summary>
+        public static string sCc {
+            get {
+                return ResourceManager.GetString("sCc", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Locate your email address to let us answer you..
+        /// </summary>
+        public static string sLocate_your_email_address_to_let_us_answer_you_ {
+            get {
+                return ResourceManager.GetString("sLocate_your_email_address_to_let_us_answer_you_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mesh Information Calculate New Positions.
+        /// </summary>
+        public static string sMeshInformation_CalculateNewPositions {
+            get {
+                return ResourceManager.GetString("sMeshInformation_CalculateNewPositions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Send this error with debug information to IXVANOR.
+        /// </summary>
+        public static string sSend_this_error_with_debug_information_to_IXVANOR {
+            get {
+                return ResourceManager.GetString("sSend_this_error_with_debug_information_to_IXVANOR", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tool Managing Resources.
+        /// </summary>
+        public static string sTool_Managing_Resources {
+            get {
+                return ResourceManager.GetString("sTool_Managing_Resources", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Total.
+        /// </summary>
+        public static string sTotal {
+            get {
+                return ResourceManager.GetString("sTotal", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Web Help Settings Dlg.
+        /// </summary>
+        public static string sWebHelpSettingsDlg {
+            get {
+                return ResourceManager.GetString("sWebHelpSettingsDlg", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Width Height Points.
+        /// </summary>
+        public static string sWidthHeightPoints {
+            get {
+                return ResourceManager.GetString("sWidthHeightPoints", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up the localized string whose resource name is the name of the given key.
+        /// </summary>
+        public static string localize(LocalizeStrings key) {
+            return ResourceManager.GetString(key.ToString(), resourceCulture);
+        }
     }
 }

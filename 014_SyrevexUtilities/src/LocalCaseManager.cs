@@ -323,6 +323,7 @@ namespace Syrevex.Utilities
 				case WatcherChangeTypes.Created:
 					AddToCaseList(path);
 					return;
+				case WatcherChangeTypes.Renamed:
 				case WatcherChangeTypes.Changed:
 					AddToCaseList(path, true);
 					return;
@@ -364,6 +365,7 @@ namespace Syrevex.Utilities
 			if (IsWatched(path))
 			{
 				FindAndRemoveDeletedCasesFromCaseList();
+				FindAndAddNewCasesToCaseList();
 			}
 		}
 

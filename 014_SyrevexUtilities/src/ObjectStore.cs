@@ -1,4 +1,3 @@
-using Syrevex.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -114,6 +113,7 @@ namespace Syrevex.Utilities
 					foreach (ObjectStoreItem item in value)
 					{
 						_InternalDictionary.Add(item.Name, item);
+						AddItemHandlers(item);
 					}
 				}
 			}

@@ -3,9 +3,9 @@ using System;
 namespace Syrevex.Utilities
 {
     /// <summary>
-    /// Describes a changed member; the parameterless constructor leaves all three properties null.
+    /// Describes a changed member; the parameterless constructor leaves all its properties null.
     /// </summary>
-    public class ObjectStoreItemChangedEventArgs : EventArgs
+    public partial class ObjectStoreItemChangedEventArgs : EventArgs
     {
         public string ObjectName { get; private set; }
         public Type MemberType { get; private set; }

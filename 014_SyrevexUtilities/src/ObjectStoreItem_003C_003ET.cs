@@ -1,4 +1,3 @@
-using Syrevex.Interfaces;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
@@ -266,14 +265,10 @@ namespace Syrevex.Utilities
 
 	}
 
-	public class ObjectStoreItemChangedEventArgs : EventArgs
+	public partial class ObjectStoreItemChangedEventArgs : EventArgs
 	{
 		public string Name { get; set; }
 		public ObjectStoreItem Item { get; set; }
-
-		public ObjectStoreItemChangedEventArgs()
-		{
-		}
 
 		public ObjectStoreItemChangedEventArgs(ObjectStoreItem Item)
 		{

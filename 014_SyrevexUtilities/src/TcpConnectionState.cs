@@ -50,7 +50,7 @@ namespace Syrevex.Utilities
 
         public bool Connected
         {
-            get { return _Connection.Connected; }
+            get { return _Connection.Client != null && _Connection.Connected; }
         }
 
         public TcpConnectionState(TcpClient Connection, TcpServer Server, TcpServiceProvider Provider, byte[] Buffer)
@@ -96,7 +96,7 @@ namespace Syrevex.Utilities
         /// </summary>
         public void EndConnection()
         {
-            if (_Connection != null && _Connection.Connected)
+            if (_Connection != null && Connected)
             {
                 Client.Shutdown(SocketShutdown.Both);
                 _Connection.Close();

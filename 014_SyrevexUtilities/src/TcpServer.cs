@@ -106,7 +106,7 @@ namespace Syrevex.Utilities
                 State.Provider.OnAcceptConnection(State);
             }
             catch { }
-            if (State.Connection.Connected)
+            if (State.Connected)
                 State.Client.BeginReceive(State.Buffer, 0, 0, SocketFlags.None, _ReceivedDataReady, State);
         }
 
@@ -133,7 +133,7 @@ namespace Syrevex.Utilities
                 State.Provider.OnReceiveData(State);
             }
             catch { }
-            if (State.Connection.Connected)
+            if (State.Connected)
                 State.Client.BeginReceive(State.Buffer, 0, 0, SocketFlags.None, _ReceivedDataReady, State);
         }
 
@@ -150,7 +150,7 @@ namespace Syrevex.Utilities
         {
             lock (this)
             {
-                State.Client.Shutdown(SocketShutdown.Both);
+                State.Client?.Shutdown(SocketShutdown.Both);
                 State.Connection.Close();
                 RemoveConnection(State);
             }

@@ -27,16 +27,16 @@ namespace Syrevex.Utilities
         }
 
         /// <summary>
-        /// Ampersand is restored first, so "&amp;amp;lt;" becomes "&lt;" rather than "&amp;lt;".
+        /// Ampersand is restored last, so "&amp;lt;" becomes "&lt;" rather than a bare less-than sign.
         /// </summary>
         public static string Unescape(this XmlWriter Writer, string Str)
         {
             string rtn = string.Copy(Str);
-            rtn = rtn.Replace("&amp;", "&");
             rtn = rtn.Replace("&lt;", "<");
             rtn = rtn.Replace("&gt;", ">");
             rtn = rtn.Replace("&apos;", "'");
             rtn = rtn.Replace("&quot;", "\"");
+            rtn = rtn.Replace("&amp;", "&");
             return rtn;
         }
     }

@@ -11,6 +11,7 @@ using System.ServiceModel;
 
 using IXVANOR;
 using IXVANOR.Analytics;
+using IXVANOR.Product;
 	
 namespace IXVANORServiceUtility
 {
@@ -26,7 +27,7 @@ namespace IXVANORServiceUtility
 		private IxvanorServiceReference.ixvanorServiceClient _serviceClient;
 		private IxvanorServiceReference.CheckUpdatesResponse _update;
 
-		public ServiceClient(IxvanorProduct product, License lic, string skin, bool analyticsActive)
+		public ServiceClient(IxvanorProduct product, IXVANOR.License lic, string skin, bool analyticsActive)
 		{
 			_analyticsActive= analyticsActive;
 			

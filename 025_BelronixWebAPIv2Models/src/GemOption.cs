@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Belronix.Web.API.v2.Models {
+namespace Belronix.Web.API.v2.Common.Lookups {
     [DataContract(Namespace = "")]
     public enum GemOption {
         /// <summary>

@@ -169,7 +169,7 @@ namespace AccountManager
         {
             ReadUser();
             ReadUserInfo();
-            return User.IsValid();
+            return User.HasCredentials();
         }
 
         /// <summary>

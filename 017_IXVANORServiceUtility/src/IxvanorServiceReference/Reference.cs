@@ -8,12 +8,12 @@ namespace IXVANORServiceUtility.IxvanorServiceReference {
     public partial class CheckUpdatesRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public IXVANOR.IxvanorProduct inProduct;
+        public IXVANOR.Product.IxvanorProduct inProduct;
         
         public CheckUpdatesRequest() {
         }
         
-        public CheckUpdatesRequest(IXVANOR.IxvanorProduct inProduct) {
+        public CheckUpdatesRequest(IXVANOR.Product.IxvanorProduct inProduct) {
             this.inProduct = inProduct;
         }
     }
@@ -30,12 +30,12 @@ namespace IXVANORServiceUtility.IxvanorServiceReference {
         public string path;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public IXVANOR.IxvanorProduct outProduct;
+        public IXVANOR.Product.IxvanorProduct outProduct;
         
         public CheckUpdatesResponse() {
         }
         
-        public CheckUpdatesResponse(bool CheckUpdatesResult, string path, IXVANOR.IxvanorProduct outProduct) {
+        public CheckUpdatesResponse(bool CheckUpdatesResult, string path, IXVANOR.Product.IxvanorProduct outProduct) {
             this.CheckUpdatesResult = CheckUpdatesResult;
             this.path = path;
             this.outProduct = outProduct;
@@ -99,7 +99,7 @@ namespace IXVANORServiceUtility.IxvanorServiceReference {
             return base.Channel.CheckUpdates(request);
         }
         
-        public bool CheckUpdates(IXVANOR.IxvanorProduct inProduct, out string path, out IXVANOR.IxvanorProduct outProduct) {
+        public bool CheckUpdates(IXVANOR.Product.IxvanorProduct inProduct, out string path, out IXVANOR.Product.IxvanorProduct outProduct) {
             IXVANORServiceUtility.IxvanorServiceReference.CheckUpdatesRequest inValue = new IXVANORServiceUtility.IxvanorServiceReference.CheckUpdatesRequest();
             inValue.inProduct = inProduct;
             IXVANORServiceUtility.IxvanorServiceReference.CheckUpdatesResponse retVal = ((IXVANORServiceUtility.IxvanorServiceReference.ixvanorService)(this)).CheckUpdates(inValue);

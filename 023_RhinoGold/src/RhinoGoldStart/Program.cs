@@ -43,7 +43,7 @@ namespace RhinoGoldStart
                     int timeout = 120;
                     // Any status other than Success, including a timeout after 120 ms, leaves
                     // available false and skips the companion app.
-                    PingReply pingReply = ping.Send("8.8.8.8", timeout, buffer, po);
+                    PingReply pingReply = ping.Send(System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "8.8.8.8", timeout, buffer, po);
                     if (pingReply.Status == IPStatus.Success)
                         available = true;
                 }

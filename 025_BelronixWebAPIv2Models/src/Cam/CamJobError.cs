@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Belronix.Web.API.v2.Models.Enums;
 using System;
 using System.Runtime.Serialization;
 

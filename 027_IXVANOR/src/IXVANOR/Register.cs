@@ -16,6 +16,12 @@ namespace IXVANOR
         /// </summary>
         public const String BASE_CU_PATH = @"Software\IXVANOR Solutions\";
 
+        // Callers use both casings (OnCU / OnCu, OnLM / OnLm); these forward to the members below.
+        public static bool RemoveOnCU(string key, string value) => RemoveOnCu(key, value);
+        public static string LoadOnCU(string subKey, string name) => LoadOnCu(subKey, name);
+        public static bool SaveOnCU(string subKey, string key, string value) => SaveOnCu(subKey, key, value);
+        public static string LoadOnLM(string subKey, string key) => LoadOnLm(subKey, key);
+
         /// <summary>
         /// Remove key on the current user.
         /// </summary>

@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 using System.Text;
 using AccountManager.Licensing;
 
-namespace AccountManager.Encryption
+namespace AccountManager.Cryptography
 {
     public static class KeyEncryption
     {

@@ -7,7 +7,6 @@ using Rhino.Commands;
 using Rhino.DocObjects;
 using Rhino.DocObjects.Tables;
 using Rhino.Geometry;
-using Rhino.UI.Controls;
 using Rhino.UI;
 using Rhino.Input.Custom;
 

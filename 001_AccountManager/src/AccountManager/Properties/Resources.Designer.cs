@@ -146,5 +146,41 @@ namespace AccountManager.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Upgrade commercial message 1.
+        /// </summary>
+        internal static string UpgradeCommercialMessage1 {
+            get {
+                return ResourceManager.GetString("UpgradeCommercialMessage1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Upgrade commercial message 2.
+        /// </summary>
+        internal static string UpgradeCommercialMessage2 {
+            get {
+                return ResourceManager.GetString("UpgradeCommercialMessage2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Commercial licence activated message 1.
+        /// </summary>
+        internal static string CommercialLicenceActivatedMessage1 {
+            get {
+                return ResourceManager.GetString("CommercialLicenceActivatedMessage1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Commercial licence activated message 2.
+        /// </summary>
+        internal static string CommercialLicenceActivatedMessage2 {
+            get {
+                return ResourceManager.GetString("CommercialLicenceActivatedMessage2", resourceCulture);
+            }
+        }
     }
 }

@@ -46,7 +46,7 @@ namespace AccountManager.UI
 
         internal void ShowCompleted()
         {
-            ShowResult(Properties.Resources.UpgradeCommercialMessage1, Properties.Resources.UpgradeCommercialMessage2, Licensing.Icons.tick);
+            ShowResult(Properties.Resources.UpgradeCommercialMessage1, Properties.Resources.UpgradeCommercialMessage2, global::Licensing.Icons.tick);
         }
 
         internal void ShowConfirmed(string message = "")
@@ -54,7 +54,7 @@ namespace AccountManager.UI
             // Only an exact empty string falls back to the resource message; a null message is
             // passed on as the label text.
             var outMessage = !string.Equals(message, string.Empty) ? message : Properties.Resources.CommercialLicenceActivatedMessage1;
-            ShowResult(outMessage, Properties.Resources.CommercialLicenceActivatedMessage2, Licensing.Icons.thumbs_up);
+            ShowResult(outMessage, Properties.Resources.CommercialLicenceActivatedMessage2, global::Licensing.Icons.thumbs_up);
         }
 
         private void ShowResult(string infoMessage, string buttonText, System.Drawing.Image imageSpinner)
@@ -154,7 +154,7 @@ namespace AccountManager.UI
             _tableLayoutPanelSpinner.Size = new Size(254, 198);
             _tableLayoutPanelSpinner.TabIndex = 16;
 
-            _imageSpinnerUC.BackgroundImage = Licensing.Icons.spinner_full;
+            _imageSpinnerUC.BackgroundImage = global::Licensing.Icons.spinner_full;
             _imageSpinnerUC.BackgroundImageLayout = ImageLayout.Center;
             _imageSpinnerUC.Dock = DockStyle.Fill;
             _imageSpinnerUC.Location = new Point(66, 38);

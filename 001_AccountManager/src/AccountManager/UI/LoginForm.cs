@@ -51,7 +51,7 @@ namespace AccountManager.UI
             ShowControl(0);
 
             SetAccountText("Account");
-            _infoLicense.EnableSpinner(false, "");
+            _infoLicense.SetBusyState(false, "");
         }
 
         private void _infoLicense_ButtonClicked(object sender, EventArgs e)
@@ -63,7 +63,7 @@ namespace AccountManager.UI
         {
             User user = _loginUC.GetUser();
             SetControlLicense();
-            _infoLicense.EnableSpinner(true, "Connecting...");
+            _infoLicense.SetBusyState(true, "Connecting...");
 
             // Login runs on a worker thread, so LoginCallback can be reached off the UI thread and
             // must marshal back to it.
@@ -156,8 +156,8 @@ namespace AccountManager.UI
                         System.Diagnostics.Process.Start("http://accounts.example/login/");
                         break;
                     default:
-                        _infoLicense.SetLicenseText(Localize.sThere_is_a_problem_getting_the_license_information);
-                        _infoLicense.ButtonVisible(true);
+                        _infoLicense.SetMessage(Localize.sThere_is_a_problem_getting_the_license_information);
+                        _infoLicense.SetButtonVisible(true);
                         break;
                 }
               
@@ -175,17 +175,17 @@ namespace AccountManager.UI
         {
             if (_manager.LicenseIsValid())
             {
-                _infoLicense.SetTick();
+                _infoLicense.ShowCompleted();
             }
             else
             {
                 if (_manager.LicenseInfo() == LicenseProblems.LicenseNoAvailableActivations)
                 {
-                    _infoLicense.SetThumbsUp(Localize.sYour_license_has_been_reached_the_maximum); 
+                    _infoLicense.ShowApproved(Localize.sYour_license_has_been_reached_the_maximum); 
                 }
                 else
                 {
-                    _infoLicense.SetThumbsUp(string.Empty);
+                    _infoLicense.ShowApproved(string.Empty);
  
                 }
             }
@@ -194,7 +194,7 @@ namespace AccountManager.UI
         internal enum LoginMode { LoginAndLicense, License, Login }
         private void LoginForm_Load(object sender, EventArgs e)
         {
-            _infoLicense.ButtonVisible(false);
+            _infoLicense.SetButtonVisible(false);
             if (_mode == LoginMode.Login || _mode == LoginMode.LoginAndLicense)
             {
                 SetControlLogin();
@@ -202,7 +202,7 @@ namespace AccountManager.UI
             else
             {
                 SetControlLicense();
-                _infoLicense.EnableSpinner(true, Localize.sChecking_License___);
+                _infoLicense.SetBusyState(true, Localize.sChecking_License___);
                 // Not awaited: the result arrives through LicenseCallback.
                 _manager.ObtainLicense(LicenseCallback);
             }

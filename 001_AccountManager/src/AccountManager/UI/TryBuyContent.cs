@@ -99,7 +99,7 @@ namespace AccountManager.UI
 
         private void _haveLicenseUc_OnValidate(object sender, EventArgs e)
         {
-            var license = _haveLicenseUc.GetLicense();
+            var license = _haveLicenseUc.GetLicenseKey();
             // An empty entry is ignored without showing an error.
             if (string.IsNullOrEmpty(license)) return;
             string buffer;
@@ -107,7 +107,7 @@ namespace AccountManager.UI
             // stays and shows the error.
             if (!_manager.IsTrialValid(license, out buffer))
             {
-                _haveLicenseUc.SetError(Localize.sInvalid_trial_license);
+                _haveLicenseUc.SetStatus(Localize.sInvalid_trial_license);
                 return;
             }
 
@@ -121,9 +121,9 @@ namespace AccountManager.UI
         private void NewTrialLicense(Control controlToRemove, string newTrial = "")
         {
             //set license controls
-            _licenseInfoUC.ButtonVisible(false);
+            _licenseInfoUC.SetButtonVisible(false);
             AddControl(_licenseInfoUC, 10, 20, 20, controlToRemove);
-            _licenseInfoUC.EnableSpinner(true, Localize.sChecking_License___);
+            _licenseInfoUC.ShowSpinner(true, Localize.sChecking_License___);
 
             //check license
             if (string.IsNullOrEmpty(newTrial))
@@ -154,18 +154,18 @@ namespace AccountManager.UI
                 Invoke(new VoidDelegate(CheckLicense));
             else
             {
-                _licenseInfoUC.EnableSpinner(false);
+                _licenseInfoUC.ShowSpinner(false);
                 if (_manager.LicenseIsValid())
                 {
-                    _licenseInfoUC.ButtonVisible(true);
-                    _licenseInfoUC.SetTick();
+                    _licenseInfoUC.SetButtonVisible(true);
+                    _licenseInfoUC.ShowCompleted();
                 }
                 else
                 {
                     // An invalid result swaps the entry control back in with widths 0/48/2, so the
                     // user can try again.
                     AddControl(_haveLicenseUc, 0, 48, 2, _licenseInfoUC);
-                    _haveLicenseUc.SetError(Localize.sInvalid_license_try_again);
+                    _haveLicenseUc.SetStatus(Localize.sInvalid_license_try_again);
                 }
             }
 

@@ -469,6 +469,12 @@ namespace ElementsStart.Resources {
             }
         }
         
+        internal static string Could_not_locate_RHINO {
+            get {
+                return ResourceManager.GetString("Could_not_locate_RHINO", resourceCulture);
+            }
+        }
+        
         /// <summary>
         /// As with the reset prompt, the long property name is only an identifier. The displayed
         /// text comes from the resource file, and any change to the message is made there.

@@ -1,15 +1,34 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.IO;
 using System.Net.Http;
 using System.Runtime.Serialization.Json;
 using System.Threading.Tasks;
 using IXVANOR.NetUtils;
 using IXVANOR.NetUtils.Api;
+using IXVANOR.Product;
 
 namespace IXVANOR.Analytics
 {
+    [DataContract]
     public class IxvanorAnalytics
     {
+        [DataMember(Name = "product")] public IxvanorProduct Product;
+        [DataMember(Name = "license")] public License License;
+        [DataMember(Name = "skin")] public string Skin;
+        [DataMember(Name = "commands")] public List<string> ListCommands = new List<string>();
+
+        /// <summary>
+        /// One session's usage record: the product, its licence, the host skin and the commands run.
+        /// </summary>
+        public IxvanorAnalytics(IxvanorProduct product, License license, string skin)
+        {
+            Product = product;
+            License = license;
+            Skin = skin;
+        }
+
         public delegate void AnalyticsCallback(ResponseParser<DataAnalyticsResponse> response);
 
         private const string _IxvanorAnalyticsServer = "https://analytics-server.example/analytics";

@@ -62,6 +62,16 @@ namespace IXVANOR.UI
         }
 
         /// <summary>
+        /// The account-credentials picture under the logo shows while there is account text, and
+        /// carries that text as its accessible name.
+        /// </summary>
+        protected void SetAccountText(string text)
+        {
+            pictureAccountCredentials.AccessibleName = text;
+            pictureAccountCredentials.Visible = !string.IsNullOrEmpty(text);
+        }
+
+        /// <summary>
         /// With no border there is no system close box, so this button is the way to close the
         /// window.
         /// </summary>

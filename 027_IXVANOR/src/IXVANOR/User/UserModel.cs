@@ -44,6 +44,12 @@ namespace IXVANOR.User
     {
         [DataMember(Name = "user")]
         internal User User = null;
+
+        [DataMember(Name = "userInfo")]
+        internal UserInfo Info = null;
+
+        [DataMember(Name = "products")]
+        internal List<IxvanorLicProduct> LicInfo = null;
     }
 
     /**

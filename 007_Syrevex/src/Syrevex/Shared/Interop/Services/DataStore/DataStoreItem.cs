@@ -4,7 +4,6 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 	using System.Runtime.ExceptionServices;
 	using System.Runtime.InteropServices;
 	using Converters;
-	using GeoMaker;
 	public partial class DataStoreItem : IDisposable
 	{
 		protected unsafe IGeoDataReceiver* rec_;

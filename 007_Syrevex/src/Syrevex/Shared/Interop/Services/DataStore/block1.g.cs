@@ -5,15 +5,12 @@ using System.Security;
 using Microsoft.VisualC;
 
 namespace Syrevex.Shared.Interop.Services.DataStore {
-    public delegate void CStringDelegate(string @ref, string s);
-    public delegate void VoidDelegate(string @ref);
-    public delegate void StringDelegate(string @ref, string s);
 
     [StructLayout(LayoutKind.Sequential, Size = 72)]
     [NativeCppClass]
     [DebugInfoInPDB]
     [MiscellaneousBits(64)]
-    internal unsafe struct NativeCStringDataStoreReceiver {
+    internal unsafe partial struct NativeCStringDataStoreReceiver {
         private long data;
     }
 

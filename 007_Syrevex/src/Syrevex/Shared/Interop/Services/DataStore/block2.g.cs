@@ -6,14 +6,12 @@ using Microsoft.VisualC;
 
 namespace Syrevex.Shared.Interop.Services.DataStore {
     public unsafe delegate void BlobDelegate(string @ref, uint len, byte* bytes);
-    public delegate void IntDelegate(string @ref, int val);
-    public delegate void FloatDelegate(string @ref, double val);
 
     [StructLayout(LayoutKind.Sequential, Size = 72)]
     [NativeCppClass]
     [MiscellaneousBits(64)]
     [DebugInfoInPDB]
-    internal unsafe struct NativeVoidDataStoreReceiver {
+    internal unsafe partial struct NativeVoidDataStoreReceiver {
         private long data;
     }
 
@@ -21,7 +19,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore {
     [NativeCppClass]
     [DebugInfoInPDB]
     [MiscellaneousBits(64)]
-    internal unsafe struct NativeIntDataStoreReceiver {
+    internal unsafe partial struct NativeIntDataStoreReceiver {
         private long data;
     }
 
@@ -29,7 +27,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore {
     [DebugInfoInPDB]
     [MiscellaneousBits(64)]
     [NativeCppClass]
-    internal unsafe struct NativeFloatDataStoreReceiver {
+    internal unsafe partial struct NativeFloatDataStoreReceiver {
         private long data;
     }
 
@@ -37,7 +35,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore {
     [NativeCppClass]
     [MiscellaneousBits(64)]
     [DebugInfoInPDB]
-    internal unsafe struct NativeStringDataStoreReceiver {
+    internal unsafe partial struct NativeStringDataStoreReceiver {
         private long data;
     }
 }

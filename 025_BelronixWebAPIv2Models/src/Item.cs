@@ -1,0 +1,6 @@
+namespace Belronix.Web.API.v2.Models
+{
+	public class Item : Line
+	{
+	}
+}

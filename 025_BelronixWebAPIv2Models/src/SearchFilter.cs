@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Belronix.Web.API.v2.Models
+{
+    [DataContract(Namespace = "")]
+    public class SearchFilter
+    {
+    }
+}

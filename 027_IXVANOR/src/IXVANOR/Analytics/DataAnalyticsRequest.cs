@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace IXVANOR.Analytics
+{
+    /**
+    * Data for analytics request
+    * */
+    [DataContract]
+    public class DataAnalyticsRequest
+    {
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for DevComponents.DotNetBar.Controls.GroupPanel (DotNetBar control suite): a panel whose
+// caption and frame are drawn with its Style.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class GroupPanel : Panel
+    {
+        private readonly ElementStyle _style = new ElementStyle();
+
+        public ElementStyle Style
+        {
+            get { return _style; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Color textColor = _style.TextColor.IsEmpty ? ForeColor : _style.TextColor;
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(2, 0), textColor);
+        }
+    }
+}

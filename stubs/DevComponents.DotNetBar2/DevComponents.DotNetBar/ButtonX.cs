@@ -1,0 +1,22 @@
+// Stand-in for DevComponents.DotNetBar.ButtonX (DotNetBar control suite): a button.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class ButtonX : Button
+    {
+        public eButtonColor ColorTable { get; set; }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        public bool FocusCuesEnabled { get; set; } = true;
+
+        /// <summary>Colour of the button's text.</summary>
+        public Color TextColor
+        {
+            get { return ForeColor; }
+            set { ForeColor = value; }
+        }
+    }
+}

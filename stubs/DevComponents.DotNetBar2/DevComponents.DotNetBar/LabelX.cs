@@ -1,0 +1,20 @@
+// Stand-in for DevComponents.DotNetBar.LabelX (DotNetBar control suite): a label.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class LabelX : Label
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        public bool WordWrap { get; set; }
+
+        /// <summary>Horizontal alignment of the text, kept vertically centred.</summary>
+        public StringAlignment TextAlignment
+        {
+            get { return TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : TextAlign == ContentAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Near; }
+            set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
+        }
+    }
+}

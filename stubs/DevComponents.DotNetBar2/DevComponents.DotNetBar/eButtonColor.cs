@@ -1,0 +1,8 @@
+// Stand-in for DevComponents.DotNetBar.eButtonColor (DotNetBar control suite): colour scheme of a ButtonX.
+namespace DevComponents.DotNetBar
+{
+    public enum eButtonColor
+    {
+        TransparentWhite
+    }
+}

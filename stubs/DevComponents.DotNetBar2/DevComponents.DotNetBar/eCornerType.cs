@@ -1,0 +1,8 @@
+// Stand-in for DevComponents.DotNetBar.eCornerType (DotNetBar control suite): corner shape of a styled element.
+namespace DevComponents.DotNetBar
+{
+    public enum eCornerType
+    {
+        Square
+    }
+}

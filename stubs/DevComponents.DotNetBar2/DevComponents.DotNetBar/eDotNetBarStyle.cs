@@ -1,0 +1,8 @@
+// Stand-in for DevComponents.DotNetBar.eDotNetBarStyle (DotNetBar control suite): visual style of a control.
+namespace DevComponents.DotNetBar
+{
+    public enum eDotNetBarStyle
+    {
+        StyleManagerControlled
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for RhinoCommon's Rhino.Display.DisplayMaterial: the colours a viewport shades an object with.
+using System.Drawing;
+using Rhino.DocObjects;
+
+namespace Rhino.Display
+{
+    public class DisplayMaterial
+    {
+        public DisplayMaterial() { }
+
+        public DisplayMaterial(Material material)
+        {
+            if (material == null) return;
+            Diffuse = material.DiffuseColor;
+            Transparency = material.Transparency;
+            Shine = material.Shine;
+        }
+
+        public DisplayMaterial(Color diffuse) { Diffuse = diffuse; }
+        public DisplayMaterial(Color diffuse, double transparency) { Diffuse = diffuse; Transparency = transparency; }
+
+        public Color Diffuse { get; set; } = Color.White;
+        public double Transparency { get; set; }
+        public double Shine { get; set; }
+        public Color Specular { get; set; } = Color.White;
+        public Color Ambient { get; set; } = Color.Black;
+        public Color Emission { get; set; } = Color.Black;
+        public Color BackDiffuse { get; set; } = Color.White;
+        public Color BackAmbient { get; set; } = Color.Black;
+        public double BackTransparency { get; set; }
+        public bool IsTwoSided { get; set; }
+    }
+}

@@ -1,0 +1,56 @@
+// Stand-in for the CAD host SDK's Rhino.DocObjects.Tables.MaterialTable: a document's materials as a plain list.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Rhino.DocObjects.Tables
+{
+    public class MaterialTable
+    {
+        readonly RhinoDoc m_doc;
+        readonly List<Material> m_materials = new List<Material>();
+
+        internal MaterialTable(RhinoDoc doc)
+        {
+            m_doc = doc;
+        }
+
+        public RhinoDoc Document
+        {
+            get { return m_doc; }
+        }
+
+        public int Count
+        {
+            get { return m_materials.Count; }
+        }
+
+        public Material this[int index]
+        {
+            get { return m_materials[index]; }
+        }
+
+        /// <summary>Adds a default material; returns its index.</summary>
+        public int Add()
+        {
+            return Add(new Material());
+        }
+
+        /// <summary>Puts the material in the table; returns its index.</summary>
+        public int Add(Material material)
+        {
+            if (material.Table != null)
+                material = new Material { Name = material.Name, DiffuseColor = material.DiffuseColor, Transparency = material.Transparency, Shine = material.Shine };
+            material.Index = m_materials.Count;
+            material.Table = this;
+            m_materials.Add(material);
+            return material.Index;
+        }
+
+        public int Find(Guid materialId, bool ignoreDeletedMaterials)
+        {
+            var material = m_materials.FirstOrDefault(m => m.Id == materialId);
+            return material != null ? material.Index : -1;
+        }
+    }
+}

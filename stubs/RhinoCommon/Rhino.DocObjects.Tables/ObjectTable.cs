@@ -1,0 +1,376 @@
+// Stand-in for the CAD host SDK's Rhino.DocObjects.Tables.ObjectTable: a document's objects as a plain list.
+// Every change raises the matching RhinoDoc event (the host prints added and removed objects from them).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Rhino.Geometry;
+
+namespace Rhino.DocObjects.Tables
+{
+    public class ObjectTable : IEnumerable<RhinoObject>
+    {
+        readonly RhinoDoc m_doc;
+        readonly List<RhinoObject> m_objects = new List<RhinoObject>();
+
+        internal ObjectTable(RhinoDoc doc)
+        {
+            m_doc = doc;
+        }
+
+        public RhinoDoc Document
+        {
+            get { return m_doc; }
+        }
+
+        public int Count
+        {
+            get { return m_objects.Count; }
+        }
+
+        public Guid Add(GeometryBase geometry)
+        {
+            return Add(geometry, null);
+        }
+
+        /// <summary>Adds a copy of the geometry; the attributes are copied too (default attributes when null).</summary>
+        public Guid Add(GeometryBase geometry, ObjectAttributes attributes)
+        {
+            if (geometry == null)
+                return Guid.Empty;
+            var copy = geometry.Duplicate();
+            RhinoObject obj = copy is Curve ? new CurveObject(copy, null) : copy is Brep ? new BrepObject(copy, null) : copy is Mesh ? new MeshObject(copy, null) : new RhinoObject(copy, null);
+            return AddObject(obj, attributes);
+        }
+
+        /// <summary>Adds a plug-in's own object (its geometry as it is) with default attributes.</summary>
+        public void AddRhinoObject(RhinoObject rhinoObject)
+        {
+            if (rhinoObject != null) AddObject(rhinoObject, rhinoObject.Attributes);
+        }
+
+        public Guid AddPoint(Point3d point)
+        {
+            return AddPoint(point, null);
+        }
+
+        public Guid AddPoint(Point3d point, ObjectAttributes attributes)
+        {
+            return point.IsValid ? Add(new Point(point), attributes) : Guid.Empty;
+        }
+
+        public Guid AddTextDot(string text, Point3d location)
+        {
+            return Add(new TextDot(text, location), null);
+        }
+
+        public Guid AddLine(Point3d from, Point3d to)
+        {
+            return AddLine(new Line(from, to), null);
+        }
+
+        public Guid AddLine(Line line)
+        {
+            return AddLine(line, null);
+        }
+
+        public Guid AddLine(Line line, ObjectAttributes attributes)
+        {
+            return line.IsValid ? Add(new LineCurve(line), attributes) : Guid.Empty;
+        }
+
+        public Guid AddCurve(Curve curve)
+        {
+            return Add(curve, null);
+        }
+
+        public Guid AddCurve(Curve curve, ObjectAttributes attributes)
+        {
+            return Add(curve, attributes);
+        }
+
+        public Guid AddMesh(Mesh mesh)
+        {
+            return Add(mesh, null);
+        }
+
+        public Guid AddMesh(Mesh mesh, ObjectAttributes attributes)
+        {
+            return Add(mesh, attributes);
+        }
+
+        public Guid AddBrep(Brep brep)
+        {
+            return Add(brep, null);
+        }
+
+        public Guid AddBrep(Brep brep, ObjectAttributes attributes)
+        {
+            return Add(brep, attributes);
+        }
+
+        public Guid AddSurface(Surface surface)
+        {
+            return Add(surface, null);
+        }
+
+        public Guid AddSurface(Surface surface, ObjectAttributes attributes)
+        {
+            return Add(surface, attributes);
+        }
+
+        /// <summary>Puts the object in the table with its attributes and a fresh id when it has none or a used one.</summary>
+        internal Guid AddObject(RhinoObject rhinoObject, ObjectAttributes attributes)
+        {
+            var attrs = attributes != null ? attributes.Duplicate() : m_doc.CreateDefaultAttributes();
+            if (attrs.ObjectId == Guid.Empty || FindId(attrs.ObjectId) != null)
+                attrs.ObjectId = Guid.NewGuid();
+            rhinoObject.Attributes = attrs;
+            rhinoObject.Document = m_doc;
+            rhinoObject.IsDeleted = false;
+            m_objects.Add(rhinoObject);
+            m_doc.Modified = true;
+            RhinoDoc.OnAddRhinoObject(rhinoObject);
+            return attrs.ObjectId;
+        }
+
+        public RhinoObject Find(Guid objectId)
+        {
+            return FindId(objectId);
+        }
+
+        public RhinoObject FindId(Guid id)
+        {
+            return m_objects.FirstOrDefault(o => o.Id == id);
+        }
+
+        /// <summary>The objects on the layer (an empty array when there are none).</summary>
+        public RhinoObject[] FindByLayer(Layer layer)
+        {
+            return m_objects.Where(o => layer != null && o.Attributes.LayerIndex == layer.Index).ToArray();
+        }
+
+        /// <summary>The visible objects of the given kinds (hidden ones are left out, locked ones kept).</summary>
+        public IEnumerable<RhinoObject> GetObjectList(ObjectType typeFilter)
+        {
+            return m_objects.Where(o => !o.IsHidden && (o.ObjectType & typeFilter) != 0).ToList();
+        }
+
+        public IEnumerable<RhinoObject> GetObjectList(Type typeFilter)
+        {
+            return m_objects.Where(o => !o.IsHidden && typeFilter.IsInstanceOfType(o)).ToList();
+        }
+
+        public IEnumerable<RhinoObject> GetSelectedObjects(bool includeLights, bool includeGrips)
+        {
+            return m_objects.Where(o => o.IsSelected(false) > 0).ToList();
+        }
+
+        public bool Replace(Guid objectId, GeometryBase geometry)
+        {
+            var old = FindId(objectId);
+            return old != null && geometry != null && ReplaceObject(old, new RhinoObject(geometry.Duplicate(), null));
+        }
+
+        public bool Replace(ObjRef objref, GeometryBase geometry)
+        {
+            return Replace(objref.ObjectId, geometry);
+        }
+
+        public bool Replace(Guid objectId, RhinoObject newObject)
+        {
+            var old = FindId(objectId);
+            return old != null && newObject != null && ReplaceObject(old, newObject);
+        }
+
+        public bool Replace(ObjRef objref, RhinoObject newObject)
+        {
+            return Replace(objref.ObjectId, newObject);
+        }
+
+        /// <summary>The new object takes the old one's id and attributes; events: Replace, then Delete (old) and Add (new).</summary>
+        bool ReplaceObject(RhinoObject old, RhinoObject newObject)
+        {
+            newObject.Attributes = old.Attributes.Duplicate();
+            newObject.Document = m_doc;
+            newObject.IsDeleted = false;
+            RhinoDoc.OnReplaceRhinoObject(m_doc, old, newObject);
+            m_objects[m_objects.IndexOf(old)] = newObject;
+            old.SetSelectedQuietly(false);
+            old.IsDeleted = true;
+            m_doc.Modified = true;
+            RhinoDoc.OnDeleteRhinoObject(old);
+            RhinoDoc.OnAddRhinoObject(newObject);
+            return true;
+        }
+
+        public bool Delete(Guid objectId, bool quiet)
+        {
+            return Delete(FindId(objectId), quiet);
+        }
+
+        public bool Delete(ObjRef objref, bool quiet)
+        {
+            return Delete(objref.ObjectId, quiet);
+        }
+
+        public bool Delete(RhinoObject obj, bool quiet)
+        {
+            if (obj == null || !m_objects.Remove(obj))
+                return false;
+            obj.SetSelectedQuietly(false);
+            obj.IsDeleted = true;
+            m_doc.Modified = true;
+            RhinoDoc.OnDeleteRhinoObject(obj);
+            return true;
+        }
+
+        public int Delete(IEnumerable<Guid> objectIds, bool quiet)
+        {
+            return objectIds.Count(id => Delete(id, quiet));
+        }
+
+        public bool Select(Guid objectId)
+        {
+            return Select(objectId, true);
+        }
+
+        public bool Select(Guid objectId, bool select)
+        {
+            var obj = FindId(objectId);
+            return obj != null && obj.Select(select) == (select ? 1 : 0);
+        }
+
+        public int Select(IEnumerable<Guid> objectIds)
+        {
+            return objectIds.Count(id => Select(id, true));
+        }
+
+        public int UnselectAll()
+        {
+            return UnselectAll(false);
+        }
+
+        public int UnselectAll(bool ignorePersistentSelections)
+        {
+            var selected = m_objects.Where(o => o.IsSelected(false) > 0).ToList();
+            foreach (var obj in selected)
+                obj.SetSelectedQuietly(false);
+            if (selected.Count > 0)
+                RhinoDoc.OnDeselectAllObjects(m_doc, selected.Count);
+            return selected.Count;
+        }
+
+        public bool ModifyAttributes(Guid objectId, ObjectAttributes newAttributes, bool quiet)
+        {
+            return ModifyAttributes(FindId(objectId), newAttributes, quiet);
+        }
+
+        public bool ModifyAttributes(ObjRef objref, ObjectAttributes newAttributes, bool quiet)
+        {
+            return ModifyAttributes(objref.ObjectId, newAttributes, quiet);
+        }
+
+        /// <summary>Gives the object a copy of the attributes (its id kept) and raises ModifyObjectAttributes.</summary>
+        public bool ModifyAttributes(RhinoObject obj, ObjectAttributes newAttributes, bool quiet)
+        {
+            if (obj == null || newAttributes == null || obj.Document != m_doc || obj.IsDeleted)
+                return false;
+            var old = obj.Attributes;
+            var attrs = newAttributes.Duplicate();
+            attrs.ObjectId = old.ObjectId;
+            obj.Attributes = attrs;
+            if (obj.IsHidden || obj.IsLocked)
+                obj.SetSelectedQuietly(false);
+            m_doc.Modified = true;
+            RhinoDoc.OnModifyObjectAttributes(m_doc, obj, old, attrs);
+            return true;
+        }
+
+        public bool Show(Guid objectId, bool ignoreLayerMode)
+        {
+            return SetMode(FindId(objectId), ObjectMode.Hidden, ObjectMode.Normal);
+        }
+
+        public bool Show(ObjRef objref, bool ignoreLayerMode)
+        {
+            return Show(objref.ObjectId, ignoreLayerMode);
+        }
+
+        public bool Show(RhinoObject obj, bool ignoreLayerMode)
+        {
+            return SetMode(obj, ObjectMode.Hidden, ObjectMode.Normal);
+        }
+
+        public bool Hide(Guid objectId, bool ignoreLayerMode)
+        {
+            return SetMode(FindId(objectId), null, ObjectMode.Hidden);
+        }
+
+        public bool Hide(ObjRef objref, bool ignoreLayerMode)
+        {
+            return Hide(objref.ObjectId, ignoreLayerMode);
+        }
+
+        public bool Hide(RhinoObject obj, bool ignoreLayerMode)
+        {
+            return SetMode(obj, null, ObjectMode.Hidden);
+        }
+
+        public bool Lock(Guid objectId, bool ignoreLayerMode)
+        {
+            return SetMode(FindId(objectId), null, ObjectMode.Locked);
+        }
+
+        public bool Unlock(Guid objectId, bool ignoreLayerMode)
+        {
+            return SetMode(FindId(objectId), ObjectMode.Locked, ObjectMode.Normal);
+        }
+
+        public bool Unlock(ObjRef objref, bool ignoreLayerMode)
+        {
+            return Unlock(objref.ObjectId, ignoreLayerMode);
+        }
+
+        /// <summary>Moves the object from mode `from` (any mode when null) to mode `to`.</summary>
+        bool SetMode(RhinoObject obj, ObjectMode? from, ObjectMode to)
+        {
+            if (obj == null || (from.HasValue && obj.Attributes.Mode != from.Value))
+                return false;
+            if (obj.Attributes.Mode == to)
+                return true;
+            var attrs = obj.Attributes.Duplicate();
+            attrs.Mode = to;
+            return ModifyAttributes(obj, attrs, true);
+        }
+
+        /// <summary>Transforms a copy of the object's geometry: it replaces the object (same id) or is added as a new one.</summary>
+        public Guid Transform(Guid objectId, Transform xform, bool deleteOriginal)
+        {
+            var obj = FindId(objectId);
+            var geometry = obj != null ? obj.DuplicateGeometry() : null;
+            if (geometry == null || !geometry.Transform(xform))
+                return Guid.Empty;
+            if (deleteOriginal)
+                return Replace(objectId, geometry) ? objectId : Guid.Empty;
+            var attrs = obj.Attributes.Duplicate();
+            attrs.ObjectId = Guid.Empty;
+            return Add(geometry, attrs);
+        }
+
+        public Guid Transform(ObjRef objref, Transform xform, bool deleteOriginal)
+        {
+            return Transform(objref.ObjectId, xform, deleteOriginal);
+        }
+
+        public IEnumerator<RhinoObject> GetEnumerator()
+        {
+            return m_objects.ToList().GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+}

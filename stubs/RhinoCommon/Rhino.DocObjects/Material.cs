@@ -1,0 +1,43 @@
+// Stand-in for the CAD host SDK's Rhino.DocObjects.Material: a document material's plain settings.
+using System;
+using System.Drawing;
+
+namespace Rhino.DocObjects
+{
+    public class Material
+    {
+        internal Tables.MaterialTable Table;
+
+        public Material()
+        {
+            Id = Guid.NewGuid();
+            Index = -1;
+        }
+
+        public Guid Id { get; internal set; }
+        public int Index { get; internal set; }
+        public string Name { get; set; } = string.Empty;
+        public Color DiffuseColor { get; set; } = Color.White;
+        public double Transparency { get; set; }
+        public double Shine { get; set; }
+
+        Texture m_environmentTexture;
+
+        public Texture GetEnvironmentTexture()
+        {
+            return m_environmentTexture;
+        }
+
+        public bool SetEnvironmentTexture(Texture texture)
+        {
+            m_environmentTexture = texture;
+            return true;
+        }
+
+        /// <summary>The table holds this very object, so changes are already in it; true while it is in a document.</summary>
+        public bool CommitChanges()
+        {
+            return Table != null;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+// Stand-in for the CAD host SDK's Rhino.DocObjects.ObjRef: a reference to a document object, as object pickers return.
+using System;
+using Rhino.Geometry;
+
+namespace Rhino.DocObjects
+{
+    public class ObjRef
+    {
+        readonly RhinoObject m_object;
+
+        public ObjRef(Guid id)
+        {
+            ObjectId = id;
+        }
+
+        public ObjRef(RhinoObject rhinoObject)
+        {
+            m_object = rhinoObject;
+            ObjectId = rhinoObject.Id;
+        }
+
+        public Guid ObjectId { get; }
+
+        /// <summary>The referenced object (looked up in the host's document when the reference was made from an id).</summary>
+        public RhinoObject Object()
+        {
+            return m_object ?? RhinoDoc.ActiveDoc.Objects.FindId(ObjectId);
+        }
+
+        public GeometryBase Geometry()
+        {
+            var rhinoObject = Object();
+            return rhinoObject != null ? rhinoObject.Geometry : null;
+        }
+
+        public Curve Curve()
+        {
+            return Geometry() as Curve;
+        }
+
+        public Mesh Mesh()
+        {
+            return Geometry() as Mesh;
+        }
+
+        public Brep Brep()
+        {
+            return Geometry() as Brep;
+        }
+
+        public Surface Surface()
+        {
+            return Geometry() as Surface;
+        }
+
+        public Point Point()
+        {
+            return Geometry() as Point;
+        }
+    }
+}

@@ -1,0 +1,55 @@
+// Stand-in for the CAD host SDK's Rhino.DocObjects.ObjectAttributes: an object's name, layer, colour, material and groups.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Rhino.DocObjects
+{
+    public class ObjectAttributes
+    {
+        List<int> m_groups = new List<int>();
+
+        public Guid ObjectId { get; set; }
+        public string Name { get; set; } = string.Empty;
+        public int LayerIndex { get; set; }
+        public ObjectMode Mode { get; set; }
+        public bool Visible { get; set; } = true;
+        public Color ObjectColor { get; set; } = Color.Black;
+        public ObjectColorSource ColorSource { get; set; }
+        public int MaterialIndex { get; set; } = -1;
+        public ObjectMaterialSource MaterialSource { get; set; }
+
+        public int GroupCount
+        {
+            get { return m_groups.Count; }
+        }
+
+        public int[] GetGroupList()
+        {
+            return m_groups.Count > 0 ? m_groups.ToArray() : null;
+        }
+
+        public void AddToGroup(int groupIndex)
+        {
+            if (groupIndex >= 0 && !m_groups.Contains(groupIndex))
+                m_groups.Add(groupIndex);
+        }
+
+        public void RemoveFromGroup(int groupIndex)
+        {
+            m_groups.Remove(groupIndex);
+        }
+
+        public void RemoveFromAllGroups()
+        {
+            m_groups.Clear();
+        }
+
+        public ObjectAttributes Duplicate()
+        {
+            var copy = (ObjectAttributes)MemberwiseClone();
+            copy.m_groups = new List<int>(m_groups);
+            return copy;
+        }
+    }
+}

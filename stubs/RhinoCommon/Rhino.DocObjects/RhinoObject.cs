@@ -1,0 +1,147 @@
+// Stand-in for the CAD host SDK's Rhino.DocObjects.RhinoObject: a geometry object in a document's object table.
+using System;
+using Rhino.Geometry;
+
+namespace Rhino.DocObjects
+{
+    public class RhinoObject
+    {
+        bool m_selected;
+
+        protected RhinoObject()
+        {
+            Attributes = new ObjectAttributes();
+        }
+
+        internal RhinoObject(GeometryBase geometry, ObjectAttributes attributes)
+        {
+            Geometry = geometry;
+            Attributes = attributes;
+        }
+
+        public Guid Id
+        {
+            get { return Attributes.ObjectId; }
+        }
+
+        public GeometryBase Geometry { get; internal set; }
+        public ObjectAttributes Attributes { get; set; }
+        public RhinoDoc Document { get; internal set; }
+        public bool IsDeleted { get; internal set; }
+
+        public ObjectType ObjectType
+        {
+            get { return Geometry != null ? Geometry.ObjectType : ObjectType.None; }
+        }
+
+        public string Name
+        {
+            get { return Attributes.Name; }
+        }
+
+        public bool IsHidden
+        {
+            get { return Attributes.Mode == ObjectMode.Hidden; }
+        }
+
+        public bool IsLocked
+        {
+            get { return Attributes.Mode == ObjectMode.Locked; }
+        }
+
+        public bool Visible
+        {
+            get { return Attributes.Visible && !IsHidden; }
+        }
+
+        /// <summary>0 when not selected, 1 when selected.</summary>
+        public int IsSelected(bool checkSubObjects)
+        {
+            return m_selected ? 1 : 0;
+        }
+
+        public bool IsSelectable()
+        {
+            return !IsDeleted && Visible && !IsLocked;
+        }
+
+        /// <summary>Selects or deselects the object; hidden, locked and deleted objects cannot be selected. Returns IsSelected.</summary>
+        public int Select(bool on)
+        {
+            if (on && !IsSelectable())
+                return 0;
+            if (m_selected != on)
+            {
+                m_selected = on;
+                if (Document != null)
+                    RhinoDoc.OnSelectionChanged(Document, on, new[] { this });
+            }
+            return IsSelected(false);
+        }
+
+        internal void SetSelectedQuietly(bool on)
+        {
+            m_selected = on;
+        }
+
+        /// <summary>The object's own material when it names one in the document, else a default material.</summary>
+        public Material GetMaterial(bool frontMaterial)
+        {
+            var index = Attributes.MaterialIndex;
+            if (Attributes.MaterialSource == ObjectMaterialSource.MaterialFromObject && Document != null && index >= 0 && index < Document.Materials.Count)
+                return Document.Materials[index];
+            return new Material();
+        }
+
+        /// <summary>Makes the object's meshes of that type; returns how many it has.</summary>
+        public int CreateMeshes(MeshType meshType, MeshingParameters parameters, bool ignoreCustomParameters)
+        {
+            return GetMeshes(meshType).Length;
+        }
+
+        /// <summary>A mesh object's mesh itself; a brep's (or extrusion's) mesh of its shape; none for other objects.</summary>
+        public Mesh[] GetMeshes(MeshType meshType)
+        {
+            if (Geometry is Mesh mesh) return new[] { mesh };
+            if (Geometry is Brep brep) return Mesh.CreateFromBrep(brep, MeshingParameters.Default) ?? new Mesh[0];
+            if (Geometry is Extrusion extrusion) return Mesh.CreateFromBrep(extrusion.ToBrep(), MeshingParameters.Default) ?? new Mesh[0];
+            return new Mesh[0];
+        }
+
+        public GeometryBase DuplicateGeometry()
+        {
+            return Geometry != null ? Geometry.Duplicate() : null;
+        }
+
+        /// <summary>Writes the changed Attributes back to the document (raising its attribute event).</summary>
+        public bool CommitChanges()
+        {
+            return Document != null && !IsDeleted && Document.Objects.ModifyAttributes(this, Attributes, true);
+        }
+
+        /// <summary>The kind of object as the host names it in messages.</summary>
+        public virtual string ShortDescription(bool plural)
+        {
+            return plural ? ObjectType + "s" : ObjectType.ToString();
+        }
+
+        /// <summary>Called on a new object made as a copy of source (the host's duplicate), before it is used.</summary>
+        protected virtual void OnDuplicate(RhinoObject source)
+        {
+        }
+
+        /// <summary>Called after the object's geometry was transformed in place.</summary>
+        protected virtual void OnTransform(Transform transform)
+        {
+        }
+
+        protected virtual void OnSelectionChanged()
+        {
+        }
+
+        public override string ToString()
+        {
+            return ObjectType + " " + Id;
+        }
+    }
+}

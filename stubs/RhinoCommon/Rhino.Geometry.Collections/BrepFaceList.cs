@@ -1,0 +1,13 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.Collections.BrepFaceList: a brep's faces. A stand-in brep keeps only the
+// mesh of its shape, so the list is empty.
+using System;
+
+namespace Rhino.Geometry.Collections
+{
+    public class BrepFaceList
+    {
+        public int Count => 0;
+
+        public BrepFace this[int index] => throw new ArgumentOutOfRangeException(nameof(index));
+    }
+}

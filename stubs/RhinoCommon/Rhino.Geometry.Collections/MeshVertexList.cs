@@ -1,0 +1,72 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.Collections.MeshVertexList: the mesh's vertex positions.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Rhino.Geometry.Collections
+{
+    public class MeshVertexList : IEnumerable<Point3f>
+    {
+        readonly Mesh _mesh;
+        internal readonly List<Point3f> Items = new List<Point3f>();
+
+        internal MeshVertexList(Mesh mesh) { _mesh = mesh; }
+
+        public int Count => Items.Count;
+
+        public Point3f this[int index]
+        {
+            get { return Items[index]; }
+            set { Items[index] = value; }
+        }
+
+        public int Add(float x, float y, float z) { Items.Add(new Point3f(x, y, z)); return Items.Count - 1; }
+        public int Add(double x, double y, double z) => Add((float)x, (float)y, (float)z);
+        public int Add(Point3f vertex) { Items.Add(vertex); return Items.Count - 1; }
+        public int Add(Point3d vertex) => Add((Point3f)vertex);
+        public void AddVertices(IEnumerable<Point3d> vertices) { foreach (var v in vertices) Add(v); }
+        public void AddVertices(IEnumerable<Point3f> vertices) { foreach (var v in vertices) Add(v); }
+        public bool SetVertex(int index, Point3d vertex) { Items[index] = (Point3f)vertex; return true; }
+        public void Clear() => Items.Clear();
+
+        public Point3d[] ToPoint3dArray() => Items.Select(p => (Point3d)p).ToArray();
+
+        /// <summary>
+        /// Merges vertices at the same position into one and renumbers the faces; vertex normals are
+        /// dropped for merged vertices and recomputed on demand.
+        /// </summary>
+        public bool CombineIdentical(bool ignoreNormals, bool ignoreAdditional)
+        {
+            var map = new int[Items.Count];
+            var first = new Dictionary<Point3f, int>();
+            var kept = new List<Point3f>();
+            var keptNormals = new List<Vector3f>();
+            var normals = _mesh.Normals.Items;
+            var hasNormals = normals.Count == Items.Count;
+            for (int i = 0; i < Items.Count; i++)
+            {
+                int index;
+                var key = Items[i];
+                if (!first.TryGetValue(key, out index) || (!ignoreNormals && hasNormals && normals[i] != keptNormals[index]))
+                {
+                    index = kept.Count;
+                    if (!first.ContainsKey(key)) first[key] = index;
+                    kept.Add(key);
+                    if (hasNormals) keptNormals.Add(normals[i]);
+                }
+                map[i] = index;
+            }
+            if (kept.Count == Items.Count) return false;
+            Items.Clear();
+            Items.AddRange(kept);
+            normals.Clear();
+            normals.AddRange(keptNormals);
+            _mesh.Faces.Remap(map);
+            return true;
+        }
+
+        public IEnumerator<Point3f> GetEnumerator() => Items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}

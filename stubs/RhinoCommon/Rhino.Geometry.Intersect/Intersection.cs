@@ -1,0 +1,198 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.Intersect.Intersection: the host kernel's intersections. Curve/brep and
+// brep/plane intersections are kernel work: the stand-in reports that none was found, with empty results.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Rhino.Geometry.Intersect
+{
+    public static class Intersection
+    {
+        public static bool CurveBrep(Curve curve, Brep brep, double tolerance, out Curve[] overlapCurves, out Point3d[] intersectionPoints)
+        {
+            overlapCurves = new Curve[0];
+            intersectionPoints = new Point3d[0];
+            return false;
+        }
+
+        /// <summary>Curve/curve intersection is kernel work: none found.</summary>
+        public static CurveIntersections CurveCurve(Curve curveA, Curve curveB, double tolerance, double overlapTolerance) =>
+            new CurveIntersections(new List<IntersectionEvent>());
+
+        /// <summary>Curve self-intersection is kernel work: none found.</summary>
+        public static CurveIntersections CurveSelf(Curve curve, double tolerance) => new CurveIntersections(new List<IntersectionEvent>());
+
+        /// <summary>Where the curve crosses the plane: sign changes of the sampled distance, refined by bisection; null when none.</summary>
+        public static CurveIntersections CurvePlane(Curve curve, Plane plane, double tolerance)
+        {
+            const int samples = 256;
+            var d = curve.Domain;
+            var events = new List<IntersectionEvent>();
+            double t0 = d.T0, f0 = plane.DistanceTo(curve.PointAt(t0));
+            for (int i = 1; i <= samples; i++)
+            {
+                double t1 = d.ParameterAt((double)i / samples), f1 = plane.DistanceTo(curve.PointAt(t1));
+                if (Math.Abs(f0) <= tolerance || (f0 < 0) != (f1 < 0) && Math.Abs(f1) > tolerance)
+                {
+                    double a = t0, b = t1, fa = f0;
+                    for (int k = 0; k < 60 && Math.Abs(fa) > tolerance * 1e-3; k++)
+                    {
+                        var m = (a + b) / 2; var fm = plane.DistanceTo(curve.PointAt(m));
+                        if ((fa < 0) == (fm < 0)) { a = m; fa = fm; } else b = m;
+                    }
+                    var p = curve.PointAt(a);
+                    events.Add(new IntersectionEvent { PointA = p, PointB = plane.ClosestPoint(p), ParameterA = a, ParameterB = a });
+                }
+                t0 = t1; f0 = f1;
+            }
+            if (Math.Abs(f0) <= tolerance) events.Add(new IntersectionEvent { PointA = curve.PointAt(t0), PointB = plane.ClosestPoint(curve.PointAt(t0)), ParameterA = t0, ParameterB = t0 });
+            return events.Count == 0 ? null : new CurveIntersections(events);
+        }
+
+        /// <summary>The line where two planes meet; false when they are parallel.</summary>
+        public static bool PlanePlane(Plane planeA, Plane planeB, out Line intersectionLine)
+        {
+            intersectionLine = Line.Unset;
+            var dir = Vector3d.CrossProduct(planeA.Normal, planeB.Normal);
+            if (dir.Length <= RhinoMath.ZeroTolerance) return false;
+            dir.Unitize();
+            Point3d p;
+            if (!PlanePlanePlane(planeA, planeB, new Plane(planeA.Origin, dir), out p)) return false;
+            intersectionLine = new Line(p, p + dir);
+            return true;
+        }
+
+        /// <summary>The point shared by three planes; false when two are parallel.</summary>
+        public static bool PlanePlanePlane(Plane planeA, Plane planeB, Plane planeC, out Point3d intersectionPoint)
+        {
+            intersectionPoint = Point3d.Unset;
+            Vector3d na = planeA.Normal, nb = planeB.Normal, nc = planeC.Normal;
+            var det = na * Vector3d.CrossProduct(nb, nc);
+            if (Math.Abs(det) <= RhinoMath.ZeroTolerance) return false;
+            double da = na * new Vector3d(planeA.Origin), db = nb * new Vector3d(planeB.Origin), dc = nc * new Vector3d(planeC.Origin);
+            var v = (Vector3d.CrossProduct(nb, nc) * da + Vector3d.CrossProduct(nc, na) * db + Vector3d.CrossProduct(na, nb) * dc) / det;
+            intersectionPoint = new Point3d(v.X, v.Y, v.Z);
+            return true;
+        }
+
+        /// <summary>
+        /// Parameters of the closest points of two lines (clamped to the segments when finiteSegments is set); true when
+        /// they lie within tolerance (tolerance &lt;= 0: when the lines are not parallel).
+        /// </summary>
+        public static bool LineLine(Line lineA, Line lineB, out double a, out double b, double tolerance, bool finiteSegments)
+        {
+            Vector3d u = lineA.Direction, v = lineB.Direction, w = lineA.From - lineB.From;
+            double uu = u * u, uv = u * v, vv = v * v, uw = u * w, vw = v * w, den = uu * vv - uv * uv;
+            bool parallel = den <= RhinoMath.ZeroTolerance * uu * vv;
+            a = parallel ? 0 : (uv * vw - vv * uw) / den;
+            b = parallel ? (vv > 0 ? vw / vv : 0) : (uu * vw - uv * uw) / den;
+            if (finiteSegments)
+            {
+                a = Math.Max(0, Math.Min(1, a));
+                b = vv > 0 ? Math.Max(0, Math.Min(1, (v * (lineA.PointAt(a) - lineB.From)) / vv)) : 0;
+                a = uu > 0 ? Math.Max(0, Math.Min(1, (u * (lineB.PointAt(b) - lineA.From)) / uu)) : 0;
+            }
+            if (tolerance > 0) return lineA.PointAt(a).DistanceTo(lineB.PointAt(b)) <= tolerance;
+            return !parallel;
+        }
+
+        /// <summary>Where the segment passes through the mesh's faces (quads as two triangles), ordered along the line.</summary>
+        public static Point3d[] MeshLine(Mesh mesh, Line line, out int[] faceIds)
+        {
+            var hits = new List<Tuple<double, int>>();
+            for (int i = 0; i < mesh.Faces.Count; i++)
+            {
+                var f = mesh.Faces[i];
+                double t;
+                if (SegmentTriangle(line, mesh.Vertices[f.A], mesh.Vertices[f.B], mesh.Vertices[f.C], out t) ||
+                    f.IsQuad && SegmentTriangle(line, mesh.Vertices[f.A], mesh.Vertices[f.C], mesh.Vertices[f.D], out t))
+                    hits.Add(Tuple.Create(t, i));
+            }
+            hits.Sort((x, y) => x.Item1.CompareTo(y.Item1));
+            faceIds = hits.Select(h => h.Item2).ToArray();
+            return hits.Select(h => line.PointAt(h.Item1)).ToArray();
+        }
+
+        static bool SegmentTriangle(Line line, Point3d a, Point3d b, Point3d c, out double t)
+        {
+            t = 0;
+            Vector3d d = line.Direction, e1 = b - a, e2 = c - a, p = Vector3d.CrossProduct(d, e2);
+            var det = e1 * p;
+            if (Math.Abs(det) <= 1e-12) return false;
+            var s = line.From - a;
+            var u = (s * p) / det;
+            if (u < 0 || u > 1) return false;
+            var q = Vector3d.CrossProduct(s, e1);
+            var v = (d * q) / det;
+            if (v < 0 || u + v > 1) return false;
+            t = (e2 * q) / det;
+            return t >= 0 && t <= 1;
+        }
+
+        /// <summary>Where the infinite line through the segment meets the plane, as a parameter on the line; false when they are parallel.</summary>
+        public static bool LinePlane(Line line, Plane plane, out double lineParameter)
+        {
+            lineParameter = RhinoMath.UnsetValue;
+            var denominator = line.Direction * plane.ZAxis;
+            if (Math.Abs(denominator) <= RhinoMath.ZeroTolerance * line.Direction.Length * plane.ZAxis.Length)
+                return false;
+            lineParameter = ((plane.Origin - line.From) * plane.ZAxis) / denominator;
+            return true;
+        }
+
+        public static bool BrepPlane(Brep brep, Plane plane, double tolerance, out Curve[] intersectionCurves, out Point3d[] intersectionPoints)
+        {
+            intersectionCurves = new Curve[0];
+            intersectionPoints = new Point3d[0];
+            return false;
+        }
+
+        /// <summary>The closed (or open) polylines where the plane cuts the mesh's faces; null when it misses.</summary>
+        public static Polyline[] MeshPlane(Mesh mesh, Plane plane)
+        {
+            var segments = new List<Line>();
+            foreach (var f in mesh.Faces)
+            {
+                var tris = f.IsQuad ? new[] { new[] { f.A, f.B, f.C }, new[] { f.A, f.C, f.D } } : new[] { new[] { f.A, f.B, f.C } };
+                foreach (var tri in tris)
+                {
+                    var cut = new List<Point3d>();
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Point3d p = mesh.Vertices[tri[i]], q = mesh.Vertices[tri[(i + 1) % 3]];
+                        double dp = plane.DistanceTo(p), dq = plane.DistanceTo(q);
+                        if ((dp < 0) != (dq < 0) && dp != dq) cut.Add(p + (q - p) * (dp / (dp - dq)));
+                    }
+                    if (cut.Count == 2 && cut[0].DistanceTo(cut[1]) > RhinoMath.ZeroTolerance) segments.Add(new Line(cut[0], cut[1]));
+                }
+            }
+            if (segments.Count == 0) return null;
+            const double tol = 1e-6;
+            var result = new List<Polyline>();
+            while (segments.Count > 0)
+            {
+                var pl = new Polyline { segments[0].From, segments[0].To };
+                segments.RemoveAt(0);
+                for (bool grown = true; grown && !pl.IsClosed;)
+                {
+                    grown = false;
+                    for (int i = 0; i < segments.Count; i++)
+                    {
+                        var s = segments[i];
+                        if (s.From.DistanceTo(pl[pl.Count - 1]) <= tol) pl.Add(s.To);
+                        else if (s.To.DistanceTo(pl[pl.Count - 1]) <= tol) pl.Add(s.From);
+                        else if (s.To.DistanceTo(pl[0]) <= tol) pl.Insert(0, s.From);
+                        else if (s.From.DistanceTo(pl[0]) <= tol) pl.Insert(0, s.To);
+                        else continue;
+                        segments.RemoveAt(i);
+                        grown = true;
+                        break;
+                    }
+                }
+                if (pl[0].DistanceTo(pl[pl.Count - 1]) <= tol) pl[pl.Count - 1] = pl[0];
+                result.Add(pl);
+            }
+            return result.ToArray();
+        }
+    }
+}

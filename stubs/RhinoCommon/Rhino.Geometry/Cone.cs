@@ -1,0 +1,8 @@
+// Stand-in for the CAD host SDK's Rhino.Geometry.Cone (a right circular cone). Callers so far only name the type (002's AxisSystem
+// properties); members are added as callers need them.
+namespace Rhino.Geometry
+{
+    public struct Cone
+    {
+    }
+}

@@ -1,0 +1,403 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.Curve: a parametric curve. Measures (length, division, closest point,
+// curvature, orientation) are computed by sampling; joins chain end points; booleans are left to the host's kernel.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Rhino.DocObjects;
+
+namespace Rhino.Geometry
+{
+    [Serializable]
+    public abstract class Curve : GeometryBase
+    {
+        const int Samples = 512;
+        const double DefaultJoinTolerance = 0.0021;
+
+        public override ObjectType ObjectType => ObjectType.Curve;
+
+        public abstract Interval Domain { get; set; }
+        public abstract Point3d PointAt(double t);
+        public abstract bool Reverse();
+
+        public Point3d PointAtStart => PointAt(Domain.T0);
+        public Point3d PointAtEnd => PointAt(Domain.T1);
+        public Vector3d TangentAtStart => TangentAt(Domain.T0);
+        public Vector3d TangentAtEnd => TangentAt(Domain.T1);
+        public virtual bool IsClosed => PointAtStart.DistanceTo(PointAtEnd) <= RhinoMath.SqrtEpsilon && GetLength() > 0;
+        public override bool IsValid => Domain.IsIncreasing;
+
+        /// <summary>First derivative by central differences, one-sided at the domain ends.</summary>
+        Vector3d Derivative(double t)
+        {
+            var d = Domain;
+            var h = d.Length * 1e-6;
+            var t0 = Math.Max(d.Min, t - h);
+            var t1 = Math.Min(d.Max, t + h);
+            return (PointAt(t1) - PointAt(t0)) / (t1 - t0);
+        }
+
+        public Vector3d TangentAt(double t)
+        {
+            var v = Derivative(t);
+            v.Unitize();
+            return v;
+        }
+
+        /// <summary>Curvature vector (pointing to the centre, length 1/radius).</summary>
+        public Vector3d CurvatureAt(double t)
+        {
+            var d = Domain;
+            var h = d.Length * 1e-4;
+            var tm = Math.Min(Math.Max(t, d.Min + h), d.Max - h);
+            Point3d a = PointAt(tm - h), b = PointAt(tm), c = PointAt(tm + h);
+            var d1 = (c - a) / (2 * h);
+            var d2 = ((c - b) - (b - a)) / (h * h);
+            var l2 = d1.SquareLength;
+            if (l2 <= 0) return Vector3d.Zero;
+            return (d2 - d1 * ((d1 * d2) / l2)) / l2;
+        }
+
+        public double GetLength() => GetLength(Domain);
+
+        public double GetLength(Interval subdomain)
+        {
+            double t0 = subdomain.Min, t1 = subdomain.Max, len = 0;
+            if (t1 <= t0) return 0;
+            var prev = PointAt(t0);
+            for (int i = 1; i <= Samples; i++)
+            {
+                var p = PointAt(t0 + (t1 - t0) * i / Samples);
+                len += prev.DistanceTo(p);
+                prev = p;
+            }
+            return len;
+        }
+
+        public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(SamplePoints(Samples));
+
+        IEnumerable<Point3d> SamplePoints(int count)
+        {
+            var d = Domain;
+            for (int i = 0; i <= count; i++) yield return PointAt(d.ParameterAt((double)i / count));
+        }
+
+        void ArcLengthTable(out double[] ts, out double[] lengths)
+        {
+            var d = Domain;
+            ts = new double[Samples + 1];
+            lengths = new double[Samples + 1];
+            var prev = PointAt(d.T0);
+            ts[0] = d.T0;
+            for (int i = 1; i <= Samples; i++)
+            {
+                ts[i] = d.ParameterAt((double)i / Samples);
+                var p = PointAt(ts[i]);
+                lengths[i] = lengths[i - 1] + prev.DistanceTo(p);
+                prev = p;
+            }
+        }
+
+        static double ParameterAtLength(double[] ts, double[] lengths, double s)
+        {
+            int i = Array.BinarySearch(lengths, s);
+            if (i >= 0) return ts[i];
+            i = ~i;
+            if (i <= 0) return ts[0];
+            if (i >= lengths.Length) return ts[ts.Length - 1];
+            var f = (s - lengths[i - 1]) / (lengths[i] - lengths[i - 1]);
+            return ts[i - 1] + f * (ts[i] - ts[i - 1]);
+        }
+
+        /// <summary>The parameter at the given arc length from the start.</summary>
+        public bool LengthParameter(double segmentLength, out double t)
+        {
+            double[] ts, lengths;
+            ArcLengthTable(out ts, out lengths);
+            t = ParameterAtLength(ts, lengths, segmentLength);
+            return segmentLength >= 0 && segmentLength <= lengths[lengths.Length - 1] + RhinoMath.SqrtEpsilon;
+        }
+
+        /// <summary>Parameters every segmentLength of arc length from the start; null when the curve is shorter.</summary>
+        public double[] DivideByLength(double segmentLength, bool includeEnds)
+        {
+            if (segmentLength <= 0) return null;
+            double[] ts, lengths;
+            ArcLengthTable(out ts, out lengths);
+            var total = lengths[lengths.Length - 1];
+            if (total < segmentLength) return null;
+            var result = new List<double>();
+            if (includeEnds) result.Add(Domain.T0);
+            for (var s = segmentLength; s < total - RhinoMath.SqrtEpsilon; s += segmentLength) result.Add(ParameterAtLength(ts, lengths, s));
+            if (includeEnds) result.Add(Domain.T1);
+            return result.ToArray();
+        }
+
+        /// <summary>Parameters splitting the curve into segmentCount equal lengths.</summary>
+        public double[] DivideByCount(int segmentCount, bool includeEnds)
+        {
+            if (segmentCount < 1) return null;
+            double[] ts, lengths;
+            ArcLengthTable(out ts, out lengths);
+            var total = lengths[lengths.Length - 1];
+            var result = new List<double>();
+            if (includeEnds) result.Add(Domain.T0);
+            for (int i = 1; i < segmentCount; i++) result.Add(ParameterAtLength(ts, lengths, total * i / segmentCount));
+            if (includeEnds && !IsClosed) result.Add(Domain.T1);
+            return result.ToArray();
+        }
+
+        public bool ClosestPoint(Point3d testPoint, out double t)
+        {
+            var d = Domain;
+            int best = 0;
+            double bestDist = double.MaxValue;
+            for (int i = 0; i <= Samples; i++)
+            {
+                var dist = PointAt(d.ParameterAt((double)i / Samples)).DistanceToSquared(testPoint);
+                if (dist < bestDist) { bestDist = dist; best = i; }
+            }
+            // Refine inside the neighbouring samples by ternary search.
+            double a = d.ParameterAt(Math.Max(0, best - 1) / (double)Samples), b = d.ParameterAt(Math.Min(Samples, best + 1) / (double)Samples);
+            for (int k = 0; k < 60; k++)
+            {
+                double m1 = a + (b - a) / 3, m2 = b - (b - a) / 3;
+                if (PointAt(m1).DistanceToSquared(testPoint) <= PointAt(m2).DistanceToSquared(testPoint)) b = m2; else a = m1;
+            }
+            t = (a + b) / 2;
+            return true;
+        }
+
+        /// <summary>As ClosestPoint, but true only when the point lies within maximumDistance (0 or less: no limit).</summary>
+        public bool ClosestPoint(Point3d testPoint, out double t, double maximumDistance)
+        {
+            ClosestPoint(testPoint, out t);
+            if (maximumDistance > 0 && PointAt(t).DistanceTo(testPoint) > maximumDistance)
+            {
+                t = RhinoMath.UnsetValue;
+                return false;
+            }
+            return true;
+        }
+
+        public CurveOrientation ClosedCurveOrientation() => ClosedCurveOrientation(Plane.WorldXY);
+        public CurveOrientation ClosedCurveOrientation(Vector3d upDirection) => ClosedCurveOrientation(new Plane(Point3d.Origin, upDirection));
+
+        /// <summary>The sign of the enclosed area seen from the plane's normal.</summary>
+        public CurveOrientation ClosedCurveOrientation(Plane plane)
+        {
+            if (!IsClosed) return CurveOrientation.Undefined;
+            double area = 0;
+            Point3d prev = Point3d.Unset;
+            foreach (var p in SamplePoints(Samples))
+            {
+                Point3d q;
+                plane.RemapToPlaneSpace(p, out q);
+                if (prev.IsValid) area += prev.X * q.Y - q.X * prev.Y;
+                prev = q;
+            }
+            return area > 0 ? CurveOrientation.CounterClockwise : area < 0 ? CurveOrientation.Clockwise : CurveOrientation.Undefined;
+        }
+
+        public Curve DuplicateCurve() => (Curve)Duplicate();
+
+        public int Degree => ToNurbsCurve().Degree;
+        public bool IsPolyline() => Degree == 1;
+
+        /// <summary>The plane the curve lies in within tolerance (through its start, spanned by its farthest points); false when it is not planar.</summary>
+        public bool TryGetPlane(out Plane plane, double tolerance)
+        {
+            plane = Plane.WorldXY;
+            var pts = SamplePoints(64).ToArray();
+            var o = pts[0];
+            var a = pts.OrderByDescending(p => p.DistanceTo(o)).First();
+            var ax = a - o;
+            if (ax.Length <= RhinoMath.ZeroTolerance) return false;
+            var b = pts.OrderByDescending(p => Vector3d.CrossProduct(ax, p - o).Length).First();
+            var n = Vector3d.CrossProduct(ax, b - o);
+            if (n.Length <= RhinoMath.ZeroTolerance * ax.Length) n = Vector3d.CrossProduct(ax, Math.Abs(ax.Z) < 0.9 * ax.Length ? Vector3d.ZAxis : Vector3d.XAxis);
+            var candidate = new Plane(o, n);
+            if (!IsInPlane(candidate, tolerance)) return false;
+            plane = candidate;
+            return true;
+        }
+
+        public bool IsInPlane(Plane testPlane, double tolerance) => SamplePoints(64).All(p => Math.Abs(testPlane.DistanceTo(p)) <= tolerance);
+
+        /// <summary>The polyline through a degree-1 curve's control points; false for other curves.</summary>
+        public bool TryGetPolyline(out Polyline polyline)
+        {
+            polyline = null;
+            var nc = ToNurbsCurve();
+            if (nc == null || nc.Degree != 1) return false;
+            polyline = new Polyline(nc.ControlPointArray);
+            return true;
+        }
+
+        /// <summary>Moving a closed curve's seam is kernel work: the stand-in leaves the seam where it is.</summary>
+        public bool ChangeClosedCurveSeam(double t) => false;
+
+        /// <summary>A curve of the given degree through pointCount points spaced evenly along this one.</summary>
+        public NurbsCurve Rebuild(int pointCount, int degree, bool preserveTangents)
+        {
+            var ts = DivideByCount(pointCount - 1, true);
+            return ts == null ? null : CreateInterpolatedCurve(ts.Select(PointAt), degree) as NurbsCurve;
+        }
+
+        /// <summary>Frames at the parameters, each turned from the previous one as little as possible (first X axis: any perpendicular).</summary>
+        public Plane[] GetPerpendicularFrames(IEnumerable<double> parameters)
+        {
+            var ts = parameters?.ToArray();
+            if (ts == null || ts.Length < 2) return null;
+            var frames = new Plane[ts.Length];
+            var x = Vector3d.Unset;
+            for (int i = 0; i < ts.Length; i++)
+            {
+                var z = TangentAt(ts[i]);
+                if (i == 0) x = new Plane(Point3d.Origin, z).XAxis;
+                x = x - z * (x * z);
+                if (!x.Unitize()) return null;
+                frames[i] = new Plane(PointAt(ts[i]), x, Vector3d.CrossProduct(z, x));
+            }
+            return frames;
+        }
+
+        public virtual Curve[] DuplicateSegments() => new[] { DuplicateCurve() };
+
+        public abstract NurbsCurve ToNurbsCurve();
+
+        /// <summary>The part of the curve between t0 and t1, clipped to the domain; null if nothing is left.</summary>
+        public virtual Curve Trim(double t0, double t1)
+        {
+            var d = Domain;
+            var a = Math.Max(d.Min, Math.Min(t0, t1));
+            var b = Math.Min(d.Max, Math.Max(t0, t1));
+            if (b - a <= RhinoMath.ZeroTolerance) return null;
+            var n = ToNurbsCurve();
+            n.TrimDomain(new Interval(a, b));
+            return n;
+        }
+
+        public Curve Trim(Interval domain) => Trim(domain.T0, domain.T1);
+
+        public static Curve[] JoinCurves(IEnumerable<Curve> inputCurves) => JoinCurves(inputCurves, DefaultJoinTolerance, false);
+        public static Curve[] JoinCurves(IEnumerable<Curve> inputCurves, double joinTolerance) => JoinCurves(inputCurves, joinTolerance, false);
+
+        /// <summary>Chains curves whose ends meet within the tolerance (reversing where needed) into poly curves.</summary>
+        public static Curve[] JoinCurves(IEnumerable<Curve> inputCurves, double joinTolerance, bool preserveDirection)
+        {
+            if (inputCurves == null) return new Curve[0];
+            if (joinTolerance <= 0) joinTolerance = DefaultJoinTolerance;
+            var pool = inputCurves.Where(c => c != null).Select(c => c.DuplicateCurve()).ToList();
+            var result = new List<Curve>();
+            while (pool.Count > 0)
+            {
+                var chain = new List<Curve> { pool[0] };
+                pool.RemoveAt(0);
+                var grew = true;
+                while (grew && chain[0].PointAtStart.DistanceTo(chain[chain.Count - 1].PointAtEnd) > joinTolerance)
+                {
+                    grew = false;
+                    var start = chain[0].PointAtStart;
+                    var end = chain[chain.Count - 1].PointAtEnd;
+                    foreach (var c in pool)
+                    {
+                        if (c.PointAtStart.DistanceTo(end) <= joinTolerance) chain.Add(c);
+                        else if (!preserveDirection && c.PointAtEnd.DistanceTo(end) <= joinTolerance) { c.Reverse(); chain.Add(c); }
+                        else if (c.PointAtEnd.DistanceTo(start) <= joinTolerance) chain.Insert(0, c);
+                        else if (!preserveDirection && c.PointAtStart.DistanceTo(start) <= joinTolerance) { c.Reverse(); chain.Insert(0, c); }
+                        else continue;
+                        pool.Remove(c);
+                        grew = true;
+                        break;
+                    }
+                }
+                if (chain.Count == 1) { result.Add(chain[0]); continue; }
+                var poly = new PolyCurve();
+                foreach (var c in chain) poly.Append(c);
+                result.Add(poly);
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>A curve through the points (chord-length parameters, averaged knots).</summary>
+        public static Curve CreateInterpolatedCurve(IEnumerable<Point3d> points, int degree)
+        {
+            var q = points?.ToArray();
+            if (q == null || q.Length < 2) return null;
+            var n = q.Length;
+            var p = Math.Max(1, Math.Min(degree, n - 1));
+            var u = new double[n];
+            for (int i = 1; i < n; i++) u[i] = u[i - 1] + q[i].DistanceTo(q[i - 1]);
+            if (u[n - 1] <= 0) return null;
+            // Full knot vector: p+1 clamped ends, interior knots averaged from the parameters.
+            var full = new double[n + p + 1];
+            for (int i = 0; i <= p; i++) { full[i] = u[0]; full[n + i] = u[n - 1]; }
+            for (int j = 1; j < n - p; j++)
+            {
+                double s = 0;
+                for (int i = j; i < j + p; i++) s += u[i];
+                full[j + p] = s / p;
+            }
+            var a = new double[n, n];
+            for (int r = 0; r < n; r++)
+            {
+                var basis = NurbsCurve.Basis(full, p, n, u[r]);
+                for (int c = 0; c < n; c++) a[r, c] = basis[c];
+            }
+            var cv = new Point3d[n];
+            for (int axis = 0; axis < 3; axis++)
+            {
+                var x = SolveLinear((double[,])a.Clone(), q.Select(pt => pt[axis]).ToArray());
+                for (int i = 0; i < n; i++) cv[i][axis] = x[i];
+            }
+            var knots = new double[n + p - 1];
+            Array.Copy(full, 1, knots, 0, knots.Length);
+            return new NurbsCurve(p, cv, knots);
+        }
+
+        /// <summary>As CreateInterpolatedCurve(points, degree); the knot style and end tangents are not imposed.</summary>
+        public static Curve CreateInterpolatedCurve(IEnumerable<Point3d> points, int degree, CurveKnotStyle knots, Vector3d startTangent, Vector3d endTangent) =>
+            CreateInterpolatedCurve(points, degree);
+
+        /// <summary>A clamped uniform curve with the points as its control points.</summary>
+        public static Curve CreateControlPointCurve(IEnumerable<Point3d> points, int degree)
+        {
+            var cv = points?.ToArray();
+            if (cv == null || cv.Length < 2) return null;
+            var p = Math.Max(1, Math.Min(degree, cv.Length - 1));
+            var knots = new double[cv.Length + p - 1];
+            for (int i = 0; i < knots.Length; i++) knots[i] = Math.Max(0, Math.Min(cv.Length - p, i - p + 1));
+            return new NurbsCurve(p, cv, knots);
+        }
+
+        /// <summary>The host kernel's planar boolean: the input curves are passed through as copies.</summary>
+        public static Curve[] CreateBooleanUnion(IEnumerable<Curve> curves) => curves?.Where(c => c != null).Select(c => c.DuplicateCurve()).ToArray() ?? new Curve[0];
+
+        static double[] SolveLinear(double[,] a, double[] b)
+        {
+            var n = b.Length;
+            for (int col = 0; col < n; col++)
+            {
+                int piv = col;
+                for (int r = col + 1; r < n; r++) if (Math.Abs(a[r, col]) > Math.Abs(a[piv, col])) piv = r;
+                for (int c = 0; c < n; c++) { var t = a[col, c]; a[col, c] = a[piv, c]; a[piv, c] = t; }
+                var tb = b[col]; b[col] = b[piv]; b[piv] = tb;
+                for (int r = col + 1; r < n; r++)
+                {
+                    var f = a[r, col] / a[col, col];
+                    if (f == 0) continue;
+                    for (int c = col; c < n; c++) a[r, c] -= f * a[col, c];
+                    b[r] -= f * b[col];
+                }
+            }
+            var x = new double[n];
+            for (int r = n - 1; r >= 0; r--)
+            {
+                var s = b[r];
+                for (int c = r + 1; c < n; c++) s -= a[r, c] * x[c];
+                x[r] = s / a[r, r];
+            }
+            return x;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.GeometryBase: base of every geometry object.
+using System;
+using Rhino.DocObjects;
+
+namespace Rhino.Geometry
+{
+    [Serializable]
+    public abstract class GeometryBase : Runtime.CommonObject
+    {
+        public virtual ObjectType ObjectType => ObjectType.None;
+
+        public abstract BoundingBox GetBoundingBox(bool accurate);
+
+        public BoundingBox GetBoundingBox(Transform xform)
+        {
+            var copy = Duplicate();
+            copy.Transform(xform);
+            return copy.GetBoundingBox(true);
+        }
+
+        public abstract bool Transform(Transform xform);
+
+        public bool Translate(Vector3d translationVector) => Transform(Geometry.Transform.Translation(translationVector));
+        public bool Translate(double x, double y, double z) => Translate(new Vector3d(x, y, z));
+        public bool Scale(double scaleFactor) => Transform(Geometry.Transform.Scale(Point3d.Origin, scaleFactor));
+        public bool Rotate(double angleRadians, Vector3d rotationAxis, Point3d rotationCenter) =>
+            Transform(Geometry.Transform.Rotation(angleRadians, rotationAxis, rotationCenter));
+
+        /// <summary>A deep copy, user data included.</summary>
+        public GeometryBase Duplicate()
+        {
+            var copy = DuplicateShallowCore();
+            copy.CopyUserDataFrom(this);
+            return copy;
+        }
+
+        /// <summary>Copies the geometry itself; each kind copies its own lists.</summary>
+        protected abstract GeometryBase DuplicateShallowCore();
+
+        /// <summary>Moves every defining point through the function (used by space morphs); false if the kind has none.</summary>
+        internal virtual bool MorphPoints(Func<Point3d, Point3d> morph) => false;
+    }
+}

@@ -1,0 +1,308 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.Mesh: real vertex, face and normal lists.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Rhino.DocObjects;
+using Rhino.Geometry.Collections;
+
+namespace Rhino.Geometry
+{
+    [Serializable]
+    public class Mesh : GeometryBase
+    {
+        public Mesh()
+        {
+            Vertices = new MeshVertexList(this);
+            Faces = new MeshFaceList(this);
+            Normals = new MeshVertexNormalList(this);
+            FaceNormals = new MeshFaceNormalList(this);
+        }
+
+        public MeshVertexList Vertices { get; }
+        public MeshFaceList Faces { get; }
+        public MeshVertexNormalList Normals { get; }
+        public MeshFaceNormalList FaceNormals { get; }
+
+        [NonSerialized] Point3f[] _topologyOfVertices;
+        [NonSerialized] MeshFace[] _topologyOfFaces;
+        [NonSerialized] MeshTopologyVertexList _topologyVertices;
+        [NonSerialized] MeshTopologyEdgeList _topologyEdges;
+
+        /// <summary>The topology of the current vertices and faces; rebuilt when either has changed.</summary>
+        public MeshTopologyVertexList TopologyVertices { get { UpdateTopology(); return _topologyVertices; } }
+        public MeshTopologyEdgeList TopologyEdges { get { UpdateTopology(); return _topologyEdges; } }
+
+        void UpdateTopology()
+        {
+            if (_topologyVertices != null && Vertices.Items.SequenceEqual(_topologyOfVertices) && Faces.Items.SequenceEqual(_topologyOfFaces)) return;
+            _topologyOfVertices = Vertices.Items.ToArray();
+            _topologyOfFaces = Faces.Items.ToArray();
+            _topologyVertices = new MeshTopologyVertexList(this);
+            _topologyEdges = new MeshTopologyEdgeList(this, _topologyVertices);
+        }
+
+        public override ObjectType ObjectType => ObjectType.Mesh;
+        public override bool IsValid => Vertices.Count > 0 && Faces.Count > 0 && Faces.All(f => f.IsValid() && Math.Max(Math.Max(f.A, f.B), Math.Max(f.C, f.D)) < Vertices.Count);
+
+        /// <summary>Closed when every edge is shared by exactly two faces.</summary>
+        public bool IsClosed => Faces.Count > 0 && EdgeUse().Values.All(n => n == 2);
+
+        public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(Vertices.Select(v => (Point3d)v));
+
+        public override bool Transform(Transform xform)
+        {
+            for (int i = 0; i < Vertices.Count; i++) { var v = Vertices[i]; v.Transform(xform); Vertices[i] = v; }
+            for (int i = 0; i < Normals.Count; i++) { var n = (Vector3d)Normals[i]; n.Transform(xform); n.Unitize(); Normals[i] = (Vector3f)n; }
+            for (int i = 0; i < FaceNormals.Count; i++) { var n = (Vector3d)FaceNormals[i]; n.Transform(xform); n.Unitize(); FaceNormals[i] = (Vector3f)n; }
+            return true;
+        }
+
+        protected override GeometryBase DuplicateShallowCore() => DuplicateMesh();
+
+        public Mesh DuplicateMesh()
+        {
+            var m = new Mesh();
+            m.Append(this);
+            return m;
+        }
+
+        /// <summary>Adds the other mesh's vertices, faces and normals after this mesh's own.</summary>
+        public void Append(Mesh other)
+        {
+            if (other == null) return;
+            var offset = Vertices.Count;
+            var keepNormals = Normals.Count == Vertices.Count && other.Normals.Count == other.Vertices.Count;
+            var keepFaceNormals = FaceNormals.Count == Faces.Count && other.FaceNormals.Count == other.Faces.Count;
+            Vertices.Items.AddRange(other.Vertices.Items);
+            if (keepNormals) Normals.Items.AddRange(other.Normals.Items); else Normals.Clear();
+            foreach (var f in other.Faces.Items) Faces.Items.Add(new MeshFace(f.A + offset, f.B + offset, f.C + offset, f.D + offset));
+            if (keepFaceNormals) FaceNormals.Items.AddRange(other.FaceNormals.Items); else FaceNormals.Clear();
+        }
+
+        /// <summary>Drops invalid faces and vertices no face uses.</summary>
+        public bool Compact()
+        {
+            var faces = Faces.Items.Where(f => f.IsValid() && Math.Max(Math.Max(f.A, f.B), Math.Max(f.C, f.D)) < Vertices.Count).ToList();
+            var used = new bool[Vertices.Count];
+            foreach (var f in faces) { used[f.A] = used[f.B] = used[f.C] = used[f.D] = true; }
+            var map = new int[Vertices.Count];
+            var verts = new List<Point3f>();
+            var normals = new List<Vector3f>();
+            var hasNormals = Normals.Count == Vertices.Count;
+            for (int i = 0; i < used.Length; i++)
+            {
+                map[i] = -1;
+                if (!used[i]) continue;
+                map[i] = verts.Count;
+                verts.Add(Vertices[i]);
+                if (hasNormals) normals.Add(Normals[i]);
+            }
+            Vertices.Items.Clear(); Vertices.Items.AddRange(verts);
+            Normals.Items.Clear(); Normals.Items.AddRange(normals);
+            if (faces.Count != Faces.Count) FaceNormals.Clear();
+            Faces.Items.Clear(); Faces.Items.AddRange(faces);
+            Faces.Remap(map);
+            return true;
+        }
+
+        public void Flip(bool vertexNormals, bool faceNormals, bool faceOrientation)
+        {
+            if (vertexNormals) Normals.Flip();
+            if (faceNormals) for (int i = 0; i < FaceNormals.Count; i++) FaceNormals[i] = -FaceNormals[i];
+            if (faceOrientation) for (int i = 0; i < Faces.Count; i++) Faces[i] = Faces[i].Flip();
+        }
+
+        /// <summary>+1 when a closed mesh's faces point outward, -1 inward, 0 when it is not closed.</summary>
+        public int SolidOrientation()
+        {
+            if (!IsClosed) return 0;
+            var v = Volume6();
+            return v > 0 ? 1 : v < 0 ? -1 : 0;
+        }
+
+        public double Volume() => Math.Abs(Volume6()) / 6;
+
+        internal override bool MorphPoints(Func<Point3d, Point3d> morph)
+        {
+            for (int i = 0; i < Vertices.Count; i++) Vertices[i] = (Point3f)morph(Vertices[i]);
+            if (Normals.Count > 0) Normals.ComputeNormals();
+            if (FaceNormals.Count > 0) FaceNormals.ComputeFaceNormals();
+            return true;
+        }
+
+        /// <summary>A sphere as xCount meridians by yCount parallels: triangles at the poles, quads between, normals outward.</summary>
+        public static Mesh CreateFromSphere(Sphere sphere, int xCount, int yCount)
+        {
+            var mesh = new Mesh();
+            Point3d c = sphere.Center;
+            double r = sphere.Radius;
+            mesh.Vertices.Add(c.X, c.Y, c.Z - r);
+            for (int j = 1; j < yCount; j++)
+            {
+                double lat = -Math.PI / 2 + Math.PI * j / yCount;
+                for (int i = 0; i < xCount; i++)
+                {
+                    double lon = 2 * Math.PI * i / xCount;
+                    mesh.Vertices.Add(c.X + r * Math.Cos(lat) * Math.Cos(lon), c.Y + r * Math.Cos(lat) * Math.Sin(lon), c.Z + r * Math.Sin(lat));
+                }
+            }
+            int top = mesh.Vertices.Add(c.X, c.Y, c.Z + r);
+            Func<int, int, int> at = (i, j) => 1 + (j - 1) * xCount + i % xCount;
+            for (int i = 0; i < xCount; i++)
+            {
+                mesh.Faces.AddFace(0, at(i + 1, 1), at(i, 1));
+                for (int j = 1; j < yCount - 1; j++)
+                    mesh.Faces.AddFace(at(i, j), at(i + 1, j), at(i + 1, j + 1), at(i, j + 1));
+                mesh.Faces.AddFace(at(i, yCount - 1), at(i + 1, yCount - 1), top);
+            }
+            mesh.Normals.ComputeNormals();
+            return mesh;
+        }
+
+        public static Mesh[] CreateFromBrep(Brep brep) => CreateFromBrep(brep, MeshingParameters.Default);
+
+        /// <summary>The kernel's mesher: the brep's stored shape, if it has one.</summary>
+        public static Mesh[] CreateFromBrep(Brep brep, MeshingParameters meshingParameters)
+        {
+            if (brep?.Shape == null) return new Mesh[0];
+            return new[] { brep.Shape.DuplicateMesh() };
+        }
+
+        /// <summary>The kernel's boolean: copies of the input meshes, not combined.</summary>
+        public static Mesh[] CreateBooleanUnion(IEnumerable<Mesh> meshes) => meshes?.Where(m => m != null).Select(m => m.DuplicateMesh()).ToArray();
+
+        internal Vector3d FaceNormalRaw(MeshFace f)
+        {
+            Point3d a = Vertices[f.A], b = Vertices[f.B], c = Vertices[f.C];
+            if (f.IsTriangle) return Vector3d.CrossProduct(b - a, c - a);
+            Point3d d = Vertices[f.D];
+            return Vector3d.CrossProduct(c - a, d - b);
+        }
+
+        double Volume6()
+        {
+            double sum = 0;
+            foreach (var f in Faces)
+            {
+                sum += Tet(f.A, f.B, f.C);
+                if (f.IsQuad) sum += Tet(f.A, f.C, f.D);
+            }
+            return sum;
+        }
+
+        double Tet(int i, int j, int k)
+        {
+            var a = new Vector3d(Vertices[i]); var b = new Vector3d(Vertices[j]); var c = new Vector3d(Vertices[k]);
+            return a * Vector3d.CrossProduct(b, c);
+        }
+
+        static int[] FaceIndices(MeshFace f) => f.IsTriangle ? new[] { f.A, f.B, f.C } : new[] { f.A, f.B, f.C, f.D };
+
+        /// <summary>Number of pieces whose faces share no vertex.</summary>
+        public int DisjointMeshCount
+        {
+            get
+            {
+                var parent = Enumerable.Range(0, Vertices.Count).ToArray();
+                Func<int, int> find = null;
+                find = i => parent[i] == i ? i : (parent[i] = find(parent[i]));
+                foreach (var f in Faces)
+                {
+                    var idx = FaceIndices(f);
+                    for (int i = 1; i < idx.Length; i++) parent[find(idx[i])] = find(idx[0]);
+                }
+                return Faces.Select(f => find(f.A)).Distinct().Count();
+            }
+        }
+
+        /// <summary>Turns faces so that neighbours run their shared edge in opposite directions; returns how many faces were turned.</summary>
+        public int UnifyNormals()
+        {
+            var edgeFaces = new Dictionary<long, List<int>>();
+            for (int fi = 0; fi < Faces.Count; fi++)
+            {
+                var idx = FaceIndices(Faces[fi]);
+                for (int i = 0; i < idx.Length; i++)
+                {
+                    int p = idx[i], q = idx[(i + 1) % idx.Length];
+                    long key = ((long)Math.Min(p, q) << 32) | (uint)Math.Max(p, q);
+                    List<int> list;
+                    if (!edgeFaces.TryGetValue(key, out list)) edgeFaces[key] = list = new List<int>();
+                    list.Add(fi);
+                }
+            }
+            var done = new bool[Faces.Count];
+            int flipped = 0;
+            for (int seed = 0; seed < Faces.Count; seed++)
+            {
+                if (done[seed]) continue;
+                done[seed] = true;
+                var queue = new Queue<int>();
+                queue.Enqueue(seed);
+                while (queue.Count > 0)
+                {
+                    var fi = queue.Dequeue();
+                    var idx = FaceIndices(Faces[fi]);
+                    for (int i = 0; i < idx.Length; i++)
+                    {
+                        int p = idx[i], q = idx[(i + 1) % idx.Length];
+                        long key = ((long)Math.Min(p, q) << 32) | (uint)Math.Max(p, q);
+                        foreach (var other in edgeFaces[key])
+                        {
+                            if (done[other]) continue;
+                            done[other] = true;
+                            var o = FaceIndices(Faces[other]);
+                            int k = Array.IndexOf(o, p);
+                            if (o[(k + 1) % o.Length] == q)
+                            {
+                                Faces[other] = o.Length == 3 ? new MeshFace(o[0], o[2], o[1]) : new MeshFace(o[0], o[3], o[2], o[1]);
+                                flipped++;
+                            }
+                            queue.Enqueue(other);
+                        }
+                    }
+                }
+            }
+            return flipped;
+        }
+
+        /// <summary>Merges vertices at the same place (the host does so where faces meet at less than the angle; the stand-in merges them all).</summary>
+        public void Weld(double angleToleranceRadians)
+        {
+            var map = new Dictionary<Point3f, int>();
+            var remap = new int[Vertices.Count];
+            var kept = new List<Point3f>();
+            for (int i = 0; i < Vertices.Count; i++)
+            {
+                int j;
+                if (!map.TryGetValue(Vertices[i], out j)) { j = kept.Count; map[Vertices[i]] = j; kept.Add(Vertices[i]); }
+                remap[i] = j;
+            }
+            if (kept.Count == Vertices.Count) return;
+            for (int i = 0; i < Faces.Count; i++)
+            {
+                var f = Faces[i];
+                Faces[i] = new MeshFace(remap[f.A], remap[f.B], remap[f.C], remap[f.D]);
+            }
+            Vertices.Clear();
+            Vertices.AddVertices(kept);
+            Normals.Clear();
+        }
+
+        Dictionary<long, int> EdgeUse()
+        {
+            var use = new Dictionary<long, int>();
+            foreach (var f in Faces)
+            {
+                var idx = f.IsTriangle ? new[] { f.A, f.B, f.C } : new[] { f.A, f.B, f.C, f.D };
+                for (int i = 0; i < idx.Length; i++)
+                {
+                    int p = idx[i], q = idx[(i + 1) % idx.Length];
+                    long key = ((long)Math.Min(p, q) << 32) | (uint)Math.Max(p, q);
+                    int n; use.TryGetValue(key, out n); use[key] = n + 1;
+                }
+            }
+            return use;
+        }
+    }
+}

@@ -1,0 +1,132 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.NurbsCurve: control points, weights and knots, evaluated for real.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Rhino.Geometry
+{
+    [Serializable]
+    public class NurbsCurve : Curve
+    {
+        // Knots as the host stores them: pointCount + degree - 1 values (no end "phantom" knots).
+        Point3d[] _points;
+        double[] _weights;
+        double[] _knots;
+        Interval _domain;
+
+        public NurbsCurve(int degree, IEnumerable<Point3d> points, IEnumerable<double> knots)
+        {
+            Degree = degree;
+            _points = points.ToArray();
+            _weights = Enumerable.Repeat(1.0, _points.Length).ToArray();
+            _knots = knots.ToArray();
+            _domain = new Interval(_knots[degree - 1], _knots[_points.Length - 1]);
+        }
+
+        NurbsCurve(NurbsCurve other)
+        {
+            Degree = other.Degree;
+            _points = (Point3d[])other._points.Clone();
+            _weights = (double[])other._weights.Clone();
+            _knots = (double[])other._knots.Clone();
+            _domain = other._domain;
+        }
+
+        public int Degree { get; }
+        internal Point3d[] ControlPointArray => (Point3d[])_points.Clone();
+        public int Order => Degree + 1;
+        public bool IsRational => _weights.Any(w => w != 1.0);
+
+        public override Interval Domain
+        {
+            get { return _domain; }
+            set
+            {
+                // Reparameterizes: the knots are mapped linearly onto the new domain.
+                var old = _domain;
+                for (int i = 0; i < _knots.Length; i++) _knots[i] = value.ParameterAt(old.NormalizedParameterAt(_knots[i]));
+                _domain = value;
+            }
+        }
+
+        internal void TrimDomain(Interval subdomain) => _domain = subdomain;
+
+        public override Point3d PointAt(double t)
+        {
+            var full = FullKnots();
+            var basis = Basis(full, Degree, _points.Length, t);
+            double x = 0, y = 0, z = 0, w = 0;
+            for (int i = 0; i < _points.Length; i++)
+            {
+                var bw = basis[i] * _weights[i];
+                if (bw == 0) continue;
+                x += bw * _points[i].X; y += bw * _points[i].Y; z += bw * _points[i].Z; w += bw;
+            }
+            return w == 0 ? Point3d.Unset : new Point3d(x / w, y / w, z / w);
+        }
+
+        double[] FullKnots()
+        {
+            var full = new double[_knots.Length + 2];
+            Array.Copy(_knots, 0, full, 1, _knots.Length);
+            full[0] = _knots[0];
+            full[full.Length - 1] = _knots[_knots.Length - 1];
+            return full;
+        }
+
+        /// <summary>All B-spline basis values at t (Cox-de Boor), for a full knot vector of pointCount + degree + 1 values.</summary>
+        internal static double[] Basis(double[] full, int degree, int pointCount, double t)
+        {
+            int span = degree;
+            while (span < pointCount - 1 && t >= full[span + 1]) span++;
+            var n = new double[degree + 1];
+            var left = new double[degree + 1];
+            var right = new double[degree + 1];
+            n[0] = 1;
+            for (int j = 1; j <= degree; j++)
+            {
+                left[j] = t - full[span + 1 - j];
+                right[j] = full[span + j] - t;
+                double saved = 0;
+                for (int r = 0; r < j; r++)
+                {
+                    var denom = right[r + 1] + left[j - r];
+                    var temp = denom == 0 ? 0 : n[r] / denom;
+                    n[r] = saved + right[r + 1] * temp;
+                    saved = left[j - r] * temp;
+                }
+                n[j] = saved;
+            }
+            var all = new double[pointCount];
+            for (int i = 0; i <= degree; i++) all[span - degree + i] = n[i];
+            return all;
+        }
+
+        public override bool Reverse()
+        {
+            Array.Reverse(_points);
+            Array.Reverse(_weights);
+            var k = new double[_knots.Length];
+            for (int i = 0; i < k.Length; i++) k[i] = -_knots[_knots.Length - 1 - i];
+            _knots = k;
+            _domain = new Interval(-_domain.T1, -_domain.T0);
+            return true;
+        }
+
+        public override bool Transform(Transform xform)
+        {
+            for (int i = 0; i < _points.Length; i++) _points[i].Transform(xform);
+            return true;
+        }
+
+        internal override bool MorphPoints(Func<Point3d, Point3d> morph)
+        {
+            for (int i = 0; i < _points.Length; i++) _points[i] = morph(_points[i]);
+            return true;
+        }
+
+        public override NurbsCurve ToNurbsCurve() => new NurbsCurve(this);
+
+        protected override GeometryBase DuplicateShallowCore() => new NurbsCurve(this);
+    }
+}

@@ -1,0 +1,96 @@
+// Stand-in for the CAD host SDK's Rhino.Input.Custom.GetObject: asks for document objects, answered as object ids
+// (separated by spaces or commas), "all" (every pickable object that passes the filter) or "sel" (the selected ones).
+// Hidden, locked and filtered-out objects cannot be picked; picked objects are selected.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Rhino.DocObjects;
+
+namespace Rhino.Input.Custom
+{
+    public class GetObject : GetBaseClass
+    {
+        List<ObjRef> m_objects = new List<ObjRef>();
+
+        public ObjectType GeometryFilter { get; set; } = ObjectType.AnyObject;
+        public bool GroupSelect { get; set; }
+        public bool SubObjectSelect { get; set; }
+
+        public void EnablePreSelect(bool enable, bool ignoreUnacceptablePreselectedObjects)
+        {
+        }
+
+        public void EnableHighlight(bool enable)
+        {
+        }
+
+        public int ObjectCount
+        {
+            get { return m_objects.Count; }
+        }
+
+        public ObjRef Object(int index)
+        {
+            return m_objects[index];
+        }
+
+        public ObjRef[] Objects()
+        {
+            return m_objects.ToArray();
+        }
+
+        public GetResult Get()
+        {
+            return GetMultiple(1, 1);
+        }
+
+        /// <summary>Picks at least minimumNumber objects and at most maximumNumber (0: no upper limit).</summary>
+        public GetResult GetMultiple(int minimumNumber, int maximumNumber)
+        {
+            m_objects = new List<ObjRef>();
+            return Ask(line => Pick(line, Math.Max(minimumNumber, 1), maximumNumber));
+        }
+
+        GetResult Pick(string line, int minimumNumber, int maximumNumber)
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            var picked = new List<RhinoObject>();
+            foreach (var token in line.Split(new[] { ' ', ',', ';', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (string.Equals(token, "all", StringComparison.OrdinalIgnoreCase))
+                    picked.AddRange(doc.Objects.Where(Accepts));
+                else if (string.Equals(token, "sel", StringComparison.OrdinalIgnoreCase))
+                    picked.AddRange(doc.Objects.GetSelectedObjects(false, false).Where(Accepts));
+                else if (Guid.TryParse(token, out Guid id) && doc.Objects.FindId(id) is RhinoObject obj && Accepts(obj))
+                    picked.Add(obj);
+                else
+                    return GetResult.NoResult;
+            }
+            if (GroupSelect)
+            {
+                var groups = picked.SelectMany(o => o.Attributes.GetGroupList() ?? new int[0]).Distinct().ToList();
+                picked.AddRange(groups.SelectMany(g => doc.Groups.GroupMembers(g)).Where(Accepts));
+            }
+            picked = picked.Distinct().ToList();
+            if (picked.Count < minimumNumber)
+                return GetResult.NoResult;
+            if (maximumNumber > 0 && picked.Count > maximumNumber)
+                picked = picked.Take(maximumNumber).ToList();
+            foreach (var obj in picked)
+                obj.Select(true);
+            m_objects = picked.Select(o => new ObjRef(o)).ToList();
+            return GetResult.Object;
+        }
+
+        /// <summary>Pickable and of a kind the filter names; a brep passes a surface or polysurface filter too.</summary>
+        bool Accepts(RhinoObject obj)
+        {
+            if (!obj.IsSelectable())
+                return false;
+            var filter = GeometryFilter;
+            if (filter == ObjectType.None || (obj.ObjectType & filter) != 0)
+                return true;
+            return obj.ObjectType == ObjectType.Brep && (filter & (ObjectType.Surface | ObjectType.PolysrfFilter)) != 0;
+        }
+    }
+}

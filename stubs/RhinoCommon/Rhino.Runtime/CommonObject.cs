@@ -1,0 +1,25 @@
+// Stand-in for RhinoCommon's Rhino.Runtime.CommonObject: base of the host's geometry objects, carrying user data.
+using System;
+using Rhino.Collections;
+
+namespace Rhino.Runtime
+{
+    [Serializable]
+    public abstract class CommonObject : IDisposable
+    {
+        ArchivableDictionary _userDictionary;
+
+        public ArchivableDictionary UserDictionary => _userDictionary ?? (_userDictionary = new ArchivableDictionary());
+        public bool Disposed { get; private set; }
+        public virtual bool IsValid => true;
+
+        internal void CopyUserDataFrom(CommonObject source)
+        {
+            if (source?._userDictionary == null) return;
+            _userDictionary = new ArchivableDictionary();
+            _userDictionary.AddContentsFrom(source._userDictionary);
+        }
+
+        public void Dispose() { Disposed = true; GC.SuppressFinalize(this); }
+    }
+}

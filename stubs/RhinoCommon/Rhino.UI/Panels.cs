@@ -1,0 +1,65 @@
+// Stand-in for the CAD host SDK's Rhino.UI.Panels: dockable panels. A registered panel's control is created when
+// the panel is first opened and shown in a window of its own (the host has no dock bars).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Rhino.PlugIns;
+
+namespace Rhino.UI
+{
+    public static class Panels
+    {
+        class PanelInfo
+        {
+            public Type Type;
+            public string Caption;
+            public Icon Icon;
+            public Form Window;
+        }
+
+        static readonly Dictionary<Guid, PanelInfo> s_panels = new Dictionary<Guid, PanelInfo>();
+
+        /// <summary>Registers the panel under its class's Guid.</summary>
+        public static void RegisterPanel(PlugIn plugin, Type panelType, string caption, Icon icon)
+        {
+            s_panels[panelType.GUID] = new PanelInfo { Type = panelType, Caption = caption, Icon = icon };
+        }
+
+        public static void OpenPanel(Guid panelId)
+        {
+            if (!s_panels.TryGetValue(panelId, out PanelInfo info))
+                return;
+            if (info.Window == null || info.Window.IsDisposed)
+            {
+                var control = (Control)Activator.CreateInstance(info.Type);
+                control.Dock = DockStyle.Fill;
+                info.Window = new Form { Text = info.Caption, ShowInTaskbar = false };
+                if (info.Icon != null)
+                    info.Window.Icon = info.Icon;
+                info.Window.FormClosing += (s, e) =>
+                {
+                    if (e.CloseReason == CloseReason.UserClosing)
+                    {
+                        e.Cancel = true;
+                        ((Form)s).Hide();
+                    }
+                };
+                info.Window.Controls.Add(control);
+            }
+            info.Window.Show();
+            info.Window.Activate();
+        }
+
+        public static bool IsPanelVisible(Guid panelId)
+        {
+            return s_panels.TryGetValue(panelId, out PanelInfo info) && info.Window != null && !info.Window.IsDisposed && info.Window.Visible;
+        }
+
+        public static void ClosePanel(Guid panelId)
+        {
+            if (IsPanelVisible(panelId))
+                s_panels[panelId].Window.Hide();
+        }
+    }
+}

@@ -1,0 +1,130 @@
+// Stand-in for the CAD host SDK's Rhino.RhinoApp: the host application's command line, events and main window.
+// The command line is the host's standard input/output (set by stubs/RhinoHost through Rhino.Runtime.HostUtils).
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Rhino.PlugIns;
+
+namespace Rhino
+{
+    public static class RhinoApp
+    {
+        internal static TextReader CommandLineIn = Console.In;
+        internal static TextWriter CommandLineOut = Console.Out;
+
+        public static event EventHandler Initialized;
+        public static event EventHandler Idle;
+        public static event EventHandler Closing;
+
+        /// <summary>The host version this stand-in plays (6).</summary>
+        public static Version Version
+        {
+            get { return new Version(6, 0); }
+        }
+
+        public static int ExeVersion
+        {
+            get { return Version.Major; }
+        }
+
+        /// <summary>The host has no window of its own: null, so forms shown over it have no owner.</summary>
+        public static IWin32Window MainApplicationWindow
+        {
+            get { return null; }
+        }
+
+        /// <summary>No window: a zero handle.</summary>
+        public static IntPtr MainWindowHandle()
+        {
+            return IntPtr.Zero;
+        }
+
+        /// <summary>The text the command line shows as its prompt.</summary>
+        public static string CommandPrompt { get; set; } = string.Empty;
+
+        public static void Write(string message)
+        {
+            CommandLineOut.Write(message);
+        }
+
+        public static void Write(string format, object arg0)
+        {
+            Write(string.Format(format, arg0));
+        }
+
+        public static void WriteLine()
+        {
+            CommandLineOut.WriteLine();
+        }
+
+        public static void WriteLine(string message)
+        {
+            CommandLineOut.WriteLine(message);
+        }
+
+        public static void WriteLine(string format, object arg0)
+        {
+            WriteLine(string.Format(format, arg0));
+        }
+
+        public static void WriteLine(string format, object arg0, object arg1)
+        {
+            WriteLine(string.Format(format, arg0, arg1));
+        }
+
+        public static void WriteLine(string format, object arg0, object arg1, object arg2)
+        {
+            WriteLine(string.Format(format, arg0, arg1, arg2));
+        }
+
+        /// <summary>The stand-in has no script engine: the script is written to the command line and reported as not run.</summary>
+        public static bool RunScript(string script, bool echo)
+        {
+            WriteLine("Script not run: " + script);
+            return false;
+        }
+
+        /// <summary>Lets pending window messages run.</summary>
+        public static void Wait()
+        {
+            Application.DoEvents();
+        }
+
+        /// <summary>There is no main window to hold the mouse, so nothing is released.</summary>
+        public static bool ReleaseMouseCapture()
+        {
+            return false;
+        }
+
+        public static void SetFocusToMainWindow()
+        {
+        }
+
+        public static object GetPlugInObject(Guid pluginId)
+        {
+            var plugIn = PlugIn.Find(pluginId);
+            return plugIn != null ? plugIn.GetPlugInObject() : null;
+        }
+
+        public static object GetPlugInObject(string plugin)
+        {
+            var plugIn = PlugIn.Find(plugin);
+            return plugIn != null ? plugIn.GetPlugInObject() : null;
+        }
+
+        internal static void RaiseInitialized()
+        {
+            Initialized?.Invoke(null, EventArgs.Empty);
+        }
+
+        internal static void RaiseIdle()
+        {
+            Idle?.Invoke(null, EventArgs.Empty);
+        }
+
+        internal static void RaiseClosing()
+        {
+            Closing?.Invoke(null, EventArgs.Empty);
+        }
+    }
+}

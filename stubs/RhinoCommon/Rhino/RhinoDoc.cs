@@ -1,0 +1,135 @@
+// Stand-in for the CAD host SDK's Rhino.RhinoDoc: the host's one document (ActiveDoc) with its tables, tolerances,
+// undo records and the static events the plug-ins subscribe to.
+using System;
+using System.Collections.Generic;
+using Rhino.DocObjects;
+using Rhino.DocObjects.Tables;
+using Rhino.Geometry;
+
+namespace Rhino
+{
+    public class RhinoDoc
+    {
+        static RhinoDoc s_active;
+        readonly List<string> m_undoRecords = new List<string>();
+        uint m_openUndoRecord;
+
+        RhinoDoc()
+        {
+            Objects = new ObjectTable(this);
+            Layers = new LayerTable(this);
+            Materials = new MaterialTable(this);
+            Groups = new GroupTable(this);
+            Bitmaps = new BitmapTable(this);
+            Views = new ViewTable(this);
+        }
+
+        /// <summary>The host's document.</summary>
+        public static RhinoDoc ActiveDoc
+        {
+            get { return s_active ?? (s_active = new RhinoDoc()); }
+        }
+
+        /// <summary>Closes the host's document (raising CloseDocument) and starts an empty one.</summary>
+        internal static RhinoDoc NewActiveDoc()
+        {
+            if (s_active != null)
+                CloseDocument?.Invoke(null, new DocumentEventArgs(s_active));
+            s_active = new RhinoDoc();
+            return s_active;
+        }
+
+        internal static void Close()
+        {
+            if (s_active != null)
+                CloseDocument?.Invoke(null, new DocumentEventArgs(s_active));
+            s_active = null;
+        }
+
+        public ObjectTable Objects { get; }
+        public LayerTable Layers { get; }
+        public MaterialTable Materials { get; }
+        public GroupTable Groups { get; }
+        public BitmapTable Bitmaps { get; }
+        public ViewTable Views { get; }
+
+        public bool Modified { get; set; }
+        public double ModelAbsoluteTolerance { get; set; } = 0.001;
+        public double ModelAngleToleranceRadians { get; set; } = Math.PI / 180.0;
+
+        /// <summary>The document's meshing settings of a style: the host's presets.</summary>
+        public MeshingParameters GetMeshingParameters(MeshingParameterStyle style)
+        {
+            switch (style)
+            {
+                case MeshingParameterStyle.Fast: return MeshingParameters.Minimal;
+                case MeshingParameterStyle.Quality: return MeshingParameters.Smooth;
+                default: return MeshingParameters.Default;
+            }
+        }
+
+        public ObjectAttributes CreateDefaultAttributes()
+        {
+            return new ObjectAttributes { LayerIndex = Layers.CurrentLayerIndex };
+        }
+
+        /// <summary>Opens an undo record; returns its serial number, or 0 while another one is open.</summary>
+        public uint BeginUndoRecord(string description)
+        {
+            if (m_openUndoRecord != 0)
+                return 0;
+            m_undoRecords.Add(description ?? string.Empty);
+            m_openUndoRecord = (uint)m_undoRecords.Count;
+            return m_openUndoRecord;
+        }
+
+        public bool EndUndoRecord(uint undoRecordSerialNumber)
+        {
+            if (undoRecordSerialNumber == 0 || undoRecordSerialNumber != m_openUndoRecord)
+                return false;
+            m_openUndoRecord = 0;
+            return true;
+        }
+
+
+        public static event EventHandler<RhinoObjectEventArgs> AddRhinoObject;
+        public static event EventHandler<RhinoObjectEventArgs> DeleteRhinoObject;
+        public static event EventHandler<RhinoReplaceObjectEventArgs> ReplaceRhinoObject;
+        public static event EventHandler<RhinoObjectSelectionEventArgs> SelectObjects;
+        public static event EventHandler<RhinoObjectSelectionEventArgs> DeselectObjects;
+        public static event EventHandler<RhinoDeselectAllObjectsEventArgs> DeselectAllObjects;
+        public static event EventHandler<RhinoModifyObjectAttributesEventArgs> ModifyObjectAttributes;
+        public static event EventHandler<DocumentEventArgs> CloseDocument;
+
+        internal static void OnAddRhinoObject(RhinoObject obj)
+        {
+            AddRhinoObject?.Invoke(obj.Document, new RhinoObjectEventArgs(obj));
+        }
+
+        internal static void OnDeleteRhinoObject(RhinoObject obj)
+        {
+            DeleteRhinoObject?.Invoke(obj.Document, new RhinoObjectEventArgs(obj));
+        }
+
+        internal static void OnReplaceRhinoObject(RhinoDoc doc, RhinoObject oldObject, RhinoObject newObject)
+        {
+            ReplaceRhinoObject?.Invoke(doc, new RhinoReplaceObjectEventArgs(doc, oldObject, newObject));
+        }
+
+        internal static void OnSelectionChanged(RhinoDoc doc, bool selected, RhinoObject[] objects)
+        {
+            var handler = selected ? SelectObjects : DeselectObjects;
+            handler?.Invoke(doc, new RhinoObjectSelectionEventArgs(doc, selected, objects));
+        }
+
+        internal static void OnDeselectAllObjects(RhinoDoc doc, int count)
+        {
+            DeselectAllObjects?.Invoke(doc, new RhinoDeselectAllObjectsEventArgs(doc, count));
+        }
+
+        internal static void OnModifyObjectAttributes(RhinoDoc doc, RhinoObject obj, ObjectAttributes oldAttributes, ObjectAttributes newAttributes)
+        {
+            ModifyObjectAttributes?.Invoke(doc, new RhinoModifyObjectAttributesEventArgs(doc, obj, oldAttributes, newAttributes));
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Tests.Projet
+{
+    /// <summary>
+    /// The host's input: typed lines, with test steps run between them (for what a user does outside the command
+    /// line, such as adding and selecting an object).
+    /// </summary>
+    sealed class HostScript : TextReader
+    {
+        readonly Queue<object> items;
+
+        public HostScript(params object[] items)
+        {
+            this.items = new Queue<object>(items);
+        }
+
+        public override string ReadLine()
+        {
+            while (items.Count > 0)
+            {
+                var item = items.Dequeue();
+                if (item is Action step)
+                    step();
+                else
+                    return (string)item;
+            }
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// Answers the windows the commands open, in order: a file dialog gets the next answer as its file name, a
+    /// message box the button with that text.
+    /// </summary>
+    sealed class DialogAnswers : IDisposable
+    {
+        readonly Queue<string> answers;
+        readonly Timer timer = new Timer { Interval = 200 };
+
+        public DialogAnswers(params string[] answers)
+        {
+            this.answers = new Queue<string>(answers);
+            timer.Tick += (s, e) => Answer();
+            timer.Start();
+        }
+
+        public int Left => answers.Count;
+
+        void Answer()
+        {
+            var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (form == null || answers.Count == 0)
+                return;
+            var controls = All(form).ToList();
+            var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            string answer = answers.Peek();
+            Button button;
+            if (name != null)
+            {
+                name.Text = answer;
+                button = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
+            }
+            else
+                button = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+            if (button == null)
+                return;
+            answers.Dequeue();
+            button.PerformClick();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var child in All(c))
+                    yield return child;
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
