@@ -28,8 +28,8 @@ namespace ClayKernel
         {
         }
 
-        public Clay(ClayBase input, int facesCount, int edgesCount, int vertsCount) : 
-        	base(input, facesCount, edgesCount, vertsCount)
+        public Clay(ClayBase input, int faces = 0, int edges = 0, int vertices = 0) : 
+        	base(input, faces, edges, vertices)
         {
         }
 

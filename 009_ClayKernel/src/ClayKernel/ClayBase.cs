@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Rhino;
 using Rhino.Geometry;
 using System.Runtime.Serialization;
 using System.IO;
@@ -677,13 +678,12 @@ namespace ClayKernel
             List<int> roots = new List<int>();
             BitArray selection = new BitArray(_edges.Length);
 
-            // Both calls fill the shared selection, so the later calls on the same vertices find
-            // every edge already selected.
+            // Both calls fill the shared selection, so an edge met at both ends is listed once.
             List<int> connectedEdges0 = this.VertexConnectedEdges_nt(this._edges[edgeId].I, tag, ref selection);
             List<int> connectedEdges1 = this.VertexConnectedEdges_nt(this._edges[edgeId].J, tag, ref selection);
 
-            roots.AddRange(this.VertexConnectedEdges_nt(this._edges[edgeId].I, tag, ref selection));
-            roots.AddRange(this.VertexConnectedEdges_nt(this._edges[edgeId].J, tag, ref selection));
+            roots.AddRange(connectedEdges0);
+            roots.AddRange(connectedEdges1);
             return roots;
         }
 

@@ -12,7 +12,8 @@ namespace ClayKernel
 		Object,
 		Face,
 		Edge,
-		Vertex
+		Vertex,
+		Cage
 	}
 
 	/// <summary>

@@ -4,7 +4,7 @@ namespace ClayKernel
 {
 	#region Enumerations
 	[System.Flags]
-	public enum ClayMeshType { AllQuads, RhinoMesh, NGons }
+	public enum ClayMeshType { AllQuads, RhinoMesh, NGons, GenericClay = AllQuads }
 	/// <summary>
 	/// Values match SymmetryAxis X, Y and Z bit for bit.
 	/// </summary>

@@ -21,5 +21,8 @@ namespace Rhino.Display
         public void EnableLighting(bool enable) { }
         public void DrawMeshShaded(Mesh mesh, DisplayMaterial material) { }
         public void DrawBoxCorners(BoundingBox boundingBox, Color color) { }
-    }
+    
+        public void DrawBox(BoundingBox box, Color color) { }
+        public void DrawCurve(Curve curve, Color color, int thickness) { }
+}
 }

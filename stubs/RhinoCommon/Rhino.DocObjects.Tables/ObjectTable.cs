@@ -372,5 +372,17 @@ namespace Rhino.DocObjects.Tables
         {
             return GetEnumerator();
         }
-    }
+    
+        /// <summary>The objects (not deleted) of the given types.</summary>
+        public RhinoObject[] FindByObjectType(ObjectType filter)
+        {
+            return m_objects.Where(o => !o.IsDeleted && (o.ObjectType & filter) != 0).ToArray();
+        }
+
+        /// <summary>The objects in the group.</summary>
+        public RhinoObject[] FindByGroup(int groupIndex)
+        {
+            return m_objects.Where(o => !o.IsDeleted && o.Attributes.GetGroupList() != null && o.Attributes.GetGroupList().Contains(groupIndex)).ToArray();
+        }
+}
 }

@@ -194,5 +194,29 @@ namespace Rhino.Geometry.Intersect
             }
             return result.ToArray();
         }
-    }
+    
+        /// <summary>Where the line's infinite extension passes through the box (slab method); false when it misses.</summary>
+        public static bool LineBox(Line line, BoundingBox box, double tolerance, out Interval lineParameters)
+        {
+            lineParameters = new Interval(RhinoMath.UnsetValue, RhinoMath.UnsetValue);
+            double t0 = double.NegativeInfinity, t1 = double.PositiveInfinity;
+            var from = line.From; var d = line.Direction;
+            double[] o = { from.X, from.Y, from.Z }, dir = { d.X, d.Y, d.Z };
+            double[] lo = { box.Min.X - tolerance, box.Min.Y - tolerance, box.Min.Z - tolerance }, hi = { box.Max.X + tolerance, box.Max.Y + tolerance, box.Max.Z + tolerance };
+            for (int i = 0; i < 3; i++)
+            {
+                if (Math.Abs(dir[i]) < RhinoMath.ZeroTolerance)
+                {
+                    if (o[i] < lo[i] || o[i] > hi[i]) return false;
+                    continue;
+                }
+                double a = (lo[i] - o[i]) / dir[i], b = (hi[i] - o[i]) / dir[i];
+                t0 = Math.Max(t0, Math.Min(a, b));
+                t1 = Math.Min(t1, Math.Max(a, b));
+            }
+            if (t0 > t1) return false;
+            lineParameters = new Interval(t0, t1);
+            return true;
+        }
+}
 }

@@ -75,5 +75,16 @@ namespace Rhino.Geometry
         }
 
         public override string ToString() => string.Format("{0} - {1}", _min, _max);
-    }
+    
+        /// <summary>Grows the box by the amounts on each side.</summary>
+        public void Inflate(double xAmount, double yAmount, double zAmount)
+        {
+            _min = new Point3d(_min.X - xAmount, _min.Y - yAmount, _min.Z - zAmount);
+            _max = new Point3d(_max.X + xAmount, _max.Y + yAmount, _max.Z + zAmount);
+        }
+
+        /// <summary>The corner with the minimum (true) or maximum (false) coordinate along each axis.</summary>
+        public Point3d Corner(bool minX, bool minY, bool minZ) =>
+            new Point3d(minX ? _min.X : _max.X, minY ? _min.Y : _max.Y, minZ ? _min.Z : _max.Z);
+}
 }

@@ -77,5 +77,8 @@ namespace Rhino.Geometry
             breps?.Where(b => b != null).Select(b => b.DuplicateBrep()).ToArray();
 
         protected override GeometryBase DuplicateShallowCore() => new Brep { Shape = Shape?.DuplicateMesh() };
-    }
+    
+        /// <summary>The brep's vertices (of its shape).</summary>
+        public Point3d[] DuplicateVertices() => Shape == null ? new Point3d[0] : Shape.Vertices.Select(v => (Point3d)v).ToArray();
+}
 }

@@ -9,5 +9,19 @@ namespace Rhino.Geometry
             sphere = new Sphere();
             return false;
         }
-    }
+    
+        // The stand-in face has no surface: its domain is the unit square, its normal the world Z axis, and no point
+        // is found on it.
+        public Interval Domain(int direction) => new Interval(0, 1);
+        public Vector3d NormalAt(double u, double v) => Vector3d.ZAxis;
+        public BoundingBox GetBoundingBox(bool accurate) => BoundingBox.Empty;
+
+        public bool ClosestPoint(Point3d testPoint, out double u, out double v)
+        {
+            u = v = 0;
+            return false;
+        }
+
+        public PointFaceRelation IsPointOnFace(double u, double v) => PointFaceRelation.Exterior;
+}
 }

@@ -31,6 +31,7 @@ namespace Rhino.Geometry
         {
             var copy = DuplicateShallowCore();
             copy.CopyUserDataFrom(this);
+            if (m_userStrings != null) copy.m_userStrings = new System.Collections.Generic.Dictionary<string, string>(m_userStrings);
             return copy;
         }
 
@@ -39,5 +40,25 @@ namespace Rhino.Geometry
 
         /// <summary>Moves every defining point through the function (used by space morphs); false if the kind has none.</summary>
         internal virtual bool MorphPoints(Func<Point3d, Point3d> morph) => false;
-    }
+    
+        System.Collections.Generic.Dictionary<string, string> m_userStrings;
+
+        /// <summary>Attaches a named text to the geometry (null or empty removes it).</summary>
+        public bool SetUserString(string key, string value)
+        {
+            if (key == null) return false;
+            if (m_userStrings == null) m_userStrings = new System.Collections.Generic.Dictionary<string, string>();
+            if (string.IsNullOrEmpty(value)) m_userStrings.Remove(key);
+            else m_userStrings[key] = value;
+            return true;
+        }
+
+        public string GetUserString(string key)
+        {
+            string value;
+            return m_userStrings != null && key != null && m_userStrings.TryGetValue(key, out value) ? value : null;
+        }
+
+        public int UserStringCount => m_userStrings == null ? 0 : m_userStrings.Count;
+}
 }

@@ -101,5 +101,11 @@ namespace Rhino.Geometry
         public override bool Equals(object obj) => obj is Plane && this == (Plane)obj;
         public override int GetHashCode() => _origin.GetHashCode() ^ _z.GetHashCode();
         public override string ToString() => string.Format("Origin={0} XAxis={1}, YAxis={2}, ZAxis={3}", _origin, _x, _y, _z);
-    }
+    
+        /// <summary>The plane of the equation a*x + b*y + c*z + d = 0.</summary>
+        public Plane(double a, double b, double c, double d)
+            : this(new Point3d(0, 0, 0) - new Vector3d(a, b, c) * (d / (a * a + b * b + c * c)), new Vector3d(a, b, c))
+        {
+        }
+}
 }

@@ -33,5 +33,7 @@ namespace Rhino.Geometry
         public override bool Equals(object obj) => obj is Point2d && this == (Point2d)obj;
         public override int GetHashCode() => _x.GetHashCode() ^ (_y.GetHashCode() * 397);
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", _x, _y);
-    }
+    
+        public Point2d(Point2d point) : this(point.X, point.Y) { }
+}
 }

@@ -126,5 +126,15 @@ namespace Rhino
         {
             Closing?.Invoke(null, EventArgs.Empty);
         }
-    }
+    
+        public delegate void KeyboardHookEvent(int key);
+
+        /// <summary>Raised for each key the user presses in the host.</summary>
+        public static event KeyboardHookEvent KeyboardEvent;
+
+        internal static void OnKeyboardEvent(int key) => KeyboardEvent?.Invoke(key);
+
+        /// <summary>The toolbar (.rui) files the host has open.</summary>
+        public static Rhino.UI.ToolbarFileCollection ToolbarFiles { get; } = new Rhino.UI.ToolbarFileCollection();
+}
 }

@@ -131,5 +131,8 @@ namespace Rhino
         {
             ModifyObjectAttributes?.Invoke(doc, new RhinoModifyObjectAttributesEventArgs(doc, obj, oldAttributes, newAttributes));
         }
-    }
+    
+        /// <summary>The document's file name; empty while it is untitled.</summary>
+        public string Name { get; internal set; } = string.Empty;
+}
 }

@@ -51,11 +51,11 @@ namespace App.MeshSubdivision
 
         /// <summary>
         /// Splits faces with more than four sides and merges adjacent triangle pairs into quads.
-        /// Clays that are not of Mesh type come back unchanged.
+        /// All-quad clays come back unchanged.
         /// </summary>
         private static ClayKernel.Clay QuadrangulateFaces(ClayKernel.Clay clay)
         {
-            if (clay.ClayType != ClayKernel.ClayType.Mesh)
+            if (clay.ClayType == ClayKernel.ClayMeshType.AllQuads)
             {
                 return clay;
             }

@@ -18,6 +18,11 @@ namespace App.MeshSubdivision
             this.direction = direction;
         }
 
+        internal override void Execute()
+        {
+            SelectConnectedFaceGroups();
+        }
+
         #region EdgeRings
 
         private void SelectConnectedFaceGroups()

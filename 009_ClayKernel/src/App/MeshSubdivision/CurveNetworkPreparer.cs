@@ -5,6 +5,7 @@ using System.Linq;
 using Rhino.Geometry;
 using Rhino.Geometry.Intersect;
 using ClayKernel.Ctor;
+using MultiplePipe = ClayKernel.Ctor.MultiplePipe;
 using ClayKernel.Operations;
 
 namespace App.MeshSubdivision

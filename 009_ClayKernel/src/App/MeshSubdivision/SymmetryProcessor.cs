@@ -5,7 +5,6 @@ using System.Linq;
 using ClayKernel;
 using ClayKernel.Operations;
 using ClayKernel.Symmetry;
-using ClayKernel.Utils;
 using RhinoCommon = Rhino.Geometry;
 
 namespace App.MeshSubdivision {
@@ -100,7 +99,7 @@ namespace App.MeshSubdivision {
         private void ClampSymmetricClay() {
             // Faces touching the on-plane vertices are deleted; the removal report is then used to
             // keep the selection lists in step.
-            clayReference = Delete.DeleteFacesWithPartsReport(clayReference, allSelectedVertices, out var removed);
+            clayReference = Delete.DeleteFacesWithParts(clayReference, allSelectedVertices, out var removed);
             if (removed != null) {
                 ReAssignDeleteInfo(removed);
                 selectedEdges.RemoveAll(removed.Item2.Contains);

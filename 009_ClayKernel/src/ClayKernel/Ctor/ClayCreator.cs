@@ -312,9 +312,8 @@ namespace ClayKernel.Ctor
         Array.Copy(points, cappoints, u);
         // The bottom layer is reversed so its cap faces point the opposite way from the top cap.
         cappoints = cappoints.Reverse().ToArray();
-        // A layer collapsed into one point needs no cap; note this returns from the whole method,
-        // so the top cap is also skipped.
-        if (AllEqual(cappoints)) return;
+        // A layer collapsed into one point needs no cap.
+        if (!AllEqual(cappoints))
         if (capbot == 0)
           CreateNgonCap(cappoints);
         else

@@ -199,8 +199,6 @@ namespace ClayKernel.Operations
                     // Crease flags are copied by the new edge position j. They are read only when
                     // the old index i lies inside CreaseEdges, so a shorter flag list leaves the
                     // remaining new edges without a crease.
-                    if (i > 0)
-                    {
                         if (i < inClay.CreaseEdges.Count)
                         {
                             if (inClay.CreaseEdges[i])
@@ -208,7 +206,6 @@ namespace ClayKernel.Operations
                                 outClay.CreaseEdges[j] = true;
                             }
                         }
-                    }
                     outClay.Edges[j] = newEdge;
                     j++;
                 }

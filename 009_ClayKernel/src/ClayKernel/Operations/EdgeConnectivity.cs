@@ -60,7 +60,7 @@ namespace ClayKernel.Operations
 				}
 				// One group failing the loop check rejects the whole selection, not just that
 				// group.
-				if (Connectivity.Connectivity.CheckEdgeLoop(m_baseClayObj, eachGroup, tempBits, true) == false)
+				if (Connectivity.Connectivity.CheckEdgeLoop(m_baseClayObj, eachGroup, tempBits, true) == LoopAnalysis.None)
 				{
 					return false;
 				}

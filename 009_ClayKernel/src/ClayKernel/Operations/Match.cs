@@ -153,7 +153,7 @@ namespace ClayKernel.Operations
 				Operations.Merge baseMerge = new Merge(m_resultA, m_resultB);
 				// If merging fails, ResultA stays as the moved copy and ResultB still holds the
 				// second model.
-				if (baseMerge.MergeSurfaces(true) == Clay.Rebuild.succeed)
+				if (baseMerge.MergeSurfaces(true) == Merge.MergeResult.Succes)
 				{
 					m_resultA = baseMerge.Result;
 				}
@@ -253,7 +253,7 @@ namespace ClayKernel.Operations
 			if (_merge)
 			{
 				Operations.Merge baseMerge = new Merge(m_resultA, m_resultB);
-				if (baseMerge.MergeSurfaces(true) == Clay.Rebuild.succeed)
+				if (baseMerge.MergeSurfaces(true) == Merge.MergeResult.Succes)
 				{
 					m_resultA = baseMerge.Result;
 				}

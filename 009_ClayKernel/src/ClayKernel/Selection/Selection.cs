@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Rhino.Geometry;
 using Rhino.Geometry.Intersect;
-using ClayKernel.Modelling;
 
 namespace ClayKernel.Selection
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Rhino.Geometry;
 using Utils;
 using App.MeshSubdivision;
-using Triangulation.Validate;
 
 
 namespace ClayKernel.Operations.Isolate

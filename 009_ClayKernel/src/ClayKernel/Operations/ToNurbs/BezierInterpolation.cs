@@ -81,7 +81,7 @@ namespace ClayKernel.Operations.ToNurbs
                     // If no neighbour matches, i4 stays 0 and the walk jumps to vertex 0. The
                     // inner break only leaves the k loop, so when several neighbours match, the
                     // last one wins.
-                    foreach (var neighbour in topology.vertices[i2].AdjacentVertices)
+                    foreach (var neighbour in topology.vertices[i2].Neighbors)
                     {
                         for (int k = 0; k < topology.faces[i1].VertexIndices.Length; k++)
                         {
@@ -96,7 +96,7 @@ namespace ClayKernel.Operations.ToNurbs
                         }
                     }
 
-                    foreach (var neighbour in topology.vertices[i3].AdjacentVertices)
+                    foreach (var neighbour in topology.vertices[i3].Neighbors)
                     {
                         for (int k = 0; k < topology.faces[i1].VertexIndices.Length; k++)
                         {
@@ -148,7 +148,7 @@ namespace ClayKernel.Operations.ToNurbs
             // The walk starts at corner 0 of face 0. Each adjacent vertex starts one strip, so a
             // cage corner with three edges yields three patches here.
             int startVertex = topology.faces[0].VertexIndices[0];
-            foreach (var neighbourVertex in topology.vertices[startVertex].AdjacentVertices)
+            foreach (var neighbourVertex in topology.vertices[startVertex].Neighbors)
             {
                 List<Point3d> controlPoints = new List<Point3d>();
 
@@ -188,7 +188,7 @@ namespace ClayKernel.Operations.ToNurbs
                 {
                     int i4 = 0;
 
-                    foreach (var neighbour in topology.vertices[first].AdjacentVertices)
+                    foreach (var neighbour in topology.vertices[first].Neighbors)
                     {
                         for (int k = 0; k < topology.faces[face].VertexIndices.Length; k++)
                         {
@@ -203,7 +203,7 @@ namespace ClayKernel.Operations.ToNurbs
                         }
                     }
 
-                    foreach (var neighbour in topology.vertices[second].AdjacentVertices)
+                    foreach (var neighbour in topology.vertices[second].Neighbors)
                     {
                         for (int k = 0; k < topology.faces[face].VertexIndices.Length; k++)
                         {
@@ -248,7 +248,7 @@ namespace ClayKernel.Operations.ToNurbs
             // corner opposite face 0's start.
             startVertex = 5;
 
-            foreach (var neighbourVertex in topology.vertices[startVertex].AdjacentVertices)
+            foreach (var neighbourVertex in topology.vertices[startVertex].Neighbors)
             {
                 List<Point3d> controlPoints = new List<Point3d>();
 
@@ -281,7 +281,7 @@ namespace ClayKernel.Operations.ToNurbs
                 {
                     int i4 = 0;
 
-                    foreach (var neighbour in topology.vertices[first].AdjacentVertices)
+                    foreach (var neighbour in topology.vertices[first].Neighbors)
                     {
                         for (int k = 0; k < topology.faces[face].VertexIndices.Length; k++)
                         {
@@ -295,7 +295,7 @@ namespace ClayKernel.Operations.ToNurbs
                             }
                         }
                     }
-                    foreach (var neighbour in topology.vertices[second].AdjacentVertices)
+                    foreach (var neighbour in topology.vertices[second].Neighbors)
                     {
                         for (int k = 0; k < topology.faces[face].VertexIndices.Length; k++)
                         {
