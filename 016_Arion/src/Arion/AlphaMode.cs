@@ -14,5 +14,6 @@ namespace Arion
         /// </summary>
         Opaque = 0,
         Transparent = 1,
+        Premultiplied = 2,
     }
 }

@@ -7,5 +7,7 @@ namespace Rhino.ApplicationSettings
     {
         /// <summary>The host's interface language as a Windows language id (LCID); the stand-in speaks the system's UI language.</summary>
         public static int LanguageIdentifier { get; set; } = CultureInfo.CurrentUICulture.LCID;
-    }
+    
+        public static System.Drawing.Color ViewportBackgroundColor { get; set; } = System.Drawing.Color.FromArgb(160, 160, 160);
+}
 }

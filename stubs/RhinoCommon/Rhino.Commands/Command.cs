@@ -29,6 +29,7 @@ namespace Rhino.Commands
 
         public static event EventHandler<CommandEventArgs> BeginCommand;
         public static event EventHandler<CommandEventArgs> EndCommand;
+        public static event EventHandler<UndoRedoEventArgs> UndoRedo;
 
         public static Result LastCommandResult { get; private set; }
 

@@ -25,5 +25,13 @@ namespace Rhino.Display
 
         /// <summary>The host's built-in display modes.</summary>
         public static DisplayModeDescription[] GetDisplayModes() => (DisplayModeDescription[])s_modes.Clone();
+
+        public static DisplayModeDescription FindByName(string englishName) =>
+            Array.Find(s_modes, m => string.Equals(m.EnglishName, englishName, StringComparison.OrdinalIgnoreCase));
+
+        public bool WireframePipelineRequired => EnglishName == "Wireframe";
+
+        DisplayPipelineAttributes m_attributes;
+        public DisplayPipelineAttributes DisplayAttributes => m_attributes ?? (m_attributes = new DisplayPipelineAttributes { EnglishName = EnglishName });
     }
 }

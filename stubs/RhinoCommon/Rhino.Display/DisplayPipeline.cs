@@ -24,5 +24,57 @@ namespace Rhino.Display
     
         public void DrawBox(BoundingBox box, Color color) { }
         public void DrawCurve(Curve curve, Color color, int thickness) { }
+
+        /// <summary>The host raises these as it draws each view; it has no views, so only a view feeding it raises them.</summary>
+        public static event System.EventHandler<CalculateBoundingBoxEventArgs> CalculateBoundingBox;
+        public static event System.EventHandler<CalculateBoundingBoxEventArgs> CalculateBoundingBoxZoomExtents;
+        public static event System.EventHandler<DrawEventArgs> PreDrawObjects;
+        public static event System.EventHandler<DrawEventArgs> PostDrawObjects;
+        public static event System.EventHandler<DrawEventArgs> DrawOverlay;
+
+        public Transform ModelTransform { get { return m_modelTransforms.Count > 0 ? m_modelTransforms.Peek() : Transform.Identity; } }
+        public bool ModelTransformIsIdentity { get { return ModelTransform.IsIdentity; } }
+        public bool IsOpenGL { get { return false; } }
+
+        public void DrawLine(Line line, Color color) { }
+        public void DrawLine(Line line, Color color, int thickness) { }
+        public void DrawLine(Point3d from, Point3d to, Color color) { }
+        public void DrawLine(Point3d from, Point3d to, Color color, int thickness) { }
+        public void DrawDottedLine(Line line, Color color) { }
+        public void DrawDottedLine(Point3d from, Point3d to, Color color) { }
+        public void DrawPoint(Point3d point, Color color) { }
+        public void DrawPoint(Point3d point, PointStyle style, int radius, Color color) { }
+        public void DrawPoint(Point3d point, PointStyle style, Color strokeColor, Color fillColor, float radius, float strokeWidth, float secondarySize, float rotationRadians, bool diameterIsInPixels, bool autoScaleForDpi) { }
+        public void DrawPoints(System.Collections.Generic.IEnumerable<Point3d> points, PointStyle style, int radius, Color color) { }
+        public void DrawArrow(Line line, Color color) { }
+        public void DrawArrow(Line line, Color color, double screenSize, double relativeSize) { }
+        public void DrawDirectionArrow(Point3d location, Vector3d direction, Color color) { }
+        public void Draw2dText(string text, Color color, Point2d screenCoordinate, bool middleJustified) { }
+        public void Draw2dText(string text, Color color, Point2d screenCoordinate, bool middleJustified, int height) { }
+        public void Draw2dText(string text, Color color, Point3d worldCoordinate, bool middleJustified) { }
+        public void Draw2dText(string text, Color color, Point3d worldCoordinate, bool middleJustified, int height) { }
+        public void Draw2dText(string text, Color color, Point3d worldCoordinate, bool middleJustified, int height, string fontface) { }
+        public void DrawSprite(DisplayBitmap bitmap, Point2d screenLocation, float size, bool sizeInWorldSpace) { }
+        public void DrawSprite(DisplayBitmap bitmap, Point2d screenLocation, float size, Color blendColor, bool sizeInWorldSpace) { }
+        public void DrawSprite(DisplayBitmap bitmap, Point3d worldLocation, float size, bool sizeInWorldSpace) { }
+        public void DrawSprite(DisplayBitmap bitmap, Point3d worldLocation, float size, Color blendColor, bool sizeInWorldSpace) { }
+        public void DrawArc(Arc arc, Color color) { }
+        public void DrawArc(Arc arc, Color color, int thickness) { }
+        public void DrawCircle(Circle circle, Color color) { }
+        public void DrawCircle(Circle circle, Color color, int thickness) { }
+        public void DrawPolyline(System.Collections.Generic.IEnumerable<Point3d> polyline, Color color) { }
+        public void DrawPolyline(System.Collections.Generic.IEnumerable<Point3d> polyline, Color color, int thickness) { }
+        public void DrawPolygon(System.Collections.Generic.IEnumerable<Point3d> points, Color color, bool filled) { }
+        public void DrawMeshWires(Mesh mesh, Color color) { }
+        public void DrawMeshWires(Mesh mesh, Color color, int thickness) { }
+        public void DrawBrepShaded(Brep brep, DisplayMaterial material) { }
+        public void DrawDot(Point3d worldPosition, string text) { }
+        public void DrawDot(Point3d worldPosition, string text, Color dotColor, Color textColor) { }
+        public void DrawConstructionPlane(Rhino.DocObjects.ConstructionPlane constructionPlane) { }
+        public ZBiasMode ZBiasMode { get; set; }
+        public void PushDepthTesting(bool enable) { }
+        public void PopDepthTesting() { }
+        public void PushDepthWriting(bool enable) { }
+        public void PopDepthWriting() { }
 }
 }

@@ -95,6 +95,78 @@ namespace Rhino.Display
             return halfWidth > 0;
         }
 
+        public Guid Id { get; } = Guid.NewGuid();
+
+        public Point3d CameraTarget
+        {
+            get { return m_location + m_direction * m_targetDistance; }
+        }
+
+        public Vector3d CameraUp
+        {
+            get { Vector3d x, y, z; GetCameraFrame(out x, out y, out z); return y; }
+        }
+
+        public DisplayModeDescription DisplayMode { get; set; } = DisplayModeDescription.FindByName("Wireframe");
+
+        Plane m_constructionPlane = Plane.WorldXY;
+
+        public Plane ConstructionPlane()
+        {
+            return m_constructionPlane;
+        }
+
+        public void SetConstructionPlane(Plane plane)
+        {
+            m_constructionPlane = plane;
+        }
+
+        /// <summary>The world line under a screen point (pixels), from the near to the far plane of the frustum.</summary>
+        public bool GetFrustumLine(double screenX, double screenY, out Line worldLine)
+        {
+            Transform toWorld;
+            GetTransform(CoordinateSystem.World, CoordinateSystem.Screen).TryGetInverse(out toWorld);
+            worldLine = new Line(Unproject(toWorld, screenX, screenY, 0), Unproject(toWorld, screenX, screenY, 1));
+            return worldLine.IsValid;
+        }
+
+        static Point3d Unproject(Transform m, double x, double y, double z)
+        {
+            double w = m[3, 0] * x + m[3, 1] * y + m[3, 2] * z + m[3, 3];
+            return new Point3d((m[0, 0] * x + m[0, 1] * y + m[0, 2] * z + m[0, 3]) / w,
+                (m[1, 0] * x + m[1, 1] * y + m[1, 2] * z + m[1, 3]) / w,
+                (m[2, 0] * x + m[2, 1] * y + m[2, 2] * z + m[2, 3]) / w);
+        }
+
+        /// <summary>World to a pick region's clip box: the region's pixels map to -1..1 in x and y.</summary>
+        public Transform GetPickTransform(Rectangle clientRectangle)
+        {
+            double x0 = Math.Min(clientRectangle.Left, clientRectangle.Right), x1 = Math.Max(clientRectangle.Left, clientRectangle.Right);
+            double y0 = Math.Min(clientRectangle.Top, clientRectangle.Bottom), y1 = Math.Max(clientRectangle.Top, clientRectangle.Bottom);
+            if (x1 - x0 < 1) x1 = x0 + 1;
+            if (y1 - y0 < 1) y1 = y0 + 1;
+            var pick = Transform.Identity;
+            pick[0, 0] = 2 / (x1 - x0);
+            pick[0, 3] = -(x0 + x1) / (x1 - x0);
+            pick[1, 1] = 2 / (y1 - y0);
+            pick[1, 3] = -(y0 + y1) / (y1 - y0);
+            return pick * GetTransform(CoordinateSystem.World, CoordinateSystem.Screen);
+        }
+
+        /// <summary>A pick of the host's pick radius (3 pixels) around the point.</summary>
+        public Transform GetPickTransform(System.Drawing.Point clientPoint)
+        {
+            return GetPickTransform(Rectangle.FromLTRB(clientPoint.X - 3, clientPoint.Y - 3, clientPoint.X + 3, clientPoint.Y + 3));
+        }
+
+        public Point2d WorldToClient(Point3d worldPoint)
+        {
+            var m = GetTransform(CoordinateSystem.World, CoordinateSystem.Screen);
+            double w = m[3, 0] * worldPoint.X + m[3, 1] * worldPoint.Y + m[3, 2] * worldPoint.Z + m[3, 3];
+            return new Point2d((m[0, 0] * worldPoint.X + m[0, 1] * worldPoint.Y + m[0, 2] * worldPoint.Z + m[0, 3]) / w,
+                (m[1, 0] * worldPoint.X + m[1, 1] * worldPoint.Y + m[1, 2] * worldPoint.Z + m[1, 3]) / w);
+        }
+
         public Transform GetTransform(CoordinateSystem sourceSystem, CoordinateSystem destinationSystem)
         {
             var toDestination = FromWorld(destinationSystem);

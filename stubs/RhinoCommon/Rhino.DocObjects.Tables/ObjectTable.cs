@@ -384,5 +384,10 @@ namespace Rhino.DocObjects.Tables
         {
             return m_objects.Where(o => !o.IsDeleted && o.Attributes.GetGroupList() != null && o.Attributes.GetGroupList().Contains(groupIndex)).ToArray();
         }
+
+        /// <summary>Replaces a point object's geometry by a point at the location.</summary>
+        public bool Replace(Guid objectId, Point3d point) => Replace(objectId, new Point(point));
+
+        public int Select(IEnumerable<Guid> objectIds, bool select) => objectIds.Count(id => Select(id, select));
 }
 }

@@ -16,6 +16,14 @@ namespace Rhino.DocObjects.Tables
             get { return m_doc; }
         }
 
+        Rhino.Display.RhinoView m_activeView;
+
+        /// <summary>The document's one view (the host shows none on screen; its viewport still computes).</summary>
+        public Rhino.Display.RhinoView ActiveView
+        {
+            get { return m_activeView ?? (m_activeView = new Rhino.Display.RhinoView(m_doc)); }
+        }
+
         public void Redraw()
         {
         }

@@ -139,6 +139,29 @@ namespace Rhino.DocObjects
         {
         }
 
+        /// <summary>Draws the object in a view (the host draws nothing itself, so nothing calls this but a view).</summary>
+        protected virtual void OnDraw(Rhino.Display.DrawEventArgs e)
+        {
+        }
+
+        /// <summary>The object's parts hit by a pick; the host stand-in picks nothing itself.</summary>
+        protected virtual System.Collections.Generic.IEnumerable<ObjRef> OnPick(Rhino.Input.Custom.PickContext context)
+        {
+            return new ObjRef[0];
+        }
+
+        protected virtual void OnPicked(Rhino.Input.Custom.PickContext context, System.Collections.Generic.IEnumerable<ObjRef> pickedItems)
+        {
+        }
+
+        protected virtual void OnSpaceMorph(SpaceMorph morph)
+        {
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
         public override string ToString()
         {
             return ObjectType + " " + Id;

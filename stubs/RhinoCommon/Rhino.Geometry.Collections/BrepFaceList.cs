@@ -9,5 +9,10 @@ namespace Rhino.Geometry.Collections
         public int Count => 0;
 
         public BrepFace this[int index] => throw new ArgumentOutOfRangeException(nameof(index));
-    }
+    
+        public System.Collections.Generic.IEnumerator<BrepFace> GetEnumerator()
+        {
+            yield break;
+        }
+}
 }

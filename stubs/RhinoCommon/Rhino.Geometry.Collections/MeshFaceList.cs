@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Rhino.Geometry.Collections
 {
@@ -109,5 +110,21 @@ namespace Rhino.Geometry.Collections
 
         public IEnumerator<MeshFace> GetEnumerator() => Items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
+    
+        /// <summary>The faces that share an edge with the face.</summary>
+        public int[] AdjacentFaces(int faceIndex)
+        {
+            var f = Items[faceIndex];
+            var idx = f.IsTriangle ? new[] { f.A, f.B, f.C } : new[] { f.A, f.B, f.C, f.D };
+            var result = new List<int>();
+            for (int i = 0; i < Items.Count; i++)
+            {
+                if (i == faceIndex) continue;
+                var g = Items[i];
+                var other = g.IsTriangle ? new[] { g.A, g.B, g.C } : new[] { g.A, g.B, g.C, g.D };
+                if (other.Count(v => Array.IndexOf(idx, v) >= 0) >= 2) result.Add(i);
+            }
+            return result.ToArray();
+        }
+}
 }

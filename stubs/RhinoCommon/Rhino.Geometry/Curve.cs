@@ -221,6 +221,27 @@ namespace Rhino.Geometry
             return true;
         }
 
+        public bool TryGetPlane(out Plane plane) => TryGetPlane(out plane, RhinoMath.ZeroTolerance * 1e4);
+        public bool IsPlanar() => IsPlanar(RhinoMath.ZeroTolerance * 1e4);
+        public bool IsPlanar(double tolerance) { Plane p; return TryGetPlane(out p, tolerance); }
+
+        /// <summary>
+        /// A cubic joining the two curves at the given parameters, leaving each along its tangent (reversed when asked);
+        /// the host matches curvature too, the stand-in matches position and tangent.
+        /// </summary>
+        public static Curve CreateBlendCurve(Curve curveA, double tA, bool reverseA, BlendContinuity continuityA,
+                                             Curve curveB, double tB, bool reverseB, BlendContinuity continuityB)
+        {
+            if (curveA == null || curveB == null) return null;
+            Point3d a = curveA.PointAt(tA), b = curveB.PointAt(tB);
+            var ta = curveA.TangentAt(tA); if (reverseA) ta = -ta;
+            var tb = curveB.TangentAt(tB); if (reverseB) tb = -tb;
+            var d = a.DistanceTo(b) / 3;
+            if (d <= 0) return null;
+            var pts = new[] { a, a + ta * d, b - tb * d, b };
+            return new NurbsCurve(3, pts, new double[] { 0, 0, 0, 1, 1, 1 });
+        }
+
         public bool IsInPlane(Plane testPlane, double tolerance) => SamplePoints(64).All(p => Math.Abs(testPlane.DistanceTo(p)) <= tolerance);
 
         /// <summary>The polyline through a degree-1 curve's control points; false for other curves.</summary>
@@ -399,5 +420,111 @@ namespace Rhino.Geometry
             }
             return x;
         }
-    }
+    
+        public double[] DivideByCount(int segmentCount, bool includeEnds, out Point3d[] points)
+        {
+            var ts = DivideByCount(segmentCount, includeEnds);
+            points = ts?.Select(PointAt).ToArray();
+            return ts;
+        }
+
+        /// <summary>The point at a fraction of the curve's length.</summary>
+        public Point3d PointAtNormalizedLength(double length)
+        {
+            double t;
+            var total = GetLength();
+            if (!LengthParameter(Math.Max(0, Math.Min(1, length)) * total, out t)) t = Domain.ParameterAt(length);
+            return PointAt(t);
+        }
+
+        public static Curve ProjectToPlane(Curve curve, Plane plane)
+        {
+            var copy = curve?.DuplicateCurve();
+            if (copy == null || !copy.Transform(Geometry.Transform.PlanarProjection(plane))) return null;
+            return copy;
+        }
+
+        public static Curve CreateControlPointCurve(IEnumerable<Point3d> points) => CreateControlPointCurve(points, 3);
+
+        /// <summary>
+        /// Offsets by moving sampled points sideways in the plane (the host's offset trims and joins exactly; the
+        /// stand-in gives the sampled polyline and ignores the corner style).
+        /// </summary>
+        public Curve[] Offset(Plane plane, double distance, double tolerance, CurveOffsetCornerStyle cornerStyle)
+        {
+            var ts = DivideByCount(128, true);
+            if (ts == null) return null;
+            var pts = ts.Select(t =>
+            {
+                var side = Vector3d.CrossProduct(TangentAt(t), plane.Normal);
+                side.Unitize();
+                return PointAt(t) + side * distance;
+            }).ToList();
+            if (IsClosed) pts[pts.Count - 1] = pts[0];
+            return new Curve[] { new Polyline(pts).ToNurbsCurve() };
+        }
+
+        /// <summary>The first parameter after t0 (up to t1) where the tangent direction jumps; false when there is none.</summary>
+        public bool GetNextDiscontinuity(Continuity continuityType, double t0, double t1, out double t)
+        {
+            t = RhinoMath.UnsetValue;
+            const int samples = 512;
+            var eps = (t1 - t0) * 1e-6;
+            for (int i = 1; i < samples; i++)
+            {
+                var s = t0 + (t1 - t0) * i / samples;
+                if (Vector3d.VectorAngle(TangentAt(s - eps), TangentAt(s + eps)) > 1e-3)
+                {
+                    t = s;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>The host's simplification (lines and arcs); the stand-in returns a copy.</summary>
+        public Curve Simplify(CurveSimplifyOptions options, double distanceTolerance, double angleToleranceRadians) => DuplicateCurve();
+
+        /// <summary>Shortens the curve by a length at one or both ends; null when nothing would be left.</summary>
+        public Curve Trim(CurveEnd side, double length)
+        {
+            var total = GetLength();
+            double start = (side == CurveEnd.Start || side == CurveEnd.Both) ? length : 0;
+            double end = (side == CurveEnd.End || side == CurveEnd.Both) ? total - length : total;
+            if (end <= start) return null;
+            double t0, t1;
+            if (!LengthParameter(start, out t0) || !LengthParameter(end, out t1)) return null;
+            return Trim(t0, t1);
+        }
+
+        /// <summary>How two closed planar curves lie relative to each other (by point containment of samples).</summary>
+        public static RegionContainment PlanarClosedCurveRelationship(Curve curveA, Curve curveB, Plane testPlane, double tolerance)
+        {
+            Func<Curve, Curve, int> inside = (a, b) => a.DivideByCount(32, false).Count(t => Contains(b, a.PointAt(t), testPlane));
+            int aInB = inside(curveA, curveB), bInA = inside(curveB, curveA);
+            if (aInB == 32) return RegionContainment.AInsideB;
+            if (bInA == 32) return RegionContainment.BInsideA;
+            if (aInB == 0 && bInA == 0) return RegionContainment.Disjoint;
+            return RegionContainment.MutualIntersection;
+        }
+
+        static bool Contains(Curve closed, Point3d p, Plane plane)
+        {
+            var pts = closed.DivideByCount(256, true).Select(t => { double u, v; plane.ClosestParameter(closed.PointAt(t), out u, out v); return new Point2d(u, v); }).ToArray();
+            double x, y; plane.ClosestParameter(p, out x, out y);
+            bool inside = false;
+            for (int i = 0, j = pts.Length - 1; i < pts.Length; j = i++)
+                if ((pts[i].Y > y) != (pts[j].Y > y) && x < (pts[j].X - pts[i].X) * (y - pts[i].Y) / (pts[j].Y - pts[i].Y) + pts[i].X)
+                    inside = !inside;
+            return inside;
+        }
+
+        /// <summary>The two pieces either side of the parameter; null when it is not inside the domain.</summary>
+        public Curve[] Split(double t)
+        {
+            var d = Domain;
+            if (t <= d.Min || t >= d.Max) return null;
+            return new[] { Trim(d.T0, t), Trim(t, d.T1) };
+        }
+}
 }

@@ -304,5 +304,24 @@ namespace Rhino.Geometry
             }
             return use;
         }
-    }
+    
+        /// <summary>The mesh's bounding box in the plane's frame, also as a box in world space.</summary>
+        public BoundingBox GetBoundingBox(Plane plane, out Box worldBox)
+        {
+            var local = new BoundingBox(Vertices.Select(v => { var d = (Point3d)v - plane.Origin; return new Point3d(d * plane.XAxis, d * plane.YAxis, d * plane.ZAxis); }));
+            worldBox = new Box(plane, new Interval(local.Min.X, local.Max.X), new Interval(local.Min.Y, local.Max.Y), new Interval(local.Min.Z, local.Max.Z));
+            return local;
+        }
+
+        /// <summary>A closed box mesh with the given number of faces along each side.</summary>
+        public static Mesh CreateFromBox(Box box, int xCount, int yCount, int zCount)
+        {
+            var c = box.GetCorners();
+            var m = new Mesh();
+            foreach (var p in c) m.Vertices.Add(p);
+            int[][] quads = { new[] { 0, 3, 2, 1 }, new[] { 4, 5, 6, 7 }, new[] { 0, 1, 5, 4 }, new[] { 1, 2, 6, 5 }, new[] { 2, 3, 7, 6 }, new[] { 3, 0, 4, 7 } };
+            foreach (var q in quads) m.Faces.AddFace(q[0], q[1], q[2], q[3]);
+            return m;
+        }
+}
 }

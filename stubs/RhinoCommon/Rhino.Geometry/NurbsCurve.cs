@@ -23,6 +23,26 @@ namespace Rhino.Geometry
             _domain = new Interval(_knots[degree - 1], _knots[_points.Length - 1]);
         }
 
+        /// <summary>An empty curve of the given order and point count; its points and knots are set afterwards.</summary>
+        public NurbsCurve(int dimension, bool rational, int order, int pointCount)
+        {
+            Degree = order - 1;
+            _points = new Point3d[pointCount];
+            _weights = Enumerable.Repeat(1.0, pointCount).ToArray();
+            _knots = new double[pointCount + order - 2];
+            for (int i = 0; i < _knots.Length; i++) _knots[i] = Math.Min(Math.Max(i - Degree + 1, 0), pointCount - Degree);
+            UpdateDomain();
+        }
+
+        void UpdateDomain() => _domain = new Interval(_knots[Degree - 1], _knots[_points.Length - 1]);
+
+        public int Dimension => 3;
+        public bool IsPeriodic => false;
+        public Collections.NurbsCurvePointList Points => new Collections.NurbsCurvePointList(
+            () => _points.Length, i => new ControlPoint(_points[i], _weights[i]), (i, p, w) => { _points[i] = p; _weights[i] = w; });
+        public Collections.NurbsCurveKnotList Knots => new Collections.NurbsCurveKnotList(
+            () => _knots.Length, i => _knots[i], (i, k) => { _knots[i] = k; UpdateDomain(); });
+
         NurbsCurve(NurbsCurve other)
         {
             Degree = other.Degree;

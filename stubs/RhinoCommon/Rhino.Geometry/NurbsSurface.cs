@@ -29,5 +29,14 @@ namespace Rhino.Geometry
         }
 
         protected override GeometryBase DuplicateShallowCore() => new NurbsSurface(_points);
-    }
+    
+        /// <summary>The kernel's network surface: the stand-in makes none and reports error 1.</summary>
+        public static NurbsSurface CreateNetworkSurface(IEnumerable<Curve> uCurves, int uContinuityStart, int uContinuityEnd,
+            IEnumerable<Curve> vCurves, int vContinuityStart, int vContinuityEnd, double edgeTolerance, double interiorTolerance,
+            double angleTolerance, out int error)
+        {
+            error = 1;
+            return null;
+        }
+}
 }

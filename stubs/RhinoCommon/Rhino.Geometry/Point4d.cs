@@ -7,6 +7,7 @@ namespace Rhino.Geometry
     public struct Point4d
     {
         public Point4d(double x, double y, double z, double w) { X = x; Y = y; Z = z; W = w; }
+        public Point4d(Point3d point) : this(point.X, point.Y, point.Z, 1.0) { }
 
         public double X { get; set; }
         public double Y { get; set; }

@@ -11,6 +11,9 @@ namespace Rhino.Geometry
         public static VolumeMassProperties Compute(Mesh mesh) =>
             mesh != null && mesh.IsClosed ? new VolumeMassProperties(mesh.Volume()) : null;
 
+        /// <summary>A surface alone encloses no volume the stand-in can measure: null.</summary>
+        public static VolumeMassProperties Compute(Surface surface) => null;
+
         /// <summary>The enclosed volume of a solid brep (of its shape); null when it is not solid.</summary>
         public static VolumeMassProperties Compute(Brep brep) =>
             brep != null && brep.IsSolid ? new VolumeMassProperties(brep.Shape.Volume()) : null;

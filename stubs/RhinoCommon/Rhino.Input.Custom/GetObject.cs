@@ -92,5 +92,12 @@ namespace Rhino.Input.Custom
                 return true;
             return obj.ObjectType == ObjectType.Brep && (filter & (ObjectType.Surface | ObjectType.PolysrfFilter)) != 0;
         }
-    }
+    
+        public bool AlreadySelectedObjectSelect { get; set; }
+        public bool DeselectAllBeforePostSelect { get; set; } = true;
+        public bool EnableSelPrevious(bool enable) => true;
+        public void DisablePreSelect() => EnablePreSelect(false, true);
+        public void EnablePostSelect(bool enable) { }
+        public void EnableUnselectObjectsOnExit(bool enable) { }
+}
 }

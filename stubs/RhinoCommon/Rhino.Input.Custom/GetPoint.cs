@@ -7,5 +7,11 @@ namespace Rhino.Input.Custom
         {
             return Ask(line => TryParsePoint(line, out m_point) ? GetResult.Point : GetResult.NoResult);
         }
+
+        /// <summary>Mouse and drawing hooks: the host has no viewports, so only a view feeding it calls these.</summary>
+        protected virtual void OnMouseDown(GetPointMouseEventArgs e) { }
+        protected virtual void OnMouseMove(GetPointMouseEventArgs e) { }
+        protected virtual void OnDynamicDraw(GetPointDrawEventArgs e) { }
+        protected virtual void OnPostDrawObjects(Rhino.Display.DrawEventArgs e) { }
     }
 }

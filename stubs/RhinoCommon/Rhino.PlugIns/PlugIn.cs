@@ -69,6 +69,18 @@ namespace Rhino.PlugIns
         {
         }
 
+        /// <summary>The plug-in's pages for the host's options dialog.</summary>
+        protected virtual void OptionsDialogPages(List<Rhino.UI.OptionsDialogPage> pages)
+        {
+        }
+
+        /// <summary>The host's licence manager asks for a product key and passes it to the validator. The stand-in holds no
+        /// key and asks no one, so the validator is never called and no licence is granted.</summary>
+        protected bool GetLicense(LicenseBuildType productBuildType, ValidateProductKeyDelegate validateProductKeyDelegate)
+        {
+            return false;
+        }
+
         /// <summary>The object this plug-in hands to RhinoApp.GetPlugInObject callers.</summary>
         public virtual object GetPlugInObject()
         {
@@ -90,7 +102,7 @@ namespace Rhino.PlugIns
 
         protected bool RegisterCommand(Command command)
         {
-            if (command == null || m_commands.Contains(command))
+            if (command == null || m_commands.Any(c => c.GetType() == command.GetType() || (c.Id != Guid.Empty && c.Id == command.Id)))
                 return false;
             command.PlugIn = this;
             m_commands.Add(command);

@@ -52,6 +52,8 @@ namespace Rhino
         public GroupTable Groups { get; }
         public BitmapTable Bitmaps { get; }
         public ViewTable Views { get; }
+        public Rhino.Render.RenderEnvironmentTable RenderEnvironments { get; } = new Rhino.Render.RenderEnvironmentTable();
+        public Rhino.Render.RenderSettings RenderSettings { get; } = new Rhino.Render.RenderSettings();
 
         public bool Modified { get; set; }
         public double ModelAbsoluteTolerance { get; set; } = 0.001;
@@ -100,6 +102,26 @@ namespace Rhino
         public static event EventHandler<RhinoDeselectAllObjectsEventArgs> DeselectAllObjects;
         public static event EventHandler<RhinoModifyObjectAttributesEventArgs> ModifyObjectAttributes;
         public static event EventHandler<DocumentEventArgs> CloseDocument;
+        public static event EventHandler<RhinoObjectEventArgs> UndeleteRhinoObject;
+        public static event EventHandler<DocumentSaveEventArgs> BeginSaveDocument;
+        public static event EventHandler<DocumentSaveEventArgs> EndSaveDocument;
+        public static event EventHandler<DocumentOpenEventArgs> EndOpenDocument;
+
+        readonly List<Tuple<string, EventHandler<Rhino.Commands.CustomUndoEventArgs>, object>> m_customUndo = new List<Tuple<string, EventHandler<Rhino.Commands.CustomUndoEventArgs>, object>>();
+
+        /// <summary>Adds a plug-in's own step to the undo history (the host has no Undo command, so it is only kept).</summary>
+        public bool AddCustomUndoEvent(string description, EventHandler<Rhino.Commands.CustomUndoEventArgs> handler)
+        {
+            return AddCustomUndoEvent(description, handler, null);
+        }
+
+        public bool AddCustomUndoEvent(string description, EventHandler<Rhino.Commands.CustomUndoEventArgs> handler, object tag)
+        {
+            if (handler == null)
+                return false;
+            m_customUndo.Add(Tuple.Create(description ?? string.Empty, handler, tag));
+            return true;
+        }
 
         internal static void OnAddRhinoObject(RhinoObject obj)
         {

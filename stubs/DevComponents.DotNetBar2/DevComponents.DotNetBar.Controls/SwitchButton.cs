@@ -1,0 +1,25 @@
+// Stand-in for DevComponents.DotNetBar.Controls.SwitchButton (DotNetBar control suite): an on/off switch, here a check box.
+using System;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class SwitchButton : CheckBox
+    {
+        public SwitchButton()
+        {
+            CheckedChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public bool Value
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
+        public string OnText { get; set; }
+        public string OffText { get; set; }
+
+        public event EventHandler ValueChanged;
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for DevComponents.Editors.ComboItem (DotNetBar control suite): an item of a combo box, shown by its text.
+namespace DevComponents.Editors
+{
+    public class ComboItem
+    {
+        public ComboItem() { }
+
+        public ComboItem(string text)
+        {
+            Text = text;
+        }
+
+        public string Text { get; set; }
+        public object Tag { get; set; }
+        public object Value { get; set; }
+
+        public override string ToString()
+        {
+            return Text;
+        }
+    }
+}

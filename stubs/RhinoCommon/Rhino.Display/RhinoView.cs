@@ -1,0 +1,27 @@
+// Stand-in for RhinoCommon's Rhino.Display.RhinoView: a view window holding a viewport. The host draws nothing.
+using System.Drawing;
+
+namespace Rhino.Display
+{
+    public class RhinoView
+    {
+        public RhinoView(RhinoDoc document)
+        {
+            Document = document;
+        }
+
+        public RhinoDoc Document { get; }
+        public RhinoViewport ActiveViewport { get; } = new RhinoViewport();
+        public RhinoViewport MainViewport { get { return ActiveViewport; } }
+        public Rectangle ClientRectangle { get { return new Rectangle(Point.Empty, ActiveViewport.Size); } }
+        public Rectangle ScreenRectangle { get { return ClientRectangle; } }
+
+        public System.Guid ActiveViewportID { get { return ActiveViewport.Id; } }
+
+        public Point ClientToScreen(Point clientPoint) { return clientPoint; }
+
+        public void Redraw()
+        {
+        }
+    }
+}
