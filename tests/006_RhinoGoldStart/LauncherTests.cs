@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -172,13 +173,20 @@ namespace Tests.Launchers
                 LauncherFixture.Set(Registry.CurrentUser, LauncherFixture.StartupKey, "File2", design);
                 LauncherFixture.Set(Registry.CurrentUser, LauncherFixture.StartupKey, "File3", other);
 
+                // As under Application.Run, the worker's completion comes back to the window's thread. Mono's Windows Forms
+                // context sends it to the thread that first used it, which need not be this test's, so the test pumps it here.
+                var loop = new TestThreadContext();
+                SynchronizationContext.SetSynchronizationContext(loop);
                 using (var dlg = new RhinoGoldStartDlg(new string[0]))
                 {
                     Func<string, Control> control = name => (Control)typeof(RhinoGoldStartDlg).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
                     dlg.Show();
                     var wait = Stopwatch.StartNew();
                     while (!control("linkRecent1").Visible && wait.ElapsedMilliseconds < 10000)
+                    {
                         Application.DoEvents();
+                        loop.RunPosted();
+                    }
 
                     // The missing file is dropped; the design file takes the first slot, the text file's slot stays hidden.
                     Assert.True(control("linkLRecentTitle").Visible);
@@ -193,6 +201,20 @@ namespace Tests.Launchers
                 LauncherFixture.Remove(Registry.CurrentUser, LauncherFixture.StartupKey);
                 Directory.Delete(dir, true);
             }
+        }
+    }
+
+    /// <summary>A synchronization context whose posted work runs on the test's thread when the test pumps it.</summary>
+    class TestThreadContext : SynchronizationContext
+    {
+        readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+        public override void Post(SendOrPostCallback d, object state) => posted.Enqueue(() => d(state));
+
+        public void RunPosted()
+        {
+            while (posted.TryDequeue(out var work))
+                work();
         }
     }
 

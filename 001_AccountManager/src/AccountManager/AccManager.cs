@@ -95,6 +95,14 @@ namespace AccountManager
             return _license?.IsValid() == true;
         }
 
+        /// <summary>
+        /// The licence on this machine is an evaluation one, running or expired.
+        /// </summary>
+        internal bool IsTrialStarted()
+        {
+            return _license.IsEvaluation();
+        }
+
         internal LicenseProblems LicenseInfo()
         {
             return _license.LicenseProblem;

@@ -5,5 +5,15 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class CheckBoxX : CheckBox
     {
+        public eDotNetBarStyle Style { get; set; }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public bool FocusCuesEnabled { get; set; } = true;
+
+        /// <summary>The value of the check state: true when checked, false when not.</summary>
+        public object CheckValue
+        {
+            get { return Checked; }
+            set { Checked = value is bool && (bool)value; }
+        }
     }
 }

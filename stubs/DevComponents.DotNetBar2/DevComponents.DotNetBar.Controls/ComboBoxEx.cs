@@ -5,5 +5,6 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class ComboBoxEx : ComboBox
     {
+        public eDotNetBarStyle Style { get; set; }
     }
 }

@@ -14,6 +14,12 @@ namespace DevComponents.DotNetBar.Controls
             get { return _style; }
         }
 
+        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public Color DisabledBackColor { get; set; }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -7,5 +7,6 @@ namespace DevComponents.DotNetBar.Controls
     public class ProgressBarX : ProgressBar
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public bool TextVisible { get; set; }
     }
 }

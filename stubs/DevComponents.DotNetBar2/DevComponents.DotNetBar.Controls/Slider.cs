@@ -5,5 +5,17 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class Slider : TrackBar
     {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public bool FocusCuesEnabled { get; set; } = true;
+        public eDotNetBarStyle Style { get; set; }
+        public eSliderLabelPosition LabelPosition { get; set; }
+        public bool LabelVisible { get; set; } = true;
+
+        /// <summary>Whether the tick marks are drawn.</summary>
+        public bool TrackMarker
+        {
+            get { return TickStyle != TickStyle.None; }
+            set { TickStyle = value ? TickStyle.BottomRight : TickStyle.None; }
+        }
     }
 }

@@ -17,6 +17,8 @@ namespace DevComponents.DotNetBar.Controls
             set { Checked = value; }
         }
 
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eDotNetBarStyle Style { get; set; }
         public string OnText { get; set; }
         public string OffText { get; set; }
 

@@ -25,6 +25,16 @@ namespace DevComponents.DotNetBar
 
         public event EventHandler CloseButtonClick;
 
+        /// <summary>
+        /// Shows the balloon; with balloonFocus it also takes the keyboard focus.
+        /// </summary>
+        public void Show(bool balloonFocus)
+        {
+            Show();
+            if (balloonFocus)
+                Activate();
+        }
+
         public Color BackColor2 { get; set; }
 
         public Color BorderColor { get; set; }

@@ -12,6 +12,23 @@ namespace DevComponents.DotNetBar
 
         public bool FocusCuesEnabled { get; set; } = true;
 
+        public Size ImageFixedSize { get; set; }
+
+        public SubItemsCollection SubItems { get; } = new SubItemsCollection();
+
+        /// <summary>A checked button is drawn pressed.</summary>
+        public bool Checked
+        {
+            get { return _checked; }
+            set
+            {
+                _checked = value;
+                FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+            }
+        }
+
+        bool _checked;
+
         /// <summary>Colour of the button's text.</summary>
         public Color TextColor
         {

@@ -8,5 +8,22 @@ namespace DevComponents.DotNetBar
         public Color TextColor { get; set; }
 
         public eCornerType CornerType { get; set; }
+        public int CornerDiameter { get; set; }
+        public string Class { get; set; } = string.Empty;
+        public eColorSchemePart BackColorSchemePart { get; set; }
+        public eColorSchemePart BackColor2SchemePart { get; set; }
+        public int BackColorGradientAngle { get; set; }
+        public eColorSchemePart BorderColorSchemePart { get; set; }
+        public eStyleBorderType BorderTop { get; set; }
+        public eStyleBorderType BorderBottom { get; set; }
+        public eStyleBorderType BorderLeft { get; set; }
+        public eStyleBorderType BorderRight { get; set; }
+        public int BorderTopWidth { get; set; }
+        public int BorderBottomWidth { get; set; }
+        public int BorderLeftWidth { get; set; }
+        public int BorderRightWidth { get; set; }
+        public eColorSchemePart TextColorSchemePart { get; set; }
+        public eStyleTextAlignment TextAlignment { get; set; }
+        public eStyleTextAlignment TextLineAlignment { get; set; }
     }
 }

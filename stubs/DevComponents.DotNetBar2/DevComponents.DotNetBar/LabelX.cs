@@ -10,6 +10,11 @@ namespace DevComponents.DotNetBar
 
         public bool WordWrap { get; set; }
 
+        public eImagePosition ImagePosition { get; set; }
+
+        /// <summary>Vertical alignment of the text.</summary>
+        public StringAlignment TextLineAlignment { get; set; } = StringAlignment.Center;
+
         /// <summary>Horizontal alignment of the text, kept vertically centred.</summary>
         public StringAlignment TextAlignment
         {

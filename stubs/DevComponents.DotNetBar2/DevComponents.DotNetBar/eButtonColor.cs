@@ -3,6 +3,9 @@ namespace DevComponents.DotNetBar
 {
     public enum eButtonColor
     {
-        TransparentWhite
+        TransparentWhite,
+        BlueWithBackground,
+        Flat,
+        OrangeWithBackground
     }
 }

@@ -3,6 +3,7 @@ namespace DevComponents.DotNetBar
 {
     public enum eCornerType
     {
-        Square
+        Square,
+        Rounded
     }
 }

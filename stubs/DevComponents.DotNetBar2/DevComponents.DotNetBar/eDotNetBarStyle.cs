@@ -3,6 +3,10 @@ namespace DevComponents.DotNetBar
 {
     public enum eDotNetBarStyle
     {
-        StyleManagerControlled
+        StyleManagerControlled,
+        Office2007,
+        Office2010,
+        OfficeMobile2014,
+        VS2005
     }
 }

@@ -13,6 +13,8 @@ namespace DevComponents.Editors
         public string Text { get; set; }
         public object Tag { get; set; }
         public object Value { get; set; }
+        public System.Drawing.StringAlignment TextAlignment { get; set; }
+        public System.Drawing.StringAlignment TextLineAlignment { get; set; }
 
         public override string ToString()
         {

@@ -38,5 +38,24 @@ namespace DevComponents.Editors
         }
 
         public bool ShowUpDown { get; set; }
+
+        public DevComponents.DotNetBar.ElementStyle BackgroundStyle { get; } = new DevComponents.DotNetBar.ElementStyle();
+        public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
+        public bool FreeTextEntryMode { get; set; }
+
+        string _displayFormat = string.Empty;
+
+        /// <summary>A numeric format such as "0.##": the box shows as many decimals as the format has after its point.</summary>
+        public string DisplayFormat
+        {
+            get { return _displayFormat; }
+            set
+            {
+                _displayFormat = value ?? string.Empty;
+                int dot = _displayFormat.IndexOf('.');
+                if (dot >= 0)
+                    DecimalPlaces = _displayFormat.Length - dot - 1;
+            }
+        }
     }
 }

@@ -9,5 +9,21 @@ namespace Rhino.ApplicationSettings
         public static int LanguageIdentifier { get; set; } = CultureInfo.CurrentUICulture.LCID;
     
         public static System.Drawing.Color ViewportBackgroundColor { get; set; } = System.Drawing.Color.FromArgb(160, 160, 160);
+
+        public static System.Drawing.Color SelectedObjectColor { get; set; } = System.Drawing.Color.Yellow;
+
+        static readonly System.Collections.Generic.Dictionary<PaintColor, System.Drawing.Color> s_paintColors = new System.Collections.Generic.Dictionary<PaintColor, System.Drawing.Color>();
+
+        /// <summary>The colour of a part of the host's user interface (a control's face colour unless set).</summary>
+        public static System.Drawing.Color GetPaintColor(PaintColor whichColor)
+        {
+            System.Drawing.Color color;
+            return s_paintColors.TryGetValue(whichColor, out color) ? color : System.Drawing.SystemColors.Control;
+        }
+
+        public static void SetPaintColor(PaintColor whichColor, System.Drawing.Color c)
+        {
+            s_paintColors[whichColor] = c;
+        }
 }
 }

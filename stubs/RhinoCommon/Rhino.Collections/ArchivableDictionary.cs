@@ -62,5 +62,7 @@ namespace Rhino.Collections
 
         public IEnumerator<KeyValuePair<string, object>> GetEnumerator() => _items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
+    
+        public bool TryGetBytes(string key, out byte[] value) => TryGet(key, out value);
+}
 }

@@ -17,6 +17,13 @@ namespace Rhino.Display
         }
 
         public DisplayMaterial(Color diffuse) { Diffuse = diffuse; }
+
+        public DisplayMaterial(DisplayMaterial other)
+        {
+            Diffuse = other.Diffuse; Transparency = other.Transparency; Shine = other.Shine; Specular = other.Specular;
+            Ambient = other.Ambient; Emission = other.Emission; BackDiffuse = other.BackDiffuse; BackAmbient = other.BackAmbient;
+            BackTransparency = other.BackTransparency; IsTwoSided = other.IsTwoSided;
+        }
         public DisplayMaterial(Color diffuse, double transparency) { Diffuse = diffuse; Transparency = transparency; }
 
         public Color Diffuse { get; set; } = Color.White;
@@ -29,5 +36,23 @@ namespace Rhino.Display
         public Color BackAmbient { get; set; } = Color.Black;
         public double BackTransparency { get; set; }
         public bool IsTwoSided { get; set; }
-    }
+    
+        Rhino.DocObjects.Texture m_bitmapTexture;
+        Rhino.DocObjects.Texture m_environmentTexture;
+
+        /// <summary>Shades with the image file (front or back face); false when the file is missing.</summary>
+        public bool SetBitmapTexture(string filename, bool front)
+        {
+            if (string.IsNullOrEmpty(filename) || !System.IO.File.Exists(filename))
+                return false;
+            m_bitmapTexture = new Rhino.DocObjects.Texture { FileName = filename };
+            return true;
+        }
+
+        public bool SetEnvironmentTexture(Rhino.DocObjects.Texture texture, bool front)
+        {
+            m_environmentTexture = texture;
+            return texture != null;
+        }
+}
 }

@@ -20,10 +20,12 @@ namespace Rhino.Display
 
         public void EnableLighting(bool enable) { }
         public void DrawMeshShaded(Mesh mesh, DisplayMaterial material) { }
+        public void DrawMeshShaded(Mesh mesh, DisplayMaterial material, int[] faceIndices) { }
         public void DrawBoxCorners(BoundingBox boundingBox, Color color) { }
     
         public void DrawBox(BoundingBox box, Color color) { }
         public void DrawCurve(Curve curve, Color color, int thickness) { }
+        public void DrawCurve(Curve curve, Color color) { }
 
         /// <summary>The host raises these as it draws each view; it has no views, so only a view feeding it raises them.</summary>
         public static event System.EventHandler<CalculateBoundingBoxEventArgs> CalculateBoundingBox;
@@ -31,6 +33,7 @@ namespace Rhino.Display
         public static event System.EventHandler<DrawEventArgs> PreDrawObjects;
         public static event System.EventHandler<DrawEventArgs> PostDrawObjects;
         public static event System.EventHandler<DrawEventArgs> DrawOverlay;
+        public static event System.EventHandler<DrawEventArgs> DrawForeground;
 
         public Transform ModelTransform { get { return m_modelTransforms.Count > 0 ? m_modelTransforms.Peek() : Transform.Identity; } }
         public bool ModelTransformIsIdentity { get { return ModelTransform.IsIdentity; } }
@@ -54,6 +57,7 @@ namespace Rhino.Display
         public void Draw2dText(string text, Color color, Point3d worldCoordinate, bool middleJustified) { }
         public void Draw2dText(string text, Color color, Point3d worldCoordinate, bool middleJustified, int height) { }
         public void Draw2dText(string text, Color color, Point3d worldCoordinate, bool middleJustified, int height, string fontface) { }
+        public void DrawSprite(DisplayBitmap bitmap, Point2d screenLocation, float size) { }
         public void DrawSprite(DisplayBitmap bitmap, Point2d screenLocation, float size, bool sizeInWorldSpace) { }
         public void DrawSprite(DisplayBitmap bitmap, Point2d screenLocation, float size, Color blendColor, bool sizeInWorldSpace) { }
         public void DrawSprite(DisplayBitmap bitmap, Point3d worldLocation, float size, bool sizeInWorldSpace) { }
@@ -76,5 +80,7 @@ namespace Rhino.Display
         public void PopDepthTesting() { }
         public void PushDepthWriting(bool enable) { }
         public void PopDepthWriting() { }
+
+        public void DrawArrowHead(Point3d screenPoint, Vector3d direction, Color color, double screenSize, double worldSize) { }
 }
 }

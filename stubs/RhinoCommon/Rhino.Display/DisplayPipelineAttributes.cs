@@ -5,5 +5,15 @@ namespace Rhino.Display
     {
         /// <summary>The display mode's English name ("Wireframe", "Shaded", "Rendered", ...).</summary>
         public string EnglishName { get; set; } = "Wireframe";
-    }
+    
+        public bool ShadingEnabled { get; set; }
+        public bool ShowCurves { get; set; } = true;
+        public bool XrayAllObjects { get; set; }
+        public MeshDisplayAttributes MeshSpecificAttributes { get; } = new MeshDisplayAttributes();
+
+        public class MeshDisplayAttributes
+        {
+            public bool ShowMeshWires { get; set; } = true;
+        }
+}
 }

@@ -5,5 +5,7 @@ namespace Rhino.Display
     {
         public DisplayPipeline Display { get; } = new DisplayPipeline();
         public RhinoViewport Viewport { get { return Display.Viewport; } }
-    }
+    
+        public RhinoDoc RhinoDoc { get { return RhinoDoc.ActiveDoc; } }
+}
 }

@@ -23,5 +23,13 @@ namespace Rhino.Display
         public void Redraw()
         {
         }
+
+        /// <summary>The view as an image of the given size; the host draws nothing, so the image is the blank background.</summary>
+        public Bitmap CaptureToBitmap(Size size, DisplayPipelineAttributes attributes)
+        {
+            var bitmap = new Bitmap(System.Math.Max(size.Width, 1), System.Math.Max(size.Height, 1));
+            using (var g = Graphics.FromImage(bitmap)) g.Clear(Rhino.ApplicationSettings.AppearanceSettings.ViewportBackgroundColor);
+            return bitmap;
+        }
     }
 }

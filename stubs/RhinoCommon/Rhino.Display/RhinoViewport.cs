@@ -159,6 +159,18 @@ namespace Rhino.Display
             return GetPickTransform(Rectangle.FromLTRB(clientPoint.X - 3, clientPoint.Y - 3, clientPoint.X + 3, clientPoint.Y + 3));
         }
 
+        /// <summary>The view fills the screen's top left corner, so screen and client points are the same.</summary>
+        public System.Drawing.Point ScreenToClient(System.Drawing.Point screenPoint) => screenPoint;
+
+        public Line ClientToWorld(Point2d clientPoint)
+        {
+            Line line;
+            GetFrustumLine(clientPoint.X, clientPoint.Y, out line);
+            return line;
+        }
+
+        public Line ClientToWorld(System.Drawing.Point clientPoint) => ClientToWorld(new Point2d(clientPoint.X, clientPoint.Y));
+
         public Point2d WorldToClient(Point3d worldPoint)
         {
             var m = GetTransform(CoordinateSystem.World, CoordinateSystem.Screen);

@@ -12,9 +12,12 @@ namespace Rhino.DocObjects.Custom
             Geometry = mesh;
         }
 
-        public Mesh MeshGeometry
+        /// <summary>Replaces the object's mesh; returns the one it held.</summary>
+        public Mesh SetMesh(Mesh mesh)
         {
-            get { return Geometry as Mesh; }
+            var old = Geometry as Mesh;
+            Geometry = mesh;
+            return old;
         }
     }
 }

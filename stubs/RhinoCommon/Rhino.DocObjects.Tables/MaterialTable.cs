@@ -52,5 +52,8 @@ namespace Rhino.DocObjects.Tables
             var material = m_materials.FirstOrDefault(m => m.Id == materialId);
             return material != null ? material.Index : -1;
         }
-    }
+    
+        /// <summary>The material new objects get; -1 for the default material.</summary>
+        public int CurrentMaterialIndex { get; set; } = -1;
+}
 }

@@ -49,6 +49,16 @@ namespace Rhino.DocObjects.Tables
             if (rhinoObject != null) AddObject(rhinoObject, rhinoObject.Attributes);
         }
 
+        /// <summary>Adds a (plug-in's own) mesh object holding the mesh.</summary>
+        public void AddRhinoObject(MeshObject meshObject, Mesh mesh)
+        {
+            if (meshObject == null)
+                return;
+            if (mesh != null)
+                meshObject.Geometry = mesh;
+            AddObject(meshObject, meshObject.Attributes);
+        }
+
         public Guid AddPoint(Point3d point)
         {
             return AddPoint(point, null);
@@ -156,6 +166,11 @@ namespace Rhino.DocObjects.Tables
             return m_objects.Where(o => !o.IsHidden && (o.ObjectType & typeFilter) != 0).ToList();
         }
 
+        public IEnumerable<RhinoObject> GetObjectList(ObjectEnumeratorSettings settings)
+        {
+            return m_objects.Where(settings.Accepts).ToList();
+        }
+
         public IEnumerable<RhinoObject> GetObjectList(Type typeFilter)
         {
             return m_objects.Where(o => !o.IsHidden && typeFilter.IsInstanceOfType(o)).ToList();
@@ -234,6 +249,10 @@ namespace Rhino.DocObjects.Tables
         {
             return Select(objectId, true);
         }
+
+        public bool Select(ObjRef objref) => Select(objref.ObjectId, true);
+
+        public bool Select(Guid objectId, bool select, bool syncHighlight, bool ignoreGripsState) => Select(objectId, select);
 
         public bool Select(Guid objectId, bool select)
         {
@@ -317,6 +336,8 @@ namespace Rhino.DocObjects.Tables
             return SetMode(obj, null, ObjectMode.Hidden);
         }
 
+        public bool Lock(RhinoObject obj, bool ignoreLayerMode) => obj != null && Lock(obj.Id, ignoreLayerMode);
+
         public bool Lock(Guid objectId, bool ignoreLayerMode)
         {
             return SetMode(FindId(objectId), null, ObjectMode.Locked);
@@ -326,6 +347,8 @@ namespace Rhino.DocObjects.Tables
         {
             return SetMode(FindId(objectId), ObjectMode.Locked, ObjectMode.Normal);
         }
+
+        public bool Unlock(RhinoObject obj, bool ignoreLayerMode) => obj != null && Unlock(obj.Id, ignoreLayerMode);
 
         public bool Unlock(ObjRef objref, bool ignoreLayerMode)
         {

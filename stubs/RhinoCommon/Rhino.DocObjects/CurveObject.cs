@@ -8,5 +8,7 @@ namespace Rhino.DocObjects
         protected CurveObject() { }
 
         internal CurveObject(GeometryBase geometry, ObjectAttributes attributes) : base(geometry, attributes) { }
-    }
+    
+        public Curve CurveGeometry => Geometry as Curve;
+}
 }

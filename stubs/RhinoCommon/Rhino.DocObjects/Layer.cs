@@ -38,5 +38,13 @@ namespace Rhino.DocObjects
         {
             return FullPath;
         }
-    }
+    
+        public int RenderMaterialIndex { get; set; } = -1;
+
+        /// <summary>The table holds this very object, so changes are already in it; true while it is in a document.</summary>
+        public bool CommitChanges()
+        {
+            return Table != null;
+        }
+}
 }

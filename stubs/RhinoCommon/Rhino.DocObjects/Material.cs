@@ -39,5 +39,8 @@ namespace Rhino.DocObjects
         {
             return Table != null;
         }
-    }
+    
+        /// <summary>A new copy of the host's default material (plain white).</summary>
+        public static Material DefaultMaterial => new Material();
+}
 }

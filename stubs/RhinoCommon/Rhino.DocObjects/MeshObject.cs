@@ -8,5 +8,7 @@ namespace Rhino.DocObjects
         protected MeshObject() { }
 
         internal MeshObject(GeometryBase geometry, ObjectAttributes attributes) : base(geometry, attributes) { }
-    }
+    
+        public Mesh MeshGeometry => Geometry as Mesh;
+}
 }

@@ -57,5 +57,13 @@ namespace Rhino.DocObjects
         {
             return Geometry() as Point;
         }
-    }
+    
+        /// <summary>The referenced curve and the parameter where it was picked (its start: picks are typed, not clicked).</summary>
+        public Curve CurveParameter(out double parameter)
+        {
+            var curve = Curve();
+            parameter = curve != null ? curve.Domain.T0 : RhinoMath.UnsetValue;
+            return curve;
+        }
+}
 }

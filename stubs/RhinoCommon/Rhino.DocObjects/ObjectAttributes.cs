@@ -51,5 +51,25 @@ namespace Rhino.DocObjects
             copy.m_groups = new List<int>(m_groups);
             return copy;
         }
-    }
+    
+        public int WireDensity { get; set; } = 1;
+
+        Rhino.Display.DisplayModeDescription m_displayModeOverride;
+
+        public bool SetDisplayModeOverride(Rhino.Display.DisplayModeDescription mode)
+        {
+            m_displayModeOverride = mode;
+            return mode != null;
+        }
+
+        /// <summary>The colour the object is drawn in: its own colour, or its layer's.</summary>
+        public Color DrawColor(RhinoDoc document)
+        {
+            if (ColorSource == ObjectColorSource.ColorFromObject || document == null || LayerIndex < 0 || LayerIndex >= document.Layers.Count)
+                return ObjectColor;
+            return document.Layers[LayerIndex].Color;
+        }
+
+        public Color DrawColor(RhinoDoc document, Guid viewportId) => DrawColor(document);
+}
 }

@@ -139,6 +139,9 @@ namespace Rhino.DocObjects
         {
         }
 
+        /// <summary>Whether the object is being dragged by a transform command (the host has none).</summary>
+        public bool HasDynamicTransform => false;
+
         /// <summary>Draws the object in a view (the host draws nothing itself, so nothing calls this but a view).</summary>
         protected virtual void OnDraw(Rhino.Display.DrawEventArgs e)
         {

@@ -16,5 +16,7 @@ namespace Rhino.DocObjects
         {
             BlendConstant = constant;
         }
-    }
+    
+        public TextureCombineMode TextureCombineMode { get; set; }
+}
 }

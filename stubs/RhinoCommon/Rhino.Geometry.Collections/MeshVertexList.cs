@@ -68,5 +68,18 @@ namespace Rhino.Geometry.Collections
 
         public IEnumerator<Point3f> GetEnumerator() => Items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
+    
+        /// <summary>x, y, z of every vertex in one array.</summary>
+        public float[] ToFloatArray()
+        {
+            var values = new float[Items.Count * 3];
+            for (int i = 0; i < Items.Count; i++)
+            {
+                values[3 * i] = Items[i].X;
+                values[3 * i + 1] = Items[i].Y;
+                values[3 * i + 2] = Items[i].Z;
+            }
+            return values;
+        }
+}
 }

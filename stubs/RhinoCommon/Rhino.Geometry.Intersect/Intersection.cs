@@ -129,6 +129,39 @@ namespace Rhino.Geometry.Intersect
             return t >= 0 && t <= 1;
         }
 
+        /// <summary>The ray parameter of the first face the ray hits (quads as two triangles); negative when it hits none.</summary>
+        public static double MeshRay(Mesh mesh, Ray3d ray)
+        {
+            var far = ray.Direction;
+            far.Unitize();
+            var diagonal = mesh.GetBoundingBox(false).Diagonal.Length + ray.Position.DistanceTo(mesh.GetBoundingBox(false).Center);
+            var line = new Line(ray.Position, ray.Position + far * (diagonal + 1));
+            int[] faces;
+            var hits = MeshLine(mesh, line, out faces);
+            if (hits.Length == 0)
+                return -1.0;
+            return ray.Position.DistanceTo(hits[0]) / ray.Direction.Length;
+        }
+
+        /// <summary>Where the faces of the two meshes cross: each edge of one mesh that passes through a face of the other.</summary>
+        public static Line[] MeshMeshFast(Mesh meshA, Mesh meshB)
+        {
+            var result = new List<Line>();
+            foreach (var pair in new[] { Tuple.Create(meshA, meshB), Tuple.Create(meshB, meshA) })
+            {
+                for (int e = 0; e < pair.Item1.TopologyEdges.Count; e++)
+                {
+                    var ends = pair.Item1.TopologyEdges.GetTopologyVertices(e);
+                    var edge = new Line(pair.Item1.Vertices[pair.Item1.TopologyVertices.MeshVertexIndices(ends.I)[0]],
+                        pair.Item1.Vertices[pair.Item1.TopologyVertices.MeshVertexIndices(ends.J)[0]]);
+                    int[] faces;
+                    foreach (var p in MeshLine(pair.Item2, edge, out faces))
+                        result.Add(new Line(p, p));
+                }
+            }
+            return result.ToArray();
+        }
+
         /// <summary>Where the infinite line through the segment meets the plane, as a parameter on the line; false when they are parallel.</summary>
         public static bool LinePlane(Line line, Plane plane, out double lineParameter)
         {

@@ -86,5 +86,19 @@ namespace Rhino.Geometry
         /// <summary>The corner with the minimum (true) or maximum (false) coordinate along each axis.</summary>
         public Point3d Corner(bool minX, bool minY, bool minZ) =>
             new Point3d(minX ? _min.X : _max.X, minY ? _min.Y : _max.Y, minZ ? _min.Z : _max.Z);
+
+        /// <summary>Swaps coordinates that are out of order; false when a corner is not a valid point.</summary>
+        public bool MakeValid()
+        {
+            if (!_min.IsValid || !_max.IsValid)
+                return false;
+            var a = _min;
+            var b = _max;
+            _min = new Point3d(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Min(a.Z, b.Z));
+            _max = new Point3d(Math.Max(a.X, b.X), Math.Max(a.Y, b.Y), Math.Max(a.Z, b.Z));
+            return true;
+        }
+
+        public void Inflate(double amount) => Inflate(amount, amount, amount);
 }
 }

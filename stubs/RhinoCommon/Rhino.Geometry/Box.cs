@@ -24,5 +24,36 @@ namespace Rhino.Geometry
             Plane.PointAt(X.Min, Y.Min, Z.Min), Plane.PointAt(X.Max, Y.Min, Z.Min), Plane.PointAt(X.Max, Y.Max, Z.Min), Plane.PointAt(X.Min, Y.Max, Z.Min),
             Plane.PointAt(X.Min, Y.Min, Z.Max), Plane.PointAt(X.Max, Y.Min, Z.Max), Plane.PointAt(X.Max, Y.Max, Z.Max), Plane.PointAt(X.Min, Y.Max, Z.Max)
         };
-    }
+    
+        /// <summary>The smallest box in the plane that holds the points.</summary>
+        public Box(Plane basePlane, System.Collections.Generic.IEnumerable<Point3d> points) : this()
+        {
+            Plane = basePlane;
+            double x0 = double.MaxValue, x1 = double.MinValue, y0 = double.MaxValue, y1 = double.MinValue, z0 = double.MaxValue, z1 = double.MinValue;
+            foreach (var p in points)
+            {
+                double u, v;
+                basePlane.ClosestParameter(p, out u, out v);
+                double w = basePlane.DistanceTo(p);
+                x0 = System.Math.Min(x0, u); x1 = System.Math.Max(x1, u);
+                y0 = System.Math.Min(y0, v); y1 = System.Math.Max(y1, v);
+                z0 = System.Math.Min(z0, w); z1 = System.Math.Max(z1, w);
+            }
+            X = new Interval(x0, x1);
+            Y = new Interval(y0, y1);
+            Z = new Interval(z0, z1);
+        }
+
+        public Box(BoundingBox bbox) : this(Plane.WorldXY, new Interval(bbox.Min.X, bbox.Max.X), new Interval(bbox.Min.Y, bbox.Max.Y), new Interval(bbox.Min.Z, bbox.Max.Z)) { }
+
+        public bool Contains(Point3d point)
+        {
+            double u, v;
+            Plane.ClosestParameter(point, out u, out v);
+            double w = Plane.DistanceTo(point);
+            return u >= System.Math.Min(X.T0, X.T1) && u <= System.Math.Max(X.T0, X.T1)
+                && v >= System.Math.Min(Y.T0, Y.T1) && v <= System.Math.Max(Y.T0, Y.T1)
+                && w >= System.Math.Min(Z.T0, Z.T1) && w <= System.Math.Max(Z.T0, Z.T1);
+        }
+}
 }

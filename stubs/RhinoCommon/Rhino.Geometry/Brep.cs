@@ -143,5 +143,86 @@ namespace Rhino.Geometry
         public Brep[] Split(Brep cutter, double intersectionTolerance) => null;
 
         public double GetArea() => AreaMassProperties.Compute(Shape)?.Area ?? 0;
+
+        /// <summary>A flat face filling each closed planar curve (its sampled outline cut into triangles; holes are not cut out).</summary>
+        public static Brep[] CreatePlanarBreps(IEnumerable<Curve> inputLoops)
+        {
+            var result = new List<Brep>();
+            foreach (var loop in inputLoops ?? new Curve[0])
+            {
+                Plane plane;
+                if (loop == null || !loop.IsClosed || !loop.TryGetPlane(out plane, 1e-3)) continue;
+                var pts = loop.DivideByCount(64, false).Select(loop.PointAt).ToList();
+                var uv = pts.Select(p => { double u, v; plane.ClosestParameter(p, out u, out v); return new Point2d(u, v); }).ToList();
+                double area = 0;
+                for (int i = 0; i < uv.Count; i++) { var a = uv[i]; var b = uv[(i + 1) % uv.Count]; area += a.X * b.Y - b.X * a.Y; }
+                var idx = Enumerable.Range(0, uv.Count).ToList();
+                if (area < 0) idx.Reverse();
+                var mesh = new Mesh();
+                foreach (var p in pts) mesh.Vertices.Add(p);
+                Func<Point2d, Point2d, Point2d, double> cross = (a, b, c) => (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
+                for (int guard = 0; idx.Count > 3 && guard < 10000; guard++)
+                {
+                    bool clipped = false;
+                    for (int i = 0; i < idx.Count && !clipped; i++)
+                    {
+                        int ia = idx[(i + idx.Count - 1) % idx.Count], ib = idx[i], ic = idx[(i + 1) % idx.Count];
+                        if (cross(uv[ia], uv[ib], uv[ic]) <= 0) continue;
+                        bool empty = idx.All(j => j == ia || j == ib || j == ic ||
+                            cross(uv[ia], uv[ib], uv[j]) < 0 || cross(uv[ib], uv[ic], uv[j]) < 0 || cross(uv[ic], uv[ia], uv[j]) < 0);
+                        if (!empty) continue;
+                        mesh.Faces.AddFace(ia, ib, ic);
+                        idx.RemoveAt(i);
+                        clipped = true;
+                    }
+                    if (!clipped) break;
+                }
+                if (idx.Count == 3) mesh.Faces.AddFace(idx[0], idx[1], idx[2]);
+                if (mesh.Faces.Count > 0) result.Add(new Brep { Shape = mesh });
+            }
+            return result.ToArray();
+        }
+
+        public static Brep[] CreateFromLoftRefit(IEnumerable<Curve> curves, Point3d start, Point3d end, LoftType loftType, bool closed, double rebuildTolerance) =>
+            CreateFromLoft(curves, start, end, loftType, closed);
+
+        public static Brep[] CreatePlanarBreps(Curve inputLoop, double tolerance) => CreatePlanarBreps(new[] { inputLoop });
+
+        /// <summary>The geometry as a brep: breps copied, meshes and surfaces converted; null for other kinds.</summary>
+        public static Brep TryConvertBrep(GeometryBase geometry)
+        {
+            if (geometry is Brep) return ((Brep)geometry).DuplicateBrep();
+            if (geometry is Mesh) return CreateFromMesh((Mesh)geometry, false);
+            if (geometry is Surface) return ((Surface)geometry).ToBrep();
+            return null;
+        }
+
+        public static Brep CreateFromCylinder(Cylinder cylinder, bool capBottom, bool capTop) => cylinder.ToBrep(capBottom, capTop);
+
+        /// <summary>Sweeps the shapes along the rail: each shape, taken as lying at the rail's start, is carried by the rail's
+        /// perpendicular frames (the first shape's grid is used; a second rail only bounds the sweep).</summary>
+        public static Brep[] CreateFromSweep(Curve rail, IEnumerable<Curve> crossSections, bool closed, double tolerance)
+        {
+            var shape = crossSections?.FirstOrDefault(c => c != null);
+            if (rail == null || shape == null) return new Brep[0];
+            var frames = rail.GetPerpendicularFrames(rail.DivideByCount(64, true));
+            if (frames == null) return new Brep[0];
+            var section = shape.DivideByCount(64, true).Select(shape.PointAt).ToArray();
+            var rows = frames.Select(f => section.Select(p => Geometry.Transform.PlaneToPlane(frames[0], f) * p).ToArray()).ToList();
+            if (closed) rows.Add(rows[0]);
+            return new[] { new Brep { Shape = Grid(rows, false) } };
+        }
+
+        public static Brep[] CreateFromSweep(Curve rail, Curve crossSection, bool closed, double tolerance) =>
+            CreateFromSweep(rail, new[] { crossSection }, closed, tolerance);
+
+        public static Brep[] CreateFromSweep(Curve rail1, Curve rail2, IEnumerable<Curve> crossSections, bool closed, double tolerance) =>
+            CreateFromSweep(rail1, crossSections, closed, tolerance);
+
+        public static Brep[] CreateFromSweep(Curve rail1, Curve rail2, Curve crossSection, bool closed, double tolerance) =>
+            CreateFromSweep(rail1, new[] { crossSection }, closed, tolerance);
+
+        /// <summary>The nearest point of the brep's shape.</summary>
+        public Point3d ClosestPoint(Point3d testPoint) => Shape != null ? Shape.ClosestPoint(testPoint) : Point3d.Unset;
 }
 }

@@ -2,7 +2,7 @@
 // face is recognised as a sphere.
 namespace Rhino.Geometry
 {
-    public class BrepFace
+    public class BrepFace : Surface
     {
         public bool TryGetSphere(out Sphere sphere)
         {
@@ -14,7 +14,12 @@ namespace Rhino.Geometry
         // is found on it.
         public Interval Domain(int direction) => new Interval(0, 1);
         public Vector3d NormalAt(double u, double v) => Vector3d.ZAxis;
-        public BoundingBox GetBoundingBox(bool accurate) => BoundingBox.Empty;
+        public override BoundingBox GetBoundingBox(bool accurate) => BoundingBox.Empty;
+        public override bool Transform(Transform xform) => false;
+        protected override GeometryBase DuplicateShallowCore() => new BrepFace();
+
+        /// <summary>Untrimmed: the face is its whole surface.</summary>
+        public bool IsSurface => true;
 
         public bool ClosestPoint(Point3d testPoint, out double u, out double v)
         {

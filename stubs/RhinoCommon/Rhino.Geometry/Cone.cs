@@ -1,8 +1,21 @@
-// Stand-in for the CAD host SDK's Rhino.Geometry.Cone (a right circular cone). Callers so far only name the type (002's AxisSystem
-// properties); members are added as callers need them.
+// Stand-in for the CAD host SDK's Rhino.Geometry.Cone: a right circular cone whose apex is the plane's origin and whose
+// base circle lies at the given height along the plane's normal.
 namespace Rhino.Geometry
 {
     public struct Cone
     {
+        public Cone(Plane plane, double height, double radius)
+        {
+            Plane = plane;
+            Height = height;
+            Radius = radius;
+        }
+
+        public Plane Plane { get; set; }
+        public double Height { get; set; }
+        public double Radius { get; set; }
+        public Point3d ApexPoint => Plane.Origin;
+        public Point3d BasePoint => Plane.Origin + Plane.Normal * Height;
+        public bool IsValid => Plane.IsValid && Height != 0 && Radius > 0;
     }
 }

@@ -519,12 +519,126 @@ namespace Rhino.Geometry
             return inside;
         }
 
-        /// <summary>The two pieces either side of the parameter; null when it is not inside the domain.</summary>
-        public Curve[] Split(double t)
+        /// <summary>The closest pair of points between this curve and another, found by sampling then refining on each curve.</summary>
+        public bool ClosestPoints(Curve otherCurve, out Point3d pointOnThisCurve, out Point3d pointOnOtherCurve)
         {
-            var d = Domain;
-            if (t <= d.Min || t >= d.Max) return null;
-            return new[] { Trim(d.T0, t), Trim(t, d.T1) };
+            pointOnThisCurve = pointOnOtherCurve = Point3d.Unset;
+            if (otherCurve == null)
+                return false;
+            double best = double.MaxValue;
+            foreach (var t in DivideByCount(64, true))
+            {
+                var p = PointAt(t);
+                double s;
+                if (!otherCurve.ClosestPoint(p, out s))
+                    continue;
+                var q = otherCurve.PointAt(s);
+                double u;
+                if (ClosestPoint(q, out u))
+                    p = PointAt(u);
+                if (p.DistanceTo(q) < best)
+                {
+                    best = p.DistanceTo(q);
+                    pointOnThisCurve = p;
+                    pointOnOtherCurve = q;
+                }
+            }
+            return best < double.MaxValue;
         }
+
+        /// <summary>Moves the start to the point (the curve's shape follows, as a rebuilt curve through its samples).</summary>
+        public bool SetStartPoint(Point3d point) => MoveEnd(point, true);
+
+        public bool SetEndPoint(Point3d point) => MoveEnd(point, false);
+
+        bool MoveEnd(Point3d point, bool start)
+        {
+            var nurbs = this as NurbsCurve;
+            if (nurbs == null)
+                return false;
+            int i = start ? 0 : nurbs.Points.Count - 1;
+            return nurbs.Points.SetPoint(i, point);
+        }
+
+        public Curve[] Split(double t) => Split(new[] { t });
+
+        public Curve[] Split(IEnumerable<double> t)
+        {
+            var cuts = new List<double> { Domain.T0 };
+            cuts.AddRange(t.Where(x => x > Domain.T0 && x < Domain.T1).OrderBy(x => x));
+            cuts.Add(Domain.T1);
+            var pieces = new List<Curve>();
+            for (int i = 0; i + 1 < cuts.Count; i++)
+                if (cuts[i + 1] > cuts[i])
+                    pieces.Add(Trim(cuts[i], cuts[i + 1]));
+            return pieces.Where(c => c != null).ToArray();
+        }
+
+        /// <summary>Curves between the two, each point matched by length fraction (linear blend).</summary>
+        public static Curve[] CreateTweenCurvesWithMatching(Curve curve0, Curve curve1, int numCurves, double tolerance)
+        {
+            var a = curve0.DivideByCount(64, true).Select(curve0.PointAt).ToArray();
+            var b = curve1.DivideByCount(64, true).Select(curve1.PointAt).ToArray();
+            var result = new Curve[numCurves];
+            for (int k = 1; k <= numCurves; k++)
+            {
+                double f = k / (double)(numCurves + 1);
+                result[k - 1] = CreateInterpolatedCurve(a.Select((p, i) => p + (b[i] - p) * f), 3);
+            }
+            return result;
+        }
+
+        /// <summary>Pulls the curve onto a face; the stand-in's faces have no surface, so nothing is pulled.</summary>
+        public Curve[] PullToBrepFace(BrepFace face, double tolerance) => new Curve[0];
+
+        /// <summary>Closes a curve whose ends are within tolerance (a NURBS curve's last point is moved onto its first).</summary>
+        public bool MakeClosed(double tolerance)
+        {
+            if (IsClosed) return true;
+            if (PointAtStart.DistanceTo(PointAtEnd) > tolerance) return false;
+            var nurbs = this as NurbsCurve;
+            if (nurbs == null || nurbs.Points.Count < 2) return false;
+            var last = nurbs.Points[nurbs.Points.Count - 1];
+            nurbs.Points.SetPoint(nurbs.Points.Count - 1, new Point4d(PointAtStart.X * last.Weight, PointAtStart.Y * last.Weight, PointAtStart.Z * last.Weight, last.Weight));
+            return true;
+        }
+
+        /// <summary>The Frenet frame at t: x along the tangent, y towards the centre of curvature (any normal on a straight part).</summary>
+        public bool FrameAt(double t, out Plane plane)
+        {
+            var tangent = TangentAt(t);
+            var k = CurvatureAt(t);
+            var y = k - tangent * (k * tangent);
+            if (!y.Unitize())
+                y = new Plane(Point3d.Origin, tangent).XAxis;
+            plane = new Plane(PointAt(t), tangent, y);
+            return tangent.IsValid && !tangent.IsZero;
+        }
+
+        /// <summary>The closest pair of points between this curve and any of the curves given; which one is reported by index.</summary>
+        public bool ClosestPoints(IEnumerable<GeometryBase> geometry, out Point3d pointOnCurve, out Point3d pointOnObject, out int whichGeometry)
+        {
+            pointOnCurve = pointOnObject = Point3d.Unset;
+            whichGeometry = -1;
+            double best = double.MaxValue;
+            int index = 0;
+            foreach (var g in geometry)
+            {
+                Point3d a, b;
+                var curve = g as Curve;
+                if (curve != null && ClosestPoints(curve, out a, out b) && a.DistanceTo(b) < best)
+                {
+                    best = a.DistanceTo(b);
+                    pointOnCurve = a;
+                    pointOnObject = b;
+                    whichGeometry = index;
+                }
+                index++;
+            }
+            return whichGeometry >= 0;
+        }
+
+        public static Curve[] CreateTweenCurvesWithMatching(Curve curve0, Curve curve1, int numCurves) =>
+            CreateTweenCurvesWithMatching(curve0, curve1, numCurves, RhinoMath.SqrtEpsilon);
 }
 }

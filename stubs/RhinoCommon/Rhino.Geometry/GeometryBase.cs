@@ -60,5 +60,14 @@ namespace Rhino.Geometry
         }
 
         public int UserStringCount => m_userStrings == null ? 0 : m_userStrings.Count;
+
+        /// <summary>The bounding box in the plane's frame.</summary>
+        public BoundingBox GetBoundingBox(Plane plane)
+        {
+            var copy = Duplicate();
+            return copy.Transform(Geometry.Transform.PlaneToPlane(plane, Plane.WorldXY)) ? copy.GetBoundingBox(true) : BoundingBox.Empty;
+        }
+
+        public GeometryBase DuplicateShallow() => Duplicate();
 }
 }

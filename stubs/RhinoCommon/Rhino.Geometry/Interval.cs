@@ -42,5 +42,13 @@ namespace Rhino.Geometry
         public override bool Equals(object obj) => obj is Interval && this == (Interval)obj;
         public override int GetHashCode() => _t0.GetHashCode() ^ (_t1.GetHashCode() * 397);
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", _t0, _t1);
-    }
+    
+        /// <summary>Negates and swaps the ends: [a, b] becomes [-b, -a].</summary>
+        public void Reverse()
+        {
+            var t0 = _t0;
+            _t0 = -_t1;
+            _t1 = -t0;
+        }
+}
 }

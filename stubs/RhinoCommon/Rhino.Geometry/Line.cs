@@ -72,5 +72,17 @@ namespace Rhino.Geometry
         public override bool Equals(object obj) => obj is Line && this == (Line)obj;
         public override int GetHashCode() => _from.GetHashCode() ^ (_to.GetHashCode() * 397);
         public override string ToString() => string.Format("{0},{1}", _from, _to);
-    }
+    
+        public double MinimumDistanceTo(Point3d testPoint) => DistanceTo(testPoint, true);
+
+        /// <summary>The shortest distance between the two finite segments.</summary>
+        public double MinimumDistanceTo(Line testLine)
+        {
+            double a, b;
+            Rhino.Geometry.Intersect.Intersection.LineLine(this, testLine, out a, out b, 0, true);
+            if (double.IsNaN(a) || double.IsNaN(b))
+                return Math.Min(Math.Min(DistanceTo(testLine.From, true), DistanceTo(testLine.To, true)), Math.Min(testLine.DistanceTo(From, true), testLine.DistanceTo(To, true)));
+            return PointAt(a).DistanceTo(testLine.PointAt(b));
+        }
+}
 }

@@ -314,6 +314,8 @@ namespace Rhino.Geometry
         }
 
         /// <summary>A closed box mesh with the given number of faces along each side.</summary>
+        public static Mesh CreateFromBox(BoundingBox box, int xCount, int yCount, int zCount) => CreateFromBox(new Box(box), xCount, yCount, zCount);
+
         public static Mesh CreateFromBox(Box box, int xCount, int yCount, int zCount)
         {
             var c = box.GetCorners();
@@ -322,6 +324,152 @@ namespace Rhino.Geometry
             int[][] quads = { new[] { 0, 3, 2, 1 }, new[] { 4, 5, 6, 7 }, new[] { 0, 1, 5, 4 }, new[] { 1, 2, 6, 5 }, new[] { 2, 3, 7, 6 }, new[] { 3, 0, 4, 7 } };
             foreach (var q in quads) m.Faces.AddFace(q[0], q[1], q[2], q[3]);
             return m;
+        }
+
+        MeshTextureCoordinateList m_textureCoordinates;
+
+        public MeshTextureCoordinateList TextureCoordinates => m_textureCoordinates ?? (m_textureCoordinates = new MeshTextureCoordinateList(this));
+
+        /// <summary>The boundary edges (used by one face only), joined into polylines; null when there are none.</summary>
+        public Polyline[] GetNakedEdges()
+        {
+            var naked = EdgeUse().Where(kv => kv.Value == 1).Select(kv => new[] { (int)(kv.Key >> 32), (int)(kv.Key & 0xffffffff) }).ToList();
+            if (naked.Count == 0)
+                return null;
+            var result = new List<Polyline>();
+            while (naked.Count > 0)
+            {
+                var chain = new List<int> { naked[0][0], naked[0][1] };
+                naked.RemoveAt(0);
+                bool grown = true;
+                while (grown)
+                {
+                    grown = false;
+                    for (int i = 0; i < naked.Count; i++)
+                    {
+                        int a = naked[i][0], b = naked[i][1], last = chain[chain.Count - 1];
+                        if (a != last && b != last)
+                            continue;
+                        chain.Add(a == last ? b : a);
+                        naked.RemoveAt(i);
+                        grown = true;
+                        break;
+                    }
+                }
+                result.Add(new Polyline(chain.Select(v => (Point3d)Vertices[v])));
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>The nearest point on the mesh's faces (quads as two triangles).</summary>
+        public MeshPoint ClosestMeshPoint(Point3d testPoint, double maximumDistance)
+        {
+            MeshPoint best = null;
+            double bestDistance = double.MaxValue;
+            for (int i = 0; i < Faces.Count; i++)
+            {
+                var f = Faces[i];
+                var tris = f.IsQuad ? new[] { new[] { f.A, f.B, f.C }, new[] { f.A, f.C, f.D } } : new[] { new[] { f.A, f.B, f.C } };
+                foreach (var t in tris)
+                {
+                    var p = ClosestOnTriangle(testPoint, Vertices[t[0]], Vertices[t[1]], Vertices[t[2]]);
+                    double d = p.DistanceTo(testPoint);
+                    if (d < bestDistance)
+                    {
+                        bestDistance = d;
+                        best = new MeshPoint(this, i, p);
+                    }
+                }
+            }
+            if (best == null || (maximumDistance > 0 && bestDistance > maximumDistance))
+                return null;
+            return best;
+        }
+
+        public Point3d ClosestPoint(Point3d testPoint)
+        {
+            var mp = ClosestMeshPoint(testPoint, 0);
+            return mp == null ? Point3d.Unset : mp.Point;
+        }
+
+        static Point3d ClosestOnTriangle(Point3d p, Point3d a, Point3d b, Point3d c)
+        {
+            Vector3d ab = b - a, ac = c - a, ap = p - a;
+            double d1 = ab * ap, d2 = ac * ap;
+            if (d1 <= 0 && d2 <= 0) return a;
+            Vector3d bp = p - b;
+            double d3 = ab * bp, d4 = ac * bp;
+            if (d3 >= 0 && d4 <= d3) return b;
+            double vc = d1 * d4 - d3 * d2;
+            if (vc <= 0 && d1 >= 0 && d3 <= 0) return a + ab * (d1 / (d1 - d3));
+            Vector3d cp = p - c;
+            double d5 = ab * cp, d6 = ac * cp;
+            if (d6 >= 0 && d5 <= d6) return c;
+            double vb = d5 * d2 - d1 * d6;
+            if (vb <= 0 && d2 >= 0 && d6 <= 0) return a + ac * (d2 / (d2 - d6));
+            double va = d3 * d6 - d5 * d4;
+            if (va <= 0 && (d4 - d3) >= 0 && (d5 - d6) >= 0) return b + (c - b) * ((d4 - d3) / ((d4 - d3) + (d5 - d6)));
+            double denom = 1 / (va + vb + vc);
+            return a + ab * (vb * denom) + ac * (vc * denom);
+        }
+
+        /// <summary>A fan of triangles from the boundary's centre (a planar, star-shaped boundary).</summary>
+        public static Mesh CreateFromPlanarBoundary(Curve boundary, MeshingParameters parameters)
+        {
+            Polyline polyline;
+            if (boundary == null || !boundary.IsClosed || !boundary.TryGetPolyline(out polyline))
+                polyline = new Polyline(boundary == null ? new Point3d[0] : boundary.DivideByCount(64, true).Select(boundary.PointAt));
+            var points = polyline.Take(polyline.IsClosed ? polyline.Count - 1 : polyline.Count).ToList();
+            if (points.Count < 3)
+                return null;
+            var mesh = new Mesh();
+            var centre = new Point3d(points.Average(p => p.X), points.Average(p => p.Y), points.Average(p => p.Z));
+            int c = mesh.Vertices.Add(centre);
+            foreach (var p in points)
+                mesh.Vertices.Add(p);
+            for (int i = 0; i < points.Count; i++)
+                mesh.Faces.AddFace(c, 1 + i, 1 + (i + 1) % points.Count);
+            mesh.Normals.ComputeNormals();
+            return mesh;
+        }
+
+        /// <summary>Gives each face its own copies of vertices where neighbouring faces meet at more than the angle.</summary>
+        public void Unweld(double angleToleranceRadians, bool modifyNormals)
+        {
+            FaceNormals.ComputeFaceNormals();
+            var corners = new Dictionary<int, List<int>>();
+            for (int i = 0; i < Faces.Count; i++)
+            {
+                var f = Faces[i];
+                foreach (var v in f.IsQuad ? new[] { f.A, f.B, f.C, f.D } : new[] { f.A, f.B, f.C })
+                {
+                    if (!corners.ContainsKey(v)) corners[v] = new List<int>();
+                    corners[v].Add(i);
+                }
+            }
+            foreach (var kv in corners)
+            {
+                var groups = new List<List<int>>();
+                foreach (var face in kv.Value)
+                {
+                    var n = (Vector3d)FaceNormals[face];
+                    var group = groups.FirstOrDefault(g => Vector3d.VectorAngle(n, FaceNormals[g[0]]) <= angleToleranceRadians);
+                    if (group == null) groups.Add(new List<int> { face }); else group.Add(face);
+                }
+                for (int g = 1; g < groups.Count; g++)
+                {
+                    int copy = Vertices.Add(Vertices[kv.Key]);
+                    foreach (var face in groups[g])
+                    {
+                        var f = Faces[face];
+                        Faces[face] = f.IsQuad
+                            ? new MeshFace(f.A == kv.Key ? copy : f.A, f.B == kv.Key ? copy : f.B, f.C == kv.Key ? copy : f.C, f.D == kv.Key ? copy : f.D)
+                            : new MeshFace(f.A == kv.Key ? copy : f.A, f.B == kv.Key ? copy : f.B, f.C == kv.Key ? copy : f.C);
+                    }
+                }
+            }
+            if (modifyNormals)
+                Normals.ComputeNormals();
         }
 }
 }

@@ -148,5 +148,24 @@ namespace Rhino.Geometry
         public override NurbsCurve ToNurbsCurve() => new NurbsCurve(this);
 
         protected override GeometryBase DuplicateShallowCore() => new NurbsCurve(this);
-    }
+    
+        /// <summary>
+        /// A spiral about the axis starting towards the radius point: <paramref name="turnCount"/> turns, rising
+        /// <paramref name="pitch"/> along the axis per turn, its radius going from radius0 to radius1.
+        /// </summary>
+        public static NurbsCurve CreateSpiral(Point3d axisStart, Vector3d axisDir, Point3d radiusPoint, double pitch, double turnCount, double radius0, double radius1)
+        {
+            var z = axisDir; if (!z.Unitize() || turnCount == 0) return null;
+            var x = radiusPoint - axisStart; x -= z * (x * z);
+            if (!x.Unitize()) return null;
+            var y = Vector3d.CrossProduct(z, x);
+            int n = Math.Max(8, (int)Math.Ceiling(Math.Abs(turnCount) * 32));
+            var pts = Enumerable.Range(0, n + 1).Select(i =>
+            {
+                double s = (double)i / n, a = 2 * Math.PI * turnCount * s, r = radius0 + (radius1 - radius0) * s;
+                return axisStart + x * (r * Math.Cos(a)) + y * (r * Math.Sin(a)) + z * (pitch * turnCount * s);
+            });
+            return CreateInterpolatedCurve(pts, 3)?.ToNurbsCurve();
+        }
+}
 }

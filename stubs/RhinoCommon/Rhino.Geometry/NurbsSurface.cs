@@ -9,6 +9,7 @@ namespace Rhino.Geometry
     public class NurbsSurface : Surface
     {
         readonly List<Point3d> _points;
+        int _uCount, _vCount;
 
         NurbsSurface(IEnumerable<Point3d> points) { _points = points.ToList(); }
 
@@ -17,7 +18,7 @@ namespace Rhino.Geometry
         {
             var list = points?.ToList();
             if (list == null || uCount < 2 || vCount < 2 || list.Count != uCount * vCount) return null;
-            return new NurbsSurface(list);
+            return new NurbsSurface(list) { _uCount = uCount, _vCount = vCount };
         }
 
         public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(_points);
@@ -38,5 +39,35 @@ namespace Rhino.Geometry
             error = 1;
             return null;
         }
+
+        /// <summary>Parameters run over the control net: 0..uCount-1 and 0..vCount-1.</summary>
+        public Interval Domain(int direction) => new Interval(0, Math.Max(1, (direction == 0 ? _uCount : _vCount) - 1));
+
+        /// <summary>The point on the net, interpolated bilinearly between its four nearest control points.</summary>
+        public Point3d PointAt(double u, double v)
+        {
+            if (_uCount < 2 || _vCount < 2)
+                return _points.Count > 0 ? _points[0] : Point3d.Unset;
+            int i = Math.Max(0, Math.Min(_uCount - 2, (int)Math.Floor(u)));
+            int j = Math.Max(0, Math.Min(_vCount - 2, (int)Math.Floor(v)));
+            double s = u - i, t = v - j;
+            Point3d p00 = _points[i * _vCount + j], p01 = _points[i * _vCount + j + 1], p10 = _points[(i + 1) * _vCount + j], p11 = _points[(i + 1) * _vCount + j + 1];
+            return p00 * ((1 - s) * (1 - t)) + p10 * (s * (1 - t)) + p01 * ((1 - s) * t) + p11 * (s * t);
+        }
+
+        /// <summary>The curve along one direction (0: u, with v constant; 1: v, with u constant), through 33 points of the net.</summary>
+        public Curve IsoCurve(int direction, double constantParameter)
+        {
+            var span = Domain(direction);
+            var points = new List<Point3d>();
+            for (int k = 0; k <= 32; k++)
+            {
+                double p = span.ParameterAt(k / 32.0);
+                points.Add(direction == 0 ? PointAt(p, constantParameter) : PointAt(constantParameter, p));
+            }
+            return new PolylineCurve(points);
+        }
+
+        public override NurbsSurface ToNurbsSurface() => (NurbsSurface)Duplicate();
 }
 }

@@ -107,5 +107,35 @@ namespace Rhino.Geometry
             : this(new Point3d(0, 0, 0) - new Vector3d(a, b, c) * (d / (a * a + b * b + c * c)), new Vector3d(a, b, c))
         {
         }
+
+        /// <summary>The least-squares plane through the points (centroid and the normal of least spread).</summary>
+        public static PlaneFitResult FitPlaneToPoints(System.Collections.Generic.IEnumerable<Point3d> points, out Plane plane)
+        {
+            var list = new System.Collections.Generic.List<Point3d>(points);
+            plane = Unset;
+            if (list.Count < 3)
+                return PlaneFitResult.Failure;
+            double cx = 0, cy = 0, cz = 0;
+            foreach (var p in list) { cx += p.X; cy += p.Y; cz += p.Z; }
+            var c = new Point3d(cx / list.Count, cy / list.Count, cz / list.Count);
+            double xx = 0, xy = 0, xz = 0, yy = 0, yz = 0, zz = 0;
+            foreach (var p in list)
+            {
+                var d = p - c;
+                xx += d.X * d.X; xy += d.X * d.Y; xz += d.X * d.Z; yy += d.Y * d.Y; yz += d.Y * d.Z; zz += d.Z * d.Z;
+            }
+            // The normal is the direction of least spread: the cross products of the covariance rows, the largest one.
+            var nx = new Vector3d(yy * zz - yz * yz, xz * yz - xy * zz, xy * yz - xz * yy);
+            var ny = new Vector3d(xz * yz - xy * zz, xx * zz - xz * xz, xy * xz - yz * xx);
+            var nz = new Vector3d(xy * yz - xz * yy, xy * xz - yz * xx, xx * yy - xy * xy);
+            var n = nx;
+            if (ny.Length > n.Length) n = ny;
+            if (nz.Length > n.Length) n = nz;
+            if (n.IsZero)
+                return PlaneFitResult.Failure;
+            n.Unitize();
+            plane = new Plane(c, n);
+            return PlaneFitResult.Success;
+        }
 }
 }

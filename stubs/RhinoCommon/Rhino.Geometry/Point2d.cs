@@ -35,5 +35,7 @@ namespace Rhino.Geometry
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", _x, _y);
     
         public Point2d(Point2d point) : this(point.X, point.Y) { }
+
+        public static implicit operator Point2d(Vector2d vector) => new Point2d(vector.X, vector.Y);
 }
 }

@@ -62,5 +62,15 @@ namespace Rhino.Geometry
         public override bool Equals(object obj) => obj is Point3d && this == (Point3d)obj;
         public override int GetHashCode() => _x.GetHashCode() ^ (_y.GetHashCode() * 397) ^ (_z.GetHashCode() * 7919);
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}", _x, _y, _z);
-    }
+    
+        /// <summary>Whether all the points lie in one plane (within the tolerance).</summary>
+        public static bool ArePointsCoplanar(System.Collections.Generic.IEnumerable<Point3d> points, double tolerance)
+        {
+            Plane plane;
+            var list = new System.Collections.Generic.List<Point3d>(points);
+            if (list.Count < 4)
+                return true;
+            return Plane.FitPlaneToPoints(list, out plane) == PlaneFitResult.Success && list.TrueForAll(p => Math.Abs(plane.DistanceTo(p)) <= tolerance);
+        }
+}
 }

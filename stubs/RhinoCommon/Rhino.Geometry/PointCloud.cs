@@ -21,6 +21,8 @@ namespace Rhino.Geometry
             _points = new List<Point3d>(points);
         }
 
+        public PointCloudItem this[int index] => new PointCloudItem(_points[index]);
+
         public int Count => _points.Count;
         public void Add(Point3d point) => _points.Add(point);
         public Point3d[] GetPoints() => _points.ToArray();

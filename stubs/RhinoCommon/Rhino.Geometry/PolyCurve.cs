@@ -95,5 +95,7 @@ namespace Rhino.Geometry
             copy.Domain = Domain;
             return copy;
         }
-    }
+    
+        public PolyCurve DuplicatePolyCurve() => (PolyCurve)Duplicate();
+}
 }

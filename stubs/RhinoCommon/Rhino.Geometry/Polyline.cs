@@ -34,5 +34,30 @@ namespace Rhino.Geometry
             for (int i = 1; i < Count; i++) knots[i] = knots[i - 1] + this[i - 1].DistanceTo(this[i]);
             return new NurbsCurve(1, this, knots);
         }
-    }
+    
+        public int SegmentCount => Math.Max(0, Count - 1);
+
+        public Line SegmentAt(int index) => new Line(this[index], this[index + 1]);
+
+        public bool Transform(Transform xform)
+        {
+            for (int i = 0; i < Count; i++)
+                this[i] = xform * this[i];
+            return true;
+        }
+
+        public Point3d ClosestPoint(Point3d testPoint)
+        {
+            if (Count == 1)
+                return this[0];
+            var best = Point3d.Unset;
+            for (int i = 0; i + 1 < Count; i++)
+            {
+                var p = SegmentAt(i).ClosestPoint(testPoint, true);
+                if (!best.IsValid || p.DistanceTo(testPoint) < best.DistanceTo(testPoint))
+                    best = p;
+            }
+            return best;
+        }
+}
 }

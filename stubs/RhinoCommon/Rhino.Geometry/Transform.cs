@@ -224,5 +224,17 @@ namespace Rhino.Geometry
         public bool Equals(Transform other) => this == other;
         public override bool Equals(object obj) => obj is Transform && this == (Transform)obj;
         public override int GetHashCode() { int h = 0; for (int i = 0; i < 16; i++) h = h * 31 + this[i / 4, i % 4].GetHashCode(); return h; }
-    }
+    
+        public static Transform Mirror(Point3d pointOnMirrorPlane, Vector3d normalToMirrorPlane) => Mirror(new Plane(pointOnMirrorPlane, normalToMirrorPlane));
+
+        /// <summary>The 16 values, row by row, or column by column (as OpenGL reads them) when rowDominant is false.</summary>
+        public float[] ToFloatArray(bool rowDominant)
+        {
+            var values = new float[16];
+            for (int r = 0; r < 4; r++)
+                for (int c = 0; c < 4; c++)
+                    values[rowDominant ? r * 4 + c : c * 4 + r] = (float)this[r, c];
+            return values;
+        }
+}
 }

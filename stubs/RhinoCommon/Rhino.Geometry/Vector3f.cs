@@ -48,5 +48,7 @@ namespace Rhino.Geometry
         public override bool Equals(object obj) => obj is Vector3f && this == (Vector3f)obj;
         public override int GetHashCode() => _x.GetHashCode() ^ (_y.GetHashCode() * 397) ^ (_z.GetHashCode() * 7919);
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}", _x, _y, _z);
-    }
+    
+        public static Vector3f Multiply(float t, Vector3f vector) => new Vector3f(vector.X * t, vector.Y * t, vector.Z * t);
+}
 }

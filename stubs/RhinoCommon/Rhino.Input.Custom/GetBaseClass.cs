@@ -49,6 +49,11 @@ namespace Rhino.Input.Custom
             return AddOption(englishOption, null);
         }
 
+        public int AddOption(Rhino.UI.LocalizeStringPair optionName)
+        {
+            return AddOption(optionName.English, null);
+        }
+
         public int AddOption(string englishOption, string englishOptionValue)
         {
             return Add(new CommandLineOption(m_options.Count + 1, englishOption) { PlainValue = englishOptionValue });
@@ -131,6 +136,31 @@ namespace Rhino.Input.Custom
         {
         }
 
+        static object s_customMessage;
+        static bool s_hasCustomMessage;
+        static int s_asking;
+        bool m_acceptCustomMessage;
+
+        /// <summary>Whether a getter is waiting for an answer.</summary>
+        internal static bool InGet => s_asking > 0;
+
+        /// <summary>Posts a message that the next getter accepting custom messages returns instead of reading an answer.</summary>
+        public static void PostCustomMessage(object messageData)
+        {
+            s_customMessage = messageData;
+            s_hasCustomMessage = true;
+        }
+
+        public void AcceptCustomMessage(bool enable)
+        {
+            m_acceptCustomMessage = enable;
+        }
+
+        public object CustomMessage()
+        {
+            return s_customMessage;
+        }
+
         /// <summary>What an empty answer means; getters with a default take it.</summary>
         internal virtual GetResult EmptyAnswer()
         {
@@ -143,7 +173,15 @@ namespace Rhino.Input.Custom
             m_option = null;
             while (true)
             {
-                var line = ReadAnswer(PromptText());
+                if (m_acceptCustomMessage && s_hasCustomMessage)
+                {
+                    s_hasCustomMessage = false;
+                    return m_result = GetResult.CustomMessage;
+                }
+                string line;
+                s_asking++;
+                try { line = ReadAnswer(PromptText()); }
+                finally { s_asking--; }
                 if (line == null)
                     return m_result = GetResult.Cancel;
                 line = line.Trim();
@@ -174,7 +212,7 @@ namespace Rhino.Input.Custom
         internal static string ReadAnswer(string prompt)
         {
             RhinoApp.CommandLineOut.Write(prompt + ": ");
-            var line = RhinoApp.CommandLineIn.ReadLine();
+            var line = RhinoApp.s_keystrokes.Count > 0 ? RhinoApp.s_keystrokes.Dequeue() : RhinoApp.CommandLineIn.ReadLine();
             RhinoApp.CommandLineOut.WriteLine(line ?? string.Empty);
             return line;
         }

@@ -87,12 +87,22 @@ namespace Rhino.Input.Custom
         {
             if (!obj.IsSelectable())
                 return false;
+            if (m_customFilter != null && !m_customFilter(obj, obj.Geometry, Rhino.Geometry.ComponentIndex.Unset))
+                return false;
             var filter = GeometryFilter;
             if (filter == ObjectType.None || (obj.ObjectType & filter) != 0)
                 return true;
             return obj.ObjectType == ObjectType.Brep && (filter & (ObjectType.Surface | ObjectType.PolysrfFilter)) != 0;
         }
     
+        GetObjectGeometryFilter m_customFilter;
+
+        /// <summary>Only objects the filter accepts can be picked.</summary>
+        public void SetCustomGeometryFilter(GetObjectGeometryFilter filter)
+        {
+            m_customFilter = filter;
+        }
+
         public bool AlreadySelectedObjectSelect { get; set; }
         public bool DeselectAllBeforePostSelect { get; set; } = true;
         public bool EnableSelPrevious(bool enable) => true;

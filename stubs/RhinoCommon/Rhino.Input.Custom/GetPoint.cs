@@ -1,11 +1,100 @@
 // Stand-in for the CAD host SDK's Rhino.Input.Custom.GetPoint: asks for a point, answered as "x,y,z" (or "x,y").
+using Rhino.Geometry;
+
 namespace Rhino.Input.Custom
 {
     public class GetPoint : GetBaseClass
     {
         public GetResult Get()
         {
-            return Ask(line => TryParsePoint(line, out m_point) ? GetResult.Point : GetResult.NoResult);
+            var result = Ask(line => TryParsePoint(line, out m_point) ? GetResult.Point : GetResult.NoResult);
+            if (result == GetResult.Point)
+                m_point = ApplyConstraint(m_point);
+            return result;
+        }
+
+        readonly System.Collections.Generic.List<Point3d> m_snapPoints = new System.Collections.Generic.List<Point3d>();
+        Plane m_constraintPlane = Plane.Unset;
+        Line m_constraintLine = Line.Unset;
+
+        public event System.EventHandler<GetPointMouseEventArgs> MouseMove;
+        public event System.EventHandler<GetPointMouseEventArgs> MouseDown;
+        public event System.EventHandler<GetPointDrawEventArgs> DynamicDraw;
+        public event System.EventHandler<Rhino.Display.DrawEventArgs> PostDrawObjects;
+
+        public System.Drawing.Color DynamicDrawColor { get; set; } = System.Drawing.Color.Black;
+        public bool FullFrameRedrawDuringGet { get; set; }
+
+        /// <summary>With onMouseUp the point is taken when the button is released; the typed answer is the same.</summary>
+        public GetResult Get(bool onMouseUp)
+        {
+            return Get();
+        }
+
+        /// <summary>Typed points are moved onto the plane.</summary>
+        public bool Constrain(Plane plane, bool allowElevator)
+        {
+            m_constraintPlane = plane;
+            m_constraintLine = Line.Unset;
+            return plane.IsValid;
+        }
+
+        /// <summary>Typed points are moved onto the line.</summary>
+        public bool Constrain(Line line)
+        {
+            m_constraintLine = line;
+            m_constraintPlane = Plane.Unset;
+            return line.IsValid;
+        }
+
+        /// <summary>Typed points are moved onto the curve.</summary>
+        public bool Constrain(Curve curve, bool allowPickingPointOffObject)
+        {
+            m_constraintCurve = curve;
+            return curve != null;
+        }
+
+        Curve m_constraintCurve;
+        Mesh m_constraintMesh;
+
+        /// <summary>Typed points are moved onto the mesh.</summary>
+        public bool Constrain(Mesh mesh, bool allowPickingPointOffObject)
+        {
+            m_constraintMesh = mesh;
+            return mesh != null;
+        }
+
+        public bool ConstrainToConstructionPlane(bool throughBasePoint)
+        {
+            return Constrain(RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane(), false);
+        }
+
+        public void PermitElevatorMode(int permitMode) { }
+        public void PermitObjectSnap(bool permit) { }
+        public void PermitOrthoSnap(bool permit) { }
+
+        public void AddSnapPoint(Point3d point)
+        {
+            m_snapPoints.Add(point);
+        }
+
+        public void ClearSnapPoints()
+        {
+            m_snapPoints.Clear();
+        }
+
+        internal Point3d ApplyConstraint(Point3d point)
+        {
+            if (m_constraintMesh != null)
+                return m_constraintMesh.ClosestPoint(point);
+            double t;
+            if (m_constraintCurve != null && m_constraintCurve.ClosestPoint(point, out t))
+                return m_constraintCurve.PointAt(t);
+            if (m_constraintLine.IsValid)
+                return m_constraintLine.ClosestPoint(point, false);
+            if (m_constraintPlane.IsValid)
+                return m_constraintPlane.ClosestPoint(point);
+            return point;
         }
 
         /// <summary>Mouse and drawing hooks: the host has no viewports, so only a view feeding it calls these.</summary>

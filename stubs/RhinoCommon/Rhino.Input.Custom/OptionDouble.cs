@@ -5,14 +5,14 @@ namespace Rhino.Input.Custom
     {
         public OptionDouble(double initialValue)
         {
-            CurrentValue = initialValue;
+            CurrentValue = InitialValue = initialValue;
             LowerLimit = RhinoMath.UnsetValue;
             UpperLimit = RhinoMath.UnsetValue;
         }
 
         public OptionDouble(double initialValue, double lowerLimit, double upperLimit)
         {
-            CurrentValue = initialValue;
+            CurrentValue = InitialValue = initialValue;
             LowerLimit = lowerLimit;
             UpperLimit = upperLimit;
         }
@@ -23,6 +23,7 @@ namespace Rhino.Input.Custom
         }
 
         public double CurrentValue { get; set; }
+        public double InitialValue { get; private set; }
         internal double LowerLimit { get; }
         internal double UpperLimit { get; }
 

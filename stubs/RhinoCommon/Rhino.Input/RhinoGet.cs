@@ -9,6 +9,26 @@ namespace Rhino.Input
 {
     public static class RhinoGet
     {
+        public static bool InGet(RhinoDoc doc)
+        {
+            return GetBaseClass.InGet;
+        }
+
+        /// <summary>Asks for the line's start and end points.</summary>
+        public static Result GetLine(out Line line)
+        {
+            line = Line.Unset;
+            Point3d from, to;
+            var rc = GetPoint("Start of line", false, out from);
+            if (rc != Result.Success)
+                return rc;
+            rc = GetPoint("End of line", false, out to);
+            if (rc != Result.Success)
+                return rc;
+            line = new Line(from, to);
+            return Result.Success;
+        }
+
         public static Result GetPoint(string prompt, bool acceptNothing, out Point3d point)
         {
             point = Point3d.Unset;
@@ -44,6 +64,23 @@ namespace Rhino.Input
                 if (gn.Get() != GetResult.Number)
                     return gn.CommandResult();
                 outputNumber = gn.Number();
+                return Result.Success;
+            }
+        }
+
+        /// <summary>Asks for a whole number within the limits; the value given is the default.</summary>
+        public static Result GetInteger(string prompt, bool acceptNothing, ref int outputNumber, int lowerLimit, int upperLimit)
+        {
+            using (var gi = new GetInteger())
+            {
+                gi.SetCommandPrompt(prompt);
+                gi.AcceptNothing(acceptNothing);
+                gi.SetDefaultInteger(outputNumber);
+                gi.SetLowerLimit(lowerLimit, false);
+                gi.SetUpperLimit(upperLimit, false);
+                if (gi.Get() != GetResult.Number)
+                    return gi.CommandResult();
+                outputNumber = gi.Number();
                 return Result.Success;
             }
         }
@@ -104,6 +141,36 @@ namespace Rhino.Input
                 if (go.Get() != GetResult.Object)
                     return go.CommandResult();
                 rhObject = go.Object(0);
+                return Result.Success;
+            }
+        }
+
+        public static Result GetOneObject(string prompt, bool acceptNothing, GetObjectGeometryFilter filter, out ObjRef objref)
+        {
+            objref = null;
+            using (var go = new GetObject())
+            {
+                go.SetCommandPrompt(prompt);
+                go.AcceptNothing(acceptNothing);
+                go.SetCustomGeometryFilter(filter);
+                if (go.Get() != GetResult.Object)
+                    return go.CommandResult();
+                objref = go.Object(0);
+                return Result.Success;
+            }
+        }
+
+        public static Result GetMultipleObjects(string prompt, bool acceptNothing, GetObjectGeometryFilter filter, out ObjRef[] rhObjects)
+        {
+            rhObjects = null;
+            using (var go = new GetObject())
+            {
+                go.SetCommandPrompt(prompt);
+                go.AcceptNothing(acceptNothing);
+                go.SetCustomGeometryFilter(filter);
+                if (go.GetMultiple(1, 0) != GetResult.Object)
+                    return go.CommandResult();
+                rhObjects = go.Objects();
                 return Result.Success;
             }
         }

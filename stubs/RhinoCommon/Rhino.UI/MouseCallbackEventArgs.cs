@@ -16,6 +16,7 @@ namespace Rhino.UI
 
         public RhinoView View { get; }
         public MouseButtons MouseButton { get; }
+        public MouseButtons Button { get { return MouseButton; } }
         public Point ViewportPoint { get; }
         public bool ShiftKeyDown { get { return (Control.ModifierKeys & Keys.Shift) != 0; } }
         public bool CtrlKeyDown { get { return (Control.ModifierKeys & Keys.Control) != 0; } }

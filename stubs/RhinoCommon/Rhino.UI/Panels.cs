@@ -56,6 +56,21 @@ namespace Rhino.UI
             return s_panels.TryGetValue(panelId, out PanelInfo info) && info.Window != null && !info.Window.IsDisposed && info.Window.Visible;
         }
 
+        /// <summary>The panel's control while its window is open.</summary>
+        public static object GetPanel(Guid panelId)
+        {
+            PanelInfo info;
+            if (!s_panels.TryGetValue(panelId, out info) || info.Window == null || info.Window.IsDisposed || info.Window.Controls.Count == 0)
+                return null;
+            return info.Window.Controls[0];
+        }
+
+        /// <summary>Opens the panel (the stand-in shows each panel in its own window, so there are no tabs to share).</summary>
+        public static void OpenPanelAsSibling(Guid panelId, Guid siblingPanelId)
+        {
+            OpenPanel(panelId);
+        }
+
         public static void ClosePanel(Guid panelId)
         {
             if (IsPanelVisible(panelId))

@@ -6,5 +6,14 @@ namespace Rhino.UI
         internal ToolbarFile(string path) { Path = path; }
 
         public string Path { get; private set; }
+
+        public string Name => System.IO.Path.GetFileNameWithoutExtension(Path);
+
+        /// <summary>Closes the file (the host keeps no other state for it).</summary>
+        public bool Close(bool prompt)
+        {
+            RhinoApp.ToolbarFiles.Remove(this);
+            return true;
+        }
     }
 }

@@ -13,6 +13,10 @@ namespace Rhino.UI
 
         public int Count => m_files.Count;
 
+        public ToolbarFile this[int index] => m_files[index];
+
+        internal void Remove(ToolbarFile file) => m_files.Remove(file);
+
         public ToolbarFile FindByPath(string path) =>
             m_files.Find(f => string.Equals(Path.GetFullPath(f.Path), Path.GetFullPath(path), StringComparison.OrdinalIgnoreCase));
 

@@ -96,6 +96,21 @@ namespace Rhino
             return false;
         }
 
+        internal static readonly System.Collections.Generic.Queue<string> s_keystrokes = new System.Collections.Generic.Queue<string>();
+
+        /// <summary>Types the characters on the command line; with appendReturn they make a whole answer line.</summary>
+        public static void SendKeystrokes(string characters, bool appendReturn)
+        {
+            var text = (characters ?? string.Empty).TrimEnd('\r', '\n');
+            if (appendReturn)
+                s_keystrokes.Enqueue(text);
+        }
+
+        public static IWin32Window MainWindow()
+        {
+            return MainApplicationWindow;
+        }
+
         public static void SetFocusToMainWindow()
         {
         }

@@ -88,6 +88,8 @@ namespace IXVANOR.User
         {
             return !string.IsNullOrEmpty(Email) && !string.IsNullOrEmpty(Token);
         }
+
+        internal bool LoggedIn() => HasCredentials();
     }
 
     [DataContract]
@@ -104,6 +106,8 @@ namespace IXVANOR.User
         [DataMember(Name = "country")] internal string Country;
         ///Country code of user
         [DataMember(Name = "countryCode")] internal string CountryCode;
+        ///E-mail of user
+        [DataMember(Name = "email")] internal string Email;
         ///First name of user 
         [DataMember(Name = "firstName")] internal string FirstName;
         ///Used to identify user 

@@ -25,10 +25,18 @@ namespace IXVANOR.UI
         private Label labelCloseButton;
 
         public AlertCustom(IxvanorProduct product, Image iconImage, string url)
+            : this(string.Format(Localize.sANewVersionOfIsAvailable, product.Name), url)
+        {
+            imageProduct.BackgroundImage = iconImage;
+        }
+
+        /// <summary>
+        /// The balloon for a new version told in words, with the link to download it.
+        /// </summary>
+        public AlertCustom(string newVersionDescription, string url)
         {
             InitializeComponent();
-            imageProduct.BackgroundImage = iconImage;
-            labelTitle.Text = string.Format(Localize.sANewVersionOfIsAvailable, product.Name);
+            labelTitle.Text = newVersionDescription;
             labelUrl.Text = Localize.sUpdateNow;
             _url = url;
             // Sits 10 px in from the right edge of the primary screen's working area, with its

@@ -72,6 +72,14 @@ namespace IXVANOR.UI
         }
 
         /// <summary>
+        /// Puts the product's logo in the header in place of the maker's.
+        /// </summary>
+        protected void SetLogo(Image logo)
+        {
+            pictureVallevel.BackgroundImage = logo;
+        }
+
+        /// <summary>
         /// With no border there is no system close box, so this button is the way to close the
         /// window.
         /// </summary>

@@ -73,5 +73,14 @@ namespace IXVANOR.Updater
 
             return result;
         }
+
+        /// <summary>
+        /// Checks the product's master branch for the running host version, with the API version
+        /// the plug-ins send (4).
+        /// </summary>
+        public static Task<ResponseParser<DataUpdaterResponse>> CheckUpdates(IxvanorProduct product, UpdaterCallback callback = null)
+        {
+            return CheckUpdates(4, new DataUpdaterRequest(product, "master", Rhino.RhinoApp.Version.Major), callback);
+        }
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for DevComponents.DotNetBar.BaseItem (DotNetBar control suite): an item of a button's drop-down or a bar.
+namespace DevComponents.DotNetBar
+{
+    public class BaseItem
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public bool GlobalItem { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+// Stand-in for DevComponents.DotNetBar.TabItem (DotNetBar control suite): one tab of a TabControl, shown as a tab page
+// holding its attached control.
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class TabItem
+    {
+        internal readonly TabPage Page = new TabPage();
+        Control _attached;
+
+        public string Text
+        {
+            get { return Page.Text; }
+            set { Page.Text = value; }
+        }
+
+        public object Tag { get; set; }
+
+        public bool Visible { get; set; } = true;
+
+        public Control AttachedControl
+        {
+            get { return _attached; }
+            set
+            {
+                if (_attached != null)
+                    Page.Controls.Remove(_attached);
+                _attached = value;
+                if (value != null)
+                    Page.Controls.Add(value);
+            }
+        }
+    }
+}
