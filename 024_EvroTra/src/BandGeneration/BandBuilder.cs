@@ -9,8 +9,7 @@ using Rhino.Geometry.Morphs;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Band;
-using EvroTra.Kernel;
-using EvroTra.Ratios;
+using static EvroTra.Kernel;
 
 namespace BandGeneration
 {

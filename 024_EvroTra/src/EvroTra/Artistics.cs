@@ -11,7 +11,7 @@ using Rhino.Geometry;
 
 using EvroTra.Properties;
 using EvroTra.Tools;
-using EvroTra.Tools.Enumeration;
+using static EvroTra.Tools.Enumeration;
 
 // 文字系
 namespace EvroTra
@@ -530,7 +530,7 @@ namespace EvroTra
                 BoundingBox rst = new BoundingBox();
                 // The bounding box of the laid-out text gives its width x and height y, which
                 // position the straight rail.
-                Geometry.GetBoundingBox(cBreps.ToArray(), true, ref rst);
+                Tools.Geometry.GetBoundingBox(cBreps.ToArray(), true, ref rst);
 
                 double length = railCrv.GetLength();
                 double x = Math.Abs(rst.Max.X - rst.Min.X);
@@ -596,7 +596,7 @@ namespace EvroTra
                 System.Collections.Generic.List<Plane> planes;
                 // Maps the text from the straight rail onto railCrv with a tolerance of 0.001, and
                 // also applies rotationAngle about rotPoint.
-                resultCrv = Geometry.FlowByCurve(cList, newRail.ToNurbsCurve(), railCrv.ToNurbsCurve(), 0.001, RhinoDoc.ActiveDoc, previewFast, rotationAngle, rotPoint, out planes);
+                resultCrv = Tools.Geometry.FlowByCurve(cList, newRail.ToNurbsCurve(), railCrv.ToNurbsCurve(), 0.001, RhinoDoc.ActiveDoc, previewFast, rotationAngle, rotPoint, out planes);
 
                 // 如果存在縮放曲面
                 if (orientationSurface != null)
@@ -675,7 +675,7 @@ namespace EvroTra
                 BoundingBox rst2 = new BoundingBox();
                 // Width and height are taken before any bothsides shift. The shift is along Z
                 // only, so it does not change x or y.
-                bool isB = Geometry.GetBoundingBox(fBreps.ToArray(), true, ref rst2);
+                bool isB = Tools.Geometry.GetBoundingBox(fBreps.ToArray(), true, ref rst2);
 
                 double length = railCrv.GetLength();
                 double x = Math.Abs(rst2.Max.X - rst2.Min.X);
@@ -751,7 +751,7 @@ namespace EvroTra
                 // 進行路徑流動的展開
                 System.Collections.Generic.List<Plane> planes;
                 // The solids are flowed onto railCrv. orientationSurface is not used in this path.
-                resultBrep = Geometry.FlowByCurve(fBreps, newRail.ToNurbsCurve(), railCrv.ToNurbsCurve(), 0.001, RhinoDoc.ActiveDoc, previewFast, rotationAngle, rotPoint, out planes);
+                resultBrep = Tools.Geometry.FlowByCurve(fBreps, newRail.ToNurbsCurve(), railCrv.ToNurbsCurve(), 0.001, RhinoDoc.ActiveDoc, previewFast, rotationAngle, rotPoint, out planes);
 
                 return true;
 
@@ -808,7 +808,7 @@ namespace EvroTra
                     CreateCharacterCurveByFont(c, fontName, textSize, fontStyle, ref cList);
 
                     BoundingBox rst = BoundingBox.Unset;
-                    Geometry.GetBoundingBox(cList.ToArray(), true, ref rst);
+                    Tools.Geometry.GetBoundingBox(cList.ToArray(), true, ref rst);
 
                     // Moves the glyph so its left edge sits at initX, no matter what side bearing
                     // the font has.
@@ -831,7 +831,7 @@ namespace EvroTra
                 BoundingBox fBB = new BoundingBox();
                 // Both flips mirror about the centre of the whole line, so the text stays in place
                 // instead of jumping across an axis.
-                bool bbRst = Geometry.GetBoundingBox(resultCrv.ToArray(), true, ref fBB);
+                bool bbRst = Tools.Geometry.GetBoundingBox(resultCrv.ToArray(), true, ref fBB);
 
                 // 判斷垂直翻轉
                 if (verticalFlip)
@@ -926,7 +926,7 @@ namespace EvroTra
                     }
 
                     BoundingBox rst = BoundingBox.Empty;
-                    Geometry.GetBoundingBox(cList, true, ref rst);
+                    Tools.Geometry.GetBoundingBox(cList, true, ref rst);
 
                     // Moves the solid so its left edge sits at initX.
                     Transform moveMat = Transform.Translation(new Vector3d(initX - (rst.Min.X), 0, 0));
@@ -953,7 +953,7 @@ namespace EvroTra
                 BoundingBox fBB = BoundingBox.Unset;
                 // The box of the whole line sets the mirror centre and the final shift to the
                 // origin.
-                bool bbRst = Geometry.GetBoundingBox(resultBreps.ToArray(), true, ref fBB);
+                bool bbRst = Tools.Geometry.GetBoundingBox(resultBreps.ToArray(), true, ref fBB);
 
                 // 判斷垂直翻轉
                 if (verticalFlip)

@@ -18,6 +18,11 @@ namespace Rhino.Display
 
         public DisplayMaterial(Color diffuse) { Diffuse = diffuse; }
 
+        public DisplayMaterial(Color diffuse, Color specular, Color ambient, Color emission, double shine, double transparency)
+        {
+            Diffuse = diffuse; Specular = specular; Ambient = ambient; Emission = emission; Shine = shine; Transparency = transparency;
+        }
+
         public DisplayMaterial(DisplayMaterial other)
         {
             Diffuse = other.Diffuse; Transparency = other.Transparency; Shine = other.Shine; Specular = other.Specular;

@@ -124,5 +124,12 @@ namespace Rhino.Geometry
         public override bool Equals(object obj) => obj is Vector3d && this == (Vector3d)obj;
         public override int GetHashCode() => _x.GetHashCode() ^ (_y.GetHashCode() * 397) ^ (_z.GetHashCode() * 7919);
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}", _x, _y, _z);
-    }
+    
+        /// <summary>Compares X, then Y, then Z.</summary>
+        public int CompareTo(Vector3d other) => _x != other._x ? _x.CompareTo(other._x) : _y != other._y ? _y.CompareTo(other._y) : _z.CompareTo(other._z);
+        public static bool operator <(Vector3d a, Vector3d b) => a.CompareTo(b) < 0;
+        public static bool operator >(Vector3d a, Vector3d b) => a.CompareTo(b) > 0;
+        public static bool operator <=(Vector3d a, Vector3d b) => a.CompareTo(b) <= 0;
+        public static bool operator >=(Vector3d a, Vector3d b) => a.CompareTo(b) >= 0;
+}
 }

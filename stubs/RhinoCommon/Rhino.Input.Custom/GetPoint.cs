@@ -69,6 +69,15 @@ namespace Rhino.Input.Custom
             return Constrain(RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane(), false);
         }
 
+        Point3d m_basePoint = Point3d.Unset;
+
+        /// <summary>The point the dynamic drawing starts from (typed points are not moved by it).</summary>
+        public void SetBasePoint(Point3d basePoint, bool showDistanceInStatusBar)
+        {
+            m_basePoint = basePoint;
+        }
+
+        public void PermitConstraintOptions(bool permit) { }
         public void PermitElevatorMode(int permitMode) { }
         public void PermitObjectSnap(bool permit) { }
         public void PermitOrthoSnap(bool permit) { }

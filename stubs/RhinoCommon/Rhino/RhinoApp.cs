@@ -52,6 +52,11 @@ namespace Rhino
             Write(string.Format(format, arg0));
         }
 
+        public static void Write(string format, object arg0, object arg1, object arg2)
+        {
+            CommandLineOut.Write(format, arg0, arg1, arg2);
+        }
+
         public static void WriteLine()
         {
             CommandLineOut.WriteLine();

@@ -2,7 +2,6 @@ using Rhino;
 using Rhino.Geometry;
 using Rhino.Geometry.Intersect;
 using Rhino.Geometry.Morphs;
-using Rhino.UI.Gumball;
 using System;
 using System.Collections.Generic;
 using System.Linq;

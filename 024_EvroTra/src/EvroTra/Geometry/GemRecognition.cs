@@ -8,7 +8,6 @@ using Rhino.Geometry.Collections;
 using Rhino.DocObjects;
 using Extension_Library;
 using System.Drawing;
-using EvroTra.Settings;
 
 namespace EvroTra.Geometry
 {

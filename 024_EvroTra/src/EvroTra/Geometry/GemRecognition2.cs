@@ -6,7 +6,6 @@ using Rhino.Geometry.Collections;
 using Rhino.Geometry.Intersect;
 using Rhino.DocObjects;
 using Extension_Library;
-using EvroTra.Settings;
 using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;

@@ -4,7 +4,6 @@ using System.Linq;
 using Rhino.Geometry;
 using Rhino.Geometry.Intersect;
 using EvroTra.Geometry.Gems.Recognition;
-using EvroTra.Utils;
 
 namespace EvroTra.Geometry
 {

@@ -1,9 +1,5 @@
 using System;
-using EvroTra.DataStructure;
-using EvroTra.Definitions;
 using Rhino.Geometry;
-using IXVANOR.Definitions;
-using StaticTransforms = IXVANOR.Definitions.StaticTransforms;
 
 namespace EvroTra.Geometry
 {

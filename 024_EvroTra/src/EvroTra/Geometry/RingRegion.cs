@@ -5,8 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows;
 using System.Reflection;
-using System.Windows.Media;
-using System.Windows.Input;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ namespace EvroTra.KeyFrame
     using Rhino.Display;
     using Rhino.DocObjects;
     using Rhino.Geometry;
-    using EvroTra.Serialisation;
 
     /// <summary>
     /// Pairs a document object with the transform to apply to it for one step.

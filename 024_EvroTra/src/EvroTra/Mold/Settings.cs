@@ -1,4 +1,5 @@
 using System.Drawing;
+using RegistryAccess = IXVANOR;
 using System.Windows.Forms;
 using System.Linq;
 

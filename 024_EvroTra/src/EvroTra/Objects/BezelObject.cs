@@ -381,7 +381,7 @@ namespace EvroTra.Objects
 
         protected override void OnDuplicate(RhinoObject source)
         {
-            EvroTra.Tools.DuplicatedEvent.OnDuplicatedCM(source);
+            EvroTra.Objects.DuplicatedEvent.OnDuplicatedCM(source);
 
             // Duplicates always come from another BezelObject, so the source is cast directly.
             BezelObject bezOb = (BezelObject)source;

@@ -9,10 +9,8 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using ExtensionLibrary;
-using EvroTra.Gems;
-using EvroTra.GemsMap;
 using EvroTra.Properties;
-using RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using System.Globalization;
 
 namespace EvroTra.Report

@@ -5,13 +5,10 @@ using Rhino.Geometry;
 using Rhino.Commands;
 using Microsoft.Win32;
 using Rhino.Display;
-using Rhino.UI.Controls;
 using Newtonsoft.Json;
 using Rhino.Collections;
 using Rhino;
-using IXVANOR.Buttons;
 using System.Windows.Forms;
-using ExtensionLibrary.UI;
 using BandGeneration;
 
 namespace EvroTra.Tools

@@ -8,7 +8,6 @@ using Rhino.Commands;
 using Rhino.Runtime;
 using Rhino.UI;
 using RGLocalization;
-using RegistryAccess;
 using System.Diagnostics;
 
 namespace EvroTra.Tools
@@ -108,10 +107,10 @@ namespace EvroTra.Tools
 
             // The folder and version are written to the registry only after a successful copy, so
             // MustBeCreate keeps asking for a rebuild until the copy succeeds.
-            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_USER_FOLDER, RhinoGoldSettings.Settings.FolderUserFolder);
+            IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_USER_FOLDER, RhinoGoldSettings.Settings.FolderUserFolder);
 
             var currentVersion = Info.GetVersion();
-            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_USER_FOLDER_VERSION, currentVersion);
+            IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_USER_FOLDER_VERSION, currentVersion);
 
             string targetRuiPath = Path.Combine(RhinoGoldSettings.Settings.FolderUserFolder, RhinoGoldSettings.RuiFileName);
             string sourceRuiPath = Path.Combine(pluginFolder, RhinoGoldSettings.FOLDER_RUI_FOLDER, RhinoGoldSettings.RuiFileName);
@@ -178,7 +177,7 @@ namespace EvroTra.Tools
             }
 
             //Remove forced reset custom folders flag.
-            bool result = Register.RemoveOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_FORCE_CREATE_USER_FOLDER);
+            bool result = IXVANOR.Register.RemoveOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_FORCE_CREATE_USER_FOLDER);
 
             if (lstFoldersNotCopied.Any())
             {
@@ -304,7 +303,7 @@ namespace EvroTra.Tools
             if (!Directory.Exists(Path.Combine(RhinoGoldSettings.Settings.FolderUserFolder, RhinoGoldSettings.FOLDER_MATERIALS)))
                 return true;
 
-            string registryVersion = Register.LoadOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_USER_FOLDER_VERSION);
+            string registryVersion = IXVANOR.Register.LoadOnCu(RhinoGoldSettings.ProductAndVersionKey, REGISTRY_VALUE_USER_FOLDER_VERSION);
             if (string.IsNullOrEmpty(registryVersion))
                 return true;
 

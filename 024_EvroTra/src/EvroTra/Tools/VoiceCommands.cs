@@ -27,7 +27,7 @@ namespace EvroTra.Tools
         #region Methods
         public void Load()
         {
-            int langId = ApplicationSettings.AppearanceSettings.LanguageIdentifier;
+            int langId = Rhino.ApplicationSettings.AppearanceSettings.LanguageIdentifier;
             // The file name carries the language identifier, e.g. 1034 gives Commands_1034.rgo, so
             // each interface language keeps its own table.
             string strDataFilePath = Path.Combine(RhinoGoldSettings.Settings.FolderVoiceCommand, string.Format("Commands_{0}.rgo", langId));
@@ -56,7 +56,7 @@ namespace EvroTra.Tools
         public void Save()
         {
             BinaryFormatter bf = new BinaryFormatter();
-            int langId = ApplicationSettings.AppearanceSettings.LanguageIdentifier;
+            int langId = Rhino.ApplicationSettings.AppearanceSettings.LanguageIdentifier;
             string strDataFilePath = Path.Combine(RhinoGoldSettings.Settings.FolderVoiceCommand, string.Format("Commands_{0}.rgo", langId));
             // Any failure to write is swallowed, so an unwritable folder leaves the table only in
             // memory and CreateDefaults runs again on the next Load.

@@ -3,8 +3,6 @@ using System.Diagnostics;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 
-using IXVANOR.Attributes;
-using IXVANOR.Enums;
 
 using EvroTra.Geometry.Channel.Channel2;
 

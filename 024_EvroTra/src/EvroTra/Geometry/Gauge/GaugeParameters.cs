@@ -1,4 +1,3 @@
-using IXVANORUtility;
 
 using Rhino;
 using Rhino.Geometry;

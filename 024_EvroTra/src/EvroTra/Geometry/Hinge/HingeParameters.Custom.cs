@@ -95,7 +95,7 @@ namespace EvroTra.Geometry.Hinge
       // The same constructor arguments must be used in Serialize, or text written there cannot be
       // read back; the final true preserves object references, and the surrogate handles the hinge
       // types when writing and reading.
-      var serializer = new DataContractSerializer(typeof(HingeParameters), KnownTypes, int.MaxValue, false, true, new BandGeneration.HingeSurrogate());
+      var serializer = new DataContractSerializer(typeof(HingeParameters), KnownTypes, int.MaxValue, false, true, new BandGeneration.ReplaceSurrogate());
 
       MemoryStream memoryStream = new MemoryStream(stringBytes);
 
@@ -125,7 +125,7 @@ namespace EvroTra.Geometry.Hinge
 
     public string Serialize()
     {
-      var serializer = new DataContractSerializer(typeof(HingeParameters), KnownTypes, int.MaxValue, false, true, new BandGeneration.HingeSurrogate());
+      var serializer = new DataContractSerializer(typeof(HingeParameters), KnownTypes, int.MaxValue, false, true, new BandGeneration.ReplaceSurrogate());
 
       using (MemoryStream sw = new MemoryStream())
       {

@@ -143,7 +143,7 @@ namespace EvroTra.UI.TimeFrameControl
             // 
             // buttonBegin
             // 
-            buttonBegin.BackgroundImage = BandGeneration.Resources.ICO_TIMEFRAME_BEGIN;
+            buttonBegin.BackgroundImage = Properties.Resources.ICO_TIMEFRAME_BEGIN;
             buttonBegin.BackgroundImageLayout = ImageLayout.Zoom;
             buttonBegin.Location = new Point(3, 70);
             buttonBegin.Name = "buttonBegin";
@@ -153,7 +153,7 @@ namespace EvroTra.UI.TimeFrameControl
             // 
             // buttonBack
             // 
-            buttonBack.BackgroundImage = BandGeneration.Resources.ICO_TIMEFRAME_BACK;
+            buttonBack.BackgroundImage = Properties.Resources.ICO_TIMEFRAME_BACK;
             buttonBack.BackgroundImageLayout = ImageLayout.Zoom;
             buttonBack.Location = new Point(27, 70);
             buttonBack.Name = "buttonBack";
@@ -163,7 +163,7 @@ namespace EvroTra.UI.TimeFrameControl
             // 
             // buttonStop
             // 
-            buttonStop.BackgroundImage = BandGeneration.Resources.ICO_TIMEFRAME_STOP;
+            buttonStop.BackgroundImage = Properties.Resources.ICO_TIMEFRAME_STOP;
             buttonStop.BackgroundImageLayout = ImageLayout.Zoom;
             buttonStop.Location = new Point(51, 70);
             buttonStop.Name = "buttonStop";
@@ -173,7 +173,7 @@ namespace EvroTra.UI.TimeFrameControl
             // 
             // buttonPlay
             // 
-            buttonPlay.BackgroundImage = BandGeneration.Resources.ICO_TIMEFRAME_PLAY;
+            buttonPlay.BackgroundImage = Properties.Resources.ICO_TIMEFRAME_PLAY;
             buttonPlay.BackgroundImageLayout = ImageLayout.Zoom;
             buttonPlay.Location = new Point(75, 70);
             buttonPlay.Name = "buttonPlay";
@@ -183,7 +183,7 @@ namespace EvroTra.UI.TimeFrameControl
             // 
             // buttonNext
             // 
-            buttonNext.BackgroundImage = BandGeneration.Resources.ICO_TIMEFRAME_NEXT;
+            buttonNext.BackgroundImage = Properties.Resources.ICO_TIMEFRAME_NEXT;
             buttonNext.BackgroundImageLayout = ImageLayout.Zoom;
             buttonNext.Location = new Point(99, 70);
             buttonNext.Name = "buttonNext";
@@ -193,7 +193,7 @@ namespace EvroTra.UI.TimeFrameControl
             // 
             // buttonEnd
             // 
-            buttonEnd.BackgroundImage = BandGeneration.Resources.ICO_TIMEFRAME_END;
+            buttonEnd.BackgroundImage = Properties.Resources.ICO_TIMEFRAME_END;
             buttonEnd.BackgroundImageLayout = ImageLayout.Zoom;
             buttonEnd.Location = new Point(123, 70);
             buttonEnd.Name = "buttonEnd";

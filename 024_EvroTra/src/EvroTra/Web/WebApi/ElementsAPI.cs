@@ -2,6 +2,7 @@ using ExtensionLibrary;
 using EvroTra.MyIxvanor;
 using EvroTra.Tools;
 using System;
+using EvroTra.Properties;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;

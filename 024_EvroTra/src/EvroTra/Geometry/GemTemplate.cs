@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using Rhino.Geometry;
+
+namespace EvroTra.Geometry
+{
+    /// <summary>
+    /// A gem cut: the vertices and faces of a unit gem (table, crown, girdle and pavilion faces listed apart) and its
+    /// default measures. Kept as one binary file in the gem-template folder.
+    /// </summary>
+    [Serializable]
+    public class GemTemplate
+    {
+        public const string FileExtension = ".gemtemplate";
+
+        public GemTemplate()
+        {
+            ID = Guid.NewGuid();
+            Name = string.Empty;
+            Vertices = new List<Point3d>();
+            FacesVerticesIndex = new List<int[]>();
+            FacesIndexTable = new List<int>();
+            FacesIndexCrown = new List<int>();
+            FacesIndexGirdle = new List<int>();
+            FacesIndexPavillion = new List<int>();
+            CrownTableBorderVertexIndex = new List<int>();
+            CrownGirdleBorderVertexIndex = new List<int>();
+            DefaultSizes = new GemSize();
+        }
+
+        public Guid ID { get; set; }
+        public string Name { get; set; }
+        public Bitmap Thumbnail { get; set; }
+        /// <summary>The thumbnail with the gem's views merged into one image.</summary>
+        public Bitmap ThumbnailMergerd { get; set; }
+        public bool IsRounded { get; set; }
+        /// <summary>Girdle outline of the unit gem.</summary>
+        public Curve CurveBase { get; set; }
+        public List<Point3d> Vertices { get; set; }
+        /// <summary>Vertex indices of each face (3 or 4).</summary>
+        public List<int[]> FacesVerticesIndex { get; set; }
+        public List<int> FacesIndexTable { get; set; }
+        public List<int> FacesIndexCrown { get; set; }
+        public List<int> FacesIndexGirdle { get; set; }
+        public List<int> FacesIndexPavillion { get; set; }
+        public List<int> CrownTableBorderVertexIndex { get; set; }
+        public List<int> CrownGirdleBorderVertexIndex { get; set; }
+        public GemSize DefaultSizes { get; set; }
+
+        /// <summary>A copy of the default measures; false when the template has none.</summary>
+        public bool GetDefaultSizes(out GemSize sizes)
+        {
+            sizes = DefaultSizes == null ? new GemSize() : DefaultSizes.Duplicate();
+            return DefaultSizes != null && !DefaultSizes.IsUnset();
+        }
+
+        /// <summary>The unit gem as a mesh.</summary>
+        public Mesh GetMesh()
+        {
+            var mesh = new Mesh();
+            foreach (var v in Vertices) mesh.Vertices.Add(v);
+            foreach (var f in FacesVerticesIndex)
+            {
+                if (f.Length == 3) mesh.Faces.AddFace(f[0], f[1], f[2]);
+                else if (f.Length == 4) mesh.Faces.AddFace(f[0], f[1], f[2], f[3]);
+            }
+            return mesh;
+        }
+
+        public bool SaveAs(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var stream = new FileStream(path, FileMode.Create))
+                new BinaryFormatter().Serialize(stream, this);
+            return true;
+        }
+
+        public static GemTemplate Load(string path)
+        {
+            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                return new BinaryFormatter().Deserialize(stream) as GemTemplate;
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using EvroTra.Materials;
+using Rhino;
+
+namespace EvroTra.Libraries
+{
+    /// <summary>The material library: every material file of the material folder, and their document materials.</summary>
+    public class LibraryMaterial
+    {
+        readonly string _folder;
+
+        public LibraryMaterial(string folder)
+        {
+            _folder = folder;
+            RhinoGoldMaterials = new List<RhinoGoldMaterial>();
+            if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
+            foreach (var path in Directory.GetFiles(folder, "*" + RhinoGoldMaterial.FileExtension, SearchOption.AllDirectories))
+            {
+                try
+                {
+                    RhinoGoldMaterials.Add(new RhinoGoldMaterial(path));
+                }
+                catch (Exception ex)
+                {
+                    Kernel.Log(typeof(LibraryMaterial).ToString(), "LoadMaterial " + path, ex);
+                }
+            }
+        }
+
+        public List<RhinoGoldMaterial> RhinoGoldMaterials { get; private set; }
+
+        public IEnumerable<string> FamilyNames
+        {
+            get { return RhinoGoldMaterials.SelectMany(m => m.Family).Distinct(); }
+        }
+
+        public bool Find(string name, out RhinoGoldMaterial material)
+        {
+            return GetMaterialFromName(name, out material);
+        }
+
+        public bool Find(Guid id, out RhinoGoldMaterial material)
+        {
+            return GetMaterialFromId(id, out material);
+        }
+
+        public bool GetMaterialFromId(Guid id, out RhinoGoldMaterial material)
+        {
+            material = RhinoGoldMaterials.FirstOrDefault(m => m.ID == id);
+            return material != null;
+        }
+
+        public bool GetMaterialFromName(string name, out RhinoGoldMaterial material)
+        {
+            material = GetMaterialFromName(name);
+            return material != null;
+        }
+
+        public RhinoGoldMaterial GetMaterialFromName(string name)
+        {
+            return string.IsNullOrEmpty(name) ? null : RhinoGoldMaterials.FirstOrDefault(m => m.Name == name);
+        }
+
+        public RhinoGoldMaterial GetFirstMetalMaterial()
+        {
+            return RhinoGoldMaterials.FirstOrDefault(m => m.IsMetal());
+        }
+
+        public RhinoGoldMaterial GetFirstGemMaterial()
+        {
+            return RhinoGoldMaterials.FirstOrDefault(m => m.IsGem());
+        }
+
+        public List<RhinoGoldMaterial> GetMaterialsByFamilyName(string family)
+        {
+            return RhinoGoldMaterials.Where(m => m.Family.Contains(family)).ToList();
+        }
+
+        /// <summary>
+        /// Index of the material in the active document's material table: the one of the same name, else a new one
+        /// when <paramref name="addIfMissing"/>; -1 when none.
+        /// </summary>
+        public int GetRhinoIndexMaterialByMaterial(RhinoGoldMaterial material, bool addIfMissing)
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            if (material == null || doc == null) return -1;
+            for (var i = 0; i < doc.Materials.Count; i++)
+                if (doc.Materials[i].Name == material.ID.ToString())
+                    return i;
+            if (!addIfMissing) return -1;
+            var rhinoMaterial = material.CreateMaterial();
+            rhinoMaterial.Name = material.ID.ToString();
+            return doc.Materials.Add(rhinoMaterial);
+        }
+
+        /// <summary>The library material id a document material was made from (its name), as text.</summary>
+        public bool GetMaterialIdFromRhinoMaterialIndex(int index, out string materialId)
+        {
+            materialId = null;
+            var doc = RhinoDoc.ActiveDoc;
+            if (doc == null || index < 0 || index >= doc.Materials.Count) return false;
+            Guid id;
+            if (!Guid.TryParse(doc.Materials[index].Name, out id)) return false;
+            materialId = id.ToString();
+            return true;
+        }
+    }
+}

@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
+using Rhino.Display;
+using Rhino.DocObjects;
+
+namespace EvroTra.Materials
+{
+    /// <summary>
+    /// A library material (metal, gem or other): colours, density for weights, optional textures. Kept as one XML
+    /// file in the material folder.
+    /// </summary>
+    public class RhinoGoldMaterial
+    {
+        public const string FileExtension = ".rgmaterial";
+
+        public RhinoGoldMaterial()
+        {
+            ID = Guid.NewGuid();
+            Name = string.Empty;
+            Family = new List<string>();
+            Diffuse = Color.White;
+            Ambient = Color.Black;
+            Specular = Color.White;
+        }
+
+        /// <summary>Reads a material file written by <see cref="Save()"/>.</summary>
+        public RhinoGoldMaterial(string path)
+            : this()
+        {
+            FilePath = path;
+            var culture = CultureInfo.InvariantCulture;
+            var root = XElement.Load(path);
+            foreach (var e in root.Elements())
+            {
+                switch (e.Name.LocalName)
+                {
+                    case "ID": ID = Guid.Parse(e.Value); break;
+                    case "Name": Name = e.Value; break;
+                    case "MaterialType": MaterialType = (RhinoGoldMaterialType)Enum.Parse(typeof(RhinoGoldMaterialType), e.Value); break;
+                    case "Density": Density = double.Parse(e.Value, culture); break;
+                    case "IxvanorId": IxvanorId = e.Value; break;
+                    case "Family": Family = e.Value.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList(); break;
+                    case "Diffuse": Diffuse = Color.FromArgb(int.Parse(e.Value, culture)); break;
+                    case "Ambient": Ambient = Color.FromArgb(int.Parse(e.Value, culture)); break;
+                    case "Specular": Specular = Color.FromArgb(int.Parse(e.Value, culture)); break;
+                    case "Shine": Shine = double.Parse(e.Value, culture); break;
+                    case "Transparency": Transparency = double.Parse(e.Value, culture); break;
+                    case "Reflectivity": Reflectivity = double.Parse(e.Value, culture); break;
+                    case "TextureBitmap": TextureBitmap = new RhinoGoldTexture(e, culture); break;
+                    case "TextureBump": TextureBump = new RhinoGoldTexture(e, culture); break;
+                    case "TextureEnvironment": TextureEnvironment = new RhinoGoldTexture(e, culture); break;
+                    case "TextureTransparency": TextureTransparency = new RhinoGoldTexture(e, culture); break;
+                }
+            }
+        }
+
+        public Guid ID { get; set; }
+        public string Name { get; set; }
+        public RhinoGoldMaterialType MaterialType { get; set; }
+        /// <summary>Density in g/cm3.</summary>
+        public double Density { get; set; }
+        public string IxvanorId { get; set; }
+        public List<string> Family { get; set; }
+        public Color Diffuse { get; set; }
+        public Color Ambient { get; set; }
+        public Color Specular { get; set; }
+        public double Shine { get; set; }
+        public double Transparency { get; set; }
+        public double Reflectivity { get; set; }
+        public Bitmap Icon { get; set; }
+        public RhinoGoldTexture TextureBitmap { get; set; }
+        public RhinoGoldTexture TextureBump { get; set; }
+        public RhinoGoldTexture TextureEnvironment { get; set; }
+        public RhinoGoldTexture TextureTransparency { get; set; }
+        public string FilePath { get; set; }
+
+        public bool IsGem()
+        {
+            return MaterialType == RhinoGoldMaterialType.Gem;
+        }
+
+        public bool IsMetal()
+        {
+            return MaterialType == RhinoGoldMaterialType.Metal;
+        }
+
+        public DisplayMaterial GetDisplayMaterial()
+        {
+            return new DisplayMaterial(Diffuse, Transparency) { Shine = Shine };
+        }
+
+        /// <summary>A document material of the same name and colours.</summary>
+        public Material CreateMaterial()
+        {
+            return new Material { Name = Name, DiffuseColor = Diffuse, Transparency = Transparency, Shine = Shine };
+        }
+
+        public RhinoGoldMaterial Duplicate()
+        {
+            var copy = (RhinoGoldMaterial)MemberwiseClone();
+            copy.Family = new List<string>(Family);
+            copy.TextureBitmap = TextureBitmap?.Duplicate();
+            copy.TextureBump = TextureBump?.Duplicate();
+            copy.TextureEnvironment = TextureEnvironment?.Duplicate();
+            copy.TextureTransparency = TextureTransparency?.Duplicate();
+            return copy;
+        }
+
+        /// <summary>Writes the material to its file, by default in the material folder under its name.</summary>
+        public bool Save()
+        {
+            if (string.IsNullOrEmpty(FilePath))
+                FilePath = Path.Combine(RhinoGoldSettings.Settings.FolderMaterials, Name + FileExtension);
+            Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+            var culture = CultureInfo.InvariantCulture;
+            using (var writer = XmlWriter.Create(FilePath, new XmlWriterSettings { Indent = true }))
+            {
+                writer.WriteStartElement("Material");
+                writer.WriteElementString("ID", ID.ToString());
+                writer.WriteElementString("Name", Name);
+                writer.WriteElementString("MaterialType", MaterialType.ToString());
+                writer.WriteElementString("Density", Density.ToString(culture));
+                writer.WriteElementString("IxvanorId", IxvanorId ?? string.Empty);
+                writer.WriteElementString("Family", string.Join(";", Family));
+                writer.WriteElementString("Diffuse", Diffuse.ToArgb().ToString(culture));
+                writer.WriteElementString("Ambient", Ambient.ToArgb().ToString(culture));
+                writer.WriteElementString("Specular", Specular.ToArgb().ToString(culture));
+                writer.WriteElementString("Shine", Shine.ToString(culture));
+                writer.WriteElementString("Transparency", Transparency.ToString(culture));
+                writer.WriteElementString("Reflectivity", Reflectivity.ToString(culture));
+                TextureBitmap?.Write(writer, culture, "TextureBitmap");
+                TextureBump?.Write(writer, culture, "TextureBump");
+                TextureEnvironment?.Write(writer, culture, "TextureEnvironment");
+                TextureTransparency?.Write(writer, culture, "TextureTransparency");
+                writer.WriteEndElement();
+            }
+            return true;
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

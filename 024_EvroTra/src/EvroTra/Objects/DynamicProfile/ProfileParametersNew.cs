@@ -1,0 +1,14 @@
+using System;
+
+namespace EvroTra.Objects.DynamicProfile
+{
+    /// <summary>The parameters of one profile of a ring's band (its sides and bottom).</summary>
+    [Serializable]
+    public class ProfileParametersNew
+    {
+        public ProfileParametersNew Duplicate()
+        {
+            return (ProfileParametersNew)MemberwiseClone();
+        }
+    }
+}

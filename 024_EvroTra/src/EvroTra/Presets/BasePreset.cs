@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Xml;
+
+namespace EvroTra.Presets
+{
+    /// <summary>
+    /// A saved set of parameters of one kind of object, with a preview image, kept as an XML file in that kind's
+    /// preset folder (or held as a string when <see cref="PresetString"/> is set).
+    /// </summary>
+    public abstract class BasePreset
+    {
+        public const string FileExtension = ".rgpreset";
+        protected const string PreviewElement = "Preview";
+
+        protected BasePreset() { }
+
+        protected BasePreset(string name, string folder, Bitmap image, Type presetType)
+        {
+            Name = name;
+            FilePath = Path.Combine(folder, name + FileExtension);
+            Preview = image;
+            PresetType = presetType;
+        }
+
+        protected BasePreset(string filePath)
+        {
+            FilePath = filePath;
+            Name = Path.GetFileNameWithoutExtension(filePath);
+        }
+
+        public string Name { get; set; }
+        public string FilePath { get; set; }
+        public Bitmap Preview { get; set; }
+        public Type PresetType { get; set; }
+        /// <summary>The preset's XML when it is held in memory instead of a file.</summary>
+        public string PresetString { get; set; }
+        public string ID { get; set; }
+        public bool StringMode { get; set; }
+
+        internal abstract bool WriteXml(XmlWriter writer);
+
+        protected abstract bool Load();
+
+        /// <summary>Writes the preset to its file (into <see cref="PresetString"/> in string mode).</summary>
+        public bool Save()
+        {
+            if (StringMode)
+            {
+                var text = new StringWriter();
+                using (var writer = XmlWriter.Create(text))
+                    if (!WriteXml(writer)) return false;
+                PresetString = text.ToString();
+                return true;
+            }
+            if (string.IsNullOrEmpty(FilePath)) return false;
+            Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+            using (var writer = XmlWriter.Create(FilePath, new XmlWriterSettings { Indent = true }))
+                return WriteXml(writer);
+        }
+
+        public bool Delete()
+        {
+            if (string.IsNullOrEmpty(FilePath) || !File.Exists(FilePath)) return false;
+            File.Delete(FilePath);
+            return true;
+        }
+
+        protected void SavePreview(XmlWriter writer)
+        {
+            if (Preview == null) return;
+            using (var stream = new MemoryStream())
+            {
+                Preview.Save(stream, ImageFormat.Png);
+                writer.WriteElementString(PreviewElement, Convert.ToBase64String(stream.ToArray()));
+            }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+using System.Reflection;
+
+// The kernel ships with the plug-in (023 declares 6.0.0.7); Tools.Info.GetVersion and the major version read this.
+[assembly: AssemblyVersion("6.0.0.7")]
+[assembly: AssemblyFileVersion("6.0.0.7")]

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using Rhino;
+using Rhino.Geometry;
+using System.Drawing.Imaging;
+using System.IO;
+
+namespace EvroTra.Tools
+{
+    /// <summary>Image helpers.</summary>
+    public static class Graphical
+    {
+        /// <summary>A preview of objects of the active document (200 by 200), on a transparent background when asked.</summary>
+        public static bool GetPreview(List<Guid> ids, out Bitmap preview, bool transparent = false)
+        {
+            var ok = GetPreview(RhinoDoc.ActiveDoc, ids, 200, 200, out preview);
+            if (transparent) preview.MakeTransparent(Color.White);
+            return ok;
+        }
+
+        /// <summary>
+        /// A top view of the objects' wires (curves, mesh edges; other objects their bounding boxes), fitted to an image
+        /// of the given size; false when none of the ids is in the document.
+        /// </summary>
+        public static bool GetPreview(RhinoDoc doc, List<Guid> ids, int width, int height, out Bitmap preview)
+        {
+            preview = new Bitmap(Math.Max(width, 1), Math.Max(height, 1));
+            var objects = ids.Select(doc.Objects.Find).Where(o => o != null && o.Geometry != null).ToList();
+            if (objects.Count == 0) return false;
+            var box = BoundingBox.Empty;
+            foreach (var o in objects) box.Union(o.Geometry.GetBoundingBox(true));
+            var extent = Math.Max(box.Max.X - box.Min.X, box.Max.Y - box.Min.Y);
+            var scale = (Math.Min(preview.Width, preview.Height) - 4) / (extent > 0 ? extent : 1);
+            var w = preview.Width; var h = preview.Height;
+            Func<Point3d, PointF> map = p => new PointF((float)(w / 2.0 + (p.X - box.Center.X) * scale), (float)(h / 2.0 - (p.Y - box.Center.Y) * scale));
+            using (var g = Graphics.FromImage(preview))
+            using (var pen = new Pen(Color.Black, 1f))
+            {
+                g.Clear(Color.White);
+                g.SmoothingMode = SmoothingMode.AntiAlias;
+                foreach (var o in objects)
+                {
+                    var curve = o.Geometry as Curve;
+                    var mesh = o.Geometry as Mesh;
+                    if (curve != null)
+                        g.DrawLines(pen, curve.DivideByCount(64, true).Select(t => map(curve.PointAt(t))).ToArray());
+                    else if (mesh != null)
+                        foreach (var f in mesh.Faces)
+                        {
+                            var idx = f.IsQuad ? new[] { f.A, f.B, f.C, f.D, f.A } : new[] { f.A, f.B, f.C, f.A };
+                            g.DrawLines(pen, idx.Select(i => map(mesh.Vertices[i])).ToArray());
+                        }
+                    else
+                    {
+                        var b = o.Geometry.GetBoundingBox(true);
+                        g.DrawPolygon(pen, new[] { map(b.Min), map(new Point3d(b.Max.X, b.Min.Y, 0)), map(b.Max), map(new Point3d(b.Min.X, b.Max.Y, 0)) });
+                    }
+                }
+            }
+            return true;
+        }
+
+        /// <summary>The image as PNG bytes; an empty array for no image.</summary>
+        public static byte[] ToByteArray(Image image)
+        {
+            if (image == null) return new byte[0];
+            using (var stream = new MemoryStream())
+            {
+                image.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+    }
+}
