@@ -115,7 +115,7 @@ namespace Syrevex.Utilities
             TcpConnectionState State = Result.AsyncState as TcpConnectionState;
             if (!State.Connected)
             {
-                RemoveConnection(State);
+                lock (this) RemoveConnection(State);
                 return;
             }
 
@@ -138,7 +138,7 @@ namespace Syrevex.Utilities
         }
 
         /// <summary>
-        /// Callers other than DropConnection call this without taking the lock.
+        /// Callers hold the lock.
         /// </summary>
         private void RemoveConnection(TcpConnectionState State)
         {
@@ -180,7 +180,7 @@ namespace Syrevex.Utilities
             {
                 _Listener.Stop();
                 _Listener = null;
-                foreach (Object Obj in _Connections)
+                foreach (Object Obj in _Connections.ToArray())
                 {
                     TcpConnectionState state = Obj as TcpConnectionState;
                     try

@@ -44,7 +44,7 @@ namespace IxsaRex
 
     private void SetCamJobDataDefaultValues()
     {
-      _camJobData.FinishType = FinishType.Polish;
+      _camJobData.FinishType = FinishType.POLISHED;
     }
 
     private void SetupCustomMapping()
@@ -66,24 +66,24 @@ namespace IxsaRex
       {
         {"{AFA04FBF-98C9-46ab-9244-D7F92045BBDF}", MetalQualityOption.Gold10KWhite},
         {"{D1594B67-38D8-420b-85EB-C02C9C864DE4}", MetalQualityOption.Gold10KYellow},
-        {"{3F24498C-375C-4f81-86C4-97BC2FE6B416}", MetalQualityOption.GoldEcoWash10KRose},
+        {"{3F24498C-375C-4f81-86C4-97BC2FE6B416}", MetalQualityOption.Gold10KRose},
         {"{E8CC6A84-1346-4da6-AA1B-6403D8AA3198}", MetalQualityOption.Gold14KWhite},
         {"{AF6876B1-2795-4b32-81E0-0A91ABBA58C2}", MetalQualityOption.Gold14KYellow},
-        {"{C9948C95-14F0-4f97-928D-FB1330C11B49}", MetalQualityOption.GoldEcoWash14KRose},
+        {"{C9948C95-14F0-4f97-928D-FB1330C11B49}", MetalQualityOption.Gold14KRose},
         {"{C9492CFA-8DFB-4a19-B6E7-9F2F8673CD48}", MetalQualityOption.Gold18KWhite},
         {"{8CF19CDA-97C7-4c9b-BECB-A4DC1A45104A}", MetalQualityOption.Gold18KYellow},
-        {"{CEEDF7AF-709D-4b52-A734-1B609F068860}", MetalQualityOption.GoldEcoWash18KRose},
+        {"{CEEDF7AF-709D-4b52-A734-1B609F068860}", MetalQualityOption.Gold18KRose},
         {"{790F94DD-15E9-44e5-989F-1C0A87223CC2}", MetalQualityOption.Gold22KYellow},
         {"{27C27AF7-155C-48ff-8509-8690508220D1}", MetalQualityOption.Gold9KWhite},
         {"{7D23A83F-21D6-467b-BF9E-45CE09B50EBF}", MetalQualityOption.Gold9KYellow},
-        {"{B7D5E563-3FF9-4077-919C-0EAA31FFC5E7}", MetalQualityOption.GoldEcoWash9KRose},
+        {"{B7D5E563-3FF9-4077-919C-0EAA31FFC5E7}", MetalQualityOption.Gold9KRose},
         {"{F42C7006-D38E-4bd2-98B7-FCF1389750B0}", MetalQualityOption.Gold18KWhite},
         {"{8F2A1EBE-0025-49bd-9E32-3D147696B609}", MetalQualityOption.Gold18KYellow},
-        {"{75003CC9-E371-44f4-8054-D89E02315A2F}", MetalQualityOption.GoldEcoWash18KRose},
+        {"{75003CC9-E371-44f4-8054-D89E02315A2F}", MetalQualityOption.Gold18KRose},
         {"{D4FCC40C-3B48-4d27-8024-B9AD039E6F15}", MetalQualityOption.Gold22KYellow},
         {"{FF55CEEB-72C2-4492-BA53-53FB125E024A}", MetalQualityOption.Gold22KYellow},
         {"{0676E620-0593-43a9-9498-EA73BAE62A01}", MetalQualityOption.Gold24KYellow},
-        {"{14AFF8C0-2A94-40f0-AD56-C76E971410F5}", MetalQualityOption.GoldEcoWash24KRose}
+        {"{14AFF8C0-2A94-40f0-AD56-C76E971410F5}", MetalQualityOption.Gold24KRose}
       };
     }
 
@@ -93,9 +93,9 @@ namespace IxsaRex
       // UI language.
       _stoneSettingMappings = new Dictionary<string, SettingType>
       {
-        { Localize.sAll_metal_design, SettingType.Compression},
-        { Localize.sI_will_set, SettingType.IWillSet},
-        { Localize.sBelronix_to_set, SettingType.BelronixToSet}
+        { Localize.sAll_metal_design, SettingType.NONE},
+        { Localize.sI_will_set, SettingType.CUSTOMER},
+        { Localize.sBelronix_to_set, SettingType.BELRONIX}
       };
     }
 
@@ -103,10 +103,10 @@ namespace IxsaRex
     {
       _trademarkMappings = new Dictionary<string, TrademarkType>
       {
-        { Localize.sLaser_engrave_quality_mark_and_Belronix_trademark_, TrademarkType.LaserQualityMarkAndBelronixTrademark },
-        { Localize.sLaser_engrave_quality_mark_and_my_Logo_, TrademarkType.LaserQualityMarkAndOwnerLogo },
-        { Localize.sLaser_engrave_quality_mark_Belronix_trademark_and_my_Logo_, TrademarkType.LaserQualityMarkAndBelronixTrademarkAndOwnerLogo},
-        { Localize.sNo_quality_mark_or_trademark_,TrademarkType.None }
+        { Localize.sLaser_engrave_quality_mark_and_Belronix_trademark_, TrademarkType.BELRONIX },
+        { Localize.sLaser_engrave_quality_mark_and_my_Logo_, TrademarkType.CUSTOMER },
+        { Localize.sLaser_engrave_quality_mark_Belronix_trademark_and_my_Logo_, TrademarkType.BELRONIXANDCUSTOMER},
+        { Localize.sNo_quality_mark_or_trademark_,TrademarkType.NONE }
       };
     }
 
@@ -114,12 +114,12 @@ namespace IxsaRex
     {
       _fontFaceMappings = new Dictionary<string, FontFace>
       {
-        { Localize.sBookman ,FontFace.Bookman },
-        {Localize.sColonna,FontFace.Colonna },
-        {Localize.sEdwardian_Script,FontFace.EdwardianScript},
-        {Localize.sLucida_Handwriting,FontFace.LucidaHandwriting},
-        {Localize.sOld_English,FontFace.OldEnglish},
-        { Localize.sScript_Mt_Bold,FontFace.ScriptMtBold }
+        { Localize.sBookman ,FontFace.BOOKMAN },
+        {Localize.sColonna,FontFace.COLONNA },
+        {Localize.sEdwardian_Script,FontFace.EDWARDIANSCRIPT},
+        {Localize.sLucida_Handwriting,FontFace.LUCIDAHANDWRITING},
+        {Localize.sOld_English,FontFace.OLDENGLISH},
+        { Localize.sScript_Mt_Bold,FontFace.SCRIPTMTBOLD }
       };
     }
 
@@ -127,9 +127,9 @@ namespace IxsaRex
     {
       _fontSizeMappings = new Dictionary<string, FontSize>
       {
-        { Localize.sLarge, FontSize.Large },
-        { Localize.sMedium, FontSize.Medium },
-        { Localize.sSmall, FontSize.Small }
+        { Localize.sLarge, FontSize.LARGE },
+        { Localize.sMedium, FontSize.MEDIUM },
+        { Localize.sSmall, FontSize.SMALL }
       };
     }
 
@@ -137,13 +137,13 @@ namespace IxsaRex
     {
       _fillColorMappings = new Dictionary<string, FillColor>
       {
-        { Localize.sNo_color, FillColor.None},
-        { Localize.sBlack, FillColor.Black},
-        { Localize.sBlue, FillColor.Blue},
-        { Localize.sBrown, FillColor.Brown},
-        { Localize.sGreen, FillColor.Green},
-        { Localize.sPink, FillColor.Pink},
-        { Localize.sRed, FillColor.Red}
+        { Localize.sNo_color, FillColor.NOCOLOR},
+        { Localize.sBlack, FillColor.BLACK},
+        { Localize.sBlue, FillColor.BLUE},
+        { Localize.sBrown, FillColor.BROWN},
+        { Localize.sGreen, FillColor.GREEN},
+        { Localize.sPink, FillColor.PINK},
+        { Localize.sRed, FillColor.RED}
       };
     }
 
@@ -151,9 +151,9 @@ namespace IxsaRex
     {
       _moreThanARingMappings = new Dictionary<string, CamJobMoreThanARingOption>
       {
-        { Localize.sNO, CamJobMoreThanARingOption.No },
-        { Localize.sBook_and_Images, CamJobMoreThanARingOption.BookAndImages },
-        { Localize.sDigital_Images_Only, CamJobMoreThanARingOption.DigitalImagesOnly }
+        { Localize.sNO, CamJobMoreThanARingOption.None },
+        { Localize.sBook_and_Images, CamJobMoreThanARingOption.Book },
+        { Localize.sDigital_Images_Only, CamJobMoreThanARingOption.Digital }
       };
     }
     
@@ -266,11 +266,11 @@ namespace IxsaRex
       SetQuantity(jobParams.Quantity);
       SetMetalCastMaterials(jobParams.objectsMaterials);
 
-      // Any other choice, including none at all, falls back to Compression, the setting tied to
+      // Any other choice, including none at all, falls back to NONE, the setting tied to
       // the all metal design label.
-      if (jobParams.StoneSettingIWillSet) _camJobData.SettingType = SettingType.IWillSet;
-      else if (jobParams.StoneSettingBelronixToSet) _camJobData.SettingType = SettingType.BelronixToSet;
-      else _camJobData.SettingType = SettingType.Compression;
+      if (jobParams.StoneSettingIWillSet) _camJobData.SettingType = SettingType.CUSTOMER;
+      else if (jobParams.StoneSettingBelronixToSet) _camJobData.SettingType = SettingType.BELRONIX;
+      else _camJobData.SettingType = SettingType.NONE;
 
       // The result is kept but not checked, so an unknown trademark label does not stop the order.
       bool trademarkTypePresent = SetTrademarkType(jobParams.TrademarkStamp);
@@ -296,9 +296,9 @@ namespace IxsaRex
         SetEngravingText(string.Empty);
       }
 
-      if (jobParams.BookAndImages) _camJobMoreThanARing.CamJobMoreThanARingOption = CamJobMoreThanARingOption.BookAndImages;
-      else if (jobParams.ImagesOnly) _camJobMoreThanARing.CamJobMoreThanARingOption = CamJobMoreThanARingOption.DigitalImagesOnly;
-      else _camJobMoreThanARing.CamJobMoreThanARingOption = CamJobMoreThanARingOption.No;
+      if (jobParams.BookAndImages) _camJobMoreThanARing.CamJobMoreThanARingOption = CamJobMoreThanARingOption.Book;
+      else if (jobParams.ImagesOnly) _camJobMoreThanARing.CamJobMoreThanARingOption = CamJobMoreThanARingOption.Digital;
+      else _camJobMoreThanARing.CamJobMoreThanARingOption = CamJobMoreThanARingOption.None;
 
       _camJobData.CamJobMoreThanARing = _camJobMoreThanARing;
 
@@ -335,8 +335,8 @@ namespace IxsaRex
         {
           new CamJobFile
           {
-            CamJobDownloadType = CamJobDownloadType.Manufacturing,
-            CamJobFileType = CamJobFileType.WaxBuildFile,
+            CamJobDownloadType = CamJobDownloadType.Content,
+            CamJobFileType = CamJobFileType.Cad,
             FileName = wbfFilename,
             FileContent = wbfFileContent
           }
@@ -355,8 +355,8 @@ namespace IxsaRex
             var supportFileContent = Convert.ToBase64String(supportBytes);
             var supportFile = new CamJobFile
             {
-              CamJobDownloadType = CamJobDownloadType.Manufacturing,
-              CamJobFileType = CamJobFileType.SupportingFile,
+              CamJobDownloadType = CamJobDownloadType.Content,
+              CamJobFileType = CamJobFileType.Support,
               FileName = supportFilename,
               FileContent = supportFileContent
             };
@@ -375,7 +375,7 @@ namespace IxsaRex
         var logoFileContent = Convert.ToBase64String(logoBytes);
         var logoFile = new CamJobFile
         {
-          CamJobDownloadType = CamJobDownloadType.Manufacturing,
+          CamJobDownloadType = CamJobDownloadType.Content,
           CamJobFileType = CamJobFileType.Logo,
           FileName = logoFilename,
           FileContent = logoFileContent
@@ -466,7 +466,7 @@ namespace IxsaRex
       // None
       if (String.IsNullOrEmpty(trademarkValue))
       {
-        _camJobData.TrademarkType = TrademarkType.None;
+        _camJobData.TrademarkType = TrademarkType.NONE;
         return true;
       }
       TrademarkType trademark;

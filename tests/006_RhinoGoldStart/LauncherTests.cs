@@ -176,6 +176,7 @@ namespace Tests.Launchers
                 // As under Application.Run, the worker's completion comes back to the window's thread. Mono's Windows Forms
                 // context sends it to the thread that first used it, which need not be this test's, so the test pumps it here.
                 var loop = new TestThreadContext();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 SynchronizationContext.SetSynchronizationContext(loop);
                 using (var dlg = new RhinoGoldStartDlg(new string[0]))
                 {
@@ -198,6 +199,7 @@ namespace Tests.Launchers
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 LauncherFixture.Remove(Registry.CurrentUser, LauncherFixture.StartupKey);
                 Directory.Delete(dir, true);
             }

@@ -105,6 +105,14 @@ namespace Belronix.Web.API.v2.Models.Cam
         [MetalQualityOptionMetaData(Quality = "22KY", RingSizeQuality = "GOLD", AssemblyQuality = "GOLD", AssemblyPriority = 3)]
         Gold22KYellow,
 
+        [EnumMember]
+        [MetalQualityOptionMetaData(Quality = "24KY", RingSizeQuality = "GOLD", AssemblyQuality = "GOLD", AssemblyPriority = 3)]
+        Gold24KYellow,
+
+        [EnumMember]
+        [MetalQualityOptionMetaData(Quality = "24KR", RingSizeQuality = "GOLD", AssemblyQuality = "GOLD", AssemblyPriority = 3)]
+        Gold24KRose,
+
         /// <summary>
         /// Platinum is the only option with priority 1 and the only one whose ring sizing code is
         /// "PLAT".

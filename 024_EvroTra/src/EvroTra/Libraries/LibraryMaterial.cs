@@ -47,6 +47,13 @@ namespace EvroTra.Libraries
             return GetMaterialFromId(id, out material);
         }
 
+        /// <summary>The material whose IxvanorId (the material's catalogue id, as the order form keys it) is <paramref name="tdmId"/>.</summary>
+        public bool FindByTDMID(string tdmId, out RhinoGoldMaterial material)
+        {
+            material = string.IsNullOrEmpty(tdmId) ? null : RhinoGoldMaterials.FirstOrDefault(m => string.Equals(m.IxvanorId, tdmId, StringComparison.OrdinalIgnoreCase));
+            return material != null;
+        }
+
         public bool GetMaterialFromId(Guid id, out RhinoGoldMaterial material)
         {
             material = RhinoGoldMaterials.FirstOrDefault(m => m.ID == id);
@@ -74,9 +81,9 @@ namespace EvroTra.Libraries
             return RhinoGoldMaterials.FirstOrDefault(m => m.IsGem());
         }
 
-        public List<RhinoGoldMaterial> GetMaterialsByFamilyName(string family)
+        public RhinoGoldMaterial[] GetMaterialsByFamilyName(string family)
         {
-            return RhinoGoldMaterials.Where(m => m.Family.Contains(family)).ToList();
+            return RhinoGoldMaterials.Where(m => m.Family.Contains(family)).ToArray();
         }
 
         /// <summary>
