@@ -15,7 +15,7 @@ namespace Extension_Library
             return value.CompareTo(max) > 0 ? max : value;
         }
 
-        public static bool IsNullOrEmpty(string text)
+        public static bool IsNullOrEmpty(this string text)
         {
             return string.IsNullOrEmpty(text);
         }
@@ -24,7 +24,7 @@ namespace Extension_Library
         /// True when the text is a well-formed path (not empty, no invalid characters) naming a
         /// file or folder that exists.
         /// </summary>
-        public static bool IsValidPathAndExists(string path)
+        public static bool IsValidPathAndExists(this string path)
         {
             if (string.IsNullOrWhiteSpace(path) || path.IndexOfAny(Path.GetInvalidPathChars()) >= 0) return false;
             return File.Exists(path) || Directory.Exists(path);

@@ -20,6 +20,7 @@ using RGLocalization;
 using IXVANOR;
 using IXVANOR.Product;
 using EmbeddedStrings;
+using Assets;
 
 
 namespace RhinoGoldRenderStudio
@@ -131,10 +132,10 @@ namespace RhinoGoldRenderStudio
         /// Gets file item by path.
         /// </summary>
         /// <param name="path">Contents folder.</param>
-        internal static List<FileDescriptor> CollectMaterialFiles(string path)
+        internal static List<MaterialFileInfo> CollectMaterialFiles(string path)
         {
             List<string> added = new List<string>();
-            List<FileDescriptor> files = new List<FileDescriptor>();
+            List<MaterialFileInfo> files = new List<MaterialFileInfo>();
             if (!path.IsValidPathAndExists()) return files;
 
             string[] filesInPath = Directory.GetFiles(path);
@@ -164,7 +165,7 @@ namespace RhinoGoldRenderStudio
 
                 added.Add(fileName);
 
-                files.Add(new FileDescriptor
+                files.Add(new MaterialFileInfo
                 {
                     Name = fileName.RemoveFirstNumbers(),
                     FilePath = file,
@@ -188,11 +189,11 @@ namespace RhinoGoldRenderStudio
         /// Sorts a material group.
         /// </summary>
         /// <param name="materialGroup">Material group.</param>
-        private static List<FileDescriptor> SortMaterialsForm(List<FileDescriptor> materialGroup)
+        private static List<MaterialFileInfo> SortMaterialsForm(List<MaterialFileInfo> materialGroup)
         {
             if (materialGroup == null || !materialGroup.Any()) return materialGroup;
 
-            Dictionary<int, FileDescriptor> added = new Dictionary<int, FileDescriptor>();
+            Dictionary<int, MaterialFileInfo> added = new Dictionary<int, MaterialFileInfo>();
             for (int i = 0; i < materialGroup.Count; i++)
             {
                 string name = materialGroup[i].Name;
@@ -226,7 +227,7 @@ namespace RhinoGoldRenderStudio
                 added.Add(key, materialGroup[i]);
             }
 
-            List<FileDescriptor> materialGroupSorted = added.OrderByDescending(a => a.Key).Select(a => a.Value).ToList();
+            List<MaterialFileInfo> materialGroupSorted = added.OrderByDescending(a => a.Key).Select(a => a.Value).ToList();
             return materialGroupSorted;
         }
 
@@ -325,7 +326,7 @@ namespace RhinoGoldRenderStudio
         {
             if (ProductLicense.CheckRight() == false)
             {
-                MessageBox.Show($"{Localize.sRGRS_software_key_error}:{Environment.NewLine}{command}", Localize.sRhinoGold, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show($"{Localize.sRGRS_software_key_error}:{System.Environment.NewLine}{command}", Localize.sRhinoGold, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -337,6 +338,14 @@ namespace RhinoGoldRenderStudio
                 return;
 
             CheckSoftkeyRights(e.CommandLocalName);
+        }
+
+        /// <summary>
+        /// Makes the environment saved in the file the document's current, persistent environment.
+        /// </summary>
+        internal void RdkEnviromentChange(string environmentFile)
+        {
+            Kernel.Environment.SetEnviroment(environmentFile, true);
         }
 
         void RhinoDoc_CloseDocument(object sender, DocumentEventArgs e)

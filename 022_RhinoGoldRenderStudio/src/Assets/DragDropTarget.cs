@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Display;
-using EvroTra.Drag;
 using RMA.Rhino;
-using RMA.Rhino.TypeLibrary;
 
 namespace Assets {
 	/// <summary>

@@ -30,7 +30,7 @@ namespace RhinoGoldRenderStudio.Commands
         protected override Rhino.Commands.Result RunCommand(Rhino.RhinoDoc doc, Rhino.Commands.RunMode mode)
         {
                        
-            if (!RhinoGoldRenderStudioPlugIn.ThePlugIn.Account.LicenseIsValid())
+            if (!RhinoGoldRenderStudioPlugIn.ThePlugIn.ProductLicense.IsValidLicense())
             {
                 RhinoApp.WriteLine(Localize.sINVALID_LICENSE);
                 return Rhino.Commands.Result.Failure;

@@ -8,6 +8,7 @@ using DevComponents.WinForms.Drawing;
 using Extension_Library;
 
 using Assets;
+using EmbeddedStrings;
 
 namespace RhinoGoldRenderStudio.Kernel
 {

@@ -43,7 +43,7 @@ namespace RhinoGoldRenderStudio.PresetEasy
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // The licence is checked first so nothing else runs without it.
-            if (!RhinoGoldRenderStudioPlugIn.ThePlugIn.Account.LicenseIsValid())
+            if (!RhinoGoldRenderStudioPlugIn.ThePlugIn.ProductLicense.IsValidLicense())
             {
                 RhinoApp.WriteLine(Localize.sINVALID_LICENSE);
                 return Result.Failure;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Arion;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
 using RGLocalization;
 using RhinoGoldRenderStudio.Kernel;
 using RhinoGoldRenderStudio.Kernel.Materials;

@@ -2,16 +2,13 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using EmbeddedStrings;
 using Extension_Library;
-using EvroTra.Utilities;
 using RhinoGoldRenderStudio.Kernel;
 using RhinoGoldRenderStudio.UI;
-using RhinoGoldRenderStudio.Utilities;
 using Rhino;
 using Rhino.Collections;
 using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.Render;
-using RhinoWindows.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -602,11 +599,11 @@ namespace RhinoGoldRenderStudio.Presets
             // The render panel is active while the quality control and resolution list are set up.
             // Switching to the list panel at the end opens the dialog on the presets list.
             this.superTabControl1.SelectedPanel = this.superTabControlPanelRender;
-            this.qualitySelectorControl.SetRender();
+            this.qualitySelectorControl.SetRender(new Arion.ArionRender());
 
             // resolution
             this.CreateAndLoadResolutionList();
-            this.qualitySelectorControl.Init();
+            this.qualitySelectorControl.Init(Arion.ArionRender.GetSettingsStatic());
 
             this.superTabControl1.SelectedPanel = this.superTabControlPanelList;
             this.GetActiveViews();
@@ -822,7 +819,7 @@ namespace RhinoGoldRenderStudio.Presets
         private void UpdateBBOX()
         {
             // The safe frame is enabled only when it is off, then the views redraw.
-            if (!Rhino.Render.Utilities.SafeFrameEnabled(RhinoDoc.ActiveDoc))
+            if (!Rhino.Render.Utilities.SafeFrameEnabled)
             {
                 RhinoApp.RunScript("-_RenderSafeFrame _Enable", false);
             }

@@ -43,7 +43,7 @@ namespace RhinoGoldRenderStudio.Presets
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
 
-            if (RhinoGoldRenderStudioPlugIn.ThePlugIn.Account.LicenseIsValid() == false)
+            if (RhinoGoldRenderStudioPlugIn.ThePlugIn.ProductLicense.IsValidLicense() == false)
             {
                 RhinoApp.WriteLine(Localize.sINVALID_LICENSE);
                 { return Result.Failure; }

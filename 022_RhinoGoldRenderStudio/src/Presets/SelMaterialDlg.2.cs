@@ -70,7 +70,7 @@ namespace RhinoGoldRenderStudio.Presets
             if (notRoot)
             {
                 //Add "[Parent Directory]" item, aka "GoUp" item
-                imageList1.Images.Add(Resources.Strings.GoUp, Assets.ImageResources.ICO_GoUp);
+                imageList1.Images.Add(Resources.Strings.GoUp, EmbeddedStrings.ImageResources.ICO_GoUp);
 
                 //Move up one directory
                 System.Windows.Forms.ListViewItem parentItem = new System.Windows.Forms.ListViewItem(Resources.Strings.Parent, Resources.Strings.GoUp) { Tag = new System.Tuple<string, string>(Directory.GetParent(directory).FullName, directory) };
@@ -83,7 +83,7 @@ namespace RhinoGoldRenderStudio.Presets
             string[] subDirectories = System.IO.Directory.GetDirectories(directory);
             
             // One folder image is added under a single key and shared by every subfolder item.
-            imageList1.Images.Add(Resources.Strings.FolderIcon, Assets.ImageResources.MaterialFolderIcon);
+            imageList1.Images.Add(Resources.Strings.FolderIcon, EmbeddedStrings.ImageResources.MaterialFolderIcon);
 
             foreach (string subDirectory in subDirectories)
             {

@@ -1,4 +1,5 @@
 using Assets;
+using EmbeddedStrings;
 using DevComponents.DotNetBar;
 using Facebook;
 using RhinoGoldRenderStudio.Kernel;

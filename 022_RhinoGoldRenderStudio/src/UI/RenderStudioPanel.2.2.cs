@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Assets;
+using EmbeddedStrings;
 using DevComponents.DotNetBar;
 using Rhino;
 using Rhino.DocObjects;
@@ -79,7 +80,7 @@ namespace RhinoGoldRenderStudio.UI
             // The suggested name reuses the nearest folder's name with a ".rg3dm" suffix. Whatever
             // text is confirmed becomes the new folder's name, created next to that folder.
             string fName = Path.GetFileNameWithoutExtension(fileName) + ".rg3dm";
-            DialogResult result = Rhino.UI.Dialogs.ShowEditBox(RGLocalization.Localize.sFamily_Name + "",
+            bool result = Rhino.UI.Dialogs.ShowEditBox(RGLocalization.Localize.sFamily_Name + "",
                 RGLocalization.Localize.sRhinoGoldRenderStudio, fName, false, out fName);
             if (string.IsNullOrEmpty(fName)) return;
             if (string.IsNullOrEmpty(fileName)) return;

@@ -1,5 +1,4 @@
 using EvroTra;
-using EvroTra.API;
 
 namespace RhinoGoldRenderStudio.UI
 {

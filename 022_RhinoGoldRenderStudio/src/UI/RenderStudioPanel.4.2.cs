@@ -31,7 +31,7 @@ namespace RhinoGoldRenderStudio.UI
                 if (group != null)
                     addItem.Group = group;
 
-                largeImageList.Images.Add(imageKey, Assets.ImageResources.AddImage);
+                largeImageList.Images.Add(imageKey, EmbeddedStrings.ImageResources.AddImage);
                 collapseList.Items.Add(addItem);
                 return;
             }
@@ -76,7 +76,7 @@ namespace RhinoGoldRenderStudio.UI
             materialsList.Clear();
             materialsList.LargeImageList.Images.Clear();
 
-            string selected = Kernel.Register.LoadOnCU(Assets.StringLookup.Get(8485));
+            string selected = Arion.Register.LoadOnCU(Assets.StringLookup.Get(8485));
 
             // A missing presets folder returns after the lists are cleared, leaving both empty and
             // skipping ApplyResolution.
@@ -125,7 +125,7 @@ namespace RhinoGoldRenderStudio.UI
                     selectedResolution = materialsList.Items[0].Tag as Resolution;
                     if (selectedResolution != null)
                     {
-                        Kernel.Register.SaveOnCU(Assets.StringLookup.Get(8485), selectedResolution.Name);
+                        Arion.Register.SaveOnCU(Assets.StringLookup.Get(8485), selectedResolution.Name);
                     }
                 }
             }
@@ -236,18 +236,18 @@ namespace RhinoGoldRenderStudio.UI
                 var width = (alphaPanel.Width - 26) / 12.0;
                 Size size = new Size((int)width, alphaPanel.Height - 4);
 
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_white, MaterialType.GemsWhite, 2, size, RGLocalization.Localize.sWhite_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_pink, MaterialType.GemsPink, 4 + (int)width, size, RGLocalization.Localize.sPink_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_red, MaterialType.GemsRed, 6 + (int)(width * 2), size, RGLocalization.Localize.sRed_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_orange, MaterialType.GemsOrange, 8 + (int)(width * 3), size, RGLocalization.Localize.sOrange_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_yellow, MaterialType.GemsYellow, 10 + (int)(width * 4), size, RGLocalization.Localize.sYellow_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_green, MaterialType.GemsGreen, 12 + (int)(width * 5), size, RGLocalization.Localize.sGreen_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_bluelight, MaterialType.GemsBlue, 14 + (int)(width * 6), size, RGLocalization.Localize.sLight_Blue_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_bluedark, MaterialType.GemsDarkBlue, 16 + (int)(width * 7), size, RGLocalization.Localize.sDark_Blue_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_purple, MaterialType.GemsViolet, 18 + (int)(width * 8), size, RGLocalization.Localize.sViolet_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_brown, MaterialType.GemsBrown, 20 + (int)(width * 9), size, RGLocalization.Localize.sBrown_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_black, MaterialType.GemsBlack, 22 + (int)(width * 10), size, RGLocalization.Localize.sBlack_Gems));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.gem_colour_all, MaterialType.GemsMulti, 24 + (int)(width * 11), size, RGLocalization.Localize.sAll_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_white, MaterialType.GemsWhite, 2, size, RGLocalization.Localize.sWhite_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_pink, MaterialType.GemsPink, 4 + (int)width, size, RGLocalization.Localize.sPink_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_red, MaterialType.GemsRed, 6 + (int)(width * 2), size, RGLocalization.Localize.sRed_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_orange, MaterialType.GemsOrange, 8 + (int)(width * 3), size, RGLocalization.Localize.sOrange_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_yellow, MaterialType.GemsYellow, 10 + (int)(width * 4), size, RGLocalization.Localize.sYellow_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_green, MaterialType.GemsGreen, 12 + (int)(width * 5), size, RGLocalization.Localize.sGreen_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_bluelight, MaterialType.GemsBlue, 14 + (int)(width * 6), size, RGLocalization.Localize.sLight_Blue_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_bluedark, MaterialType.GemsDarkBlue, 16 + (int)(width * 7), size, RGLocalization.Localize.sDark_Blue_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_purple, MaterialType.GemsViolet, 18 + (int)(width * 8), size, RGLocalization.Localize.sViolet_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_brown, MaterialType.GemsBrown, 20 + (int)(width * 9), size, RGLocalization.Localize.sBrown_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_black, MaterialType.GemsBlack, 22 + (int)(width * 10), size, RGLocalization.Localize.sBlack_Gems));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.gem_colour_all, MaterialType.GemsMulti, 24 + (int)(width * 11), size, RGLocalization.Localize.sAll_Gems));
             }
             else if (cancelButton.Checked)
             {
@@ -269,12 +269,12 @@ namespace RhinoGoldRenderStudio.UI
 
                 var widthBetween = width / 7.0;
 
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.material_white_gold_polish, MaterialType.MetalsWhiteGold, (int)widthBetween, size, RGLocalization.Localize.sWhite_Gold));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.material_yellow_gold_polish, MaterialType.MetalsYellowGold, (int)((widthBetween * 2) + size.Width), size, RGLocalization.Localize.sYellow_Gold));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.material_rose_gold_polish, MaterialType.MetalsRoseGold, (int)((widthBetween * 3) + (size.Width * 2)), size, RGLocalization.Localize.sRose_Gold));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.material_platinum_polish, MaterialType.MetalsPlatinum, (int)((widthBetween * 4) + (size.Width * 3)), size, RGLocalization.Localize.sPlatinum));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.material_silver_polish, MaterialType.MetalsSilver, (int)((widthBetween * 5) + (size.Width * 4)), size, RGLocalization.Localize.sSilver));
-                alphaPanel.Controls.Add(CreateMaterialButton(Assets.ImageResources.material_black_gold_polish, MaterialType.MetalsOthers, (int)((widthBetween * 6) + (size.Width * 5)), size, RGLocalization.Localize.sOther_Metals));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.material_white_gold_polish, MaterialType.MetalsWhiteGold, (int)widthBetween, size, RGLocalization.Localize.sWhite_Gold));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.material_yellow_gold_polish, MaterialType.MetalsYellowGold, (int)((widthBetween * 2) + size.Width), size, RGLocalization.Localize.sYellow_Gold));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.material_rose_gold_polish, MaterialType.MetalsRoseGold, (int)((widthBetween * 3) + (size.Width * 2)), size, RGLocalization.Localize.sRose_Gold));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.material_platinum_polish, MaterialType.MetalsPlatinum, (int)((widthBetween * 4) + (size.Width * 3)), size, RGLocalization.Localize.sPlatinum));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.material_silver_polish, MaterialType.MetalsSilver, (int)((widthBetween * 5) + (size.Width * 4)), size, RGLocalization.Localize.sSilver));
+                alphaPanel.Controls.Add(CreateMaterialButton(EmbeddedStrings.ImageResources.material_black_gold_polish, MaterialType.MetalsOthers, (int)((widthBetween * 6) + (size.Width * 5)), size, RGLocalization.Localize.sOther_Metals));
             }
             else if (noneButton.Checked)
             {
@@ -285,7 +285,7 @@ namespace RhinoGoldRenderStudio.UI
             {
                 var addgroundButton = new ButtonX
                 {
-                    Image = Assets.ImageResources.add_ground,
+                    Image = EmbeddedStrings.ImageResources.add_ground,
                     ImageFixedSize = new Size(70, 70),
                     Location = new Point(0, 0),
                     Name = "addgroundButton",
@@ -374,7 +374,7 @@ namespace RhinoGoldRenderStudio.UI
 
             for (var i = 0; i < items.Length; i++)
             {
-                stringDelete += Environment.NewLine + items[i].Text;
+                stringDelete += System.Environment.NewLine + items[i].Text;
             }
 
             // Nothing is deleted unless the user confirms with Yes.
@@ -383,7 +383,7 @@ namespace RhinoGoldRenderStudio.UI
             for (var i = 0; i < items.Length; i++)
             {
                 if (!DeleteMaterialFiles(items[i]))
-                    stringFail += Environment.NewLine + items[i].Text;
+                    stringFail += System.Environment.NewLine + items[i].Text;
             }
 
             if (!String.IsNullOrEmpty(stringFail))

@@ -14,9 +14,8 @@ using Rhino.Render;
 using EvroTra;
 using EvroTra.Animation;
 using RhinoGoldRenderStudio.Kernel;
-using RhinoGoldRenderStudioPlugIn;
+using static RhinoGoldRenderStudio.RhinoGoldRenderStudioPlugIn;
 using Environment = RhinoGoldRenderStudio.Kernel.Environment;
-using View = Rhino.DocObjects.View;
 using ListView = System.Windows.Forms.ListView;
 
 namespace RhinoGoldRenderStudio.UI

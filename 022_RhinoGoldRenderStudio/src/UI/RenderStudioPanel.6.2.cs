@@ -1,14 +1,12 @@
 namespace RhinoGoldRenderStudio.UI
 {
 	using Arion;
-	using DevComponents.AdvTree;
 	using DevComponents.DotNetBar;
 	using Rhino;
 	using Rhino.Commands;
 	using Rhino.Geometry;
 	using EvroTra;
 	using RhinoGoldRenderStudio;
-	using RhinoGoldRenderStudio.Khronos.Forms;
 	using RGLocalization;
 	using System;
 	using System.Windows.Forms;

@@ -17,7 +17,6 @@ using DevComponents.DotNetBar;
 using RhinoGoldRenderStudio.Kernel;
 using RhinoGoldRenderStudio.Kernel.Materials;
 using System.Runtime.InteropServices;
-using RhinoGoldRenderStudio.Kernel.Materials.Maps;
 using Arion;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;

@@ -13,7 +13,7 @@ namespace EvroTra
     /// The user's settings: the user folder and the library folders under it, default materials, weight units, skin,
     /// and the registry key of this product and version under which they are kept.
     /// </summary>
-    public class RhinoGoldSettings
+    public partial class RhinoGoldSettings
     {
         public const string FOLDER_USER_FOLDER = "UserFolder";
         public const string FOLDER_ADDONS = "AddOns";
@@ -164,6 +164,7 @@ namespace EvroTra
             DisplayMaterialRenderedDefault = new DisplayMaterial();
             _defaultCurves.Clear();
             _defaultMetalName = _defaultGemName = null;
+            SetInterfaceDefaults();
         }
 
         /// <summary>Picks the default metal and gem from the material library: the saved names, else the first of each kind.</summary>
@@ -207,6 +208,7 @@ namespace EvroTra
             if (DefaultGemMaterial != null) IXVANOR.Register.SaveOnCu(key, "DefaultGemMaterial", DefaultGemMaterial.Name);
             foreach (var pair in _defaultCurves)
                 IXVANOR.Register.SaveOnCu(key, "Default" + pair.Key, pair.Value);
+            SaveInterfaceSettings(key);
         }
 
         /// <summary>Reads back what SaveSettingToRegistry wrote; a value that is missing or unreadable keeps its current value.</summary>
@@ -237,6 +239,7 @@ namespace EvroTra
                 var name = load("Default" + type);
                 if (!string.IsNullOrEmpty(name)) _defaultCurves[type] = name;
             }
+            LoadInterfaceSettings(load);
         }
 
         static double LoadDouble(string text, double current)

@@ -15,5 +15,7 @@ namespace DevComponents.DotNetBar.Controls
             get { return Checked; }
             set { Checked = value is bool && (bool)value; }
         }
+
+        public System.Drawing.Color TextColor { get { return ForeColor; } set { ForeColor = value; } }
     }
 }

@@ -5,5 +5,10 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class DataGridViewX : DataGridView
     {
+        public bool HighlightSelectedColumnHeaders { get; set; }
+
+        public void BeginInit() => ((System.ComponentModel.ISupportInitialize)this).BeginInit();
+
+        public void EndInit() => ((System.ComponentModel.ISupportInitialize)this).EndInit();
     }
 }

@@ -17,5 +17,8 @@ namespace DevComponents.DotNetBar.Controls
             get { return TickStyle != TickStyle.None; }
             set { TickStyle = value ? TickStyle.BottomRight : TickStyle.None; }
         }
+
+        public int LabelWidth { get; set; }
+        public int Step { get; set; } = 1;
     }
 }

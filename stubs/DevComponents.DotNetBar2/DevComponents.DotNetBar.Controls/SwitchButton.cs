@@ -21,6 +21,10 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public string OnText { get; set; }
         public string OffText { get; set; }
+        public bool FocusCuesEnabled { get; set; } = true;
+        /// <summary>The value bound to the switch's on state.</summary>
+        public object ValueObject { get; set; }
+        public System.Drawing.Color BorderColor { get; set; }
 
         public event EventHandler ValueChanged;
     }

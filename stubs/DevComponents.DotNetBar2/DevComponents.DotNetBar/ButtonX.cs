@@ -35,5 +35,17 @@ namespace DevComponents.DotNetBar
             get { return ForeColor; }
             set { ForeColor = value; }
         }
+
+        public eHotTrackingStyle HotTrackingStyle { get; set; }
+        public eImagePosition ImagePosition { get; set; }
+
+        /// <summary>Horizontal placement of the text.</summary>
+        public eButtonTextAlignment TextAlignment
+        {
+            get { return TextAlign == ContentAlignment.MiddleLeft ? eButtonTextAlignment.Left : TextAlign == ContentAlignment.MiddleRight ? eButtonTextAlignment.Right : eButtonTextAlignment.Center; }
+            set { TextAlign = value == eButtonTextAlignment.Left ? ContentAlignment.MiddleLeft : value == eButtonTextAlignment.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter; }
+        }
+        public RoundRectangleShapeDescriptor Shape { get; set; }
+        public string Tooltip { get; set; }
     }
 }

@@ -6,6 +6,7 @@ namespace DevComponents.DotNetBar
     public class ColorEx
     {
         public Color Color { get; set; }
+        public int Alpha { get; set; } = 255;
         public eColorSchemePart ColorSchemePart { get; set; }
     }
 }

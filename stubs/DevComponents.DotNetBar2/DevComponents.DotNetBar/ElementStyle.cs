@@ -5,7 +5,10 @@ namespace DevComponents.DotNetBar
 {
     public class ElementStyle
     {
+        public string Name { get; set; }
         public Color TextColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
 
         public eCornerType CornerType { get; set; }
         public int CornerDiameter { get; set; }

@@ -13,5 +13,8 @@ namespace DevComponents.DotNetBar
         public eBorderType Border { get; set; }
         public int GradientAngle { get; set; }
         public StringAlignment Alignment { get; set; }
+
+        public System.Drawing.Image BackgroundImage { get; set; }
+        public eBackgroundImagePosition BackgroundImagePosition { get; set; }
     }
 }

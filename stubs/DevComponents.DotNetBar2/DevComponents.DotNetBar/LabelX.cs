@@ -10,6 +10,8 @@ namespace DevComponents.DotNetBar
 
         public bool WordWrap { get; set; }
 
+        public eDotNetBarStyle Style { get; set; }
+
         public eImagePosition ImagePosition { get; set; }
 
         /// <summary>Vertical alignment of the text.</summary>

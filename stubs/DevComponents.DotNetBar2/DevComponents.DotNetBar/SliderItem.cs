@@ -26,5 +26,7 @@ namespace DevComponents.DotNetBar
         }
 
         public event EventHandler ValueChanged;
+
+        public int Width { get; set; }
     }
 }

@@ -15,7 +15,28 @@ namespace DevComponents.DotNetBar
             set { Page.Text = value; }
         }
 
+        public TabItem() { }
+
+        public TabItem(System.ComponentModel.IContainer container)
+        {
+            container?.Add(Page);
+        }
+
+        public string Name
+        {
+            get { return Page.Name; }
+            set { Page.Name = value; }
+        }
+
+        public System.Drawing.Color TextColor
+        {
+            get { return Page.ForeColor; }
+            set { Page.ForeColor = value; }
+        }
+
         public object Tag { get; set; }
+
+        public System.Drawing.Image Image { get; set; }
 
         public bool Visible { get; set; } = true;
 

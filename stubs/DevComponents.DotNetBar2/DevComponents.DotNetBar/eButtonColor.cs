@@ -6,6 +6,9 @@ namespace DevComponents.DotNetBar
         TransparentWhite,
         BlueWithBackground,
         Flat,
-        OrangeWithBackground
+        OrangeWithBackground,
+        Blue,
+        BlueOrb,
+        OfficeLivingGlass
     }
 }

@@ -11,6 +11,9 @@ namespace DevComponents.DotNetBar
         PanelBackground2,
         PanelBorder,
         PanelText,
-        TabItemBorder
+        TabItemBorder,
+        BarBackground2,
+        BarDockedText,
+        ItemTextColor
     }
 }

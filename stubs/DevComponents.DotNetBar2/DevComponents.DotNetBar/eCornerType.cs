@@ -4,6 +4,7 @@ namespace DevComponents.DotNetBar
     public enum eCornerType
     {
         Square,
-        Rounded
+        Rounded,
+        Diagonal
     }
 }

@@ -7,6 +7,7 @@ namespace DevComponents.DotNetBar
         Office2007,
         Office2010,
         OfficeMobile2014,
-        VS2005
+        VS2005,
+        Metro
     }
 }

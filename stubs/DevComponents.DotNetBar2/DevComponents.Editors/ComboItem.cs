@@ -11,6 +11,7 @@ namespace DevComponents.Editors
         }
 
         public string Text { get; set; }
+        public System.Drawing.Image Image { get; set; }
         public object Tag { get; set; }
         public object Value { get; set; }
         public System.Drawing.StringAlignment TextAlignment { get; set; }

@@ -12,6 +12,8 @@ namespace Rhino.ApplicationSettings
 
         public static System.Drawing.Color SelectedObjectColor { get; set; } = System.Drawing.Color.Yellow;
 
+        public static System.Drawing.Color GridThinLineColor { get; set; } = System.Drawing.Color.FromArgb(135, 135, 135);
+
         static readonly System.Collections.Generic.Dictionary<PaintColor, System.Drawing.Color> s_paintColors = new System.Collections.Generic.Dictionary<PaintColor, System.Drawing.Color>();
 
         /// <summary>The colour of a part of the host's user interface (a control's face colour unless set).</summary>

@@ -14,6 +14,7 @@ namespace Rhino.Collections
 
         public ArchivableDictionary() { }
         public ArchivableDictionary(UserData parentUserData) { ParentUserData = parentUserData; }
+        public ArchivableDictionary(int version, string name) { Version = version; Name = name; }
 
         public UserData ParentUserData { get; }
         public int Version { get; set; }

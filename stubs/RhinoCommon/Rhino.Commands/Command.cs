@@ -33,6 +33,16 @@ namespace Rhino.Commands
 
         public static Result LastCommandResult { get; private set; }
 
+        /// <summary>The names of the loaded plug-ins' commands (English or local names).</summary>
+        public static string[] GetCommandNames(bool english, bool loaded)
+        {
+            var names = new System.Collections.Generic.List<string>();
+            foreach (var plugIn in Rhino.PlugIns.PlugIn.Loaded)
+                foreach (var command in plugIn.GetCommands())
+                    names.Add(english ? command.EnglishName : command.LocalName);
+            return names.ToArray();
+        }
+
         public static bool InCommand()
         {
             return s_running > 0;

@@ -26,6 +26,7 @@ namespace Rhino.Display
         public void DrawBox(BoundingBox box, Color color) { }
         public void DrawCurve(Curve curve, Color color, int thickness) { }
         public void DrawCurve(Curve curve, Color color) { }
+        public void DrawBrepWires(Brep brep, Color color) { }
 
         /// <summary>The host raises these as it draws each view; it has no views, so only a view feeding it raises them.</summary>
         public static event System.EventHandler<CalculateBoundingBoxEventArgs> CalculateBoundingBox;

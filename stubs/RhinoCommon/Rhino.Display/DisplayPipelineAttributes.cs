@@ -8,6 +8,8 @@ namespace Rhino.Display
     
         public bool ShadingEnabled { get; set; }
         public bool ShowCurves { get; set; } = true;
+        public System.Drawing.Color CurveColor { get; set; } = System.Drawing.Color.Black;
+        public int CurveThickness { get; set; } = 1;
         public bool XrayAllObjects { get; set; }
         public MeshDisplayAttributes MeshSpecificAttributes { get; } = new MeshDisplayAttributes();
 

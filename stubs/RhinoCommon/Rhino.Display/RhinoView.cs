@@ -31,5 +31,12 @@ namespace Rhino.Display
             using (var g = Graphics.FromImage(bitmap)) g.Clear(Rhino.ApplicationSettings.AppearanceSettings.ViewportBackgroundColor);
             return bitmap;
         }
+    
+        /// <summary>The view window's bounds (its client area).</summary>
+        public Rectangle Bounds { get { return ClientRectangle; } }
+        /// <summary>The live render engine drawing the view; the stand-in host has none.</summary>
+        public Rhino.Render.RealtimeDisplayMode RealtimeDisplayMode { get { return null; } }
+        /// <summary>Closes the view: it leaves its document's views.</summary>
+        public bool Close() { return Document != null && Document.Views.Remove(this); }
     }
 }

@@ -102,9 +102,32 @@ namespace Rhino.Display
             get { return m_location + m_direction * m_targetDistance; }
         }
 
+        Vector3d m_up = Vector3d.ZAxis;
+
+        /// <summary>The camera's up direction, square to the view direction; setting it tilts the camera about that direction.</summary>
         public Vector3d CameraUp
         {
             get { Vector3d x, y, z; GetCameraFrame(out x, out y, out z); return y; }
+            set { if (!value.IsTiny(RhinoMath.SqrtEpsilon)) m_up = value; }
+        }
+
+        /// <summary>Keeps the location; the target moves along the new direction at the same distance.</summary>
+        public void SetCameraDirection(Vector3d cameraDirection, bool updateTargetLocation)
+        {
+            if (!cameraDirection.Unitize()) return;
+            m_direction = cameraDirection;
+        }
+
+        /// <summary>Moves the camera and keeps its direction; the target moves with it.</summary>
+        public void SetCameraLocation(Point3d cameraLocation, bool updateTargetLocation)
+        {
+            m_location = cameraLocation;
+        }
+
+        /// <summary>Keeps the location and turns the camera to look at the target.</summary>
+        public void SetCameraTarget(Point3d targetLocation, bool updateCameraLocation)
+        {
+            SetCameraLocations(targetLocation, m_location);
         }
 
         public DisplayModeDescription DisplayMode { get; set; } = DisplayModeDescription.FindByName("Wireframe");
@@ -119,6 +142,24 @@ namespace Rhino.Display
         public void SetConstructionPlane(Plane plane)
         {
             m_constructionPlane = plane;
+        }
+
+        Rhino.DocObjects.ConstructionPlane m_gridSettings = new Rhino.DocObjects.ConstructionPlane();
+
+        /// <summary>The construction plane with its grid settings.</summary>
+        public Rhino.DocObjects.ConstructionPlane GetConstructionPlane()
+        {
+            return new Rhino.DocObjects.ConstructionPlane
+            {
+                Plane = m_constructionPlane, GridSpacing = m_gridSettings.GridSpacing, GridLineCount = m_gridSettings.GridLineCount,
+                SnapSpacing = m_gridSettings.SnapSpacing, ThickLineFrequency = m_gridSettings.ThickLineFrequency
+            };
+        }
+
+        public void SetConstructionPlane(Rhino.DocObjects.ConstructionPlane cplane)
+        {
+            m_constructionPlane = cplane.Plane;
+            m_gridSettings = cplane;
         }
 
         /// <summary>The world line under a screen point (pixels), from the near to the far plane of the frustum.</summary>
@@ -244,7 +285,7 @@ namespace Rhino.Display
         void GetCameraFrame(out Vector3d x, out Vector3d y, out Vector3d z)
         {
             z = -m_direction;
-            var up = Vector3d.ZAxis;
+            var up = m_up;
             if (Vector3d.CrossProduct(up, z).IsTiny(RhinoMath.SqrtEpsilon))
                 up = Vector3d.YAxis;
             x = Vector3d.CrossProduct(up, z);
@@ -263,5 +304,15 @@ namespace Rhino.Display
         {
             return depth * FilmHalfWidth / m_lensLength;
         }
+    
+        public bool IsParallelProjection { get { return !m_perspective; } }
+        /// <summary>Back to a perspective camera with the lens length, keeping the target.</summary>
+        public bool ChangeToPerspectiveProjection(bool symmetricFrustum, double lensLength) { if (lensLength > 0) m_lensLength = lensLength; m_perspective = true; return true; }
+        /// <summary>The screen port as a rectangle.</summary>
+        /// <summary>Takes the saved view's camera.</summary>
+        public bool PushViewInfo(Rhino.DocObjects.ViewInfo viewinfo, bool includeTraceImage) { if (viewinfo == null) return false; SetCameraLocations(viewinfo.Viewport.CameraTarget, viewinfo.Viewport.CameraLocation); return true; }
+
+        /// <summary>The screen port as a rectangle.</summary>
+        public Rectangle GetScreenPort() { return new Rectangle(System.Drawing.Point.Empty, Size); }
     }
 }

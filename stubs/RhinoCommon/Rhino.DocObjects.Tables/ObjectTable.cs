@@ -412,5 +412,9 @@ namespace Rhino.DocObjects.Tables
         public bool Replace(Guid objectId, Point3d point) => Replace(objectId, new Point(point));
 
         public int Select(IEnumerable<Guid> objectIds, bool select) => objectIds.Count(id => Select(id, select));
-}
+        /// <summary>Gives the object the render material.</summary>
+        public bool ModifyRenderMaterial(System.Guid objectId, Rhino.Render.RenderMaterial material) { var obj = Find(objectId); if (obj == null || material == null) return false; obj.RenderMaterial = material; return true; }
+
+        public RhinoObject[] FindByLayer(string layerName) { int index = m_doc.Layers.Find(layerName, true); return index < 0 ? null : FindByLayer(m_doc.Layers[index]); }
+    }
 }

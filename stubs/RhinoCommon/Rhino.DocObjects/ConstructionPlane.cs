@@ -8,5 +8,7 @@ namespace Rhino.DocObjects
         public Plane Plane { get; set; } = Plane.WorldXY;
         public double GridSpacing { get; set; } = 1.0;
         public int GridLineCount { get; set; } = 70;
+        public double SnapSpacing { get; set; } = 1.0;
+        public int ThickLineFrequency { get; set; } = 5;
     }
 }

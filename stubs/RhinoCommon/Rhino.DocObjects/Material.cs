@@ -21,6 +21,23 @@ namespace Rhino.DocObjects
         public double Transparency { get; set; }
         public double Shine { get; set; }
 
+        readonly System.Collections.Generic.Dictionary<string, string> m_userStrings = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>Attaches a named text to the material (null or empty removes it).</summary>
+        public bool SetUserString(string key, string value)
+        {
+            if (key == null) return false;
+            if (string.IsNullOrEmpty(value)) m_userStrings.Remove(key);
+            else m_userStrings[key] = value;
+            return true;
+        }
+
+        public string GetUserString(string key)
+        {
+            string value;
+            return key != null && m_userStrings.TryGetValue(key, out value) ? value : null;
+        }
+
         Texture m_environmentTexture;
 
         public Texture GetEnvironmentTexture()

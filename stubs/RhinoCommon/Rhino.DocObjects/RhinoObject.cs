@@ -44,6 +44,12 @@ namespace Rhino.DocObjects
             get { return Attributes.Mode == ObjectMode.Hidden; }
         }
 
+        /// <summary>The number of groups the object belongs to.</summary>
+        public int GroupCount
+        {
+            get { return Attributes.GroupCount; }
+        }
+
         public bool IsLocked
         {
             get { return Attributes.Mode == ObjectMode.Locked; }
@@ -169,5 +175,8 @@ namespace Rhino.DocObjects
         {
             return ObjectType + " " + Id;
         }
+    
+        /// <summary>The render material the object was given, or null.</summary>
+        public Rhino.Render.RenderMaterial RenderMaterial { get; set; }
     }
 }

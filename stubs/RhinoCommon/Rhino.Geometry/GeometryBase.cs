@@ -61,6 +61,9 @@ namespace Rhino.Geometry
 
         public int UserStringCount => m_userStrings == null ? 0 : m_userStrings.Count;
 
+        /// <summary>Whether the geometry can be turned into a Brep (breps and surfaces).</summary>
+        public bool HasBrepForm => this is Brep || this is Surface;
+
         /// <summary>The bounding box in the plane's frame.</summary>
         public BoundingBox GetBoundingBox(Plane plane)
         {

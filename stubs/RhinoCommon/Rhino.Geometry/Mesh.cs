@@ -320,9 +320,20 @@ namespace Rhino.Geometry
         {
             var c = box.GetCorners();
             var m = new Mesh();
-            foreach (var p in c) m.Vertices.Add(p);
             int[][] quads = { new[] { 0, 3, 2, 1 }, new[] { 4, 5, 6, 7 }, new[] { 0, 1, 5, 4 }, new[] { 1, 2, 6, 5 }, new[] { 2, 3, 7, 6 }, new[] { 3, 0, 4, 7 } };
-            foreach (var q in quads) m.Faces.AddFace(q[0], q[1], q[2], q[3]);
+            // Each side is a grid of quads (the counts along the box's x, y and z edges); points shared by two sides are one vertex.
+            int Count(int a, int b) => Math.Max(1, a % 4 == b % 4 ? zCount : (a % 4 + b % 4) % 4 == 1 ? xCount : yCount);
+            var index = new Dictionary<Point3d, int>();
+            int At(Point3d p) { if (!index.TryGetValue(p, out int i)) { i = m.Vertices.Add(p); index.Add(p, i); } return i; }
+            foreach (var q in quads)
+            {
+                int nu = Count(q[0], q[1]), nv = Count(q[0], q[3]);
+                Vector3d u = c[q[1]] - c[q[0]], v = c[q[3]] - c[q[0]];
+                Point3d P(int i, int j) => i == nu && j == nv ? c[q[2]] : i == nu && j == 0 ? c[q[1]] : i == 0 && j == nv ? c[q[3]] : c[q[0]] + u * ((double)i / nu) + v * ((double)j / nv);
+                for (int j = 0; j < nv; j++)
+                    for (int i = 0; i < nu; i++)
+                        m.Faces.AddFace(At(P(i, j)), At(P(i + 1, j)), At(P(i + 1, j + 1)), At(P(i, j + 1)));
+            }
             return m;
         }
 
@@ -471,5 +482,7 @@ namespace Rhino.Geometry
             if (modifyNormals)
                 Normals.ComputeNormals();
         }
-}
+        /// <summary>A flat grid of quads over the plane's domains, xCount by yCount faces.</summary>
+        public static Mesh CreateFromPlane(Plane plane, Interval xInterval, Interval yInterval, int xCount, int yCount) { if (xCount < 1 || yCount < 1) return null; var mesh = new Mesh(); for (int j = 0; j <= yCount; j++) for (int i = 0; i <= xCount; i++) mesh.Vertices.Add(plane.PointAt(xInterval.ParameterAt(i / (double)xCount), yInterval.ParameterAt(j / (double)yCount))); for (int j = 0; j < yCount; j++) for (int i = 0; i < xCount; i++) { int a = j * (xCount + 1) + i; mesh.Faces.AddFace(a, a + 1, a + xCount + 2, a + xCount + 1); } mesh.Normals.ComputeNormals(); return mesh; }
+    }
 }

@@ -81,6 +81,33 @@ namespace Rhino.PlugIns
             return false;
         }
 
+        /// <summary>The same check with the licence kinds the product accepts. The stand-in holds no key and no lease, so
+        /// nothing is validated and no licence is granted.</summary>
+        protected bool GetLicense(LicenseCapabilities licenseCapabilities, string textMask, ValidateProductKeyDelegate validateProductKeyDelegate, OnLeaseChangedDelegate leaseChangedDelegate)
+        {
+            return false;
+        }
+
+        /// <summary>Gives back a licence got with GetLicense; the stand-in never grants one, so there is none to return.</summary>
+        protected bool ReturnLicense()
+        {
+            return false;
+        }
+
+        /// <summary>Whether the plug-in writes its own data when the document is saved.</summary>
+        protected virtual bool ShouldCallWriteDocument(Rhino.FileIO.FileWriteOptions options)
+        {
+            return false;
+        }
+
+        protected virtual void WriteDocument(RhinoDoc doc, Rhino.FileIO.BinaryArchiveWriter archive, Rhino.FileIO.FileWriteOptions options)
+        {
+        }
+
+        protected virtual void ReadDocument(RhinoDoc doc, Rhino.FileIO.BinaryArchiveReader archive, Rhino.FileIO.FileReadOptions options)
+        {
+        }
+
         /// <summary>The object this plug-in hands to RhinoApp.GetPlugInObject callers.</summary>
         public virtual object GetPlugInObject()
         {
@@ -96,7 +123,9 @@ namespace Rhino.PlugIns
                     continue;
                 if (m_commands.Any(c => c.GetType() == type))
                     continue;
-                RegisterCommand((Command)Activator.CreateInstance(type));
+                // A command whose constructor throws is reported and left out; the plug-in's other commands load.
+                try { RegisterCommand((Command)Activator.CreateInstance(type)); }
+                catch (TargetInvocationException ex) { RhinoApp.WriteLine("Command " + type.Name + " could not be created: " + ex.InnerException.Message); }
             }
         }
 
@@ -141,7 +170,9 @@ namespace Rhino.PlugIns
         /// <summary>Loads the plug-in as the host does: its commands first, then OnLoad; a failed load drops its commands.</summary>
         internal LoadReturnCode Load(out string errorMessage)
         {
-            CreateCommands();
+            // An exception from the plug-in's CreateCommands is reported; the commands registered before it stay.
+            try { CreateCommands(); }
+            catch (Exception ex) { RhinoApp.WriteLine("CreateCommands of " + Name + " failed: " + ex.Message); }
             errorMessage = string.Empty;
             var rc = OnLoad(ref errorMessage);
             if (rc == LoadReturnCode.Success)

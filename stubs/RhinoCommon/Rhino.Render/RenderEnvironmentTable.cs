@@ -21,5 +21,8 @@ namespace Rhino.Render
         {
             return GetEnumerator();
         }
+    
+        /// <summary>Adds the environment once; false when it is already there.</summary>
+        public bool Add(RenderEnvironment environment) { if (environment == null || m_environments.Contains(environment)) return false; m_environments.Add(environment); return true; }
     }
 }

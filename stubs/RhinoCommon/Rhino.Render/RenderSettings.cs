@@ -7,5 +7,9 @@ namespace Rhino.Render
     {
         /// <summary>The size of the rendered image, in pixels (the host starts at 640 x 480).</summary>
         public Size ImageSize { get; set; } = new Size(640, 480);
+    
+        public Rhino.Display.BackgroundStyle BackgroundStyle { get; set; }
+        /// <summary>True while renders take the viewport's size rather than ImageSize.</summary>
+        public bool UseViewportSize { get; set; } = true;
     }
 }

@@ -10,5 +10,8 @@ namespace Rhino.Render
         {
             get { return Guid.Empty; }
         }
+    
+        /// <summary>The stand-in host draws no safe frame in its views.</summary>
+        public static bool SafeFrameEnabled { get { return false; } }
     }
 }

@@ -9,6 +9,9 @@ namespace Rhino.Runtime
         /// <summary>The skin the host loaded, or null.</summary>
         public static Skin ActiveSkin { get; private set; }
 
+        /// <summary>The skin's own settings.</summary>
+        public Rhino.PlugIns.PersistentSettings Settings { get; } = new Rhino.PlugIns.PersistentSettings();
+
         /// <summary>The name the host shows in its title bar; null keeps the host's own.</summary>
         protected virtual string ApplicationName
         {

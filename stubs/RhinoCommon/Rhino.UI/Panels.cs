@@ -56,6 +56,19 @@ namespace Rhino.UI
             return s_panels.TryGetValue(panelId, out PanelInfo info) && info.Window != null && !info.Window.IsDisposed && info.Window.Visible;
         }
 
+        /// <summary>Whether the panel is shown; the stand-in shows each panel in its own window, so a shown panel is
+        /// always its window's selected tab.</summary>
+        public static bool IsPanelVisible(Guid panelId, bool isSelectedTab)
+        {
+            return IsPanelVisible(panelId);
+        }
+
+        /// <summary>The open panel of this class (the document does not matter: the host has one).</summary>
+        public static T GetPanel<T>(RhinoDoc doc) where T : class
+        {
+            return GetPanel(typeof(T).GUID) as T;
+        }
+
         /// <summary>The panel's control while its window is open.</summary>
         public static object GetPanel(Guid panelId)
         {
@@ -69,6 +82,12 @@ namespace Rhino.UI
         public static void OpenPanelAsSibling(Guid panelId, Guid siblingPanelId)
         {
             OpenPanel(panelId);
+        }
+
+        /// <summary>Closes the panel of that type.</summary>
+        public static void ClosePanel(Type panelType)
+        {
+            ClosePanel(panelType.GUID);
         }
 
         public static void ClosePanel(Guid panelId)

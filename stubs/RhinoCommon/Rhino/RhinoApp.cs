@@ -132,9 +132,23 @@ namespace Rhino
             return plugIn != null ? plugIn.GetPlugInObject() : null;
         }
 
+        /// <summary>Runs the method on the host's thread (the stand-in's commands and events all run on it, so it runs
+        /// at once).</summary>
+        public static void InvokeOnUiThread(Delegate method, params object[] args)
+        {
+            method.DynamicInvoke(args);
+        }
+
+        /// <summary>Each handler runs in turn; one that throws is reported and the others still run, as the host does.</summary>
         internal static void RaiseInitialized()
         {
-            Initialized?.Invoke(null, EventArgs.Empty);
+            if (Initialized == null)
+                return;
+            foreach (EventHandler handler in Initialized.GetInvocationList())
+            {
+                try { handler(null, EventArgs.Empty); }
+                catch (Exception ex) { WriteLine("Initialized handler " + handler.Method.DeclaringType + "." + handler.Method.Name + " failed: " + ex.GetType().Name + ": " + ex.Message); }
+            }
         }
 
         internal static void RaiseIdle()

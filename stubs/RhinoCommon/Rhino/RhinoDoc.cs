@@ -55,6 +55,9 @@ namespace Rhino
         public Rhino.Render.RenderEnvironmentTable RenderEnvironments { get; } = new Rhino.Render.RenderEnvironmentTable();
         public Rhino.Render.RenderSettings RenderSettings { get; } = new Rhino.Render.RenderSettings();
 
+        /// <summary>The document's user strings.</summary>
+        public StringTable Strings { get; } = new StringTable();
+
         public bool Modified { get; set; }
         public double ModelAbsoluteTolerance { get; set; } = 0.001;
         public double ModelAngleToleranceRadians { get; set; } = Math.PI / 180.0;
@@ -106,6 +109,37 @@ namespace Rhino
         public static event EventHandler<DocumentSaveEventArgs> BeginSaveDocument;
         public static event EventHandler<DocumentSaveEventArgs> EndSaveDocument;
         public static event EventHandler<DocumentOpenEventArgs> EndOpenDocument;
+        public static event EventHandler<DocumentOpenEventArgs> BeginOpenDocument;
+        public static event EventHandler<DocumentEventArgs> NewDocument;
+
+        int m_readFileVersion = -1;
+
+        /// <summary>The version of the file the document was read from; -1 when it was not read from disk.</summary>
+        public int ReadFileVersion()
+        {
+            return m_readFileVersion;
+        }
+
+        /// <summary>Opens a model file (the stand-in's own form, see File3dm) as the host's document: the current one is
+        /// closed, the file's objects are added, and BeginOpenDocument and EndOpenDocument are raised. Null when the file
+        /// can't be read.</summary>
+        public static RhinoDoc OpenFile(string path)
+        {
+            if (!System.IO.File.Exists(path))
+                return null;
+            var model = Rhino.FileIO.File3dm.Read(path);
+            if (model == null)
+                return null;
+            var doc = NewActiveDoc();
+            doc.Name = System.IO.Path.GetFileName(path);
+            BeginOpenDocument?.Invoke(null, new DocumentOpenEventArgs(doc, path, false, false));
+            foreach (var obj in model.Objects)
+                doc.Objects.Add(obj.Geometry, obj.Attributes);
+            doc.m_readFileVersion = 6;
+            doc.Modified = false;
+            EndOpenDocument?.Invoke(null, new DocumentOpenEventArgs(doc, path, false, false));
+            return doc;
+        }
 
         readonly List<Tuple<string, EventHandler<Rhino.Commands.CustomUndoEventArgs>, object>> m_customUndo = new List<Tuple<string, EventHandler<Rhino.Commands.CustomUndoEventArgs>, object>>();
 
@@ -156,5 +190,13 @@ namespace Rhino
     
         /// <summary>The document's file name; empty while it is untitled.</summary>
         public string Name { get; internal set; } = string.Empty;
-}
+        public Rhino.Render.RenderMaterialTable RenderMaterials { get; } = new Rhino.Render.RenderMaterialTable();
+        public Rhino.Render.CurrentEnvironment CurrentEnvironment { get; } = new Rhino.Render.CurrentEnvironment();
+        public NamedViewTable NamedViews { get; } = new NamedViewTable();
+        /// <summary>The file the document was last read from or written to; empty before.</summary>
+        public string Path { get; internal set; } = string.Empty;
+        public bool WriteFile(string path, Rhino.FileIO.FileWriteOptions options) { var model = new Rhino.FileIO.File3dm(); foreach (var obj in Objects) if (obj.Geometry is Mesh) model.Objects.AddMesh((Mesh)obj.Geometry, obj.Attributes); if (!model.Write(path, null)) return false; Path = path; return true; }
+        /// <summary>Opens (or, in import mode, adds) a model file into the host's document.</summary>
+        public static bool ReadFile(string path, Rhino.FileIO.FileReadOptions options) { if (options != null && options.ImportMode) { var model = Rhino.FileIO.File3dm.Read(path); if (model == null || ActiveDoc == null) return false; foreach (var obj in model.Objects) ActiveDoc.Objects.Add(obj.Geometry, obj.Attributes); return true; } var doc = OpenFile(path); if (doc == null) return false; doc.Path = path; return true; }
+    }
 }

@@ -118,7 +118,7 @@ namespace RhinoGoldRenderStudio.Kernel.Materials
         /// Strips every leading digit and underscore, e.g. "01_Gold" gives "Gold"; all-digit or
         /// empty input gives an empty string.
         /// </summary>
-        public static string RemoveFirstNumbers(string str)
+        public static string RemoveFirstNumbers(this string str)
         {
             if (string.IsNullOrEmpty(str)) return string.Empty;
             if (char.IsDigit(str[0]) || str[0] == '_')
@@ -224,7 +224,7 @@ namespace RhinoGoldRenderStudio.Kernel.Materials
             string matName = saveData.NameArionMaterial;
             string path = GetFile(
                 System.IO.Path.Combine(
-                    Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
+                    System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
                     "IXVANOR Solutions\\Render Studio\\5.7"),
                 matName);
             // GetFile signals "not found" with an empty string, not null.

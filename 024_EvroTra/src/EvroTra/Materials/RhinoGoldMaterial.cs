@@ -45,6 +45,7 @@ namespace EvroTra.Materials
                     case "MaterialType": MaterialType = (RhinoGoldMaterialType)Enum.Parse(typeof(RhinoGoldMaterialType), e.Value); break;
                     case "Density": Density = double.Parse(e.Value, culture); break;
                     case "IxvanorId": IxvanorId = e.Value; break;
+                    case "NameArionMaterial": NameArionMaterial = e.Value; break;
                     case "Family": Family = e.Value.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToList(); break;
                     case "Diffuse": Diffuse = Color.FromArgb(int.Parse(e.Value, culture)); break;
                     case "Ambient": Ambient = Color.FromArgb(int.Parse(e.Value, culture)); break;
@@ -66,6 +67,8 @@ namespace EvroTra.Materials
         /// <summary>Density in g/cm3.</summary>
         public double Density { get; set; }
         public string IxvanorId { get; set; }
+        /// <summary>Name of the render studio material file that renders this material.</summary>
+        public string NameArionMaterial { get; set; }
         public List<string> Family { get; set; }
         public Color Diffuse { get; set; }
         public Color Ambient { get; set; }
@@ -127,6 +130,7 @@ namespace EvroTra.Materials
                 writer.WriteElementString("MaterialType", MaterialType.ToString());
                 writer.WriteElementString("Density", Density.ToString(culture));
                 writer.WriteElementString("IxvanorId", IxvanorId ?? string.Empty);
+                writer.WriteElementString("NameArionMaterial", NameArionMaterial ?? string.Empty);
                 writer.WriteElementString("Family", string.Join(";", Family));
                 writer.WriteElementString("Diffuse", Diffuse.ToArgb().ToString(culture));
                 writer.WriteElementString("Ambient", Ambient.ToArgb().ToString(culture));

@@ -1,0 +1,43 @@
+// Stand-in for DevComponents.DotNetBar.ButtonItem (DotNetBar control suite): a button item of a bar or drop-down;
+// Click is raised when it is pressed.
+using System;
+using System.Drawing;
+
+namespace DevComponents.DotNetBar
+{
+    public class ButtonItem : BaseItem
+    {
+        public ButtonItem() { }
+
+        public ButtonItem(string name)
+        {
+            Name = name;
+        }
+
+        public ButtonItem(string name, string text)
+        {
+            Name = name;
+            Text = text;
+        }
+
+        public Image Image { get; set; }
+        public bool Checked { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+        public SubItemsCollection SubItems { get; } = new SubItemsCollection();
+
+        public event EventHandler Click;
+
+        public void RaiseClick()
+        {
+            Click?.Invoke(this, EventArgs.Empty);
+        }
+
+        public bool BeginGroup { get; set; }
+        public Size ImageFixedSize { get; set; }
+        public eItemAlignment ItemAlignment { get; set; }
+        public bool RibbonWordWrap { get; set; }
+        public string Tooltip { get; set; }
+    }
+}

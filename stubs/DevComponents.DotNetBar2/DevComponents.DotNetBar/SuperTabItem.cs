@@ -1,0 +1,36 @@
+// Stand-in for DevComponents.DotNetBar.SuperTabItem (DotNetBar control suite): one tab of a SuperTabControl; its
+// attached control is shown while the tab is selected (several tabs may share one panel).
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class SuperTabItem : BaseItem
+    {
+        string _text;
+
+        internal SuperTabControl Owner { get; set; }
+
+        public new string Text
+        {
+            get { return _text; }
+            set
+            {
+                _text = value;
+                base.Text = value;
+                Owner?.TabTextChanged(this);
+            }
+        }
+
+        public Control AttachedControl { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get; set; } = true;
+
+        public System.Drawing.Image Image { get; set; }
+        public ImageAlignment ImageAlignment { get; set; }
+        public eItemAlignment ItemAlignment { get; set; }
+        public string Tooltip { get; set; }
+
+        public event System.EventHandler Click;
+        internal void RaiseClick() { Click?.Invoke(this, System.EventArgs.Empty); }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevComponents.DotNetBar.eOrientation (DotNetBar control suite).
+namespace DevComponents.DotNetBar
+{
+    public enum eOrientation
+    {
+        Horizontal,
+        Vertical
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Rhino;
+using Rhino.Geometry;
+using Rhino.UI;
+using RhinoGoldRenderStudio;
+using RhinoGoldRenderStudio.Kernel;
+using RhinoGoldRenderStudio.Presets;
+using RhinoGoldRenderStudio.UI;
+using Xunit;
+
+namespace Tests.RenderStudio
+{
+    /// <summary>The render studio plug-in in the host, after the host's script plug-in.</summary>
+    [Collection("RenderStudio")]
+    public class RenderStudioTests
+    {
+        static readonly string[] PlugIns = { "RhinoScript.rhp", "RhinoGoldRenderStudio.rhp" };
+        static readonly string Folder = Path.GetDirectoryName(typeof(RenderStudioTests).Assembly.Location);
+
+        /// <summary>The plug-in is a .rhp file, which the runtime does not probe for by name: it is the file the host loads.</summary>
+        static RenderStudioTests()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+                new System.Reflection.AssemblyName(e.Name).Name == "RhinoGoldRenderStudio"
+                    ? System.Reflection.Assembly.LoadFrom(Path.Combine(Folder, "RhinoGoldRenderStudio.rhp")) : null;
+        }
+
+        /// <summary>Runs the host with the plug-ins on these typed lines and test steps; returns its command line output.</summary>
+        static string InHost(params object[] items)
+        {
+            var output = new StringWriter();
+            Assert.Equal(0, RhinoHost.Host.Run(PlugIns.Select(p => Path.Combine(Folder, p)), new HostScript(items), output));
+            return output.ToString();
+        }
+
+        [Fact]
+        public void The_host_registers_the_commands_and_the_licence_check_refuses_the_render_command()
+        {
+            string output;
+            using (new DialogAnswers("OK"))
+                output = InHost("RenderStudio");
+            Assert.Contains("Loaded plug-in RhinoGoldRenderStudio: RenderStudioPresets, EasyPresets, RenderStudio, RenderStudioResetUserFolder", output);
+            Assert.Contains(RGLocalization.Localize.sINVALID_LICENSE, output);
+            Assert.Contains("RenderStudio: Failure", output);
+        }
+
+        /// <summary>
+        /// Behind the licence check, as the command goes on: the panel opens and initializes (its list views' Windows-only
+        /// theme call stops their setup under Mono); a render at the size the studio sets for renders writes an image of
+        /// that size.
+        /// </summary>
+        [Fact]
+        public void The_panel_opens_and_a_render_at_the_studio_size_writes_an_image_of_that_size()
+        {
+            var image = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            InHost(new Action(() =>
+            {
+                // The material thumbnails are listed with a file pattern from the hidden table, which reads empty and is
+                // refused: the panel only opens while the user folder has no materials yet.
+                if (Directory.Exists(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot))
+                    Directory.Delete(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, true);
+                Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
+                RenderStudioPanel.Instance.Initialize();
+                Assert.True(Panels.IsPanelVisible(RenderStudioPanel.Guid));
+
+                RenderTools.SetSafeFrame(true, 320, 200);
+                var size = RhinoDoc.ActiveDoc.RenderSettings.ImageSize;
+                RenderTools.RenderAndSave(image, 1, size.Width, size.Height, false);
+            }));
+            using (var saved = Image.FromFile(image))
+                Assert.Equal(new Size(320, 200), saved.Size);
+            File.Delete(image);
+        }
+
+        /// <summary>A camera preset of the panel's camera list is saved with a thumbnail of the view, which it loads again.</summary>
+        [Fact]
+        public void A_camera_preset_is_saved_with_its_thumbnail()
+        {
+            InHost(new Action(() =>
+            {
+                var name = Guid.NewGuid().ToString();
+                var viewport = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport;
+                Assert.True(new EvroTra.Animation.Camera(name, viewport.CameraLocation, viewport.CameraTarget, viewport.CameraUp).Save());
+                var preset = EvroTra.Animation.Camera.Load(name);
+                Assert.Equal(new Size(120, 90), preset.Preview.Size);
+                File.Delete(Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsCamera, name + ".GCam"));
+            }));
+        }
+
+        [Fact]
+        public void A_saved_preset_loads_and_gives_the_objects_on_its_layer_its_material()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            InHost(new Action(() =>
+            {
+                var doc = RhinoDoc.ActiveDoc;
+                var metals = Path.Combine(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, "Metals");
+                Directory.CreateDirectory(metals);
+                File.WriteAllText(Path.Combine(metals, "Gold.rgmat"), string.Empty);
+                int layer = doc.Layers.Add("Ring", Color.Goldenrod);
+                var attributes = doc.CreateDefaultAttributes();
+                attributes.LayerIndex = layer;
+                var ring = doc.Objects.Add(Mesh.CreateFromPlane(Plane.WorldXY, new Interval(0, 1), new Interval(0, 1), 1, 1), attributes);
+
+                var group = new PresetsGroup();
+                var preset = group.AddPreset();
+                preset.LayersInformation[0] = new LayerInfo("Ring") { MaterialFamily = "Metals", MaterialName = "Gold", Path = Path.Combine("Metals", "Gold") };
+                Assert.True(PresetsGroup.SaveToXml(group, file));
+
+                Assert.True(PresetsGroup.TryLoadFromXml(file, out var loaded));
+                Assert.True(loaded.SetPreset(preset.Name));
+                Assert.Equal("Gold", doc.Objects.Find(ring).RenderMaterial?.Name);
+            }));
+            File.Delete(file);
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var child in All(c))
+                    yield return child;
+            }
+        }
+    }
+}
