@@ -32,12 +32,13 @@ using System.Linq;
 using RGLocalization;
 using EvroTra.MyIxvanor;
 using Icons;
+using AccountManager.Forms;
 
 
 namespace RhinoGold
 {
     [CommandStyle(Style.ScriptRunner)]
-    public class RhinoGoldPlugIn : PlugIn
+    public partial class RhinoGoldPlugIn : PlugIn
     {
         public global::IXVANOR.Analytics.EventHelper EventHelper;
         public static bool KeepRGUserControlOpen = false; // use this property to change between RG UserCntrols without destroying the controls

@@ -14,7 +14,6 @@ using System.Security.Permissions;
 [assembly: AssemblyDescription("Rhino Gold Braverio Element app")]
 [assembly: AssemblyFileVersion("6.0.0.7")]
 [assembly: AssemblyInformationalVersion("6.0.0.7")]
-[assembly: AssemblyKeyFile("mykey.snk")]
 [assembly: AssemblyProduct("Rhino Gold Braverio Element app")]
 [assembly: AssemblyTitle("RhinoGold")]
 [assembly: AssemblyTrademark("")]

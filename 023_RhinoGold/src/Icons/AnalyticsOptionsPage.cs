@@ -16,7 +16,7 @@ namespace Icons
         {
         }
 
-        public override object PageControl
+        public override System.Windows.Forms.Control PageControl
         {
             get
             {

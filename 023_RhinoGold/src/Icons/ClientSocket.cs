@@ -8,6 +8,7 @@ using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Materials;
 using RhinoGold.Comandos.NewElements;
+using RhinoGoldSettings = RhinoGold.Comandos.NewElements.RhinoGoldSettings;
 
 namespace Icons
 {

@@ -5,13 +5,9 @@ using AccountManager;
 using CommonSkin;
 using File = System.IO.File;
 using RhinoGold.UI.Settings;
-using EvroTra.RhinoGoldSettings;
-using RhinoGoldRenderStudio;
-using RhinoGoldRenderStudio.Properties;
+using static EvroTra.RhinoGoldSettings;
 using RGLocalization;
 using Rhino.UI;
-using Rhino.Runtime;
-using Localization = RhinoSlicerComponent.LOC.Localization;
 
 namespace Icons
 {
@@ -24,14 +20,14 @@ namespace Icons
         {
             settingsControl = new SettingsControl();
         }
-        public override object PageControl => settingsControl;
+        public override System.Windows.Forms.Control PageControl => settingsControl;
 
         public override bool ShowDefaultsButton => true;
 
         public override void OnCancel()
         {
             // Reapplies the control's values before base cancel handling.
-            settingsControl.ApplySettings();
+            settingsControl.RestoreSettings();
             base.OnCancel();
         }
 

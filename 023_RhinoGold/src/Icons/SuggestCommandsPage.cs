@@ -64,7 +64,7 @@ namespace Icons
             base.OnSizeParent(width, height);
         }
 
-        public override object PageControl
+        public override System.Windows.Forms.Control PageControl
         {
             get
             {

@@ -8,6 +8,7 @@ using Rhino.DocObjects;
 using Rhino.Runtime;
 using EvroTra.Materials;
 using RhinoGoldSkin;
+using static EvroTra.RhinoGoldSettings;
 
 namespace Icons
 {

@@ -6,7 +6,7 @@ using RGLobalizationStrings = RGLocalization.Localize;
 using System;
 using EvroTra.Geometry.Patterns;
 using Rhino.UI;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 
 namespace Icons
 {

@@ -24,7 +24,7 @@ namespace Icons
             base.OnDefaults();
         }
 
-        public override object PageControl
+        public override System.Windows.Forms.Control PageControl
         {
             get
             {

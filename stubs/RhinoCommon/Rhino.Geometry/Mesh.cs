@@ -323,8 +323,14 @@ namespace Rhino.Geometry
             int[][] quads = { new[] { 0, 3, 2, 1 }, new[] { 4, 5, 6, 7 }, new[] { 0, 1, 5, 4 }, new[] { 1, 2, 6, 5 }, new[] { 2, 3, 7, 6 }, new[] { 3, 0, 4, 7 } };
             // Each side is a grid of quads (the counts along the box's x, y and z edges); points shared by two sides are one vertex.
             int Count(int a, int b) => Math.Max(1, a % 4 == b % 4 ? zCount : (a % 4 + b % 4) % 4 == 1 ? xCount : yCount);
-            var index = new Dictionary<Point3d, int>();
-            int At(Point3d p) { if (!index.TryGetValue(p, out int i)) { i = m.Vertices.Add(p); index.Add(p, i); } return i; }
+            var index = new Dictionary<(double, double, double), int>();
+            int At(Point3d p)
+            {
+                var key = (Math.Round(p.X, 9), Math.Round(p.Y, 9), Math.Round(p.Z, 9));
+                if (!index.TryGetValue(key, out int i)) { i = m.Vertices.Add(p); index.Add(key, i); }
+                return i;
+            }
+            foreach (var p in c) At(p);
             foreach (var q in quads)
             {
                 int nu = Count(q[0], q[1]), nv = Count(q[0], q[3]);

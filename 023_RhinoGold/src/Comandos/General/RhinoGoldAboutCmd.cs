@@ -1,7 +1,7 @@
 using System;
 using Rhino;
 using Rhino.Commands;
-using RhinoGoldSkin.About;
+using RhinoGold.UI.About;
 
 namespace RhinoGold.Comandos.General
 {

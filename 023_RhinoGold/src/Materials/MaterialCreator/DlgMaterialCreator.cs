@@ -7,7 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using Rhino;
 using Rhino.Render;
 using EvroTra.Materials;
-using EvroTra.ObjectCatalog;
 
 namespace RhinoGold.Materials.MaterialCreator
 {

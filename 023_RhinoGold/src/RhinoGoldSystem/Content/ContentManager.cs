@@ -17,7 +17,7 @@ using RhinoGold.RhinoGoldSystem.RMenu;
 using RhinoGold.UI.Panels;
 using RGLocalization;
 using EvroTra.Tools;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Materials;
 

@@ -18,7 +18,7 @@ using RhinoGold.IXVANOR.PrivateTools.PresetMaker;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.Panels;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Objects.Support;
 using EvroTra.Tools;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using RhinoGold.UI.VisualObjet;
 using Rhino;
 using Rhino.DocObjects;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra;
 using EvroTra.Materials;
 using RGLocalization;

@@ -11,7 +11,6 @@ using Extension_Library;
 using RGLocalization;
 using Rhino;
 using Rhino.UI;
-using RhinoGold.OptionsPages.Pages;
 using RhinoGold.Properties;
 using EvroTra;
 using EvroTra.Presets;

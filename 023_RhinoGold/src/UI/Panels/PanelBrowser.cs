@@ -504,7 +504,7 @@ namespace RhinoGold.UI.Panels {
         /// <param name="node">Node to be adaptec on the the TreeView Control</param>
         /// <typeparam name="T">Type to be filter</typeparam>
         /// <returns>True if found, False if not found</returns>
-        private bool FillNode<T>( string title, Bitmap img, out Node node ) where T : IObject{
+        private bool FillNode<T>( string title, Bitmap img, out Node node ) where T : IRhinoGoldObject{
             // On an empty list this returns false and leaves node null, so the caller adds
             // nothing.
             node = null;
@@ -548,7 +548,7 @@ namespace RhinoGold.UI.Panels {
             return true;
         }
 
-        private void AddNodesMultiplePartsObject<T>( ref Node nodeSegment, List<T> listedobject ) where T : IObject{
+        private void AddNodesMultiplePartsObject<T>( ref Node nodeSegment, List<T> listedobject ) where T : IRhinoGoldObject{
 
             // Every part id already listed. A later object whose id is among them is skipped, so
             // each assembly appears once. This depends on list order: a part that comes before its

@@ -6,12 +6,10 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Runtime;
 using Rhino.UI;
-using RhinoGold.Handlers.Base;
-using RhinoGold.Handlers.Entities;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Materials;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -190,7 +188,7 @@ namespace RhinoGold.UI.Panels
 
         private void AddDataGridObjectsRow(double weight)
         {
-            var grams = Settings.WeightUnit == WeightUnits.Grams;
+            var grams = EvroTra.RhinoGoldSettings.Settings.WeightUnit == WeightUnits.Grams;
 
             foreach (var metal in _metals)
             {
@@ -334,7 +332,7 @@ namespace RhinoGold.UI.Panels
             dataGrid.Columns.Add("Metals", _strMetal);
             // The unit header is fixed when the grid is built, whereas AddRow reads the setting
             // again for every row's text.
-            var dWT = Settings.WeightUnit == WeightUnits.DWT;
+            var dWT = EvroTra.RhinoGoldSettings.Settings.WeightUnit == WeightUnits.DWT;
             if (!dWT)
             {
                 int col3 = dataGrid.Columns.Add("Grams", _gramsStrings);

@@ -1,6 +1,6 @@
 using Rhino;
 using System.Windows.Forms;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using RhinoGoldRenderStudio;
 using RhinoGoldRenderStudio.Properties;
 using System.IO;

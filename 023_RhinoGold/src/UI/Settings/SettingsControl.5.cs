@@ -3,6 +3,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using RGLocalization;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
+using RhinoGold.Properties;
 using EvroTra;
 using System;
 using System.Collections.Generic;

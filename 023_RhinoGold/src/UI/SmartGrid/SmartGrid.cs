@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.Display;
+using Rhino.DocObjects;
 
 #endregion
 

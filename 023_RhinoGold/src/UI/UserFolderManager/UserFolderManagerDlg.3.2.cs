@@ -12,7 +12,7 @@ using Rhino.Input.Custom;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.RGCurves;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using DialogResult = System.Windows.Forms.DialogResult;
 using EvroTra.UI.Dialogs;

@@ -4,7 +4,7 @@ using Rhino;
 using Rhino.DocObjects;
 
 using EvroTra;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using RGLocalization;
 using System.Runtime.Serialization.Json;
 using Rhino.Geometry;

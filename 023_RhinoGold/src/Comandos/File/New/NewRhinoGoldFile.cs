@@ -31,7 +31,7 @@ namespace RhinoGold.Comandos.File.New
 			if (doc.Modified && !doc.SaveCurrentFile(base.PlugIn.Name))
 				return Result.Cancel;
 
-			var templateFile = ApplicationSettings.FileSettings.TemplateFile;
+			var templateFile = Rhino.ApplicationSettings.FileSettings.TemplateFile;
 			string command;
 			// The template script is used only when the setting is non-null and the file exists;
 			// otherwise the fallback script runs.

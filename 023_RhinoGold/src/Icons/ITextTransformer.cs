@@ -1,0 +1,10 @@
+namespace Icons
+{
+    /// <summary>
+    /// Turns a text into the form another plug-in reads back.
+    /// </summary>
+    interface ITextTransformer
+    {
+        string Transform(string text);
+    }
+}
