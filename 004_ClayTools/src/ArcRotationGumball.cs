@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Rhino;
+using ApplicationSettings = Rhino.ApplicationSettings;
 using Rhino.Collections;
 using Rhino.Display;
 using Rhino.DocObjects;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Runtime.InteropServices;
 

@@ -264,7 +264,7 @@ namespace ClayTools
 			clay = new ClayKernel.Ctor.ClayCreator(vertices3f,
 			divPerimeter,
 			divLength,
-			ClayKernel.Ctor.ClayCreator.CreaseType.Max,
+			ClayKernel.Ctor.ClayCreator.CreaseType.NONE,
 			-1,
 			-1).Clay;
 		}

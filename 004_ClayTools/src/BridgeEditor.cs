@@ -164,10 +164,10 @@ namespace ClayTools
             if (this.claySurface != null)
             {
                 // Both ends come from the selections of the two objects
-                cPointTangent1 = PointConverter.GetAverageNormal(clay.ClayGeometry, clay.GetSelection().Item1, selectionMode);
-                tempCenter1 = PointConverter.GetCentroid(clay.ClayGeometry, clay.GetSelection().Item1, selectionMode);
-                cPointTangent2 = PointConverter.GetAverageNormal(claySurface.ClayGeometry, claySurface.GetSelection().Item1, selectionMode);
-                tempCenter2 = PointConverter.GetCentroid(claySurface.ClayGeometry, claySurface.GetSelection().Item1, selectionMode);
+                cPointTangent1 = SelectionGeometry.GetAverageNormal(clay.ClayGeometry, clay.GetSelection().Item1, selectionMode);
+                tempCenter1 = SelectionGeometry.GetCentroid(clay.ClayGeometry, clay.GetSelection().Item1, selectionMode);
+                cPointTangent2 = SelectionGeometry.GetAverageNormal(claySurface.ClayGeometry, claySurface.GetSelection().Item1, selectionMode);
+                tempCenter2 = SelectionGeometry.GetCentroid(claySurface.ClayGeometry, claySurface.GetSelection().Item1, selectionMode);
 
                 this.bridge = new Bridge(clay.ClayGeometry,
                           this.claySelectedGroups,
@@ -181,12 +181,12 @@ namespace ClayTools
                 ClayKernel.Connectivity.Connectivity.ConnectionType connType;
                 // Contours and GuideCurves share one connection type. Every other mode groups the
                 // selection by minimum angle, matching the selection command.
-                if (selectionMode == ClayKernel.SelectionMode.Contours)
-                    connType = ClayKernel.Connectivity.Connectivity.ConnectionType.ConnectEdgesContourGuides;
-                else if (selectionMode == ClayKernel.SelectionMode.GuideCurves)
-                    connType = ClayKernel.Connectivity.Connectivity.ConnectionType.ConnectEdgesContourGuides;
+                if (selectionMode == ClayKernel.SelectionMode.Edge)
+                    connType = ClayKernel.Connectivity.Connectivity.ConnectionType.Edge;
+                else if (selectionMode == ClayKernel.SelectionMode.Edge)
+                    connType = ClayKernel.Connectivity.Connectivity.ConnectionType.Edge;
                 else
-                    connType = ClayKernel.Connectivity.Connectivity.ConnectionType.MinAngle;
+                    connType = ClayKernel.Connectivity.Connectivity.ConnectionType.Face;
 
                 // Both ends come from the connected groups of the one object
                 var connectedGroups =
@@ -194,10 +194,10 @@ namespace ClayTools
                                                             connType);
                 // A single object needs at least two connected groups, one for each end of the
                 // bridge.
-                cPointTangent1 = PointConverter.GetAverageNormal(clay.ClayGeometry, connectedGroups[0], selectionMode);
-                tempCenter1 = PointConverter.GetCentroid(clay.ClayGeometry, connectedGroups[0], selectionMode);
-                cPointTangent2 = PointConverter.GetAverageNormal(clay.ClayGeometry, connectedGroups[1], selectionMode);
-                tempCenter2 = PointConverter.GetCentroid(clay.ClayGeometry, connectedGroups[1], selectionMode);
+                cPointTangent1 = SelectionGeometry.GetAverageNormal(clay.ClayGeometry, connectedGroups[0], selectionMode);
+                tempCenter1 = SelectionGeometry.GetCentroid(clay.ClayGeometry, connectedGroups[0], selectionMode);
+                cPointTangent2 = SelectionGeometry.GetAverageNormal(clay.ClayGeometry, connectedGroups[1], selectionMode);
+                tempCenter2 = SelectionGeometry.GetCentroid(clay.ClayGeometry, connectedGroups[1], selectionMode);
 
                 this.bridge = new Bridge(clay.ClayGeometry,
                 this.claySelectedGroups,
@@ -320,7 +320,7 @@ namespace ClayTools
                     {
                         // The curve has to start near the first selection
                         var target1 = SelectionGeometry.GetCentroid(
-                            clay.ClayGeometry, bridge.SelectedVerts1, ClayKernel.SelectionMode.GuideCurves);
+                            clay.ClayGeometry, bridge.SelectedVerts1, ClayKernel.SelectionMode.Edge);
 
                         var dist1 = target1.DistanceTo(initialCurve.PointAtStart);
                         var dist2 = target1.DistanceTo(initialCurve.PointAtEnd);

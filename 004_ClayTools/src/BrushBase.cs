@@ -49,9 +49,9 @@ namespace ClayTools
         /// </summary>
         public void CopyFixedVertices(List<uint> indices)
         {
-        	float[] verticesTargetFinal = target.host.Mesh.TargetVertices;
-        	float[] vertices = target.host.Mesh.GetVertices();
-        	uint[] groups = target.host.Mesh.GetVertexGroups();
+        	float[] verticesTargetFinal = target.host.surfaces.Positions;
+        	float[] vertices = target.host.surfaces.GetSmoothedPositions();
+        	uint[] groups = target.host.surfaces.GetVisitMarks();
             int num2 = target.settings.ActiveGroup;
             int num3 = indices.Count;
             for (int i = 0; i < num3; i++)
@@ -94,7 +94,7 @@ namespace ClayTools
         {
             int num = indices.Count;
             List<uint> list = new List<uint>(0);
-            float[] verticesTargetFinal = target.host.Mesh.GetNormals();
+            float[] verticesTargetFinal = target.host.surfaces.GetNormals();
             double x = direction[0];
             double y = direction[1];
             double z = direction[2];
@@ -121,7 +121,7 @@ namespace ClayTools
         /// </summary>
         protected Rhino.Geometry.Vector3d ComputeAverageNormal(List<uint> indices)
         {
-            float[] verticesTargetFinal = target.host.Mesh.GetNormals();
+            float[] verticesTargetFinal = target.host.surfaces.GetNormals();
             double num = 0.0;
             double num2 = 0.0;
             double num3 = 0.0;
@@ -147,7 +147,7 @@ namespace ClayTools
         /// </summary>
         protected Rhino.Geometry.Point3d ComputeCentroid(List<uint> indices)
         {
-            float[] verticesTargetFinal = target.host.Mesh.TargetVertices;
+            float[] verticesTargetFinal = target.host.surfaces.Positions;
             int count = indices.Count;
             double num5 = 0.0;
             double num6 = 0.0;
@@ -169,10 +169,10 @@ namespace ClayTools
         /// </summary>
         protected void ComputeNeighborAverages(List<float> averages)
         {
-            uint[] numArray = target.host.Mesh.GetNeighborRanges();
-            uint[] numArray2 = target.host.Mesh.GetNeighborIndices();
-            uint[] numArray3 = target.host.Mesh.GetBoundaryFlags();
-            float[] numArray4 = target.host.Mesh.TargetVertices;
+            uint[] numArray = target.host.surfaces.GetAdjacencyRanges();
+            uint[] numArray2 = target.host.surfaces.GetNeighborList();
+            uint[] numArray3 = target.host.surfaces.GetBoundaryFlags();
+            float[] numArray4 = target.host.surfaces.Positions;
             int num = this.affectedIndices.Count;
 
             for (int i = 0; i < num; i++)

@@ -22,10 +22,10 @@ namespace ClayTools
         {
             cSourceTIScheme = context;
             newFacePoints = facePoints;
-            vpoints = cSourceTIScheme.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a;
-            vtags = cSourceTIScheme.host.c638eb94480d57d9ba5959dd3045da2ff.c0690f867cc06c5ef25bc61de63d95145();
-            fpInsert = context.host.cb8e369e53224ac024015bc2040e1a074.c5d9ea257cf19338ce48f03a2bb27d84c();
-            gNewVertex = new int[context.host.c638eb94480d57d9ba5959dd3045da2ff.c64a4550ee710443debc6a81201b24fde()];
+            vpoints = cSourceTIScheme.host.surfaces.Positions;
+            vtags = cSourceTIScheme.host.meshes.GetEdgeUseCounts();
+            fpInsert = context.host.surfaces.GetVertexCount();
+            gNewVertex = new int[context.host.meshes.GetEdgeCount()];
         }
 
         /// <summary>
@@ -208,22 +208,22 @@ namespace ClayTools
         {
             // Room for one point per original vertex, one per shared edge slot and one per face.
             // Three floats are stored per point.
-            float[] newDstVPntCoords = new float[(source.host.cb8e369e53224ac024015bc2040e1a074.c5d9ea257cf19338ce48f03a2bb27d84c() +
-                source.host.c638eb94480d57d9ba5959dd3045da2ff.c64a4550ee710443debc6a81201b24fde() +
-                source.host.c05d0f1eed155eecf2428b754b8609c32.c1c801b7ac0242fdc38fe97e513951dc5()) * 3];
-            target.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a = newDstVPntCoords;
+            float[] newDstVPntCoords = new float[(source.host.surfaces.GetVertexCount() +
+                source.host.meshes.GetEdgeCount() +
+                source.host.curves.GetFaceCount()) * 3];
+            target.host.surfaces.Positions = newDstVPntCoords;
 
             // Each source face becomes four faces of four indices each, which is 16 ints per face.
             // A triangle's four children fill their unused fourth entry with -1.
-            int[] newDstFFVIndices = new int[source.host.c05d0f1eed155eecf2428b754b8609c32.c291bd0bce1e75a05ad766c8a25534c70() * 4 * 4];
-            target.host.c05d0f1eed155eecf2428b754b8609c32.c90c067c0b9c720311c370558c1ff0fe8(newDstFFVIndices);
+            int[] newDstFFVIndices = new int[source.host.curves.GetFaceCount() * 4 * 4];
+            target.host.curves.SetQuadIndices(newDstFFVIndices);
 
             // This call must come before BuildQuadTopology. It fills slots 0 up to the vertex
             // count, and BuildQuadTopology appends new points after them into the same array.
-            ComputeVertexPositions(source, target.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a);
+            ComputeVertexPositions(source, target.host.surfaces.Positions);
             int[] gNewVertex = BuildQuadTopology(source,
-                target.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a,
-                target.host.c05d0f1eed155eecf2428b754b8609c32.c85e611544e2d02dd0ee0512db050c7ce());
+                target.host.surfaces.Positions,
+                target.host.curves.GetQuadIndices());
             target.Refresh();
 
             return target;
@@ -243,18 +243,18 @@ namespace ClayTools
             float[] newPositions)
         {
 
-            float[] pnts = source.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a; // point position vector
-            int[] ffv = source.host.c05d0f1eed155eecf2428b754b8609c32.c85e611544e2d02dd0ee0512db050c7ce();
-            List<uint> vt = source.host.c638eb94480d57d9ba5959dd3045da2ff.c0690f867cc06c5ef25bc61de63d95145();
-            int[] vc = new int[source.host.c05d0f1eed155eecf2428b754b8609c32.c291bd0bce1e75a05ad766c8a25534c70() * 4];
-            uint[] vertFacesNE = source.host.cb8e369e53224ac024015bc2040e1a074.c0526d51b1e34a0d6684f3e3354b128f7();
-            uint[] vertEdgesNE = source.host.cb8e369e53224ac024015bc2040e1a074.caf1681b1b7d25055455a677357100aa1();
-            uint[] vertNE = source.host.cb8e369e53224ac024015bc2040e1a074.c305bee70bac8d190edff35a48e84638d();
-            uint[] vertFNeighbours = source.host.cb8e369e53224ac024015bc2040e1a074.cb7da54748d3dc734d0d6f6d4e72c8c73();
-            uint[] vertENeighbours = source.host.cb8e369e53224ac024015bc2040e1a074.c8c44c346f87b0de446c09f933115f860();
-            bool repNFVT = source.host.c05d0f1eed155eecf2428b754b8609c32.c327f37a14407e8aa805d3ee8d37c893f();
+            float[] pnts = source.host.surfaces.Positions; // point position vector
+            int[] ffv = source.host.curves.GetQuadIndices();
+            List<uint> vt = source.host.meshes.GetEdgeUseCounts();
+            int[] vc = new int[source.host.curves.GetFaceCount() * 4];
+            uint[] vertFacesNE = source.host.surfaces.GetBoundaryFlags();
+            uint[] vertEdgesNE = source.host.surfaces.GetAdjacencyRanges();
+            uint[] vertNE = source.host.surfaces.GetNeighborList();
+            uint[] vertFNeighbours = source.host.surfaces.GetIndexRanges();
+            uint[] vertENeighbours = source.host.surfaces.GetFlatIndices();
+            bool repNFVT = source.host.curves.AreAllFacesTriangles();
 
-            int nvert = source.host.cb8e369e53224ac024015bc2040e1a074.c5d9ea257cf19338ce48f03a2bb27d84c();
+            int nvert = source.host.surfaces.GetVertexCount();
             for (int i = 0; i < nvert; i++)
             {
                 int pos = i * 3;
@@ -528,15 +528,15 @@ namespace ClayTools
             float[] newPositions,
             int[] quadIndices)
         {
-            int[] pntIndices = context.host.c05d0f1eed155eecf2428b754b8609c32.c85e611544e2d02dd0ee0512db050c7ce();
-            int[] newfaceinfo = context.host.c638eb94480d57d9ba5959dd3045da2ff.cc152ed97f325bdca87dd7a57ce904ce9;
+            int[] pntIndices = context.host.curves.GetQuadIndices();
+            int[] newfaceinfo = context.host.meshes.adjacency;
 
             // A fresh subdivider is built over the source context, so edge and face points are
             // computed from the original positions, not from the smoothed corners that
             // ComputeVertexPositions has already written into newPositions. Its insert counter
             // starts at the source vertex count, so new points go after the original corner slots.
             CatmullClarkSubdivider computer = new CatmullClarkSubdivider(context, newPositions);
-            int nface = context.host.c05d0f1eed155eecf2428b754b8609c32.c291bd0bce1e75a05ad766c8a25534c70();
+            int nface = context.host.curves.GetFaceCount();
             for (int ii = 0; ii < nface; ii++)
             {
                 int id = ii * 4;

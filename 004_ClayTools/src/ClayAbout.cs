@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 
 namespace ClayTools
 {

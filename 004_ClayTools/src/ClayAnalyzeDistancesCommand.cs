@@ -4,7 +4,6 @@ using LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Commands;
 using Triangulation;
-using UI;
 
 namespace ClayTools
 {

@@ -1,6 +1,7 @@
 namespace ClayTools
 {
   using LocalizationGlobal;
+  using Localization = LocalizationGlobal.Localization;
   using Rhino;
   using Rhino.Commands;
   using Rhino.Geometry;
@@ -48,7 +49,7 @@ namespace ClayTools
     /// </summary>
     internal static Result ExecuteClayCheck(RhinoDoc doc, RunMode mode)
     {
-      if (ClayooPlugIn.Session.LicenseInfo.IsValid())
+      if (ClayooPlugIn.Session.LicenseInfo.LicenseIsValid())
       {
         return Result.Success;
       }

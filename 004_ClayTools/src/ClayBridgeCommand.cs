@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
-using Rhino.Input.Gumball;
 using Rhino.Input;
 using Rhino.DocObjects;
 using ClayKernel;
@@ -18,6 +17,7 @@ using IXVANOR;
 using Triangulation;
 using AccountManager.Forms;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 
 namespace ClayTools
 {
@@ -137,7 +137,7 @@ namespace ClayTools
       {
          stitched = false;
          NakedEdge = false;
-         if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Faces)
+         if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Face)
          {
             var facegroups = Connectivity.GetConnectedFaceGroups(inputmesh1.ClayGeometry, out loopindex, inputmesh1.GetSelection().Item1,
                 inputmesh1.GetSelection().Item2, inputmesh1.ClayGeometry.GetTag());
@@ -219,7 +219,7 @@ namespace ClayTools
             // Both loops must share one analysis result; any mismatch is rejected.
             if (loop1analysis == loop2analysis)
             {
-               if (loop1analysis == LoopAnalysis.PerimeterCurve)
+               if (loop1analysis == LoopAnalysis.OpenLoop)
                {
                   // Two perimeter loops with more than one edge must consist only of naked edges
                   // on both meshes. A single edge not in the naked set rejects the selection.
@@ -292,11 +292,11 @@ namespace ClayTools
          SubdivisionMeshObject inputmesh2 = null;
          List<SubdivisionMeshObject> cmesh = ObjectSelector.GetSelectedObjects<SubdivisionMeshObject>();
 
-         if (ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.Faces)
+         if (ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.Face)
          {
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.Edges)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.Edge)
             {
-               ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Faces;
+               ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Face;
             }
          }
 
@@ -311,7 +311,7 @@ namespace ClayTools
          if (inputmesh1 != null)
             return true;
 
-         if (!ObjectSelector.SelectFacesOnMesh(Localization.Localize.Select_faces_to_bridge_and_press_enter, 0, 0))
+         if (!ObjectSelector.PickObjects(Localization.Localize.Select_faces_to_bridge_and_press_enter, 0, 0))
             return false;
 
          return true;

@@ -49,16 +49,16 @@ namespace ClayTools
             if (_values.IsTrimmed)
                 u += _values.Degree;
 
-            ClayCreator.CreaseType crease = ClayCreator.CreaseType.no;
+            ClayCreator.CreaseType crease = ClayCreator.CreaseType.NONE;
 
             // Rebuild maps to an outside crease, inverted to an inside crease, and both together
             // to a crease on both sides.
             if (_values.ShouldRebuild && _values.IsInverted)
-                crease = ClayCreator.CreaseType.both;
+                crease = ClayCreator.CreaseType.BOTH;
             else if (_values.ShouldRebuild)
-                crease = ClayCreator.CreaseType.outside;
+                crease = ClayCreator.CreaseType.TOP;
             else if (_values.IsInverted)
-                crease = ClayCreator.CreaseType.inside;
+                crease = ClayCreator.CreaseType.BOT;
 
             // Columns along the rail: segments times step plus one when symmetric, otherwise point
             // count plus one; it must match the v used by the point builder.

@@ -235,19 +235,19 @@ namespace ClayTools
 
             int tempvDivs = vDivs + 1;
 
-            ClayCreator.CreaseType creaseType = ClayCreator.CreaseType.No;
+            ClayCreator.CreaseType creaseType = ClayCreator.CreaseType.NONE;
 
             if (addCreaseEdgesU && addCreaseEdgesV)
             {
-                creaseType = ClayCreator.CreaseType.Both;
+                creaseType = ClayCreator.CreaseType.BOTH;
             }
             else if (addCreaseEdgesU)
             {
-                creaseType = ClayCreator.CreaseType.U;
+                creaseType = ClayCreator.CreaseType.TOP;
             }
             else if (addCreaseEdgesV)
             {
-                creaseType = ClayCreator.CreaseType.V;
+                creaseType = ClayCreator.CreaseType.BOT;
             }
 
             ClayCreator creator;
@@ -258,15 +258,15 @@ namespace ClayTools
             {
                 if (addCreaseEdgesU && addCreaseEdgesV)
                 {
-                    creaseType = ClayCreator.CreaseType.Both;
+                    creaseType = ClayCreator.CreaseType.BOTH;
                 }
                 else if (addCreaseEdgesU)
                 {
-                    creaseType = ClayCreator.CreaseType.V;
+                    creaseType = ClayCreator.CreaseType.BOT;
                 }
                 else if (addCreaseEdgesV)
                 {
-                    creaseType = ClayCreator.CreaseType.U;
+                    creaseType = ClayCreator.CreaseType.TOP;
                 }
 
                 //Creation of the wall plane

@@ -50,7 +50,7 @@ namespace ClayTools
             // placed, so the first and last rings coincide.
             double angleStep = pattern.SweepAngle / pattern.Rings;
             Rhino.Geometry.Point3f[] gridPoints = new Rhino.Geometry.Point3f[(pattern.Rings + 1) * profile.Count];
-            ClayGridCreator creator;
+            App.MeshSubdivision.GridClayCreator creator;
             for (int ring = 0; ring <= pattern.Rings; ring++)
             {
                 Rhino.Geometry.Transform rotation = Rhino.Geometry.Transform.Rotation(Rhino.RhinoMath.ToRadians(ring * angleStep), pattern.BasePlane.Normal, pattern.BasePlane.Origin);
@@ -64,7 +64,7 @@ namespace ClayTools
                     gridPoints[ring + p * (pattern.Rings + 1)] = new Rhino.Geometry.Point3f((float)rotatedPoints[p].X, (float)rotatedPoints[p].Y, (float)rotatedPoints[p].Z);
                 }
             }
-            creator = new ClayGridCreator(gridPoints, pattern.Rings + 1, pattern.Segments + 1, pattern.StartIndex, pattern.EndIndex, ClayKernel.Ctor.ClayCreator.CreaseType.Sqrt3, pattern.BasePlane.Origin);
+            creator = new App.MeshSubdivision.GridClayCreator(gridPoints, pattern.Rings + 1, pattern.Segments + 1, pattern.StartIndex, pattern.EndIndex, ClayKernel.Ctor.ClayCreator.CreaseType.NONE, pattern.BasePlane.Origin);
             clay = creator.Clay;
         }
     }

@@ -9,7 +9,6 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Input;
 using Rhino.Geometry;
-using Rhino.UI.Gumball;
 using Triangulation;
 using ClayKernel;
 using Rhino.Display;
@@ -47,7 +46,7 @@ namespace ClayTools
                 string event_string = Localize.sSelect_objects;
                 switch (ClayooPlugIn.Session.Options.CurrentSelectionMode)
                 {
-                    case SelectionMode.Polysurface:
+                    case SelectionMode.Face:
                         event_string = Localize.Select_faces;
                         break;
                     case SelectionMode.Edge:
@@ -60,7 +59,7 @@ namespace ClayTools
                         break;
                 }
 
-                if (!ObjectSelector.Select(event_string, 0, 0))
+                if (!ObjectSelector.PickObjects(event_string, 0, 0))
                     return Result.Nothing;
                 clayoos = ObjectSelector.GetSelectedObjects<SubdivisionMeshObject>();
                 if (clayoos.Count == 0)
@@ -133,7 +132,7 @@ namespace ClayTools
                 for (int i = 0; i < mergedClays.Count - 1; i++)
                 {
                     Merge merge = new Merge(mergedClays[i], mergedClays[i + 1]);
-                    if (merge.MergeSurfaces(true) == Merge.MergeResult.success)
+                    if (merge.MergeSurfaces(true) == Merge.MergeResult.Succes)
                     {
                         mergedClays[i + 1] = merge.Result;
                     }

@@ -51,7 +51,7 @@ namespace ClayTools
       {
         var cObj = objs[0] as SubdivisionMeshObject;
         var indexes = cObj.GetSelection().Item1;
-        var contourIs = Connectivity.GetConnectedSelectedGroups(cObj.ClayGeometry, indexes, Connectivity.ConnectionType.CornerConnectivity);
+        var contourIs = Connectivity.GetConnectedSelectedGroups(cObj.ClayGeometry, indexes, Connectivity.ConnectionType.Face);
 
         // Groups are numbered from zero in both printouts, so the same number refers to the same
         // group.
@@ -73,7 +73,7 @@ namespace ClayTools
           // printed after that group's indices.
           bool isClose = false;
 
-          foreach (var ii in Connectivity.GetSortEdgeGroups(cObj.ClayGeometry, contouri, ref isClose)) RhinoApp.Write(ii + StringResolver.ReadString(17135));
+          foreach (var ii in Connectivity.GetSortEdgeGroups(cObj.ClayGeometry, contouri, out isClose)) RhinoApp.Write(ii + StringResolver.ReadString(17135));
           RhinoApp.Write(StringResolver.ReadString(17170) + isClose);
           RhinoApp.Write(StringResolver.ReadString(17140));
           count++;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Panel = Rhino.UI.Panels;
 using System.Runtime.InteropServices;
 using Triangulation;
-using Rhino.Runtime.InteropWrappers;
 
 
 namespace ClayTools

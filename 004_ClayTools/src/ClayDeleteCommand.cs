@@ -20,8 +20,8 @@ namespace ClayTools {
 
 	[System.Runtime.InteropServices.Guid("14537ec1-ad11-4d1f-a98f-a5fe2172c8a6")]
 	[Triangulation.IxvanorCommandOptions(
-		partOfCategory: Triangulation.ClayType.BasicCommands,
-		keyOverride: System.Windows.Forms.Keys.None
+		clayType: Triangulation.ClayType.BasicCommands,
+		key: System.Windows.Forms.Keys.None
 	)]
 	public class ClayDeleteCommand : ClayEditToOffCommand {
 
@@ -66,7 +66,7 @@ namespace ClayTools {
 						// In vertex mode, the hole around each selected vertex is closed with a
 						// new face before deletion, so the area does not stay open once the
 						// vertex's faces are removed.
-						if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertice)
+						if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertex)
 							CloseFacesAroundVertices( ref df, selectedTopologyEdge.Item1 );
 
 						SubdivisionMeshObject geom = ClayConverter.CreateClayObject( ClayKernel.Operations.Delete.DeleteSelection( df, selectedTopologyEdge, ClayooPlugIn.Session.Options.CurrentSelectionMode ), ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, current.GetSymmetry(), true );

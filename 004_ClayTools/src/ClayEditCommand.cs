@@ -40,7 +40,7 @@ namespace ClayTools
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // 检查产品是否有效
-            if (!ClayooPlugIn.Session.LicenseInfo.IsValid()) return Result.Success;
+            if (!ClayooPlugIn.Session.LicenseInfo.LicenseIsValid()) return Result.Success;
 
             //取消选择所有模型
             RhinoDoc.ActiveDoc.Objects.GetObjectList(typeof(SubdivisionMeshObject)).ToList().ForEach(obj => obj.Select(false));
@@ -97,7 +97,7 @@ namespace ClayTools
                         Rhino.Geometry.Mesh m;
                         // CreaseAngle decides which mesh is built: the raw mesh from the clay
                         // geometry, or the display mesh.
-                        if (ClayooPlugIn.Session.Options.CreaseAngle == ClayDisplayType.Mesh)
+                        if (ClayooPlugIn.Session.Options.CreaseAngle == EnabledState.Disabled)
                         {
                             int[] _;
                             m = clayObject.ClayGeometry.GetRhinoMesh(out _);

@@ -374,13 +374,13 @@ namespace ClayTools
                             out temp);
             // In these modes there is a single vertex group and no selection groups, so the
             // extrusion lists stay empty and the per-group methods have no slots to use.
-            if( ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Default ||
-                ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.MultipleVertex)
+            if( ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Object ||
+                ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertex)
             {
                 _groupVertices.Add(verts);
                 return;
             } 
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Polysurface)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Face)
             {
                 _selectionGroups = Connectivity.GetConnectedFaceGroups(
                     clay,
@@ -392,7 +392,7 @@ namespace ClayTools
                 // group below, so they follow the current selection mode.
                 _groupVertices.Clear();
             } else 
-                _selectionGroups = Connectivity.GetConnectedSelectedGroups(clay, _selection.Item1, Connectivity.ConnectionType.ConnectedEdges);
+                _selectionGroups = Connectivity.GetConnectedSelectedGroups(clay, _selection.Item1, Connectivity.ConnectionType.Edge);
 
             for (int i = 0; i < _selectionGroups.Count; i++)
             {
@@ -426,7 +426,7 @@ namespace ClayTools
             // Polysurface mode connects through shared vertices; the other modes connect through
             // shared edges.
             List<List<int>> fullGroupVertices = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(clay, existingVerts,
-                    ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Polysurface ? Connectivity.ConnectionType.ConnectedVertices : Connectivity.ConnectionType.ConnectedEdges);
+                    ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Face ? Connectivity.ConnectionType.Face : Connectivity.ConnectionType.Edge);
             edgeFaces.Clear();
 
             foreach (List<int> groupVertices in fullGroupVertices)

@@ -1,6 +1,7 @@
 namespace ClayTools
 {
   using LocalizationGlobal;
+  using Localization = LocalizationGlobal.Localization;
   using Rhino;
   using Rhino.Commands;
 

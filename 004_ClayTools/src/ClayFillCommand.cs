@@ -10,6 +10,7 @@ namespace ClayTools {
     using ClayKernel.Selection;
     using ClayKernel.Operations;
     using LocalizationGlobal;
+    using Localization = LocalizationGlobal.Localization;
     using Triangulation;
     using Rhino;
     using Rhino.Commands;
@@ -52,10 +53,10 @@ namespace ClayTools {
                 // While the fill runs, Global becomes SelfAdaptive and every other mode becomes
                 // Normal. CollectTaggedGroups reads this value to decide which groups to keep.
                 ClayooPlugIn.Session.Options.CurrentSelectionMode =
-                    (selectionMode == SelectionMode.Global ? SelectionMode.SelfAdaptive : SelectionMode.Normal);
+                    (selectionMode == SelectionMode.Vertex ? SelectionMode.Edge : SelectionMode.Object);
             }
             if (doc.Objects.GetObjectList(typeof(SubdivisionMeshObject)).ToList().Count <= 0) {
-                if (!ObjectSelector.PromptSelection(Localization.Localize.Select_edges_and_press_Enter, 0, 0)) {
+                if (!ObjectSelector.PickObjects(Localization.Localize.Select_edges_and_press_Enter, 0, 0)) {
                     return Result.Nothing;
                 }
             }
@@ -101,7 +102,7 @@ namespace ClayTools {
 			SubdivisionMeshObject clay = rhinoObject as SubdivisionMeshObject;
 			List<int> selectedEdge = clay.GetSelection().Item1;
 			List<int> nakedEdge = Selection.SelectNakedEdges(clay.ClayGeometry, out nakedEdges);
-			List<List<int>> neeEdgeGroup = Connectivity.GetConnectedSelectedGroups(clay.ClayGeometry, nakedEdge);
+			List<List<int>> neeEdgeGroup = Connectivity.GetConnectedSelectedGroups(clay.ClayGeometry, nakedEdge, Connectivity.ConnectionType.Edge);
 			nakedEdgeGroups = neeEdgeGroup;
 
 			if (fill.GetEdgeState()) {
@@ -136,7 +137,7 @@ namespace ClayTools {
 			for (int i = 0; i < edgeGroups.Count; i++)
 			{
 				for (int j = 0; j < edgeGroups[i].Count; j++) {
-					if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Normal) {
+					if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Object) {
 						if (clayObject.ClayGeometry.Edges[edgeGroups[i][j]].Tag != tag) {
 							continue;
 						}

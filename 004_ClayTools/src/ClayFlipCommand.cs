@@ -3,6 +3,7 @@ namespace ClayTools {
     using ClayKernel;
     using ClayKernel.Operations;
     using LocalizationGlobal;
+    using Localization = LocalizationGlobal.Localization;
     using Triangulation;
     using Rhino;
     using Rhino.Commands;
@@ -43,7 +44,7 @@ namespace ClayTools {
                     SubdivisionMeshObject current = enumerator.Current;
                     List<int> item = current.GetSelection().Item1;
                     switch (ClayooPlugIn.Session.Options.CurrentSelectionMode) {
-                        case SelectionMode.Normal:
+                        case SelectionMode.Object:
                         {
                             // In Normal mode any face selection widens to every face index, so the
                             // whole object is flipped. With no faces selected, the empty list is
@@ -66,7 +67,7 @@ namespace ClayTools {
                             bool res = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(current.Id), clay2);
                             break;
                         }
-                        case SelectionMode.Box:
+                        case SelectionMode.Face:
                         {
                             // Box mode flips only the faces that are selected.
                             SubdivisionMeshObject clay3 = ClayConverter.CreateClayObject(
@@ -78,9 +79,9 @@ namespace ClayTools {
                             bool flag = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(current.Id), clay3);
                             break;
                         }
-                        case SelectionMode.SelfAdaptive:
+                        case SelectionMode.Edge:
                             break;
-                        case SelectionMode.Global:
+                        case SelectionMode.Vertex:
                             break;
                     }
                 }

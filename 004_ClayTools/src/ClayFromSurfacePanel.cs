@@ -186,7 +186,7 @@ namespace ClayTools
 
                 // Leave clay mode with nothing selected so the new object is not opened in a
                 // sub-object selection state.
-                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.None;
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Object;
                 ClayooPlugIn.Session.Options.IsClayEnabled = true;
             }
             else

@@ -7,7 +7,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 
-using IXVANOR.RhinoCommon.Document;
 using Localization = LocalizationGlobal.Localization;
 using CAMAction = ClayTools.ClayooPlugIn;
 

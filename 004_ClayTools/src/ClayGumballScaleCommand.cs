@@ -2,6 +2,7 @@ using System;
 using Rhino;
 using Rhino.Commands;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Windows.Forms;
 

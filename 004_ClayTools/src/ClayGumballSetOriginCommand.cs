@@ -1,4 +1,5 @@
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;

@@ -4,6 +4,7 @@ namespace ClayTools {
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using LocalizationGlobal;
+    using Localization = LocalizationGlobal.Localization;
     using Triangulation;
     using Rhino;
     using Rhino.Commands;
@@ -85,13 +86,13 @@ namespace ClayTools {
             }
 
             // Box mode is set before faces are picked and is not restored when the command ends.
-            ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Box;
+            ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Face;
             selectedClayVolumeList = ObjectSelector.GetSelectedObjects<SubdivisionMeshObject>();
             // The user is prompted once. If nothing is selected after that, the command ends with
             // Nothing.
             if (selectedClayVolumeList.Count == 0)
             {
-                bool res = ObjectSelector.PromptSelection(string.Format(Localization.Localize.Select_a_face_or_a_group_of_faces, new object[0]), 0, 0);
+                bool res = ObjectSelector.PickObjects(string.Format(Localization.Localize.Select_a_face_or_a_group_of_faces, new object[0]), 0, 0);
                 selectedClayVolumeList = ObjectSelector.GetSelectedObjects<SubdivisionMeshObject>();
                 if (selectedClayVolumeList.Count == 0) {
                     return Result.Nothing;                

@@ -7,13 +7,13 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
-using Rhino.Input.Gumball;
 using Rhino.Input;
 using Rhino.DocObjects;
 using System.Runtime.InteropServices;
 using AccountManager.Forms;
 
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 
 namespace ClayTools
 {

@@ -73,7 +73,7 @@ namespace ClayTools
 	    {
 		// In EdgeComplement mode the current selection is kept and the vertex matching path runs.
 		// Any other mode drops the selection and switches to Edge.
-		if (ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.EdgeComplement)
+		if (ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.Vertex)
 		{
 		    doc.Objects.UnselectAll();
 		    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Edge;
@@ -126,7 +126,7 @@ namespace ClayTools
 	    {
                 // With one object, the two loops found by CheckSelection are matched within the
                 // same clay.
-                var J = new Match(first_clay, componentAEdgeIndices, componentBEdgeIndices, Match.MatchMode.Weld);
+                var J = new Match(first_clay, componentAEdgeIndices, componentBEdgeIndices, Match.MatchMode.Edge);
                 J.DoMatch(weldEdges, average);
                 ClayKernel.Clay j = J.ResultA;
                 if (j != null)
@@ -150,7 +150,7 @@ namespace ClayTools
             else
             {
 		var second_clay = new ClayKernel.Clay(second.ClayGeometry);
-                var J = new Match(first_clay, second_clay, componentAEdgeIndices, componentBEdgeIndices, Match.MatchMode.Weld);
+                var J = new Match(first_clay, second_clay, componentAEdgeIndices, componentBEdgeIndices, Match.MatchMode.Edge);
                 J.DoMatch(weldEdges, average);
                 ClayKernel.Clay j = J.ResultA;
 
@@ -322,7 +322,7 @@ namespace ClayTools
 	    // When the flag is set, both index lists refer to vertices of this.first alone.
 	    if (selectionError)
 	    {
-                match = new Match(this.first.ClayGeometry, this.componentAEdgeIndices, this.componentBEdgeIndices, Match.MatchMode.Morph);
+                match = new Match(this.first.ClayGeometry, this.componentAEdgeIndices, this.componentBEdgeIndices, Match.MatchMode.Vertexs);
                 match.DoMatch(this.weldEdges, this.average);
                 var clay = ClayConverter.CreateClayObject(match.ResultA, ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, this.first.GetSymmetry(), true);
 
@@ -332,7 +332,7 @@ namespace ClayTools
             }
             else
             {
-                match = new Match(this.first.ClayGeometry, this.second.ClayGeometry, this.componentAEdgeIndices, this.componentBEdgeIndices, Match.MatchMode.Morph);
+                match = new Match(this.first.ClayGeometry, this.second.ClayGeometry, this.componentAEdgeIndices, this.componentBEdgeIndices, Match.MatchMode.Vertexs);
                 match.DoMatch(this.weldEdges, this.average);
 
                 var first_clay_after_modification = ClayConverter.CreateClayObject(match.ResultA, ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, this.first.GetSymmetry(), true);
@@ -390,13 +390,13 @@ namespace ClayTools
 
                 // The selection on each object must form exactly one vertex-connected group, which
                 // means a single loop or chain.
-                var selectionA = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Vertex);
+                var selectionA = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Face);
                 if (selectionA.Count != 1)
                     return false;
                 else
                     this.componentAEdgeIndices = new List<int>(selectionA[0]);
 
-                var selectionB = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.second.ClayGeometry, this.second.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Vertex);
+                var selectionB = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.second.ClayGeometry, this.second.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Face);
                 if (selectionB.Count != 1)
                     return false;
                 else
@@ -411,7 +411,7 @@ namespace ClayTools
                 LoopAnalysis type1 = ClayKernel.Connectivity.Connectivity.CheckEdgeLoop(this.first.ClayGeometry, this.componentAEdgeIndices, true);
                 LoopAnalysis type2 = ClayKernel.Connectivity.Connectivity.CheckEdgeLoop(this.second.ClayGeometry, this.componentBEdgeIndices, true);
 
-                if (type1 == LoopAnalysis.NotConnected || type2 != type1)
+                if (type1 == LoopAnalysis.None || type2 != type1)
                     return false;
 
 		// The edges are put into walking order so that index k in A can be paired with index k in
@@ -422,7 +422,7 @@ namespace ClayTools
                 // For a closed loop only the direction is settled here. If A's first edge lies
                 // nearer to B's last edge than to B's first edge, B is reversed so that the two
                 // loops run the same way.
-                if (type1 == LoopAnalysis.Closed)
+                if (type1 == LoopAnalysis.ClosedLoop)
                 {
                     var estimate1 = SelectionGeometry.GetEdgeMidpoint(this.first.ClayGeometry, componentAEdgeIndices[0]);
                     var estimate2 = SelectionGeometry.GetEdgeMidpoint(this.second.ClayGeometry, componentBEdgeIndices[0]);
@@ -471,7 +471,7 @@ namespace ClayTools
                 this.first = this.first ?? select[0];
                 this.second = null;
 
-                var connectionGroups = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Vertex);
+                var connectionGroups = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Face);
                 // A single object must yield two groups of equal edge count, and these become loop
                 // A and loop B.
                 if (connectionGroups.Count != 2 || connectionGroups[0].Count != connectionGroups[1].Count)
@@ -484,10 +484,10 @@ namespace ClayTools
 
                 LoopAnalysis clayLoopType1 = ClayKernel.Connectivity.Connectivity.CheckEdgeLoop(this.first.ClayGeometry, this.componentAEdgeIndices, true);
                 LoopAnalysis clayLoopType2 = ClayKernel.Connectivity.Connectivity.CheckEdgeLoop(this.first.ClayGeometry, this.componentBEdgeIndices, true);
-                if (clayLoopType1 == LoopAnalysis.NotConnected || clayLoopType2 != clayLoopType1)
+                if (clayLoopType1 == LoopAnalysis.None || clayLoopType2 != clayLoopType1)
                     return false;
 
-                if (clayLoopType1 == LoopAnalysis.Closed)
+                if (clayLoopType1 == LoopAnalysis.ClosedLoop)
                 {
                     var estimate1 = SelectionGeometry.GetEdgeMidpoint(this.first.ClayGeometry, componentAEdgeIndices[0]);
                     var estimate2 = SelectionGeometry.GetEdgeMidpoint(this.first.ClayGeometry, componentBEdgeIndices[0]);

@@ -146,7 +146,7 @@
 	            // the cage gets one extra kernel call after the rebuild.
 	            if (transform.SimilarityType == TransformSimilarityType.OrientationReversing)
 	            {
-	                clay.cd1f143565a2c76cce57ffe5680db67ad();
+	                clay.ComputeVerticesNormals();
 	            }
 	            Tuple<List<int>, BitArray> old = GetSelection();
 	            Selection = new ClaySelectionTool(this);
@@ -230,7 +230,7 @@
 	
 			internal bool HasGroups()
 			{
-				return GroupCount > 0;
+				return Attributes.GroupCount > 0;
 			}
 	
 			/// <summary>

@@ -109,13 +109,13 @@ namespace ClayTools
                 _capRowNumber = _segmentsV + 1;
             
             // With no crease flag set, the type stays InOut. Both flags together give Crease.
-            ClayCreator.CreaseType _type = ClayCreator.CreaseType.InOut;
+            ClayCreator.CreaseType _type = ClayCreator.CreaseType.NONE;
             if (_creaseStart && _creaseEnd)
-                _type = ClayCreator.CreaseType.Crease;
+                _type = ClayCreator.CreaseType.BOTH;
             else if (_creaseStart)
-                _type = ClayCreator.CreaseType.Start;
+                _type = ClayCreator.CreaseType.TOP;
             else if (_creaseEnd)
-                _type = ClayCreator.CreaseType.End;
+                _type = ClayCreator.CreaseType.BOT;
             ClayCreator _local_clay =
                 new ClayCreator(_vertices, _segmentsU + 1,
                 _capRowNumber, _type, _smoothness, _smoothness);

@@ -32,17 +32,17 @@ public  System.Collections.Generic.List<uint> GetHitIndices() { return hitIndice
         {
             // get the positions and the octree in ClayMesh
             ModelContext context = model;
-            float[] positions = context.host.vertexData.positions;
-            uint[] vertexTags = context.host.vertexData.GetVertexTags();
+            float[] positions = context.host.surfaces.Positions;
+            uint[] vertexTags = context.host.surfaces.GetVisitMarks();
             // octree to look up overlapped triangles based after dragging the brush
-            System.Collections.Generic.List<OctreeNode> octreeLeaves = context.GetPageStore().GetOctreeLeaves();
+            System.Collections.Generic.List<OctreeNode> octreeLeaves = context.GetPageStore().GetDirtyNodes();
             // collect all the tris that are near the brush center
             Rhino.Geometry.Point3d center = GetProbePoint();
             // The face count is passed along with the leaves used for the sphere search around the
             // probe point.
-            System.Collections.Generic.List<uint> nearFaces = context.GetPageStore().FindFacesInSphere(center, radius, octreeLeaves, context.host.faceData.GetFaceCount());
+            System.Collections.Generic.List<uint> nearFaces = context.GetPageStore().FindPointsNear(center, radius, octreeLeaves, context.host.curves.GetFaceCount());
             // get all the vertices in the overlapped triangles
-            System.Collections.Generic.List<uint> faceVertices = context.host.vertexData.CollectFaceVertices(nearFaces, helper);
+            System.Collections.Generic.List<uint> faceVertices = context.host.surfaces.CollectUniqueVertices(nearFaces, helper);
             // for each of those verts, was it actually near the brush center?
             int vertexCount = faceVertices.Count;
             MeshPointSnapper snapper = this;
@@ -81,7 +81,7 @@ public  System.Collections.Generic.List<uint> GetHitIndices() { return hitIndice
             // lastFaceIndex is still -1 the list stays empty.
             if (hitIndices.Count == 0 && lastFaceIndex != -1)
             {
-                int[] quadIndices = context.host.faceData.GetQuadIndices();
+                int[] quadIndices = context.host.curves.GetQuadIndices();
                 positionIndex = lastFaceIndex * 3;
                 vertexTags[quadIndices[positionIndex]] = tag;
                 vertexTags[quadIndices[positionIndex + 1]] = tag;
@@ -104,7 +104,7 @@ public  System.Collections.Generic.List<uint> GetHitIndices() { return hitIndice
             int faceIndex;
             // The index of the hit face is dropped, and only whether a hit occurred and its point
             // are returned.
-            return model.GetPageStore().IntersectLine(line, out faceIndex, out point);
+            return model.GetPageStore().TryIntersectLine(line, out faceIndex, out point);
         }
     }
 /// <summary>
@@ -128,18 +128,18 @@ public  int GetEdgeCount() { if (edgeUseCounts != null) return edgeUseCounts.Cou
             // -size of subarray in the buffer (=number of faces for a vertex)
             // Only edges with smaller second index are stored per vertex
             ModelContext context = model;
-            int[] quadIndices = context.host.faceData.GetQuadIndices();
+            int[] quadIndices = context.host.curves.GetQuadIndices();
 
             // Resulting indices in edge-buffer
             // for each edge-triangle-pair -> 2 vertices with 2 indices each
-            int[] edgeIndices = new int[model.host.faceData.GetFaceCount() * 4];
+            int[] edgeIndices = new int[model.host.curves.GetFaceCount() * 4];
             int edgeCount = 0;
-            uint[] vertexEdgeCounts = new uint[context.host.vertexData.GetVertexCount()]; // Default initialized to all 0
-            uint[] faceRanges = context.host.vertexData.GetVertexFaceRanges();
-            uint[] vertexFaces = context.host.vertexData.GetVertexFaces();
+            uint[] vertexEdgeCounts = new uint[context.host.surfaces.GetVertexCount()]; // Default initialized to all 0
+            uint[] faceRanges = context.host.surfaces.GetIndexRanges();
+            uint[] vertexFaces = context.host.surfaces.GetFlatIndices();
             int vertexCount;
             {
-                vertexCount = context.host.vertexData.GetVertexCount();
+                vertexCount = context.host.surfaces.GetVertexCount();
                 // Number of unique verts
 
 
@@ -300,13 +300,13 @@ public  int GetEdgeCount() { if (edgeUseCounts != null) return edgeUseCounts.Cou
             ModelContext context = model;
             // edgeEndpoints is sized from the host's edge count, so that count must be at least
             // the number of unique edges found below, or AddEdge writes past the end.
-            int edgeCount = context.host.edgeData.GetEdgeCount();
+            int edgeCount = context.host.meshes.GetEdgeCount();
             edgeEndpoints = new int[edgeCount * 2];
-            visitedVertices = new System.Collections.BitArray(context.host.vertexData.GetVertexCount(), false);
+            visitedVertices = new System.Collections.BitArray(context.host.surfaces.GetVertexCount(), false);
             addedEdges = new System.Collections.Generic.HashSet<System.Tuple<int, int>>();
             endpointCursor = 0;
-            int[] quadIndices = context.host.faceData.GetQuadIndices();
-            for (int faceCount = context.host.faceData.GetFaceCount(), f = 0; f < faceCount; f++)
+            int[] quadIndices = context.host.curves.GetQuadIndices();
+            for (int faceCount = context.host.curves.GetFaceCount(), f = 0; f < faceCount; f++)
             {
                 int offset = f * 4;
                 int v0 = quadIndices[offset];
@@ -416,7 +416,7 @@ public  void ComputeFaceGeometry(System.Collections.Generic.List<uint> faces = n
             float[] normals = GetFaceNormals();
             float[] boxes = GetFaceBoundingBoxes();
             float[] centers = GetFaceCenters();
-            float[] positions = context.host.vertexData.positions;
+            float[] positions = context.host.surfaces.Positions;
             int[] quads = GetQuadIndices();
             bool allFaces = faces == null;
             for (int count = allFaces ? GetFaceCount() : faces.Count, n = 0; n < count; n++)
@@ -510,7 +510,7 @@ public  void ComputeFaceGeometry(System.Collections.Generic.List<uint> faces = n
         private  int[] Triangulate()
         {
             int faceCount = GetFaceCount();
-            int[] quads = model.host.faceData.GetQuadIndices();
+            int[] quads = model.host.curves.GetQuadIndices();
             // Sized above the maximum need of two triangles per face.
             int[] buffer = new int[4 * faceCount * 6];
             int triangleCount = 0;
@@ -571,8 +571,8 @@ public  void ComputeFaceGeometry(System.Collections.Generic.List<uint> faces = n
             geometry.Mask = nextTag;
             tag = nextTag;
             vertexCount = vertices.Count;
-            faceRanges = context.host.vertexData.GetVertexFaceRanges();
-            vertexFaces = context.host.vertexData.GetVertexFaces();
+            faceRanges = context.host.surfaces.GetIndexRanges();
+            vertexFaces = context.host.surfaces.GetFlatIndices();
             tags = GetFaceTags();
             found = new System.Collections.Generic.List<uint>(0);
             for (int n = 0; n < vertexCount; n++)

@@ -9,9 +9,7 @@ namespace ClayTools
     using Rhino.UI;
     using ClayKernel;
     using ClayKernel.Ctor.MultiplePipe;
-    using ClayKernel.DataStruct;
     using ClayKernel.Operations;
-    using RingRegionUI;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -297,7 +295,7 @@ namespace ClayTools
             {
                 // The committed clay is built from the mesh currently shown, with normals unified
                 // before it is applied.
-                Clay result = new Clay(meshObject.Mesh);
+                Clay result = new Clay(meshObject.MeshGeometry);
                 UnifyNormals.UnifyNormalsD(ref result);
 
                 SetClayObject(result, null);
@@ -509,7 +507,7 @@ namespace ClayTools
                 sphere_c.Clicked += this.OnCurveHandleClicked;
                 sphere_c.Dragged += this.OnCurveHandleDragged;
                 sphere_c.MouseDragged += this.OnCurveHandleMouseDragged;
-                sphere_c.ColorPointOver = ClayooPlugIn.Session.UserSettings.PointOverColor;
+                sphere_c.ColorPointOver = ClayooPlugIn.Session.UserSettings.ColorOver;
 
                 curveHandleIndices.Add(sphere_c, i);
 
@@ -526,7 +524,7 @@ namespace ClayTools
                 sphere_e.Clicked += this.OnCurveHandleClicked;
                 sphere_e.Dragged += this.OnCurveHandleDragged;
                 sphere_e.MouseDragged += this.OnCurveHandleMouseDragged;
-                sphere_e.ColorPointOver = ClayooPlugIn.Session.UserSettings.PointOverColor;
+                sphere_e.ColorPointOver = ClayooPlugIn.Session.UserSettings.ColorOver;
 
                 curveHandleIndices.Add(sphere_e, i);
 
@@ -550,7 +548,7 @@ namespace ClayTools
 
                 // Same direction rule as UpdateRadiusHandles, so the handle starts where the later
                 // updates will put it.
-                if (curve.CurveType == MultiplePipeCurves.Type.Closed || curve.CurveType == MultiplePipeCurves.Type.OGOg)
+                if (curve.CurveType == MultiplePipeCurves.Type.StartFree || curve.CurveType == MultiplePipeCurves.Type.BothFree)
                 {
                     vector = curve.Planes[1].XAxis;
                 }
@@ -570,7 +568,7 @@ namespace ClayTools
 
                 // The end uses a different type pair than the start: OpenOg and OGOg use the X
                 // axis here.
-                if (curve.CurveType == MultiplePipeCurves.Type.OpenOg || curve.CurveType == MultiplePipeCurves.Type.OGOg)
+                if (curve.CurveType == MultiplePipeCurves.Type.EndFree || curve.CurveType == MultiplePipeCurves.Type.BothFree)
                 {
                     vector = curve.Planes[curve.Planes.Count - 2].XAxis;
                 }
@@ -701,7 +699,7 @@ namespace ClayTools
                 // For these types the handle position includes one start diameter (see
                 // UpdateCurveHandles). Subtracting it turns the dragged length back into
                 // DistStart.
-                if (pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.LineLine || pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.OpenOg)
+                if (pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.BothIntersected || pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.EndFree)
                     distance -= pipe.inputCurves[selectedIndex].RadiusStart * 2;
 
                 pipe.inputCurves[sphere_id].DistStart = distance;
@@ -719,7 +717,7 @@ namespace ClayTools
 
                 // Mirrors the end offset used in UpdateCurveHandles for LineLine and Closed
                 // curves, where the end position includes one end diameter.
-                if (pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.LineLine || pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.Closed)
+                if (pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.BothIntersected || pipe.inputCurves[sphere_id].CurveType == MultiplePipeCurves.Type.StartFree)
                     distance -= pipe.inputCurves[selectedIndex].RadiusEnd * 2;
 
                 pipe.inputCurves[sphere_id].DistEnd = distance;
@@ -805,22 +803,22 @@ namespace ClayTools
             // subtract the same offsets to stay consistent.
             switch (pipeCurve.CurveType)
             {
-                case MultiplePipeCurves.Type.Closed:
+                case MultiplePipeCurves.Type.StartFree:
                     pipeCurve.InCurve.LengthParameter(pipeCurve.DistStart, out startParameter);
                     pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - (pipeCurve.RadiusEnd * 2 + pipeCurve.DistEnd), out endParameter);
                     break;
 
-                case MultiplePipeCurves.Type.OpenOg:
+                case MultiplePipeCurves.Type.EndFree:
                     bool openStartFound = pipeCurve.InCurve.LengthParameter(pipeCurve.RadiusStart * 2 + pipeCurve.DistStart, out startParameter);
                     bool openEndFound = pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - pipeCurve.DistEnd, out endParameter);
                     break;
 
-                case MultiplePipeCurves.Type.OGOg:
+                case MultiplePipeCurves.Type.BothFree:
                     bool ogStartFound = pipeCurve.InCurve.LengthParameter(pipeCurve.DistStart, out startParameter);
                     bool ogEndFound = pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - pipeCurve.DistEnd, out endParameter);
                     break;
 
-                case MultiplePipeCurves.Type.LineLine:
+                case MultiplePipeCurves.Type.BothIntersected:
                     bool lineStartFound = pipeCurve.InCurve.LengthParameter(pipeCurve.RadiusStart * 2 + pipeCurve.DistStart, out startParameter);
                     pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - (pipeCurve.RadiusEnd * 2 + pipeCurve.DistEnd), out endParameter);
                     break;
@@ -842,7 +840,7 @@ namespace ClayTools
             // For Closed and OGOg start ends the handle follows the plane's X axis. Otherwise it
             // points from the plane origin toward the first start corner, which follows the chosen
             // corner order.
-            if (pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.Closed || pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.OGOg)
+            if (pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.StartFree || pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.BothFree)
             {
                 directionC = pipe.inputCurves[index].Planes[1].XAxis;
             }
@@ -857,7 +855,7 @@ namespace ClayTools
 
             radius = radiusHandles[index].Item2.Distance;
 
-            if (pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.OpenOg || pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.OGOg)
+            if (pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.EndFree || pipe.inputCurves[index].CurveType == MultiplePipeCurves.Type.BothFree)
             {
                 directionC = pipe.inputCurves[index].Planes[pipe.inputCurves[index].Planes.Count - 2].XAxis;
             }

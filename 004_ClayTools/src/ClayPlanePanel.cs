@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ClayKernel;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.DocObjects;
 using Utils;

@@ -7,6 +7,7 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 
 namespace ClayTools
 {

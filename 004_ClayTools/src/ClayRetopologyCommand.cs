@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
-using Rhino.Input.Gumball;
 using Rhino.Input;
 using Rhino.DocObjects;
 using ClayKernel;
@@ -13,6 +12,7 @@ using System.Runtime.InteropServices;
 using AccountManager.Forms;
 
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 namespace ClayTools
 {
    [System.Runtime.InteropServices.Guid("3a09e641-4dcb-40f7-9a56-91c346eedd99")]

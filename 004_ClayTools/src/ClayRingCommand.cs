@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
-using Rhino.Input.Gumball;
 using Rhino.Input;
 using Rhino.DocObjects;
 using System.Runtime.InteropServices;
@@ -12,6 +11,7 @@ using ClayKernel;
 using Triangulation;
 using AccountManager.Forms;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 
 namespace ClayTools
 {

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Display;

@@ -5,6 +5,7 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino.Input;
 using Rhino.UI;
 using Rhino.DocObjects;

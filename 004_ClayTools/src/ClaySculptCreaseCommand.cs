@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Display;

@@ -48,7 +48,7 @@ namespace ClayTools
             foreach (var clayoo in clayoos)
             {
                 // The naked edges are worked out against the object's current selection.
-                var _nakedEdges = ClayKernel.Selection.Selection.SelectedNakedEdges(clayoo.ClayGeometry, clayoo.GetSelection(), ref vertexBits);
+                var _nakedEdges = ClayKernel.Selection.Selection.SelectedNakedEdges(clayoo.ClayGeometry, clayoo.GetSelection(), out vertexBits);
                 clayoo.SetSelection(_nakedEdges, vertexBits, false);
             }
 

@@ -58,7 +58,7 @@ namespace ClayTools
                 Tuple<List<int>, BitArray> oldVertsAndFaceIdx = mesh.GetSelection();
                 // This extends the mesh's current selection using the session's selection mode,
                 // and the result replaces that selection.
-                List<int> newSelFaceIdx = SelectCoplanar.Select(mesh.ClayGeometry, oldVertsAndFaceIdx, ClayooPlugIn.Session.Options.CurrentSelectionMode, ref pickRes);
+                List<int> newSelFaceIdx = SelectCoplanar.Select(mesh.ClayGeometry, oldVertsAndFaceIdx, ClayooPlugIn.Session.Options.CurrentSelectionMode, out pickRes);
                 mesh.SetSelection(newSelFaceIdx, pickRes, false);
             }
 

@@ -46,7 +46,7 @@ namespace ClayTools
 			ClayBase clay = (ClayBase)this.WorkingClay;
 			switch (ClayooPlugIn.Session.Options.CurrentSelectionMode)
 			{
-			case SelectionMode.Model:
+			case SelectionMode.Object:
 				// In Model mode the single flag is set only when the first index equals 1, so the
 				// list must hold at least one entry.
 				this.SelectionFlags = new System.Collections.BitArray(1, indices[0] == 1);
@@ -93,7 +93,7 @@ namespace ClayTools
 			this.SyncPoints(this.GetEditTarget());
 			if (toMode != SelectionMode.Vertex)
 			{
-				this.SelectedIndices = Selection.GetSelectedGeometry((ClayBase)this.WorkingClay, toMode, selectedVertex, ref this.SelectionFlags, false);
+				this.SelectedIndices = Selection.GetSelectedGeometry((ClayBase)this.WorkingClay, toMode, selectedVertex, out this.SelectionFlags, false);
 				// An empty result still leaves flags sized for the target mode, so later index
 				// lookups stay in range.
 				if (this.SelectedIndices.Count == 0)
@@ -106,7 +106,7 @@ namespace ClayTools
 					case SelectionMode.Edge:
 						this.SelectionFlags = new System.Collections.BitArray(((ClayBase)this.WorkingClay).Edges.Length);
 						return;
-					case SelectionMode.Model:
+					case SelectionMode.Object:
 						this.SelectionFlags = new System.Collections.BitArray(1);
 						return;
 					}
@@ -159,7 +159,7 @@ namespace ClayTools
 			this.SelectionFlags = null;
 			switch (ClayooPlugIn.Session.Options.CurrentSelectionMode)
 			{
-			case SelectionMode.Model:
+			case SelectionMode.Object:
 				this.SelectedIndices = new List<int>(1);
 				this.SelectionFlags = new System.Collections.BitArray(1);
 				return;
@@ -222,7 +222,7 @@ namespace ClayTools
 			// Each smooth level splits a face into four, so level 2 gives 1 << 4 = 16 faces per
 			// base face.
 			int subdivisions = 1 << ClayooPlugIn.Session.UserSettings.SmoothLevel * 2;
-			if (((ClayBase)this.WorkingClay).ClayType == ClayMeshType.Switf)
+			if (((ClayBase)this.WorkingClay).ClayType == ClayMeshType.RhinoMesh)
 			{
 				this.ResultIndices = new int[this.SelectedIndices.Count * subdivisions];
 				for (int i = 0; i < this.SelectedIndices.Count; i++)
@@ -292,7 +292,7 @@ namespace ClayTools
 			{
 				// Crossing picks pass true, letting elements that are only partly inside the
 				// window count.
-				this.SelectedIndices = Selection.GetSelectedGeometry((ClayBase)this.WorkingClay, ClayooPlugIn.Session.Options.CurrentSelectionMode, list, ref this.SelectionFlags, context.PickStyle == PickStyle.CrossingPick);
+				this.SelectedIndices = Selection.GetSelectedGeometry((ClayBase)this.WorkingClay, ClayooPlugIn.Session.Options.CurrentSelectionMode, list, out this.SelectionFlags, context.PickStyle == PickStyle.CrossingPick);
 			}
 			else
 			{

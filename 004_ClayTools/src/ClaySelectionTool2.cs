@@ -36,8 +36,8 @@ namespace ClayTools
         /// </summary>
         internal EnabledState GetEditTarget()
         {
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.byMesh ||
-                ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.byFace ||
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertex ||
+                ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Edge ||
                 ClayooPlugIn.Session.Options.CreaseAngle == EnabledState.Disabled)
 
                 return EnabledState.Disabled;
@@ -78,7 +78,7 @@ namespace ClayTools
         /// </summary>
         protected void ApplyPendingEdit()
         {
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.single)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Face)
                 return;
 
             if (ClayooPlugIn.Session.Options.CreaseAngle == EnabledState.Enabled)
@@ -100,7 +100,7 @@ namespace ClayTools
             isMesh = false;
             int pickedIndex = -1;
 
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.byFace)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Edge)
             {
                 double minValue = double.MaxValue;
 
@@ -122,7 +122,7 @@ namespace ClayTools
 
                 }
             }
-            else if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.byMesh)
+            else if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertex)
             {
                 double dist, depth;
                 double minValue = double.MaxValue;
@@ -139,7 +139,7 @@ namespace ClayTools
                     }
                 }
             }
-            else if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.single)
+            else if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Face)
             {
                 // Only a face hit counts; vertex or edge hits on the render mesh leave the index
                 // at -1.

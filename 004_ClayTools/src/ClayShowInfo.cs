@@ -41,12 +41,12 @@ namespace ClayTools
             // below.
             IEnumerable<RhinoObject> allObj = RhinoDoc.ActiveDoc.Objects.GetObjectList(new ObjectEnumeratorSettings { ObjectTypeFilter = ObjectType.AnyObject, VisibleFilter = true });
             GetAllTriObjInfo(allObj.ToList(), out int vertCount, out int faceCount, out int triVertCount, out int triFaceCount);
-            ClayooPlugIn.Session.Options.AddBalloon(vertCount, faceCount, triVertCount, triFaceCount);
+            ClayooPlugIn.Session.Options.UpdateBounds(vertCount, faceCount, triVertCount, triFaceCount);
             // Only the command passes true; other callers refresh the balloon without adding to
             // its history.
             if (changeHistory)
             {
-                ClayooPlugIn.Session.Options.AddBalloonToHistory();
+                ClayooPlugIn.Session.Options.Activate();
             }
             RhinoDoc.ActiveDoc.Views.Redraw();
         }

@@ -12,7 +12,6 @@ using Panel = Rhino.UI.Panels;
 using Rhino.Display;
 using System.Runtime.InteropServices;
 using Triangulation;
-using Rhino.Runtime.InteropWrappers;
 
 namespace ClayTools
 {

@@ -9,7 +9,6 @@ namespace ClayTools
     using Rhino;
     using System.Collections.Generic;
     using System.Drawing;
-    using RhinoEmboss;
     using ClayKernel;
     using Tao.OpenGl;
     using Rhino.Display;

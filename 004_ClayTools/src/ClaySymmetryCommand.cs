@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Display;
@@ -51,7 +52,7 @@ namespace ClayTools
     /// </summary>
     internal static void EnableSymmetry(Guid objId)
     {
-      if (!ClayooPlugIn.Session.LicenseInfo.CheckSource())
+      if (!ClayooPlugIn.Session.LicenseInfo.LicenseIsValid())
         return;
 
       ClayooPlugIn.Session.Options.DrawBox = true;

@@ -43,7 +43,7 @@ namespace ClayTools
             bool added_contr_draw = false;
             // _ClayEdit runs here only when the option is false, and runs again on every exit
             // path, so that state is put back.
-            if (ClayooPlugIn.Session.Options.c82f3c1275d4ec520b6114ad369a1a460 == false)
+            if (ClayooPlugIn.Session.Options.EditMode == false)
             {
                 added_contr_draw = true;
                 RhinoApp.RunScript(LocalizationGlobal.Localization.Common._ClayEdit, false);
@@ -55,7 +55,7 @@ namespace ClayTools
             ClayKernel.SelectionMode previousSelectionMode = ClayooPlugIn.Session.Options.CurrentSelectionMode;
 
             // Set selecction mode to block so I get only one object
-            ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Block;
+            ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Object;
 
             List<SubdivisionMeshObject> candidates = new List<SubdivisionMeshObject>();
 

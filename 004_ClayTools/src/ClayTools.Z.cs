@@ -109,11 +109,11 @@ namespace ClayTools
 
         public static string DefaultName = "Alsatia Templates|*.clty";
         
-        public static byte[] Serialize(Alsatia.Kernel.SubD.Tools.Template template)
+        public static byte[] Serialize(Clayoo.Kernel.SubD.Tools.Template template)
         {
             using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream())
             {
-                DataContractSerializer dcs = new DataContractSerializer(typeof(Alsatia.Kernel.SubD.Tools.Template));
+                DataContractSerializer dcs = new DataContractSerializer(typeof(Clayoo.Kernel.SubD.Tools.Template));
 
                 var dictionaryWriter = System.Xml.XmlDictionaryWriter.CreateBinaryWriter(memoryStream);
                 dcs.WriteObject(dictionaryWriter, template);
@@ -123,17 +123,17 @@ namespace ClayTools
             }
         }
 
-        public static Alsatia.Kernel.SubD.Tools.Template Deserialize(byte[] data)
+        public static Clayoo.Kernel.SubD.Tools.Template Deserialize(byte[] data)
         {
             using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(data))
             {
                 memoryStream.Position = 0;
 
-                DataContractSerializer dcs = new DataContractSerializer(typeof(Alsatia.Kernel.SubD.Tools.Template));
+                DataContractSerializer dcs = new DataContractSerializer(typeof(Clayoo.Kernel.SubD.Tools.Template));
 
                 using (var dictionaryReader = System.Xml.XmlDictionaryReader.CreateBinaryReader(memoryStream, new System.Xml.XmlDictionaryReaderQuotas()))
                 {
-                    return (Alsatia.Kernel.SubD.Tools.Template)dcs.ReadObject(dictionaryReader);
+                    return (Clayoo.Kernel.SubD.Tools.Template)dcs.ReadObject(dictionaryReader);
                 }
             }
         }
@@ -184,7 +184,7 @@ namespace ClayTools
         {
             GumballManager.GetInstance().SetEnabled(false);
             BoxSelectCallback.SetEnabled(false);
-            AlsatiaPlugIn.Session.Options.SelectionInProgress = true;
+            ClayooPlugIn.Session.Options.SelectionInProgress = true;
 
 
             GetObject getObject = new GetObject();
@@ -195,7 +195,7 @@ namespace ClayTools
             GetResult cs = getObject.GetMultiple(minimumNumber, maximumNumber);
             GumballManager.GetInstance().SetEnabled(true);
             BoxSelectCallback.SetEnabled(true);
-            AlsatiaPlugIn.Session.Options.SelectionInProgress = false;
+            ClayooPlugIn.Session.Options.SelectionInProgress = false;
 
             if (cs == GetResult.Cancel)
                 return false;
@@ -209,7 +209,7 @@ namespace ClayTools
             selection = new Dictionary<SubdivisionMeshObject, Tuple<List<int>, System.Collections.BitArray>>();
 
             BoxSelectCallback.SetEnabled(false);
-            AlsatiaPlugIn.Session.Options.SelectionInProgress = true;
+            ClayooPlugIn.Session.Options.SelectionInProgress = true;
 
             GetObject getObject = new GetObject();
             getObject.AlreadySelectedObjectSelect = true;
@@ -224,7 +224,7 @@ namespace ClayTools
                     selection.Add(item, item.GetSelection());
                 }
             }
-            AlsatiaPlugIn.Session.Options.SelectionInProgress = false;
+            ClayooPlugIn.Session.Options.SelectionInProgress = false;
             BoxSelectCallback.SetEnabled(true);
             if (cs == GetResult.Cancel)
                 return false;

@@ -38,7 +38,7 @@ namespace ClayTools
             // Settings are made fresh on each run and handed to the panel with the active
             // document.
             PanelSettings clayTruncatedConeCallback = new PanelSettings();
-            ClayTruncatedConePanel newForm = new ClayTruncatedConePanel(RhinoDoc.ActiveDoc, clayTruncatedConeCallback);
+            TruncatedConePanel newForm = new TruncatedConePanel(RhinoDoc.ActiveDoc, clayTruncatedConeCallback);
             panel.Controls.Add(newForm);
 
             return Result.Success;
@@ -47,7 +47,7 @@ namespace ClayTools
         #region 对原始的修改和一些操作
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            return RunWithPanel<ClayTruncatedConePanel>(doc, mode, true);
+            return RunWithPanel<TruncatedConePanel>(doc, mode, true);
         }
         #endregion
     }

@@ -18,8 +18,8 @@ namespace ClayTools {
 
 	[System.Runtime.InteropServices.Guid("830f6d41-834b-4ac1-af78-62669f8aff83")]
 	[Triangulation.IxvanorCommandOptions(
-		partOfCategory: Triangulation.ClayType.BasicCommands,
-		keyOverride: System.Windows.Forms.Keys.None
+		clayType: Triangulation.ClayType.BasicCommands,
+		key: System.Windows.Forms.Keys.None
 	)]
 	public class ClayUncreaseCommand : ClayEditToOffCommand {
 
@@ -69,15 +69,15 @@ namespace ClayTools {
 
 					// Crease flags are stored per edge, so a face or object selection is first
 					// reduced to vertices and then to edges.
-					if(ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Vertice && ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Edge) {
+					if(ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Vertex && ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Edge) {
 						selectedGeometries = Selection.GetSelectedVertex( newClay, ClayooPlugIn.Session.Options.CurrentSelectionMode, selectedInd, out selectedSym );
 					}
-					else if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertice) {
+					else if(ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertex) {
 						selectedGeometries = selectedInd;
 					}
 
 					if(ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Edge) {
-						selectedInd = Selection.GetSelectedGeometry( newClay, SelectionMode.Edge, selectedGeometries, ref selectedSym, false );
+						selectedInd = Selection.GetSelectedGeometry( newClay, SelectionMode.Edge, selectedGeometries, out selectedSym, false );
 					}
 
 					// The indices here are edge indices. An empty list leaves every crease as it

@@ -2,6 +2,7 @@ namespace ClayTools
 {
   using ClayKernel;
   using LocalizationGlobal;
+  using Localization = LocalizationGlobal.Localization;
   using Rhino;
   using Rhino.Commands;
   using Rhino.Display;
@@ -117,10 +118,10 @@ namespace ClayTools
       // iterations and mode.
       if (this.relaxer == null)
       {
-        this.relaxer = new ClayRelaxer(this.iterations, this.byIterations ? BinaryOption.ByIterations : BinaryOption.ByNormal);
+        this.relaxer = new ClayRelaxer(this.iterations, this.byIterations ? BinaryOption.On : BinaryOption.Off);
       }
       this.relaxer.Iterations = this.iterations;
-      this.relaxer.Mode = this.byIterations ? BinaryOption.ByIterations : BinaryOption.ByNormal;
+      this.relaxer.Mode = this.byIterations ? BinaryOption.On : BinaryOption.Off;
       // The overlay is detached and the wrapper shown before relaxing. This is why the failure
       // returns below leave the wrapper visible.
       DisplayPipeline.DrawOverlay -= this.OnDrawOverlay;

@@ -28,7 +28,7 @@ namespace ClayTools
     {
       SelectedFaceIndex = -1;
       if (context.PickStyle == PickStyle.PointPick) PickFace(context, kind);
-      if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Solid && SelectedFaceIndex >= 0) ApplyPendingEdit();
+      if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Face && SelectedFaceIndex >= 0) ApplyPendingEdit();
       return !(SelectedFaceIndex == -1);
     }
 
@@ -69,7 +69,7 @@ namespace ClayTools
     protected override void ApplyToOriginal()
     {
       int blockSize = 1 << ClayooPlugIn.Session.UserSettings.SmoothLevel * 2;
-      if (this.WorkingClay.ClayType == ClayMeshType.Quadrilateral) // Quad mesh: each face subdivides into a contiguous block of faces
+      if (this.WorkingClay.ClayType == ClayMeshType.AllQuads) // Quad mesh: each face subdivides into a contiguous block of faces
       {
         this.SelectedFaceElements = new int[1 * blockSize];
         int firstFace = this.SelectedFaceIndex * blockSize;

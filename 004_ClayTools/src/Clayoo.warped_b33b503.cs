@@ -184,9 +184,9 @@ namespace ClayTools
         clay.Faces[f].Vertices = faces[f].ToArray();
       }
 
-      if (hasNgons) clay.ClayType = ClayMeshType.Blend;
-      else if (hasTriangles) clay.ClayType = ClayMeshType.Triangle;
-      else clay.ClayType = ClayMeshType.Quadrilateral;
+      if (hasNgons) clay.ClayType = ClayMeshType.NGons;
+      else if (hasTriangles) clay.ClayType = ClayMeshType.RhinoMesh;
+      else clay.ClayType = ClayMeshType.AllQuads;
     }
 
     internal static SubdivisionMeshObject TryGetClayObject(Mesh mesh)

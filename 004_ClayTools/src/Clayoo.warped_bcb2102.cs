@@ -5,7 +5,6 @@ using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Runtime;
-using Rhino.UI.Gumball;
 using Rhino.Input.Custom;
 using Rhino.Commands;
 using Rhino.Input;

@@ -50,7 +50,7 @@ namespace ClayTools
         public override bool OnApply()
         {
             settingsPanel.SaveToSettings();
-            ClayooPlugIn.Session.UserSettings.Save();
+            ClayooPlugIn.Session.UserSettings.SaveToRegistry();
 
             return base.OnApply();
         }

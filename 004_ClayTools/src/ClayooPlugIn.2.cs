@@ -2,6 +2,7 @@ using System;
 
 using Rhino;
 using Rhino.PlugIns;
+using AccountManager.Forms;
 
 namespace ClayTools
 {
@@ -40,8 +41,8 @@ namespace ClayTools
             string instanceId = splitKey[1];
             string tokeen = splitKey[2];
 
-            licenseManager.ValidateLicense(versionHash, instanceId, tokeen);
-            if (!licenseManager.IsLicensed())
+            licenseManager.SetZooLicense(versionHash, instanceId, tokeen);
+            if (!licenseManager.LicenseIsValid())
                 return ValidateResult.ErrorShowMessage;
 
             return ValidateResult.Success;
@@ -67,13 +68,13 @@ namespace ClayTools
 
         private void CheckLicense()
         {
-            if (licenseManager.IsLicensed())
+            if (licenseManager.LicenseIsValid())
             {
-                if (licenseManager.CurrentLicense == IXVANOR.License.Trial && showPackagingDialog)
+                if (licenseManager.LicenseType == IXVANOR.License.Trial && showPackagingDialog)
                 {
                     PackagingDialog packaging = new PackagingDialog(ref licenseManager, AppResources.packaging_clayoo);
                     packaging.ShowDialog(RhinoApp.MainApplicationWindow);
-                    if (licenseManager.IsLicensed())
+                    if (licenseManager.LicenseIsValid())
                         showPackagingDialog = false;
                 }
                 return;
@@ -86,17 +87,17 @@ namespace ClayTools
                 dialog = new LicenseDialog(ref licenseManager, LicenseDialog.DialogMode.Trial);
 
             dialog.ShowDialog(RhinoApp.MainApplicationWindow);
-            if (licenseManager.IsLicensed())
+            if (licenseManager.LicenseIsValid())
                 return;
 
             if (licenseManager.IsTrialStarted())
             {
-                if (!licenseManager.IsLicensed() && showPackagingDialog)
+                if (!licenseManager.LicenseIsValid() && showPackagingDialog)
                 {
                     PackagingDialog packaging = new PackagingDialog(ref licenseManager, AppResources.packaging_clayoo);
                     packaging.ShowDialog(RhinoApp.MainApplicationWindow);
                 }
-                if (licenseManager.IsLicensed())
+                if (licenseManager.LicenseIsValid())
                     showPackagingDialog = false;
             }
         }

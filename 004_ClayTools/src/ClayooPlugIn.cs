@@ -15,6 +15,7 @@ using Rhino.PlugIns;
 using Rhino.UI;
 
 using Triangulation;
+using LicenseManager = AccountManager.AccManager;
 
 namespace ClayTools
 {
@@ -50,7 +51,7 @@ namespace ClayTools
 
         IXVANOR.Analytics.IxvanorAnalytics Analytics;
 
-        IXVANOR.IxvanorProduct Product;
+        IXVANOR.Product.IxvanorProduct Product;
 
         #endregion
 
@@ -189,8 +190,8 @@ namespace ClayTools
 
         internal void InitializeServices()
         {
-            Product = new IXVANOR.IxvanorProduct(StringResolver.ReadString(251), Version);
-            ServiceClient = new IXVANORServiceUtility.ServiceClient(Product, licenseManager.CurrentLicense, Rhino.Runtime.Skin.ActiveSkin.ToString(), UserSettings.Analytics);
+            Product = new IXVANOR.Product.IxvanorProduct(StringResolver.ReadString(251), Version);
+            ServiceClient = new IXVANORServiceUtility.ServiceClient(Product, licenseManager.LicenseType, Rhino.Runtime.Skin.ActiveSkin.ToString(), UserSettings.Analytics);
             CheckUpdates();
         }
 
@@ -310,8 +311,8 @@ namespace ClayTools
             // Settings Sub-Pages
 
             LicenseOptionsPage license = new LicenseOptionsPage();
-            esSettings es = new esSettings();
-            NextvolutionPage nextvolutionpage = new NextvolutionPage();
+            HotkeysOptionsPage es = new HotkeysOptionsPage();
+            UpdatesOptionsPage nextvolutionpage = new UpdatesOptionsPage();
 
             //Add pages
 
@@ -345,7 +346,9 @@ namespace ClayTools
             Panels.RegisterPanel(Session, typeof(EntryListPanel), string.Format(@"{0}\{1}", Localize.Clayoo, Localize.Selection_Sets), AppResources.Clayoo_sets);
             Panels.RegisterPanel(Session, typeof(MainPanel), string.Format(@"{0}\{1}", Localize.Clayoo, Localize.sClayoo_Symmetry), AppResources.symmetry_icon);
 
+#if RHINOEMBOSS // 021_RhinoEmboss (with EmbossResources) is not in the build yet (issue 6); define RHINOEMBOSS when it joins
             Panels.RegisterPanel(Session, typeof(RhinoEmboss.UI.Controls.RhinoEmbossControl), Localize.sEmboss, EmbossResources.RhinoEmboss);
+#endif
         }
 
         static void DialogLanguage()
@@ -374,7 +377,7 @@ namespace ClayTools
 
         void CreateLicenseManager()
         {
-            LicenseSettings settings = new LicenseSettings(StringResolver.ReadString(353), StringResolver.ReadString(384), StringResolver.ReadString(493), StringResolver.ReadString(538), StringResolver.ReadString(615), 20, StringResolver.ReadString(251), StringResolver.ReadString(648), 2, 0, StringResolver.ReadString(663), StringResolver.ReadString(740));
+            AccountManager.LicenseSettings settings = new AccountManager.LicenseSettings(StringResolver.ReadString(353), StringResolver.ReadString(384), StringResolver.ReadString(493), StringResolver.ReadString(538), StringResolver.ReadString(615), 20, StringResolver.ReadString(251), StringResolver.ReadString(648), 2, 0, StringResolver.ReadString(663), StringResolver.ReadString(740));
             licenseManager = new LicenseManager(settings);
         }
 

@@ -7,15 +7,12 @@ using Rhino.Geometry;
 using Rhino.Geometry.Intersect;
 using Rhino.Display;
 using Rhino.Render;
-using Rhino.Render.Fields;
 using Rhino.Input.Custom;
 using Rhino.Input;
 
 using System.Drawing;
 
 using Clayoo;
-using Clayoo.Command;
-using Clayoo.WriteInForm;
 
 using Clayoo.Kernel.Geometry.BaseGeometry;
 

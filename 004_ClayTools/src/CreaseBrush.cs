@@ -24,8 +24,8 @@ namespace ClayTools
         {
             Vector3d normal = ComputeAverageNormal(affectedIndices);
             ModelContext context = target;
-            float[] vertices = context.host.MeshData.Vertices;
-            float[] snapshot = context.host.MeshData.GetVertexSnapshot();
+            float[] vertices = context.host.surfaces.Positions;
+            float[] snapshot = context.host.surfaces.GetSmoothedPositions();
             radius = Math.Sqrt(radius);
             double centerX = center[0];
             double centerY = center[1];

@@ -92,11 +92,11 @@ namespace ClayTools
 
 
             // Only write the mode when it differs, so an unchanged setting is not assigned again.
-            if (previousMode != ClayKernel.SelectionMode.Vertexs)
+            if (previousMode != ClayKernel.SelectionMode.Vertex)
 
             {
 
-                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Vertexs;
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Vertex;
 
             }
 

@@ -53,22 +53,22 @@ namespace ClayTools
                 return;
             }
             Point3f[] points = this.CreatePoints();
-            var creaseType = ClayCreator.CreaseType.Auto;
+            var creaseType = ClayCreator.CreaseType.NONE;
             if (this.isInverted && this.isMirrored)
             {
-                creaseType = ClayCreator.CreaseType.Both;
+                creaseType = ClayCreator.CreaseType.BOTH;
             }
             else if (this.isMirrored)
             {
-                creaseType = ClayCreator.CreaseType.Path;
+                creaseType = ClayCreator.CreaseType.TOP;
             }
             else if (this.isInverted)
             {
-                creaseType = ClayCreator.CreaseType.Strokes;
+                creaseType = ClayCreator.CreaseType.BOT;
             }
             else
             {
-                creaseType = ClayCreator.CreaseType.Auto;
+                creaseType = ClayCreator.CreaseType.NONE;
             }
             // Unlike the other builders no transform follows, because CreatePoints already works
             // in the target plane.

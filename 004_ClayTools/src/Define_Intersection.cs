@@ -1,4 +1,5 @@
 using Rhino;
+using ApplicationSettings = Rhino.ApplicationSettings;
 using Rhino.Input.Custom;
 using Rhino.Geometry;
 using Rhino.Commands;

@@ -17,7 +17,7 @@ namespace ClayTools
         public DeformableMesh(ModelContext model, Placement placement)
         {
             this.model = model;
-            this.model.host.Placement = placement;
+            this.model.host.placement = placement;
             subdivider = new CatmullClarkSubdivider();
         }
 
@@ -26,7 +26,7 @@ namespace ClayTools
         {
             model = new ModelContext(helper);
             model.UpdateAll();
-            model.host.Placement = placement;
+            model.host.placement = placement;
             subdivider = new CatmullClarkSubdivider();
         }
 
@@ -74,11 +74,11 @@ namespace ClayTools
         {
             CopyVertices(other.model);
 
-            var positions = new float[other.model.host.Mesh.GetVertexCount()*3];
+            var positions = new float[other.model.host.surfaces.GetVertexCount()*3];
 
-            var normals = new float[other.model.host.Mesh.GetVertexCount()*3];
+            var normals = new float[other.model.host.surfaces.GetVertexCount()*3];
 
-            var colors = new float[other.model.host.Mesh.GetVertexCount()*3];
+            var colors = new float[other.model.host.surfaces.GetVertexCount()*3];
 
             ScatterToSelection(positions, normals, colors);
 
@@ -88,9 +88,9 @@ namespace ClayTools
 
         public void CopyVertices(ModelContext source)
         {
-            float[] positions = model.host.Mesh.Positions;
-            int vertexCount = model.host.Mesh.GetVertexCount();
-            float[] sourcePositions = source.host.Mesh.Positions;
+            float[] positions = model.host.surfaces.Positions;
+            int vertexCount = model.host.surfaces.GetVertexCount();
+            float[] sourcePositions = source.host.surfaces.Positions;
             int i;
 
             //check if this is not a weld operation. weld alreays sets some vertices
@@ -141,7 +141,7 @@ namespace ClayTools
                 // While the selection flag is set, weld is 0 and every vertex goes through the
                 // index map. Otherwise the first vertexCount vertices are copied straight across
                 // and only the rest are remapped.
-                int weld = HasSelection() ? 0 : model.host.Mesh.GetVertexCount();
+                int weld = HasSelection() ? 0 : model.host.surfaces.GetVertexCount();
 
                 if (weld > 0)
                 {
@@ -176,11 +176,11 @@ namespace ClayTools
         public void ProjectToNormals(GeometryHelper helper)
 
         {
-            uint[] textureIndices = model.host.Mesh.GetTextureIndices();
-            uint[] vertexTriIndices = model.host.Mesh.GetTriangleIndices();
-            float[] vertices = model.host.Mesh.Positions;
-            float[] normals = model.host.Mesh.GetNormals();
-            int vertexCount = model.host.Mesh.GetVertexCount();
+            uint[] textureIndices = model.host.surfaces.GetIndexRanges();
+            uint[] vertexTriIndices = model.host.surfaces.GetFlatIndices();
+            float[] vertices = model.host.surfaces.Positions;
+            float[] normals = model.host.surfaces.GetNormals();
+            int vertexCount = model.host.surfaces.GetVertexCount();
 
             var positions = new List<float>(0);
             {
@@ -273,11 +273,11 @@ namespace ClayTools
                                              float[] surfaceNormals,
                                              float[] surfaceColors)
         {
-            uint[] textureIndices = model.host.Mesh.GetTextureIndices();
-            uint[] vertexTriIndices = model.host.Mesh.GetTriangleIndices();
-            float[] positions = model.host.Mesh.Positions;
-            float[] normals = model.host.Mesh.GetNormals();
-            int vertexCount = model.host.Mesh.GetVertexCount();
+            uint[] textureIndices = model.host.surfaces.GetIndexRanges();
+            uint[] vertexTriIndices = model.host.surfaces.GetFlatIndices();
+            float[] positions = model.host.surfaces.Positions;
+            float[] normals = model.host.surfaces.GetNormals();
+            int vertexCount = model.host.surfaces.GetVertexCount();
 
             var clayPositions = new List<float>(surfacePositions.Length);
             for (var i = 0; i < surfacePositions.Length; i++)

@@ -8,8 +8,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.UI;
-using Rhino.UI.Gumball;
-using Rhino.UI.Gumball.Standard;
 using System.Windows.Forms;
 using LocalizationGlobal.Localization;
 using ClayTools;

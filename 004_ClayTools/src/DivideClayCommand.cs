@@ -39,7 +39,7 @@ namespace ClayTools
 
             // Element mode is treated as vertex mode, so it falls through to the face division
             // branch below.
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Element)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Edge)
             {
                 ClayooPlugIn.Session.Options.CurrentSelectionMode = SelectionMode.Vertex;
             }
@@ -112,7 +112,7 @@ namespace ClayTools
                 if (IsWholeFaceLoop(clay, selection))
                 {
                     // A whole face loop is split by the kernel loop division in a single step.
-                    ClayKernel.Operations.Division.DivideFaceLoop faceLoop = new ClayKernel.Operations.Division.DivideFaceLoop(clay, ClayKernel.Connectivity.LoopAnalysis.Whole, selection.Item1, selection.Item2);
+                    ClayKernel.Operations.Division.DivideFaceLoop faceLoop = new ClayKernel.Operations.Division.DivideFaceLoop(clay, ClayKernel.Connectivity.LoopAnalysis.ClosedLoop, selection.Item1, selection.Item2);
                     faceLoop.DoDivide();
                     SubdivisionMeshObject newObject = ClayConverter.CreateClayObject(faceLoop.GetResult(), ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, entry.Key.GetSymmetry(), true);
                     newObject.Attributes = entry.Key.Attributes.Duplicate();
@@ -256,8 +256,8 @@ namespace ClayTools
                 GumballManager.GetInstance().SetEnabled(false);
                 // Merges the per-face UV lines before dividing.
                 UvLineConsolidator consolidator = new UvLineConsolidator(uvParameters);
-                consolidator.Consolidate();
-                uvParameters = consolidator.ConsolidatedParameters;
+                consolidator.GetDivisionParams();
+                uvParameters = consolidator.Lines;
 
 
                 // Lines are grouped by object, so each object is divided once with all of its
@@ -267,7 +267,7 @@ namespace ClayTools
                 foreach (DivisionUvParameters uvParameter in uvParameters)
                 {
                     // Lines without a defined direction cannot be applied and are skipped.
-                    if (uvParameter.Direction == DivisionUvParameters.DivisionDirection.Undefined)
+                    if (uvParameter.Direction == DivisionUvParameters.DivisionDirection.Nothing)
                     {
                         continue;
                     }
@@ -332,7 +332,7 @@ namespace ClayTools
                 System.Collections.Generic.List<int> startEdges = new System.Collections.Generic.List<int>() { selection.Item1[0] };
                 edgeMask[startEdges[0]] = true;
 
-                List<int> ringEdges = ClayKernel.Selection.Selection.SelectEdgeRingEdges(entry.Key.ClayGeometry, Tuple.Create(startEdges, edgeMask), ref edgeMask, SelectionMode.Face);
+                List<int> ringEdges = ClayKernel.Selection.Selection.SelectEdgeRingEdges(entry.Key.ClayGeometry, Tuple.Create(startEdges, edgeMask), out edgeMask, SelectionMode.Face);
                 // An empty difference means every selected edge belongs to that ring.
                 if (selection.Item1.Except(ringEdges).ToList().Count == 0)
                 {
@@ -528,7 +528,7 @@ namespace ClayTools
         {
             // uint.MaxValue is passed as the limit to the loop check, and only a Whole result
             // counts.
-            if (ClayKernel.Connectivity.Connectivity.CheckFaceLoop(clay, selection, uint.MaxValue) == ClayKernel.Connectivity.LoopAnalysis.Whole)
+            if (ClayKernel.Connectivity.Connectivity.CheckFaceLoop(clay, selection, uint.MaxValue) == ClayKernel.Connectivity.LoopAnalysis.ClosedLoop)
             {
                 return true;
             }

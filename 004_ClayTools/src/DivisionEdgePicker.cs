@@ -1,6 +1,7 @@
 using ClayKernel;
 using ClayKernel.Operations.Division;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Collections;
 using Rhino.Display;

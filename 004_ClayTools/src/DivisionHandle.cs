@@ -7,8 +7,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.UI;
-using Rhino.UI.Gumball;
-using Rhino.UI.Controls;
 using System.Windows.Forms;
 
 namespace ClayTools

@@ -38,10 +38,10 @@ namespace ClayTools
 
         protected override void Deform(float intensity, double radius, Point3d center)
         {
-            int currentX = AlsatiaPlugIn.Session.SculptTool.CurrentMousePoint.X;
-            int currentY = AlsatiaPlugIn.Session.SculptTool.CurrentMousePoint.Y;
-            int lastX = AlsatiaPlugIn.Session.SculptTool.LastMousePoint.X;
-            int lastY = AlsatiaPlugIn.Session.SculptTool.LastMousePoint.Y;
+            int currentX = ClayooPlugIn.Session.SculptTool.CurrentPoint.X;
+            int currentY = ClayooPlugIn.Session.SculptTool.CurrentPoint.Y;
+            int lastX = ClayooPlugIn.Session.SculptTool.PreviousPoint.X;
+            int lastY = ClayooPlugIn.Session.SculptTool.PreviousPoint.Y;
             int dx = currentX - lastX;
             int dy = currentY - lastY;
             float distance = (float)Math.Sqrt(dx * dx + dy * dy);
@@ -68,7 +68,7 @@ namespace ClayTools
 
         private void ApplyDrag(float intensity, double radius, Point3d center)
         {
-            float[] vertices = target.host.MeshData.Vertices;
+            float[] vertices = target.host.surfaces.Positions;
             // Square root of the squared radius, rounded through float.
             radius = (float)Math.Sqrt(radius);
             double centerX = center[0];
@@ -107,7 +107,7 @@ namespace ClayTools
             {
                 if (lastWorldPoint == Point3d.Unset)
                 {
-                    Line lastRay = RhinoDoc.ActiveDoc.Views.ActiveView.MainViewport.ClientToWorld(AlsatiaPlugIn.Session.SculptTool.LastMousePoint);
+                    Line lastRay = RhinoDoc.ActiveDoc.Views.ActiveView.MainViewport.ClientToWorld(ClayooPlugIn.Session.SculptTool.PreviousPoint);
                     if (Intersection.LinePlane(lastRay, nearPlane, out double lastParameter))
                     {
                         lastWorldPoint = lastRay.PointAt(lastParameter);

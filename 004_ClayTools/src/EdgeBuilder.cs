@@ -25,17 +25,17 @@ namespace ClayTools
         public int[] GetEdgePairs()
         {
             ModelContext model = context;
-            int edgeCount = model.host.Edges.GetEdgeCount();
+            int edgeCount = model.host.meshes.GetEdgeCount();
             if (edgePairs != null && edgePairs.Length == edgeCount * 2)
             {
                 return edgePairs;
             }
 
             edgePairs = new int[edgeCount * 2];
-            int[] faceIndices = model.host.Faces.GetFaceIndices();
-            int faceCount = model.host.Faces.GetFaceCount();
+            int[] faceIndices = model.host.curves.GetQuadIndices();
+            int faceCount = model.host.curves.GetFaceCount();
             int[] faceEdges = new int[faceCount * 4];
-            uint[] faceStarts = model.host.Faces.GetFaceStarts();
+            uint[] faceStarts = model.host.curves.GetFaceTriangleStart();
             int count = 0;
             // One bit per edge id ensures an edge shared by two faces is written only once.
             BitArray visited = new BitArray(edgeCount, false);

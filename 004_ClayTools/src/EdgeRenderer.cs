@@ -104,7 +104,7 @@ namespace ClayTools
             {
                 // Buffer and program creation runs only while shaderProgram is still -1.
                 ShaderUtils.CreateBuffers(m_len, out cb_vertexLoc);
-                shaderProgram = ShaderUtils.CreateProgram(ShaderUtils.GLSLShaders.VertexShader, out vertexShader, out fragmentShader);
+                shaderProgram = ShaderUtils.CreateProgram(ShaderUtils.VertexShaderFile, out vertexShader, out fragmentShader);
             }
 
             // Bindings must be saved before glUseProgram and buffer binds change them.
@@ -180,7 +180,7 @@ namespace ClayTools
             Gl.glGetIntegerv(Gl.GL_CURRENT_PROGRAM, out currentElementProgram);
             Gl.glGetIntegerv(Gl.GL_ARRAY_BUFFER_BINDING, out currentArrayBuffer);
             Gl.glGetIntegerv(Gl.GL_ELEMENT_ARRAY_BUFFER_BINDING, out currentElementArrayBuffer);
-            String cload = GlErrorReporter.GetGLError();
+            String cload = GlErrorReporter.GetGlErrorMessage();
         }
 
         void RestoreProgramEnv()
@@ -192,7 +192,7 @@ namespace ClayTools
             DisableVertexArrays();
 
             // Restore the program
-            String cload = GlErrorReporter.GetGLError();
+            String cload = GlErrorReporter.GetGlErrorMessage();
             // Attributes are disabled before the saved program is reinstated.
             Gl.glUseProgram(currentElementProgram);
 

@@ -112,7 +112,7 @@ namespace ClayTools
 				List<SubdivisionMeshObject> selectedObjects = ObjectSelector.GetSelectedObjects<SubdivisionMeshObject>();
 				if (selectedObjects.Count == 0 )
 				{
-					if (!ObjectSelector.PromptForObjects(Localize.Select_faces, 0, 0))
+					if (!ObjectSelector.PickObjects(Localize.Select_faces, 0, 0))
 					{
 						return Result.Nothing;
 					}
@@ -200,7 +200,7 @@ namespace ClayTools
 
 			if (meshObjs.Count == 0)
 			{
-				if (!ObjectSelector.PromptForObjects(Localize.Select_edges_and_press_Enter, 0, 0))
+				if (!ObjectSelector.PickObjects(Localize.Select_edges_and_press_Enter, 0, 0))
 				{
 					return Result.Nothing;
 				}

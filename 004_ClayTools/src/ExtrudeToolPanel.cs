@@ -109,7 +109,7 @@ namespace ClayTools
                 // later object reuses it.
                 if (this.direction == Vector3d.Unset)
                 {
-                    this.direction = SelectionGeometry.GetAverageNormal(objects[0].ClayGeometry, groups[0], ClayKernel.SelectionMode.Solid);
+                    this.direction = SelectionGeometry.GetAverageNormal(objects[0].ClayGeometry, groups[0], ClayKernel.SelectionMode.Face);
                 }
                 Vector3d unitDirection = new Vector3d(this.direction) { };
                 bool unitized = unitDirection.Unitize();
@@ -262,7 +262,7 @@ namespace ClayTools
                 {
                     // Only the first extrusion sets the handle base: the centroid of the first
                     // face of the first group, moved along the offset computed in the constructor.
-                    this.basePoint = SelectionGeometry.GetCentroid(pair.Key.ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Solid);
+                    this.basePoint = SelectionGeometry.GetCentroid(pair.Key.ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Face);
                     this.targetPoint = new Point3d(this.basePoint);
                     this.targetPoint.Transform(Transform.Translation(this.offset));
                 }
@@ -492,7 +492,7 @@ namespace ClayTools
                 }
                 this.doc.Views.Redraw();
                 bool ended = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
-                ExtrudeDefaults.Distance = this.distanceSlider.Value;
+                ExtrudeDefaults.DefaultDistance = this.distanceSlider.Value;
             }
             else if (ClayooPlugIn.Session.Options.CreaseAngle != this.initialDisplayMode)
             {
@@ -565,8 +565,8 @@ namespace ClayTools
                     {
                         if (this.byNormalCheckBox.Checked == false)
                         {
-                            this.direction = SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, this.faceGroups[0], ClayKernel.SelectionMode.Solid);
-                            this.basePoint = SelectionGeometry.GetCentroid(this.extrusions.Keys.First().ClayGeometry, this.faceGroups[0], ClayKernel.SelectionMode.Solid);
+                            this.direction = SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, this.faceGroups[0], ClayKernel.SelectionMode.Face);
+                            this.basePoint = SelectionGeometry.GetCentroid(this.extrusions.Keys.First().ClayGeometry, this.faceGroups[0], ClayKernel.SelectionMode.Face);
                             Vector3d unitDirection = new Vector3d(this.direction);
                             unitDirection.Unitize();
                             Point3d origin = new Point3d(this.basePoint);
@@ -586,24 +586,24 @@ namespace ClayTools
                 Vector3d normal;
                 if (this.byNormalCheckBox.Checked)
                 {
-                    this.basePoint = SelectionGeometry.GetCentroid(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Solid);
+                    this.basePoint = SelectionGeometry.GetCentroid(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Face);
                     // By-normal mode takes the normal of the first selected face of the first
                     // object.
                     normal = new Vector3d(this.extrusions.Keys.First().ClayGeometry.GetFaceNormal(this.extrusions.Keys.First().GetSelection().Item1[0], this.extrusions.Keys.First().ClayGeometry.GetTag(), false));
                 }
                 else
                 {
-                    this.basePoint = SelectionGeometry.GetCentroid(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Solid);
+                    this.basePoint = SelectionGeometry.GetCentroid(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Face);
                     // Whichever branch the condition takes, this produces an average normal of the
                     // first group or of its first face.
-                    this.direction = this.byNormalCheckBox.Checked && this.singleCheckBox.Checked == false ? SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, this.faceGroups[0], ClayKernel.SelectionMode.Solid) : SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Solid);
+                    this.direction = this.byNormalCheckBox.Checked && this.singleCheckBox.Checked == false ? SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, this.faceGroups[0], ClayKernel.SelectionMode.Face) : SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Face);
                     normal = new Vector3d(this.direction);
                 }
                 // A zero average, as from opposing faces, is replaced by the first face's normal.
                 // Only direction is replaced; normal was already copied above.
                 if (this.direction == new Vector3d(0.0, 0.0, 0.0))
                 {
-                    this.direction = SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Solid);
+                    this.direction = SelectionGeometry.GetAverageNormal(this.extrusions.Keys.First().ClayGeometry, new List<int>() { this.faceGroups[0][0] }, ClayKernel.SelectionMode.Face);
                 }
                 bool unitized = normal.Unitize();
                 this.distanceGumball = new DistanceGumball(this.basePoint, normal)

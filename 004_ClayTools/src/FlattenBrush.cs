@@ -24,7 +24,7 @@ namespace ClayTools
         {
             Point3d centroid = ComputeCentroid(affectedIndices);
             Vector3d normal = ComputeAverageNormal(affectedIndices);
-            float[] vertices = target.host.MeshData.Vertices;
+            float[] vertices = target.host.surfaces.Positions;
             // The incoming value is treated as a squared radius.
             radius = Math.Sqrt(radius);
             double centerX = center[0];

@@ -28,6 +28,8 @@ namespace ClayTools
 
 		public int Step = 1;
 
+		public int ActiveGroup;
+
 		public GeometryHelper()
 		{
 			this.MaxDistance = 100f;

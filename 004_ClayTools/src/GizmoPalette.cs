@@ -17,6 +17,9 @@ namespace ClayTools
         private System.Drawing.Color labelColor = System.Drawing.Color.NavajoWhite;
         private System.Drawing.Color outlineColor = System.Drawing.Color.Black;
         private System.Drawing.Color baseColor = System.Drawing.Color.SaddleBrown;
+        public System.Drawing.Color DirectionColor { get; set; } = System.Drawing.Color.DarkBlue;
+        public System.Drawing.Color InactiveColor { get; set; } = System.Drawing.Color.Gray;
+        public System.Drawing.Color DotColor { get; set; } = System.Drawing.Color.White;
         public GizmoPalette()
         {
         }

@@ -40,7 +40,7 @@ namespace ClayTools
 
 			// The point array is laid out row by row with Rows+1 points per row and Columns+1
 			// rows, and these counts must match that layout.
-			ClayCreator control = new ClayCreator(_GetControlPoints(), _settings.Rows + 1, _settings.Columns + 1, ClayCreator.CreaseType.InnerFoldX, -1, -1);
+			ClayCreator control = new ClayCreator(_GetControlPoints(), _settings.Rows + 1, _settings.Columns + 1, ClayCreator.CreaseType.NONE, -1, -1);
 			_clay = control.Clay;
 			// The grid is built centred on the world origin and is moved onto the construction
 			// plane only after the clay exists.

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-using RhinoEmboss;
 using Rhino;
 using Rhino.UI;
 using Rhino.Commands;
@@ -61,7 +60,7 @@ namespace ClayTools
                 Tuple<List<int>, BitArray> selPis = obj.GetSelection();
                 // Neighbouring components are added according to the current point, edge or face
                 // selection mode.
-                List<int> components = ClayKernel.Selection.Selection.SetGrowSelection(obj.ClayGeometry, selPis, ref selComponentsNeedInvert, ClayooPlugIn.Session.Options.CurrentSelectionMode);
+                List<int> components = ClayKernel.Selection.Selection.SetGrowSelection(obj.ClayGeometry, selPis, out selComponentsNeedInvert, ClayooPlugIn.Session.Options.CurrentSelectionMode);
                 //将选择点，线，面赋值给SubdivisionMeshObject
                 obj.SetSelection(components, selComponentsNeedInvert, false);
             }

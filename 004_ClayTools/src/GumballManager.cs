@@ -304,7 +304,7 @@ namespace ClayTools
 
             if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Object)
             {
-                if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.None)
+                if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Cage)
                 {
                     if (Mode == DisplayMode2.Expanded)
                     {

@@ -15,7 +15,7 @@ namespace ClayTools
     /// Hovers mesh parts under the cursor and holds the selection mode and the state of the toolbar
     /// overlay.
     /// </summary>
-    public class GumballMouseCallback : MouseCallback
+    public partial class GumballMouseCallback : MouseCallback
     {
         #region VARIABLE MEMBER      
         public bool SuppressNotify;
@@ -24,7 +24,7 @@ namespace ClayTools
         bool isActive = true;
         bool isAccepting = true;
 
-        SelectionMode _selectionMode = SelectionMode.SmartPartDivision;
+        SelectionMode _selectionMode = SelectionMode.Object;
         SelectionSetList _selectionSets = new SelectionSetList();
         EnabledState _space = EnabledState.Enabled;
         DisplayMode2 _gumballMode;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rhino;
+using ApplicationSettings = Rhino.ApplicationSettings;
 using Rhino.Commands;
 using Rhino.DocObjects;
 using Rhino.Geometry;
@@ -268,7 +269,7 @@ namespace ClayTools
             // connected when they share a vertex.
             var connectionType = ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Face
                 ? Connectivity.ConnectionType.Edge
-                : Connectivity.ConnectionType.Vertex;
+                : Connectivity.ConnectionType.Face;
             foreach (var connectedGroup in Connectivity.GetConnectedSelectedGroups((ClayBase)kmObject.ClayGeometry, drawablevertices, connectionType))
             {
                 GroupNormalPts[index].Add(new Dictionary<Vector3d, List<int>>(customComparer));
@@ -697,7 +698,7 @@ namespace ClayTools
                     if (curGumball == null)
                         return;
                     if (moveGumball != curGumball)
-                        curGumball.SyncOffset(moveGumball.Offset, _mode_prev);
+                        curGumball.SetRotationAngle(moveGumball.RotationAngle, _mode_prev);
                     var updateTransform = curGumball.GetTransform();
                     if (updateTransform.IsValid)
                     {

@@ -147,12 +147,12 @@ namespace ClayTools
                         // In Expanded mode the point selection mode needs PlaneGumball2 and every
                         // other mode needs GumballTool. Switching the selection mode forces a
                         // rebuild even when the display mode is unchanged.
-                        if ((!(tGumballObj is GumballTool) && ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.Point) ||
-                            (!(tGumballObj is PlaneGumball2) && ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Point))
+                        if ((!(tGumballObj is GumballTool) && ClayooPlugIn.Session.Options.CurrentSelectionMode != ClayKernel.SelectionMode.Vertex) ||
+                            (!(tGumballObj is PlaneGumball2) && ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Vertex))
                         {
                             fNeedRecreate = true;
                             tGumballObj.Deactivate();
-                            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Point)
+                            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Vertex)
                                 tGumballObj = new PlaneGumball2(oneItem.Item1.GetPlane(), true);
                             else
                                 tGumballObj = new GumballTool(oneItem.Item1.GetPlane(), true);
@@ -163,7 +163,7 @@ namespace ClayTools
                             // Only edge and poly modes hook Released, which routes to extrusion or
                             // edge transform in OnSelectionAdded.
                             if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Edge ||
-                                ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Poly)
+                                ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Face)
                                 tGumballObj.Released += OnSelectionAdded;
                         }
                         else
@@ -244,7 +244,7 @@ namespace ClayTools
             switch(Mode)
             {
                 case DisplayMode2.Expanded:
-                    if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Point)
+                    if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Vertex)
                         tGumballObj = new PlaneGumball2(tPlane, true);
                     else
                     {
@@ -380,7 +380,7 @@ namespace ClayTools
             }
             // Poly mode extrudes by the total offset, while edge mode transforms the selected
             // edges.
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Poly)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Face)
             {
                 var offset = tGumball.GetTotalOffset();
                 foreach (var t in _GumballGroup)

@@ -26,7 +26,7 @@ namespace ClayTools
             m_original_plane = plane;
             Direction = Vector3d.Unset;
 
-            GumballMode = DisplayMode2.Free;
+            GumballMode = DisplayMode2.Default;
             BuildCylinderMesh();
         }
 

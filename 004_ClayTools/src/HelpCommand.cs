@@ -5,6 +5,7 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.UI;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 
 namespace ClayTools
 {

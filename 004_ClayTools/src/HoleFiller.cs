@@ -72,13 +72,13 @@ namespace ClayTools
         public List<GraphNode> FindBoundaryLoops(ModelContext mesh)
         {
             // 统计顶点的引用次数
-            List<uint> count = mesh.host.c638eb94480d57d9ba5959dd3045da2ff.c0690f867cc06c5ef25bc61de63d95145();
+            List<uint> count = mesh.host.meshes.GetEdgeUseCounts();
 
             // 统计邻接边——查找应该保留的边
-            int[] vArray = mesh.host.c05d0f1eed155eecf2428b754b8609c32.c85e611544e2d02dd0ee0512db050c7ce();
+            int[] vArray = mesh.host.curves.GetQuadIndices();
             List<GraphNode> lineList = new List<GraphNode>(0);
-            int count0 = (int)mesh.host.c05d0f1eed155eecf2428b754b8609c32.c291bd0bce1e75a05ad766c8a25534c70();
-            int[] na = mesh.host.c638eb94480d57d9ba5959dd3045da2ff.cc152ed97f325bdca87dd7a57ce904ce9;
+            int count0 = (int)mesh.host.curves.GetFaceCount();
+            int[] na = mesh.host.meshes.adjacency;
             for (int i = 0; i < count0; ++i)
             {
                 // Each face takes four slots. A negative fourth entry marks a triangle, whose
@@ -124,11 +124,11 @@ namespace ClayTools
         /// <param name="norms">新增虚拟点的坐标</param>
         public void AddHoleFace(ModelContext mesh, GraphNode circle, List<int> idxs, List<float> norms)
         {
-            float[] pos = mesh.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a;
+            float[] pos = mesh.host.surfaces.Positions;
             // The centre index comes after the existing vertices and the centres already added for
             // earlier loops. For example, with 100 vertices and two earlier loops, norms.Count is
             // 6, so the offset is 102.
-            int offset = mesh.host.cb8e369e53224ac024015bc2040e1a074.c5d9ea257cf19338ce48f03a2bb27d84c() + norms.Count / 3;
+            int offset = mesh.host.surfaces.GetVertexCount() + norms.Count / 3;
             
             GraphNode circleNext = circle;
             double dx = 0.0;
@@ -210,11 +210,11 @@ namespace ClayTools
             // Positions are set when the model is built, before the face indices are assigned.
             ModelContext newMesh = new ModelContext(new GeometryHelper())
             {
-                host = { cb8e369e53224ac024015bc2040e1a074 = { ca7fc894f936e4a1f794da7b037f4b45a = pos } }
+                host = { surfaces = { Positions = pos } }
             };
-            newMesh.host.c05d0f1eed155eecf2428b754b8609c32.c90c067c0b9c720311c370558c1ff0fe8(vIdxs);
+            newMesh.host.curves.SetQuadIndices(vIdxs);
             // This value is carried over from the source model before UpdateAll runs.
-            newMesh.host.c612e2f03e22d54460693a1cfde111908 = mesh.host.c612e2f03e22d54460693a1cfde111908;   //需要调用，后面有地方需要用到
+            newMesh.host.placement = mesh.host.placement;   //需要调用，后面有地方需要用到
             newMesh.UpdateAll();
 
             return newMesh;
@@ -242,14 +242,14 @@ namespace ClayTools
                 AddHoleFace(mesh, list[i], idxs, vecNors);
             // The new position array holds the old vertex coordinates followed by the hole
             // centres.
-            float[] pos = new float[mesh.host.cb8e369e53224ac024015bc2040e1a074.c5d9ea257cf19338ce48f03a2bb27d84c() * 3 + vecNors.Count];
-            for (int i = 0; i < mesh.host.cb8e369e53224ac024015bc2040e1a074.c5d9ea257cf19338ce48f03a2bb27d84c() * 3 + vecNors.Count; i++)
+            float[] pos = new float[mesh.host.surfaces.GetVertexCount() * 3 + vecNors.Count];
+            for (int i = 0; i < mesh.host.surfaces.GetVertexCount() * 3 + vecNors.Count; i++)
             {
-                if (i < mesh.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a.Length)
-                    pos[i] = mesh.host.cb8e369e53224ac024015bc2040e1a074.ca7fc894f936e4a1f794da7b037f4b45a[i];
+                if (i < mesh.host.surfaces.Positions.Length)
+                    pos[i] = mesh.host.surfaces.Positions[i];
             }
             // append the new vertices
-            int offset = mesh.host.cb8e369e53224ac024015bc2040e1a074.c5d9ea257cf19338ce48f03a2bb27d84c() * 3;
+            int offset = mesh.host.surfaces.GetVertexCount() * 3;
 
             if (vecNors.Count > 0)
             {
@@ -258,14 +258,14 @@ namespace ClayTools
             }
             // The index array holds the old faces at four slots each, followed by the new
             // triangles.
-            int[] vIdxs = new int[mesh.host.c05d0f1eed155eecf2428b754b8609c32.c291bd0bce1e75a05ad766c8a25534c70() * 4 + idxs.Count];
-            for (int i = 0; i < mesh.host.c05d0f1eed155eecf2428b754b8609c32.c291bd0bce1e75a05ad766c8a25534c70() * 4 + idxs.Count; i++)
+            int[] vIdxs = new int[mesh.host.curves.GetFaceCount() * 4 + idxs.Count];
+            for (int i = 0; i < mesh.host.curves.GetFaceCount() * 4 + idxs.Count; i++)
             {
-                if (i < mesh.host.c05d0f1eed155eecf2428b754b8609c32.c85e611544e2d02dd0ee0512db050c7ce().Length)
-                    vIdxs[i] = mesh.host.c05d0f1eed155eecf2428b754b8609c32.c85e611544e2d02dd0ee0512db050c7ce()[i];
+                if (i < mesh.host.curves.GetQuadIndices().Length)
+                    vIdxs[i] = mesh.host.curves.GetQuadIndices()[i];
             }
             // New faces are written after all old face slots.
-            offset = mesh.host.c05d0f1eed155eecf2428b754b8609c32.c291bd0bce1e75a05ad766c8a25534c70() * 4;
+            offset = mesh.host.curves.GetFaceCount() * 4;
             if (idxs.Count > 0)
             {
                 for (int i = 0; i < idxs.Count; ++i, ++offset)

@@ -7,11 +7,9 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 using LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Commands;
-using RingRegionUI;
 using Triangulation;
 
 namespace ClayTools
@@ -80,7 +78,7 @@ namespace ClayTools
             DataGridViewHotkeysClass.Rows.Clear();
             DataGridViewHotkeysSculpt.Rows.Clear();
 
-            var clayPluginUserSettings = ClayooPlugIn.Session.UserSettings.ClayoooSettings;
+            var clayPluginUserSettings = ClayooPlugIn.Session.UserSettings.SmoothingSettings;
             // A default KeyValuePair has a null Key. The null checks below use that to tell
             // whether any unassigned entry was found.
             KeyValuePair<Tuple<Keys, Keys>, List<StringPair>> hotKeysNoneKeyPair = new KeyValuePair<Tuple<Keys, Keys>, List<StringPair>>();
@@ -280,11 +278,11 @@ namespace ClayTools
 
             if (hotKeyDictionary.Any())
             {
-                ClayooPlugIn.Session.UserSettings.ClayoooSettings.ReplaceDictionary(claytype, hotKeyDictionary, true);
+                ClayooPlugIn.Session.UserSettings.SmoothingSettings.ReplaceDictionary(claytype, hotKeyDictionary, true);
             }
             if (hotKeyDictionaryAll.Any())
             {
-                ClayooPlugIn.Session.UserSettings.ClayoooSettings.ReplaceDictionary(ClayType.ClayAll, hotKeyDictionaryAll, true);
+                ClayooPlugIn.Session.UserSettings.SmoothingSettings.ReplaceDictionary(ClayType.ClayAll, hotKeyDictionaryAll, true);
             }
             
             return true;

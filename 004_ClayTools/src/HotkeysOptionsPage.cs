@@ -55,12 +55,12 @@ namespace ClayTools
                 ClayooPlugIn.
                     Session.
                     UserSettings.
-                    SettingsStore.
+                    SmoothingSettings.
                     Save();
                 ClayooPlugIn.
                     Session.
                     ClayPanelHost.
-                    RefreshHotkeys();
+                    Invalidate();
                 return base.OnApply();
             }
             return false;
@@ -82,8 +82,8 @@ namespace ClayTools
             ClayooPlugIn.
                 Session.
                 UserSettings.
-                SettingsStore.
-                ResetToDefaults(true);
+                SmoothingSettings.
+                LoadDefaults(true);
             // Reload so the panel shows the defaults just written to the store.
             hotkeyPanel.
                 LoadHotkeys();

@@ -36,9 +36,9 @@ namespace ClayTools
         /// </summary>
         private void Inflate(float strength, double radius, Point3d center)
         {
-            float[] target_normals = target.host.Mesh.TargetVertices;
-            float[] positions =  target.host.Mesh.GetVertices();
-            float[] normals = target.host.Mesh.GetNormals();
+            float[] target_normals = target.host.surfaces.Positions;
+            float[] positions =  target.host.surfaces.GetSmoothedPositions();
+            float[] normals = target.host.surfaces.GetNormals();
             radius = Math.Sqrt(radius);
             // Push distance scales with the linear radius, so a wider brush inflates further per
             // stroke.
@@ -84,8 +84,8 @@ namespace ClayTools
         /// </summary>
         private void SmoothTangential(float strength)
         {
-            float[] numArray = target.host.Mesh.TargetVertices;
-            float[] normals = target.host.Mesh.GetNormals();
+            float[] numArray = target.host.surfaces.Positions;
+            float[] normals = target.host.surfaces.GetNormals();
             int num3 = this.affectedIndices.Count;
             List<float> normalsNew = new List<float>(0);
             // One x,y,z slot per affected vertex, indexed by list position j rather than by mesh

@@ -23,8 +23,8 @@ namespace ClayTools
         protected override void Deform(float intensity, double radius, Point3d center)
         {
             Vector3d normal = ComputeAverageNormal(affectedIndices);
-            float[] vertices = target.host.MeshData.Vertices;
-            float[] snapshot = target.host.MeshData.GetVertexSnapshot();
+            float[] vertices = target.host.surfaces.Positions;
+            float[] snapshot = target.host.surfaces.GetSmoothedPositions();
             // The incoming value is treated as a squared radius, so the real radius is its square
             // root.
             radius = Math.Sqrt(radius);

@@ -12,11 +12,8 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.DocObjects;
-using InterfaceGraph;
-using RingRegion;
 using ClayKernel.Operations;
 using ClayKernel;
-using SketchTray;
 using ClayKernel.Symmetry;
 
 

@@ -7,7 +7,6 @@ using Rhino.Input;
 using Rhino.Commands;
 using Rhino.Geometry;
 using Rhino.Input.Custom;
-using InterfaceGraph;
 
 using System.Runtime.InteropServices;
 using ClayKernel.Operations;
@@ -61,7 +60,7 @@ namespace ClayTools
             Merge merge = new Merge(clayList);
             // If the merge does not return OK, nothing is deleted or replaced, yet the command
             // still reports success.
-            if (merge.MergeSurfaces(true) == Merge.MergeResult.OK)
+            if (merge.MergeSurfaces(true) == Merge.MergeResult.Succes)
             {
                 ClayKernel.Clay clay = merge.Result;
                 // A null symmetry argument means the merged object carries no symmetry settings.

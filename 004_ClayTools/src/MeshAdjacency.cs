@@ -194,9 +194,9 @@ namespace ClayTools
         public void BuildVertexIndex()
         {
             ModelContext model = context;
-            int[] faceIndices = model.host.Faces.GetFaceIndices();
+            int[] faceIndices = model.host.curves.GetQuadIndices();
             int vertexCount = GetVertexCount();
-            int faceCount = model.host.Faces.GetFaceCount();
+            int faceCount = model.host.curves.GetFaceCount();
             int offset = 0;
             uint[] counts = new uint[GetVertexCount()];
             // First pass counts how many faces touch each vertex.
@@ -294,7 +294,7 @@ namespace ClayTools
             uint[] ranges = GetIndexRanges();
             uint[] faces = GetFlatIndices();
             float[] vertexNormals = GetNormals();
-            float[] faceNormals = model.host.Faces.GetFaceNormals();
+            float[] faceNormals = model.host.curves.GetFaceNormals();
             var list = vertices;
             var count = list == null ? GetVertexCount() : vertices.Count;
             for (int n = 0; n < count; n++)
@@ -327,10 +327,10 @@ namespace ClayTools
         /// </summary>
         public void BuildNeighborLists()
         {
-            uint[] boundary = context.host.Adjacency
+            uint[] boundary = context.host.surfaces
                 .GetBoundaryFlags();
             uint[] adjacency = GetAdjacencyRanges();
-            int size = context.host.Edges
+            int size = context.host.meshes
                           .GetEdgeCount() * 2;
             // Neighbour storage holds four entries per edge.
             uint[] neighbors = neighborList = new uint[size * 2];
@@ -338,7 +338,7 @@ namespace ClayTools
             uint[] faces = GetFlatIndices();
             uint[] marks = GetVisitMarks();
             int[] faceIndices = context.host
-                .Faces.GetFaceIndices();
+                .curves.GetQuadIndices();
             int offset = 0;
             int vertexCount = GetVertexCount();
             for (int vertex = 0; vertex < vertexCount; vertex++)
@@ -499,8 +499,8 @@ namespace ClayTools
             var count = faces.Count;
             var marks = GetVisitMarks();
             var faceIndices =
-                context.host.Faces
-                    .GetFaceIndices();
+                context.host.curves
+                    .GetQuadIndices();
             var list = new List<uint>(0);
             for (var i = 0; i < count; i++)
             {

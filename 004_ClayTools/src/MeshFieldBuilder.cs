@@ -124,10 +124,10 @@ namespace ClayTools
             var tags = grid.GridTagsToUIntArray();
 
             var indices =
-                ixvanor.host.Indices.TessellationIndicesIntArray();
+                ixvanor.host.curves.GetTriangleIndices();
             var vertices =
-                ixvanor.host.Vertices.verticesFloatArray;
-            var queuesize = ixvanor.host.Indices.TriangleCount();
+                ixvanor.host.surfaces.Positions;
+            var queuesize = ixvanor.host.curves.GetTriangleCount();
 
             var min_vertice2 = new Point3d(0, 0, 0);
             var min_vertice3 = new Point3d(0, 0, 0);
@@ -317,9 +317,9 @@ namespace ClayTools
         {
             var tessellation = new ModelContext(new GeometryHelper())
             {
-                host = { Vertices = { verticesFloatArray = verticesOutFloatArray } }
+                host = { surfaces = { Positions = verticesOutFloatArray } }
             };
-            tessellation.host.Indices.InitFromIntArray(indicesOULongArray);
+            tessellation.host.curves.SetQuadIndices(indicesOULongArray);
             tessellation.UpdateAll();
             return tessellation;
         }
@@ -346,29 +346,29 @@ namespace ClayTools
             for (var j = 0; j < ixvanorList.Count; j++)
             {
                 var ixvanor = ixvanorList[j];
-                var matrix = ixvanor.host.Transformation.GetMatrixAsRhinoTransform();
+                var matrix = ixvanor.host.placement.GetTransform();
                 ixvanor = m_holeFiller.FillHoles(ixvanor);
-                var vertCount = ixvanor.host.Vertices.verticesFloatArray.Length;
+                var vertCount = ixvanor.host.surfaces.Positions.Length;
                 var verticesOutFloatArray = new float[vertCount];
 
                 for (var i = 0; i < vertCount; i++)
                 {
-                    verticesOutFloatArray[i] = ixvanor.host.Vertices.verticesFloatArray[i];
+                    verticesOutFloatArray[i] = ixvanor.host.surfaces.Positions[i];
                 }
 
-                var indicesCount = ixvanor.host.Indices.GetIndicesAsIntArray().Length;
+                var indicesCount = ixvanor.host.curves.GetQuadIndices().Length;
                 var indicesOULongArray = new int[indicesCount];
 
                 for (var i = 0; i < indicesCount; i++)
                 {
-                    indicesOULongArray[i] = ixvanor.host.Indices.GetIndicesAsIntArray()[i];
+                    indicesOULongArray[i] = ixvanor.host.curves.GetQuadIndices()[i];
                 }
 
                 ixvanor = m_holeFiller.CreateMesh(ixvanor, verticesOutFloatArray, indicesOULongArray);
                 ixvanorList[j] = ixvanor;
-                var verticesOut = ixvanorList[j].host.Vertices.verticesFloatArray;
+                var verticesOut = ixvanorList[j].host.surfaces.Positions;
 
-                var vertexCount = ixvanorList[j].host.Vertices.VertexCount();
+                var vertexCount = ixvanorList[j].host.surfaces.GetVertexCount();
                 for (var v = 0; v < vertexCount; v++)
                 {
                     var i = v * 3;
@@ -474,7 +474,7 @@ namespace ClayTools
 
             float[] verticesOut;
             int[] indicesOut;
-            var marchingCubes = new MarchingCubes();
+            var marchingCubes = new MarchingCubesMesher();
             marchingCubes.Polygonize(grid.GridValues(), grid.Dimension(), minBound, maxBound,
                 out verticesOut, out indicesOut);
 

@@ -41,7 +41,7 @@ namespace ClayTools
                 discardRedo = false;
             }
             
-            var positions = model.host.Mesh.Positions;
+            var positions = model.host.surfaces.Positions;
             foreach (var vertex in vertices)
             {
                 // Only the first snapshot of a vertex within a step is kept, so the step holds its
@@ -113,21 +113,21 @@ namespace ClayTools
             // swap it holds the positions just replaced.
             foreach (var change in undoSteps[currentIndex])
             {
-                x = model.host.Mesh.Positions[change.Key*3];
-                y = model.host.Mesh.Positions[change.Key*3 + 1];
-                z = model.host.Mesh.Positions[change.Key*3 + 2];
+                x = model.host.surfaces.Positions[change.Key*3];
+                y = model.host.surfaces.Positions[change.Key*3 + 1];
+                z = model.host.surfaces.Positions[change.Key*3 + 2];
 
-                model.host.Mesh.Positions[change.Key*3] = change.Value[0];
-                model.host.Mesh.Positions[change.Key*3 + 1] = change.Value[1];
-                model.host.Mesh.Positions[change.Key*3 + 2] = change.Value[2];
+                model.host.surfaces.Positions[change.Key*3] = change.Value[0];
+                model.host.surfaces.Positions[change.Key*3 + 1] = change.Value[1];
+                model.host.surfaces.Positions[change.Key*3 + 2] = change.Value[2];
 
                 change.Value[0] = x;
                 change.Value[1] = y;
                 change.Value[2] = z;
             }
 
-            model.host.DisplayMesh.Refresh(null);
-            model.host.Mesh.UpdateNormals(undoSteps[currentIndex].Keys.ToList());
+            model.host.curves.ComputeFaceGeometry(null);
+            model.host.surfaces.ComputeNormals(undoSteps[currentIndex].Keys.ToList());
         }
     }
 }

@@ -50,7 +50,7 @@ namespace ClayTools {
         #region public
 
         public void InitializeNodes() {
-            int entries = context.host.Elements.GetCount();
+            int entries = context.host.curves.GetFaceCount();
 
             // nodes gets one null slot per face so that nodes[id] and nodeIndices[id] can be
             // indexed directly by face id. Calling this more than once keeps appending to nodes.
@@ -102,7 +102,7 @@ namespace ClayTools {
             }
 
             // データ整理
-            context.host.Cache.Cleanup();
+            context.ComputeBounds();
         }
 
         #region private
@@ -113,8 +113,8 @@ namespace ClayTools {
         /// </summary>
         private double[] ComputeBounds() {
             ModelContext modelContext = context;
-            int entries = modelContext.host.Controls.GetCount();
-            float[] conts = modelContext.host.Controls.Locations;
+            int entries = modelContext.host.surfaces.GetVertexCount();
+            float[] conts = modelContext.host.surfaces.Positions;
 
             // The minimums start at the largest value and the maximums at the smallest, so with no
             // control points the result is inverted, with each minimum above its maximum.
@@ -207,7 +207,7 @@ namespace ClayTools {
             }
 
             // 制御点の一覧を作る
-            int entries = modelContext.host.Elements.GetCount();
+            int entries = modelContext.host.curves.GetFaceCount();
             List<uint> contIdc = new List<uint>(entries);
             // The tree starts with every face id, 0 to count - 1, and Build distributes them to
             // the children.
@@ -228,8 +228,8 @@ namespace ClayTools {
         /// <returns>Octreeから外れた制御点Id群</returns>
         public List<uint> ExtractMovedPoints(List<uint> changedIds) {
             ModelContext modelContext = context;
-            float[] contsLocations = modelContext.host.Elements.GetCenters();
-            float[] boundBoxs = modelContext.host.Elements.GetBounds();
+            float[] contsLocations = modelContext.host.curves.GetFaceCenters();
+            float[] boundBoxs = modelContext.host.curves.GetFaceBoundingBoxes();
 
             uint[] indices = this.nodeIndices;
             List<OctreeNode> collisionContainers = this.nodes;
@@ -279,8 +279,8 @@ namespace ClayTools {
         /// </summary>
         public void ReinsertPoints(List<uint> movedIds) {
             ModelContext modelContext = context;
-            float[] contsLocations = modelContext.host.Elements.GetCenters();
-            float[] boundBoxs = modelContext.host.Elements.GetBounds();
+            float[] contsLocations = modelContext.host.curves.GetFaceCenters();
+            float[] boundBoxs = modelContext.host.curves.GetFaceBoundingBoxes();
             uint[] indices = this.nodeIndices;
             List<OctreeNode> collisionContainers = this.nodes;
             int entries = movedIds.Count;
@@ -445,12 +445,12 @@ namespace ClayTools {
             if (node.GetIndices().Count <= 0) { return false; }
 
             bool found = false;
-            float[] normals = context.host.Elements.GetNormals();
-            int[] tris = context.host.Elements.GetIndices();
+            float[] normals = context.host.curves.GetFaceNormals();
+            int[] tris = context.host.curves.GetQuadIndices();
 
-            int[] altTris = context.host.Elements.GetAltIndices();
+            int[] altTris = context.host.curves.GetTriangleIndices();
 
-            float[] controlLocations = context.host.Controls.Locations;
+            float[] controlLocations = context.host.surfaces.Positions;
 
             if (context.IsComplete()) {
                 tris = altTris;

@@ -37,7 +37,7 @@ namespace ClayTools
 
                 Tuple<List<int>, BitArray> componentTuple = clayObj.GetSelection();
 
-                Isolate isolate = new Isolate(clayObj.ClayGeometry, componentTuple.Item2, IsolateMode.Select);
+                Isolate isolate = new Isolate(clayObj.ClayGeometry, componentTuple.Item2, IsolateMode.Inner);
                 isolate.DoIsolate();
                 outClays.Add(isolate.GetResult());
 
@@ -110,8 +110,8 @@ namespace ClayTools
                 selectedFaceIndices.Add(i);
             }
 
-            Point3d planeOrigin = SelectionGeometry.GetCentroid(outClays[0], selectedFaceIndices, SelectionMode.FaceSelectionMode);
-            Vector3d planeNormal = SelectionGeometry.GetAverageNormal(outClays[0], selectedFaceIndices, SelectionMode.FaceSelectionMode);
+            Point3d planeOrigin = SelectionGeometry.GetCentroid(outClays[0], selectedFaceIndices, SelectionMode.Face);
+            Vector3d planeNormal = SelectionGeometry.GetAverageNormal(outClays[0], selectedFaceIndices, SelectionMode.Face);
             // Falls back to the X axis when the average normal is not of unit length within the
             // model tolerance, for example when opposing faces cancel.
             if(!(Math.Abs( planeNormal.Length - 1.0) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance))

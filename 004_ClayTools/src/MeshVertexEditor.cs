@@ -6,9 +6,11 @@ using Rhino.Geometry;
 using Rhino.Display;
 using Rhino.Input;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using Rhino.Input.Custom;
 using System.Windows.Forms;
 using LocalizationGlobal  ;
+using Localization = LocalizationGlobal.Localization;
 using Clayoo.Kernel.Geometry.BaseGeometry;
 
 namespace ClayTools
@@ -197,7 +199,7 @@ namespace ClayTools
                         {
                             // An exact hit on an existing vertex deletes that vertex. Any other
                             // pick goes to face deletion.
-                            int pindex = _mCurrentMeshSurface.Vertices.IndexOf(_mCurrentPoint, 0);
+                            int pindex = _mCurrentMeshSurface.Vertices.FindVertex(_mCurrentPoint, 0);
 
                             if (pindex != -1)
                             {
@@ -261,7 +263,7 @@ namespace ClayTools
                     _AddSnapshot();
 
                     // Build a face from the selected vertices
-                    int id = _mCurrentMeshSurface.Faces.AddFace(_mCurrentSelection);
+                    int id = _mCurrentMeshSurface.Faces.AddFaceByVertices(_mCurrentSelection);
                     _mCurrentSelection.Clear();
                     continue;
                 }
@@ -297,7 +299,7 @@ namespace ClayTools
            
 
                 Mesh mesh = new Mesh();
-                mesh.Vertices.AddVertices(meshSurface._mVertexs.GetPoints());
+                mesh.Vertices.AddVertices(meshSurface._mVertexs.ToPoints());
 
                 if (meshSurface._mFaces.Count > 0)
                 {
@@ -385,7 +387,7 @@ namespace ClayTools
         void Selectaface()
         {
             // get a ray that represents the frustum given the mouse position on the screen
-            System.Drawing.Point screenPt = Point2d();
+            System.Drawing.Point screenPt = PoiPoint2d;
             Line fline;
             RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetFrustumLine(screenPt.X, screenPt.Y, out fline);
 
@@ -413,13 +415,13 @@ namespace ClayTools
 
             if (_mCurrentMeshSurface == null || _mCurrentMeshSurface.Faces.Count == 0)
                 return;
-            List<int> faceedges = _mCurrentMeshSurface.Faces[Vertexselected_index].GetEdgesIndices();
+            List<int> faceedges = _mCurrentMeshSurface.Faces[Vertexselected_index].MEdges;
          
 
           for(int i = 0; i < faceedges.Count; i++)
             {
-                Point3d Startp = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[faceedges[i]].I].MPoint;
-                Point3d Endp = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[faceedges[i]].J].MPoint;
+                Point3d Startp = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[faceedges[i]].StartVertex].MPoint;
+                Point3d Endp = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[faceedges[i]].EndVertex].MPoint;
                 edges.Add(new Line(Startp,Endp));
             }
 
@@ -434,8 +436,8 @@ namespace ClayTools
              double mindist =distances.Min();
             int indexedge= distances.IndexOf(mindist);
             int edegeindex = faceedges[indexedge];
-            endpoint = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[edegeindex].I].MPoint; 
-            startpoint = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[edegeindex].J].MPoint;
+            endpoint = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[edegeindex].StartVertex].MPoint; 
+            startpoint = _mCurrentMeshSurface.Vertices[_mCurrentMeshSurface.Edges[edegeindex].EndVertex].MPoint;
             
 
             List<Point3d> newFacepoints = new List<Point3d>();
@@ -478,8 +480,8 @@ namespace ClayTools
 
 
             // The rebuilt point loop is added as a new face through the vertex list.
-            var facevertex = _mCurrentMeshSurface.Vertices.AddVertices(newFacepoints, 0);
-            int nifrom = _mCurrentMeshSurface.Faces.AddFace(facevertex);
+            var facevertex = _mCurrentMeshSurface.Vertices.AddPoints(newFacepoints, 0);
+            int nifrom = _mCurrentMeshSurface.Faces.AddFaceByVertices(facevertex);
 
         }
 
@@ -537,13 +539,13 @@ namespace ClayTools
             // The snapshot is taken before either branch, so each click, whether it adds a vertex
             // or closes a face, is one undo step.
             _AddSnapshot();
-            int VID = _mCurrentMeshSurface.Vertices.IndexOf(_mCurrentPoint, 0);
+            int VID = _mCurrentMeshSurface.Vertices.FindVertex(_mCurrentPoint, 0);
 
             // Clicking a vertex that is already in the open selection closes the polygon from the
             // selected indices. The clicked vertex is not appended again.
             if (_mCurrentSelection.Contains(VID))
             {
-                int id = _mCurrentMeshSurface.Faces.AddFace(_mCurrentSelection);
+                int id = _mCurrentMeshSurface.Faces.AddFaceByVertices(_mCurrentSelection);
                 _mCurrentSelection.Clear();
             }
             else
@@ -590,8 +592,8 @@ namespace ClayTools
 
             foreach (var facevertexs in vertsinface)
             {
-                var vertice = _mCurrentMeshSurface.Vertices.AddVertices(facevertexs, 0);
-                var id = _mCurrentMeshSurface.Faces.AddFace(vertice);
+                var vertice = _mCurrentMeshSurface.Vertices.AddPoints(facevertexs, 0);
+                var id = _mCurrentMeshSurface.Faces.AddFaceByVertices(vertice);
             }
 
             
@@ -606,7 +608,7 @@ namespace ClayTools
         void DeleteFace()
         {
             // get a ray that represents the frustum given the mouse position on the screen
-            System.Drawing.Point screenPt = Point2d();
+            System.Drawing.Point screenPt = PoiPoint2d;
             Line fline;
             RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetFrustumLine(screenPt.X, screenPt.Y, out fline);
 
@@ -754,7 +756,7 @@ namespace ClayTools
 
                 if (_mCurrentSelection.Count > 0)
                 {
-                    int indexofv = _mCurrentMeshSurface.Vertices.IndexOf(vertexrh2object2.MPoint, 0);
+                    int indexofv = _mCurrentMeshSurface.Vertices.FindVertex(vertexrh2object2.MPoint, 0);
                     // The first selected vertex is drawn green because clicking it again closes
                     // the face.
                     if (_mCurrentSelection[0] == indexofv)

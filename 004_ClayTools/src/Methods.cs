@@ -50,7 +50,7 @@ namespace ClayTools
             // duplicate.
             Rhino.Geometry.Point3d[] points = mesh.Vertices.Select(x => new Rhino.Geometry.Point3d(x)).ToArray();
 
-            if (Mode == BinaryOption.Spatial)
+            if (Mode == BinaryOption.On)
             {
                 if (!SpatialSmooth(points, objects, preserveVolume, usePlanarBB))
                     return null;
@@ -85,7 +85,7 @@ namespace ClayTools
             ClayKernel.Vertex[] vertices = clay.Vertices;
             Rhino.Geometry.Point3d[] points = vertices.Select(x => new Rhino.Geometry.Point3d(x.Location)).ToArray();
 
-            if (Mode == BinaryOption.Spatial)
+            if (Mode == BinaryOption.On)
             {
                 if (!SpatialSmooth(points, objects, preserveVolume, usePlanarBB))
                     return null;

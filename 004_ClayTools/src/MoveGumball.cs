@@ -1,17 +1,18 @@
 using System;
 using Rhino;
+using ApplicationSettings = Rhino.ApplicationSettings;
 using Rhino.Geometry;
 using Rhino.Display;
 using Rhino.UI;
 
 using System.Windows.Forms;
 using System.Drawing;
+using Point = System.Drawing.Point;
 
 using Rhino.DocObjects;
 using AccountManager;
 
 using DevComponents.DotNetBar;
-using RingRegionUI;
 
 namespace ClayTools
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ClayKernel;
+using SelectionMode = ClayKernel.SelectionMode;
 using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.Geometry;

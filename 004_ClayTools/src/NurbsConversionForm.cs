@@ -54,7 +54,7 @@ namespace ClayTools
 
             // Subscribed through the type name before the worker starts, so progress from the
             // first face reaches this form.
-            BezierToNurbsConverter.c569649a126c9afd414339eb1f5f0cd1d += new EventHandler(OnConversionProgress);
+            App.MeshSubdivision.ClayNurbsConverter.Progress += new EventHandler(OnConversionProgress);
             worker.WorkerReportsProgress = true;
             worker.RunWorkerAsync();
         }
@@ -95,8 +95,8 @@ namespace ClayTools
         private void OnDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             cancellationSource = new System.Threading.CancellationTokenSource();
-            BezierToNurbsConverter converter = new BezierToNurbsConverter(this.clay as Clay, ClayooPlugIn.Session.UserSettings.SmoothLevel, cancellationSource);
-            ConvertedBreps = converter.ce1c9134d6608d6d7b2b9c589da3a9ddc;
+            App.MeshSubdivision.ClayNurbsConverter converter = new App.MeshSubdivision.ClayNurbsConverter(this.clay as Clay, ClayooPlugIn.Session.UserSettings.SmoothLevel, cancellationSource);
+            ConvertedBreps = converter.Result;
         }
 
         private void OnConversionProgress(object sender, EventArgs e)

@@ -487,7 +487,7 @@ namespace ClayTools
             double maxZ = geometryHelper.MinValue;
             // Face boxes are read as six floats per face, in the same min/max order as the node
             // bounds.
-            float[] faceBounds = context.host.c05d0f1eed155eecf2428b754b8609c32.c4609d2287d777c323a5c57bc21e83000();
+            float[] faceBounds = context.host.curves.GetFaceBoundingBoxes();
             uint[] faceSlots = context.GetIndices();
             List<OctreeNode> facePages = context.GetPages();
             for (int index = 0; index < count; ++index)
@@ -557,7 +557,7 @@ namespace ClayTools
             List<uint> indices6 = child6.indices;
             List<uint> indices7 = child7.indices;
             List<uint> indices8 = child8.indices;
-            float[] centers = context.host.c05d0f1eed155eecf2428b754b8609c32.c785a899595377ffb19c858fc83926dcf();
+            float[] centers = context.host.curves.GetFaceCenters();
             List<uint> ownIndices = this.indices;
             int count = ownIndices.Count;
             for (int index = 0; index < count; ++index)

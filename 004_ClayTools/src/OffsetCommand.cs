@@ -7,9 +7,7 @@ using Rhino.Input;
 using Rhino.Commands;
 using Rhino.Geometry;
 using Rhino.Input.Custom;
-using InterfaceGraph;
 using ClayKernel;
-using RingRegion;
 using ClayKernel.Selection;
 using Triangulation;
 using ClayKernel.Operations;
@@ -65,7 +63,7 @@ namespace ClayTools
             List<SubdivisionMeshObject> newClayoos;
             // New objects are added only when the offset succeeds; either way the selection is
             // cleared and clay editing and the gumball are turned back on.
-            if (offsetter.TryOffset(out newClayoos))
+            if (offsetter.GetOffsetDistance(out newClayoos))
             {
                 foreach (SubdivisionMeshObject cm in newClayoos)
                 {

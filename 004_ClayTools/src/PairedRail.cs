@@ -7,7 +7,6 @@ using rr = Rhino.Render;
 using ru = Rhino.UI;
 using ri_c = Rhino.Input.Custom;
 using rg_c = Rhino.Geometry.Collections;
-using Rhino.UI.Controls;
 using System.Windows.Forms;
 
 namespace ClayTools

@@ -171,7 +171,7 @@ namespace ClayTools
                 BitArray vs;
 
                 edges = Selection.GetSelectedVertex(mesh, SelectionMode.Vertex, edges, out vs);
-                edges = Selection.GetSelectedGeometry(mesh, SelectionMode.Edge, edges, ref vs, false);
+                edges = Selection.GetSelectedGeometry(mesh, SelectionMode.Edge, edges, out vs, false);
             }
 
             foreach (var e in edges)
@@ -710,7 +710,7 @@ namespace ClayTools
                 bitarray[EdgeIndex] = true;
                 // Seed the ring with the hovered edge. The selection then expands it to the full
                 // edge ring.
-                es = ClayKernel.Selection.Selection.SelectEdgeRingEdges(mesh, new Tuple<List<int>, BitArray>(new List<int> { EdgeIndex }, bitarray), ref bitarray, SelectionMode.Edge);
+                es = ClayKernel.Selection.Selection.SelectEdgeRingEdges(mesh, new Tuple<List<int>, BitArray>(new List<int> { EdgeIndex }, bitarray), out bitarray, SelectionMode.Edge);
             }
 
             foreach (var e in es)

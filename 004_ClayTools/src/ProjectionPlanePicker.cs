@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 
 using Rhino;
+using ApplicationSettings = Rhino.ApplicationSettings;
 using Rhino.Commands;
 using Rhino.Display;
 using Rhino.DocObjects;

@@ -35,7 +35,7 @@ namespace ClayTools
 
         /// 点定义方法 索引或者距离
         [DataMember]
-        private PatternMode mode = PatternMode.Index;
+        private PatternMode mode = PatternMode.None;
 
         /// 点在曲线上的索引 mode为索引时启用
         [DataMember]

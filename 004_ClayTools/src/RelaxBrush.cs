@@ -29,7 +29,7 @@ namespace ClayTools
 
         protected override void Deform(float strength, double radius, Point3d center)
         {
-            float[] positions= target.host.Mesh.TargetVertices;
+            float[] positions= target.host.surfaces.Positions;
             // The radius arrives squared, so the root gives a linear radius; v is distance over
             // radius.
             radius = Math.Sqrt(radius);

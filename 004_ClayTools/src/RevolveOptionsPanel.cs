@@ -4,11 +4,8 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
 using Rhino.Input.Custom;
-using clay;
-using clay.OptionManager;
 using Rhino.DocObjects;
 using Rhino.Input;
-using IXVANOR.ManageIcons;
 namespace ClayTools
 {
     ///<summary>
@@ -89,25 +86,25 @@ namespace ClayTools
             {
                 case 0:
                     revolvePattern.Mode =
-                    PatternMode.XAxis;
+                    PatternMode.None;
                     revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
                                         doc.Views.ActiveView.ActiveViewport.ConstructionPlane().XAxis);
                     break;
                 case 1:
                     revolvePattern.Mode =
-                    PatternMode.YAxis;
+                    PatternMode.Solid;
                     revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
                                         doc.Views.ActiveView.ActiveViewport.ConstructionPlane().YAxis);
                     break;
                 case 2:
                     revolvePattern.Mode =
-                    PatternMode.ZAxis;
+                    PatternMode.Hollow;
                     revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
                                         doc.Views.ActiveView.ActiveViewport.ConstructionPlane().ZAxis);
                     break;
                 default:
                     revolvePattern.Mode =
-                    PatternMode.CustomAxis;
+                    PatternMode.Mixed;
                     Line axisLine;
                     // Prompts the user for a line every time this runs with the custom axis
                     // selected, so each slider or cap change asks for the line again. If the user
@@ -122,13 +119,13 @@ namespace ClayTools
         {
             switch (revolvePattern.Mode)
             {
-                case PatternMode.XAxis:
+                case PatternMode.None:
                     axisComboBox.SelectedIndex = 0;
                     break;
-                case PatternMode.YAxis:
+                case PatternMode.Solid:
                     axisComboBox.SelectedIndex = 1;
                     break;
-                case PatternMode.ZAxis:
+                case PatternMode.Hollow:
                     axisComboBox.SelectedIndex = 2;
                     break;
                 // Any mode other than the three fixed axes maps to the fourth item, the

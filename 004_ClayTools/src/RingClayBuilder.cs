@@ -33,16 +33,16 @@ namespace ClayTools
                 return;
             }
             Point3f[] pointfArray = this.CreatePoints(this.settings.Depth, this.settings.Columns, this.settings.Rows);
-            ClayCreator.CreaseType type = ClayCreator.CreaseType.Auto;
+            ClayCreator.CreaseType type = ClayCreator.CreaseType.NONE;
             // Only IsMirrored is used here and it gives Strokes creases.
             if (this.settings.IsMirrored)
             { //path 竖线 storke 横线
-                type = ClayCreator.CreaseType.Strokes;
+                type = ClayCreator.CreaseType.BOT;
 
             }
             else
             {
-                type = ClayCreator.CreaseType.Auto;
+                type = ClayCreator.CreaseType.NONE;
             }
             // The repeat count is fixed at -1 here and the settings Repeats value goes in the last
             // argument.

@@ -115,7 +115,7 @@ namespace ClayTools
         /// Sets the diameter and rebuilds. BuildParameter then recomputes the diameter from the
         /// selector's radius, so the selector's own value is the one that counts.
         /// </summary>
-        private void ringRegionSelector_OnChanged(object sender, RingRegionUI.UserControlRingSelectorEventArgs e)
+        private void ringRegionSelector_OnChanged(object sender, RhinoGold.IXVANOR.Controls.RingSelector.UserControlRingSelectorEventArgs e)
         {
             this.Parameter.Diameter = e.Diameter;
             clayMeshUpdate();

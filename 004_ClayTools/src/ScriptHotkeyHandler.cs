@@ -4,7 +4,7 @@ namespace ClayTools
     using System.Collections.Generic;
     using System.Windows.Forms;
 
-    internal class ScriptHotkeyHandler
+    internal partial class ScriptHotkeyHandler
     {
         private KeyboardHook keyboardHook;
 
@@ -35,7 +35,7 @@ namespace ClayTools
         {
             get
             {
-                return ClayooPlugIn.Session.UserSettings.Default.HotkeysOffDictionary;
+                return ClayooPlugIn.Session.UserSettings.SmoothingSettings.HotkeysOffDictionary;
             }
         }
 
@@ -45,17 +45,17 @@ namespace ClayTools
             {
                 if (ClayooPlugIn.Session.Options.IsActive)
                 {
-                    return ClayooPlugIn.Session.UserSettings.Default.HotkeysSubdDictionary;
+                    return ClayooPlugIn.Session.UserSettings.SmoothingSettings.HotkeysSubdDictionary;
                 }
 
                 // Emboss is the fallback: any state where neither subdivision options nor the
                 // sculpt tool is active uses the emboss set.
-                if (!ClayooPlugIn.Session.SculptTool.IsActive)
+                if (!ClayooPlugIn.Session.SculptTool.ToolActive)
                 {
-                    return ClayooPlugIn.Session.UserSettings.Default.HotkeysEmbossDictionary;
+                    return ClayooPlugIn.Session.UserSettings.SmoothingSettings.HotkeysEmbossDictionary;
                 }
 
-                return ClayooPlugIn.Session.UserSettings.Default.HotkeysSculptDictionary;
+                return ClayooPlugIn.Session.UserSettings.SmoothingSettings.HotkeysSculptDictionary;
             }
         }
 

@@ -10,7 +10,7 @@ namespace ClayTools
     using DevComponents.DotNetBar.Controls;
 
     [Guid("fafd7627-5f99-4bc8-a536-a6415698fe99")]
-    public class SculptPanel : ClayDialogPanel
+    public partial class SculptPanel : ClayDialogPanel
     {
 
         public const string
@@ -63,9 +63,9 @@ namespace ClayTools
         {
             if (apply)
             {
-                Rhino.Geometry.Mesh m = ClayooPlugIn.Session.SculptTool.GetManipulationModel();
-                System.Collections.Generic.List<Guid> list = ClayooPlugIn.Session.SculptTool.GetHoldModels();
-                ClayooPlugIn.Session.SculptTool.IsSculpting = false;
+                Rhino.Geometry.Mesh m = ClayooPlugIn.Session.SculptTool.BuildMesh();
+                System.Collections.Generic.List<Guid> list = ClayooPlugIn.Session.SculptTool.GetObjectIds();
+                ClayooPlugIn.Session.SculptTool.ToolActive = false;
                 if (list.Count > 0)
                 {
                     Rhino.RhinoDoc.ActiveDoc.Objects.Show(list[0], true);  //模型 replace
@@ -89,8 +89,8 @@ namespace ClayTools
             {
                 try
                 {
-                    ClayooPlugIn.Session.SculptTool.IsSculpting = false;
-                    foreach (Guid id in ClayooPlugIn.Session.SculptTool.HiddenObjectIds)
+                    ClayooPlugIn.Session.SculptTool.ToolActive = false;
+                    foreach (Guid id in ClayooPlugIn.Session.SculptTool.ObjectIds)
                     {
                         Rhino.RhinoDoc.ActiveDoc.Objects.Show(id, true); //模型show
                     }
@@ -108,12 +108,12 @@ namespace ClayTools
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            ClayooPlugIn.Session.SculptTool.SetOperatorType(Clayoo.UI.Sculpt.OperationTypes.Inflate);
-            ClayooPlugIn.Session.SculptTool.MeshChanged += new EventHandler(this.OnMeshChanged);
+            ClayooPlugIn.Session.SculptTool.SetOperation(Clayoo.UI.Sculpt.OperationTypes.Inflate);
+            ClayooPlugIn.Session.SculptTool.Invalidated += new EventHandler(this.OnMeshChanged);
             this.intensitySlider.Value = this.intensityValue;
             this.radiusSlider.Value = this.radiusValue;
 
-            if (!ClayooPlugIn.Session.SculptTool.HasEnoughFaces())
+            if (!ClayooPlugIn.Session.SculptTool.HasEnoughVertices())
             {
                 string message = LocalizationGlobal.Localization.Localize.sFor_a_better_result_we_recommend_a_model_with_at_least_1000_faces_;
                 string caption = LocalizationGlobal.Localization.Localize.sAdvice;
@@ -150,8 +150,8 @@ namespace ClayTools
 
         private void OnMeshChanged(object sender, EventArgs e)
         {
-            this.vertexCountLabel.Text = ClayooPlugIn.Session.SculptTool.ActiveMesh.Kernel.Vertices.GetCount().ToString();
-            this.faceCountLabel.Text = ClayooPlugIn.Session.SculptTool.ActiveMesh.Kernel.Faces.GetCount().ToString();
+            this.vertexCountLabel.Text = ClayooPlugIn.Session.SculptTool.CurrentModel.host.surfaces.GetVertexCount().ToString();
+            this.faceCountLabel.Text = ClayooPlugIn.Session.SculptTool.CurrentModel.host.curves.GetFaceCount().ToString();
         }
 
         private void CloseRhinoPanel()
@@ -166,21 +166,21 @@ namespace ClayTools
 
         private void remeshSlider_ValueChanged(object sender, EventArgs e)
         {
-            ClayooPlugIn.Session.SculptTool.RemeshModel(this.remeshSlider.Value);
+            ClayooPlugIn.Session.SculptTool.SetRemeshDetail(this.remeshSlider.Value);
             bool bFlag = Rhino.RhinoApp.ReleaseMouseCapture();
             Rhino.RhinoApp.SetFocusToMainWindow();
         }
 
         private void remeshButton_Click(object sender, EventArgs e)
         {
-           ClayooPlugIn.Session.SculptTool.RemeshAdaptive();
+           ClayooPlugIn.Session.SculptTool.Remesh();
             bool bFlag = Rhino.RhinoApp.ReleaseMouseCapture();
             Rhino.RhinoApp.SetFocusToMainWindow();
         }
 
         private void subdivideButton_Click(object sender, EventArgs e)
         {
-            ClayooPlugIn.Session.SculptTool.SubDivide();
+            ClayooPlugIn.Session.SculptTool.AppendModelState();
             bool bFlag = Rhino.RhinoApp.ReleaseMouseCapture();
             Rhino.RhinoApp.SetFocusToMainWindow();
         }
@@ -195,7 +195,7 @@ namespace ClayTools
 
         private void intensitySlider_ValueChanged(object sender, EventArgs e)
         {
-            ClayooPlugIn.Session.SculptTool.SetBrushIntensity(intensitySlider.Value);
+            ClayooPlugIn.Session.SculptTool.SetBrushSize(intensitySlider.Value);
              Rhino.RhinoApp.ReleaseMouseCapture();
              Rhino.RhinoApp.SetFocusToMainWindow();
        }
@@ -210,7 +210,7 @@ namespace ClayTools
 
         private void inverseCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            ClayooPlugIn.Session.SculptTool.SetInverse(this.inverseCheckBox.Checked);
+            ClayooPlugIn.Session.SculptTool.SetPreserveBoundary(this.inverseCheckBox.Checked);
             Rhino.RhinoApp.ReleaseMouseCapture();
             Rhino.RhinoApp.SetFocusToMainWindow();
         }

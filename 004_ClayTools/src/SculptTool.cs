@@ -1,21 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Windows.Forms;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.UI;
 using Rhino.Commands;
 using Rhino.Display;
-using ClayKernel.Sculpt;
-using ClayKernel.Shape;
-using RhinoEmboss;
-using Clayoo.UI.Modeling;
 using Clayoo.UI.Sculpt;
 using IXVANOR;
 
-using ClayKernel.Foundation.Triangulation;
-using ClayKernel.Foundation;
 using System.Collections.Concurrent;
 using LocalizationGlobal.Localization;
 
@@ -100,7 +95,7 @@ namespace ClayTools
         {
             get
             {
-                return toolHost.IsBusy;
+                return toolHost.IsHovered;
             }
         }
         public Point PreviousPoint
@@ -332,7 +327,7 @@ namespace ClayTools
 			Rhino.Geometry.Collections.MeshVertexList vertices = SourceMesh.Vertices;
 			Rhino.Geometry.Collections.MeshFaceList faces = SourceMesh.Faces;			
 			
-			currentModel.host.VertexData.Positions = vertices.ToFloatArray();			
+			currentModel.host.surfaces.Positions = vertices.ToFloatArray();			
 			// Four slots per face whatever the face type; a triangle stores -1 in the fourth slot
 			// so one index layout serves both states.
 			int [] n = new int[ faces.Count * 4 ];			
@@ -358,7 +353,7 @@ namespace ClayTools
 					n[ i4 + 3 ] = -1;
 				}
 			}								
-			currentModel.host.FaceData.SetIndices( n );
+			currentModel.host.curves.SetQuadIndices( n );
 			currentModel.UpdateAll();
 														
 			history.Add(new MeshHistory(currentModel));
@@ -387,7 +382,7 @@ namespace ClayTools
         {
 
 			// Models under 1000 vertices count as too coarse.
-			if (ClayooPlugIn.Session.SculptTool.CurrentModel.host.FaceData.GetVertexCount() < MinimumVertexCount)	
+			if (ClayooPlugIn.Session.SculptTool.CurrentModel.host.surfaces.GetVertexCount() < MinimumVertexCount)	
 				return false;
 			return true;
         }
@@ -405,9 +400,9 @@ namespace ClayTools
             subdivided = cb.SubdivideMesh( currentModel, subdivided );
 
             ModelContext model = new ModelContext( geometryHelper );
-            model.host.FaceData.SetIndices( subdivided.host.FaceData.GetIndices() );
+            model.host.curves.SetQuadIndices( subdivided.host.curves.GetQuadIndices() );
 
-            model.host.VertexData.Positions = subdivided.host.VertexData.Positions;
+            model.host.surfaces.Positions = subdivided.host.surfaces.Positions;
             model.UpdateAll();
 
             // Redo states past the current index are discarded before the new subdivided state is
@@ -539,9 +534,9 @@ namespace ClayTools
 			Rhino.Geometry.Mesh mesh = new Rhino.Geometry.Mesh();
 			if (currentModel != null)
 			{
-				int[] faces = currentModel.host.FaceData.GetIndices();
-				int length = currentModel.host.FaceData.GetIndices().Length;
-				float[] vertices = currentModel.host.VertexData.Positions;
+				int[] faces = currentModel.host.curves.GetQuadIndices();
+				int length = currentModel.host.curves.GetQuadIndices().Length;
+				float[] vertices = currentModel.host.surfaces.Positions;
 				// Positions are packed x,y,z, so 300 floats give 100 vertices.
 				for (int i = 0; i < vertices.Length / 3; i++)
 				{
@@ -585,7 +580,7 @@ namespace ClayTools
 		{
 			if (toolHost != null)
 			{
-				toolHost.IsActive = active;
+				toolHost.OverlayEnabled = active;
 				return true;
 			}
 			return false;
@@ -746,10 +741,10 @@ namespace ClayTools
                 mirrorBrush.BeginStroke( mirrorPickContext, brushStrength );
             }
             
-            currentModel.Commit( currentModel.host.FaceData.CollectVertices( uintersectedProxies, geometryHelper ), uintersectedProxies );
+            currentModel.Commit( currentModel.host.surfaces.CollectUniqueVertices( uintersectedProxies, geometryHelper ), uintersectedProxies );
 
             if ( symmetric )
-                currentModel.Commit( currentModel.host.FaceData.CollectVertices( uintersectedMirror, geometryHelper ), uintersectedMirror );
+                currentModel.Commit( currentModel.host.surfaces.CollectUniqueVertices( uintersectedMirror, geometryHelper ), uintersectedMirror );
 
             currentModel.ComputeBounds();
 			

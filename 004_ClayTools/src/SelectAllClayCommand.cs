@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-using RhinoEmboss;
 using Rhino;
 using Rhino.UI;
 using Rhino.Commands;

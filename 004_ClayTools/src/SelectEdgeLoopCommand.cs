@@ -4,7 +4,9 @@ using System.Windows.Forms;
 using Rhino.Commands;
 using Rhino.DocObjects;
 using ClayKernel;
+using SelectionMode = ClayKernel.SelectionMode;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Runtime.InteropServices;
 
@@ -38,7 +40,7 @@ namespace ClayTools
         return Result.Failure;
       // In any mode other than edges the command returns Nothing, not Failure, and leaves every
       // selection untouched.
-      if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Edges)
+      if (ClayooPlugIn.Session.Options.CurrentSelectionMode != SelectionMode.Edge)
         return Result.Nothing;
       // Unlike the vertex command, this walks every Clay object in the document, not only the
       // selected ones.

@@ -6,6 +6,7 @@ using Rhino.DocObjects;
 using ClayKernel;
 using ClayKernel.Selection;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Runtime.InteropServices;
 
@@ -49,7 +50,7 @@ namespace ClayTools
           var clayLoop = clayObj.GetSelection();
           // The active selection mode is passed through to the ring search, so the same command
           // acts on whichever mode is current.
-          var verticesl = Selection.SelectEdgeRingEdges((ClayBase) clayObj.ClayGeometry, clayLoop, ref IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode);
+          var verticesl = Selection.SelectEdgeRingEdges((ClayBase) clayObj.ClayGeometry, clayLoop, out IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode);
           clayObj.SetSelection(verticesl, IsSingleMesh, false);
         }
       }

@@ -4,6 +4,7 @@ using Rhino.Commands;
 using ClayKernel;
 using ClayKernel.Selection;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Runtime.InteropServices;
 
@@ -42,7 +43,7 @@ namespace ClayTools
       {
         var clayLoop = object1.GetSelection();
         // RingDirection.Both is passed whatever the current selection mode is.
-        var verticesl = SelectUV.Select((ClayBase) object1.ClayGeometry, clayLoop, ref IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode, RingDirection.Both);
+        var verticesl = SelectUV.Select((ClayBase) object1.ClayGeometry, clayLoop, out IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode, RingDirection.UV);
         object1.SetSelection(verticesl, IsSingleMesh, false);
       }
       Rhino.RhinoDoc.ActiveDoc.Views.Redraw();

@@ -60,7 +60,7 @@ namespace ClayTools
             {
                 System.Collections.BitArray bitArray;
                 List<int> selectedVertex = Selection.GetSelectedVertex(clay, selectionMode, selection, out bitArray);
-                list = Selection.GetSelectedGeometry(clay, SelectionMode.Face, selectedVertex, ref bitArray, true);
+                list = Selection.GetSelectedGeometry(clay, SelectionMode.Face, selectedVertex, out bitArray, true);
             }
             Vector3f vector3f = new Vector3f(0f, 0f, 0f);
             foreach (int index in list)

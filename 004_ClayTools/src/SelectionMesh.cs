@@ -96,8 +96,8 @@ namespace ClayTools
                 {
                     faceMap.Add(j, j);
                 }
-                highlightMaterial = ClayooPlugIn.Session.UserSettings.HighlightMaterial;
-                selectionMaterial = ClayooPlugIn.Session.UserSettings.SelectionMaterial;
+                highlightMaterial = ClayooPlugIn.Session.UserSettings.OverMaterial;
+                selectionMaterial = ClayooPlugIn.Session.UserSettings.SelectedMaterial;
                 // Black is swapped for light grey, presumably so the shaded mesh stays visible
                 // against edges drawn in the layer colour.
                 defaultMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black ? Color.LightGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color);
@@ -323,8 +323,8 @@ namespace ClayTools
                 // entry join into a single polyline.
                 foreach (var vertex in Pair.Value)
                 {
-                    aPoly.Add(surface.Vertices[surface.Edges[vertex].I].MPoint);
-                    aPoly.Add(surface.Vertices[surface.Edges[vertex].J].MPoint);
+                    aPoly.Add(surface.Vertices[surface.Edges[vertex].StartVertex].MPoint);
+                    aPoly.Add(surface.Vertices[surface.Edges[vertex].EndVertex].MPoint);
                 }
                 PolylineCurve polyCurve = new PolylineCurve(aPoly);
                 contours.Add(polyCurve);
@@ -399,7 +399,7 @@ namespace ClayTools
                     e.Display.DepthMode = DepthMode.Neutral;
                     e.Display.ZBiasMode = ZBiasMode.TowardsCamera;
                 }
-                if (MSelectionMode != SelectionMode.Edges)
+                if (MSelectionMode != SelectionMode.Edge)
                 {
                     /*Draw Contours*/
                     DrawContours(attributes, e);
@@ -420,7 +420,7 @@ namespace ClayTools
                             break;
                         // Selected faces are drawn first and highlighted faces after them, so a
                         // face in both lists ends up in the highlight colour.
-                        case SelectionMode.Faces:
+                        case SelectionMode.Face:
                             /*Selected Faces*/
                             if (selectedIndices.Count != 0)
                                 e.Display.DrawMeshShaded(DisplayMesh, selectionMaterial, selectedIndices.ToArray());
@@ -430,12 +430,12 @@ namespace ClayTools
                             break;
                         // Each vertex gets one colour, in priority order highlight, selected, then
                         // plain; Contains on a list makes this O(vertices × list size).
-                        case SelectionMode.Vertices:
+                        case SelectionMode.Vertex:
                             /*Vertices*/
                             for (int i = 0; i < vertexCount; i++)
                             {
                                 if (highlightedIndices.Contains(i))
-                                    e.Display.DrawPoint(surface.Vertices[i].MPoint, PointStyle.ControlPoint, ClayooPlugIn.Session.UserSettings.VertexSelectedSize, ClayooPlugIn.Session.UserSettings.HighlightColor);
+                                    e.Display.DrawPoint(surface.Vertices[i].MPoint, PointStyle.ControlPoint, ClayooPlugIn.Session.UserSettings.VertexSelectedSize, ClayooPlugIn.Session.UserSettings.ColorOver);
                                 else if (selectedIndices.Contains(i))
                                     e.Display.DrawPoint(surface.Vertices[i].MPoint, PointStyle.ControlPoint, ClayooPlugIn.Session.UserSettings.VertexSelectedSize, AppearanceSettings.SelectedObjectColor);
                                 else
@@ -452,7 +452,7 @@ namespace ClayTools
                         PolylineCurve edge = contours[i];
                         if (highlightedIndices.Contains(i))
                         {
-                            e.Display.DrawCurve(edge, ClayooPlugIn.Session.UserSettings.HighlightColor, ClayooPlugIn.Session.UserSettings.EdgeOverSize);
+                            e.Display.DrawCurve(edge, ClayooPlugIn.Session.UserSettings.ColorOver, ClayooPlugIn.Session.UserSettings.EdgeOverSize);
                         }
                         else if (selectedIndices.Contains(i))
                         {
@@ -514,7 +514,7 @@ namespace ClayTools
                     non_selected.Add(j);
                 }
             }
-            if (MSelectionMode == SelectionMode.Edges)
+            if (MSelectionMode == SelectionMode.Edge)
             {
                 var black = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
                 /*Draw Edges*/
@@ -523,7 +523,7 @@ namespace ClayTools
                     PolylineCurve edge = contours[i];
                     if (highlightedIndices.Contains(i))
                     {
-                        e.DrawCurve(edge, ClayooPlugIn.Session.UserSettings.HighlightColor, ClayooPlugIn.Session.UserSettings.EdgeOverSize);
+                        e.DrawCurve(edge, ClayooPlugIn.Session.UserSettings.ColorOver, ClayooPlugIn.Session.UserSettings.EdgeOverSize);
                     }
                     else if (selectedIndices.Contains(i))
                     {
@@ -560,7 +560,7 @@ namespace ClayTools
                         // selection material.
                         e.DrawMeshShaded(DisplayMesh, selectionMaterial);
                         break;
-                    case SelectionMode.Faces:
+                    case SelectionMode.Face:
                         if (selectedIndices.Count != 0)
                         {
                             e.DrawMeshShaded(DisplayMesh, selectionMaterial, selectedIndices.ToArray());
@@ -571,7 +571,7 @@ namespace ClayTools
 
                         }
                         break;
-                    case SelectionMode.Vertices:
+                    case SelectionMode.Vertex:
                         // Only selected vertices are drawn as points here; unselected ones show
                         // only through the mesh.
                         for (int i = 0; i < vertexCount; i++)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 
 namespace ClayTools
 {

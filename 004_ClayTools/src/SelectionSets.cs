@@ -7,6 +7,7 @@ using Rhino.DocObjects;
 using Rhino.PlugIns;
 using Rhino.UI;
 using ClayKernel;
+using SelectionMode = ClayKernel.SelectionMode;
 
 namespace ClayTools
 {
@@ -54,18 +55,18 @@ namespace ClayTools
                                          System.Collections.BitArray bitArray = null;
                                         switch (ClayooPlugIn.Session.Options.CurrentSelectionMode) 
                                         {
-                                         case SelectionMode.Solid:
+                                         case SelectionMode.Object:
             // Solid mode uses a one-bit array, so any stored index other than 0 throws when the
             // bits are set.
             bitArray = new System.Collections.BitArray(1);
             break;
-          case SelectionMode.Polygon:
+          case SelectionMode.Face:
             bitArray = new System.Collections.BitArray(co.ClayGeometry.Faces.Length);
             break;
           case SelectionMode.Edge:
             bitArray = new System.Collections.BitArray(co.ClayGeometry.Edges.Length);
             break;
-          case SelectionMode.Point:
+          case SelectionMode.Vertex:
             bitArray = new System.Collections.BitArray(co.ClayGeometry.Vertices.Length);
             break;
             }

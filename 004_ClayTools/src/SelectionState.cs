@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ClayKernel;
+using SelectionMode = ClayKernel.SelectionMode;
 using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.Geometry;
@@ -57,16 +58,16 @@ namespace ClayTools
                                     System.Collections.BitArray bitArray = null; 
                                    switch (ClayooPlugIn.Session.Options.CurrentSelectionMode) 
                                    {
-                                        case SelectionMode.Solid:
+                                        case SelectionMode.Object:
                                              bitArray = new System.Collections.BitArray(1);
                                              break;
-                                        case SelectionMode.Polygon:
+                                        case SelectionMode.Face:
                                               bitArray = new System.Collections.BitArray(co.GetClay().Faces.Length);
                                               break;
                                          case SelectionMode.Edge:
                                              bitArray = new System.Collections.BitArray(co.GetClay().Edges.Length);
                                               break;
-                                         case SelectionMode.Point:
+                                         case SelectionMode.Vertex:
                                             bitArray = new System.Collections.BitArray(co.GetClay().Vertices.Length);
                                              break;
                                  }

@@ -50,7 +50,7 @@ namespace ClayTools
             // The old mode is read before the new one is set. Running the command while already in
             // object mode then returns Nothing and leaves the viewport alone.
             var oldMode = ClayooPlugIn.Session.Options.CurrentSelectionMode;
-            ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.ObjectsSelectionMode;
+            ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Object;
 
             if (oldMode == ClayooPlugIn.Session.Options.CurrentSelectionMode)
             {

@@ -8,6 +8,7 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using ClayKernel;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Runtime.InteropServices;
 

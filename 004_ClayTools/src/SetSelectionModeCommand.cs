@@ -146,7 +146,7 @@ namespace ClayTools
 
                 case 1:
 
-                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Objects;
+                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Object;
 
                     break;
 
@@ -154,7 +154,7 @@ namespace ClayTools
 
                 case 2:
 
-                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Faces;
+                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Face;
 
                     break;
 
@@ -162,7 +162,7 @@ namespace ClayTools
 
                 case 3:
 
-                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Edges;
+                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Edge;
 
                     break;
 
@@ -170,7 +170,7 @@ namespace ClayTools
 
                 case 4:
 
-                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Vertexs;
+                    ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Vertex;
 
                     break;
 

@@ -4,6 +4,7 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.UI;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Runtime.InteropServices;
 
@@ -36,7 +37,7 @@ namespace ClayTools
 
       // The panel is opened before its instance is fetched; if no instance is found the command
       // still ends in Failure.
-      Panels.OpenPanel(new Guid(StringResolver.GetResource(16583)));
+      Panels.OpenPanel(new Guid(StringResolver.ReadString(16583)));
 
       var configPanel = EntryListPanel.GetInstance();
       if (configPanel == null)

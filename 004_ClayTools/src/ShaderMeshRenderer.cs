@@ -85,13 +85,13 @@ namespace ClayTools
             // wire program is bound in either case.
             if (args.Display.Viewport.DisplayMode.DisplayAttributes.MeshSpecificAttributes.ShowMeshWires)
             {
-                int[] lineIndices = this.context.host.Edges.GetLineIndices();
+                int[] lineIndices = this.context.host.labels.GetEdgePairs();
                 // Indices come from a client-side array with no element buffer bound, so GL reads
                 // them at draw time and they are never cached.
                 Gl.glDrawElements(Gl.GL_LINES, lineIndices.Length, Gl.GL_UNSIGNED_INT, lineIndices);
             }
             Gl.glFlush();
-            GlErrorReporter.CheckError();
+            GlErrorReporter.GetGlErrorMessage();
             // The shaded pass runs only when the display mode needs the shaded pipeline.
             if (args.Display.Viewport.DisplayMode.ShadedPipelineRequired)
             {
@@ -100,11 +100,11 @@ namespace ClayTools
                 // The texture is bound after SetUniforms, so textureLocation has already been
                 // looked up for the shaded program.
                 BindTexture();
-                int[] triangleIndices = this.context.host.Faces.GetTriangleIndices();
+                int[] triangleIndices = this.context.host.curves.GetTriangleIndices();
                 Gl.glDrawElements(Gl.GL_TRIANGLES, triangleIndices.Length, Gl.GL_UNSIGNED_INT, triangleIndices);
             }
             Gl.glFlush();
-            GlErrorReporter.CheckError();
+            GlErrorReporter.GetGlErrorMessage();
             // Resets attributes, array buffer and program so the host's later drawing does not
             // inherit this state.
             Unbind();
@@ -163,7 +163,7 @@ namespace ClayTools
             if (this.normalMatrixLocation != -1)
             {
                 float[] normalMatrix;
-                if (GlErrorReporter.TryGetNormalMatrix(modelView, out normalMatrix))
+                if (GlErrorReporter.TryInvertMatrix(modelView, out normalMatrix))
                 {
                     Gl.glUniformMatrix3fv(this.normalMatrixLocation, 1, false, normalMatrix);
                 }
@@ -172,7 +172,7 @@ namespace ClayTools
             // never reach the shader.
             if (this.widthPending)
             {
-                brushWidth = ClayooPlugIn.Session.SculptTool.BrushWidth;
+                brushWidth = ClayooPlugIn.Session.SculptTool.GetBrushSize();
                 this.widthPending = false;
             }
             Gl.glUniform1f(widthLocation, brushWidth);
@@ -192,7 +192,7 @@ namespace ClayTools
             Gl.glUniform1i(textureLocation, 0);
             Gl.glActiveTexture(Gl.GL_TEXTURE0);
             Gl.glBindTexture(Gl.GL_TEXTURE_2D, textureId);
-            GlErrorReporter.CheckError();
+            GlErrorReporter.GetGlErrorMessage();
         }
 
         /// <summary>
@@ -209,12 +209,12 @@ namespace ClayTools
             if (refresh || !this.buffersFilled)
             {
                 Gl.glBindBuffer(Gl.GL_ARRAY_BUFFER, this.buffers[0]);
-                float[] positions = this.context.host.Vertices.Positions;
+                float[] positions = this.context.host.surfaces.Positions;
                 // The byte size is sizeof(float) times the array length, e.g. 300 floats is 1200
                 // bytes, or 100 vertices of 3 floats.
                 Gl.glBufferData(Gl.GL_ARRAY_BUFFER, (IntPtr)(sizeof(float) * positions.Length), positions, Gl.GL_DYNAMIC_DRAW);
                 Gl.glVertexAttribPointer(0, 3, Gl.GL_FLOAT, false, 0, IntPtr.Zero);
-                float[] normals = this.context.host.Vertices.GetNormals();
+                float[] normals = this.context.host.surfaces.GetNormals();
                 Gl.glBindBuffer(Gl.GL_ARRAY_BUFFER, this.buffers[1]);
                 Gl.glBufferData(Gl.GL_ARRAY_BUFFER, (IntPtr)(sizeof(float) * normals.Length), normals, Gl.GL_DYNAMIC_DRAW);
                 // Normals must hold three floats per vertex, lined up with positions in the same
@@ -230,7 +230,7 @@ namespace ClayTools
                 Gl.glBindBuffer(Gl.GL_ARRAY_BUFFER, this.buffers[1]);
                 Gl.glVertexAttribPointer(1, 3, Gl.GL_FLOAT, false, 0, IntPtr.Zero);
             }
-            GlErrorReporter.CheckError();
+            GlErrorReporter.GetGlErrorMessage();
         }
 
         private void Unbind()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.Input;
@@ -14,15 +15,12 @@ using Triangulation;
 using System.Collections;
 using System.Runtime.InteropServices;
 using ClayKernel;
-using ClayKernel.Rhino;
 using ClayKernel.Selection;
 using ClayKernel.Operations;
-using ClayKernel.Operations.Edit;
-using ClayKernel.Analysis;
 
 namespace ClayTools
 {
-    [IxvanorCommandOptions(Triangulation.ClayType.CLAY, System.Windows.Forms.Keys.None, System.Windows.Forms.Keys.None)]
+    [IxvanorCommandOptions(Triangulation.ClayType.Clay, System.Windows.Forms.Keys.None, System.Windows.Forms.Keys.None)]
     [Guid("a016ce11-fcae-492e-a44e-b255155fbecc")]
     public class ShellCommand : ClayEditToOffCommand
     {
@@ -82,7 +80,7 @@ namespace ClayTools
             // yields Nothing, and picking with nothing usable yields Cancel.
             if (selectedObjects.Count == 0)
             {
-                if (!ObjectSelector.SelectObjects(Localization.Localize.Select_faces, 0, 0))
+                if (!ObjectSelector.PickObjects(Localization.Localize.Select_faces, 0, 0))
                 { return Result.Nothing; }
 
                 selectedObjects = ObjectSelector.GetSelectedObjects<SubdivisionMeshObject>();
@@ -113,7 +111,7 @@ namespace ClayTools
             // The selection is turned into vertices and then back into faces, so the shell always
             // works on faces whatever the selection mode was.
             List<int> selectedvertexindices = Selection.GetSelectedVertex(clay, ClayooPlugIn.Session.Options.CurrentSelectionMode, selection.Item1, out selectedfaceindices);
-            selectedFaces = Selection.GetSelectedGeometry(clay, SelectionMode.Face, selectedvertexindices, ref selectedfaceindices, false);
+            selectedFaces = Selection.GetSelectedGeometry(clay, SelectionMode.Face, selectedvertexindices, out selectedfaceindices, false);
             tup = new Tuple<List<int>, BitArray>(selectedFaces, selectedfaceindices);
             // The original is hidden so that only the preview is visible while the distance is
             // edited. It is shown again on cancel and before it is replaced.

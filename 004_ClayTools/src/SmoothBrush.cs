@@ -47,7 +47,7 @@ namespace ClayTools
         /// </summary>
         private void SmoothLaplacian(float strength)
         {
-            float[] vertices = target.host.Mesh.TargetVertices;
+            float[] vertices = target.host.surfaces.Positions;
             int num2 = this.affectedIndices.Count;
             List<float> list = new List<float>(0);
             for (int i = 0; i < (num2 * 3); i++)
@@ -69,8 +69,8 @@ namespace ClayTools
         private void SmoothTangential(float strength)
         {
             ModelContext context = this.target;
-            float[] vertices = context.host.Mesh.TargetVertices;
-            float[] normals = context.host.Mesh.GetNormals();
+            float[] vertices = context.host.surfaces.Positions;
+            float[] normals = context.host.surfaces.GetNormals();
             int num3 = this.affectedIndices.Count;
             List<float> list = new List<float>(0);
             for (int i = 0; i < (num3 * 3); i++)

@@ -4,6 +4,7 @@ using Rhino.Commands;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using System.Runtime.InteropServices;
 
 namespace ClayTools

@@ -36,24 +36,24 @@ namespace ClayTools
                 return;
             }
             Point3f[] points = this.CreatePoints(this.settings.Columns, this.settings.Rows );
-            var creaseType = ClayCreator.CreaseType.Auto;
+            var creaseType = ClayCreator.CreaseType.NONE;
             // IsInverted together with IsMirrored gives creases both ways, IsMirrored alone gives
             // Path creases and IsInverted alone gives Strokes creases.
             if (this.settings.IsInverted && this.settings.IsMirrored)
             { //path 竖线 storke 横线
-                creaseType = ClayCreator.CreaseType.Both;
+                creaseType = ClayCreator.CreaseType.BOTH;
             }
             else if (this.settings.IsMirrored)
             {
-                creaseType = ClayCreator.CreaseType.Path;
+                creaseType = ClayCreator.CreaseType.TOP;
             }
             else if (this.settings.IsInverted)
             {
-                creaseType = ClayCreator.CreaseType.Strokes;
+                creaseType = ClayCreator.CreaseType.BOT;
             }
             else
             {
-                creaseType = ClayCreator.CreaseType.Auto;
+                creaseType = ClayCreator.CreaseType.NONE;
             }
             // The grid passed is (Columns + 1) by (Rows + 1), matching the point layout where each
             // row of points is stored together.

@@ -4,7 +4,9 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;
 using ClayKernel;
+using SelectionMode = ClayKernel.SelectionMode;
 using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Triangulation;
 using System.Runtime.InteropServices;
 
@@ -35,7 +37,7 @@ namespace ClayTools
       if (base.RunCommand(doc, mode) != Result.Success)
         return Result.Failure;
       // Edge mode is forced before the selection is read or asked for.
-      ClayooPlugIn.Session.Options.CurrentSelectionMode = SelectionMode.Edges;
+      ClayooPlugIn.Session.Options.CurrentSelectionMode = SelectionMode.Edge;
       var hashtable = new Dictionary<SubdivisionMeshObject, Tuple<List<int>, System.Collections.BitArray>>();
       GumballManager.GetInstance().SetEnabled(false);
       var objectlist = ObjectSelector.GetSelectedObjects<SubdivisionMeshObject>();
@@ -49,7 +51,7 @@ namespace ClayTools
           hashtable.Add(clayObj, clayObj.GetSelection());
         }
       }
-      else if (!ObjectSelector.GetClayObjLoopSelFromUser(Localization.Localize.Select_edges_and_press_Enter, out hashtable, 0, 0))
+      else if (!ObjectSelector.PickObjects(Localization.Localize.Select_edges_and_press_Enter, out hashtable, 0, 0))
         return Result.Nothing;
       // The split takes a single object only; a result with no objects or with several is reported
       // as invalid.

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Windows;
 using System.Resources;
 using System.Drawing;
 

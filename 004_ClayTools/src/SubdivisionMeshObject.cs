@@ -408,11 +408,11 @@ namespace ClayTools
                 // overridden with the object colour either way.
                 if (e.Display.DisplayPipelineAttributes.EnglishName == "Ghosted")
                 {
-                    material = new DisplayMaterial(ClayooPlugIn.Session.textureMapper.GhostedColor);
+                    material = new DisplayMaterial(ClayooPlugIn.Session.textureMapper.TransparentMaterial);
                 }
                 else
                 {
-                    material = new DisplayMaterial(ClayooPlugIn.Session.textureMapper.HatchColor);
+                    material = new DisplayMaterial(ClayooPlugIn.Session.textureMapper.OpaqueMaterial);
                 }
 
                 material.Diffuse = surfaceColor;

@@ -29,8 +29,8 @@ namespace ClayTools
             surface = new ClayooSurface();
             // The closed point list becomes the vertex set of one new surface, and the returned
             // indices define its single face.
-            vertexIndices = surface.Vertices.c4ece5f76f909e4093481e129e8ac97e9(points, 0.0);
-            int faceIndex = surface.Faces.c09e9594700b3bb3d6f75da425c279326(vertexIndices);
+            vertexIndices = surface.Vertices.AddPoints(points, 0.0);
+            int faceIndex = surface.Faces.AddFaceByVertices(vertexIndices);
         }
 
         /// <summary>

@@ -198,15 +198,15 @@ namespace ClayTools
                 IsSmoothing = false;
 
             Mesh mesh;
-            if (Symmetry.IsEnabled && Symmetry.Visible)
+            if (Symmetry.Axis != SymmetryAxis.none && Symmetry.Visible)
             {
                 // Symmetry is generated from a copy, so the editable clay is never changed by the
                 // merge. Only the symmetric result replaces _symmetricClay.
                 var clayCopy = new Clay(_clay);
-                var symmetric = new SymmetryMerger(clayCopy, ref Symmetry);
+                var symmetric = new App.MeshSubdivision.SymmetryProcessor(clayCopy, ref Symmetry);
                 // Merging is turned off while smoothing is active.
                 var merge = Symmetry.Merge && !IsSmoothing;
-                this._symmetricClay = symmetric.GenerateSymmetricClay(merge);
+                this._symmetricClay = symmetric.Apply(merge);
                 EdgeCache = new ClayWireframe(ref _symmetricClay);
                 Subdivision = new ClaySubd(ref _symmetricClay);
                 // Selection and hover refer to the old symmetric topology, so they are dropped
@@ -273,7 +273,7 @@ namespace ClayTools
             var box = ClayGeometry.GetBoundingBox();
             var max = box.Max;
             var min = box.Min;
-            var mirrors = Symmetry.GetActualPlanes();
+            var mirrors = Symmetry.GetPlanes();
             var virtualPoints = new List<Point3d>();
 
             // This uses two points per mirror plane, the mirrored max and min corners of the
@@ -351,7 +351,7 @@ namespace ClayTools
             // rebuild.
             if (transform.SimilarityType == TransformSimilarityType.OrientationReversing)
             {
-                _symmetricClay.RecomputeObjectFaceNormal();
+                _symmetricClay.ComputeVerticesNormals();
             }
 
             // The selection is captured before a new tool replaces it, so it survives the
@@ -391,7 +391,7 @@ namespace ClayTools
                         meshColor = Color.FromArgb(255, 255, 255, 255);
                         darkDiffused = Color.FromArgb(meshColor.A, meshColor.R - 25, meshColor.G - 25, meshColor.B - 25);
                     }
-                    var shadedMaterial = e.Display.DisplayPipelineAttributes.EnglishName == StringResolver.ReadString(13932) ? new DisplayMaterial(ClayooPlugIn.Session.DisplaySettings.OriginalShadingColor) : new DisplayMaterial(ClayooPlugIn.Session.DisplaySettings.DarkOriginalShadingColor);
+                    var shadedMaterial = e.Display.DisplayPipelineAttributes.EnglishName == StringResolver.ReadString(13932) ? new DisplayMaterial(ClayooPlugIn.Session.textureMapper.OpaqueMaterial) : new DisplayMaterial(ClayooPlugIn.Session.textureMapper.TransparentMaterial);
                     shadedMaterial.Diffuse = darkDiffused;
                     var wireColor = Attributes.DrawColor(e.RhinoDoc);
                     // Meshes under a dynamic transform are not drawn as virtual copies.
@@ -441,7 +441,7 @@ namespace ClayTools
         {
             if (Selection == null) return null;
 
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.AnyObject)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Object)
             {
                 return new Tuple<List<int>, BitArray>(Selection.SelectedIndices, Selection.SelectionFlags);
             }
@@ -476,13 +476,13 @@ namespace ClayTools
         private int GetRealTimeActualCount()
         {
             int realTimeFaceCount;
-            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.AnyVertex)
+            if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Vertex)
             {
                 realTimeFaceCount = Symmetry.Map.VerticesCount > 0
                     ? Symmetry.Map.VerticesCount
                     : ClayGeometry.Vertices.Length;
             }
-            else if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.AnyEdge)
+            else if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Edge)
             {
                 realTimeFaceCount = Symmetry.Map.EdgesCount > 0
                     ? Symmetry.Map.EdgesCount
@@ -505,20 +505,20 @@ namespace ClayTools
             List<int> indexList = null;
             switch (mode)
             {
-                case SelectionMode.AnyObject:
+                case SelectionMode.Object:
                     // In object mode, a single flag records whether the whole object is selected.
                     guard = new BitArray(1, Selection.SelectionFlags[0]);
                     indexList = Selection.SelectedIndices;
                     break;
-                case SelectionMode.AnyVertex:
+                case SelectionMode.Vertex:
                     EvaluateIndex(out guard, out indexList, Symmetry.Map.VerticesMap,
                         ClayGeometry.Vertices.Length, indexInAreaMode, guardInAreaMode);
                     break;
-                case SelectionMode.AnyEdge:
+                case SelectionMode.Edge:
                     EvaluateIndex(out guard, out indexList, Symmetry.Map.EdgesMap,
                         ClayGeometry.Edges.Length, indexInAreaMode, guardInAreaMode);
                     break;
-                case SelectionMode.AnyFace:
+                case SelectionMode.Face:
                     EvaluateIndex(out guard, out indexList, Symmetry.Map.FacesMap,
                         ClayGeometry.Faces.Length, indexInAreaMode, guardInAreaMode);
                     break;

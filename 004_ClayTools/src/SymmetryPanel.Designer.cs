@@ -113,7 +113,7 @@ namespace ClayTools
                 uint currentUndoEventId = Rhino.RhinoDoc.ActiveDoc.BeginUndoRecord ( LocalizationGlobal.Localization.Localize.sSymmetry );
                 ClayKernel.Symmetry.SymmetryInfo cpyInfo = new ClayKernel.Symmetry.SymmetryInfo ( symObj.GetSymmetry (  ) );
                 cpyInfo.Visible = true;
-                SymmetryMerger symmetry = new SymmetryMerger ( new ClayKernel.Clay ( symObj.ClayGeometry ), ref cpyInfo );
+                App.MeshSubdivision.SymmetryProcessor symmetry = new App.MeshSubdivision.SymmetryProcessor ( new ClayKernel.Clay ( symObj.ClayGeometry ), ref cpyInfo );
                 symmetry.Apply ( true );
                 SubdivisionMeshObject subdmesh = ClayConverter.CreateClayObject ( symmetry.Result, ClayooPlugIn.Session.Options.CreaseAngle, 
                                                                                                              ClayooPlugIn.Session.UserSettings.SmoothLevel, null, true );

@@ -1,4 +1,4 @@
-using Alsatia.UI.Sculpt;
+using Clayoo.UI.Sculpt;
 using DevComponents.DotNetBar;
 using Rhino;
 using Rhino.Commands;
@@ -87,51 +87,51 @@ namespace ClayTools
         /// </summary>
         private bool IsCreaseActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Crease;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Crease;
         }
 
         private bool IsFlattenActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Flatten;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Flatten;
         }
 
         private bool IsInflateActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Inflate;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Inflate;
         }
 
         private bool IsPinchActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Pinch;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Pinch;
         }
 
         private bool IsSmoothActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Smooth;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Smooth;
         }
 
         private bool IsTwistActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Twist;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Twist;
         }
 
         private bool IsDragActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Drag;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Drag;
         }
 
         private bool IsHotkeysShown()
         {
             // The panel host may not exist yet. In that case the hotkeys item shows as off instead
             // of dereferencing null.
-            return AlsatiaPlugIn.Session.ClayPanelHost != null
-                ? AlsatiaPlugIn.Session.ClayPanelHost.HotkeysShown
+            return ClayooPlugIn.Session.ClayPanelHost != null
+                ? ClayooPlugIn.Session.ClayPanelHost.HotkeysShown
                 : false;
         }
 
         private bool IsBrushActive()
         {
-            return AlsatiaPlugIn.Session.SculptTool.CurrentOperation == OperationTypes.Brush;
+            return ClayooPlugIn.Session.SculptTool.Operation == OperationTypes.Brush;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace ClayTools
             //构建点阵
             Point3f[] points = this.CreatePoints();
             //构造器 CreaseType.Auto 造型将会打开自动检测设定类型的折痕;Both 同时选择路径和笔画折痕,U轴为路径，V轴为笔画
-            ClayCreator.CreaseType type = ClayCreator.CreaseType.Auto;
+            ClayCreator.CreaseType type = ClayCreator.CreaseType.NONE;
             // Steps run along U and points along V, so each block of StepCount + 1 points in the
             // array is one cross-section ring.
             ClayCreator creator = new ClayCreator(points, this.stepCount + 1, this.pointCount + 1, type, -1, -1);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Windows.Forms;
 using Rhino;
 using Rhino.Geometry;
@@ -9,7 +10,6 @@ using Rhino.Input;
 using Rhino.UI;
 using Rhino.Input.Custom;
 using Rhino.DocObjects;
-using Rhino.UI.Gumball;
 using Rhino.Geometry.Intersect;
 
 namespace ClayTools

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using Rhino.Geometry;
 using Rhino.UI;
 
@@ -43,10 +44,10 @@ namespace ClayTools
             // returns false.
             bool unitize = brushNormal.Unitize();
 
-            int mouseX = ClayooPlugIn.Session.SculptTool.CurrentMousePoint.X;
-            int mouseY = ClayooPlugIn.Session.SculptTool.CurrentMousePoint.Y;
-            int maxX = ClayooPlugIn.Session.SculptTool.PreviousMousePoint.X;
-            int maxY = ClayooPlugIn.Session.SculptTool.PreviousMousePoint.Y;
+            int mouseX = ClayooPlugIn.Session.SculptTool.CurrentPoint.X;
+            int mouseY = ClayooPlugIn.Session.SculptTool.CurrentPoint.Y;
+            int maxX = ClayooPlugIn.Session.SculptTool.PreviousPoint.X;
+            int maxY = ClayooPlugIn.Session.SculptTool.PreviousPoint.Y;
 
             ApplyTwist(strength, radius,
                 center, mouseX, mouseY, maxX, maxY);
@@ -61,7 +62,7 @@ namespace ClayTools
                                 int previousX,
                                 int previousY)
         {
-            float[] positions = target.host.Mesh.Positions;
+            float[] positions = target.host.surfaces.Positions;
             Point screenPt = anchorPoint;
 
             Vector3d currentDirection = new Vector3d(currentX - screenPt.X,

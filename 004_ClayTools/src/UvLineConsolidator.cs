@@ -7,6 +7,7 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 
 namespace ClayTools
 {
@@ -93,11 +94,11 @@ namespace ClayTools
             {
                 // Hover takes priority over the chosen state, so a hovered line is drawn in the
                 // hover style even if it is already chosen.
-                if (para.OverDirection.HasFlag(DivisionUvParameters.DivisionDirection.Horizontal))
+                if (para.OverDirection.HasFlag(DivisionUvParameters.DivisionDirection.U))
                 {
                     e.Display.DrawLine(para.Lines[0], enableColor, 3);
                 }
-                else if (para.Direction.HasFlag(DivisionUvParameters.DivisionDirection.Horizontal))
+                else if (para.Direction.HasFlag(DivisionUvParameters.DivisionDirection.U))
                 {
                     e.Display.DrawLine(para.Lines[0], overColor, 5);
                 }
@@ -106,11 +107,11 @@ namespace ClayTools
                     e.Display.DrawLine(para.Lines[0], disableColor);
                 }
 
-                if (para.OverDirection.HasFlag(DivisionUvParameters.DivisionDirection.Vertical))
+                if (para.OverDirection.HasFlag(DivisionUvParameters.DivisionDirection.V))
                 {
                     e.Display.DrawLine(para.Lines[1], enableColor, 3);
                 }
-                else if (para.Direction.HasFlag(DivisionUvParameters.DivisionDirection.Vertical))
+                else if (para.Direction.HasFlag(DivisionUvParameters.DivisionDirection.V))
                 {
                     e.Display.DrawLine(para.Lines[1], overColor, 5);
                 }
@@ -140,16 +141,16 @@ namespace ClayTools
 
                 // OverDirection is reset first so that lines the cursor has left stop showing as
                 // hovered.
-                para.OverDirection = DivisionUvParameters.DivisionDirection.None;
+                para.OverDirection = DivisionUvParameters.DivisionDirection.Nothing;
                 if (horizontalOver)
                 {
                     // Adding the flag values works only because each flag is added at most once
                     // after the reset to None.
-                    para.OverDirection += (int)DivisionUvParameters.DivisionDirection.Horizontal;
+                    para.OverDirection += (int)DivisionUvParameters.DivisionDirection.U;
                 }
                 if (verticalOver)
                 {
-                    para.OverDirection += (int)DivisionUvParameters.DivisionDirection.Vertical;
+                    para.OverDirection += (int)DivisionUvParameters.DivisionDirection.V;
                 }
                 divisionUvParameters[i] = para;
             }

@@ -6139,6 +6139,16 @@ namespace LocalizationGlobal.Localization {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to There is a problem with the help file. Please may you contact to support ellevel com to fix that problem..
+        /// </summary>
+        public static string There_is_a_problem_with_the_help_file__Please_may_you_contact_to_support_ellevel_com_to_fix_that_problem_ {
+            get {
+                return ResourceManager.GetString("There_is_a_problem_with_the_help_file__Please_may_you_contact_to_support_ellevel_com" +
+                        "_to_fix_that_problem_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Top Radius.
         /// </summary>
         public static string Top_Radius {

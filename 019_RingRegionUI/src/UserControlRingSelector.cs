@@ -1,5 +1,7 @@
 using LocalizationGlobal.Localization;
 using RingData;
+using EvroTra.Geometry; // RingRegion
+using RhinoGold.IXVANOR.Controls.RingSelector; // UserControlRingSelectorEventArgs (023's)
 using System;
 using System.ComponentModel;
 using System.Drawing;

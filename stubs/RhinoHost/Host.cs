@@ -14,6 +14,24 @@ namespace RhinoHost
 {
     public static class Host
     {
+        static readonly HashSet<string> PlugInFolders = new HashSet<string>();
+
+        static Host()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugIn;
+        }
+
+        /// <summary>As the host does, an assembly that a plug-in names is found among the loaded ones or as NAME.rhp beside the plug-ins.</summary>
+        static Assembly ResolvePlugIn(object sender, ResolveEventArgs args)
+        {
+            var name = new AssemblyName(args.Name).Name;
+            var loaded = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == name);
+            if (loaded != null)
+                return loaded;
+            var file = PlugInFolders.Select(folder => Path.Combine(folder, name + ".rhp")).FirstOrDefault(File.Exists);
+            return file == null ? null : Assembly.LoadFrom(file);
+        }
+
         /// <summary>
         /// Loads each plug-in assembly (its PlugIn class: commands, OnLoad), raises RhinoApp.Initialized, then runs the
         /// commands read from input until its end, printing every object added to or removed from the document.
@@ -21,6 +39,8 @@ namespace RhinoHost
         /// </summary>
         public static int Run(IEnumerable<string> plugInPaths, TextReader input, TextWriter output)
         {
+            foreach (var path in plugInPaths)
+                PlugInFolders.Add(Path.GetDirectoryName(Path.GetFullPath(path)));
             HostUtils.SetCommandLine(input, output);
             var doc = HostUtils.NewDocument();
             EventHandler<RhinoObjectEventArgs> added = (s, e) => Print(output, "Added", e.TheObject);

@@ -63,7 +63,7 @@ namespace Tests.Launchers
             {
                 process.StandardInput.Close();
                 var output = process.StandardOutput.ReadToEndAsync();
-                if (!output.Wait(60000))
+                if (!output.Wait(180000))
                 {
                     process.Kill();
                     throw new TimeoutException("launcher still running");

@@ -6,5 +6,14 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+        public bool FocusCuesEnabled { get; set; } = true;
+
+        /// <summary>Fills the list with the names of the installed font families.</summary>
+        public void LoadFonts()
+        {
+            Items.Clear();
+            foreach (var family in System.Drawing.FontFamily.Families)
+                Items.Add(family.Name);
+        }
     }
 }

@@ -8,5 +8,11 @@ namespace DevComponents.DotNetBar.Controls
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool TextVisible { get; set; }
+        /// <summary>Marquee: the bar runs without a value (the progress bar's marquee style).</summary>
+        public eProgressItemType ProgressType
+        {
+            get { return Style == System.Windows.Forms.ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; }
+            set { Style = value == eProgressItemType.Marquee ? System.Windows.Forms.ProgressBarStyle.Marquee : System.Windows.Forms.ProgressBarStyle.Blocks; }
+        }
     }
 }

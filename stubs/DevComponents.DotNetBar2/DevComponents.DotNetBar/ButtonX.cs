@@ -47,5 +47,7 @@ namespace DevComponents.DotNetBar
         }
         public RoundRectangleShapeDescriptor Shape { get; set; }
         public string Tooltip { get; set; }
+        public bool FadeEffect { get; set; } = true;
+        public Image PressedImage { get; set; }
     }
 }

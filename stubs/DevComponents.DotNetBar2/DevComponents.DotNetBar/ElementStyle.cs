@@ -28,5 +28,6 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart TextColorSchemePart { get; set; }
         public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
+        public int BorderGradientAngle { get; set; }
     }
 }

@@ -32,5 +32,6 @@ namespace DevComponents.DotNetBar
 
         public event System.EventHandler Click;
         internal void RaiseClick() { Click?.Invoke(this, System.EventArgs.Empty); }
+        public eItemAlignment TextAlignment { get; set; }
     }
 }

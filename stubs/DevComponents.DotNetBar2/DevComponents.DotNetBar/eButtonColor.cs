@@ -9,6 +9,9 @@ namespace DevComponents.DotNetBar
         OrangeWithBackground,
         Blue,
         BlueOrb,
-        OfficeLivingGlass
+        OfficeLivingGlass,
+        Office2007WithBackground,
+        MagentaWithBackground,
+        MagicOffice2019
     }
 }

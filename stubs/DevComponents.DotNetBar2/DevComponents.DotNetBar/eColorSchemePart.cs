@@ -14,6 +14,9 @@ namespace DevComponents.DotNetBar
         TabItemBorder,
         BarBackground2,
         BarDockedText,
-        ItemTextColor
+        ItemTextColor,
+        BarBackground,
+        BarCaptionInactiveBackground2,
+        ItemText
     }
 }

@@ -10,6 +10,12 @@ namespace DevComponents.Editors
             Text = text;
         }
 
+        public ComboItem(string text, System.Drawing.Image image)
+        {
+            Text = text;
+            Image = image;
+        }
+
         public string Text { get; set; }
         public System.Drawing.Image Image { get; set; }
         public object Tag { get; set; }

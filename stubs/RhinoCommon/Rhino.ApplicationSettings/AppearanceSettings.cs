@@ -27,5 +27,6 @@ namespace Rhino.ApplicationSettings
         {
             s_paintColors[whichColor] = c;
         }
+        public static string DefaultFontFaceName { get; set; } = System.Drawing.SystemFonts.DefaultFont.Name;
 }
 }

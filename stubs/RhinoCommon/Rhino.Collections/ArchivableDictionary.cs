@@ -65,5 +65,11 @@ namespace Rhino.Collections
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     
         public bool TryGetBytes(string key, out byte[] value) => TryGet(key, out value);
+        public bool TryGetBool(string key, out bool value) => TryGet(key, out value);
+        public bool TryGetString(string key, out string value) => TryGet(key, out value);
+        public bool TryGetFloat(string key, out float value) => TryGet(key, out value);
+        public bool TryGetPoint3d(string key, out Rhino.Geometry.Point3d value) => TryGet(key, out value);
+        public float GetFloat(string key) => (float)_items[key];
+        public Rhino.Geometry.Point3d GetPoint3d(string key) => (Rhino.Geometry.Point3d)_items[key];
 }
 }

@@ -59,5 +59,8 @@ namespace Rhino.Display
             m_environmentTexture = texture;
             return texture != null;
         }
+        public System.Drawing.Color BackEmission { get; set; } = System.Drawing.Color.Black;
+
+        public void Dispose() { }
 }
 }

@@ -83,5 +83,18 @@ namespace Rhino.Display
         public void PopDepthWriting() { }
 
         public void DrawArrowHead(Point3d screenPoint, Vector3d direction, Color color, double screenSize, double worldSize) { }
+        /// <summary>Shaded drawing is offered; the host draws nothing.</summary>
+        public bool SupportsShading { get { return true; } }
+        public void DrawLines(System.Collections.Generic.IEnumerable<Line> lines, Color color) { }
+        public void DrawBox(BoundingBox box, Color color, int thickness) { }
+
+        /// <summary>The viewport as an image; the host draws nothing, so the image is the blank background.</summary>
+        public static System.Drawing.Bitmap DrawToBitmap(RhinoViewport viewport, int width, int height)
+        {
+            var bitmap = new System.Drawing.Bitmap(System.Math.Max(width, 1), System.Math.Max(height, 1));
+            using (var g = System.Drawing.Graphics.FromImage(bitmap)) g.Clear(Rhino.ApplicationSettings.AppearanceSettings.ViewportBackgroundColor);
+            return bitmap;
+        }
+        public void Draw2dText(string text, Color color, Point2d screenCoordinate, bool middleJustified, int height, string fontface) { }
 }
 }

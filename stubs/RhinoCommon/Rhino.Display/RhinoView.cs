@@ -8,6 +8,7 @@ namespace Rhino.Display
         public RhinoView(RhinoDoc document)
         {
             Document = document;
+            ActiveViewport.ParentView = this;
         }
 
         public RhinoDoc Document { get; }

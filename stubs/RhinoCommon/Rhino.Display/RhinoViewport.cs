@@ -314,5 +314,13 @@ namespace Rhino.Display
 
         /// <summary>The screen port as a rectangle.</summary>
         public Rectangle GetScreenPort() { return new Rectangle(System.Drawing.Point.Empty, Size); }
+        public bool ConstructionGridVisible { get; set; } = true;
+        public bool ConstructionAxesVisible { get; set; } = true;
+
+        /// <summary>The view the viewport belongs to (null for a pipeline's own viewport).</summary>
+        public RhinoView ParentView { get; internal set; }
+
+        /// <summary>Zooms to the document's objects; the host draws nothing, so only the request is taken.</summary>
+        public bool ZoomExtents() { return true; }
     }
 }

@@ -140,6 +140,7 @@ namespace Rhino.DocObjects.Tables
             rhinoObject.IsDeleted = false;
             m_objects.Add(rhinoObject);
             m_doc.Modified = true;
+            rhinoObject.AddedToDocument(m_doc);
             RhinoDoc.OnAddRhinoObject(rhinoObject);
             return attrs.ObjectId;
         }
@@ -236,6 +237,7 @@ namespace Rhino.DocObjects.Tables
             obj.SetSelectedQuietly(false);
             obj.IsDeleted = true;
             m_doc.Modified = true;
+            obj.DeletedFromDocument(m_doc);
             RhinoDoc.OnDeleteRhinoObject(obj);
             return true;
         }

@@ -70,5 +70,10 @@ namespace Rhino.DocObjects.Tables
         public void Redraw()
         {
         }
+        /// <summary>The document's views (the stand-in has no page views).</summary>
+        public Rhino.Display.RhinoView[] GetViewList(bool includeStandardViews, bool includePageViews)
+        {
+            return includeStandardViews ? System.Linq.Enumerable.ToArray(this) : new Rhino.Display.RhinoView[0];
+        }
     }
 }

@@ -8,5 +8,6 @@ namespace Rhino.DocObjects
         protected BrepObject() { }
 
         internal BrepObject(GeometryBase geometry, ObjectAttributes attributes) : base(geometry, attributes) { }
+        public Brep DuplicateBrepGeometry() => (Brep)Geometry?.Duplicate();
     }
 }

@@ -59,5 +59,18 @@ namespace Rhino.DocObjects
     
         /// <summary>A new copy of the host's default material (plain white).</summary>
         public static Material DefaultMaterial => new Material();
+        Texture m_bitmapTexture;
+
+        public Texture GetBitmapTexture() => m_bitmapTexture;
+
+        /// <summary>Uses the image file as the material's texture; false when the file does not exist.</summary>
+        public bool SetBitmapTexture(string filename)
+        {
+            if (string.IsNullOrEmpty(filename) || !System.IO.File.Exists(filename)) return false;
+            m_bitmapTexture = new Texture { FileName = filename };
+            return true;
+        }
+
+        public void Dispose() { }
 }
 }

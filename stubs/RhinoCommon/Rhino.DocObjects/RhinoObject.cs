@@ -132,6 +132,16 @@ namespace Rhino.DocObjects
         }
 
         /// <summary>Called on a new object made as a copy of source (the host's duplicate), before it is used.</summary>
+        /// <summary>Called by the object table once the object is in the document.</summary>
+        protected virtual void OnAddToDocument(RhinoDoc doc) { }
+
+        /// <summary>Called by the object table once the object is deleted from the document.</summary>
+        protected virtual void OnDeleteFromDocument(RhinoDoc doc) { }
+
+        internal void AddedToDocument(RhinoDoc doc) => OnAddToDocument(doc);
+
+        internal void DeletedFromDocument(RhinoDoc doc) => OnDeleteFromDocument(doc);
+
         protected virtual void OnDuplicate(RhinoObject source)
         {
         }

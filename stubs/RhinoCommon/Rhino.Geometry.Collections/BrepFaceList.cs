@@ -4,7 +4,7 @@ using System;
 
 namespace Rhino.Geometry.Collections
 {
-    public class BrepFaceList
+    public class BrepFaceList : System.Collections.Generic.IEnumerable<BrepFace>
     {
         public int Count => 0;
 
@@ -14,5 +14,7 @@ namespace Rhino.Geometry.Collections
         {
             yield break;
         }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 }
 }

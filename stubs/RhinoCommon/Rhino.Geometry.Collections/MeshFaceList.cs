@@ -126,5 +126,16 @@ namespace Rhino.Geometry.Collections
             }
             return result.ToArray();
         }
+        public int[] AddFaces(IEnumerable<MeshFace> faces) => faces.Select(AddFace).ToArray();
+
+        /// <summary>Removes the faces at the given indices; returns how many were removed.</summary>
+        public int DeleteFaces(IEnumerable<int> faceIndexes)
+        {
+            var remove = new HashSet<int>(faceIndexes.Where(i => i >= 0 && i < Items.Count));
+            var keep = Items.Where((f, i) => !remove.Contains(i)).ToList();
+            Items.Clear();
+            Items.AddRange(keep);
+            return remove.Count;
+        }
 }
 }

@@ -81,5 +81,12 @@ namespace Rhino.Geometry.Collections
             }
             return values;
         }
+        /// <summary>Removes the vertices no face uses; returns how many were removed.</summary>
+        public int CullUnused()
+        {
+            int before = Items.Count;
+            _mesh.Compact();
+            return before - Items.Count;
+        }
 }
 }

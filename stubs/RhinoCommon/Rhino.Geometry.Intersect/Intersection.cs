@@ -251,5 +251,22 @@ namespace Rhino.Geometry.Intersect
             lineParameters = new Interval(t0, t1);
             return true;
         }
+        /// <summary>Where the polyline's segments cross the mesh, with the faces hit.</summary>
+        public static Point3d[] MeshPolyline(Mesh mesh, PolylineCurve curve, out int[] faceIds)
+        {
+            var points = new List<Point3d>();
+            var faces = new List<int>();
+            var polyline = curve.ToPolyline();
+            for (int i = 0; i < polyline.SegmentCount; i++)
+            {
+                int[] ids;
+                var hits = MeshLine(mesh, polyline.SegmentAt(i), out ids);
+                if (hits == null) continue;
+                points.AddRange(hits);
+                if (ids != null) faces.AddRange(ids);
+            }
+            faceIds = faces.ToArray();
+            return points.ToArray();
+        }
 }
 }

@@ -224,5 +224,17 @@ namespace Rhino.Geometry
 
         /// <summary>The nearest point of the brep's shape.</summary>
         public Point3d ClosestPoint(Point3d testPoint) => Shape != null ? Shape.ClosestPoint(testPoint) : Point3d.Unset;
+        public Collections.BrepSurfaceList Surfaces { get; } = new Collections.BrepSurfaceList();
+
+        /// <summary>The patch bounded by two to four curves, as the quad through their start points.</summary>
+        public static Brep CreateEdgeSurface(IEnumerable<Curve> curves)
+        {
+            var list = curves?.Where(c => c != null).ToList();
+            if (list == null || list.Count < 2 || list.Count > 4) return null;
+            var corners = list.Select(c => c.PointAtStart).ToList();
+            if (list.Count == 2) corners = new List<Point3d> { list[0].PointAtStart, list[0].PointAtEnd, list[1].PointAtEnd, list[1].PointAtStart };
+            if (corners.Count == 3) corners.Add(corners[2]);
+            return CreateFromCornerPoints(corners[0], corners[1], corners[2], corners[3], RhinoMath.ZeroTolerance);
+        }
 }
 }

@@ -12,7 +12,7 @@ namespace Rhino.Geometry
     
         // The stand-in face has no surface: its domain is the unit square, its normal the world Z axis, and no point
         // is found on it.
-        public Interval Domain(int direction) => new Interval(0, 1);
+        public override Interval Domain(int direction) => new Interval(0, 1);
         public Vector3d NormalAt(double u, double v) => Vector3d.ZAxis;
         public override BoundingBox GetBoundingBox(bool accurate) => BoundingBox.Empty;
         public override bool Transform(Transform xform) => false;
@@ -21,7 +21,7 @@ namespace Rhino.Geometry
         /// <summary>Untrimmed: the face is its whole surface.</summary>
         public bool IsSurface => true;
 
-        public bool ClosestPoint(Point3d testPoint, out double u, out double v)
+        public override bool ClosestPoint(Point3d testPoint, out double u, out double v)
         {
             u = v = 0;
             return false;

@@ -640,5 +640,59 @@ namespace Rhino.Geometry
 
         public static Curve[] CreateTweenCurvesWithMatching(Curve curve0, Curve curve1, int numCurves) =>
             CreateTweenCurvesWithMatching(curve0, curve1, numCurves, RhinoMath.SqrtEpsilon);
+        public bool IsInPlane(Plane testPlane) => IsInPlane(testPlane, RhinoMath.ZeroTolerance);
+
+        public PointContainment Contains(Point3d testPoint) => Contains(testPoint, Plane.WorldXY, 0);
+        public PointContainment Contains(Point3d testPoint, Plane plane) => Contains(testPoint, plane, 0);
+
+        /// <summary>Inside, outside or on (within tolerance) a closed curve, seen in the plane.</summary>
+        public PointContainment Contains(Point3d testPoint, Plane plane, double tolerance)
+        {
+            if (!IsClosed || !testPoint.IsValid) return PointContainment.Unset;
+            double t;
+            var onPlane = plane.ClosestPoint(testPoint);
+            if (ClosestPoint(onPlane, out t) && plane.ClosestPoint(PointAt(t)).DistanceTo(onPlane) <= Math.Max(tolerance, RhinoMath.SqrtEpsilon))
+                return PointContainment.Coincident;
+            return Contains(this, testPoint, plane) ? PointContainment.Inside : PointContainment.Outside;
+        }
+
+        /// <summary>The frame at t with z along the tangent.</summary>
+        public bool PerpendicularFrameAt(double t, out Plane plane)
+        {
+            var z = TangentAt(t);
+            var x = new Plane(Point3d.Origin, z).XAxis;
+            plane = new Plane(PointAt(t), x, Vector3d.CrossProduct(z, x));
+            return z.IsValid && !z.IsZero;
+        }
+
+        /// <summary>A polyline through the curve: its own points when it is a polyline, else 128 equal-length pieces.</summary>
+        public PolylineCurve ToPolyline(int mainSegmentCount, int subSegmentCount, double maxAngleRadians, double maxChordLengthRatio, double maxAspectRatio,
+            double tolerance, double minEdgeLength, double maxEdgeLength, bool keepStartPoint)
+        {
+            Polyline polyline;
+            if (TryGetPolyline(out polyline)) return new PolylineCurve(polyline);
+            var ts = DivideByCount(Math.Max(128, mainSegmentCount), true);
+            return ts == null ? null : new PolylineCurve(ts.Select(PointAt));
+        }
+
+        /// <summary>True when the curve is not straight and all its points lie on the circle through its start, middle and end.</summary>
+        public bool IsArc()
+        {
+            var a = PointAtStart; var b = PointAt(Domain.Mid); var c = PointAtEnd;
+            if (IsClosed) { b = PointAt(Domain.ParameterAt(1.0 / 3)); c = PointAt(Domain.ParameterAt(2.0 / 3)); }
+            var ab = b - a; var ac = c - a;
+            var n = Vector3d.CrossProduct(ab, ac);
+            if (n.Length <= RhinoMath.SqrtEpsilon) return false;
+            var center = a + (Vector3d.CrossProduct(n, ab) * ac.SquareLength + Vector3d.CrossProduct(ac, n) * ab.SquareLength) / (2 * n.SquareLength);
+            var r = center.DistanceTo(a);
+            return SamplePoints(64).All(p => Math.Abs(p.DistanceTo(center) - r) <= Math.Max(RhinoMath.SqrtEpsilon, r * 1e-6));
+        }
+
+        public double[] DivideByLength(double segmentLength, bool includeEnds, out Point3d[] points)
+        {
+            var ts = DivideByLength(segmentLength, includeEnds);
+            points = ts?.Select(PointAt).ToArray();
+            return ts;
+        }
 }
 }

@@ -490,5 +490,71 @@ namespace Rhino.Geometry
         }
         /// <summary>A flat grid of quads over the plane's domains, xCount by yCount faces.</summary>
         public static Mesh CreateFromPlane(Plane plane, Interval xInterval, Interval yInterval, int xCount, int yCount) { if (xCount < 1 || yCount < 1) return null; var mesh = new Mesh(); for (int j = 0; j <= yCount; j++) for (int i = 0; i <= xCount; i++) mesh.Vertices.Add(plane.PointAt(xInterval.ParameterAt(i / (double)xCount), yInterval.ParameterAt(j / (double)yCount))); for (int j = 0; j < yCount; j++) for (int i = 0; i < xCount; i++) { int a = j * (xCount + 1) + i; mesh.Faces.AddFace(a, a + 1, a + xCount + 2, a + xCount + 1); } mesh.Normals.ComputeNormals(); return mesh; }
+        /// <summary>Each vertex moved along its normal by distance; with solidify, the original (turned over) and side walls
+        /// along the naked edges are added, so the result encloses the space between.</summary>
+        public Mesh Offset(double distance, bool solidify)
+        {
+            var result = DuplicateMesh();
+            result.Normals.ComputeNormals();
+            int n = Vertices.Count;
+            for (int i = 0; i < n; i++)
+                result.Vertices.SetVertex(i, (Point3d)Vertices[i] + (Vector3d)result.Normals[i] * distance);
+            if (!solidify) return result;
+            var use = EdgeUse();
+            var walls = new List<MeshFace>();
+            foreach (var f in Faces)
+            {
+                var idx = FaceIndices(f);
+                for (int k = 0; k < idx.Length; k++)
+                {
+                    int a = idx[k], b = idx[(k + 1) % idx.Length];
+                    long key = ((long)Math.Min(a, b) << 32) | (uint)Math.Max(a, b);
+                    int count;
+                    if (use.TryGetValue(key, out count) && count == 1)
+                        walls.Add(new MeshFace(a, a + n, b + n, b));
+                }
+            }
+            var bottom = DuplicateMesh();
+            bottom.Flip(true, true, true);
+            result.Append(bottom);
+            foreach (var w in walls) result.Faces.AddFace(w);
+            if (distance < 0) result.Flip(true, true, true);
+            result.Normals.ComputeNormals();
+            return result;
+        }
+
+        /// <summary>The outlines of the mesh seen along the plane's normal: its naked edges laid on the plane.</summary>
+        public Polyline[] GetOutlines(Plane plane)
+        {
+            var edges = GetNakedEdges();
+            return edges?.Select(e => new Polyline(e.Select(p => plane.ClosestPoint(p)))).ToArray() ?? new Polyline[0];
+        }
+
+        /// <summary>One mesh per group of faces that share vertices.</summary>
+        public Mesh[] SplitDisjointPieces()
+        {
+            var parent = Enumerable.Range(0, Vertices.Count).ToArray();
+            Func<int, int> find = null;
+            find = i => parent[i] == i ? i : (parent[i] = find(parent[i]));
+            foreach (var f in Faces)
+            {
+                var idx = FaceIndices(f);
+                for (int i = 1; i < idx.Length; i++) parent[find(idx[i])] = find(idx[0]);
+            }
+            var pieces = new List<Mesh>();
+            foreach (var group in Faces.GroupBy(f => find(f.A)))
+            {
+                var piece = new Mesh();
+                piece.Vertices.AddVertices(Vertices);
+                foreach (var f in group) piece.Faces.AddFace(f);
+                piece.Compact();
+                pieces.Add(piece);
+            }
+            return pieces.ToArray();
+        }
+
+        /// <summary>The geometry kernel is not part of the stand-in: the first meshes come back as they are.</summary>
+        public static Mesh[] CreateBooleanDifference(IEnumerable<Mesh> firstSet, IEnumerable<Mesh> secondSet) =>
+            firstSet?.Where(m => m != null).Select(m => m.DuplicateMesh()).ToArray();
     }
 }

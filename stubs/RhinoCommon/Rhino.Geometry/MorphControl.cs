@@ -34,5 +34,7 @@ namespace Rhino.Geometry
                 return m_to.PointAt(u) + offset;
             });
         }
+        public bool PreserveStructure { get; set; }
+        public bool QuickPreview { get; set; }
     }
 }

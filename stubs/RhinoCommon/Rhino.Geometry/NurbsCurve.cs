@@ -167,5 +167,13 @@ namespace Rhino.Geometry
             });
             return CreateInterpolatedCurve(pts, 3)?.ToNurbsCurve();
         }
+        /// <summary>The curve's points at its Greville parameters (each the mean of degree consecutive knots).</summary>
+        public Rhino.Collections.Point3dList GrevillePoints()
+        {
+            var result = new Rhino.Collections.Point3dList();
+            for (int i = 0; i < _points.Length; i++)
+                result.Add(PointAt(Enumerable.Range(i, Degree).Average(k => _knots[Math.Min(k, _knots.Length - 1)])));
+            return result;
+        }
 }
 }

@@ -41,10 +41,10 @@ namespace Rhino.Geometry
         }
 
         /// <summary>Parameters run over the control net: 0..uCount-1 and 0..vCount-1.</summary>
-        public Interval Domain(int direction) => new Interval(0, Math.Max(1, (direction == 0 ? _uCount : _vCount) - 1));
+        public override Interval Domain(int direction) => new Interval(0, Math.Max(1, (direction == 0 ? _uCount : _vCount) - 1));
 
         /// <summary>The point on the net, interpolated bilinearly between its four nearest control points.</summary>
-        public Point3d PointAt(double u, double v)
+        public override Point3d PointAt(double u, double v)
         {
             if (_uCount < 2 || _vCount < 2)
                 return _points.Count > 0 ? _points[0] : Point3d.Unset;
@@ -69,5 +69,12 @@ namespace Rhino.Geometry
         }
 
         public override NurbsSurface ToNurbsSurface() => (NurbsSurface)Duplicate();
+        /// <summary>The bilinear surface through four corners (given around the boundary).</summary>
+        public static NurbsSurface CreateFromCorners(Point3d corner1, Point3d corner2, Point3d corner3, Point3d corner4) =>
+            CreateFromPoints(new[] { corner1, corner4, corner2, corner3 }, 2, 2, 1, 1);
+
+        /// <summary>The surface through the grid of points (uCount rows of vCount points), which is its net.</summary>
+        public static NurbsSurface CreateThroughPoints(IEnumerable<Point3d> points, int uCount, int vCount, int uDegree, int vDegree, bool uClosed, bool vClosed) =>
+            CreateFromPoints(points, uCount, vCount, uDegree, vDegree);
 }
 }

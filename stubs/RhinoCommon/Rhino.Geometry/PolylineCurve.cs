@@ -51,5 +51,6 @@ namespace Rhino.Geometry
         public override NurbsCurve ToNurbsCurve() => new NurbsCurve(1, _points, Enumerable.Range(0, _points.Count).Select(i => (double)i));
 
         protected override GeometryBase DuplicateShallowCore() => new PolylineCurve(_points);
+        public PolylineCurve(PolylineCurve other) : this(other._points) { }
     }
 }

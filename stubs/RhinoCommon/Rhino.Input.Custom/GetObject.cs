@@ -13,6 +13,7 @@ namespace Rhino.Input.Custom
         List<ObjRef> m_objects = new List<ObjRef>();
 
         public ObjectType GeometryFilter { get; set; } = ObjectType.AnyObject;
+        public GeometryAttributeFilter GeometryAttributeFilter { get; set; }
         public bool GroupSelect { get; set; }
         public bool SubObjectSelect { get; set; }
 
@@ -88,6 +89,9 @@ namespace Rhino.Input.Custom
             if (!obj.IsSelectable())
                 return false;
             if (m_customFilter != null && !m_customFilter(obj, obj.Geometry, Rhino.Geometry.ComponentIndex.Unset))
+                return false;
+            var curve = obj.Geometry as Rhino.Geometry.Curve;
+            if (curve != null && GeometryAttributeFilter != 0 && (GeometryAttributeFilter & (curve.IsClosed ? GeometryAttributeFilter.ClosedCurve : GeometryAttributeFilter.OpenCurve)) == 0)
                 return false;
             var filter = GeometryFilter;
             if (filter == ObjectType.None || (obj.ObjectType & filter) != 0)

@@ -111,5 +111,7 @@ namespace Rhino.Input.Custom
         protected virtual void OnMouseMove(GetPointMouseEventArgs e) { }
         protected virtual void OnDynamicDraw(GetPointDrawEventArgs e) { }
         protected virtual void OnPostDrawObjects(Rhino.Display.DrawEventArgs e) { }
+        /// <summary>Typed points are always read from the input.</summary>
+        public void AcceptPoint(bool enable) { }
     }
 }

@@ -41,10 +41,16 @@ namespace Rhino.Render
             m_plane.ClosestParameter(point, out x, out y);
             double z = m_plane.DistanceTo(point);
             double u = m_dx.NormalizedParameterAt(x), v = m_dy.NormalizedParameterAt(y), w = m_dz.NormalizedParameterAt(z);
+            if (MappingType == TextureMappingType.PlanarMapping) return new Point2f((float)u, (float)v);
             double ax = Math.Abs(normal * m_plane.XAxis), ay = Math.Abs(normal * m_plane.YAxis), az = Math.Abs(normal * m_plane.ZAxis);
             if (az >= ax && az >= ay) return new Point2f((float)u, (float)v);
             if (ax >= ay) return new Point2f((float)v, (float)w);
             return new Point2f((float)u, (float)w);
+        }
+        /// <summary>Planar mapping: a point's position in the plane's x and y ranges.</summary>
+        public static TextureMapping CreatePlaneMapping(Plane plane, Interval dx, Interval dy, Interval dz)
+        {
+            return new TextureMapping(TextureMappingType.PlanarMapping) { m_plane = plane, m_dx = dx, m_dy = dy, m_dz = dz };
         }
     }
 }

@@ -79,9 +79,10 @@ namespace Rhino.UI
         }
 
         /// <summary>Opens the panel (the stand-in shows each panel in its own window, so there are no tabs to share).</summary>
-        public static void OpenPanelAsSibling(Guid panelId, Guid siblingPanelId)
+        public static bool OpenPanelAsSibling(Guid panelId, Guid siblingPanelId)
         {
             OpenPanel(panelId);
+            return true;
         }
 
         /// <summary>Closes the panel of that type.</summary>

@@ -640,7 +640,7 @@ namespace ClayKernel.Operations.Isolate
             }
         }
 
-        internal void ReverseGuideCurve()
+        public void FlipCurve()
         {
             bool value = currentCurve.Reverse();
             calculate();

@@ -60,7 +60,7 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
 
             // Triangle pairs are merged when their angle is within 15 degrees and their ratio is
             // within 1.0.
-            var converted = rhinoMesh.Faces.ConvertTrianglesToQuads(RhinoMath.ToRadians(15), 1.0);
+            var converted = rhinoMesh.Faces.ConvertTrianglesToQuads(Rhino.RhinoMath.ToRadians(15), 1.0);
 
             _mVertexs = new Vertexs();
             _mEdges = new Edges(ref _mVertexs);

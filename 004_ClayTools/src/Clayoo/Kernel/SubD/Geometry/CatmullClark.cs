@@ -11,6 +11,7 @@ using Point3d = Rhino.Geometry.Point3d;
 
 namespace Clayoo.Kernel.SubD.Geometry
 {
+    using ClayooSurface = Clayoo.Kernel.Geometry.BaseGeometry.ClayooSurface; // the older kernel declares its own ClayooSurface in Clayoo.Kernel
     [Serializable]
     internal class CatmullClark : IDisposable
     {
@@ -162,7 +163,7 @@ namespace Clayoo.Kernel.SubD.Geometry
 
                     if (!_mBasicEdges.ContainsKey(i)) _mBasicEdges.Add(i, i);
 
-                    var faces = _mCurrentSurface.Faces.FacesEdge(i);
+                    var faces = _mCurrentSurface.Faces.EdgeFaces[i];
 
                     // A boundary edge (one face) or a crease edge gets the plain midpoint, so the
                     // limit surface keeps the sharp line. Each end vertex is tallied in
@@ -212,7 +213,7 @@ namespace Clayoo.Kernel.SubD.Geometry
                 }
                 else
                 {
-                    var faces = _mCurrentSurface.Faces.FacesEdge(i);
+                    var faces = _mCurrentSurface.Faces.EdgeFaces[i];
 
                     if (_mCreaseEdges.Contains(i) || faces.Count == 1)
                     {
@@ -308,9 +309,9 @@ namespace Clayoo.Kernel.SubD.Geometry
                         var m = 0;
                         foreach (var connectedVertex in _mCurrentSurface.Vertices.ConnectedVertexs[i])
                         {
-                            var currEdge = _mCurrentSurface.Edges.FirstEdgeIndex(i, connectedVertex);
+                            var currEdge = _mCurrentSurface.Edges.FindEdgeIndex(i, connectedVertex);
 
-                            r += _mCurrentSurface.Edges.Center(currEdge);
+                            r += _mCurrentSurface.Edges.GetEdgeMidpoint(currEdge);
                             m++;
                         }
 
@@ -338,7 +339,7 @@ namespace Clayoo.Kernel.SubD.Geometry
 
                                 foreach (var connectedVertex in _mCurrentSurface.Vertices.ConnectedVertexs[i])
                                 {
-                                    var currEdgeI = _mCurrentSurface.Edges.FirstEdgeIndex(i, connectedVertex);
+                                    var currEdgeI = _mCurrentSurface.Edges.FindEdgeIndex(i, connectedVertex);
                                     // Only crease-listed edges count here. At level 0 the boundary
                                     // edges were already added to _mCreaseEdges above, so open
                                     // borders average along the border.
@@ -375,11 +376,11 @@ namespace Clayoo.Kernel.SubD.Geometry
             // Vertex order in the new surface is fixed: moved old vertices first, then one face
             // point per old face, then one edge point per old edge. The indexes below rely on it.
             // With 8 old vertices and 6 faces, face point i is 8 + i and edge point e is 14 + e.
-            newSurface.Vertices.Add(newMesh.Points[0].ToList());
-            newSurface.Vertices.Add(newMesh.FP.ToList());
+            newSurface.Vertices.AddPoints(newMesh.Points[0].ToList());
+            newSurface.Vertices.AddPoints(newMesh.FP.ToList());
             // EP is filled for every edge index 0..Count-1 in order, so Values follow edge index
             // order. This holds only because keys are added in ascending order.
-            newSurface.Vertices.Add(newMesh.EP.Values.ToList());
+            newSurface.Vertices.AddPoints(newMesh.EP.Values.ToList());
 
             // Despite the names, edgeIndex is the base index of face points and offset is the base
             // index of edge points.
@@ -409,7 +410,7 @@ namespace Clayoo.Kernel.SubD.Geometry
                     int e;
                     if (j == 0)
                     {
-                        e = _mCurrentSurface.Edges.FirstEdgeIndex(edges[j], edges[j + 1]);
+                        e = _mCurrentSurface.Edges.FindEdgeIndex(edges[j], edges[j + 1]);
                         face.Add(edges[j]);
                         face.Add(offset + e);
                         face.Add(edgeIndex + i);
@@ -418,18 +419,18 @@ namespace Clayoo.Kernel.SubD.Geometry
                     else if (j == edges.Count - 1)
                     {
                         face.Add(edges[j]);
-                        face.Add(offset + _mCurrentSurface.Edges.FirstEdgeIndex(edges[j], edges[0]));
+                        face.Add(offset + _mCurrentSurface.Edges.FindEdgeIndex(edges[j], edges[0]));
                         face.Add(edgeIndex + i);
-                        face.Add(offset + _mCurrentSurface.Edges.FirstEdgeIndex(edges[j - 1], edges[j]));
-                        e = _mCurrentSurface.Edges.FirstEdgeIndex(edges[j], edges[0]);
+                        face.Add(offset + _mCurrentSurface.Edges.FindEdgeIndex(edges[j - 1], edges[j]));
+                        e = _mCurrentSurface.Edges.FindEdgeIndex(edges[j], edges[0]);
                     }
                     else
                     {
-                        e = _mCurrentSurface.Edges.FirstEdgeIndex(edges[j], edges[j + 1]);
+                        e = _mCurrentSurface.Edges.FindEdgeIndex(edges[j], edges[j + 1]);
                         face.Add(edges[j]);
                         face.Add(offset + e);
                         face.Add(edgeIndex + i);
-                        face.Add(offset + _mCurrentSurface.Edges.FirstEdgeIndex(edges[j - 1], edges[j]));
+                        face.Add(offset + _mCurrentSurface.Edges.FindEdgeIndex(edges[j - 1], edges[j]));
                     }
 
                     // For crease and basic edges, keep the vertex triple (start, edge point, end)
@@ -451,7 +452,7 @@ namespace Clayoo.Kernel.SubD.Geometry
                         }
                     }
 
-                    var fi = newSurface.Faces.AddFaceFromList(face);
+                    var fi = newSurface.Faces.AddFaceByVertices(face);
 
                     // Every child face maps to its root face. currFaceIndex follows
                     // _mFaceDictionary, so after several levels faces still point at the original
@@ -547,8 +548,8 @@ namespace Clayoo.Kernel.SubD.Geometry
             var cA = new List<int>();
             foreach (var item in creaseDictionary)
             {
-                var l1 = _mCurrentSurface.Edges.FirstEdgeIndex(item.Value[0], item.Value[1]);
-                var l2 = _mCurrentSurface.Edges.FirstEdgeIndex(item.Value[1], item.Value[2]);
+                var l1 = _mCurrentSurface.Edges.FindEdgeIndex(item.Value[0], item.Value[1]);
+                var l2 = _mCurrentSurface.Edges.FindEdgeIndex(item.Value[1], item.Value[2]);
                 cA.Add(l1);
                 cA.Add(l2);
             }
@@ -566,8 +567,8 @@ namespace Clayoo.Kernel.SubD.Geometry
                 {
                     var s = mEdgeDictionary[edge];
 
-                    var s1 = _mCurrentSurface.Edges.FirstEdgeIndex(s[0], s[1]);
-                    var s2 = _mCurrentSurface.Edges.FirstEdgeIndex(s[1], s[2]);
+                    var s1 = _mCurrentSurface.Edges.FindEdgeIndex(s[0], s[1]);
+                    var s2 = _mCurrentSurface.Edges.FindEdgeIndex(s[1], s[2]);
 
                     value.Add(s1);
                     value.Add(s2);
@@ -586,8 +587,8 @@ namespace Clayoo.Kernel.SubD.Geometry
             var edges2 = new SortedList<int, int>();
             foreach (var item in dict4)
             {
-                var l1 = _mCurrentSurface.Edges.FirstEdgeIndex(item.Value[0], item.Value[1]);
-                var l2 = _mCurrentSurface.Edges.FirstEdgeIndex(item.Value[1], item.Value[2]);
+                var l1 = _mCurrentSurface.Edges.FindEdgeIndex(item.Value[0], item.Value[1]);
+                var l2 = _mCurrentSurface.Edges.FindEdgeIndex(item.Value[1], item.Value[2]);
 
                 // SortedList.Add throws on a duplicate key. This relies on every child edge
                 // belonging to one parent triple only.
@@ -605,8 +606,8 @@ namespace Clayoo.Kernel.SubD.Geometry
                 {
                     var s = dict4[edge];
 
-                    var l1 = _mCurrentSurface.Edges.FirstEdgeIndex(s[0], s[1]);
-                    var l2 = _mCurrentSurface.Edges.FirstEdgeIndex(s[1], s[2]);
+                    var l1 = _mCurrentSurface.Edges.FindEdgeIndex(s[0], s[1]);
+                    var l2 = _mCurrentSurface.Edges.FindEdgeIndex(s[1], s[2]);
                     currV.Add(l1);
                     currV.Add(l2);
                 }
@@ -631,8 +632,8 @@ namespace Clayoo.Kernel.SubD.Geometry
                 // are skipped.
                 if (s == null) return;
 
-                var l1 = _mCurrentSurface.Edges.FirstEdgeIndex(s[0], s[1]);
-                var l2 = _mCurrentSurface.Edges.FirstEdgeIndex(s[1], s[2]);
+                var l1 = _mCurrentSurface.Edges.FindEdgeIndex(s[0], s[1]);
+                var l2 = _mCurrentSurface.Edges.FindEdgeIndex(s[1], s[2]);
 
                 if (l1 != -1) edges2.Add(l1);
                 if (l2 != -1) edges2.Add(l2);
@@ -645,8 +646,8 @@ namespace Clayoo.Kernel.SubD.Geometry
                 {
                     var s = dict4[edge];
 
-                    var l1 = _mCurrentSurface.Edges.FirstEdgeIndex(s[0], s[1]);
-                    var l2 = _mCurrentSurface.Edges.FirstEdgeIndex(s[1], s[2]);
+                    var l1 = _mCurrentSurface.Edges.FindEdgeIndex(s[0], s[1]);
+                    var l2 = _mCurrentSurface.Edges.FindEdgeIndex(s[1], s[2]);
                     currV.Add(l1);
                     currV.Add(l2);
                 }
@@ -684,9 +685,9 @@ namespace Clayoo.Kernel.SubD.Geometry
                     var m = 0;
                     foreach (var connectedVertex in _mCurrentSurface.Vertices.ConnectedVertexs[i])
                     {
-                        var currEdge = _mCurrentSurface.Edges.FirstEdgeIndex(i, connectedVertex);
+                        var currEdge = _mCurrentSurface.Edges.FindEdgeIndex(i, connectedVertex);
 
-                        r += _mCurrentSurface.Edges.Center(currEdge);
+                        r += _mCurrentSurface.Edges.GetEdgeMidpoint(currEdge);
                         m++;
                     }
 
@@ -706,7 +707,7 @@ namespace Clayoo.Kernel.SubD.Geometry
 
                             foreach (var connectedVertex in _mCurrentSurface.Vertices.ConnectedVertexs[i])
                             {
-                                var currEdgeI = _mCurrentSurface.Edges.FirstEdgeIndex(i, connectedVertex);
+                                var currEdgeI = _mCurrentSurface.Edges.FindEdgeIndex(i, connectedVertex);
                                 if (_mCreaseEdges.Contains(currEdgeI))
                                 {
                                     f += eps[currEdgeI];

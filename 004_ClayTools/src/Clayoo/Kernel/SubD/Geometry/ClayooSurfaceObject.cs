@@ -5,13 +5,13 @@ using Rhino.DocObjects.Custom;
 using Rhino.Render;
 using ClayKernel;
 using ClayKernel.Operations;
-using ClayKernel.Visualization;
 using ClayTools;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.Collections;
 namespace Clayoo.Kernel.SubD.Geometry
 {
+    using ClayooSurface = Clayoo.Kernel.Geometry.BaseGeometry.ClayooSurface; // the older kernel declares its own ClayooSurface in Clayoo.Kernel
     /// <summary>
     /// Marked serializable so the surface state can travel with the custom mesh object; every field
     /// below must itself be serializable for that to succeed.

@@ -1,0 +1,20 @@
+// Stand-in for DevComponents.DotNetBar.SuperTooltip (DotNetBar control suite): a tooltip provider; each control's
+// SuperTooltipInfo is shown as a plain tooltip (header and body).
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class SuperTooltip : Component
+    {
+        readonly ToolTip tip = new ToolTip();
+
+        public SuperTooltipInfo DefaultTooltipSettings { get; set; }
+        public string LicenseKey { get; set; }
+
+        public void SetSuperTooltip(Control control, SuperTooltipInfo info)
+        {
+            tip.SetToolTip(control, info == null ? null : string.Join("\n", new[] { info.HeaderText, info.BodyText }).Trim());
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Kitware.VTK.vtkPolygon: an n-point cell.
+namespace Kitware.VTK
+{
+    public class vtkPolygon : vtkCell
+    {
+    }
+}

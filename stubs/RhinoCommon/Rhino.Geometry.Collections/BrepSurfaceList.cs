@@ -1,0 +1,13 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.Collections.BrepSurfaceList: a brep's surfaces. A stand-in brep keeps only
+// the mesh of its shape, so the list is empty.
+using System;
+
+namespace Rhino.Geometry.Collections
+{
+    public class BrepSurfaceList
+    {
+        public int Count => 0;
+
+        public Surface this[int index] => throw new ArgumentOutOfRangeException(nameof(index));
+    }
+}
