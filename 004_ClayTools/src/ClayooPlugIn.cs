@@ -346,9 +346,7 @@ namespace ClayTools
             Panels.RegisterPanel(Session, typeof(EntryListPanel), string.Format(@"{0}\{1}", Localize.Clayoo, Localize.Selection_Sets), AppResources.Clayoo_sets);
             Panels.RegisterPanel(Session, typeof(MainPanel), string.Format(@"{0}\{1}", Localize.Clayoo, Localize.sClayoo_Symmetry), AppResources.symmetry_icon);
 
-#if RHINOEMBOSS // 021_RhinoEmboss (with EmbossResources) is not in the build yet (issue 6); define RHINOEMBOSS when it joins
             Panels.RegisterPanel(Session, typeof(RhinoEmboss.UI.Controls.RhinoEmbossControl), Localize.sEmboss, EmbossResources.RhinoEmboss);
-#endif
         }
 
         static void DialogLanguage()
@@ -379,6 +377,7 @@ namespace ClayTools
         {
             AccountManager.LicenseSettings settings = new AccountManager.LicenseSettings(StringResolver.ReadString(353), StringResolver.ReadString(384), StringResolver.ReadString(493), StringResolver.ReadString(538), StringResolver.ReadString(615), 20, StringResolver.ReadString(251), StringResolver.ReadString(648), 2, 0, StringResolver.ReadString(663), StringResolver.ReadString(740));
             licenseManager = new LicenseManager(settings);
+            global::Resources.SessionState.Instance.Manager = new global::Resources.SettingsLoader(licenseManager);
         }
 
 

@@ -11,7 +11,7 @@ using RhinoEmboss.Commands.Emboss;
 using RhinoEmboss.Commands.Emboss.Selectors;
 using RhinoEmboss.UI.Controls;
 using Triangulation;
-using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Resources;
 
 namespace RhinoEmboss.Commands

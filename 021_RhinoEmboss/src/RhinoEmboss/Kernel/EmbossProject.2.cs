@@ -468,9 +468,8 @@ namespace RhinoEmboss.Kernel
 			// returned.
 			return
 				_operations.Where(o => o.OperationType == EmbossOperation.OperationTypeEnum.Hole)
-					.SelectMany(o => o.NestedCurves)
-					.SelectMany(o => o.NestedCurves)
-					.Select(o => o.AddonPolyline)
+					.SelectMany(o => o.GetNestedCurves())
+					.SelectMany(o => o.InsideCurves)
 					.Where(o => o.IsClosed).ToList();
 		}
 

@@ -12,7 +12,7 @@ using RhinoEmboss.Kernel;
 using RhinoEmboss.Kernel.Operations;
 using RhinoEmboss.Kernel.Tools;
 using Size = System.Drawing.Size;
-using RhinoEmboss.Kernel.Tools.Geometry;
+using static RhinoEmboss.Kernel.Tools.Geometry;
 using RhinoEmboss.Kernel.Interfaces;
 using System.Windows.Forms;
 using Resources;

@@ -8,14 +8,7 @@ using AccountManager;
 using Kitware.VTK;
 using Rhino;
 using Rhino.Geometry;
-using RhinoEmboss.Commands.CatalogBrowser;
-using RhinoEmboss.Commands.Emboss.Input;
 using RhinoEmboss.Commands.Emboss.OutputSurfaces;
-using RhinoEmboss.Commands.Emboss.SettingsDialog;
-using RhinoEmboss.Commands.Res;
-using RhinoEmboss.Kernel.Input;
-using RhinoEmboss.Kernel.Input.VectorText;
-using RhinoEmboss.Kernel.Methods;
 using RhinoEmboss.Kernel.Operations;
 using RhinoEmboss.Kernel.Tools;
 using Resources;
@@ -58,7 +51,7 @@ namespace RhinoEmboss.Kernel
 
 			internal IEnumerable<PolylineCurve> SelectInsideCurves(Pair<EmbossOperation, NestedCurvesOneLevel> node)
 			{
-				return node.nested.InsideCurves;
+				return node.Second.InsideCurves;
 			}
 
 			internal Binding<Pair<EmbossOperation, NestedCurvesOneLevel>, PolylineCurve> CreateNestedCurveItem(Pair<EmbossOperation, NestedCurvesOneLevel> node, PolylineCurve crv)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Drawing.Drawing2D;
 using System.Security.Permissions;
 using System.Threading;
@@ -12,7 +13,6 @@ using Rhino.Geometry;
 using Rhino.PlugIns;
 using Rhino.Render;
 using RhinoEmboss.Kernel.Operations;
-using RhinoEmboss.Log;
 namespace RhinoEmboss.Kernel
 {
 	[Serializable]

@@ -15,6 +15,7 @@ using Resources;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Linq;
 using System.Windows.Forms;
 namespace RhinoEmboss.Commands.Emboss
@@ -468,7 +469,7 @@ namespace RhinoEmboss.Commands.Emboss
 			{
 				settingsDialog = new OperationSettingsDlg(ref currentOperation);
 				settingsDialog.OnSettingsDialogChange += OnSettingsChanged2;
-				settingsDialog.FormClosed += RestoreMainWindowFocus;
+				settingsDialog.FormClosed += EventHandlerCache.Instance.RestoreMainWindowFocus;
 			}
 			if(settingsDialog.Visible == true)
 			{

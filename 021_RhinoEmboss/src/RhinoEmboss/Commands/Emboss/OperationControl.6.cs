@@ -16,10 +16,8 @@ using Rhino.Render;
 
 using Resources;
 using RhinoEmboss.Kernel;
-using RhinoEmboss.Kernel.Calculator;
 using RhinoEmboss.Kernel.Operations;
 using RhinoEmboss.Kernel.Tools;
-using RhinoEmboss.Localization;
 using RhinoEmboss.UI.Dialogs;
 
 namespace RhinoEmboss.Commands.Emboss

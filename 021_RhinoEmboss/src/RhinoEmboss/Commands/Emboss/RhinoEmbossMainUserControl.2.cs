@@ -7,6 +7,7 @@ using Rhino.UI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;

@@ -14,7 +14,6 @@ using RhinoEmboss.Commands.Decimator;
 using RhinoEmboss.Kernel;
 using RhinoEmboss.Kernel.Operations;
 using RhinoEmboss.Kernel.OpenGL;
-using RhinoEmboss.Kernel.Utilities;
 using RhinoEmboss.UI.Controls;
 using RhinoEmboss.UI.Dialogs;
 using Settings = RhinoEmboss.Kernel.Settings;

@@ -162,7 +162,7 @@ namespace RhinoEmboss.Commands.Emboss
                                 t.DoWork += new DoWorkEventHandler(
                                     (s, a) =>
                                     {
-                                        (obj.Operation as IGeometricBased).AntiCollidePreviewSurface();
+                                        (obj.Operation as IGeometricBased).UpdateGeometry();
                                     });
 
                                 t.RunWorkerAsync();

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using Rhino;
 using Rhino.UI;
-using Rhino.UI.Gumball;
-using RhinoEmboss.Color_Palette;
 using RhinoEmboss.Kernel;
 using RhinoEmboss.Kernel.Operations;
 using RhinoEmboss.Properties;
@@ -15,7 +14,6 @@ using System.Drawing.Imaging;
 using Resources;
 using Triangulation;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 
 namespace RhinoEmboss.Commands.Emboss

@@ -10,7 +10,6 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Input.Custom;
 using Rhino.Runtime;
-using RhinoEmboss.Dialogs;
 using RhinoEmboss.Kernel;
 using RhinoEmboss.Kernel.Operations;
 using RhinoEmboss.Kernel.Tools;

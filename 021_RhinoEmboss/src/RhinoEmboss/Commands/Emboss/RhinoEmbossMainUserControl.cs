@@ -16,10 +16,7 @@ using RhinoEmboss.Commands.Emboss.OutputMesh;
 using RhinoEmboss.Kernel;
 using RhinoEmboss.Kernel.OpenGL;
 using RhinoEmboss.Kernel.Operations;
-using RhinoEmboss.UI.API;
 using RhinoEmboss.UI.Controls;
-using Triangulation.Contour;
-using Triangulation.Triangulation;
 
 using RhinoEmboss.Commands.Emboss.OutputImage;
 using RhinoEmboss.Commands.Emboss.OutputSurfaces;

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AccountManager;
-using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using RhinoEmboss.UI.Controls;
 using Rhino;
 using Rhino.Commands;

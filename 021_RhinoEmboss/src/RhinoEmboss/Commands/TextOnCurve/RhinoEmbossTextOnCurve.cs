@@ -1,4 +1,4 @@
-using LocalizationGlobal;
+using Localization = LocalizationGlobal.Localization;
 using Resources;
 using Rhino;
 using Rhino.Commands;

@@ -17,9 +17,9 @@ namespace RhinoEmboss.Commands.TextOnCurve
 
   using RhinoEmboss.Kernel.Tools;
   using RhinoEmboss.UI.Controls;
-  using RhinoEmboss.Utils;
 
   using Resources;
+  using Utils;
 
   public partial class UserControlTextOnCurve : RhinoEmbossUserControl
   {

@@ -11,6 +11,7 @@ using RhinoEmboss.Properties;
 using RhinoEmboss.UI.Controls;
 
 using Resources;
+using Utils;
 using Rhino;
 using Rhino.Commands;
 using Rhino.DocObjects;
@@ -198,6 +199,19 @@ namespace RhinoEmboss.Commands.TextureCreator
         private void OnProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             ProgressUpdate(e.ProgressPercentage);
+        }
+
+        /// <summary>
+        ///     The build is over: the inputs come back; a name chosen before the height map existed is used now
+        /// </summary>
+        private void OnCreateComplete(object sender, RunWorkerCompletedEventArgs e)
+        {
+            ButtonsEnableSafe(true);
+            if (_fileNameSelected && !e.Cancelled && e.Error == null && e.Result is bool created && created)
+            {
+                _fileNameSelected = false;
+                KillControl(true);
+            }
         }
 
         private void EnableButtons(bool val)

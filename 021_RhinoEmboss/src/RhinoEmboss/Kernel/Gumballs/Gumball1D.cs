@@ -564,16 +564,16 @@ namespace RhinoEmboss.Kernel.Gumballs
         if (m_showDistance)
           switch (GumballMode) {
             case Gumball1DMode.Diameter:
-              e.Display.Draw2dText(string.Format(Resources.Gumball1D_Ø, length * 2), Color.DarkBlue, distanceText, true, 12);
+              e.Display.Draw2dText(string.Format(Properties.Resources.Gumball1D_Ø, length * 2), Color.DarkBlue, distanceText, true, 12);
               break;
             case Gumball1DMode.Radius:
-              e.Display.Draw2dText(string.Format(Resources.Gumball1D__1, length), Color.DarkBlue, distanceText, true, 12);
+              e.Display.Draw2dText(string.Format(Properties.Resources.Gumball1D__1, length), Color.DarkBlue, distanceText, true, 12);
               break;
             case Gumball1DMode.Length:
-              e.Display.Draw2dText(string.Format(Resources.Gumball1D__2, length), Color.DarkBlue, distanceText, true, 12);
+              e.Display.Draw2dText(string.Format(Properties.Resources.Gumball1D__2, length), Color.DarkBlue, distanceText, true, 12);
               break;
             case Gumball1DMode.LengthFromMiddle:
-              e.Display.Draw2dText(string.Format(Resources.Gumball1D__2, length * 2), Color.DarkBlue, distanceText, true, 12);
+              e.Display.Draw2dText(string.Format(Properties.Resources.Gumball1D__2, length * 2), Color.DarkBlue, distanceText, true, 12);
               break;
           }
       }

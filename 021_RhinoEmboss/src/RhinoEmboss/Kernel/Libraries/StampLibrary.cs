@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using A = RhinoEmboss.LocalizationGlobal;
+using A = RhinoEmboss.Kernel.Libraries;
 using D = Resources.SessionState;
 using G = RhinoEmboss.Kernel.Tools.Graphical;
 

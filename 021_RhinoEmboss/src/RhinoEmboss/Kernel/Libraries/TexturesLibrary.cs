@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using A = RhinoEmboss.LocalizationGlobal;
+using A = RhinoEmboss.Kernel.Libraries;
 using D = Resources.SessionState;
 using G = RhinoEmboss.Kernel.Tools.Graphical;
 

@@ -22,7 +22,9 @@ namespace RhinoEmboss.Kernel.Operations {
             Substract,
             UnionHighest,
             UnionLowest,
-            Absolute
+            Absolute,
+            Stamp,
+            Hole
         }
 
         #region Fields

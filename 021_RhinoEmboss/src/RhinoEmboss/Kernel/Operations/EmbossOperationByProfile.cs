@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Rhino.Geometry;
-using RhinoEmboss.Kernel.Shapers;
 using Resources;
 
 namespace RhinoEmboss.Kernel.Operations {

@@ -7,6 +7,7 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
+using Orientation = BitMiracle.LibTiff.Classic.Orientation;
 using Resources;
 using Rhino;
 using Rhino.DocObjects;

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Rhino.Display;
 using RhinoEmboss.Kernel;
-using RhinoEmboss.Kernel.Tools.Geometry;
+using static RhinoEmboss.Kernel.Tools.Geometry;
 using SD = System.Drawing;
 using SWF = System.Windows.Forms;
 

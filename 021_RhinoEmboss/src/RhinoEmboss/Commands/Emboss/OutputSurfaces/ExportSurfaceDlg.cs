@@ -1,8 +1,8 @@
 using DevComponents.DotNetBar;
 
 using LocalizationGlobal.Localization;
+using Utils;
 
-using RhinoEmboss.Utils;
 
 using System;
 using System.Windows.Forms;

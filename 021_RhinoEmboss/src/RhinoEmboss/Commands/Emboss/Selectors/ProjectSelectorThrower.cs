@@ -5,7 +5,6 @@ using LocalizationGlobal.Localization;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;
-using RhinoEmboss.Utilities;
 namespace RhinoEmboss.Commands.Emboss.Selectors
 {
     /// <summary>
