@@ -4,9 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Tests.RenderStudio
+namespace Tests
 {
-    /// <summary>The host's input: typed lines, with test steps run between them.</summary>
+    /// <summary>
+    /// The host's input: typed lines, with test steps run between them (for what a user does outside the command
+    /// line, such as adding and selecting an object).
+    /// </summary>
     sealed class HostScript : TextReader
     {
         readonly Queue<object> items;
@@ -30,7 +33,10 @@ namespace Tests.RenderStudio
         }
     }
 
-    /// <summary>Answers the message boxes the code shows, in order, with the button of that text.</summary>
+    /// <summary>
+    /// Answers the windows the commands open, in order: a file dialog gets the next answer as its file name, a
+    /// message box the button with that text.
+    /// </summary>
     sealed class DialogAnswers : IDisposable
     {
         readonly Queue<string> answers;
@@ -50,7 +56,17 @@ namespace Tests.RenderStudio
             var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
             if (form == null || answers.Count == 0)
                 return;
-            var button = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answers.Peek());
+            var controls = All(form).ToList();
+            var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            string answer = answers.Peek();
+            Button button;
+            if (name != null)
+            {
+                name.Text = answer;
+                button = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
+            }
+            else
+                button = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
             if (button == null)
                 return;
             answers.Dequeue();
