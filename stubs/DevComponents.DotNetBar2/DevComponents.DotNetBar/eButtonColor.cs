@@ -12,6 +12,7 @@ namespace DevComponents.DotNetBar
         OfficeLivingGlass,
         Office2007WithBackground,
         MagentaWithBackground,
-        MagicOffice2019
+        MagicOffice2019,
+        BlackAndWhite
     }
 }

@@ -24,6 +24,7 @@ namespace Rhino.Display
         public void DrawBoxCorners(BoundingBox boundingBox, Color color) { }
     
         public void DrawBox(BoundingBox box, Color color) { }
+        public void DrawObject(Rhino.DocObjects.RhinoObject rhinoObject, Transform xform) { }
         public void DrawCurve(Curve curve, Color color, int thickness) { }
         public void DrawCurve(Curve curve, Color color) { }
         public void DrawBrepWires(Brep brep, Color color) { }

@@ -49,6 +49,26 @@ namespace Rhino.DocObjects.Tables
             if (rhinoObject != null) AddObject(rhinoObject, rhinoObject.Attributes);
         }
 
+        /// <summary>Adds a (plug-in's own) brep object holding the brep.</summary>
+        public void AddRhinoObject(BrepObject brepObject, Brep brep)
+        {
+            if (brepObject == null)
+                return;
+            if (brep != null)
+                brepObject.Geometry = brep;
+            AddObject(brepObject, brepObject.Attributes);
+        }
+
+        /// <summary>Adds a (plug-in's own) curve object holding the curve.</summary>
+        public void AddRhinoObject(CurveObject curveObject, Curve curve)
+        {
+            if (curveObject == null)
+                return;
+            if (curve != null)
+                curveObject.Geometry = curve;
+            AddObject(curveObject, curveObject.Attributes);
+        }
+
         /// <summary>Adds a (plug-in's own) mesh object holding the mesh.</summary>
         public void AddRhinoObject(MeshObject meshObject, Mesh mesh)
         {
@@ -253,6 +273,7 @@ namespace Rhino.DocObjects.Tables
         }
 
         public bool Select(ObjRef objref) => Select(objref.ObjectId, true);
+        public bool Select(ObjRef objref, bool select) => Select(objref.ObjectId, select);
 
         public bool Select(Guid objectId, bool select, bool syncHighlight, bool ignoreGripsState) => Select(objectId, select);
 
@@ -387,6 +408,14 @@ namespace Rhino.DocObjects.Tables
         {
             return Transform(objref.ObjectId, xform, deleteOriginal);
         }
+
+        public Guid Transform(RhinoObject obj, Transform xform, bool deleteOriginal)
+        {
+            return Transform(obj.Id, xform, deleteOriginal);
+        }
+
+        /// <summary>Adds a transformed copy of the object (the history link is not kept).</summary>
+        public Guid TransformWithHistory(Guid objectId, Transform xform) => Transform(objectId, xform, false);
 
         public IEnumerator<RhinoObject> GetEnumerator()
         {

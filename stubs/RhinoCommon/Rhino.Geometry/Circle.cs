@@ -26,6 +26,16 @@ namespace Rhino.Geometry
         public double Diameter { get { return 2 * _radius; } set { _radius = value / 2; } }
         public Point3d Center { get { return _plane.Origin; } set { _plane.Origin = value; } }
         public Vector3d Normal => _plane.ZAxis;
+        /// <summary>The box around the circle (sampled).</summary>
+        public BoundingBox BoundingBox
+        {
+            get
+            {
+                var pts = new Point3d[64];
+                for (int i = 0; i < pts.Length; i++) pts[i] = PointAt(2 * Math.PI * i / pts.Length);
+                return new BoundingBox(pts);
+            }
+        }
         public double Circumference => 2 * Math.PI * _radius;
         public bool IsValid => _plane.IsValid && _radius > 0 && RhinoMath.IsValidDouble(_radius);
 

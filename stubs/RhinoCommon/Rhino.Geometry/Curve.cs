@@ -437,6 +437,10 @@ namespace Rhino.Geometry
             return PointAt(t);
         }
 
+        /// <summary>The kernel's projection onto breps: the stand-in returns the curve as it is (not projected) when there is a brep.</summary>
+        public static Curve[] ProjectToBrep(Curve curve, IEnumerable<Brep> breps, Vector3d direction, double tolerance) =>
+            curve == null || breps == null || !breps.Any(b => b != null) ? new Curve[0] : new[] { curve.DuplicateCurve() };
+
         public static Curve ProjectToPlane(Curve curve, Plane plane)
         {
             var copy = curve?.DuplicateCurve();

@@ -409,6 +409,19 @@ namespace Rhino.Geometry
             return mp == null ? Point3d.Unset : mp.Point;
         }
 
+        /// <summary>The closest point and the normal of its face; returns the face index, or -1 when none is within maximumDistance (0 = any).</summary>
+        public int ClosestPoint(Point3d testPoint, out Point3d pointOnMesh, out Vector3d normalAtPoint, double maximumDistance)
+        {
+            var mp = ClosestMeshPoint(testPoint, maximumDistance);
+            pointOnMesh = mp == null ? Point3d.Unset : mp.Point;
+            normalAtPoint = Vector3d.Unset;
+            if (mp == null) return -1;
+            var f = Faces[mp.FaceIndex];
+            normalAtPoint = Vector3d.CrossProduct(Vertices[f.B] - Vertices[f.A], Vertices[f.C] - Vertices[f.A]);
+            normalAtPoint.Unitize();
+            return mp.FaceIndex;
+        }
+
         static Point3d ClosestOnTriangle(Point3d p, Point3d a, Point3d b, Point3d c)
         {
             Vector3d ab = b - a, ac = c - a, ap = p - a;

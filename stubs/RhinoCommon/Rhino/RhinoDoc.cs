@@ -193,6 +193,7 @@ namespace Rhino
         public Rhino.Render.RenderMaterialTable RenderMaterials { get; } = new Rhino.Render.RenderMaterialTable();
         public Rhino.Render.CurrentEnvironment CurrentEnvironment { get; } = new Rhino.Render.CurrentEnvironment();
         public NamedViewTable NamedViews { get; } = new NamedViewTable();
+        public NamedConstructionPlaneTable NamedConstructionPlanes { get; } = new NamedConstructionPlaneTable();
         /// <summary>The file the document was last read from or written to; empty before.</summary>
         public string Path { get; internal set; } = string.Empty;
         public bool WriteFile(string path, Rhino.FileIO.FileWriteOptions options) { var model = new Rhino.FileIO.File3dm(); foreach (var obj in Objects) if (obj.Geometry is Mesh) model.Objects.AddMesh((Mesh)obj.Geometry, obj.Attributes); if (!model.Write(path, null)) return false; Path = path; return true; }

@@ -1,6 +1,5 @@
 using Extension_Library;
 using EvroTra.Geometry;
-using RhinoWindows;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

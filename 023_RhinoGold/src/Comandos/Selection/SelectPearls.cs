@@ -7,7 +7,6 @@ using Rhino.DocObjects;
 using Rhino.Collections;
 
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Log;
 
 using RGLocalization;
 

@@ -3,7 +3,6 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
 using RGLocalization;
-using RhinoGold.RhinoGoldSystem.Interaction;
 using RhinoGold.RhinoGoldSystem.Content;
 
 namespace RhinoGold.Comandos.Selection

@@ -12,7 +12,9 @@ namespace EvroTra.Geometry
         {
             none,
             notPlanar,
-            pointOutside
+            pointOutside,
+            selfintersect,
+            failed
         }
 
         const int Samples = 48, Rings = 8;

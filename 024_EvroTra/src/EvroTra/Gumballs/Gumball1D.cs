@@ -21,6 +21,7 @@ namespace EvroTra.Gumballs
       Radius,
       None,
       BallLenght,
+      Normal,
     }
 
     public enum GumballColorMode

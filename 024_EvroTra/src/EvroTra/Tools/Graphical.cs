@@ -64,6 +64,28 @@ namespace EvroTra.Tools
         }
 
         /// <summary>The image as PNG bytes; an empty array for no image.</summary>
+        /// <summary>
+        /// A preview (200 by 200) of what the display conduits draw inside the box: the stand-in viewport renders
+        /// nothing, so the image shows the box's top-view outline, on a transparent background when asked.
+        /// </summary>
+        public static Bitmap GetConduitObjectsPreview(BoundingBox box, bool transparent)
+        {
+            var preview = new Bitmap(200, 200);
+            using (var g = Graphics.FromImage(preview))
+            {
+                g.Clear(Color.White);
+                if (box.IsValid)
+                {
+                    double w = box.Max.X - box.Min.X, h = box.Max.Y - box.Min.Y;
+                    double scale = 180 / Math.Max(Math.Max(w, h), RhinoMath.ZeroTolerance);
+                    float rw = (float)(w * scale), rh = (float)(h * scale);
+                    g.DrawRectangle(Pens.Black, (200 - rw) / 2, (200 - rh) / 2, rw, rh);
+                }
+            }
+            if (transparent) preview.MakeTransparent(Color.White);
+            return preview;
+        }
+
         public static byte[] ToByteArray(Image image)
         {
             if (image == null) return new byte[0];

@@ -7,7 +7,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 
 using EvroTra;
-using EvroTra.ModelAlert;
 
 using RGLocalization;
 

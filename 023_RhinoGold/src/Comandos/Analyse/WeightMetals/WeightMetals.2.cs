@@ -10,7 +10,6 @@ using Rhino.Input;
 using RhinoGold;
 using RGLocalization;
 using EvroTra;
-using EvroTra.Kernel;
 using EvroTra.Materials;
 
 namespace RhinoGold.Comandos.Analyse.WeightMetals

@@ -21,6 +21,7 @@ using Rhino.Geometry;
 using Rhino.DocObjects;
 using Panel = System.Windows.Forms.Panel;
 using ButtonItem = DevComponents.DotNetBar.ButtonItem;
+using Line = Rhino.Geometry.Line;
 using RGLocalization;
 using EvroTra.Objects;
 using Icons;

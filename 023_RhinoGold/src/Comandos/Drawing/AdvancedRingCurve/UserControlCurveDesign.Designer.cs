@@ -11,7 +11,6 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
 
     using EvroTra;
     using EvroTra.Geometry.AdvancedRingCurve;
-    using EvroTra.Helpers;
     using Rhino;
     using Rhino.Geometry;
     using Rhino.DocObjects;
@@ -19,7 +18,6 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
-    using DevComponents.DotNetBar.ScrollBar;
     using EvroTra.Presets;
 
     using Point = System.Drawing.Point;

@@ -11,10 +11,8 @@ using Rhino.Input.Custom;
 
 using EvroTra.Geometry;
 using EvroTra.Tools;
-using EvroTra.Tools.Auxiliar;
 
 using RhinoGold;
-using RhinoGold.Settings;
 
 namespace RhinoGold.Comandos.Drawing.Bevel
 {

@@ -8,8 +8,6 @@ using Rhino.Input.Custom;
 using Rhino.DocObjects;
 using RhinoGold.Comandos.Drawing.BlendCrvBySegments;
 using EvroTra.Tools;
-using RhinoGold.Utilidades.Funciones.Interfaces;
-using RhinoGold.Utilidades.EmergentForms;
 using RGLocalization;
 
 namespace RhinoGold.Comandos.Drawing.BlendBySegments

@@ -8,10 +8,7 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.UI;
 using RGLocalization;
-using RhinoGold.Utilidades.EmergentForms;
-using RhinoGold.Utilidades.Funciones.Interfaces;
 using EvroTra.Tools;
-using RhinoGold.RhinoGoldPlugIn;
 
 namespace RhinoGold.Comandos.Drawing.CloseCurve
 {

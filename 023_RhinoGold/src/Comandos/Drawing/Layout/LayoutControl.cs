@@ -15,7 +15,7 @@ using RGLocalization;
 using RhinoGold.Properties;
 using RhinoGold.UI.Controls;
 using EvroTra;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Drawing.Layout

@@ -2,10 +2,7 @@ using System;
 using Rhino;
 using Rhino.Commands;
 using Rhino.DocObjects;
-using RhinoGold.Serialize_Classes;
-using RhinoGold.Support_Classes;
 using EvroTra;
-using EvroTra.Configuration;
 using RhinoGold.RhinoGoldSystem.Content;
 
 namespace RhinoGold.Comandos.Drawing.OffsetInOut

@@ -1,4 +1,3 @@
-using RhinoGold.Comandos.Properties;
 
 namespace RhinoGold.Comandos.Drawing.OffsetInOut
 {

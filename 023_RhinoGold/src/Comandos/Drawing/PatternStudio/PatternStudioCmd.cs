@@ -1,4 +1,3 @@
-using RGClasses.RhinoUtils;
 using Rhino.Commands;
 using Rhino;
 

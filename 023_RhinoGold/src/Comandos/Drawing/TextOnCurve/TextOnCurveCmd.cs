@@ -6,9 +6,7 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.DocObjects;
-using RhinoGold.Utilidades.Funciones;
 using EvroTra.Tools;
-using RhinoGold.Utilidades.TextCreator;
 using RGLocalization;
 
 namespace RhinoGold.Comandos.Drawing.TextOnCurve

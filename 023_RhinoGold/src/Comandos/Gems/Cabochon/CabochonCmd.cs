@@ -8,7 +8,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
     /// Rhino identifies the command by this GUID; changing it makes a different command.
     /// </summary>
     [System.Runtime.InteropServices.Guid("b9668a42-1961-430c-a643-7b86fe42ed18")]
-    [Rhino.Commands.CommandTrackingInfo(HasUI = true)]
+    [CommandTrackingInfo(HasUI = true)]
     public class CabochonCmd : Command
     {
         #region instancia

@@ -39,9 +39,9 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            // The manager receives a fresh control and the English name, and its result decides
+            // The manager receives a fresh control, and its result decides
             // whether the command succeeds or fails.
-            if (RhinoGoldSystem.Content.CommandManager.RunCommand<UserControlGemCreator>(new UserControlGemCreator(), EnglishName))
+            if (RhinoGoldSystem.Content.CommandManager.RunCommand<UserControlGemCreator>(new UserControlGemCreator()))
                 return Result.Success;
             else
                 return Result.Failure;

@@ -14,7 +14,7 @@ using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using EvroTra;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using RGLocalization;
 using Icons;
 

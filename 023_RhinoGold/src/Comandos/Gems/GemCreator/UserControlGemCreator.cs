@@ -12,7 +12,7 @@ using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Tools;

@@ -6,17 +6,13 @@ using System.Runtime.InteropServices;
 using EvroTra.Objects;
 using RhinoGold;
 using System.Windows.Forms;
-using RhinoWindows;
 using System.ComponentModel;
 using System.Linq.Expressions;
-using EvroTra.Metals;
 using Rhino.Display;
 using EvroTra;
-using RhinoGold.Comandos.Gems.GemLibrary.GemTabs;
 using Rhino.Geometry;
 using EvroTra.Tools;
 using DevComponents.DotNetBar;
-using HelpersLib;
 
 namespace RhinoGold.Comandos.Gems.GemInfo
 {

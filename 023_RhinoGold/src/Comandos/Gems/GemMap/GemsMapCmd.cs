@@ -1,6 +1,4 @@
-using DevComponents.DotNetBar.Ribbon;
 using Rhino.Commands;
-using RhinoGold.RhinoGoldSystem.Rhino.States;
 using RGLocalization;
 using EvroTra.GemsMap;
 using EvroTra.Objects;

@@ -2,17 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using RhinoGold.RhinoGoldSystem.Config;
 using DevComponents.Editors;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Rhino.Display;
 using Rhino.Geometry;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.UI.Dialogs;
 using System.IO;
 using Rhino;
@@ -24,7 +23,6 @@ using RhinoGold.UI.Controls;
 using RhinoGold.UI.SelectorDialogs;
 using Settings = EvroTra.RhinoGoldSettings.Settings;
 using RGLocalization;
-using EvroTra.Drawing;
 
 namespace RhinoGold.Comandos.Gems.GemStudio
 {

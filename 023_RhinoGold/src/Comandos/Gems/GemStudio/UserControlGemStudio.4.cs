@@ -4,25 +4,12 @@ using Rhino.Commands;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Input.Custom;
-using RhinoGold.Comandos.GemStudio.Controls;
 using RhinoGold.RhinoGoldSystem.Content;
 using RhinoGold.UI;
 using RhinoGold.UI.Controls;
-using RhinoGold.Utils.FileManagement;
-using RhinoGold.Utils.FileManagement.SupportingFramework;
-using RhinoGold.Utils.RhinoObjects;
-using RhinoGold.Utils.RhinoObjects.RhinoObjectManagement;
-using RhinoGold.Utils.SeedPackets.Controls;
-using RhinoGold.Utils.SeedPackets.Models;
-using RhinoGold.Utils.SeedPackets.Packets;
-using RhinoGold.Utils.SeedPackets.SupportingFramework;
-using RhinoGold.Utils.Style;
-using Belronix.Web.API.v2.Models.Products;
-using IxsaRex.Utils.SeedPackets.PacketGenerator;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Gems.GemStudio

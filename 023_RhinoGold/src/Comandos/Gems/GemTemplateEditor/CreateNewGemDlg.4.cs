@@ -5,8 +5,6 @@ using EvroTra.Geometry;
 using Rhino;
 using Rhino.Display;
 using Rhino.Geometry;
-using RhinoWindows;
-using RhinoWindows.Controls;
 using RGLocalization;
 using System;
 using System.Collections.Generic;
@@ -15,7 +13,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using RhinoGoldSkin;
-using EvroTra.Dialogs;
 
 namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 {

@@ -1,15 +1,8 @@
 using DevComponents.DotNetBar;
-using HelpersLib;
 using Rhino;
 using Rhino.Geometry;
-using RhinoGold.Comandos.Gems.GemLibrary.GemTabs;
-using EvroTra.Metals;
 using EvroTra.Objects;
 using EvroTra.Tools;
-using EvroTra.TDParameters;
-using EvroTra.XMLModels;
-using RhinoWindows.Controls;
-using RGampX;
 using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Gems.GemTemplateEditor

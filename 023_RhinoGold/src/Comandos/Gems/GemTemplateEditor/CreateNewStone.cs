@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Rhino;
 using Rhino.Commands;
-using RhinoGold.Dialogo.Gemas.GemTemplateEditor;
 
 namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 {

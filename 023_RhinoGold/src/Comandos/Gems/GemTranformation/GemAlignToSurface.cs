@@ -9,7 +9,6 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.UI;
 using RhinoGold;
-using RhinoGold.Tools;
 using EvroTra.Objects;
 using EvroTra.Tools;
 

@@ -4,7 +4,6 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Input;
 using RhinoGold;
-using RhinoGold.Tools;
 using EvroTra;
 using EvroTra.Objects;
 using EvroTra.Tools;

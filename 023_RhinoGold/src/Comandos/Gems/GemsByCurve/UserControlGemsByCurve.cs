@@ -17,7 +17,7 @@ using EvroTra.Geometry;
 using EvroTra.Gumballs;
 using EvroTra.Materials;
 using EvroTra.Objects;
-using EvroTra.Tools.Enumeration;
+using static EvroTra.Tools.Enumeration;
 
 namespace RhinoGold.Comandos.Gems.GemsByCurve
 {

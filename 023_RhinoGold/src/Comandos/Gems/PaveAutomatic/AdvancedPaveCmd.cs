@@ -6,10 +6,7 @@ using Rhino.Input;
 using Rhino.Runtime;
 using RhinoGold;
 using EvroTra.Geometry.Pave;
-using RhinoGoldUI.Gems.FaceManagerControl;
-using RhinoGoldUI.Gems.PaveControl;
 using System.Windows.Forms;
-using RhinoGoldUI.Gems.PaveAutomatic;
 using RhinoGold.RhinoGoldSystem.Content;
 
 namespace RhinoGold.Comandos.Gems.PaveAutomatic
@@ -19,7 +16,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
     /// </summary>
     [
     System.Runtime.InteropServices.Guid("f7c9600e-cfab-4ff6-8772-c4ec195e04dd"),
-    Rhino.Commands.CommandTrackingInfo(HasUI = true)]
+    CommandTrackingInfo(HasUI = true)]
     public class AdvancedPaveCmd : Rhino.Commands.Command
     {
         /// <summary>

@@ -14,7 +14,6 @@ using RhinoGold.UI.Controls;
 using EvroTra.Geometry.Pave;
 using System.Linq;
 using RhinoGold.Comandos.Jewellery.ProngEditor;
-using RhinoGold.Utilities;
 using DevComponents.DotNetBar;
 using EvroTra.Objects;
 using RGLocalization;

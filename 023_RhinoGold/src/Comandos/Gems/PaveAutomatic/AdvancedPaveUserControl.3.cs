@@ -8,7 +8,6 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
     using System.Windows.Forms;
 
     using EvroTra;
-    using EvroTra.Displays;
     using EvroTra.Geometry.Prongs;
     using EvroTra.Materials;
     using EvroTra.Objects;

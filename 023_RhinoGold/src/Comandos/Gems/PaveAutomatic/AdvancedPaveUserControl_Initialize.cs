@@ -11,7 +11,6 @@ using EvroTra.Geometry.Pave;
 using EvroTra.UI;
 using Rhino.Display;
 using System.Linq;
-using RGNest.Geometry;
 using Rhino;
 using IXVANOR;
 using Rhino.UI;

@@ -20,7 +20,7 @@ using EvroTra.Objects;
 
 using System.Linq;
 
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 
 using RGLocalization;
 

@@ -15,7 +15,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
     /// The host identifies the command by this GUID, so changing it makes it a different command.
     /// </summary>
     [System.Runtime.InteropServices.Guid("138f9731-2cae-4406-9746-261bd7062e59")]
-    [EvroTra.CommandTrackingInfo]
+    [CommandTrackingInfo]
     public class ProngEditorCmd : Command
     {
         private static ProngEditorCmd _instance;

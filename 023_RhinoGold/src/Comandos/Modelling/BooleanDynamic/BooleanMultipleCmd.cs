@@ -11,7 +11,6 @@ using Rhino.Input.Custom;
 
 using RGLocalization;
 using EvroTra;
-using EvroTra.Content;
 
 namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 {

@@ -1,5 +1,4 @@
 using System;
-using RhinoGold.Util;
 using Rhino.Geometry;
 using System.Windows.Forms;
 using Rhino.Display;

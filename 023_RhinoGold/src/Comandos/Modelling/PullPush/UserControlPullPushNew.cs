@@ -8,7 +8,6 @@ using System.Linq;
 using System.Drawing;
 using EvroTra;
 using EvroTra.Geometry;
-using EvroTra.RhinoGoldSettings;
 using Rhino.DocObjects;
 using Rhino.Commands;
 using RhinoGold.UI.Controls;

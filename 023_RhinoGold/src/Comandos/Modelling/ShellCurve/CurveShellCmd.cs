@@ -6,12 +6,7 @@ using Rhino.DocObjects;
 using Rhino.Collections;
 
 using System.Runtime.InteropServices;
-using RhinoGold.Core;
-using RhinoGold.Wizards;
-using RhinoGold.RhinoGoldSystem.Controls;
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Kernel;
-using IXVANORRhino.Comandos.Modelling;
 
 
 namespace RhinoGold.Comandos.Modelling.ShellCurve

@@ -1,9 +1,7 @@
 using System;
 using Rhino;
 using Rhino.Commands;
-using RhinoGold.ComandosGenericos;
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.Settings;
 
 namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
 {

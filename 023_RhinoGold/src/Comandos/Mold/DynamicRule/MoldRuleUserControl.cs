@@ -12,6 +12,7 @@ using Rhino.Input;
 using RhinoGold.UI.Controls;
 using RGLocalization;
 using EvroTra.Mold;
+using EvroTra.Gumballs;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using Rhino.DocObjects;
 using RhinoGold.UI.Mold;

@@ -13,7 +13,6 @@ namespace RhinoGold.Comandos.Mold.DynamicThickness
     using Rhino.Geometry;
     using Rhino.Input;
 
-    using RhinoGold.Entities;
     using EvroTra.Mold;
 
     using RGLocalization;

@@ -12,7 +12,6 @@ using Rhino.Display;
 using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
-using ct = EvroTra.CommonSettings;
 using RhinoGold.UI.Controls;
 using RGLocalization;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;

@@ -5,7 +5,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.Display;
-using Rhino.UI.Dialogs;
 using IXVANOR;
 using RhinoGold.RhinoGoldSystem.Content;
 

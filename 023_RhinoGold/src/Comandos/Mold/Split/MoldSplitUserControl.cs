@@ -1,7 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
-using DevComponents.DotNetBar.SuperGrid;
 using Icons;
 using RGLocalization;
 using RhinoGold.UI.Controls;

@@ -8,8 +8,6 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using RhinoGold.RhinoGoldSystem.Content;
 using Rhino.DocObjects.Custom;
-using RhinoGold.Fachadas.Tarea.CopyToSurface;
-using RhinoGold.Utilidad;
 using RhinoGold.Comandos.Transform.SmartFlowByCurve;
 
 namespace RhinoGold.Comandos.Transform.CopyByGems

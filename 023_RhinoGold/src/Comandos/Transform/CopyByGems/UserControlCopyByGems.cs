@@ -11,7 +11,6 @@ using RhinoGold.IXVANOR;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using EvroTra.Geometry;
 using EvroTra;
-using EvroTra.Rendering;
 using EvroTra.Tools;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

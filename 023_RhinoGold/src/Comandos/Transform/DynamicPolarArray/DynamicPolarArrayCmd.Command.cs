@@ -7,7 +7,6 @@ using Rhino.Input.Custom;
 using Rhino.DocObjects;
 using Rhino.Collections;
 using System.Runtime.InteropServices;
-using RhinoGold.Comandos.UserControls;
 
 namespace RhinoGold.Comandos.Transform.DynamicPolarArray
 {

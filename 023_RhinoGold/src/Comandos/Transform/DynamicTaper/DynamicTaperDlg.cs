@@ -15,7 +15,7 @@ using RhinoGold.UI.Forms;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Gumballs;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Transform.DynamicTaper

@@ -36,7 +36,7 @@ namespace RhinoGold.Comandos.Transform.MoveOnSurface
             // Opens the panel non-modally. The result is Success only when the command manager
             // returns true.
             return RhinoGoldSystem.Content.CommandManager.RunCommand<MoveOnSurfaceControl>(new MoveOnSurfaceControl(),
-                isDialog: false)
+                proCommand: false)
                 ? Commands.Result.Success
                 : Commands.Result.Failure;
         }

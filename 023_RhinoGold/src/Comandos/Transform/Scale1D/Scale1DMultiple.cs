@@ -5,7 +5,6 @@ using System.Linq;
 
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.Schedule.Model;
 
 namespace RhinoGold.Comandos.Transform.Scale1D
 {

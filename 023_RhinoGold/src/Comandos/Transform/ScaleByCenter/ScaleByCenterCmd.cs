@@ -12,7 +12,6 @@ using Rhino.UI;
 using RGLocalization;
 
 namespace RhinoGold.Comandos.Transform.ScaleByCenter {
-    using RGMainControlSourceCode.SupportedDocumentsSearch;
 
     using RhinoGold.RhinoGoldSystem.Content;
 

@@ -8,7 +8,6 @@ namespace RhinoGold.Comandos.Transform.SmartFlowBySurfaces
 
 	using DevComponents.DotNetBar;
 	using DevComponents.DotNetBar.Controls;
-	using DevComponents.DotNetBar.Metro.ColorTables;
 
 	using Manufacturing;
 
@@ -23,7 +22,6 @@ namespace RhinoGold.Comandos.Transform.SmartFlowBySurfaces
 
 	using RhinoGold.IXVANOR.Controls.SelectGeometry;
 	using RhinoGold.UI.Controls;
-	using RhinoGold.UI.Dialogs;
 	using EvroTra.Tools;
 
 	public partial class SmartFlowBySurfaceCtrl : MainRhinoGoldUserControl
