@@ -64,6 +64,9 @@ namespace Rhino.Geometry
             };
         }
 
+        /// <summary>A closed brep of the box; null when the box is not valid.</summary>
+        public Brep ToBrep() => IsValid ? Brep.CreateFromBox(GetCorners()) : null;
+
         /// <summary>The box becomes the bounding box of its transformed corners.</summary>
         public bool Transform(Transform xform)
         {

@@ -44,6 +44,12 @@ namespace Rhino.Geometry
             Z = new Interval(z0, z1);
         }
 
+        /// <summary>A box in the plane whose extents are the bounding box given in plane coordinates.</summary>
+        public Box(Plane basePlane, BoundingBox bbox) : this(basePlane, new Interval(bbox.Min.X, bbox.Max.X), new Interval(bbox.Min.Y, bbox.Max.Y), new Interval(bbox.Min.Z, bbox.Max.Z)) { }
+
+        /// <summary>A closed brep of the box.</summary>
+        public Brep ToBrep() => Brep.CreateFromBox(GetCorners());
+
         public Box(BoundingBox bbox) : this(Plane.WorldXY, new Interval(bbox.Min.X, bbox.Max.X), new Interval(bbox.Min.Y, bbox.Max.Y), new Interval(bbox.Min.Z, bbox.Max.Z)) { }
 
         public bool Contains(Point3d point)

@@ -20,6 +20,8 @@ namespace EvroTra.Gumballs
     private bool _mouseOver;
     private double _pickRadius;
 
+    public event EventHandler OnChange;
+
     public event EventHandler OnDragging;
 
     public GumballOnPlane(Plane plane)
@@ -27,7 +29,7 @@ namespace EvroTra.Gumballs
       CurrentPlane = plane;
     }
 
-    public Plane CurrentPlane { get; private set; }
+    public Plane CurrentPlane { get; set; }
 
     /// <summary>How the handle is drawn; Pin draws it as a pin head at the plane's origin.</summary>
     public enum GumballOnPlaneStyle { Pin }
@@ -104,6 +106,8 @@ namespace EvroTra.Gumballs
 
     protected override void OnMouseUp(MouseCallbackEventArgs e)
     {
+      if (_isDragging)
+        OnChange?.Invoke(this, EventArgs.Empty);
       _isDragging = false;
       base.OnMouseUp(e);
     }
@@ -125,6 +129,7 @@ namespace EvroTra.Gumballs
     public void Dispose()
     {
       Enabled = false;
+      OnChange?.GetInvocationList().ToList().ForEach(c => OnChange -= c as EventHandler);
       OnDragging?.GetInvocationList().ToList().ForEach(c => OnDragging -= c as EventHandler);
     }
   }

@@ -700,6 +700,8 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
         private System.Windows.Forms.Label label33;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label30;
         private System.Windows.Forms.Label originalZSize;
         private System.Windows.Forms.Label scaledYSize;
         private System.Windows.Forms.Label zAxisSize;
