@@ -26,12 +26,12 @@ namespace Extension_Library
         /// Sets the value clamped to the control's Minimum..Maximum, so an out-of-range value never
         /// throws; the range is left as it is.
         /// </summary>
-        public static void EnsureValue(NumericUpDown control, decimal value)
+        public static void EnsureValue(this NumericUpDown control, decimal value)
         {
             control.Value = Math.Max(control.Minimum, Math.Min(control.Maximum, value));
         }
 
-        public static void EnsureValue(NumericUpDown control, double value)
+        public static void EnsureValue(this NumericUpDown control, double value)
         {
             EnsureValue(control, Convert.ToDecimal(value));
         }
@@ -45,20 +45,20 @@ namespace Extension_Library
         /// <summary>
         /// Widens the control's Minimum..Maximum so that it includes the value, then sets the value.
         /// </summary>
-        public static void EnsureInterval(NumericUpDown control, decimal value)
+        public static void EnsureInterval(this NumericUpDown control, decimal value)
         {
             if (value < control.Minimum) control.Minimum = value;
             if (value > control.Maximum) control.Maximum = value;
             control.Value = value;
         }
 
-        public static void EnsureInterval(NumericUpDown control, double value)
+        public static void EnsureInterval(this NumericUpDown control, double value)
         {
             EnsureInterval(control, Convert.ToDecimal(value));
         }
 
         /// <summary>Widens the slider's Minimum..Maximum so that it includes the value, then sets the value.</summary>
-        public static void EnsureInterval(Slider slider, int value)
+        public static void EnsureInterval(this Slider slider, int value)
         {
             if (value < slider.Minimum) slider.Minimum = value;
             if (value > slider.Maximum) slider.Maximum = value;
@@ -70,7 +70,7 @@ namespace Extension_Library
         /// bits of lParam, cx in the low 16). The message is the native Windows list view's; other
         /// platforms have no icon spacing to set.
         /// </summary>
-        public static void SetSpacing(ListView listView, int cx, int cy)
+        public static void SetSpacing(this ListView listView, int cx, int cy)
         {
             if (!IsWindows) return;
             SendMessage(listView.Handle, LVM_SETICONSPACING, IntPtr.Zero, new IntPtr(cy * 65536 + (cx & 65535)));
@@ -89,7 +89,7 @@ namespace Extension_Library
         /// Sets the progress bar's value from any thread: a call from a worker thread is passed to
         /// the control's own thread.
         /// </summary>
-        public static void SetValueThreadSafe(ProgressBarX progressBar, int value)
+        public static void SetValueThreadSafe(this ProgressBar progressBar, int value)
         {
             if (progressBar.InvokeRequired)
             {

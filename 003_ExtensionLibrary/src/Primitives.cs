@@ -9,7 +9,7 @@ namespace Extension_Library
     public static class Primitives
     {
         /// <summary>The value limited to min..max.</summary>
-        public static T Clamp<T>(T value, T min, T max) where T : IComparable<T>
+        public static T Clamp<T>(this T value, T min, T max) where T : IComparable<T>
         {
             if (value.CompareTo(min) < 0) return min;
             return value.CompareTo(max) > 0 ? max : value;

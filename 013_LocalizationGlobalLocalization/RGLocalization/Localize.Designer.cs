@@ -8426,6 +8426,36 @@ namespace RGLocalization {
         public static string sUpdate_Model {
             get { return ResourceManager.GetString("sUpdate_Model", resourceCulture); }
         }
+        public static string sTo_Move_the_view_Pan_action_press_Shift_key {
+            get { return ResourceManager.GetString("sTo_Move_the_view_Pan_action_press_Shift_key", resourceCulture); }
+        }
+        public static string sbrin_strong__color_ {
+            get { return ResourceManager.GetString("sbrin_strong__color_", resourceCulture); }
+        }
+        public static string sUser_Name {
+            get { return ResourceManager.GetString("sUser_Name", resourceCulture); }
+        }
+        public static string sStyle_color_white__br____strong__ {
+            get { return ResourceManager.GetString("sStyle_color_white__br____strong__", resourceCulture); }
+        }
+        public static string sI_already_have_an_acount_on_belronix_com {
+            get { return ResourceManager.GetString("sI_already_have_an_acount_on_belronix_com", resourceCulture); }
+        }
+        public static string sDone__ {
+            get { return ResourceManager.GetString("sDone__", resourceCulture); }
+        }
+        public static string sDecline {
+            get { return ResourceManager.GetString("sDecline", resourceCulture); }
+        }
+        public static string sCreate_a_new_belronix_com_account_today {
+            get { return ResourceManager.GetString("sCreate_a_new_belronix_com_account_today", resourceCulture); }
+        }
+        public static string sConnecting_to_belronix_com_services__ {
+            get { return ResourceManager.GetString("sConnecting_to_belronix_com_services__", resourceCulture); }
+        }
+        public static string sBelronix_CADCAM_services_agreement {
+            get { return ResourceManager.GetString("sBelronix_CADCAM_services_agreement", resourceCulture); }
+        }
         public static string sUpdate_password {
             get { return ResourceManager.GetString("sUpdate_password", resourceCulture); }
         }

@@ -77,5 +77,36 @@ namespace RhinoGoldSkin
     {
       return "RhinoGold6";
     }
+
+    //------------------------------------------------------------------------
+    // The signed-in user the plug-in reports (first name and e-mail).
+    public string UserName { get; private set; }
+    public string UserEmail { get; private set; }
+
+    public void UpdateUserAccount(string name, string email)
+    {
+      UserName = name;
+      UserEmail = email;
+    }
+
+    //------------------------------------------------------------------------
+    // Whether the professional tools are offered (set from the licence).
+    public bool ProIconsEnabled { get; private set; }
+
+    public void EnableProIcons(bool value)
+    {
+      ProIconsEnabled = value;
+    }
+
+    //------------------------------------------------------------------------
+    // The skin's viewport widgets; returns the previous state so a caller can restore it.
+    public bool ViewportElementsEnabled { get; private set; } = true;
+
+    public bool EnableViewportElements(bool value)
+    {
+      var previous = ViewportElementsEnabled;
+      ViewportElementsEnabled = value;
+      return previous;
+    }
   }
 }

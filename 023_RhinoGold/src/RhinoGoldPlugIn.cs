@@ -226,7 +226,7 @@ namespace RhinoGold
 
         private void UpdateSkinUserAccount(object sender, EventArgs e)
         {
-            var sk = Rhino.Runtime.Skin.ActiveSkin as RhinoGoldSkin.RhinoGoldSkin;
+            var sk = Rhino.Runtime.Skin.ActiveSkin as RhinoGoldSkin.MySkin;
             if (LicenseManager.UserInfo != null)
             {
                 sk?.UpdateUserAccount(LicenseManager.UserInfo.FirstName,
@@ -611,7 +611,7 @@ namespace RhinoGold
                     if (MessageBox.Show(Localize.sA_video_unfinished_is_pending_do_you_want_to_continue, StringTable2.ReadString(2993), MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
 
-                        SaveFileDialog d = new SaveFileDialog
+                        System.Windows.Forms.SaveFileDialog d = new System.Windows.Forms.SaveFileDialog
                         {
                             Filter = Localize.extVideo_file_mp4,
                             Title = Localize.sSave_Video_File
@@ -903,7 +903,7 @@ namespace RhinoGold
         {
             if (LicenseManager.ValidWebLicense())
             {
-                var usl = Rhino.Runtime.Skin.ActiveSkin as RhinoGoldSkin.RhinoGoldSkin;
+                var usl = Rhino.Runtime.Skin.ActiveSkin as RhinoGoldSkin.MySkin;
                 if (usl != null)
                 {
                     usl.EnableProIcons(LicenseManager.IsProLicense());

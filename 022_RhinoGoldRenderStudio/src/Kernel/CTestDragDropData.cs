@@ -49,6 +49,12 @@ namespace RhinoGoldRenderStudio.Kernel
 			}
 		}
 
+		/// <summary>
+		/// The library material dragged from the jewellery plug-in's materials panel. Like the file, it is not
+		/// serialized.
+		/// </summary>
+		public EvroTra.Materials.RhinoGoldMaterial RgMaterial { get; set; }
+
 		public Boolean DragIsUserFile
 		{
 			get

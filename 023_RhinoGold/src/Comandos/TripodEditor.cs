@@ -9,7 +9,6 @@ using Rhino.DocObjects;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using EvroTra;
-using IXVANOR.Licencia;
 using IXVANOR;
 
 namespace RhinoGold.Comandos

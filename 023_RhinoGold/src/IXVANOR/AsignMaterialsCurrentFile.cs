@@ -1,7 +1,8 @@
+extern alias RenderStudio;
 using System;
 using System.IO;
 using System.Linq;
-using RhinoGoldRenderStudio;
+using RenderStudio::RhinoGoldRenderStudio;
 using Rhino;
 using Rhino.Commands;
 using Rhino.DocObjects;

@@ -10,12 +10,9 @@ namespace Icons
     using Rhino.Commands;
     using Rhino.Geometry;
     using RhinoGold.Comandos.Manufacturing.Supports.SupportsUI;
-    using RhinoGold.Entorno;
-    using RhinoGold.Libs.Rhino.UI.Utils;
     using EvroTra.Gumballs;
     using EvroTra.Objects.Support;
     using Rhino.DocObjects;
-    using RGLibrary;
 
     /// <summary>
     /// Edits from the handles are applied to SupportCopy. The original support is read as the fixed

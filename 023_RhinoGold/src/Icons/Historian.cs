@@ -167,7 +167,7 @@ namespace Icons
             // Only dependent objects whose own id is a key in the links are relinked, so the
             // lookup on the node's id always finds an entry.
             mothers = new HashSet<IGetMother>(doc.Objects.GetObjectList(ObjectType.AnyObject).Where(mom => mom is IGetMother &&
-                    links.ContainsKey((mom as Rhino.DocObjects.ModelComponent).Id)).Select(x => x as IGetMother));
+                    links.ContainsKey(mom.Id)).Select(x => x as IGetMother));
         }
 
         internal void ReassignMothers()

@@ -1,7 +1,6 @@
 using Rhino.Geometry;
 using RhinoGold.Comandos.Manufacturing.Supports;
 using RhinoGold.Comandos.Manufacturing.Supports.SupportsUI;
-using EvroTra.Commands;
 using EvroTra.Gumballs;
 using EvroTra.Objects.Support;
 using System;

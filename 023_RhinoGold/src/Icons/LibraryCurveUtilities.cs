@@ -54,7 +54,7 @@ namespace Icons
                 StringTable2.ReadString(44698)
             };
             // Other curve types return before the disk is touched.
-            if (curveType != RGCurve.CurveType.SecondRing)
+            if (curveType != RGCurve.CurveType.SecondRingCurve)
             {
                 return;
             }

@@ -1,4 +1,5 @@
 using AccountManager;
+using EvroTra.MyIxvanor;
 
 namespace Icons
 {

@@ -6,7 +6,6 @@ using RhinoGold.Comandos.Jewellery.Pattern;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using The_Tool_Space;
 using RGLobalizationStrings = RGLocalization.Localize;
 
 namespace Icons

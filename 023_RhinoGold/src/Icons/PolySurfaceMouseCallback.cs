@@ -1,4 +1,3 @@
-using RGKernel;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;

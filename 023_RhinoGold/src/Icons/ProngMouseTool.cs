@@ -14,6 +14,7 @@ using RhinoGold.Comandos.Jewellery.ProngEditor;
 using EvroTra.Geometry.Prongs;
 using EvroTra.Tools;
 using Point3d = Rhino.Geometry.Point3d;
+using ProngParametersArgs = RhinoGold.Comandos.Jewellery.ProngEditor.ProngParametersArgs;
 
 namespace Icons
 {

@@ -4,7 +4,6 @@ using Rhino.Display;
 using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
-using Rhino.Render.ChangeQueue;
 using RhinoGold.Comandos.Manufacturing.Supports.SupportsUI;
 using EvroTra;
 using EvroTra.Gumballs;

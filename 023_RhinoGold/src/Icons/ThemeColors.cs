@@ -9,6 +9,7 @@ using Rhino.Runtime;
 using EvroTra.Materials;
 using RhinoGoldSkin;
 using static EvroTra.RhinoGoldSettings;
+using SkinSchemes = RhinoGoldSkin.SkinSchemes;
 
 namespace Icons
 {

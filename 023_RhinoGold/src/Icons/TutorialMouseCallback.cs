@@ -7,7 +7,6 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Display;
 using System.Drawing.Drawing2D;
-using RhinoGold.VoiceRecognition;
 
 namespace Icons
 {

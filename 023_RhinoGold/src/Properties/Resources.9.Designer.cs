@@ -852,6 +852,69 @@ namespace RhinoGold.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        public static System.Drawing.Bitmap ICO24_MIRRORHOR {
+            get {
+                object obj = ResourceManager.GetObject("ICO24_MIRRORHOR", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap ICO24_VOLTEAR_IZQ {
+            get {
+                object obj = ResourceManager.GetObject("ICO24_VOLTEAR_IZQ", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap ICO24_VOLTEAR_DCHA {
+            get {
+                object obj = ResourceManager.GetObject("ICO24_VOLTEAR_DCHA", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap ICO24_MIRRORVER {
+            get {
+                object obj = ResourceManager.GetObject("ICO24_MIRRORVER", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap ICO_TIMEFRAME_BACK {
+            get {
+                object obj = ResourceManager.GetObject("ICO_TIMEFRAME_BACK", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap ICO_TIMEFRAME_NEXT {
+            get {
+                object obj = ResourceManager.GetObject("ICO_TIMEFRAME_NEXT", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap ICO_TIMEFRAME_STOP {
+            get {
+                object obj = ResourceManager.GetObject("ICO_TIMEFRAME_STOP", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap SLC_RESULT_OK {
+            get {
+                object obj = ResourceManager.GetObject("SLC_RESULT_OK", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap SLC_RESULT_KO {
+            get {
+                object obj = ResourceManager.GetObject("SLC_RESULT_KO", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
 

@@ -18,6 +18,20 @@ namespace EvroTra
         public List<int> PavillionIndices { get; set; }
         public Plane Plane { get; set; }
         public Curve BaseCurve { get; set; }
+        public EvroTra.Geometry.Gems.Recognition.GemShapeRecognizer.ShapeType Shape { get; set; }
+        public EvroTra.Geometry.GemSize Sizes { get; set; }
+        public Line AxisLineX => new Line(Plane.Origin, Plane.XAxis * (Sizes?.XGirdle ?? 1));
+        public Line AxisLineY => new Line(Plane.Origin, Plane.YAxis * (Sizes?.YGirdle ?? 1));
+        public Line AxisLineZ => new Line(Plane.Origin, Plane.ZAxis * (Sizes?.XGirdle ?? 1));
+
+        /// <summary>A gem of the recognized shape's template and sizes on the recognized plane; null when none fits.</summary>
+        public EvroTra.Geometry.Gem GetGem()
+        {
+            EvroTra.Geometry.GemTemplate template;
+            if (Sizes == null || Sizes.IsUnset() || !Plane.IsValid || Kernel.LibraryGemTemplates == null) return null;
+            if (!Kernel.LibraryGemTemplates.FindByName(Shape.ToString(), out template)) template = Kernel.LibraryGemTemplates.GetDefaultTemplate();
+            return template == null ? null : new EvroTra.Geometry.Gem(Plane, template, Sizes);
+        }
 
         /// <summary>The given faces of the recognised mesh as a mesh of their own.</summary>
         public Mesh GetMesh(List<int> faceIndices)

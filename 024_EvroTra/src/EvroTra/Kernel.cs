@@ -21,10 +21,15 @@ namespace EvroTra
         public static LibraryCurves LibrarySecondRings;
         public static LibraryCurves LibrarySecondRingsShank;
         public static LibraryGemTemplates LibraryGemTemplates;
+        public static LibraryDynamicProfilePresets LibraryDynamicProfilePresets;
         public static LibraryMaterial LibraryMaterial;
         public static LibraryRingRegions LibraryRingRegions;
         public static LibraryTextures LibraryTextures;
         public static LibraryScenarios LibraryScenarios;
+        public static Library<Rhino.Geometry.GeometryBase> LibrarySolidPatterns = new Library<Rhino.Geometry.GeometryBase>();
+        public static Library<EvroTra.Geometry.Patterns.Pattern> LibraryPatterns = new Library<EvroTra.Geometry.Patterns.Pattern>();
+        /// <summary>The tripod files of the user folder's Tripods folder (item: the file's path), by file name.</summary>
+        public static Library<string> LibraryTripods = new Library<string>();
 
         /// <summary>Starts the kernel: reads the settings and loads every library from the user folder.</summary>
         public static void Init()
@@ -48,10 +53,15 @@ namespace EvroTra
             LibrarySecondRings = new LibraryCurves(s.FolderSecondRing, RGCurve.CurveType.SecondRingCurve);
             LibrarySecondRingsShank = new LibraryCurves(s.FolderSecondRingShank, RGCurve.CurveType.SecondRingShank);
             LibraryGemTemplates = new LibraryGemTemplates(s.FolderGemTemplates);
+            LibraryDynamicProfilePresets = new LibraryDynamicProfilePresets();
             LibraryMaterial = new LibraryMaterial(s.FolderMaterials);
             LibraryRingRegions = new LibraryRingRegions(s.FolderRingSizes);
             LibraryTextures = new LibraryTextures();
             LibraryScenarios = new LibraryScenarios();
+            LibraryTripods = new Library<string>();
+            if (Directory.Exists(s.FolderTripods))
+                foreach (var file in Directory.GetFiles(s.FolderTripods))
+                    LibraryTripods.AddToLibrary(file, Path.GetFileNameWithoutExtension(file));
         }
 
         /// <summary>Writes an error to the trace and to the log file in the temporary folder.</summary>

@@ -44,6 +44,8 @@ namespace EvroTra
         public Color ColorWireframeDefault { get; set; }
         public DisplayMaterial DisplayMaterialShadedDefault { get; set; }
         public DisplayMaterial DisplayMaterialGhostedDefault { get; set; }
+        /// <summary>The transparency of the previews drawn while a tool is editing (that of the ghosted display).</summary>
+        public double Transparency => DisplayMaterialGhostedDefault?.Transparency ?? 0.5;
         public DisplayMaterial DisplayMaterialXRayDefault { get; set; }
 
         VoiceCommands _voiceCommands;

@@ -72,15 +72,26 @@ namespace EvroTra
         public double ComfortHeavy { get; set; }
         public double ComfortScooped { get; set; }
         public bool ShowTripod { get; set; }
+        /// <summary>Whether tools may run booleans on the objects they make (the pattern tool turns it off).</summary>
+        public bool BooleanObjects { get; set; }
         public string TripodName { get; set; }
         public bool Analytics { get; set; }
         public string AnalyticsEmail { get; set; }
         public bool ReleaseCandidate { get; set; }
+        /// <summary>The logo stamped on animation and web frames: on or off, its image file, its corner offset and its scale.</summary>
+        public bool LogoEnabled { get; set; }
+        public string LogoFilePath { get; set; }
+        public System.Drawing.Point LogoPosition { get; set; }
+        public double LogoScaleFactor { get; set; } = 1.0;
         public bool SmartGridEnabled { get; set; }
         public bool ShowEditorAfterRender { get; set; }
         public RhinoGoldMaterial DefaultMetalMaterial { get; set; }
         public RhinoGoldMaterial DefaultGemMaterial { get; set; }
         public DisplayMaterial DisplayMaterialRenderedDefault { get; set; }
+
+        /// <summary>How previews of metal parts are drawn: in the default metal's colour (gold when there is none).</summary>
+        public DisplayMaterial DisplayMaterialRenderedMetal =>
+            new DisplayMaterial(DefaultMetalMaterial != null ? DefaultMetalMaterial.Diffuse : System.Drawing.Color.Gold);
 
         readonly Dictionary<RGCurve.CurveType, string> _defaultCurves = new Dictionary<RGCurve.CurveType, string>();
         string _defaultMetalName, _defaultGemName;
@@ -120,6 +131,8 @@ namespace EvroTra
         public string FolderPresetsBail => Sub(FOLDER_PRESETS, "Bail");
         public string FolderPresetsBands => Sub(FOLDER_PRESETS, "Bands");
         public string FolderPresetsBasket => Sub(FOLDER_PRESETS, "Basket");
+        /// <summary>Extension of a preset file (appended to the preset's name).</summary>
+        public string FilePreset => EvroTra.Presets.BasePreset.FileExtension;
         public string FolderPresetsBezel => Sub(FOLDER_PRESETS, "Bezel");
         public string FolderPresetsCamera => Sub(FOLDER_PRESETS, "Camera");
         public string FolderPresetsCathedral => Sub(FOLDER_PRESETS, "Cathedral");

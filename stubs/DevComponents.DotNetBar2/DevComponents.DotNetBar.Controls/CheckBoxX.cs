@@ -8,6 +8,9 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool FocusCuesEnabled { get; set; } = true;
+        /// <summary>Images drawn for the checked and unchecked states (kept; the box is drawn by Windows Forms).</summary>
+        public System.Drawing.Image CheckBoxImageChecked { get; set; }
+        public System.Drawing.Image CheckBoxImageUnChecked { get; set; }
 
         /// <summary>The value of the check state: true when checked, false when not.</summary>
         public object CheckValue

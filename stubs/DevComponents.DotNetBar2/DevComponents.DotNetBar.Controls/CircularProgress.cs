@@ -39,6 +39,15 @@ namespace DevComponents.DotNetBar.Controls
 
         public bool FocusCuesEnabled { get; set; } = true;
 
+        public int Maximum { get; set; } = 100;
+        public string ProgressTextFormat { get; set; } = "{0}%";
+        public eDotNetBarStyle Style { get; set; }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public Color PieBorderDark { get; set; }
+        public Color PieBorderLight { get; set; }
+        public Color SpokeBorderDark { get; set; }
+        public Color SpokeBorderLight { get; set; }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

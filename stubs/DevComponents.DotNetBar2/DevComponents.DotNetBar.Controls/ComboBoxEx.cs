@@ -5,6 +5,7 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class ComboBoxEx : ComboBox
     {
+        public string WatermarkText { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public bool FocusCuesEnabled { get; set; } = true;
 

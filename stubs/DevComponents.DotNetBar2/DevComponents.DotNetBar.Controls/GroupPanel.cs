@@ -19,6 +19,8 @@ namespace DevComponents.DotNetBar.Controls
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
+        public eTitleImagePosition TitleImagePosition { get; set; }
+        public bool DrawTitleBox { get; set; } = true;
 
         protected override void OnPaint(PaintEventArgs e)
         {

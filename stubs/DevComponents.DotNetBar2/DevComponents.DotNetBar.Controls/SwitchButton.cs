@@ -18,6 +18,8 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        /// <summary>Width of the sliding knob (drawing only).</summary>
+        public int SwitchWidth { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public string OnText { get; set; }
         public string OffText { get; set; }
@@ -25,6 +27,8 @@ namespace DevComponents.DotNetBar.Controls
         /// <summary>The value bound to the switch's on state.</summary>
         public object ValueObject { get; set; }
         public System.Drawing.Color BorderColor { get; set; }
+        public System.Drawing.Color OnBackColor { get; set; }
+        public System.Drawing.Color OffBackColor { get; set; }
 
         public event EventHandler ValueChanged;
     }

@@ -5,6 +5,7 @@ namespace DevComponents.DotNetBar
     {
         public string Name { get; set; }
         public string Text { get; set; }
+        public object Tag { get; set; }
         public bool GlobalItem { get; set; }
     }
 }

@@ -26,6 +26,9 @@ namespace DevComponents.DotNetBar
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
         public SubItemsCollection SubItems { get; } = new SubItemsCollection();
+        /// <summary>Horizontal padding around the image and width of the sub-items' arrow (layout only).</summary>
+        public int ImagePaddingHorizontal { get; set; }
+        public int SubItemsExpandWidth { get; set; }
 
         public event EventHandler Click;
 

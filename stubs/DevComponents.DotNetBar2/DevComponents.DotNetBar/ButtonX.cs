@@ -13,8 +13,21 @@ namespace DevComponents.DotNetBar
         public bool FocusCuesEnabled { get; set; } = true;
 
         public Size ImageFixedSize { get; set; }
+        /// <summary>The image shown while the mouse is over the button.</summary>
+        public Image HoverImage { get; set; }
+        /// <summary>The image shown while the button is checked.</summary>
+        public Image ImageAlt { get; set; }
 
         public SubItemsCollection SubItems { get; } = new SubItemsCollection();
+
+        /// <summary>When set, a click toggles Checked.</summary>
+        public bool AutoCheckOnClick { get; set; }
+
+        protected override void OnClick(System.EventArgs e)
+        {
+            if (AutoCheckOnClick) Checked = !Checked;
+            base.OnClick(e);
+        }
 
         /// <summary>A checked button is drawn pressed.</summary>
         public bool Checked
@@ -22,10 +35,15 @@ namespace DevComponents.DotNetBar
             get { return _checked; }
             set
             {
+                bool changed = _checked != value;
                 _checked = value;
                 FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+                if (changed) CheckedChanged?.Invoke(this, System.EventArgs.Empty);
             }
         }
+
+        /// <summary>Raised when Checked changes.</summary>
+        public event System.EventHandler CheckedChanged;
 
         bool _checked;
 
@@ -47,6 +65,8 @@ namespace DevComponents.DotNetBar
         }
         public RoundRectangleShapeDescriptor Shape { get; set; }
         public string Tooltip { get; set; }
+        /// <summary>Shows the drop-down part of the button beside it (style only here).</summary>
+        public bool SplitButton { get; set; }
         public bool FadeEffect { get; set; } = true;
         public Image PressedImage { get; set; }
     }

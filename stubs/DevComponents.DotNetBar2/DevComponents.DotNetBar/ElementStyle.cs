@@ -29,5 +29,11 @@ namespace DevComponents.DotNetBar
         public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
         public int BorderGradientAngle { get; set; }
+        public Color BorderColor { get; set; }
+        public Image BackgroundImage { get; set; }
+        public int PaddingTop { get; set; }
+        public int PaddingBottom { get; set; }
+        public int PaddingLeft { get; set; }
+        public int PaddingRight { get; set; }
     }
 }

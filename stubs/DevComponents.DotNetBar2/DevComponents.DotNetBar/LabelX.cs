@@ -24,5 +24,9 @@ namespace DevComponents.DotNetBar
             set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
         }
         public Color SingleLineColor { get; set; }
+        public eBorderType BorderType { get; set; }
+        public eOrientation TextOrientation { get; set; }
+        public int PaddingLeft { get { return Padding.Left; } set { Padding = new Padding(value, Padding.Top, Padding.Right, Padding.Bottom); } }
+        public int PaddingRight { get { return Padding.Right; } set { Padding = new Padding(Padding.Left, Padding.Top, value, Padding.Bottom); } }
     }
 }

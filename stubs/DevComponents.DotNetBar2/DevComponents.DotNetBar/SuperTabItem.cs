@@ -31,7 +31,10 @@ namespace DevComponents.DotNetBar
         public string Tooltip { get; set; }
 
         public event System.EventHandler Click;
-        internal void RaiseClick() { Click?.Invoke(this, System.EventArgs.Empty); }
+        /// <summary>Raised when the tab is clicked (it takes the focus), before Click.</summary>
+        public event System.EventHandler GotFocus;
+
+        internal void RaiseClick() { GotFocus?.Invoke(this, System.EventArgs.Empty); Click?.Invoke(this, System.EventArgs.Empty); }
         public eItemAlignment TextAlignment { get; set; }
     }
 }

@@ -26,9 +26,18 @@ namespace DevComponents.DotNetBar
         public TabControlPanel SelectedPanel
         {
             get { return SelectedTab?.AttachedControl as TabControlPanel; }
+            set { for (int i = 0; i < Tabs.Count; i++) if (Tabs[i].AttachedControl == value) SelectedTab = Tabs[i]; }
         }
 
-        public event System.EventHandler<TabStripTabChangedEventArgs> SelectedTabChanged;
+        /// <summary>Selects the tab after the selected one; false when it is the last.</summary>
+        public bool SelectNextTab()
+        {
+            if (SelectedIndex < 0 || SelectedIndex >= TabCount - 1) return false;
+            SelectedIndex++;
+            return true;
+        }
+
+        public event TabStrip.SelectedTabChangedEventHandler SelectedTabChanged;
 
         TabItem _lastTab;
 
@@ -37,6 +46,7 @@ namespace DevComponents.DotNetBar
             base.OnSelectedIndexChanged(e);
             var tab = SelectedTab;
             SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(_lastTab, tab));
+            tab?.RaiseClick();
             _lastTab = tab;
         }
 
@@ -59,8 +69,11 @@ namespace DevComponents.DotNetBar
         }
 
         public bool CanReorderTabs { get; set; }
+        public bool ShowFocusRectangle { get; set; }
         public System.Drawing.Font SelectedTabFont { get; set; }
         public eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
+        /// <summary>Size of every tab header (the tab control's item size).</summary>
+        public System.Drawing.Size FixedTabSize { get { return ItemSize; } set { if (value.Width > 0 && value.Height > 0) { SizeMode = System.Windows.Forms.TabSizeMode.Fixed; ItemSize = value; } } }
     }
 }

@@ -9,5 +9,7 @@ namespace DevComponents.DotNetBar
         public TabItem TabItem { get; set; }
         public Color DisabledBackColor { get; set; }
         public ItemStyle Style { get; } = new ItemStyle();
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public Color CanvasColor { get; set; }
     }
 }

@@ -36,9 +36,16 @@ namespace DevComponents.DotNetBar
 
         public object Tag { get; set; }
 
+        public string Tooltip { get; set; }
+
         public System.Drawing.Image Image { get; set; }
 
         public bool Visible { get; set; } = true;
+
+        /// <summary>Raised when the tab is clicked (selected by the user).</summary>
+        public event System.EventHandler Click;
+
+        internal void RaiseClick() => Click?.Invoke(this, System.EventArgs.Empty);
 
         public Control AttachedControl
         {

@@ -13,6 +13,9 @@ namespace DevComponents.DotNetBar
         Office2007WithBackground,
         MagentaWithBackground,
         MagicOffice2019,
-        BlackAndWhite
+        BlackAndWhite,
+        Orange,
+        Magenta,
+        Office2010BlueWithBackground
     }
 }

@@ -17,6 +17,9 @@ namespace DevComponents.DotNetBar
         ItemTextColor,
         BarBackground,
         BarCaptionInactiveBackground2,
-        ItemText
+        ItemText,
+        MenuText,
+        ItemPressedBackground2,
+        ItemPressedText
     }
 }

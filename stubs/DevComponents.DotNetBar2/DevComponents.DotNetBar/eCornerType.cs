@@ -5,6 +5,7 @@ namespace DevComponents.DotNetBar
     {
         Square,
         Rounded,
-        Diagonal
+        Diagonal,
+        Rectangular
     }
 }

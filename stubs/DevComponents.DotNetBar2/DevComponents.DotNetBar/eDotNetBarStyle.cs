@@ -8,6 +8,8 @@ namespace DevComponents.DotNetBar
         Office2010,
         OfficeMobile2014,
         VS2005,
-        Metro
+        Metro,
+        Windows7,
+        OfficeXP
     }
 }

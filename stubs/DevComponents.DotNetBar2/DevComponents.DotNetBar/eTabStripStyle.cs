@@ -13,6 +13,9 @@ namespace DevComponents.DotNetBar
         SimulatedTheme,
         Office2007Document,
         Office2007Dock,
-        Metro
+        Metro,
+        Office2010,
+        Classic,
+        StyleManagerControlled
     }
 }

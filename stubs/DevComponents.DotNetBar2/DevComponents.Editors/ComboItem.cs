@@ -19,8 +19,10 @@ namespace DevComponents.Editors
         public string Text { get; set; }
         public System.Drawing.Image Image { get; set; }
         public object Tag { get; set; }
+        public System.Drawing.Color BackColor { get; set; }
         public object Value { get; set; }
         public System.Drawing.StringAlignment TextAlignment { get; set; }
+        public System.Windows.Forms.HorizontalAlignment ImagePosition { get; set; }
         public System.Drawing.StringAlignment TextLineAlignment { get; set; }
 
         public override string ToString()

@@ -43,6 +43,12 @@ namespace DevComponents.Editors
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
         public bool FreeTextEntryMode { get; set; }
 
+        public eHorizontalAlignment InputHorizontalAlignment
+        {
+            get { return TextAlign == HorizontalAlignment.Right ? eHorizontalAlignment.Right : TextAlign == HorizontalAlignment.Center ? eHorizontalAlignment.Center : eHorizontalAlignment.Left; }
+            set { TextAlign = value == eHorizontalAlignment.Right ? HorizontalAlignment.Right : value == eHorizontalAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left; }
+        }
+
         string _displayFormat = string.Empty;
 
         /// <summary>A numeric format such as "0.##": the box shows as many decimals as the format has after its point.</summary>

@@ -11,6 +11,7 @@ namespace Rhino.ApplicationSettings
         public static System.Drawing.Color ViewportBackgroundColor { get; set; } = System.Drawing.Color.FromArgb(160, 160, 160);
 
         public static System.Drawing.Color SelectedObjectColor { get; set; } = System.Drawing.Color.Yellow;
+        public static System.Drawing.Color TrackingColor { get; set; } = System.Drawing.Color.White;
 
         public static System.Drawing.Color GridThinLineColor { get; set; } = System.Drawing.Color.FromArgb(135, 135, 135);
 

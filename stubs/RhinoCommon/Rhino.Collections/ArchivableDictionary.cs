@@ -42,6 +42,8 @@ namespace Rhino.Collections
         }
 
         public bool TryGetGuid(string key, out Guid value) => TryGet(key, out value);
+        /// <summary>The Guid stored under key; throws when there is none.</summary>
+        public Guid GetGuid(string key) { Guid value; if (!TryGetGuid(key, out value)) throw new KeyNotFoundException(key); return value; }
         public bool TryGetDouble(string key, out double value) => TryGet(key, out value);
         public bool TryGetInteger(string key, out int value) => TryGet(key, out value);
         public void Clear() => _items.Clear();
@@ -69,6 +71,7 @@ namespace Rhino.Collections
         public bool TryGetString(string key, out string value) => TryGet(key, out value);
         public bool TryGetFloat(string key, out float value) => TryGet(key, out value);
         public bool TryGetPoint3d(string key, out Rhino.Geometry.Point3d value) => TryGet(key, out value);
+        public bool TryGetVector3d(string key, out Rhino.Geometry.Vector3d value) => TryGet(key, out value);
         public float GetFloat(string key) => (float)_items[key];
         public Rhino.Geometry.Point3d GetPoint3d(string key) => (Rhino.Geometry.Point3d)_items[key];
 }

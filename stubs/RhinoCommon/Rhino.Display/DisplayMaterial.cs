@@ -35,6 +35,9 @@ namespace Rhino.Display
         public double Transparency { get; set; }
         public double Shine { get; set; }
         public Color Specular { get; set; } = Color.White;
+        /// <summary>The shine and highlight colour of the back faces.</summary>
+        public double BackShine { get; set; }
+        public Color BackSpecular { get; set; } = Color.White;
         public Color Ambient { get; set; } = Color.Black;
         public Color Emission { get; set; } = Color.Black;
         public Color BackDiffuse { get; set; } = Color.White;

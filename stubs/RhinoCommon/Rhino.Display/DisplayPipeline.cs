@@ -17,6 +17,8 @@ namespace Rhino.Display
         /// <summary>Geometry drawn until the matching PopModelTransform is transformed by this (after the ones pushed before).</summary>
         public void PushModelTransform(Transform xform) { m_modelTransforms.Push(m_modelTransforms.Count > 0 ? m_modelTransforms.Peek() * xform : xform); }
         public void PopModelTransform() { m_modelTransforms.Pop(); }
+        /// <summary>Text drawn flat in the plane, height model units high, in the font face (the stand-in host draws nothing).</summary>
+        public void Draw3dText(string text, Color color, Plane textPlane, double height, string fontface) { }
 
         public void EnableLighting(bool enable) { }
         public void DrawMeshShaded(Mesh mesh, DisplayMaterial material) { }
@@ -28,16 +30,23 @@ namespace Rhino.Display
         public void DrawCurve(Curve curve, Color color, int thickness) { }
         public void DrawCurve(Curve curve, Color color) { }
         public void DrawBrepWires(Brep brep, Color color) { }
+        public void DrawBrepWires(Brep brep, Color color, int wireDensity) { }
 
         /// <summary>The host raises these as it draws each view; it has no views, so only a view feeding it raises them.</summary>
         public static event System.EventHandler<CalculateBoundingBoxEventArgs> CalculateBoundingBox;
         public static event System.EventHandler<CalculateBoundingBoxEventArgs> CalculateBoundingBoxZoomExtents;
         public static event System.EventHandler<DrawEventArgs> PreDrawObjects;
         public static event System.EventHandler<DrawEventArgs> PostDrawObjects;
+        public static event System.EventHandler<DrawObjectEventArgs> PreDrawObject;
         public static event System.EventHandler<DrawEventArgs> DrawOverlay;
         public static event System.EventHandler<DrawEventArgs> DrawForeground;
 
-        public Transform ModelTransform { get { return m_modelTransforms.Count > 0 ? m_modelTransforms.Peek() : Transform.Identity; } }
+        /// <summary>The transform geometry is drawn with; setting it replaces the current one.</summary>
+        public Transform ModelTransform
+        {
+            get { return m_modelTransforms.Count > 0 ? m_modelTransforms.Peek() : Transform.Identity; }
+            set { if (m_modelTransforms.Count > 0) m_modelTransforms.Pop(); m_modelTransforms.Push(value); }
+        }
         public bool ModelTransformIsIdentity { get { return ModelTransform.IsIdentity; } }
         public bool IsOpenGL { get { return false; } }
 
@@ -69,6 +78,7 @@ namespace Rhino.Display
         public void DrawCircle(Circle circle, Color color) { }
         public void DrawCircle(Circle circle, Color color, int thickness) { }
         public void DrawPolyline(System.Collections.Generic.IEnumerable<Point3d> polyline, Color color) { }
+        public void DrawDottedPolyline(System.Collections.Generic.IEnumerable<Point3d> polyline, Color color, bool close) { }
         public void DrawPolyline(System.Collections.Generic.IEnumerable<Point3d> polyline, Color color, int thickness) { }
         public void DrawPolygon(System.Collections.Generic.IEnumerable<Point3d> points, Color color, bool filled) { }
         public void DrawMeshWires(Mesh mesh, Color color) { }

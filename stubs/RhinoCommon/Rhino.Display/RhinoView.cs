@@ -26,6 +26,12 @@ namespace Rhino.Display
         }
 
         /// <summary>The view as an image of the given size; the host draws nothing, so the image is the blank background.</summary>
+        public Bitmap CaptureToBitmap() => CaptureToBitmap(ClientRectangle.Size, null);
+        public Bitmap CaptureToBitmap(Size size) => CaptureToBitmap(size, null);
+
+        /// <summary>As CaptureToBitmap(size); grid and axes are not drawn by the stand-in host anyway.</summary>
+        public Bitmap CaptureToBitmap(Size size, bool grid, bool worldAxes, bool cplaneAxes) => CaptureToBitmap(size, null);
+
         public Bitmap CaptureToBitmap(Size size, DisplayPipelineAttributes attributes)
         {
             var bitmap = new Bitmap(System.Math.Max(size.Width, 1), System.Math.Max(size.Height, 1));

@@ -28,6 +28,18 @@ namespace Rhino.Display
 
         public string Name { get; set; } = string.Empty;
 
+        /// <summary>The file of the trace image shown behind the view (null when none); the host draws nothing.</summary>
+        public string TraceImageFile { get; private set; }
+
+        public bool SetTraceImage(string bitmapFileName, Rhino.Geometry.Plane plane, double width, double height, bool grayscale, bool filtered)
+        {
+            if (!System.IO.File.Exists(bitmapFileName)) return false;
+            TraceImageFile = bitmapFileName;
+            return true;
+        }
+
+        public void ClearTraceImage() { TraceImageFile = null; }
+
         public Size Size { get; set; } = new Size(800, 600);
 
         public bool IsPerspectiveProjection
@@ -112,6 +124,16 @@ namespace Rhino.Display
         }
 
         /// <summary>Keeps the location; the target moves along the new direction at the same distance.</summary>
+        /// <summary>The camera direction's angles (radians) around the X, Y and Z axes.</summary>
+        public bool GetCameraAngle(out double angleX, out double angleY, out double angleZ)
+        {
+            var d = CameraDirection;
+            angleX = System.Math.Atan2(d.Z, d.Y);
+            angleY = System.Math.Atan2(d.X, d.Z);
+            angleZ = System.Math.Atan2(d.Y, d.X);
+            return d.IsValid && !d.IsZero;
+        }
+
         public void SetCameraDirection(Vector3d cameraDirection, bool updateTargetLocation)
         {
             if (!cameraDirection.Unitize()) return;
@@ -202,6 +224,7 @@ namespace Rhino.Display
 
         /// <summary>The view fills the screen's top left corner, so screen and client points are the same.</summary>
         public System.Drawing.Point ScreenToClient(System.Drawing.Point screenPoint) => screenPoint;
+        public System.Drawing.Point ClientToScreen(System.Drawing.Point clientPoint) => clientPoint;
 
         public Line ClientToWorld(Point2d clientPoint)
         {
@@ -316,6 +339,7 @@ namespace Rhino.Display
         public Rectangle GetScreenPort() { return new Rectangle(System.Drawing.Point.Empty, Size); }
         public bool ConstructionGridVisible { get; set; } = true;
         public bool ConstructionAxesVisible { get; set; } = true;
+        public bool WorldAxesVisible { get; set; } = true;
 
         /// <summary>The view the viewport belongs to (null for a pipeline's own viewport).</summary>
         public RhinoView ParentView { get; internal set; }

@@ -89,6 +89,11 @@ namespace Rhino.DocObjects.Tables
             return point.IsValid ? Add(new Point(point), attributes) : Guid.Empty;
         }
 
+        public Guid AddTextDot(TextDot dot)
+        {
+            return dot == null ? Guid.Empty : Add(dot, null);
+        }
+
         public Guid AddTextDot(string text, Point3d location)
         {
             return Add(new TextDot(text, location), null);
@@ -112,6 +117,12 @@ namespace Rhino.DocObjects.Tables
         public Guid AddCurve(Curve curve)
         {
             return Add(curve, null);
+        }
+
+        /// <summary>Adds the polyline through the points as a curve.</summary>
+        public Guid AddPolyline(System.Collections.Generic.IEnumerable<Point3d> points)
+        {
+            return AddCurve(new PolylineCurve(points));
         }
 
         public Guid AddCurve(Curve curve, ObjectAttributes attributes)
@@ -164,6 +175,54 @@ namespace Rhino.DocObjects.Tables
             RhinoDoc.OnAddRhinoObject(rhinoObject);
             return attrs.ObjectId;
         }
+
+        public Guid AddText(TextEntity text, ObjectAttributes attributes) => Add(text, attributes);
+
+        /// <summary>A text of the given height on the plane (the stand-in's text keeps no font or style).</summary>
+        public Guid AddText(string text, Plane plane, double height, string fontName, bool bold, bool italic, TextJustification justification, ObjectAttributes attributes) =>
+            Add(new TextEntity { PlainText = text, Plane = plane, TextHeight = height, Justification = justification }, attributes);
+
+        public Guid AddTextDot(string text, Point3d location, ObjectAttributes attributes) => Add(new TextDot(text, location), attributes);
+
+        /// <summary>The box around every visible object.</summary>
+        public BoundingBox BoundingBoxVisible
+        {
+            get
+            {
+                var box = BoundingBox.Empty;
+                foreach (var o in m_objects)
+                    if (!o.IsDeleted && o.Visible && o.Geometry != null) box.Union(o.Geometry.GetBoundingBox(true));
+                return box;
+            }
+        }
+
+        /// <summary>A clipping plane of the given size; the stand-in keeps it as a plane surface and clips nothing.</summary>
+        public Guid AddClippingPlane(Plane plane, double uMagnitude, double vMagnitude, Guid clippedViewportId) =>
+            Add(new PlaneSurface(plane, new Interval(-uMagnitude / 2, uMagnitude / 2), new Interval(-vMagnitude / 2, vMagnitude / 2)), null);
+        public Guid AddLine(Point3d from, Point3d to, ObjectAttributes attributes) => AddLine(new Line(from, to), attributes);
+        public Guid AddHatch(Hatch hatch, ObjectAttributes attributes) => Add(hatch, attributes);
+
+        /// <summary>Adds a picture frame: a width x height rectangle on the plane (from its origin) showing the image file.</summary>
+        public Guid AddPictureFrame(Plane plane, string texturePath, bool asMesh, double width, double height, bool selfIllumination, bool embedBitmap)
+        {
+            var frame = new PlaneSurface(plane, new Interval(0, width), new Interval(0, height));
+            var attributes = m_doc.CreateDefaultAttributes();
+            attributes.Name = texturePath;
+            return Add(frame, attributes);
+        }
+
+        /// <summary>Adds a copy of an object (its geometry and attributes, with a new id); Guid.Empty when there is none.</summary>
+        public Guid Duplicate(Guid objectId)
+        {
+            var obj = Find(objectId);
+            if (obj == null || obj.Geometry == null)
+                return Guid.Empty;
+            var attributes = obj.Attributes.Duplicate();
+            attributes.ObjectId = Guid.Empty;
+            return Add(obj.Geometry, attributes);
+        }
+
+        public Guid Duplicate(RhinoObject obj) => obj == null ? Guid.Empty : Duplicate(obj.Id);
 
         public RhinoObject Find(Guid objectId)
         {
@@ -416,6 +475,8 @@ namespace Rhino.DocObjects.Tables
 
         /// <summary>Adds a transformed copy of the object (the history link is not kept).</summary>
         public Guid TransformWithHistory(Guid objectId, Transform xform) => Transform(objectId, xform, false);
+        public Guid TransformWithHistory(ObjRef objref, Transform xform) => Transform(objref.ObjectId, xform, false);
+        public Guid TransformWithHistory(RhinoObject obj, Transform xform) => Transform(obj.Id, xform, false);
 
         public IEnumerator<RhinoObject> GetEnumerator()
         {

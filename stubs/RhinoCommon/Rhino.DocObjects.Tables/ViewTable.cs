@@ -56,6 +56,19 @@ namespace Rhino.DocObjects.Tables
             return view;
         }
 
+        /// <summary>A new layout page of the given size (in model units).</summary>
+        public Rhino.Display.RhinoPageView AddPageView(string title, double pageWidth, double pageHeight)
+        {
+            var page = new Rhino.Display.RhinoPageView(m_doc, title, pageWidth, pageHeight);
+            m_added.Add(page);
+            return page;
+        }
+
+        public Rhino.Display.RhinoPageView[] GetPageViews()
+        {
+            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OfType<Rhino.Display.RhinoPageView>(m_added));
+        }
+
         internal bool Remove(Rhino.Display.RhinoView view)
         {
             if (!m_added.Remove(view))
@@ -66,6 +79,9 @@ namespace Rhino.DocObjects.Tables
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>Whether views redraw; a plain switch here.</summary>
+        public bool RedrawEnabled { get; set; } = true;
 
         public void Redraw()
         {

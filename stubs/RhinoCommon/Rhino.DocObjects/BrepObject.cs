@@ -9,5 +9,6 @@ namespace Rhino.DocObjects
 
         internal BrepObject(GeometryBase geometry, ObjectAttributes attributes) : base(geometry, attributes) { }
         public Brep DuplicateBrepGeometry() => (Brep)Geometry?.Duplicate();
+        public Brep BrepGeometry => Geometry as Brep;
     }
 }

@@ -8,6 +8,9 @@ namespace Rhino.DocObjects
     {
         internal Tables.MaterialTable Table;
 
+        /// <summary>Data other code keeps with the material.</summary>
+        public Rhino.Collections.ArchivableDictionary UserDictionary { get; } = new Rhino.Collections.ArchivableDictionary();
+
         public Material()
         {
             Id = Guid.NewGuid();

@@ -21,6 +21,9 @@ namespace Rhino.DocObjects
 
         public Guid ObjectId { get; }
 
+        /// <summary>The picked part of the object; the stand-in picks whole objects, so an unset index (-1).</summary>
+        public ComponentIndex GeometryComponentIndex => ComponentIndex.Unset;
+
         /// <summary>The referenced object (looked up in the host's document when the reference was made from an id).</summary>
         public RhinoObject Object()
         {

@@ -18,6 +18,9 @@ namespace Rhino.DocObjects
         public ObjectColorSource ColorSource { get; set; }
         public int MaterialIndex { get; set; } = -1;
         public ObjectMaterialSource MaterialSource { get; set; }
+        public ObjectLinetypeSource LinetypeSource { get; set; }
+        public int LinetypeIndex { get; set; } = -1;
+        public ObjectDecoration ObjectDecoration { get; set; }
 
         public int GroupCount
         {
@@ -61,6 +64,9 @@ namespace Rhino.DocObjects
             m_displayModeOverride = mode;
             return mode != null;
         }
+
+        /// <summary>As SetDisplayModeOverride(mode); the stand-in keeps one override for every viewport.</summary>
+        public bool SetDisplayModeOverride(Rhino.Display.DisplayModeDescription mode, System.Guid rhinoViewportId) => SetDisplayModeOverride(mode);
 
         /// <summary>The colour the object is drawn in: its own colour, or its layer's.</summary>
         public Color DrawColor(RhinoDoc document)

@@ -16,5 +16,8 @@ namespace Rhino.Geometry.Collections
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>The face as a brep of its own.</summary>
+        public Brep ExtractFace(int faceIndex) => this[faceIndex].DuplicateFace(false);
 }
 }

@@ -15,6 +15,9 @@ namespace Rhino.Geometry.Intersect
             return false;
         }
 
+        /// <summary>Curve/surface intersection is kernel work: none found.</summary>
+        public static CurveIntersections CurveSurface(Curve curve, Surface surface, double tolerance, double overlapTolerance) => new CurveIntersections(new List<IntersectionEvent>());
+
         /// <summary>Curve/curve intersection is kernel work: none found.</summary>
         public static CurveIntersections CurveCurve(Curve curveA, Curve curveB, double tolerance, double overlapTolerance) =>
             new CurveIntersections(new List<IntersectionEvent>());
@@ -79,6 +82,28 @@ namespace Rhino.Geometry.Intersect
         /// Parameters of the closest points of two lines (clamped to the segments when finiteSegments is set); true when
         /// they lie within tolerance (tolerance &lt;= 0: when the lines are not parallel).
         /// </summary>
+        /// <summary>Parameters of the closest points of the two infinite lines; false when they are parallel.</summary>
+        public static bool LineLine(Line lineA, Line lineB, out double a, out double b) => LineLine(lineA, lineB, out a, out b, 0, false);
+
+        /// <summary>Where the infinite line meets the sphere: no point, one (tangent) or two (both set, in order along the line).</summary>
+        public static LineSphereIntersection LineSphere(Line line, Sphere sphere, out Point3d intersectionPoint1, out Point3d intersectionPoint2)
+        {
+            intersectionPoint1 = intersectionPoint2 = Point3d.Unset;
+            Vector3d d = line.Direction, w = line.From - sphere.Center;
+            double dd = d * d;
+            if (dd <= 0) return LineSphereIntersection.None;
+            double t0 = -(d * w) / dd;
+            var closest = line.PointAt(t0);
+            double h2 = sphere.Radius * sphere.Radius - closest.DistanceToSquared(sphere.Center);
+            if (h2 < -RhinoMath.ZeroTolerance) return LineSphereIntersection.None;
+            double dt = h2 > 0 ? Math.Sqrt(h2 / dd) : 0;
+            intersectionPoint1 = line.PointAt(t0 - dt);
+            if (dt * Math.Sqrt(dd) <= RhinoMath.ZeroTolerance)
+                return LineSphereIntersection.Single;
+            intersectionPoint2 = line.PointAt(t0 + dt);
+            return LineSphereIntersection.Multiple;
+        }
+
         public static bool LineLine(Line lineA, Line lineB, out double a, out double b, double tolerance, bool finiteSegments)
         {
             Vector3d u = lineA.Direction, v = lineB.Direction, w = lineA.From - lineB.From;
@@ -170,6 +195,14 @@ namespace Rhino.Geometry.Intersect
             if (Math.Abs(denominator) <= RhinoMath.ZeroTolerance * line.Direction.Length * plane.ZAxis.Length)
                 return false;
             lineParameter = ((plane.Origin - line.From) * plane.ZAxis) / denominator;
+            return true;
+        }
+
+        /// <summary>The kernel's brep/surface intersection: the stand-in finds none.</summary>
+        public static bool BrepSurface(Brep brep, Surface surface, double tolerance, out Curve[] intersectionCurves, out Point3d[] intersectionPoints)
+        {
+            intersectionCurves = new Curve[0];
+            intersectionPoints = new Point3d[0];
             return true;
         }
 

@@ -7,5 +7,7 @@ namespace Rhino.Geometry.Intersect
         public Point3d PointB { get; set; }
         public double ParameterA { get; set; }
         public double ParameterB { get; set; }
+        /// <summary>True for an overlap (a shared stretch) rather than a single point.</summary>
+        public bool IsOverlap { get; set; }
     }
 }

@@ -18,6 +18,18 @@ namespace Rhino.Geometry
 
         public Point3d Center => Plane.PointAt(X.Mid, Y.Mid, Z.Mid);
 
+        /// <summary>A box is valid when its plane and its three intervals are.</summary>
+        public bool IsValid => Plane.IsValid && X.IsValid && Y.IsValid && Z.IsValid;
+
+        /// <summary>Moves the box's plane by the transform (sizes along its axes are kept, as for rigid moves).</summary>
+        public bool Transform(Transform xform)
+        {
+            var plane = Plane;
+            if (!plane.Transform(xform)) return false;
+            Plane = plane;
+            return true;
+        }
+
         /// <summary>The eight corners: the bottom four counter-clockwise, then the top four.</summary>
         public Point3d[] GetCorners() => new[]
         {

@@ -18,6 +18,17 @@ namespace Rhino.Geometry
         public override ObjectType ObjectType => ObjectType.Brep;
         public bool IsSolid => Shape != null && Shape.IsClosed;
 
+        /// <summary>Whether the other brep has the same shape: the same vertices, each within the tolerance.</summary>
+        public bool IsDuplicate(Brep other, double tolerance)
+        {
+            if (other == null) return false;
+            if (Shape == null || other.Shape == null) return Shape == other.Shape;
+            if (Shape.Vertices.Count != other.Shape.Vertices.Count) return false;
+            for (int i = 0; i < Shape.Vertices.Count; i++)
+                if (new Point3d(Shape.Vertices[i]).DistanceTo(new Point3d(other.Shape.Vertices[i])) > tolerance) return false;
+            return true;
+        }
+
         public BrepSolidOrientation SolidOrientation
         {
             get
@@ -57,6 +68,19 @@ namespace Rhino.Geometry
         /// <summary>The kernel's edge joining: the stand-in joins none.</summary>
         public int JoinNakedEdges(double tolerance) => 0;
 
+        /// <summary>A pipe of the radius around the rail (a circle swept along it); the ends stay open in the stand-in.</summary>
+        public static Brep[] CreatePipe(Curve rail, double radius, bool localBlending, PipeCapMode cap, bool fitRail, double absoluteTolerance, double angleToleranceRadians)
+        {
+            if (rail == null || radius <= 0) return new Brep[0];
+            Plane frame;
+            if (!rail.PerpendicularFrameAt(rail.Domain.T0, out frame)) return new Brep[0];
+            return CreateFromSweep(rail, new Circle(frame, radius).ToNurbsCurve(), rail.IsClosed, absoluteTolerance) ?? new Brep[0];
+        }
+
+        /// <summary>The naked boundary loops of the shape (outer and holes alike), as polylines.</summary>
+        public Curve[] DuplicateNakedEdgeCurves(bool nakedOuter, bool nakedInner) =>
+            (nakedOuter || nakedInner) && Shape != null ? (Shape.GetNakedEdges() ?? new Polyline[0]).Select(pl => (Curve)new PolylineCurve(pl)).ToArray() : new Curve[0];
+
         /// <summary>The kernel's brep joining: the stand-in joins none.</summary>
         public bool Join(Brep otherBrep, double tolerance, bool compact) => false;
 
@@ -67,6 +91,11 @@ namespace Rhino.Geometry
         internal override bool MorphPoints(Func<Point3d, Point3d> morph) => Shape != null && Shape.MorphPoints(morph);
 
         public Brep DuplicateBrep() => (Brep)Duplicate();
+
+        /// <summary>The kernel's copy of some faces as a brep of their own: the stand-in keeps no faces, so an empty brep.</summary>
+        public Brep DuplicateSubBrep(IEnumerable<int> faceIndices) => new Brep();
+
+        public static Brep CreateFromSurface(Surface surface) => surface?.ToBrep();
 
         /// <summary>A brep with the mesh's faces (the stand-in keeps the mesh as the brep's shape).</summary>
         public static Brep CreateFromMesh(Mesh mesh, bool trimmedTriangles) =>
@@ -143,6 +172,27 @@ namespace Rhino.Geometry
         public Brep[] Split(Brep cutter, double intersectionTolerance) => null;
 
         public double GetArea() => AreaMassProperties.Compute(Shape)?.Area ?? 0;
+
+        public double GetVolume() => IsSolid ? VolumeMassProperties.Compute(Shape)?.Volume ?? 0 : 0;
+
+        /// <summary>A brep of one face: the stand-in keeps no face list, so an open brep counts as one.</summary>
+        public bool IsSurface => Shape != null && !Shape.IsClosed;
+
+        /// <summary>The edge curves; the stand-in's brep keeps only its naked edges as curves.</summary>
+        public Curve[] DuplicateEdgeCurves(bool nakedOnly) => DuplicateNakedEdgeCurves(true, true);
+
+        /// <summary>The wireframe curves; the stand-in draws a brep by its edges.</summary>
+        public Curve[] GetWireframe(int density) => DuplicateEdgeCurves(false);
+
+        /// <summary>One brep holding all the given breps' faces.</summary>
+        public static Brep MergeBreps(IEnumerable<Brep> brepsToMerge, double tolerance)
+        {
+            var mesh = new Mesh();
+            int count = 0;
+            foreach (var b in brepsToMerge ?? Enumerable.Empty<Brep>())
+                if (b?.Shape != null) { mesh.Append(b.Shape); count++; }
+            return count == 0 ? null : new Brep { Shape = mesh };
+        }
 
         /// <summary>A flat face filling each closed planar curve (its sampled outline cut into triangles; holes are not cut out).</summary>
         public static Brep[] CreatePlanarBreps(IEnumerable<Curve> inputLoops)

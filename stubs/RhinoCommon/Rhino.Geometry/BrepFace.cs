@@ -18,6 +18,9 @@ namespace Rhino.Geometry
         public override bool Transform(Transform xform) => false;
         protected override GeometryBase DuplicateShallowCore() => new BrepFace();
 
+        /// <summary>The face with its direction reversed (the stand-in face keeps no surface, so nothing changes).</summary>
+        public BrepFace Reverse(int direction, bool inPlace) => inPlace ? this : (BrepFace)Duplicate();
+
         /// <summary>Untrimmed: the face is its whole surface.</summary>
         public bool IsSurface => true;
 
@@ -26,6 +29,12 @@ namespace Rhino.Geometry
             u = v = 0;
             return false;
         }
+
+        /// <summary>The face as a brep of its own (an empty brep: the stand-in face keeps no surface).</summary>
+        public Brep DuplicateFace(bool duplicateMeshes) => new Brep();
+
+        /// <summary>The face's surface, untrimmed (a copy of the stand-in face).</summary>
+        public Surface DuplicateSurface() => (Surface)DuplicateShallowCore();
 
         public PointFaceRelation IsPointOnFace(double u, double v) => PointFaceRelation.Exterior;
 }

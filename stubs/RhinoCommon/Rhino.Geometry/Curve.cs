@@ -108,6 +108,36 @@ namespace Rhino.Geometry
             return ts[i - 1] + f * (ts[i] - ts[i - 1]);
         }
 
+        /// <summary>The point at the given arc length from the start.</summary>
+        public Point3d PointAtLength(double length)
+        {
+            double t;
+            LengthParameter(length, out t);
+            return PointAt(t);
+        }
+
+        /// <summary>
+        /// The largest distance from curve A to curve B (maxDistance, at maxParameterA/B) and the smallest
+        /// (minDistance, at minParameterA/B), over 65 samples of A.
+        /// </summary>
+        public static bool GetDistancesBetweenCurves(Curve curveA, Curve curveB, double tolerance, out double maxDistance, out double maxDistanceParameterA, out double maxDistanceParameterB, out double minDistance, out double minDistanceParameterA, out double minDistanceParameterB)
+        {
+            maxDistance = maxDistanceParameterA = maxDistanceParameterB = 0;
+            minDistance = double.MaxValue;
+            minDistanceParameterA = minDistanceParameterB = 0;
+            if (curveA == null || curveB == null) return false;
+            for (int i = 0; i <= 64; i++)
+            {
+                double ta = curveA.Domain.ParameterAt(i / 64.0), tb;
+                var p = curveA.PointAt(ta);
+                if (!curveB.ClosestPoint(p, out tb)) return false;
+                double d = p.DistanceTo(curveB.PointAt(tb));
+                if (d > maxDistance) { maxDistance = d; maxDistanceParameterA = ta; maxDistanceParameterB = tb; }
+                if (d < minDistance) { minDistance = d; minDistanceParameterA = ta; minDistanceParameterB = tb; }
+            }
+            return true;
+        }
+
         /// <summary>The parameter at the given arc length from the start.</summary>
         public bool LengthParameter(double segmentLength, out double t)
         {
@@ -426,6 +456,18 @@ namespace Rhino.Geometry
             var ts = DivideByCount(segmentCount, includeEnds);
             points = ts?.Select(PointAt).ToArray();
             return ts;
+        }
+
+        /// <summary>The parameter at a fraction of the curve's length.</summary>
+        public bool NormalizedLengthParameter(double s, out double t) => LengthParameter(s * GetLength(), out t);
+
+        /// <summary>The parameters at the given fractions of the length; null if one cannot be found.</summary>
+        public double[] NormalizedLengthParameters(double[] s, double absoluteTolerance)
+        {
+            var result = new double[s.Length];
+            for (int i = 0; i < s.Length; i++)
+                if (!NormalizedLengthParameter(s[i], out result[i])) return null;
+            return result;
         }
 
         /// <summary>The point at a fraction of the curve's length.</summary>

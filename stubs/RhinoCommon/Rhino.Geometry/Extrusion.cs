@@ -12,5 +12,11 @@ namespace Rhino.Geometry
         public override BoundingBox GetBoundingBox(bool accurate) => BoundingBox.Empty;
         public override bool Transform(Transform xform) => true;
         protected override GeometryBase DuplicateShallowCore() => new Extrusion();
+
+        /// <summary>The kernel's extrusion of a planar curve along its plane normal: the stand-in makes none.</summary>
+        public static Extrusion Create(Curve planarCurve, double height, bool cap) => null;
+
+        /// <summary>The stand-in's extrusion holds no shape, so it is never a closed solid.</summary>
+        public bool IsSolid => false;
     }
 }

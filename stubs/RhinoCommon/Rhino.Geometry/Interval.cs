@@ -29,6 +29,7 @@ namespace Rhino.Geometry
         public bool IsSingleton => IsValid && _t0 == _t1;
 
         public double ParameterAt(double normalizedParameter) => _t0 + normalizedParameter * (_t1 - _t0);
+        public Interval NormalizedIntervalAt(Interval intervalParameter) => new Interval(NormalizedParameterAt(intervalParameter.T0), NormalizedParameterAt(intervalParameter.T1));
         public double NormalizedParameterAt(double intervalParameter) => _t1 == _t0 ? 0 : (intervalParameter - _t0) / (_t1 - _t0);
         public void Swap() { var t = _t0; _t0 = _t1; _t1 = t; }
         public void MakeIncreasing() { if (_t0 > _t1) Swap(); }

@@ -38,6 +38,16 @@ namespace Rhino.Geometry
         public BoundingBox BoundingBox => new BoundingBox(new[] { _from, _to });
 
         public Point3d PointAt(double t) => _from + (_to - _from) * t;
+
+        /// <summary>Lengthens the line by the given distances at its start and end.</summary>
+        public bool Extend(double startLength, double endLength)
+        {
+            if (!IsValid) return false;
+            var d = UnitTangent;
+            _from = _from - d * startLength;
+            _to = _to + d * endLength;
+            return true;
+        }
         public Point3d PointAtLength(double distance) => _from + UnitTangent * distance;
 
         public double ClosestParameter(Point3d testPoint)

@@ -22,6 +22,8 @@ namespace Rhino.Geometry
         public MeshFaceList Faces { get; }
         public MeshVertexNormalList Normals { get; }
         public MeshFaceNormalList FaceNormals { get; }
+        /// <summary>A colour per vertex (empty when the mesh is not coloured).</summary>
+        public Collections.MeshVertexColorList VertexColors { get; } = new Collections.MeshVertexColorList();
 
         [NonSerialized] Point3f[] _topologyOfVertices;
         [NonSerialized] MeshFace[] _topologyOfFaces;
@@ -379,6 +381,17 @@ namespace Rhino.Geometry
         }
 
         /// <summary>The nearest point on the mesh's faces (quads as two triangles).</summary>
+        /// <summary>The normal of the face the mesh point lies on.</summary>
+        public Vector3d NormalAt(MeshPoint meshPoint)
+        {
+            if (meshPoint == null || meshPoint.FaceIndex < 0 || meshPoint.FaceIndex >= Faces.Count) return Vector3d.Unset;
+            var f = Faces[meshPoint.FaceIndex];
+            Point3d a = Vertices[f.A], b = Vertices[f.B], c = Vertices[f.C];
+            var n = Vector3d.CrossProduct(b - a, c - a);
+            n.Unitize();
+            return n;
+        }
+
         public MeshPoint ClosestMeshPoint(Point3d testPoint, double maximumDistance)
         {
             MeshPoint best = null;

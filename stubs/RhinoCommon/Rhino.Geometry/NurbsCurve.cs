@@ -43,7 +43,7 @@ namespace Rhino.Geometry
         public Collections.NurbsCurveKnotList Knots => new Collections.NurbsCurveKnotList(
             () => _knots.Length, i => _knots[i], (i, k) => { _knots[i] = k; UpdateDomain(); });
 
-        NurbsCurve(NurbsCurve other)
+        public NurbsCurve(NurbsCurve other)
         {
             Degree = other.Degree;
             _points = (Point3d[])other._points.Clone();
@@ -55,6 +55,21 @@ namespace Rhino.Geometry
         public int Degree { get; }
         internal Point3d[] ControlPointArray => (Point3d[])_points.Clone();
         public int Order => Degree + 1;
+
+        /// <summary>True when both curves have the same degree and control points within tolerance (either may run the other way when ignoreParameterization).</summary>
+        public static bool IsDuplicate(NurbsCurve curveA, NurbsCurve curveB, bool ignoreParameterization, double tolerance)
+        {
+            if (curveA == null || curveB == null || curveA.Degree != curveB.Degree || curveA.Points.Count != curveB.Points.Count) return false;
+            int n = curveA.Points.Count;
+            bool same = true, reversed = ignoreParameterization;
+            for (int i = 0; i < n; i++)
+            {
+                var a = curveA.Points[i].Location;
+                same &= a.DistanceTo(curveB.Points[i].Location) <= tolerance;
+                reversed &= a.DistanceTo(curveB.Points[n - 1 - i].Location) <= tolerance;
+            }
+            return same || reversed;
+        }
         public bool IsRational => _weights.Any(w => w != 1.0);
 
         public override Interval Domain

@@ -22,6 +22,7 @@ namespace Rhino.Geometry
         public Point3d Corner(int index) => _plane.PointAt(index == 0 || index == 3 ? _x.T0 : _x.T1, index < 2 ? _y.T0 : _y.T1);
 
         /// <summary>The four corners and the first again, counter-clockwise from (x min, y min).</summary>
+        public NurbsCurve ToNurbsCurve() => ToPolyline().ToNurbsCurve();
         public Polyline ToPolyline() => new Polyline(new[] { Corner(0), Corner(1), Corner(2), Corner(3), Corner(0) });
 
         public bool Transform(Transform xform) => _plane.Transform(xform);

@@ -10,6 +10,8 @@ namespace Rhino.Geometry
 
         public Point3d Center { get; set; }
         public double Radius { get; set; }
+        public bool IsValid => Center.IsValid && RhinoMath.IsValidDouble(Radius) && Radius > 0;
+        public BoundingBox BoundingBox => new BoundingBox(Center - new Vector3d(Radius, Radius, Radius), Center + new Vector3d(Radius, Radius, Radius));
 
         /// <summary>Longitude (0..2π, around world Z) and latitude (−π/2..π/2) of the direction from the centre to the point.</summary>
         public bool ClosestParameter(Point3d testPoint, out double longitudeRadians, out double latitudeRadians)

@@ -74,6 +74,8 @@ namespace Rhino.Input.Custom
             return Add(new CommandLineOption(m_options.Count + 1, englishName) { Toggle = toggleValue });
         }
 
+        public int AddOptionToggle(Rhino.UI.LocalizeStringPair optionName, ref OptionToggle toggleValue) => AddOptionToggle(optionName.English, ref toggleValue);
+
         public int AddOptionList(string englishOptionName, IEnumerable<string> listValues, int listCurrentIndex)
         {
             return Add(new CommandLineOption(m_options.Count + 1, englishOptionName) { ListValues = listValues.ToArray(), CurrentListOptionIndex = listCurrentIndex });

@@ -113,5 +113,50 @@ namespace Rhino.Input.Custom
         protected virtual void OnPostDrawObjects(Rhino.Display.DrawEventArgs e) { }
         /// <summary>Typed points are always read from the input.</summary>
         public void AcceptPoint(bool enable) { }
+
+        bool m_snapToCurves;
+
+        /// <summary>With snapping on, the picked point goes to the nearest curve of the document.</summary>
+        public void EnableSnapToCurves(bool enable)
+        {
+            m_snapToCurves = enable;
+        }
+
+        /// <summary>
+        /// The curve object the picked point lies on (the nearest curve when snapping to curves, else one within the
+        /// document's tolerance), or null.
+        /// </summary>
+        public Rhino.DocObjects.ObjRef PointOnObject()
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            if (doc == null || !m_point.IsValid)
+                return null;
+            Rhino.DocObjects.RhinoObject best = null;
+            double bestDistance = m_snapToCurves ? double.MaxValue : doc.ModelAbsoluteTolerance;
+            foreach (var obj in doc.Objects.GetObjectList(Rhino.DocObjects.ObjectType.Curve))
+            {
+                var curve = obj.Geometry as Curve;
+                double t;
+                if (curve == null || !curve.ClosestPoint(m_point, out t))
+                    continue;
+                double distance = curve.PointAt(t).DistanceTo(m_point);
+                if (distance <= bestDistance)
+                {
+                    bestDistance = distance;
+                    best = obj;
+                }
+            }
+            return best == null ? null : new Rhino.DocObjects.ObjRef(best);
+        }
+
+        /// <summary>The curve PointOnObject finds, with the picked point's parameter on it; null when there is none.</summary>
+        public Curve PointOnCurve(out double t)
+        {
+            t = double.NaN;
+            var curve = PointOnObject()?.Curve();
+            if (curve == null || !curve.ClosestPoint(m_point, out t))
+                return null;
+            return curve;
+        }
     }
 }

@@ -10,6 +10,9 @@ namespace Rhino.Input.Custom
             OnValue = onValue;
         }
 
+        public OptionToggle(bool initialValue, Rhino.UI.LocalizeStringPair offValue, Rhino.UI.LocalizeStringPair onValue)
+            : this(initialValue, offValue.English, onValue.English) { }
+
         public bool CurrentValue { get; set; }
         internal string OffValue { get; }
         internal string OnValue { get; }

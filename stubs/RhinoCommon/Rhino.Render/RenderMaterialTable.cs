@@ -14,6 +14,8 @@ namespace Rhino.Render
 
         public int Count => m_materials.Count;
 
+        public RenderMaterial this[int index] => m_materials[index];
+
         internal void Add(RenderMaterial material)
         {
             if (!m_materials.Contains(material))

@@ -11,5 +11,7 @@ namespace Rhino.Render
         public Rhino.Display.BackgroundStyle BackgroundStyle { get; set; }
         /// <summary>True while renders take the viewport's size rather than ImageSize.</summary>
         public bool UseViewportSize { get; set; } = true;
+        public System.Drawing.Color BackgroundColorTop { get; set; } = System.Drawing.Color.White;
+        public System.Drawing.Color BackgroundColorBottom { get; set; } = System.Drawing.Color.White;
     }
 }

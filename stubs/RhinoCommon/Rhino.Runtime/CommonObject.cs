@@ -10,11 +10,15 @@ namespace Rhino.Runtime
         ArchivableDictionary _userDictionary;
 
         public ArchivableDictionary UserDictionary => _userDictionary ?? (_userDictionary = new ArchivableDictionary());
+        [NonSerialized] Rhino.DocObjects.Custom.UserDataList _userData;
+        /// <summary>The custom data attached to the object; copies of the object get copies of it.</summary>
+        public Rhino.DocObjects.Custom.UserDataList UserData => _userData ?? (_userData = new Rhino.DocObjects.Custom.UserDataList());
         public bool Disposed { get; private set; }
         public virtual bool IsValid => true;
 
         internal void CopyUserDataFrom(CommonObject source)
         {
+            if (source?._userData != null) UserData.CopyFrom(source._userData);
             if (source?._userDictionary == null) return;
             _userDictionary = new ArchivableDictionary();
             _userDictionary.AddContentsFrom(source._userDictionary);

@@ -34,5 +34,28 @@ namespace Rhino.UI
                 return true;
             }
         }
+
+        /// <summary>Lets the user pick one of the items from a drop-down list in a small modal dialog; the item picked,
+        /// or null when cancelled.</summary>
+        public static object ShowComboListBox(string title, string message, System.Collections.IList items)
+        {
+            using (var form = new Form { Text = title, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ClientSize = new System.Drawing.Size(360, 100) })
+            {
+                var label = new Label { Text = message, Left = 8, Top = 8, AutoSize = true };
+                var box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 8, Top = 30, Width = 344 };
+                foreach (var item in items)
+                    box.Items.Add(item);
+                if (box.Items.Count > 0)
+                    box.SelectedIndex = 0;
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 196, Top = 68 };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Left = 277, Top = 68 };
+                form.Controls.AddRange(new Control[] { label, box, ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                if (form.ShowDialog(RhinoApp.MainApplicationWindow) != DialogResult.OK)
+                    return null;
+                return box.SelectedItem;
+            }
+        }
     }
 }

@@ -83,6 +83,8 @@ namespace Rhino
         }
 
         /// <summary>The stand-in has no script engine: the script is written to the command line and reported as not run.</summary>
+        public static bool RunScript(string script, string mruDisplayString, bool echo) => RunScript(script, echo);
+
         public static bool RunScript(string script, bool echo)
         {
             WriteLine("Script not run: " + script);
@@ -134,6 +136,12 @@ namespace Rhino
 
         /// <summary>Runs the method on the host's thread (the stand-in's commands and events all run on it, so it runs
         /// at once).</summary>
+        /// <summary>Runs the action on the main thread and returns when it is done (the stand-in host runs it in place).</summary>
+        public static void InvokeAndWait(Action action)
+        {
+            action?.Invoke();
+        }
+
         public static void InvokeOnUiThread(Delegate method, params object[] args)
         {
             method.DynamicInvoke(args);

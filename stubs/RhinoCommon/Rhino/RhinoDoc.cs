@@ -53,7 +53,10 @@ namespace Rhino
         public BitmapTable Bitmaps { get; }
         public ViewTable Views { get; }
         public Rhino.Render.RenderEnvironmentTable RenderEnvironments { get; } = new Rhino.Render.RenderEnvironmentTable();
-        public Rhino.Render.RenderSettings RenderSettings { get; } = new Rhino.Render.RenderSettings();
+        public DimStyleTable DimStyles { get; } = new DimStyleTable();
+        /// <summary>The unit of the layout pages' sizes.</summary>
+        public UnitSystem PageUnitSystem { get; set; } = UnitSystem.Millimeters;
+        public Rhino.Render.RenderSettings RenderSettings { get; set; } = new Rhino.Render.RenderSettings();
 
         /// <summary>The document's user strings.</summary>
         public StringTable Strings { get; } = new StringTable();
@@ -120,10 +123,13 @@ namespace Rhino
             return m_readFileVersion;
         }
 
+        /// <summary>Opens a model file as the host's document (see OpenDocument); false when it can't be read.</summary>
+        public static bool OpenFile(string path) => OpenDocument(path) != null;
+
         /// <summary>Opens a model file (the stand-in's own form, see File3dm) as the host's document: the current one is
         /// closed, the file's objects are added, and BeginOpenDocument and EndOpenDocument are raised. Null when the file
         /// can't be read.</summary>
-        public static RhinoDoc OpenFile(string path)
+        internal static RhinoDoc OpenDocument(string path)
         {
             if (!System.IO.File.Exists(path))
                 return null;
@@ -198,6 +204,6 @@ namespace Rhino
         public string Path { get; internal set; } = string.Empty;
         public bool WriteFile(string path, Rhino.FileIO.FileWriteOptions options) { var model = new Rhino.FileIO.File3dm(); foreach (var obj in Objects) if (obj.Geometry is Mesh) model.Objects.AddMesh((Mesh)obj.Geometry, obj.Attributes); if (!model.Write(path, null)) return false; Path = path; return true; }
         /// <summary>Opens (or, in import mode, adds) a model file into the host's document.</summary>
-        public static bool ReadFile(string path, Rhino.FileIO.FileReadOptions options) { if (options != null && options.ImportMode) { var model = Rhino.FileIO.File3dm.Read(path); if (model == null || ActiveDoc == null) return false; foreach (var obj in model.Objects) ActiveDoc.Objects.Add(obj.Geometry, obj.Attributes); return true; } var doc = OpenFile(path); if (doc == null) return false; doc.Path = path; return true; }
+        public static bool ReadFile(string path, Rhino.FileIO.FileReadOptions options) { if (options != null && options.ImportMode) { var model = Rhino.FileIO.File3dm.Read(path); if (model == null || ActiveDoc == null) return false; foreach (var obj in model.Objects) ActiveDoc.Objects.Add(obj.Geometry, obj.Attributes); return true; } var doc = OpenDocument(path); if (doc == null) return false; doc.Path = path; return true; }
     }
 }

@@ -9,6 +9,7 @@ namespace Rhino
         public const float UnsetSingle = -1.234321e+38f;
         public const double ZeroTolerance = 2.3283064365386963e-10;
         public const double SqrtEpsilon = 1.490116119385000000e-8;
+        public const double TwoPI = 2.0 * Math.PI;
 
         public static bool IsValidDouble(double x) => x != UnsetValue && !double.IsInfinity(x) && !double.IsNaN(x);
         public static bool IsValidSingle(float x) => x != UnsetSingle && !float.IsInfinity(x) && !float.IsNaN(x);

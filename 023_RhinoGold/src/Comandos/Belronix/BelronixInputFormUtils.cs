@@ -8,7 +8,7 @@ using Rhino.UI;
 using RGLocalization;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.Forms;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Libraries;
 using EvroTra.Materials;
 using EvroTra.Objects;
@@ -224,13 +224,12 @@ namespace RhinoGold.Comandos.Belronix
                     // to the secondary cast types.
                     if (largestMetal.Key == control.RhinoObjects)
                     {
-                        // The largest metal gets the primary cast types, and every other metal
-                        // gets the "2" variants.
-                        castingMode = polished ? CamJobMetalCastType.PolishedPrintedCut : CamJobMetalCastType.Printed;
+                        // The largest metal is the base casting, and every other metal a trim.
+                        castingMode = CamJobMetalCastType.Base;
                     }
                     else
                     {
-                        castingMode = polished ? CamJobMetalCastType.PolishedPrintedCut2 : CamJobMetalCastType.Printed2;
+                        castingMode = CamJobMetalCastType.Trim;
                     }
 
                     string material =  control.SpecificMaterial;
@@ -241,7 +240,7 @@ namespace RhinoGold.Comandos.Belronix
                         global::Belronix.Web.API.v2.Models.Cam.MetalQualityOption quality;
 
                         RhinoGoldMaterial rgM;
-                        LibraryMaterial.GetMaterialFromName(material, out rgM);
+                        EvroTra.Kernel.LibraryMaterial.GetMaterialFromName(material, out rgM);
 
                         var result = belronix.ConvertToBelronixMaterial(rgM.IxvanorId, out quality);
 

@@ -53,7 +53,7 @@ namespace RhinoGold.Comandos.Belronix
 
             // Licence is checked first, so no later step runs, even analytics, without a valid
             // licence.
-            if (!RhinoGoldPlugIn.ThePlugin.ClientContext.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(Localize.sThereisaproblemoflicense);
                 return Rhino.Commands.Result.Failure;

@@ -1,6 +1,5 @@
 using RhinoGold.Comandos.Cloud.Publish;
 using RhinoGold.UI.Forms;
-using EvroTra.Utils;
 using Belronix.Web.API.v2.Models;
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Belronix

@@ -102,7 +102,7 @@ namespace RhinoGold.Comandos.Belronix
                 if (jobSendingErrors != null)
                 {
                     errors.Add(Localize.sConnection_error_please_check_your_internet_connection_and_try_again_If_the_error_persist_please_contact_support);
-                    errors.AddRange(jobSendingErrors.Select(x => x.Error));
+                    errors.AddRange(jobSendingErrors.Select(x => x.Message));
                 }
             }
             else

@@ -1,18 +1,7 @@
 using DevComponents.DotNetBar;
 using EvroTra;
-using EvroTra.CommandHelpers.Base;
-using EvroTra.Configuracion;
-using EvroTra.ConfiguracionDownload;
-using EvroTra.Ializables;
-using EvroTra.Initializable;
-using EvroTra.ManufacturingPackage;
 using EvroTra.MyIxvanor;
-using EvroTra.MyIxvanor.UserInformationAttributes;
 using EvroTra.Objects;
-using EvroTra.UI.Entidades.Premium.Formularios;
-using EvroTra.UI.Forms;
-using EvroTra.UI.Forms.RenderStudio;
-using EvroTra.UI.Forms.IxsaRex;
 using EvroTra.Web.WebApi;
 
 using Belronix.Web.API.v2.Models;
@@ -22,7 +11,6 @@ using System.Windows.Forms;
 
 
 using RGLocalization;
-using IXVANOR.MyIxvanorManager;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.Forms;
 

@@ -12,10 +12,10 @@ using DevComponents.DotNetBar;
 using Rhino;
 using RhinoGold.UI.Buttons;
 using EvroTra.Web.WebApi;
-using EvroTra.Web.API;
 using EvroTra.Web.ApiResponses;
 using RhinoGold.Comandos.Cloud.Publish;
-using RhinoGold.Comandos.UI.IXVANOR.Authentication;
+using RGLocalization;
+using Font = System.Drawing.Font;
 
 namespace RhinoGold.Comandos.Belronix
 {

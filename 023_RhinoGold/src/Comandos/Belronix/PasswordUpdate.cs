@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using RhinoGold.UI.Global;
-using RhinoGold.UI.Global.Util;
 
 using RGLocalization;
 
-using EvroTra.Api.Guardian.Ixvanor;
 using EvroTra.MyIxvanor;
-using EvroTra.Util.WebClient;
 using EvroTra.Web.ApiResponses;
 using EvroTra.Web.WebApi;
 

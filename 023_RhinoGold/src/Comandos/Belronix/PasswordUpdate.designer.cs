@@ -62,7 +62,7 @@ namespace RhinoGold.Comandos.Belronix
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.pictureBox_logo.BackColor = System.Drawing.Color.White;
-            this.pictureBox_logo.BackgroundImage = global::RhinoGold.Comandos.Properties.Resources.IXVANOR_LogoBlue256;
+            this.pictureBox_logo.BackgroundImage = global::RhinoGold.Properties.Resources.IXVANOR_LogoBlue256;
             this.pictureBox_logo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox_logo.ForeColor = System.Drawing.Color.Black;
             this.pictureBox_logo.InitialImage = null;

@@ -38,7 +38,7 @@ namespace RhinoGold.Comandos.Braverio
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            if (!RhinoGoldPlugIn.ThePlugin.m_Licence.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
                 return Result.Failure;

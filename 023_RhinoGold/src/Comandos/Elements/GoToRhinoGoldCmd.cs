@@ -89,7 +89,7 @@ namespace RhinoGold.Comandos.Elements
 
             // The copy is only made when the saved file exists on disk; an unsaved document falls
             // through to the error message below.
-            if (File.Exists(name))
+            if (System.IO.File.Exists(name))
             {
                 var extension = Path.GetExtension(name);
                 // Strips the extension so "ring.3dm" becomes "ring", giving "ring_WF.3dm" as the
@@ -101,7 +101,7 @@ namespace RhinoGold.Comandos.Elements
                 int num = 1;
                 // Probes "_WF1", "_WF2" and so on until a free name is found, so earlier copies
                 // that may still be open are never overwritten.
-                while (File.Exists(newName))
+                while (System.IO.File.Exists(newName))
                 {
                     newName = baseName + string.Format("_WF{0}.3dm", num);
                     num++;
@@ -109,7 +109,7 @@ namespace RhinoGold.Comandos.Elements
 
                 // Overwrite is requested, but the loop above already guarantees the target name
                 // does not exist.
-                File.Copy(name, newName, true);
+                System.IO.File.Copy(name, newName, true);
 
                 // RhinoGold.exe is expected next to this assembly; if it is absent the command
                 // reports failure even though the copy was made.
@@ -117,7 +117,7 @@ namespace RhinoGold.Comandos.Elements
                 if (path != null)
                 {
                     var rhinoGoldPath = Path.Combine(path, "RhinoGold.exe");
-                    if (File.Exists(rhinoGoldPath))
+                    if (System.IO.File.Exists(rhinoGoldPath))
                     {
                         //Launch RhinoGold with the copied file.
                         Process process = new Process

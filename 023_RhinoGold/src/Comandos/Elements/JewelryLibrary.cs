@@ -70,7 +70,7 @@ namespace RhinoGold.Comandos.Elements
 
             RhinoGoldPlugIn.ThePlugin.AnalyticsAddCommand(EnglishName);
 
-            if (!RhinoGoldPlugIn.ThePlugin.gemAnalyzer.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(Localize.sThereisaproblemoflicense);
                 return Result.Failure;

@@ -5,7 +5,7 @@ using Rhino.Commands;
 using RhinoGold.RhinoGoldSystem.Content;
 using EvroTra;
 using EvroTra.Manufacturing;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using Rhino;
 using System.Runtime.InteropServices;
 using System.Linq;
@@ -89,7 +89,7 @@ namespace RhinoGold.Comandos.Elements
         /// <returns></returns>
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            if (!RhinoGoldPlugIn.ThePlugin.Analytics.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
                 return Result.Failure;
@@ -124,7 +124,7 @@ namespace RhinoGold.Comandos.Elements
                 }
             }
 
-            var meshParams = RhinoGoldSettings.Settings.GetMeshingParams(MeshingResolution.Normal);
+            var meshParams = RhinoGoldSettings.Settings.GetMeshingParams(MeshingResolution.Medium);
             stl = new STLCreator(geometryList, meshParams);
             // Generate's return value is named quiet but is not used; the deletes below pass a
             // literal true.
@@ -216,7 +216,7 @@ namespace RhinoGold.Comandos.Elements
                 }
             }
 
-            var meshParams = RhinoGoldSettings.Settings.GetMeshingParams(MeshingResolution.Normal);
+            var meshParams = RhinoGoldSettings.Settings.GetMeshingParams(MeshingResolution.Medium);
             stl = new STLCreator(geometryList, meshParams);
             
             //Set value progressbar

@@ -235,7 +235,7 @@ namespace RhinoGold.Comandos.Elements
 			
 			Bitmap image;
 			var imagePath = Path.Combine(categoryImagesFolder, category.Name + StringTable.Get(50004));
-			if (File.Exists(imagePath))
+			if (System.IO.File.Exists(imagePath))
 			{
 				try
 				{
@@ -275,7 +275,7 @@ namespace RhinoGold.Comandos.Elements
 		{
 			var path = Path.Combine(elementsFolder, StringTable.Get(416323));
 			
-			if (!File.Exists(path))
+			if (!System.IO.File.Exists(path))
 			{
 				InitializeUpdateDates(categoryList);
 			}
@@ -396,7 +396,7 @@ namespace RhinoGold.Comandos.Elements
 									var previewPath = Path.Combine(previewsFolder, fileName);
 									var lowPreviewPath = Path.ChangeExtension(previewPath, StringTable.Get(50044));
 									
-									if (!File.Exists(previewPath))
+									if (!System.IO.File.Exists(previewPath))
 									{
 										var tuple = new Tuple<Bitmap, Bitmap>(new Bitmap(noImage), null);
 										images.Add(model.Guid, tuple);
@@ -405,7 +405,7 @@ namespace RhinoGold.Comandos.Elements
 									{
 										
 										var image = new Bitmap(previewPath);
-										var lowImage = !File.Exists(lowPreviewPath) ? image : new Bitmap(lowPreviewPath);
+										var lowImage = !System.IO.File.Exists(lowPreviewPath) ? image : new Bitmap(lowPreviewPath);
 										var tuple = new Tuple<Bitmap, Bitmap>(image, lowImage);
 										images.Add(model.Guid, tuple);
 									}
@@ -863,7 +863,7 @@ namespace RhinoGold.Comandos.Elements
 		private void NetUtils_OnDownloadCompleted(object sender, DownloadCompletedEventArgs e)
 		{
 			var responseStatus = new ResponseStatus();
-			if (!File.Exists(e.FilePath))
+			if (!System.IO.File.Exists(e.FilePath))
 			{
 				responseStatus.Error = ResponseStatus.ErrorType.Error;
 				responseStatus.Succes = false;
@@ -891,9 +891,9 @@ namespace RhinoGold.Comandos.Elements
 			var status = e.Status;
 			if (e.FilePath != null)
 			{
-				if (File.Exists(e.FilePath))
+				if (System.IO.File.Exists(e.FilePath))
 				{
-					File.Delete(e.FilePath);
+					System.IO.File.Delete(e.FilePath);
 				}
 			}
 			if (status.Succes || status.Error == ResponseStatus.ErrorType.Error)
@@ -1055,7 +1055,7 @@ namespace RhinoGold.Comandos.Elements
 				var undoRecord = RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sElements___Adding);
 				
 				var tracked = ElementsAPI.TrackModel(clickItem.Text, out var trackResponse);
-				if (RhinoGoldPlugIn.ThePlugin.CurrentLicense.LicenseType != global::IXVANOR.License.Commercial && RhinoGoldPlugIn.ThePlugin.CurrentLicense.LicenseType != global::IXVANOR.License.Rental)
+				if (RhinoGoldPlugIn.ThePlugin.LicenseManager.Account.LicenseType != global::IXVANOR.License.Commercial && RhinoGoldPlugIn.ThePlugin.LicenseManager.Account.LicenseType != global::IXVANOR.License.Rental)
 				{
 					MessageBox.Show(Localize.sRhinoGold_Elements_is_only_available_in_Commercial_license, Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
@@ -1071,14 +1071,14 @@ namespace RhinoGold.Comandos.Elements
 						LoadPreset(program);
 						try
 						{
-							File.Delete(program);
+							System.IO.File.Delete(program);
 						}
 						catch
 						{
 						}
 						try
 						{
-							File.Delete(Path.ChangeExtension(program, StringTable.Get(417819)));
+							System.IO.File.Delete(Path.ChangeExtension(program, StringTable.Get(417819)));
 						}
 						catch
 						{
@@ -1137,7 +1137,7 @@ namespace RhinoGold.Comandos.Elements
 					try
 					{
 						Directory.Delete(text, true);
-						File.Delete(program);
+						System.IO.File.Delete(program);
 					}
 					catch
 					{

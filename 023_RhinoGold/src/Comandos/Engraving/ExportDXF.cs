@@ -66,7 +66,7 @@ namespace RhinoGold.Comandos.Engraving
                 return Result.Cancel;
             }
 
-            SaveFileDialog fileDialog = new SaveFileDialog();
+            System.Windows.Forms.SaveFileDialog fileDialog = new System.Windows.Forms.SaveFileDialog();
             fileDialog.Filter = RGLocalization.Localize.sExportDXFFilter;
             if (!(fileDialog.ShowDialog() == DialogResult.OK))
             {

@@ -34,7 +34,7 @@ namespace RhinoGold.Comandos.File
 
     protected override Result RunCommand(RhinoDoc doc, RunMode mode)
     {
-      var pluginOk = RhinoGoldPlugIn.ThePlugin.LicenseChecker.ActiveLicense();
+      var pluginOk = RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid();
       if (!pluginOk)
       {
         RhinoApp.WriteLine(Localize.sThereisaproblemoflicense);
@@ -42,7 +42,7 @@ namespace RhinoGold.Comandos.File
       }
 
       // Open File Dialog
-      var dialogOpen = new OpenFileDialog() { Filter = Localize.RhinoGold_Zip_File };
+      var dialogOpen = new System.Windows.Forms.OpenFileDialog() { Filter = Localize.RhinoGold_Zip_File };
       if (dialogOpen.ShowDialog() != DialogResult.OK) return Result.Failure;
 
       var filePath = dialogOpen.FileName;

@@ -31,7 +31,7 @@ namespace RhinoGold.Comandos.File
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            var pluginOk = RhinoGoldPlugIn.ThePlugin.LicenseChecker.ActiveLicense();
+            var pluginOk = RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid();
             if (!pluginOk)
             {
                 RhinoApp.WriteLine(Localize.sThereisaproblemoflicense);
@@ -54,7 +54,7 @@ namespace RhinoGold.Comandos.File
 
             // The temporary .3dm is removed so only the archive remains; this runs whether or not
             // zipping succeeded.
-            File.Delete(fileName3Dm);
+            System.IO.File.Delete(fileName3Dm);
             return Result.Success;
         }
     }

@@ -7,7 +7,6 @@ using Rhino.Geometry;
 using Rhino.UI;
 using RhinoGold.RhinoGoldSystem.Content;
 
-using RhinoGold.RhinoGoldSystem.Tools;
 using EvroTra.Display;
 
 namespace RhinoGold.Comandos.General

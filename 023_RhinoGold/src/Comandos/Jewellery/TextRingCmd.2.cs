@@ -6,7 +6,6 @@ using Rhino.Geometry;
 using Rhino.Commands;
 
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.Comandos.Jewellery.Text_Ring;
 using RhinoGold.Comandos.Jewellery.CurveRing;
 
 namespace RhinoGold.Comandos.Jewellery

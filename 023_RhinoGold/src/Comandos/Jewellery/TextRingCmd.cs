@@ -8,20 +8,13 @@ using Rhino.Display;
 using Rhino.Input.Custom;
 using Rhino.DocObjects;
 using RGLocalization;
-using RhinoGold.Comandos.Base.TabControlUserControl;
 
 using Rhino.Input;
 using Rhino.Render;
 
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Gems;
-using RhinoGold.RhinoGoldSystem.Helpers;
-using RhinoGold.RhinoGoldSystem.Manager;
-using RhinoGold.RhinoGoldSystem.Settings;
-using RhinoGold.RhinoGoldSystem.Primitives;
 
 using ExtensionLibrary;
-using RhinoGold.RhinoGoldSystem.Enum;
 using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Jewellery

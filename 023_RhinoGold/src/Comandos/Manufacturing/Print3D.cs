@@ -50,7 +50,7 @@ namespace RhinoGold.Comandos.Manufacturing
 
             // Checked before anything else, so no dialog, lookup or export runs without a valid
             // license.
-            if (!RhinoGoldPlugIn.ThePlugin.License.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
                 return Result.Failure;
@@ -68,13 +68,13 @@ namespace RhinoGold.Comandos.Manufacturing
             {
                 foreach (var file in Directory.GetFiles(EvroTra.RhinoGoldSettings.Settings.Folder3DPrinters, "*.rgPrinter3D"))
                 {
-                    EvroTra.Manufacturing.Printer3Dcam p = new EvroTra.Manufacturing.Printer3Dcam();
-                    p.Load(Path.GetFileNameWithoutExtension(file));
+                    EvroTra.Manufacturing.Printer3Dcam printer = new EvroTra.Manufacturing.Printer3Dcam();
+                    printer.Load(Path.GetFileNameWithoutExtension(file));
                     // The stored name must equal "Manufacturer : MachineName" exactly, with one
                     // space either side of the colon; the first matching file wins.
-                    if (p.Manufacturer + " : " + p.MachineName == impresora)
+                    if (printer.Manufacturer + " : " + printer.MachineName == impresora)
                     {
-                        maquina = p;
+                        maquina = printer;
                         break;
                     }
                 }

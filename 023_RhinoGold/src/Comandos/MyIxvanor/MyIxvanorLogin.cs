@@ -18,7 +18,7 @@ namespace RhinoGold.Comandos.MyIxvanor
     using EvroTra;
     using EvroTra.MyIxvanor;
 
-    using IXVANOR;
+    using global::IXVANOR;
 
     using Icons;
 

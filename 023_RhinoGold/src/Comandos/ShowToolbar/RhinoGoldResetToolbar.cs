@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using RGKernel.Analytics;
 using Rhino;
 using Rhino.Commands;
 using Rhino.UI;

@@ -50,7 +50,7 @@ namespace RhinoGold.Comandos.Testing
                 var fileNameSetup = dlg.FileName;
 
                 // The whole file is read into memory before hashing.
-                var fileData = File.ReadAllBytes(fileNameSetup);
+                var fileData = System.IO.File.ReadAllBytes(fileNameSetup);
                 using (var sha512 = new SHA512CryptoServiceProvider())
                 {
                     // The 64 hash bytes become uppercase hex pairs joined by hyphens, 191

@@ -8,13 +8,10 @@ using DevComponents.DotNetBar;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.Geometry.Intersect;
-using RhinoGold.Help;
 using RhinoGold.Properties;
-using RhinoGold.Settings;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.UI.Controls;
-using RTools_NET.Utility;
-using IXVANOR.Controls;
+using Point = System.Drawing.Point;
 
 namespace RhinoGold.Comandos.Testing
 {

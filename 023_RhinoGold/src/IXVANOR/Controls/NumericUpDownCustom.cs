@@ -1,5 +1,4 @@
 using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 using Rhino;
 using Rhino.Geometry;
 using System;
@@ -9,6 +8,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using Point = System.Drawing.Point;
 
 namespace RhinoGold.IXVANOR.Controls
 {

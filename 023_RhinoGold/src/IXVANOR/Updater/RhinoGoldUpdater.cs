@@ -4,8 +4,9 @@ using System.Threading.Tasks;
 using IXVANOR;
 using IXVANOR.NetUtils.Api;
 using IXVANOR.Updater;
+using IXVANOR.Product;
+using IXVANOR.UI;
 using RGLocalization;
-using RhinoGold.UI.Updates;
 using System.Collections.Generic;
 using Rhino.PlugIns;
 using Rhino;
@@ -64,7 +65,7 @@ namespace RhinoGold.IXVANOR.Updater
 		#endregion
 
 		#region Get Files
-		private static KeyValuePair<string,string> ShowCheckUpdateResult(ResponseParser<DataCheckUpdates> response)
+		private static KeyValuePair<string,string> ShowCheckUpdateResult(ResponseParser<DataUpdaterResponse> response)
 		{
 			try
 			{

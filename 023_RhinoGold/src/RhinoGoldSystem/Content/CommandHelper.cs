@@ -131,7 +131,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
                 {
                     foreach (var transform in _InputTransforms)
                     {
-                        var newID = RhinoDoc.ActiveDoc.Objects.TransformWithHistory(item, transform);
+                        var newID = RhinoDoc.ActiveDoc.Objects.TransformWithHistory(item.Id, transform);
                         var obj = RhinoDoc.ActiveDoc.Objects.Find(newID);
                         // A copy that cannot be found after the transform is skipped and gets no
                         // group.

@@ -22,7 +22,6 @@ using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Objects.Support;
 using EvroTra.Tools;
-using EvroTra.Tools.Render;
 using RhinoGold.Comandos.Animation.AnimationStudio;
 using RhinoGold.Comandos.File.MigratorAssistant;
 using EvroTra.Materials;
@@ -426,7 +425,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
                 if (obj is IRhinoGoldObject)
                 {
                     var rgObject = obj as IRhinoGoldObject;
-                    rgObject.Save();
+                    (rgObject as ISave)?.Save();
                 }
             }
         }

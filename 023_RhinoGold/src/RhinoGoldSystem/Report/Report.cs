@@ -130,7 +130,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
                     Kernel.LibraryMaterial.GetMaterialFromId(new Guid(kv.Key), out RhinoGoldMaterial mat);
                     switch (mat.MaterialType)
                     {
-                        case RhinoGoldMaterialType.MetalType:
+                        case RhinoGoldMaterialType.Metal:
                             {
                                 var bb = new BoundingBox();
                                 foreach (var ro in kv.Value)
@@ -141,7 +141,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
                                 reportObject.Metals.Add(ItemReportObject.GenerateGroupItem(kv.Value, mat.Name, mat.Density, true, RhinoDoc.ActiveDoc.Groups.GroupName(i), bb));
                                 break;
                             }
-                        case RhinoGoldMaterialType.GemType:
+                        case RhinoGoldMaterialType.Gem:
                             break;
                         default:
                             {
@@ -168,7 +168,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
                 Kernel.LibraryMaterial.GetMaterialFromId(new Guid(kv.Key), out var mat);
                 switch (mat.MaterialType)
                 {
-                    case RhinoGoldMaterialType.MetalType:
+                    case RhinoGoldMaterialType.Metal:
 
                         {
                             foreach (var ro in kv.Value)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RhinoGold.UI.VisualObjet;
 using Rhino;
 using Rhino.DocObjects;
 using static EvroTra.Kernel;

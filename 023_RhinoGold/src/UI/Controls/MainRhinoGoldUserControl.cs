@@ -37,6 +37,18 @@ namespace RhinoGold.UI.Controls
             }
         }
 
+        /// <summary>
+        /// A tool's panel, named by its command's English name.
+        /// </summary>
+        public MainRhinoGoldUserControl(string commandName)
+            : this()
+        {
+            CommandName = commandName;
+        }
+
+        /// <summary>The English name of the command that opened the panel (empty for panels made without one).</summary>
+        public string CommandName { get; protected set; } = string.Empty;
+
         #endregion
 
         #region Public

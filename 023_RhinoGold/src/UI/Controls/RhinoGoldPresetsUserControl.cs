@@ -26,7 +26,7 @@ namespace RhinoGold.UI.Controls
         protected string _elementsPath;
         protected string _elementsPresetsPath;
         protected string _presetPath;
-        private readonly Color _transparent;
+        private static Color _transparent;
         private string _type;
         private List<BasePreset> _allpresets;
 
@@ -97,7 +97,28 @@ namespace RhinoGold.UI.Controls
             listViewPresets.SetDarkTheme();
         }
 
-        public Image FixedSize(Image imgPhoto, int width, int height)
+        /// <summary>A tool's preset panel, named by its command's English name.</summary>
+        public RhinoGoldPresetsUserControl(string commandName)
+            : this()
+        {
+            CommandName = commandName;
+        }
+
+        /// <summary>The element or preset file last clicked.</summary>
+        protected string PresetPath => _presetPath;
+
+        /// <summary>Points the element and preset galleries at the tool's folders (see LoadPresetsType).</summary>
+        protected void SetElementsFolder(string type) => LoadPresetsType(type);
+
+        /// <summary>The panel's tabs and toolbar buttons under the names the tool panels use.</summary>
+        protected DevComponents.DotNetBar.TabControl tabControl => tabControlMain;
+        protected ButtonX undoButton => buttonUndo;
+        protected ButtonX redoButton => buttonXRedo;
+        protected ButtonX okButton => buttonXOK;
+        protected ButtonX cancelButton => buttonXCancel;
+        protected ButtonX helpButton => buttonXHelp;
+
+        public static Image FixedSize(Image imgPhoto, int width, int height)
         {
             var sourceWidth = imgPhoto.Width;
             var sourceHeight = imgPhoto.Height;
@@ -293,6 +314,29 @@ namespace RhinoGold.UI.Controls
         {
         }
 
+        /// <summary>
+        /// The toolbar buttons (help, undo, redo, preview, save) call these; each panel overrides the ones it uses.
+        /// </summary>
+        protected virtual void OnHelpClick()
+        {
+        }
+
+        protected virtual void OnUndoClick()
+        {
+        }
+
+        protected virtual void OnRedoClick()
+        {
+        }
+
+        protected virtual void OnPreviewClick()
+        {
+        }
+
+        internal virtual void RefreshClick()
+        {
+        }
+
         private void LoadControls()
         {
             LoadElements();
@@ -474,7 +518,7 @@ namespace RhinoGold.UI.Controls
                     {
                         // The new picture is shown at 128 by 128 and then scaled down into the 100
                         // by 100 image list, while the preset file keeps the full-size image.
-                        imageListPresets.Images[index] = this.FixedSize(newPreviewImage, 128, 128);
+                        imageListPresets.Images[index] = FixedSize(newPreviewImage, 128, 128);
                         var file = Path.Combine(_elementsPresetsPath,
                             listViewPresets.SelectedItems[0].Text + ".rgp");
 
@@ -889,6 +933,11 @@ namespace RhinoGold.UI.Controls
             buttonXCancel.Style = eDotNetBarStyle.StyleManagerControlled;
             buttonXCancel.TabIndex = 123;
             buttonXCancel.Click += buttonXCancel_Click;
+            buttonXHelp.Click += (sender, e) => OnHelpClick();
+            buttonUndo.Click += (sender, e) => OnUndoClick();
+            buttonXRedo.Click += (sender, e) => OnRedoClick();
+            ButtonPreview.Click += (sender, e) => OnPreviewClick();
+            buttonXSave.Click += (sender, e) => RefreshClick();
             // 
             // buttonXOK
             // 

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using RhinoGold;
-using RhinoGold.ExtendableElementsApi;
 using EvroTra.Display;
-using EvroTra.Support;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -8,7 +8,7 @@ using EvroTra.Tools;
 using RGLocalization;
 using Command = Rhino.Commands.Command;
 
-namespace RhinoGold.UI.File
+namespace RhinoGold.UI.Files
 {
     /// <summary>
     /// ScriptRunner style is needed because the command itself runs the _-Open script to load the
@@ -40,7 +40,7 @@ namespace RhinoGold.UI.File
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // An invalid licence stops the command before it prompts for a file or logs analytics.
-            if (!RhinoGoldPlugIn.ThePlugin.License.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(Localize.sThereisaproblemoflicense);
                 return Result.Cancel;

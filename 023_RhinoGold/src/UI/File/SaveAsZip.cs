@@ -7,7 +7,7 @@ using EvroTra.Tools;
 using RGLocalization;
 using Command = Rhino.Commands.Command;
 
-namespace RhinoGold.UI.File
+namespace RhinoGold.UI.Files
 {
 
     [System.Runtime.InteropServices.Guid("f5429cd4-0a76-4189-971e-ce1803141cc0")]
@@ -33,7 +33,7 @@ namespace RhinoGold.UI.File
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // An invalid licence stops the command before any dialog or analytics call.
-            if (!RhinoGoldPlugIn.ThePlugin.License.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(Localize.sThereisaproblemoflicense);
                 return Result.Cancel;

@@ -308,9 +308,9 @@ namespace RhinoGold.UI.MiddleButton
         {
             if (disposing)
             {
-                if (c4ec4a38c0cb4692a2a2c3bc84fa01b38 != null)
+                if (components != null)
                 {
-                    c4ec4a38c0cb4692a2a2c3bc84fa01b38.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using RhinoGold;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using RhinoGold.UI.RingBuilder;
 using DevComponents.DotNetBar;
 
 namespace RhinoGold.UI.MiddleButton

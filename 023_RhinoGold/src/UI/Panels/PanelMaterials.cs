@@ -1,3 +1,4 @@
+extern alias RenderStudio;
 using Icons;
 using DevComponents.DotNetBar;
 using Extension_Library;
@@ -19,6 +20,7 @@ using System.Windows.Forms;
 using Rhino.DocObjects;
 using Rhino;
 using Rhino.ApplicationSettings;
+using RenderStudio::RhinoGoldRenderStudio.Kernel;
 
 namespace RhinoGold.UI.Panels
 {

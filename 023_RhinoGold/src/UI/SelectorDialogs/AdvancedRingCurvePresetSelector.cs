@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Tools;
 using EvroTra;
 using System.IO;
 using EvroTra.Presets;

@@ -5,7 +5,6 @@ using Rhino.Commands;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using System.Windows.Forms;
-using RhinoGold.UI.PageManager;
 
 namespace RhinoGold.UI.UserFolderManager
 {

@@ -24,7 +24,7 @@ namespace RhinoGold.UI.UserFolderManager
 
         #region Control functions
 
-        private void LoadLibraryItems<T>(DevComponents.DotNetBar.Controls.ListViewEx _listView, Library<T> _library)
+        private void LoadLibraryItems<T>(DevComponents.DotNetBar.Controls.ListViewEx _listView, Library<T> _library) where T : class
         {
             _listView.Clear();
             System.Drawing.Size imageSize = new Size(80, 80);

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 using System;
 using EvroTra.Geometry;
 using EvroTra.UI.Dialogs;
@@ -371,7 +372,7 @@ namespace RhinoGold.UI.UserFolderManager
 						{
 							((IDisposable)enumerator).Dispose();
 						}
-						RGCurve item = new RGCurve(nurbsCurve.DuplicateCurve(), RGCurve.CurveType.Base, text, Guid.NewGuid());
+						RGCurve item = new RGCurve(nurbsCurve.DuplicateCurve(), RGCurve.CurveType.BaseCurve, text, Guid.NewGuid());
 						try
 						{
 							// The bool result is ignored. Only an exception from Add counts as a
@@ -582,7 +583,7 @@ namespace RhinoGold.UI.UserFolderManager
 						{
 							((IDisposable)enumerator).Dispose();
 						}
-						RGCurve item = new RGCurve(curve, RGCurve.CurveType.Side, text, Guid.NewGuid());
+						RGCurve item = new RGCurve(curve, RGCurve.CurveType.SideCurve, text, Guid.NewGuid());
 						try
 						{
 							Kernel.LibrarySideCurves.Add(item, true);
@@ -706,7 +707,7 @@ namespace RhinoGold.UI.UserFolderManager
 					nurbsCurve.Translate(-boundingBox.Min.X, -boundingBox.Min.Y, 0.0);
 					try
 					{
-						RGCurve item = new RGCurve(nurbsCurve, RGCurve.CurveType.Ring, text);
+						RGCurve item = new RGCurve(nurbsCurve, RGCurve.CurveType.SecondRingCurve, text);
 						bool flag2 = Kernel.LibrarySecondRings.Add(item, true);
 					}
 					catch

@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 using Rhino;
 using Rhino.Collections;
 using Rhino.DocObjects;
@@ -17,7 +18,6 @@ using EvroTra.Geometry;
 using EvroTra.Geometry.RGCurves;
 
 using IXVANOR;
-using EvroTra.Advanced;
 using EvroTra.UI.Dialogs;
 using System.Linq;
 using RGLocalization;
@@ -80,7 +80,7 @@ namespace RhinoGold.UI.UserFolderManager
                 }
                 // The library gets its own copy of the curve and a new Guid, so two entries with
                 // the same name still have distinct ids.
-                RGCurve newCrv = new RGCurve(cr.DuplicateCurve(), RGCurve.CurveType.Signet_Top, CurveName, Guid.NewGuid());
+                RGCurve newCrv = new RGCurve(cr.DuplicateCurve(), RGCurve.CurveType.SignedTopCurve, CurveName, Guid.NewGuid());
                 try
                 {
                     // A failing Add is recorded in is_all_OK instead of stopping the loop, so the

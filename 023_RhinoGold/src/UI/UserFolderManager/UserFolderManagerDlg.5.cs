@@ -17,13 +17,12 @@ using static EvroTra.Kernel;
 using static EvroTra.RhinoGoldSettings;
 using EvroTra.UI;
 using EvroTra.UI.Dialogs;
-using EvroTra.UI.Interfaces;
-using RhinoWindows.UI;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 
 namespace RhinoGold.UI.UserFolderManager
 {
@@ -121,11 +120,11 @@ namespace RhinoGold.UI.UserFolderManager
             // the error message after the list reloads.
             bool saval = objRefs.Any();
 
-            if (!Directory.Exists(Settings.FolderSplitShankSideCurves))
+            if (!Directory.Exists(RhinoGoldSettings.Settings.FolderSplitShankSideCurves))
             {
                 try
                 {
-                    var directoryInfo = Directory.CreateDirectory(Settings.FolderSplitShankSideCurves);
+                    var directoryInfo = Directory.CreateDirectory(RhinoGoldSettings.Settings.FolderSplitShankSideCurves);
                 }
                 catch (Exception exception)
                 {
@@ -134,7 +133,7 @@ namespace RhinoGold.UI.UserFolderManager
             }
 
             //Check to see if there is another file with the same name in the folder.
-            var files = Directory.GetFiles(Settings.FolderSplitShankSideCurves);
+            var files = Directory.GetFiles(RhinoGoldSettings.Settings.FolderSplitShankSideCurves);
             // Extensions are stripped so the typed name can be compared, case-sensitively, with
             // stored files; "Ring.Gcurve" becomes "Ring".
             files = files.Select(name => Path.GetFileNameWithoutExtension(name)).ToArray();
@@ -157,7 +156,7 @@ namespace RhinoGold.UI.UserFolderManager
             var multiplyRgCurve = new RgMultipleCurve(curves, curveName);
 
             // A name of "Shank1" is stored as "Shank1.Gcurve" in the side curves folder.
-            bool saved = multiplyRgCurve.Save(Path.Combine(Settings.FolderSplitShankSideCurves, curveName + ".Gcurve"));
+            bool saved = multiplyRgCurve.Save(Path.Combine(RhinoGoldSettings.Settings.FolderSplitShankSideCurves, curveName + ".Gcurve"));
 
             if (!saved)
                 saval = false;
@@ -345,7 +344,7 @@ namespace RhinoGold.UI.UserFolderManager
 
                 // The overwrite check uses the name typed by the user. Answering anything but Yes
                 // keeps the existing pattern.
-                var namefile = Path.Combine(Settings.FolderPatterns, patternName + ".Gcurve");
+                var namefile = Path.Combine(RhinoGoldSettings.Settings.FolderPatterns, patternName + ".Gcurve");
                 if (namefile.IsValidPathAndExists())
                 {
                     var dr = MessageBox.Show(Localize.sOverride_, String.Empty, MessageBoxButtons.YesNo);

@@ -11,8 +11,6 @@ using RGLocalization;
 
 using EvroTra;
 
-using RhinoGold.UI.UserFolderManager.LayoutEditorComponents;
-using RhinoGold.UI.UserFolderManager.Components;
 
 namespace RhinoGold.UI.UserFolderManager
 {

@@ -40,6 +40,25 @@ namespace EvroTra.Animation
         public Point3d Target { get; set; }
         public Vector3d Up { get; set; }
         public Bitmap Preview { get; private set; }
+        /// <summary>Where the camera stands (its location).</summary>
+        public Point3d Position => Location;
+
+        /// <summary>
+        /// The camera at t (0 to 1) along the sequence: location, target and up blended linearly between the two
+        /// cameras t falls between.
+        /// </summary>
+        public static Camera Interpolate(System.Collections.Generic.List<Camera> cameras, double t)
+        {
+            if (cameras == null || cameras.Count == 0)
+                return null;
+            if (cameras.Count == 1)
+                return cameras[0];
+            double s = Math.Max(0.0, Math.Min(1.0, t)) * (cameras.Count - 1);
+            int i = Math.Min((int)Math.Floor(s), cameras.Count - 2);
+            double f = s - i;
+            Camera a = cameras[i], b = cameras[i + 1];
+            return new Camera(a.Name, a.Location + (b.Location - a.Location) * f, a.Target + (b.Target - a.Target) * f, a.Up + (b.Up - a.Up) * f);
+        }
 
         /// <summary>Points the active view at this camera.</summary>
         public void SetCamera()

@@ -7,6 +7,9 @@ namespace EvroTra.Geometry
 	{
 		None,
 		Flat,
-		Round
+		Round,
+		Dynamic,
+		RoundBall,
+		RoundCap
 	}
 }

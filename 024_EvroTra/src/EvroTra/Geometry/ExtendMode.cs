@@ -1,11 +1,11 @@
 namespace EvroTra.Geometry
 {
 	/// <summary>
-	/// Implicit values: Lineal is 0, Spherical is 1; keep the order stable.
+	/// Implicit values: Linear is 0, Sphere is 1; keep the order stable.
 	/// </summary>
 	public enum ExtendMode
 	{
-		Lineal,
-		Spherical
+		Linear,
+		Sphere
 	}
 }

@@ -31,6 +31,24 @@ namespace EvroTra.Geometry
             DefaultSizes = new GemSize();
         }
 
+        /// <summary>
+        /// The library's template for a kind of gem: the first whose name starts with the kind's name
+        /// (round gems: the first rounded template), else the library's default; null without a library.
+        /// </summary>
+        public static GemTemplate FindDefaultByPriority(GemGeneratorSets.GemTypes type)
+        {
+            var library = Kernel.LibraryGemTemplates;
+            if (library == null) return null;
+            var byName = library.GemTemplateList.Find(t => t.Name != null && t.Name.StartsWith(type.ToString(), StringComparison.OrdinalIgnoreCase));
+            if (byName != null) return byName;
+            if (type == GemGeneratorSets.GemTypes.Round)
+            {
+                var rounded = library.GemTemplateList.Find(t => t.IsRounded);
+                if (rounded != null) return rounded;
+            }
+            return library.GetDefaultTemplate();
+        }
+
         public Guid ID { get; set; }
         public string Name { get; set; }
         public Bitmap Thumbnail { get; set; }
@@ -55,6 +73,13 @@ namespace EvroTra.Geometry
         {
             sizes = DefaultSizes == null ? new GemSize() : DefaultSizes.Duplicate();
             return DefaultSizes != null && !DefaultSizes.IsUnset();
+        }
+
+        /// <summary>The unit gem as a mesh; false when the template has no faces.</summary>
+        public bool GetMesh(out Mesh mesh)
+        {
+            mesh = GetMesh();
+            return mesh.Faces.Count > 0;
         }
 
         /// <summary>The unit gem as a mesh.</summary>

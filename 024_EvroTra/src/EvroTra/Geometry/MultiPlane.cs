@@ -11,5 +11,13 @@ namespace EvroTra.Geometry
 
         /// <summary>True at a corner, where the position has planes for the segments on either side.</summary>
         public bool IsMultiple => LeftPlane.IsValid && RightPlane.IsValid;
+
+        /// <summary>A copy with each plane turned over (same origin and X axis, Y and so Z reversed).</summary>
+        public MultiPlane FlipPlaneOverZ()
+        {
+            return new MultiPlane { CentralPlane = Flip(CentralPlane), LeftPlane = Flip(LeftPlane), RightPlane = Flip(RightPlane) };
+        }
+
+        static Plane Flip(Plane plane) => plane.IsValid ? new Plane(plane.Origin, plane.XAxis, -plane.YAxis) : plane;
     }
 }

@@ -12,6 +12,7 @@ namespace EvroTra.Geometry
         public NewBezel(IGem gem, NewBezelParameters parameters)
         {
             Parameters = parameters;
+            Gem = gem;
             var plane = gem.GetPlane();
             var profile = parameters.Profile(gem.GetX());
             var mesh = new Mesh();
@@ -36,10 +37,46 @@ namespace EvroTra.Geometry
                 }
             }
             Geometry = Brep.CreateFromMesh(mesh, false);
+            ComputeCutters(plane, gem.GetX());
         }
 
         public NewBezelParameters Parameters { get; private set; }
 
         public Brep Geometry { get; private set; }
+
+        /// <summary>The gem the bezel holds.</summary>
+        public IGem Gem { get; private set; }
+
+        /// <summary>The cutters made through the wall, evenly round it.</summary>
+        public System.Collections.Generic.List<Brep> Cutters { get; private set; } = new System.Collections.Generic.List<Brep>();
+
+        /// <summary>Indices (in Cutters) of the cutters that miss the wall: they stand outside its radius.</summary>
+        public System.Collections.Generic.List<int> BadCutters { get; private set; } = new System.Collections.Generic.List<int>();
+
+        /// <summary>
+        /// Each cutter is a box Width wide and Heigth high (gem units) at Position (radius, height), turned by Rotate
+        /// about its own axis, repeated Num times round the gem starting at RotatePos.
+        /// </summary>
+        void ComputeCutters(Plane plane, double scale)
+        {
+            var c = Parameters.Cutters;
+            if (c == null || c.Num <= 0 || c.Width <= 0 || c.Heigth <= 0) return;
+            double outer = Math.Max(Math.Max(Parameters.P2.X, Parameters.P3.X), Math.Max(Parameters.P4.X, Parameters.P1.X));
+            for (int i = 0; i < c.Num; i++)
+            {
+                double a = c.RotatePos + 2 * Math.PI * i / c.Num;
+                var direction = new Vector3d(Math.Cos(a), Math.Sin(a), 0);
+                var centre = Point3d.Origin + direction * (c.Position.X * scale) + Vector3d.ZAxis * (c.Position.Y * scale);
+                var frame = new Plane(centre, direction, Vector3d.ZAxis);
+                frame.Rotate(c.Rotate, direction);
+                double depth = outer * scale;
+                var box = new Box(frame, new Interval(-depth, depth), new Interval(-c.Width * scale / 2, c.Width * scale / 2), new Interval(-c.Heigth * scale / 2, c.Heigth * scale / 2));
+                Brep cutter = box.ToBrep();
+                if (cutter == null) continue;
+                cutter.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
+                if (c.Position.X > outer) BadCutters.Add(Cutters.Count);
+                Cutters.Add(cutter);
+            }
+        }
     }
 }

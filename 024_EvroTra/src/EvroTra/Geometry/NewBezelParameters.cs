@@ -16,6 +16,17 @@ namespace EvroTra.Geometry
 
         public NewBezelParameters() { }
 
+        /// <summary>A plain bezel: a wall a tenth of the gem's width thick, from a quarter below to a fifth above the girdle.</summary>
+        public static NewBezelParameters Default => new NewBezelParameters
+        {
+            P1 = new Point2d(0.45, -0.25), P2 = new Point2d(0.6, -0.25), P3 = new Point2d(0.6, 0.0),
+            P4 = new Point2d(0.6, 0.2), P5 = new Point2d(0.5, 0.2), P6 = new Point2d(0.45, 0.0),
+            Cutters = new NewCutterParameters(NewCutterParameters.Default),
+        };
+
+        /// <summary>The "no parameters" marker (compared by reference).</summary>
+        public static readonly NewBezelParameters Empty = new NewBezelParameters();
+
         public NewBezelParameters(NewBezelParameters source)
         {
             P1 = source.P1; P2 = source.P2; P3 = source.P3; P4 = source.P4; P5 = source.P5; P6 = source.P6;

@@ -19,7 +19,11 @@ namespace EvroTra.Geometry
             Xstart,
             Xend,
             Ystart,
-            Yend
+            Yend,
+            X1 = Xstart,
+            X2 = Xend,
+            Y1 = Ystart,
+            Y2 = Yend
         }
 
         /// <summary>

@@ -1,13 +1,13 @@
 namespace EvroTra.Geometry
 {
 	/// <summary>
-	/// Implicit values from zero; CPlane is 3, so append new members.
+	/// Implicit values from zero; Cplane is 3, so append new members.
 	/// </summary>
 	public enum PlaneType
 	{
-		Top,
+		World,
 		Front,
 		Side,
-		CPlane
+		Cplane
 	}
 }

@@ -57,6 +57,21 @@ namespace EvroTra.Geometry
         public Guid Id { get; set; }
         public CurveType TheType { get; set; }
 
+        /// <summary>
+        /// A copy of the curve laid flat on the world XY plane (from its own plane when it is planar) and centred on the
+        /// origin; closed when <paramref name="close"/> is set; null without a curve.
+        /// </summary>
+        public Curve GetCentredHorizontalCurve(bool close)
+        {
+            if (Curve == null) return null;
+            var copy = Curve.DuplicateCurve();
+            Plane plane;
+            if (copy.TryGetPlane(out plane)) copy.Transform(Transform.PlaneToPlane(plane, Plane.WorldXY));
+            copy.Transform(Transform.Translation(Point3d.Origin - copy.GetBoundingBox(true).Center));
+            if (close && !copy.IsClosed) copy.MakeClosed(0);
+            return copy;
+        }
+
         public RGCurve Duplicate()
         {
             return new RGCurve(Curve?.DuplicateCurve(), TheType, Name, Id);

@@ -22,6 +22,14 @@ namespace EvroTra.Gumballs
       None,
       BallLenght,
       Normal,
+      Symmetric,
+      OneArrow,
+      Segment,
+      Distance,
+      Linear,
+      ReferencedByEquation,
+      MoveAlongNormal,
+      MoveAlongPlaneNormal,
     }
 
     public enum GumballColorMode
@@ -33,7 +41,18 @@ namespace EvroTra.Gumballs
       White,
       Orange,
       Yellow,
-      Purple
+      Purple,
+      MainAxis,
+      Internal,
+      Highlight,
+      Cyan,
+      Gold,
+      Silver,
+      Platinum,
+      N18KRedGold,
+      Gray,
+      Length,
+      Plane
     }
 
     private double _distance1;
@@ -186,6 +205,18 @@ namespace EvroTra.Gumballs
             Color = System.Drawing.Color.Goldenrod;
             ColorOver = System.Drawing.Color.Yellow;
             break;
+          case GumballColorMode.Internal:
+            Color = System.Drawing.Color.DarkCyan;
+            ColorOver = System.Drawing.Color.Cyan;
+            break;
+          case GumballColorMode.Highlight:
+            Color = System.Drawing.Color.Gold;
+            ColorOver = System.Drawing.Color.Yellow;
+            break;
+          case GumballColorMode.Cyan:
+            Color = System.Drawing.Color.DarkTurquoise;
+            ColorOver = System.Drawing.Color.Cyan;
+            break;
           default: throw new ArgumentOutOfRangeException();
         }
       }
@@ -279,7 +310,7 @@ namespace EvroTra.Gumballs
     /// This constructor and the Plane one leave the distance at zero, so the end point sits on the
     /// origin until Distance is set.
     /// </summary>
-    public Gumball1D(Point3d origin, Vector3d direction, Gumball1DMode mode)
+    public Gumball1D(Point3d origin, Vector3d direction, Gumball1DMode mode = Gumball1DMode.Length)
     {
       _drawDistances = true;
       GumballMode = mode;

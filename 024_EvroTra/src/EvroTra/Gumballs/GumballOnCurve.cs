@@ -62,6 +62,18 @@ namespace EvroTra.Gumballs
       T = t;
     }
 
+    /// <summary>Puts the handle on another curve, at its start.</summary>
+    public void SetCurve(Curve curve)
+    {
+      SetCurve(curve, curve == null ? 0 : curve.Domain.Min);
+    }
+
+    /// <summary>Moves the handle with its curve.</summary>
+    public void Transform(Transform xform)
+    {
+      _curve?.Transform(xform);
+    }
+
     public bool Enabled
     {
       get { return _enabled; }
@@ -152,7 +164,15 @@ namespace EvroTra.Gumballs
         _pickRadius = 10 / pps;
       if (DrawCurve && _curve != null)
         e.Display.DrawCurve(_curve, Color.Black, 1);
-      e.Display.DrawPoint(pt, _mouseOver ? Color.Yellow : Color.Black);
+      e.Display.DrawPoint(pt, _mouseOver ? Color.Yellow : _sphereColor);
+    }
+
+    private Color _sphereColor = Color.Black;
+
+    /// <summary>The colour the handle is drawn in (yellow while the mouse is over it).</summary>
+    public void SetColorSphere(Color color)
+    {
+      _sphereColor = color;
     }
 
     public void Dispose()

@@ -27,9 +27,29 @@ namespace EvroTra.Gumballs
     public GumballOnPlane(Plane plane)
     {
       CurrentPlane = plane;
+      OriginPlane = plane;
     }
 
     public Plane CurrentPlane { get; set; }
+
+    /// <summary>The plane the handle was made on; offsets are measured from its origin along its axes.</summary>
+    public Plane OriginPlane { get; private set; }
+
+    /// <summary>The handle's offset from the origin plane's origin, along the origin plane's X and Y axes.</summary>
+    public void GetValuesFromOriginPlane(out double x, out double y)
+    {
+      var delta = CurrentPlane.Origin - OriginPlane.Origin;
+      x = delta * OriginPlane.XAxis;
+      y = delta * OriginPlane.YAxis;
+    }
+
+    /// <summary>Moves the handle to the given offset from the origin plane's origin.</summary>
+    public void SetValues(double x, double y)
+    {
+      var plane = CurrentPlane;
+      plane.Origin = OriginPlane.PointAt(x, y);
+      CurrentPlane = plane;
+    }
 
     /// <summary>How the handle is drawn; Pin draws it as a pin head at the plane's origin.</summary>
     public enum GumballOnPlaneStyle { Pin }

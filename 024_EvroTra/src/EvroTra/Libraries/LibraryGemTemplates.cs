@@ -49,6 +49,38 @@ namespace EvroTra.Libraries
             return template != null;
         }
 
+        /// <summary>
+        /// A gem of the named template (the default template when the name is not in the library) on the world XY
+        /// plane, its girdle width scaled to <paramref name="size"/>; null when the library has no template.
+        /// </summary>
+        public Gem GetGem(string name, double size)
+        {
+            GemTemplate template;
+            if (!FindByName(name, out template)) template = GetDefaultTemplate();
+            if (template == null) return null;
+            GemSize sizes;
+            if (!template.GetDefaultSizes(out sizes)) return null;
+            sizes = sizes.Duplicate();
+            sizes.SetSize(size);
+            return new Gem(Rhino.Geometry.Plane.WorldXY, template, sizes);
+        }
+
+        /// <summary>As GetGem(name, size), for a template in hand (the default template when it is null).</summary>
+        public Gem GetGem(GemTemplate template, double size) => GetGem(template?.Name, size);
+
+        /// <summary>As GetGem(name, size), with the girdle sized <paramref name="sizeX"/> by <paramref name="sizeY"/>.</summary>
+        public Gem GetGem(string name, double sizeX, double sizeY)
+        {
+            GemTemplate template;
+            if (!FindByName(name, out template)) template = GetDefaultTemplate();
+            if (template == null) return null;
+            GemSize sizes;
+            if (!template.GetDefaultSizes(out sizes)) return null;
+            sizes = sizes.Duplicate();
+            sizes.SetSize(sizeX, sizeY);
+            return new Gem(Rhino.Geometry.Plane.WorldXY, template, sizes);
+        }
+
         /// <summary>The first template of the library, null when it is empty.</summary>
         public GemTemplate GetDefaultTemplate()
         {

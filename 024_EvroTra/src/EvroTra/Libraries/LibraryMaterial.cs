@@ -10,6 +10,9 @@ namespace EvroTra.Libraries
     /// <summary>The material library: every material file of the material folder, and their document materials.</summary>
     public class LibraryMaterial
     {
+        /// <summary>Key (with the plug-in signature appended) under which a document material keeps the id of its library material.</summary>
+        public string sIdRhinoMaterial => "IdRhinoMaterial";
+
         readonly string _folder;
 
         public LibraryMaterial(string folder)
@@ -32,9 +35,28 @@ namespace EvroTra.Libraries
 
         public List<RhinoGoldMaterial> RhinoGoldMaterials { get; private set; }
 
-        public IEnumerable<string> FamilyNames
+        /// <summary>The families of the library's materials (key and shown name are the family name).</summary>
+        public Dictionary<string, string> FamilyNames
         {
-            get { return RhinoGoldMaterials.SelectMany(m => m.Family).Distinct(); }
+            get { return RhinoGoldMaterials.SelectMany(m => m.Family).Distinct().ToDictionary(f => f, f => f); }
+        }
+
+        /// <summary>Adds a material to the library (it replaces one of the same id).</summary>
+        public void Add(RhinoGoldMaterial material)
+        {
+            RhinoGoldMaterials.RemoveAll(m => m.ID == material.ID);
+            RhinoGoldMaterials.Add(material);
+        }
+
+        /// <summary>Removes the material from the library and deletes its file.</summary>
+        public bool DeleteMaterial(Guid id)
+        {
+            var material = RhinoGoldMaterials.FirstOrDefault(m => m.ID == id);
+            if (material == null) return false;
+            RhinoGoldMaterials.Remove(material);
+            if (!string.IsNullOrEmpty(material.FilePath) && File.Exists(material.FilePath))
+                File.Delete(material.FilePath);
+            return true;
         }
 
         public bool Find(string name, out RhinoGoldMaterial material)
@@ -83,7 +105,19 @@ namespace EvroTra.Libraries
 
         public RhinoGoldMaterial[] GetMaterialsByFamilyName(string family)
         {
+            // "[ALL]" lists every material.
+            if (family == "[ALL]") return RhinoGoldMaterials.ToArray();
             return RhinoGoldMaterials.Where(m => m.Family.Contains(family)).ToArray();
+        }
+
+        /// <summary>Gives the object the material (added to the document's materials when missing); false without either.</summary>
+        public bool SetRhinoGoldMaterial(RhinoGoldMaterial material, Rhino.DocObjects.RhinoObject obj)
+        {
+            if (material == null || obj == null) return false;
+            obj.Attributes.MaterialIndex = GetRhinoIndexMaterialByMaterial(material, true);
+            obj.Attributes.MaterialSource = Rhino.DocObjects.ObjectMaterialSource.MaterialFromObject;
+            if (obj.Document != null) obj.CommitChanges();
+            return true;
         }
 
         /// <summary>
@@ -101,6 +135,35 @@ namespace EvroTra.Libraries
             var rhinoMaterial = material.CreateMaterial();
             rhinoMaterial.Name = material.ID.ToString();
             return doc.Materials.Add(rhinoMaterial);
+        }
+
+        /// <summary>The default library material of the kind: the default gem material for gems, else the default metal material.</summary>
+        public RhinoGoldMaterial GetRGeDefaultMaterialByRGMaterialType(RhinoGoldMaterialType type, RhinoDoc doc)
+        {
+            var settings = RhinoGoldSettings.Settings;
+            return type == RhinoGoldMaterialType.Gem ? settings.DefaultGemMaterial ?? GetFirstGemMaterial() : settings.DefaultMetalMaterial ?? GetFirstMetalMaterial();
+        }
+
+        /// <summary>
+        /// Attributes for a new object of the kind: the default gem material (for gems) or the default metal material
+        /// (for everything else) from the object, on the document's current layer.
+        /// </summary>
+        public Rhino.DocObjects.ObjectAttributes GetDefaultMaterialObjectAttributes(RhinoDoc doc, RhinoGoldMaterialType type)
+        {
+            return GetDefaultMaterialObjectAttributes(doc, type, null);
+        }
+
+        /// <summary>As above, with the given material instead of the default one when it is not null.</summary>
+        public Rhino.DocObjects.ObjectAttributes GetDefaultMaterialObjectAttributes(RhinoDoc doc, RhinoGoldMaterialType type, RhinoGoldMaterial material)
+        {
+            var settings = RhinoGoldSettings.Settings;
+            material = material ?? (type == RhinoGoldMaterialType.Gem ? settings.DefaultGemMaterial : settings.DefaultMetalMaterial);
+            return new Rhino.DocObjects.ObjectAttributes
+            {
+                MaterialSource = Rhino.DocObjects.ObjectMaterialSource.MaterialFromObject,
+                MaterialIndex = GetRhinoIndexMaterialByMaterial(material, true),
+                LayerIndex = doc != null ? doc.Layers.CurrentLayerIndex : 0
+            };
         }
 
         /// <summary>The library material id a document material was made from (its name), as text.</summary>

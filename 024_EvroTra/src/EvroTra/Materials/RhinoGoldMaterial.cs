@@ -8,6 +8,7 @@ using System.Xml;
 using System.Xml.Linq;
 using Rhino.Display;
 using Rhino.DocObjects;
+using Rhino.Render;
 
 namespace EvroTra.Materials
 {
@@ -29,15 +30,37 @@ namespace EvroTra.Materials
             Specular = Color.White;
         }
 
+        /// <summary>A copy of <paramref name="material"/> (same id, its own textures).</summary>
+        public RhinoGoldMaterial(RhinoGoldMaterial material)
+            : this()
+        {
+            var copy = material.Duplicate();
+            foreach (var property in typeof(RhinoGoldMaterial).GetProperties())
+                if (property.CanWrite) property.SetValue(this, property.GetValue(copy));
+        }
+
         /// <summary>Reads a material file written by <see cref="Save()"/>.</summary>
         public RhinoGoldMaterial(string path)
             : this()
         {
             FilePath = path;
+            Read(path, false);
+        }
+
+        /// <summary>Reads the textures from the material's file again (before the material is edited).</summary>
+        public void LoadTextures()
+        {
+            if (!string.IsNullOrEmpty(FilePath) && File.Exists(FilePath))
+                Read(FilePath, true);
+        }
+
+        void Read(string path, bool texturesOnly)
+        {
             var culture = CultureInfo.InvariantCulture;
             var root = XElement.Load(path);
             foreach (var e in root.Elements())
             {
+                if (texturesOnly && !e.Name.LocalName.StartsWith("Texture")) continue;
                 switch (e.Name.LocalName)
                 {
                     case "ID": ID = Guid.Parse(e.Value); break;
@@ -57,6 +80,7 @@ namespace EvroTra.Materials
                     case "TextureBump": TextureBump = new RhinoGoldTexture(e, culture); break;
                     case "TextureEnvironment": TextureEnvironment = new RhinoGoldTexture(e, culture); break;
                     case "TextureTransparency": TextureTransparency = new RhinoGoldTexture(e, culture); break;
+                    case "MappingType": MappingType = (TextureMappingType)Enum.Parse(typeof(TextureMappingType), e.Value); break;
                 }
             }
         }
@@ -66,10 +90,27 @@ namespace EvroTra.Materials
         public RhinoGoldMaterialType MaterialType { get; set; }
         /// <summary>Density in g/cm3.</summary>
         public double Density { get; set; }
+
+        /// <summary>Weight of a closed mesh (mm3) in this material: grams, or carats (5 per gram) when <paramref name="carats"/> is set; 0 when it can't be measured.</summary>
+        public double GetWeight(Rhino.Geometry.Mesh mesh, bool carats)
+        {
+            var volume = mesh == null ? null : Rhino.Geometry.VolumeMassProperties.Compute(mesh);
+            if (volume == null) return 0;
+            double grams = volume.Volume * Density / 1000;
+            return carats ? grams * 5 : grams;
+        }
         public string IxvanorId { get; set; }
         /// <summary>Name of the render studio material file that renders this material.</summary>
         public string NameArionMaterial { get; set; }
         public List<string> Family { get; set; }
+
+        /// <summary>The material's family (the last of Family) or the family above it (the first), empty when it has none.</summary>
+        public string GetFamily(EvroTra.Cloud.FamilyLevel level)
+        {
+            if (Family == null || Family.Count == 0)
+                return string.Empty;
+            return level == EvroTra.Cloud.FamilyLevel.Parent ? Family[0] : Family[Family.Count - 1];
+        }
         public Color Diffuse { get; set; }
         public Color Ambient { get; set; }
         public Color Specular { get; set; }
@@ -81,6 +122,8 @@ namespace EvroTra.Materials
         public RhinoGoldTexture TextureBump { get; set; }
         public RhinoGoldTexture TextureEnvironment { get; set; }
         public RhinoGoldTexture TextureTransparency { get; set; }
+        /// <summary>How the textures are mapped onto objects.</summary>
+        public TextureMappingType MappingType { get; set; }
         public string FilePath { get; set; }
 
         public bool IsGem()
@@ -142,6 +185,7 @@ namespace EvroTra.Materials
                 TextureBump?.Write(writer, culture, "TextureBump");
                 TextureEnvironment?.Write(writer, culture, "TextureEnvironment");
                 TextureTransparency?.Write(writer, culture, "TextureTransparency");
+                writer.WriteElementString("MappingType", MappingType.ToString());
                 writer.WriteEndElement();
             }
             return true;

@@ -5,6 +5,7 @@ namespace EvroTra.Materials
     {
         Metal,
         Gem,
-        Other
+        Other,
+        Colored
     }
 }

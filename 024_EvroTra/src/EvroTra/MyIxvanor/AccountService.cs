@@ -12,5 +12,27 @@ namespace EvroTra.MyIxvanor
             sessionId = string.Empty;
             return false;
         }
+
+        /// <summary>The pages of the account web site.</summary>
+        public enum LinkPage
+        {
+            WEBSITE,
+            ACCOUNT_SIGN_UP,
+            ACCOUNT_FORGET_PASSWORD
+        }
+
+        /// <summary>Signs a user in; the service is not reached, so the sign-in is refused and error says why.</summary>
+        public static bool Login(string userId, string password, out string error)
+        {
+            error = RGLocalization.Localize.sConnection_error_please_check_your_internet_connection_and_try_again_If_the_error_persist_please_contact_support;
+            return false;
+        }
+
+        /// <summary>The address of a page of the account web site, in the given culture.</summary>
+        public static string GetLinkUrl(LinkPage page, string culture)
+        {
+            string path = page == LinkPage.ACCOUNT_SIGN_UP ? "signup" : page == LinkPage.ACCOUNT_FORGET_PASSWORD ? "forgotpassword" : string.Empty;
+            return ExtensionLibrary.ApiHelper.CloudServer + "/" + culture + "/" + path;
+        }
     }
 }

@@ -61,7 +61,7 @@ namespace EvroTra.MyIxvanor
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public string Email { get; set; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal string Password { get; set; }
+        public string Password { get; set; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public string Language { get; set; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -77,7 +77,7 @@ namespace EvroTra.MyIxvanor
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Cloud.CloudUserConfig Config { get; set; }
 
-        internal void SetPassword(string password)
+        public void SetPassword(string password)
         {
             Password = password;
         }
@@ -97,6 +97,36 @@ namespace EvroTra.MyIxvanor
         internal static void ClearSession()
         {
             _globalUser = null;
+        }
+
+        /// <summary>Ends the session: the next GetMyIxvanorSession gives a user with no token.</summary>
+        public static void LogoutMyIxvanorSession()
+        {
+            ClearSession();
+        }
+
+        /// <summary>Ends the session (as LogoutMyIxvanorSession).</summary>
+        public static void Logout()
+        {
+            ClearSession();
+        }
+
+        /// <summary>Ends the session (as LogoutMyIxvanorSession).</summary>
+        public static void CloseMyIxvanorSession()
+        {
+            ClearSession();
+        }
+
+        /// <summary>Ends the session (as LogoutMyIxvanorSession).</summary>
+        public static void ReleaseUserSession()
+        {
+            ClearSession();
+        }
+
+        /// <summary>Starts the session with the token the account service gave at sign-in.</summary>
+        public void SetToken(string token)
+        {
+            Token = token;
         }
 
         /// <summary>

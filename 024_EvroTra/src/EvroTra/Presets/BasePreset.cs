@@ -33,7 +33,7 @@ namespace EvroTra.Presets
 
         public string Name { get; set; }
         public string FilePath { get; set; }
-        public Bitmap Preview { get; set; }
+        public Image Preview { get; set; }
         public Type PresetType { get; set; }
         /// <summary>The preset's XML when it is held in memory instead of a file.</summary>
         public string PresetString { get; set; }
@@ -59,6 +59,38 @@ namespace EvroTra.Presets
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
             using (var writer = XmlWriter.Create(FilePath, new XmlWriterSettings { Indent = true }))
                 return WriteXml(writer);
+        }
+
+        /// <summary>Saves the preset to its file (the current format).</summary>
+        public bool SaveV2()
+        {
+            return Save();
+        }
+
+        /// <summary>
+        /// Reads a preset file of the current format: the root element names the preset class, which reads the rest.
+        /// Null when the file is missing, unreadable or of no known preset class.
+        /// </summary>
+        public static BasePreset LoadPresetV2(string filePath)
+        {
+            if (string.IsNullOrEmpty(filePath) || !File.Exists(filePath)) return null;
+            string rootName;
+            try
+            {
+                using (var reader = XmlReader.Create(filePath))
+                {
+                    reader.MoveToContent();
+                    rootName = reader.LocalName;
+                }
+            }
+            catch (XmlException) { return null; }
+            foreach (Type t in typeof(BasePreset).Assembly.GetTypes())
+            {
+                if (t.Name != rootName || t.IsAbstract || !typeof(BasePreset).IsAssignableFrom(t)) continue;
+                var ctor = t.GetConstructor(new[] { typeof(string) });
+                return ctor == null ? null : (BasePreset)ctor.Invoke(new object[] { filePath });
+            }
+            return null;
         }
 
         public bool Delete()

@@ -77,6 +77,12 @@ namespace EvroTra.Presets
             private set => mainGem = value;
         }
 
+        /// <summary>Where the preset is saved.</summary>
+        public void SetPath(string path)
+        {
+            FilePath = path;
+        }
+
         /// <summary>
         /// Initializes preset object from string.
         /// </summary>

@@ -12,6 +12,27 @@ namespace EvroTra.Tools
     public static class GUITools
     {
         /// <summary>
+        /// With the dark scheme of the settings, gives the control the dark colours (grey background, white text).
+        /// </summary>
+        public static void SetDarkTheme(this Control control)
+        {
+            if (!IsDarkScheme()) return;
+            control.BackColor = System.Drawing.Color.FromArgb(100, 100, 100);
+            control.ForeColor = System.Drawing.Color.White;
+        }
+
+        /// <summary>With the dark scheme of the settings, writes the item in white.</summary>
+        public static void SetDarkTheme(this ListViewItem item)
+        {
+            if (IsDarkScheme()) item.ForeColor = System.Drawing.Color.White;
+        }
+
+        static bool IsDarkScheme()
+        {
+            return RhinoGoldSettings.Settings != null && RhinoGoldSettings.Settings.SkinScheme == RhinoGoldSettings.SkinSchemes.Dark;
+        }
+
+        /// <summary>
         /// Determines whether the specified control is in design mode.
         /// </summary>
         /// <param name="control">The control.</param>

@@ -9,7 +9,30 @@ namespace EvroTra.Tools
     /// <summary>Geometry helpers shared by the kernel's builders.</summary>
     public static class Geometry
     {
+        /// <summary>Whether a volume could be measured: Good, or why not (the mesh is open, or its faces point inward).</summary>
+        public enum VolumeReturn
+        {
+            Good,
+            Bad_Closed,
+            Bad_Negative
+        }
+
+        /// <summary>The volume of a closed, outward-facing mesh (0 otherwise, with the reason as the result).</summary>
+        public static VolumeReturn GetVolume(Mesh mesh, out double volume)
+        {
+            volume = 0;
+            if (mesh == null || !mesh.IsClosed)
+                return VolumeReturn.Bad_Closed;
+            if (mesh.SolidOrientation() < 0)
+                return VolumeReturn.Bad_Negative;
+            volume = mesh.Volume();
+            return VolumeReturn.Good;
+        }
+
         /// <summary>The union of the objects' bounding boxes into <paramref name="box"/>; false when none has a valid box.</summary>
+        public static bool GetBoundingBox(Rhino.DocObjects.ObjRef[] objects, bool accurate, ref BoundingBox box) =>
+            GetBoundingBox(objects?.Select(o => o?.Geometry()).ToArray(), accurate, ref box);
+
         public static bool GetBoundingBox(GeometryBase[] objects, bool accurate, ref BoundingBox box)
         {
             var result = BoundingBox.Empty;

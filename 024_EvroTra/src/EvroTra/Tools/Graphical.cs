@@ -14,6 +14,31 @@ namespace EvroTra.Tools
     public static class Graphical
     {
         /// <summary>A preview of objects of the active document (200 by 200), on a transparent background when asked.</summary>
+        /// <summary>The preview of the referenced objects (as GetPreview of their ids).</summary>
+        public static bool GetPreview(List<Rhino.DocObjects.ObjRef> objects, out Bitmap preview)
+        {
+            return GetPreview(objects.Select(o => o.ObjectId).ToList(), out preview);
+        }
+
+        /// <summary>The largest centred square of an image, so catalogue previews keep one shape; null for no image.</summary>
+        public static Image CropImage(Bitmap image)
+        {
+            if (image == null)
+                return null;
+            int side = Math.Min(image.Width, image.Height);
+            var area = new Rectangle((image.Width - side) / 2, (image.Height - side) / 2, side, side);
+            return image.Clone(area, image.PixelFormat);
+        }
+
+        /// <summary>A preview of the objects (of every object of the document when ids is null) at the given size.</summary>
+        public static bool GetPreview(List<Guid> ids, int width, int height, out Bitmap preview, bool transparent)
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            var ok = GetPreview(doc, ids ?? doc.Objects.Select(o => o.Id).ToList(), width, height, out preview);
+            if (transparent) preview.MakeTransparent(Color.White);
+            return ok;
+        }
+
         public static bool GetPreview(List<Guid> ids, out Bitmap preview, bool transparent = false)
         {
             var ok = GetPreview(RhinoDoc.ActiveDoc, ids, 200, 200, out preview);
@@ -68,7 +93,10 @@ namespace EvroTra.Tools
         /// A preview (200 by 200) of what the display conduits draw inside the box: the stand-in viewport renders
         /// nothing, so the image shows the box's top-view outline, on a transparent background when asked.
         /// </summary>
-        public static Bitmap GetConduitObjectsPreview(BoundingBox box, bool transparent)
+        /// <summary>A preview of what is drawn in the box.</summary>
+        public static Bitmap GetPreview(BoundingBox box) => GetConduitObjectsPreview(box, false);
+
+        public static Bitmap GetConduitObjectsPreview(BoundingBox box, bool transparent = false)
         {
             var preview = new Bitmap(200, 200);
             using (var g = Graphics.FromImage(preview))
@@ -84,6 +112,19 @@ namespace EvroTra.Tools
             }
             if (transparent) preview.MakeTransparent(Color.White);
             return preview;
+        }
+
+        /// <summary>A copy of the picture with every colour inverted (alpha kept).</summary>
+        public static Bitmap InvertColors(Bitmap source)
+        {
+            var result = new Bitmap(source.Width, source.Height);
+            for (int x = 0; x < source.Width; x++)
+                for (int y = 0; y < source.Height; y++)
+                {
+                    var c = source.GetPixel(x, y);
+                    result.SetPixel(x, y, Color.FromArgb(c.A, 255 - c.R, 255 - c.G, 255 - c.B));
+                }
+            return result;
         }
 
         public static byte[] ToByteArray(Image image)

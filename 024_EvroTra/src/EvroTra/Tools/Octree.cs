@@ -302,7 +302,7 @@ namespace EvroTra.Tools
             return false;
         }
 
-        internal BoundingBox GetBounds(bool treebb = false)
+        public BoundingBox GetBounds(bool treebb = false)
         {
             if(treebb)
                 return _treeBoundingBox;

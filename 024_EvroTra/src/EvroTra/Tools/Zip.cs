@@ -14,7 +14,7 @@ namespace EvroTra.Tools
         {
             try
             {
-                using (var archive = ZipFile.OpenRead(zipFile))
+                using (var archive = System.IO.Compression.ZipFile.OpenRead(zipFile))
                 {
                     foreach (var entry in archive.Entries)
                     {
@@ -31,6 +31,54 @@ namespace EvroTra.Tools
                 return true;
             }
             catch (InvalidDataException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Packs the files, each under its own name, into a new zip file at zipFile (replacing one already
+        /// there); false when a file can't be read or the zip can't be written.</summary>
+        public static bool ZipFiles(ref string zipFile, System.Collections.Generic.List<string> files)
+        {
+            try
+            {
+                if (File.Exists(zipFile))
+                    File.Delete(zipFile);
+                using (var archive = System.IO.Compression.ZipFile.Open(zipFile, ZipArchiveMode.Create))
+                    foreach (var file in files)
+                        archive.CreateEntryFromFile(file, Path.GetFileName(file));
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+            catch (System.UnauthorizedAccessException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Packs the file into a new zip file at zipFile (replacing one already there), under the file's own name.
+        /// When zipFile names the file itself, ".zip" is added to it. False when the file can't be read or the zip
+        /// file can't be written.</summary>
+        public static bool ZipFile(ref string zipFile, string file)
+        {
+            if (string.Equals(Path.GetFullPath(zipFile), Path.GetFullPath(file), System.StringComparison.OrdinalIgnoreCase))
+                zipFile += ".zip";
+            try
+            {
+                if (File.Exists(zipFile))
+                    File.Delete(zipFile);
+                using (var archive = System.IO.Compression.ZipFile.Open(zipFile, ZipArchiveMode.Create))
+                    archive.CreateEntryFromFile(file, Path.GetFileName(file));
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+            catch (System.UnauthorizedAccessException)
             {
                 return false;
             }

@@ -51,11 +51,11 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     //find out path to file and delete it
                     string fileName = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsAnimation, name) + ".rga";
                     //make sure the file exists
-                    if (File.Exists(fileName))
+                    if (System.IO.File.Exists(fileName))
                     {
                         try
                         {
-                            File.Delete(fileName);
+                            System.IO.File.Delete(fileName);
                         }
                         catch
                         {
@@ -142,7 +142,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     FileStream fileStream = null;
                     try
                     {
-                        fileStream = File.OpenRead(sFile);
+                        fileStream = System.IO.File.OpenRead(sFile);
                         object loaded = formatter.Deserialize(fileStream);
                         if (loaded is AnimationParameters loadedAnimationParams)
                         {

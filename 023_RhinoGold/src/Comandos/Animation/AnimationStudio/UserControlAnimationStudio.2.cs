@@ -481,13 +481,13 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
         private bool LoadLogoImage()
         {
-            OpenFileDialog ofd = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
             ofd.Filter = RGLocalization.Localize.sImageFiles;
             if (ofd.ShowDialog(NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle())) != DialogResult.OK)
                 return false;
 
             string imgPath = ofd.FileName;
-            if (!File.Exists(imgPath))
+            if (!System.IO.File.Exists(imgPath))
                 return false;
 
             // The full-size bitmap is kept so that rescaling always starts from the source:

@@ -216,7 +216,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 			}
 
 			// An existing file is overwritten only after the user answers Yes.
-			if (File.Exists(nombrePreset))
+			if (System.IO.File.Exists(nombrePreset))
 			{
 				var result = MessageBox.Show(Localize.sThe_File_already_exist_do_you_want_to_overide,
 											 Localize.sAnimation_Preset, MessageBoxButtons.YesNo);

@@ -404,7 +404,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         private static bool TryLoadCurve(string filepath, out Curve polyline)
         {
             polyline = null;
-            var exist = File.Exists(filepath);
+            var exist = System.IO.File.Exists(filepath);
             if (!exist)
                 return false;
             try

@@ -580,7 +580,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                   RhinoDoc.ActiveDoc.Views.Redraw();
                }
 
-               if (buttonXLogo.Checked && logoBitmap != null && File.Exists(frameFileName))
+               if (buttonXLogo.Checked && logoBitmap != null && System.IO.File.Exists(frameFileName))
                {
                   // A Bitmap opened from a file keeps that file locked. The image is copied and
                   // the original disposed before saving over the same path.
@@ -595,7 +595,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                }
 
                // Stores the number of the frame just written as invariant-culture text.
-               File.WriteAllText(logoFilePath, index.ToString(CultureInfo.InvariantCulture));
+               System.IO.File.WriteAllText(logoFilePath, index.ToString(CultureInfo.InvariantCulture));
                animationWorker.ReportProgress(index, StringTable2.ReadString(121556));
                index++;
 

@@ -1,4 +1,3 @@
-using AccountManager.Controles.Controls.Model;
 using DevComponents.DotNetBar;
 using RGLocalization;
 using Rhino;
@@ -13,19 +12,6 @@ using RhinoGold.Comandos.Animation.AnimationStudio;
 using EvroTra.Animation;
 using EvroTra.Tools;
 using IxsaRex;
-using IxsaRex.Application;
-using IxsaRex.Components;
-using IxsaRex.Controls;
-using IxsaRex.MaterialInformation;
-using IxsaRex.Modeler.Tooltips;
-using IxsaRex.ParameterTypes._2SimpleWireGoldMeshGenerator;
-using IxsaRex.Settings;
-using IxsaRex.Tools;
-using IxsaRex.Tools.PandaBarIntegration;
-using IxsaRex.Tools.Renderer;
-using IxsaRex.Tools.Renderer.RhinoMat;
-using Belronix.Migration.Tools.Tools;
-using Belronix.Web.API.Pricing;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -34,7 +20,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using IXVANOR.Windows.App.Controls;
 using IXVANORRhino;
 
 namespace RhinoGold.Comandos.Animation.AnimationStudio
@@ -102,7 +87,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                             // overwrite here, so an existing name throws into the outer catch and
                             // skips the cleanup below.
                             var path = Path.Combine(imageDestinationFolder, string.Format("Image_{0:0000}.png", firstImageCount));
-                            File.Copy(image, path);
+                            System.IO.File.Copy(image, path);
                             firstImageCount++;
                         }
                     }
@@ -110,7 +95,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     Files.GetRhinoGoldFolder(ref toolTipTempFolder);
                     var tooltipSourceImage = Path.Combine(toolTipTempFolder, ToolTip.stImageNameAnimation);
                     var tooltipDestinationImage = Path.Combine(imageDestinationFolder, ToolTip.stImageNameAnimation);
-                    File.Copy(tooltipSourceImage, tooltipDestinationImage, true);
+                    System.IO.File.Copy(tooltipSourceImage, tooltipDestinationImage, true);
 
                     if (!string.IsNullOrEmpty(animationTitle) && !string.IsNullOrWhiteSpace(animationTitle))
                     {
@@ -130,7 +115,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                         };
                         process.StartInfo = startInfo;
 
-                        var fileExist = File.Exists(animationTitle);
+                        var fileExist = System.IO.File.Exists(animationTitle);
                         try
                         {
                             var flag = process.Start();
@@ -138,7 +123,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                             // file check below sees the finished file.
                             process.WaitForExit();
 
-                            if (File.Exists(animationTitle))
+                            if (System.IO.File.Exists(animationTitle))
                             {
                                 var procesToOpenMp4 = new Process()
                                 {
@@ -159,17 +144,17 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 // on cancel or a null result, because both return earlier.
                 var lastImageTooltip = Path.Combine(tempImagesCopy, ToolTip.stNameAnimationFinal);
                 var tooltipTempImage = Path.Combine(tempImagesCopy, ToolTip.stImageNameAnimation);
-                if (File.Exists(currentImage))
-                    File.Delete(currentImage);
+                if (System.IO.File.Exists(currentImage))
+                    System.IO.File.Delete(currentImage);
 
-                if (File.Exists(tooltipTempImage))
-                    File.Delete(tooltipTempImage);
+                if (System.IO.File.Exists(tooltipTempImage))
+                    System.IO.File.Delete(tooltipTempImage);
 
-                if (File.Exists(lastImageTooltip))
-                    File.Delete(lastImageTooltip);
+                if (System.IO.File.Exists(lastImageTooltip))
+                    System.IO.File.Delete(lastImageTooltip);
 
-                if (File.Exists(pandaBarToolTip))
-                    File.Delete(pandaBarToolTip);
+                if (System.IO.File.Exists(pandaBarToolTip))
+                    System.IO.File.Delete(pandaBarToolTip);
             }
             catch
             {
@@ -181,7 +166,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         private void ChooseOutputFileAndRender()
         {
             progressSlider.Value = progressSlider.Minimum;
-            var saveFileDialog = new SaveFileDialog
+            var saveFileDialog = new System.Windows.Forms.SaveFileDialog
             {
                 RestoreDirectory = true,
                 Filter = Localize.sMPEG_files_mp4
@@ -375,7 +360,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 buttonXLogo.Checked = true;
                 // Point.Empty is (0,0) and is treated as unset. A logo placed exactly at the
                 // top-left corner reopens the position dialog.
-                if (logoPosition == Point.Empty) ShowLogoPositionDialog();
+                if (logoPosition == System.Drawing.Point.Empty) ShowLogoPositionDialog();
 
             }
         }

@@ -3,6 +3,7 @@ using System;
 
 namespace RhinoGold.Comandos.Animation.KeyframeAnimation
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// Carries the user data that moved and its transform. The plane and box have already been
     /// moved by that transform when this is raised.

@@ -1,6 +1,5 @@
 using Rhino;
 using Rhino.DocObjects.Custom;
-using RhinoGold.RhinoGoldSystem.Core;
 using System;
 using Rhino.FileIO;
 using Rhino.Geometry;
@@ -11,6 +10,7 @@ using EvroTra.KeyFrame;
 
 namespace RhinoGold.Comandos.Animation.KeyframeAnimation
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// This Guid identifies the user data type in saved files. Changing it stops data already saved
     /// from being recognised.

@@ -1,16 +1,12 @@
-using RhinoGold.Administracion;
 using Rhino.Commands;
 using Rhino.PlugIns;
-using RhinoGold.Comandos.Common;
 using RhinoGold.Properties;
 using RhinoGold.RhinoGoldSystem.Content;
 using RhinoWindows.Controls;
 using System;
-using EvroTra.Administration.AccountManager.Constants;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;
-using RhinoGold.RhinoGoldSystem.Core.Context;
 using RGLocalization;
 
 namespace RhinoGold.Comandos.Animation.KeyframeAnimation

@@ -1,7 +1,5 @@
 using RhinoGold.Comandos.Animation.KeyframeAnimation.Controls;
 using RhinoWindows.Controls;
-using RhinoGold.Administracion;
-using RhinoGold.Comandos.Common;
 using RhinoGold.RhinoGoldSystem.Content;
 using System;
 using System.Windows.Forms;

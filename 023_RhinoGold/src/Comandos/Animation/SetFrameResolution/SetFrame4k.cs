@@ -1,13 +1,10 @@
 using System;
 using Rhino.Commands;
-using EvroTra.Entities;
 using Rhino.DocObjects;
 using Rhino;
 using Rhino.Geometry;
 using Rhino.UI;
 using RhinoGold.UI.Controls;
-using RhinoGoldPlugIn;
-using RMA.UI;
 
 namespace RhinoGold.Comandos.Animation.SetFrameResolution
 {
@@ -40,12 +37,12 @@ namespace RhinoGold.Comandos.Animation.SetFrameResolution
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // Without a valid licence, nothing is logged to analytics and no script runs.
-            if (!RhinoGoldPlugIn.ThePlugin.SecurityPlugIn.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
                 return Result.Cancel;
             }
-            ThePlugin.AnalyticsAddCommand(EnglishName);
+            RhinoGoldPlugIn.ThePlugin.AnalyticsAddCommand(EnglishName);
             // The script's result is not checked, so the command reports Success once the licence
             // passes.
             bool a = RhinoApp.RunScript(RGLocalization.Common.comSetFrame4k, false);

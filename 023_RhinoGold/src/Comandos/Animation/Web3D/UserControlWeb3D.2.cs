@@ -1,3 +1,4 @@
+extern alias RenderStudio;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,7 +15,7 @@ using RhinoGold.Comandos.Animation.AnimationStudio;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Tools;
-using RhinoGoldRenderStudio.Kernel;
+using RenderStudio::RhinoGoldRenderStudio.Kernel;
 using RGLocalization;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
@@ -92,7 +93,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                         foreach (var file in files)
                             try
                             {
-                                File.Delete(file);
+                                System.IO.File.Delete(file);
                             }
                             catch
                             {
@@ -147,7 +148,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
             if (!Directory.Exists(sFolderDestination)) Directory.CreateDirectory(sFolderDestination);
 
             // The loader script is written only when it is absent, so an existing one is kept.
-            if (!File.Exists(Path.Combine(sFolderDestination, "placeholderprogressbarimages.js")))
+            if (!System.IO.File.Exists(Path.Combine(sFolderDestination, "placeholderprogressbarimages.js")))
             {
                 // Writers and texts are paired by index, so both arrays must keep the same length.
                 var sw = new StreamWriter[]

@@ -3,10 +3,7 @@ using Newtonsoft.Json.Linq;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Core;
 using RhinoGold.UI.Controls;
-using EvroTra.Animation.Web3DAnimation;
-using EvroTra.UI.FaceCam.Model;
 using System;
 using System.Windows.Forms;
 

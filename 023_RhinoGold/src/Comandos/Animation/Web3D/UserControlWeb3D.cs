@@ -14,6 +14,7 @@ using RGLocalization;
 using Icons;
 using DevComponents.DotNetBar.Controls;
 using Point = System.Drawing.Point;
+using Register = EvroTra.Tools.Register;
 
 namespace RhinoGold.Comandos.Animation.Web3D
 {
@@ -178,7 +179,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 "{25}",
                 parameters);
 
-            bool succeeded = IXVANOR.Register.SaveOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ParamsKeyName, savedVersion);
+            bool succeeded = global::IXVANOR.Register.SaveOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ParamsKeyName, savedVersion);
         }
 
         protected void SetPreview(string xmlStr)
@@ -187,7 +188,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
 
         private void LoadSettings()
         {
-            string version = IXVANOR.Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ParamsKeyName);
+            string version = global::IXVANOR.Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ParamsKeyName);
 
             // No stored settings leaves every control at its designer value.
             if (string.IsNullOrEmpty(version)) return;

@@ -1,9 +1,7 @@
 using Rhino;
 using Rhino.Commands;
-using RhinoGold.Administracion;
 using RhinoGold.Properties;
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Core;
 
 namespace RhinoGold.Comandos.Animation.Web3D
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using RGLocalization;
-using RhinoGold.Artistics.CelticKnots;
 using EvroTra;
 using EvroTra.Tools;
 
@@ -430,7 +429,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
 
             {
                 BinaryFormatter bf = new BinaryFormatter();
-                FileStream fileStream = File.Create(openDlog.FileName);
+                FileStream fileStream = System.IO.File.Create(openDlog.FileName);
                 bf.Serialize(fileStream, Icones);
                 fileStream.Close();
             }

@@ -1,15 +1,10 @@
 using DevComponents.DotNetBar;
-using RGDimensions;
-using RhinoGold.Comandos.Artistics.CelticMaking;
-using RhinoGold.Comandos.JewelCreation;
 using EvroTra;
-using SkinM;
 using IxsaRex;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Keyboard;
 using RGLocalization;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization;
@@ -55,7 +50,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             {
                         IFormatter formatter = new BinaryFormatter();
                         formatter.Binder = new LettersBinder();
-                        Stream stream = File.Open(open.FileName, FileMode.Open);
+                        Stream stream = System.IO.File.Open(open.FileName, FileMode.Open);
                         Object obj =  formatter.Deserialize(stream);
                     // Only a lettersNames[] result replaces Icones. Any other result keeps the
                     // previous layout, and the button refresh below still runs against it.

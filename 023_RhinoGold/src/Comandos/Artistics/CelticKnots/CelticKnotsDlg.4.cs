@@ -6,7 +6,6 @@ using Rhino.Geometry;
 using Rhino.DocObjects;
 using Rhino.Collections;
 using RhinoGold;
-using RhinoGoldUtilities;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Rhino.UI;

@@ -6,8 +6,6 @@ using DevComponents.DotNetBar;
 using Rhino;
 using Rhino.Display;
 using Rhino.Geometry;
-using Enumeracoesenums;
-using RhinoGold.Helpers;
 
 namespace RhinoGold.Comandos.Artistics.CelticKnots
 {

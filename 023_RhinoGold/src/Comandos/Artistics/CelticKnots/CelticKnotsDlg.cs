@@ -13,8 +13,6 @@ using Rhino;
 using Rhino.UI;
 
 using RhinoGold.Comandos;
-using RhinoGold.Vistas;
-using RhinoGold.Tools;
 
 
 namespace RhinoGold.Comandos.Artistics.CelticKnots

@@ -40,7 +40,7 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
         {
             // The panel runs through the shared command manager; a false result, such as the user
             // backing out, is reported as a failed command.
-            if (!CommandManager.RunCommand<UserControlColorByBitmap>(new UserControlColorByBitmap(), this.EnglishName))
+            if (!CommandManager.RunCommand<UserControlColorByBitmap>(new UserControlColorByBitmap(), false))
             {
                 return Rhino.Commands.Result.Failure;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using ScreenTools = RhinoGold.UI.ScreenTools;
 
 namespace RhinoGold.Comandos.Artistics.ColorByBitmap
 {
@@ -94,7 +95,7 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
 
 		public override void KillControl( bool addToDoc = true )
 		{
-			EvroTra.Tools.ScreenTools.ReleaseAll();
+			ScreenTools.ReleaseAll();
 
 			if ( !addToDoc )
 			{

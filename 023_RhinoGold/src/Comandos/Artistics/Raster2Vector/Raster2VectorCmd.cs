@@ -1,13 +1,11 @@
 using System.Runtime.InteropServices;
 using Rhino;
 using Rhino.Commands;
-using RhinoGold.ContentManager;
 using RhinoGold;
 
 
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using RhinoGold.Utils;
 using RhinoGold.RhinoGoldSystem;
 
 namespace RhinoGold.Comandos.Artistics.Raster2Vector
@@ -42,7 +40,7 @@ namespace RhinoGold.Comandos.Artistics.Raster2Vector
         {
             UserControlRasterToVector userControl = new UserControlRasterToVector();
 
-            bool opened = Content.CommandManager.RunCommand<UserControlRasterToVector>(userControl, false);
+            bool opened = RhinoGoldSystem.Content.CommandManager.RunCommand<UserControlRasterToVector>(userControl, false);
 
             // Only a panel that opened counts as success.
             if (opened) return Result.Success;

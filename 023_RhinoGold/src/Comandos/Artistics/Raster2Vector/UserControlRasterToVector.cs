@@ -14,6 +14,7 @@ namespace RhinoGold.Comandos.Artistics.Raster2Vector
     using EvroTra;
     using EvroTra.Tools;
     using RGLocalization;
+    using ScreenTools = RhinoGold.UI.ScreenTools;
     
     /// <summary>
     /// The user control that controls the raster to vector command.
@@ -149,7 +150,7 @@ namespace RhinoGold.Comandos.Artistics.Raster2Vector
 
         private void ButtonXInfo_Click(object sender, EventArgs e)
         {
-            Tools.Help.RunHelp(512330);
+            EvroTra.Tools.Help.RunHelp(512330);
         }
 
 

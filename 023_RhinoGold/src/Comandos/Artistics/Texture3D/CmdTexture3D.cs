@@ -1,7 +1,6 @@
 using Rhino;
 using Rhino.Commands;
 using System.Windows.Forms;
-using RhinoGold.Utilidades;
 using RhinoWindows.Controls;
 using RhinoGold.RhinoGoldSystem.Content;
 

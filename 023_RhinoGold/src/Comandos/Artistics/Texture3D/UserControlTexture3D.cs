@@ -18,6 +18,7 @@ using Rhino.DocObjects;
 
 namespace RhinoGold.Comandos.Artistics.Texture3D
 {
+    using Material = Rhino.DocObjects.Material;
     [CommandStyle(Style.ScriptRunner )]
     public class UserControlTexture3D : RhinoGold.UI.Controls.MainRhinoGoldUserControl
     {

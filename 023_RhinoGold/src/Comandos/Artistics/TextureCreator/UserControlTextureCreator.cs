@@ -93,11 +93,11 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
             {
                 // The save dialog only appears once a render has produced the temp file. Pressing
                 // OK with no preview closes without asking.
-                if (File.Exists(_FileToSave))
+                if (System.IO.File.Exists(_FileToSave))
                 {
                     SaveFileDialog save = new SaveFileDialog
                     {
-                        Filter = string.Format("{0}|*.{1}", UI.Localize.sPNGFiles, PngExtension),
+                        Filter = string.Format("{0}|*.{1}", Localize.sPNGFiles, PngExtension),
                         InitialDirectory = EvroTra.RhinoGoldSettings.Settings.FolderTextures
                     };
 
@@ -110,7 +110,7 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
                         bitmap.Save(save.FileName);
 
                         string path = Path.Combine(Path.GetTempPath(), save.FileName);
-                        File.Copy(_FileToSave, path, true);
+                        System.IO.File.Copy(_FileToSave, path, true);
                     }
                     else
                     {

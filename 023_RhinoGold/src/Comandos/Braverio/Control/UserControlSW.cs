@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Rhino.Geometry;
 using System.Globalization;
+using Point = System.Drawing.Point;
 
 namespace RhinoGold.Comandos.Braverio.Control
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using RhinoGoldLocalization = RGLocalization.Localize;
 using Rhino.Commands;
 using RhinoGold.UI.Controls;
-using RhinoGold.RhinoGoldSystem.Content.Controllers;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino;
@@ -71,7 +70,7 @@ namespace RhinoGold.Comandos.Braverio.Kernel
                 string wfileName = fileItem.Replace(".3dm", ".sdm.cs");
                 // Files that already have output are skipped, which lets an interrupted batch be
                 // run again.
-                if (!File.Exists(wfileName))
+                if (!System.IO.File.Exists(wfileName))
                 {
                     // The file is opened through a script, and its breps are read from whatever
                     // document is active afterward.
@@ -110,7 +109,7 @@ namespace RhinoGold.Comandos.Braverio.Kernel
             BinaryFormatter fs = new BinaryFormatter();
             // The stream is closed only if Serialize succeeds. An exception leaves the file handle
             // open.
-            FileStream st = File.Create(filename);
+            FileStream st = System.IO.File.Create(filename);
             fs.Serialize(st, objectsList);
             st.Close();
         }         

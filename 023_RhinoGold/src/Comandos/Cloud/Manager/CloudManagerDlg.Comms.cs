@@ -880,7 +880,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                     Image img;
                     if (path_new_image != string.Empty)
                     {
-                        if (File.Exists(path_new_image))
+                        if (System.IO.File.Exists(path_new_image))
                         {
                             img = Image.FromFile(path_new_image);
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Rhino.Runtime.InteropWrappers;
 using Rhino.DocObjects;
 using EvroTra.Cloud;
 using EvroTra.Materials;

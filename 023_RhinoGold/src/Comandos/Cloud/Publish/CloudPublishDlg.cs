@@ -10,7 +10,7 @@ using Rhino.Input.Custom;
 using RhinoGold.Properties;
 using EvroTra;
 using EvroTra.Cloud;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.MyIxvanor;
 using EvroTra.Objects;
@@ -32,6 +32,7 @@ using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Cloud.Publish
 {
+    using Transform = Rhino.Geometry.Transform;
   /// <summary>
   /// Form to create/edit Cloud models
   /// </summary>
@@ -252,7 +253,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
 
       // In update mode the components are rebuilt from the stored model and wired to the same
       // handlers as new ones. Otherwise the list starts empty.
-      _lcuComponents = (_cloudModel!=null) ? CloudComponentControl.CreateComponentsFromModel(_cloudModel) : (_lcuComponents = new List<CloudComponentControl>());
+      _lcuComponents = (_cloudModel!=null) ? CloudComponentControl.ConvertToCloudComponentControl(_cloudModel) : (_lcuComponents = new List<CloudComponentControl>());
       
       foreach(CloudComponentControl cuComponent in _lcuComponents)
       {
@@ -502,7 +503,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
         string stmpmessage;
         // Every component's Reference must be a key of dObjRefs, because the indexer throws for a
         // missing key. Components whose objects cannot be set get no preview.
-        if (comp.SetObjRefs(dObjRefs[comp.Reference], out stmpmessage))
+        if (comp.RhinoObjectsGeter(dObjRefs[comp.Reference], out stmpmessage))
         {
           Bitmap bmp;
           Graphical.GetPreview(dObjRefs[comp.Reference], out bmp);
@@ -633,8 +634,8 @@ namespace RhinoGold.Comandos.Cloud.Publish
         // succeeds.
         foreach (string sFile in cParameters.PathToObj)
         {
-          if (File.Exists(sFile))
-            File.Delete(sFile);
+          if (System.IO.File.Exists(sFile))
+            System.IO.File.Delete(sFile);
         }
 
         _backRenderWorker.ReportProgress(4);
@@ -703,12 +704,12 @@ namespace RhinoGold.Comandos.Cloud.Publish
 
         // Temporary files are removed only after a successful upload. On failure they remain and
         // the next run creates new ones.
-        if (_sPathObjZip != string.Empty && File.Exists(_sPathObjZip))
-          File.Delete(_sPathObjZip);
-        if (_sPath3dmZip != string.Empty && File.Exists(_sPath3dmZip))
-          File.Delete(_sPath3dmZip);
-        if (_sPathTo3dm != string.Empty && File.Exists(_sPathTo3dm))
-          File.Delete(_sPathTo3dm);
+        if (_sPathObjZip != string.Empty && System.IO.File.Exists(_sPathObjZip))
+          System.IO.File.Delete(_sPathObjZip);
+        if (_sPath3dmZip != string.Empty && System.IO.File.Exists(_sPath3dmZip))
+          System.IO.File.Delete(_sPath3dmZip);
+        if (_sPathTo3dm != string.Empty && System.IO.File.Exists(_sPathTo3dm))
+          System.IO.File.Delete(_sPathTo3dm);
 
         this.DialogResult = DialogResult.OK;
         this.Close();
@@ -719,7 +720,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
         string sUrl;
         // A license message with a URL asks Yes/No and opens only an absolute http or https
         // address. Either way the session is released and the dialog closes with Abort.
-        if (ResourceStrings.LicenseMessages.TryGetLicenseMessage(kvWebResult.Value, out sMessage, out sUrl))
+        if (Icons.LicenseMessages.TryGetLicenseMessage(kvWebResult.Value, out sMessage, out sUrl))
         {
           if (sUrl != string.Empty)
           {
@@ -1038,7 +1039,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
       string sMessage;
       // If the objects cannot be attached, the new component is discarded and never reaches the
       // list.
-      if (!cuComponent.SetObjRefs(lSelectedObjs, out sMessage))
+      if (!cuComponent.RhinoObjectsGeter(lSelectedObjs, out sMessage))
       {
         MessageBox.Show(sMessage, Localize.AplicationTitle , MessageBoxButtons.OK);
         return;
@@ -1048,7 +1049,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
 
       // The new component becomes the selected one so its material is shown right away.
       OnComponentSelect(cuComponent, null);
-      cuComponent.SetActive(true);
+      cuComponent.SetSelected(true);
       // The preview is rendered from all components only while no downloaded or custom image
       // exists.
       UpdatePreviewAndImageSelected();
@@ -1171,7 +1172,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
       if (_cloudModel == null || _bUpdatedComponents)
       {
         List<Tuple<Guid, Mesh>> compos;
-        if (!CloudComponentControl.GetGeometry(_lcuComponents, out compos, out sMessage))
+        if (!CloudComponentControl.CheckMeshThresholdComponents_Geter(_lcuComponents, out compos, out sMessage))
         {
           DialogResult result = MessageBox.Show(sMessage, Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           return null;
@@ -1232,7 +1233,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
       }
       // Components are split into metal and gem lists here. A failure message is shown and the
       // publish stops.
-      if (!CloudComponentControl.GetComponentsLists(_lcuComponents, out lcMetals, out lcGemss, out sMessage))
+      if (!CloudComponentControl.CheckComponentsGeter(_lcuComponents, out lcMetals, out lcGemss, out sMessage))
       {
         DialogResult result = MessageBox.Show(sMessage, Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         return null;
@@ -1482,7 +1483,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
         if (_lcuComponents[nindex]==_cuComponentToCompare)
           continue;
 
-        List<ObjRef> cSelected = _lcuComponents[nindex].ObjectInList(lObjects);
+        List<ObjRef> cSelected = _lcuComponents[nindex].UpdateRhinoObjectsSelected(lObjects);
         if (cSelected.Count > 0)
           lInterceptedObjRefs.Add(nindex, cSelected);
       }

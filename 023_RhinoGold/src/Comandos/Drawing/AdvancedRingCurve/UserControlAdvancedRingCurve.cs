@@ -27,6 +27,7 @@ using EvroTra.Objects;
 using Icons;
 namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
 {
+    using Transform = Rhino.Geometry.Transform;
     #region Class
     public sealed partial class UserControlAdvancedRingCurve : MainRhinoGoldUserControl
     {

@@ -16,6 +16,7 @@ using RhinoGold;
 
 namespace RhinoGold.Comandos.Drawing.Bevel
 {
+    using Transform = Rhino.Geometry.Transform;
     [System.Runtime.InteropServices.Guid("108dd339-2c51-416a-a9de-919281e9f547")]
     public class BevelCmd : Rhino.Commands.Command
     {

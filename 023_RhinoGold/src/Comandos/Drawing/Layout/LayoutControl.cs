@@ -20,6 +20,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Drawing.Layout
 {
+	using Transform = Rhino.Geometry.Transform;
 	public class LayoutControl : MainRhinoGoldUserControl
 	{
 		private static void SetDimensionToText(double textHeight)
@@ -127,12 +128,12 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		/// text height to 2% of the page's shorter side. If the detail cannot be created, nothing
 		/// else is changed.
 		/// </summary>
-		public static void AddDetail(RhinoPageView pageview, Point2d topLeft, Point2d bottomRight, Point3d cameraPostion, DefinedViewportProjection viewportProjection, DisplayModeDescription displayMode)
+		public static DetailViewObject AddDetail(RhinoPageView pageview, Point2d topLeft, Point2d bottomRight, Point3d cameraPostion, DefinedViewportProjection viewportProjection, DisplayModeDescription displayMode)
 		{
 		    DetailViewObject detailViewObject = pageview.AddDetailView("Detail", topLeft, bottomRight, viewportProjection);
 		    if (detailViewObject == null)
 		    {
-		        return;
+		        return null;
 		    }
 		    pageview.SetActiveDetail(detailViewObject.Id);
 		    // Point3d.Unset means keep the projection's default camera. Otherwise the camera sits
@@ -156,6 +157,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		    // 210 * 0.02 = 4.2.
 		    SetDimensionToText(pageview.PageHeight < pageview.PageWidth ? pageview.PageHeight * DynamicLayoutMarginPercent : pageview.PageWidth * DynamicLayoutMarginPercent);
 		    RhinoDoc.ActiveDoc.Views.Redraw();
+		    return detailViewObject;
 		}
 
 		/// <summary>
@@ -1016,9 +1018,9 @@ namespace RhinoGold.Comandos.Drawing.Layout
 
 		private void LayoutControl_Load(object sender, EventArgs e)
 		{
-		    RhinoGoldAppTheme.ApplyTheme(_groupPanel_Page);
-		    RhinoGoldAppTheme.ApplyTheme(_groupPanel_Layout);
-		    RhinoGoldAppTheme.ApplyTheme(_groupPanel_Title);
+		    ControlHelper.ApplyStyle(_groupPanel_Page);
+		    ControlHelper.ApplyStyle(_groupPanel_Layout);
+		    ControlHelper.ApplyStyle(_groupPanel_Title);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -123,7 +123,7 @@ namespace RhinoGold.Comandos.Drawing.OffsetInOut
         #region Events
         private void StyleGroupPanel()
         {
-            ControlStyle.Apply(_groupPanel1);
+            ControlHelper.ApplyStyle(_groupPanel1);
         }
 
         private void OffsetInOut_Load(object sender, EventArgs e)

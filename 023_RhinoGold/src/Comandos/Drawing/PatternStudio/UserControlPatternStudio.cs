@@ -13,6 +13,7 @@ using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry;
+using EvroTra.Geometry.Patterns;
 using EvroTra.Tools;
 using Localize = RGLocalization.Localize;
 using SkinSchemes = RhinoGoldSkin.SkinSchemes;

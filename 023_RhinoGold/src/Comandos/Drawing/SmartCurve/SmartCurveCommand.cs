@@ -14,6 +14,7 @@ using EvroTra;
 
 namespace RhinoGold.Comandos.Drawing.SmartCurve
 {
+    using Transform = Rhino.Geometry.Transform;
     [System.Runtime.InteropServices.Guid("4ef80e3a-3f57-4a62-9ab8-5988e435aa77")]
     public class SmartCurveCommand : Command
     {

@@ -8,7 +8,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.UI;
 using Rhino.Input.Custom;
-using RhinoGoldServices;
 using RhinoGold.RhinoGoldSystem.Content;
 using System.Runtime.InteropServices;
 

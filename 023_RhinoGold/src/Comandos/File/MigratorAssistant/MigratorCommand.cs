@@ -1,7 +1,5 @@
 using System.Runtime.InteropServices;
 using RhinoGold.RhinoGoldSystem.Content;
-using EvroTra.Kernel;
-using RhinoGoldRenderStudio;
 using Rhino;
 using Rhino.Commands;
 
@@ -31,9 +29,8 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
         {
             UserControlMigrator userControlMigrator = new UserControlMigrator();
 
-            // Failure is reported only when the panel could not be shown under the command's
-            // English name.
-            if (!CommandManager.RunCommand(userControlMigrator, this.EnglishName)) return Result.Failure;
+            // Failure is reported only when the panel could not be shown.
+            if (!CommandManager.RunCommand(userControlMigrator)) return Result.Failure;
 
             return Result.Success;
 

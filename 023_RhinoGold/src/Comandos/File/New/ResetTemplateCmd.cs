@@ -35,7 +35,7 @@ namespace RhinoGold.Comandos.File.New
 			{
 				System.IO.File.Copy(sourcePath, templatePath);
 				// Updated only after the copy has succeeded.
-				ApplicationSettings.FileSettings.TemplateFile = templatePath;
+				Rhino.ApplicationSettings.FileSettings.TemplateFile = templatePath;
 			}
 			catch
 			{

@@ -8,7 +8,7 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using System.IO;
-using RhinoWindows.Controls;
+using EvsaVan.Comandos.File.SuggestCommand;
 using EvroTra;
 
 namespace RhinoGold.Comandos.File.SuggestCommand

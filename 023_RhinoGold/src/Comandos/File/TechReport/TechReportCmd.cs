@@ -17,11 +17,11 @@ namespace RhinoGold.Comandos.File.TechReport
     using RhinoGold.RhinoGoldSystem.Content;
     using RhinoGold.RhinoGoldSystem.Report;
     using EvroTra.GemsMap;
-    using EvroTra.Kernel;
+    using static EvroTra.Kernel;
     using EvroTra.Libraries;
     using EvroTra.Materials;
     using EvroTra.Objects;
-    using EvroTra.RhinoGoldSettings;
+    using static EvroTra.RhinoGoldSettings;
 
     /// <summary>
     ///     Class TechReportCmd.
@@ -356,7 +356,7 @@ namespace RhinoGold.Comandos.File.TechReport
                 var materialCtr = AddText(materialText, 152, currentY + 2, Color.Black, DateHeight, TextJustification.Left);
                 geometries.Add(materialCtr);
 
-                var rslt = LibraryMaterial.Find(gemTableItem.Material, out var material);
+                var rslt = EvroTra.Kernel.LibraryMaterial.Find(gemTableItem.Material, out var material);
 
                 // Only a material found in the library gets an icon.
                 if (material != null)
@@ -463,7 +463,7 @@ namespace RhinoGold.Comandos.File.TechReport
                 // currentMaterial is filled by the out argument of GetMaterialFromId. The chain
                 // stops at the first false, so an object with no library material is skipped
                 // before its density is read. Any metal counts here, not only gold.
-                bool isGold = LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(rhinoObject.Attributes.MaterialIndex, out string appMaterialID) && LibraryMaterial.GetMaterialFromId(new Guid(appMaterialID), out currentMaterial) && currentMaterial.IsMetal();
+                bool isGold = EvroTra.Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(rhinoObject.Attributes.MaterialIndex, out string appMaterialID) && EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(new Guid(appMaterialID), out currentMaterial) && currentMaterial.IsMetal();
                 if (!isGold) continue;
                 double weigh;
                 switch (rhinoObject.Geometry)

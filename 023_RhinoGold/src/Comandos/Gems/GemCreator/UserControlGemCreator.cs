@@ -20,6 +20,7 @@ using System.Linq;
 
 namespace RhinoGold.Comandos.Gems.GemCreator
 {
+  using Transform = Rhino.Geometry.Transform;
   /// <summary>
   /// UserControl para el comando GemCreator
   /// </summary>

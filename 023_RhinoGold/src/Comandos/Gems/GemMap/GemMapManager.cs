@@ -10,6 +10,7 @@ using EvroTra.Gumballs;
 
 namespace RhinoGold.Comandos.Gems.GemMap
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// Clase para manejar los dibujos del gemMap
     /// </summary>

@@ -21,7 +21,7 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.SelectorDialogs;
-using Settings = EvroTra.RhinoGoldSettings.Settings;
+using static EvroTra.RhinoGoldSettings;
 using RGLocalization;
 
 namespace RhinoGold.Comandos.Gems.GemStudio

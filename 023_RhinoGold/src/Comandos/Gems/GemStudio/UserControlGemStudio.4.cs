@@ -14,6 +14,7 @@ using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Gems.GemStudio
 {
+	using Transform = Rhino.Geometry.Transform;
 	public partial class UserControlGemStudio : MainRhinoGoldUserControl
 	{
 		/// <summary>

@@ -16,6 +16,7 @@ using RhinoGoldSkin;
 
 namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class CreateNewGemDlg : RibbonForm
     {
         /// <summary>

@@ -14,6 +14,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Gems.GemTranformation
 {
+	using Transform = Rhino.Geometry.Transform;
 	/// <summary>
 	/// Command that drops each picked gem onto the picked surfaces or meshes, placing its top,
 	/// girdle or bottom on the first surface the gem's normal ray meets.

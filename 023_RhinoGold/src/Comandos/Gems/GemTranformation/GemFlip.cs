@@ -9,6 +9,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Gems.GemTranformation
 {
+	using Transform = Rhino.Geometry.Transform;
 	/// <summary>
 	/// Command that turns each picked object over by 180 degrees: a gem about its own plane,
 	/// anything else about the active construction plane.

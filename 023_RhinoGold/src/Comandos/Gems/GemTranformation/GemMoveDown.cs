@@ -10,6 +10,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Gems.GemTranformation
 {
+	using Transform = Rhino.Geometry.Transform;
 	[System.Runtime.InteropServices.Guid( "acd325ef-2f0e-454e-9063-d8fa8cfb3cea" )]
 	public class GemMoveDown : Command
 	{

@@ -10,6 +10,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Gems.GemTranformation
 {
+	using Transform = Rhino.Geometry.Transform;
 	[System.Runtime.InteropServices.Guid( "9fdb21e4-1868-4430-a61d-653c04a64ab8" )]
 	public class GemMoveUp : Command
 	{

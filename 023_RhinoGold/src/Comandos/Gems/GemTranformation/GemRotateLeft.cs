@@ -11,6 +11,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Gems.GemTranformation
 {
+		using Transform = Rhino.Geometry.Transform;
 		[System.Runtime.InteropServices.Guid( "58d7fbbd-39fb-42b7-8676-79e3e915763b" )]
 		public class GemRotateLeft : Command
 		{

@@ -11,6 +11,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Gems.GemTranformation
 {
+		using Transform = Rhino.Geometry.Transform;
 		[System.Runtime.InteropServices.Guid( "428848a2-6157-4760-b797-6b152b1c7ecd" )]
 		public class GemRotateRight : Command
 		{

@@ -21,6 +21,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
     using EvroTra.Geometry.Pave;
 
     using Icons;
+    using ProngParametersArgs = RhinoGold.Comandos.Jewellery.ProngEditor.ProngParametersArgs;
 
     /// <summary>
     /// Advance pave add-in control...user control

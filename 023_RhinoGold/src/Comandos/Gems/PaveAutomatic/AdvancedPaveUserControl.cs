@@ -9,7 +9,6 @@ using EvroTra.Geometry.Prongs;
 using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Tools;
-using EvroTra.Tools.PaveTools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -16,7 +16,6 @@ using Rhino.Collections;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry.Collections;
-using Rhino.UI.Gumball;
 using EvroTra.Geometry.Pave;
 using Point = System.Drawing.Point;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 
-using DevComponents.DotNetBar.SuperGrid;
 
 using RhinoGold.UI.Controls;
 

@@ -25,6 +25,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Point = System.Drawing.Point;
+using ProngParametersArgs = RhinoGold.Comandos.Jewellery.ProngEditor.ProngParametersArgs;
 
 namespace RhinoGold.Comandos.Gems.ProngEditor
 {

@@ -11,6 +11,7 @@ using RGLocalization;
 
 namespace RhinoGold.Comandos.Gems.RandomGemRotation
 {
+    using Transform = Rhino.Geometry.Transform;
     [System.Runtime.InteropServices.Guid("f1275e7a-7aba-45a9-8716-faf4e3b42fcc")]
     public class RandomGemRotation : Command
     {

@@ -133,12 +133,12 @@ namespace RhinoGold.Comandos.General.Tutorial
             return rectangle;
         }
 
-        public static Image GetSecondaryMouseButtonImage(bool active)
+        public static Image GetSecondaryMouseButtonImage(bool isActive)
         {
             return !System.Windows.Forms.SystemInformation.MouseButtonsSwapped ?
-                active ? Properties.Resources.mouse_right_click_active :
+                isActive ? Properties.Resources.mouse_right_click_active :
                         Properties.Resources.mouse_right_click :
-                active ? Properties.Resources.mouse_left_click_active :
+                isActive ? Properties.Resources.mouse_left_click_active :
                         Properties.Resources.mouse_left_click;
         }
         public static bool IsPrimaryButtonClicked()

@@ -10,7 +10,6 @@ using RhinoGold.RhinoGoldSystem;
 using RhinoGold.RhinoGoldSystem.Content;
 using EvroTra.Objects;
 using EvroTra;
-using RhinoGoldRender;
 
 namespace RhinoGold.Comandos.Jewellery.AzureCutters
 {

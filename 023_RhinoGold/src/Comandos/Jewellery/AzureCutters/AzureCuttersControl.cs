@@ -656,7 +656,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
 
             // Double-clicking the preset that was last run, or one whose file is gone, works as a
             // toggle: it drops the preview cutters and deselects the item.
-            if (!File.Exists(presetFile) || _sDirectory == presetFile)
+            if (!System.IO.File.Exists(presetFile) || _sDirectory == presetFile)
             {
                 m_Cutters = null;
                 _sDirectory = string.Empty;

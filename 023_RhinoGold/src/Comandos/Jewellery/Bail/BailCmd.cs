@@ -8,7 +8,6 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.DocObjects;
 using RGLocalization;
-using RGUtils;
 using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Jewellery.Bail

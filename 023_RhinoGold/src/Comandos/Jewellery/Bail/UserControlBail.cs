@@ -4,15 +4,13 @@ using Rhino.Geometry;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.UI.Controls;
 using EvroTra;
-using EvroTra.Arrows;
-using EvroTra.Colors;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Bail;
 using EvroTra.Gumballs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
+using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.Stones;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
 using EvroTra.UI.Geometry.Profile;
@@ -182,7 +180,7 @@ namespace RhinoGold.Comandos.Jewellery.Bail
                 // without adding shows them again, and DrawObject shows them before deleting them.
                 Rhino.RhinoDoc.ActiveDoc.Objects.Hide(parameters.RoundBailId, true);
                 Rhino.RhinoDoc.ActiveDoc.Objects.Hide(existingBail, true);
-                tabControl.SelectedTab = tabItemAdvanced;
+                tabControlMain.SelectedTab = tabItemAdvanced;
             }
 
             UpdateControlParameters(parameters);
@@ -638,7 +636,7 @@ namespace RhinoGold.Comandos.Jewellery.Bail
             // The preset file lives in a subfolder named after the preset, under the bail presets
             // folder.
             string filePath = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsBail, name, StringTable2.ReadString(40753));
-            if (File.Exists(filePath))
+            if (System.IO.File.Exists(filePath))
             {
                 if (MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_Preset_1, MessageBoxButtons.YesNo) == DialogResult.No)
                     return;

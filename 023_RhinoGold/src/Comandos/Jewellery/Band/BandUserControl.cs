@@ -14,7 +14,7 @@ using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Band;
 using EvroTra.Geometry.Channel.Channel2;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Presets;
 using EvroTra.Tools;

@@ -5,9 +5,6 @@ using Rhino.Geometry;
 using Rhino.Input.Custom;
 using RhinoGold.RhinoGoldSystem.Content;
 using RhinoGold.UI.Controls;
-using RhinoGold.RhinoGoldSystem.Users;
-using RhinoGold.RhinoGoldSystem.Components;
-using RhinoGold.RhinoGoldSystem.Initialization;
 
 namespace RhinoGold.Comandos.Jewellery.Basket
 {

@@ -2,11 +2,9 @@ using DevComponents.DotNetBar;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;
-using RhinoGold.RhinoGoldSystem.Components;
 using RhinoGold.RhinoGoldSystem.Content;
 using RhinoGold.UI.Controls;
 using System.IO.Compression;
-using IXVANOR.Contents;
 
 namespace RhinoGold.Comandos.Jewellery.Basket
 {

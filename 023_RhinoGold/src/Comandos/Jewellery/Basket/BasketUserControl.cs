@@ -7,26 +7,17 @@ using DevComponents.DotNetBar;
 using RGLocalization;
 using Rhino.DocObjects.Tables;
 using Rhino.Geometry;
-using RhinoGold.Comandos.UI.RapidViews.Preview3d;
-using RhinoGold.Comandos.UI.RGViews.Dialogs;
-using RhinoGold.Graphics;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry.Basket;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.RhinoInterfaces.Dialogs;
 using EvroTra.Tools;
 using EvroTra.UI;
-using EvroTra.UI.Controls;
 using EvroTra.UI.Dialogs;
-using EvroTra.Xml;
 using Rhino;
 using Rhino.Display;
 using RhinoGold.UI.Buttons;
-using RhinoGold.UI.Controls.Interfaces;
-using EvroTra.RhinoInterfaces.Documents;
-using EvroTra.UI.Controls.Presets.Data;
 
 namespace RhinoGold.Comandos.Jewellery.Basket
 {
@@ -187,7 +178,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
             var path = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsBasket, fileName);
             // Answering No keeps the existing file and cancels the save; any other answer
             // overwrites it.
-            if (File.Exists(path))
+            if (System.IO.File.Exists(path))
                 if (MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override,
                                     Localize.sThe_File_already_exist_do_you_want_to_overide, MessageBoxButtons.YesNo) == DialogResult.No)
                     return;

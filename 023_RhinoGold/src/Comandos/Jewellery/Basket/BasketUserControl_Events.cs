@@ -3,7 +3,6 @@ using Rhino;
 using Rhino.DocObjects;
 using Rhino.DocObjects.Tables;
 using Rhino.Geometry;
-using Rhino.UI.Controls;
 using RhinoGold.UI.Buttons;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.SelectorDialogs;

@@ -39,7 +39,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
         {
             // Passes a fresh panel on every run. Any false result is reported to Rhino as a failed
             // command.
-            if (!RhinoGoldSystem.Content.CommandManager.RunCommand(new UserControlBendForRings(), EnglishName))
+            if (!RhinoGoldSystem.Content.CommandManager.RunCommand(new UserControlBendForRings()))
                 return Result.Failure;
 
             return Result.Success;

@@ -8,11 +8,11 @@ using System.Linq;
 using Extension_Library;
 using RhinoGold.UI;
 using RhinoGold.UI.Controls;
-using EvroTra.Geometry.BendForRings;
 using EvroTra.Geometry.Cluster;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using System.Collections.Generic;
 using Rhino.Display;
+using EvroTra;
 using EvroTra.Objects;
 using EvroTra.Tools;
 using RGLocalization;
@@ -299,7 +299,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
         private void ButtonPreview_Click(object sender, EventArgs e)
         {
             // The flash stops because the coming preview will match the selector.
-            ScreenTools.StopButtonFlash(this.ButtonPreview);
+            RhinoGold.UI.ScreenTools.StopButtonFlash(this.ButtonPreview);
             this.drawBendObject = true;
 
             // Only one bend runs at a time. A click while busy changes only the flag set above.
@@ -478,7 +478,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
         {
             // Only the guide circle is updated here. The bent preview is now out of date until
             // Preview is pressed, and the flashing button prompts for that.
-            ScreenTools.MakeButtonFlash(this.ButtonPreview);
+            RhinoGold.UI.ScreenTools.MakeButtonFlash(this.ButtonPreview);
             this.diameterCurve = new Circle(Plane.WorldZX, (double)RingSelector.RingDiameter.Value / 2).ToNurbsCurve();
             RhinoDoc.ActiveDoc.Views.Redraw();
         }

@@ -5,14 +5,10 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using RhinoGold;
-using RhinoGold.Utils;
 using RhinoGold.RhinoGoldSystem.Content;
 using RhinoGold.Comandos;
-using RhinoGold.Comandos.Jewellery.Gems;
-using RhinoGold.Resources;
 using System.Resources;
 using System.Windows.Forms;
-using RhinoGold.IXVANOR.Commands;
 using Rhino.DocObjects;
 using Rhino.DocObjects.Tables;
 

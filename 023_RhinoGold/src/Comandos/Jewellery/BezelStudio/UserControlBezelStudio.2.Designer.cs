@@ -285,8 +285,8 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             // prongSizeInput
             // 
             this.prongSizeInput.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.prongSizeInput.Location = new System.Drawing.Point(41, this.HistoryLimit);
-            this.prongSizeInput.Margin = new System.Windows.Forms.Padding(3, this.HistoryLimit, 3, 3);
+            this.prongSizeInput.Location = new System.Drawing.Point(41, HistoryLimit);
+            this.prongSizeInput.Margin = new System.Windows.Forms.Padding(3, HistoryLimit, 3, 3);
             this.prongSizeInput.Maximum = new decimal(new int[] {
             40,
             0,
@@ -319,7 +319,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             0,
             65536});
             this.gemSpacingInput.Location = new System.Drawing.Point(41, 48);
-            this.gemSpacingInput.Margin = new System.Windows.Forms.Padding(3, this.HistoryLimit, 3, 3);
+            this.gemSpacingInput.Margin = new System.Windows.Forms.Padding(3, HistoryLimit, 3, 3);
             this.gemSpacingInput.Maximum = new decimal(new int[] {
             int.MaxValue,
             0,
@@ -357,7 +357,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             0,
             131072});
             this.bezelHeightInput.Location = new System.Drawing.Point(41, 200);
-            this.bezelHeightInput.Margin = new System.Windows.Forms.Padding(3, this.HistoryLimit, 3, 3);
+            this.bezelHeightInput.Margin = new System.Windows.Forms.Padding(3, HistoryLimit, 3, 3);
             this.bezelHeightInput.Maximum = new decimal(new int[] {
             int.MinValue,
             0,
@@ -413,7 +413,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             0,
             65536});
             this.cutterDepthInput.Location = new System.Drawing.Point(41, 86);
-            this.cutterDepthInput.Margin = new System.Windows.Forms.Padding(3, this.HistoryLimit, 3, 3);
+            this.cutterDepthInput.Margin = new System.Windows.Forms.Padding(3, HistoryLimit, 3, 3);
             this.cutterDepthInput.Maximum = new decimal(new int[] {
             int.MaxValue,
             0,
@@ -436,7 +436,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             // 
             this.bezelWidthInput.Dock = System.Windows.Forms.DockStyle.Fill;
             this.bezelWidthInput.Location = new System.Drawing.Point(41, 162);
-            this.bezelWidthInput.Margin = new System.Windows.Forms.Padding(3, this.HistoryLimit, 3, 3);
+            this.bezelWidthInput.Margin = new System.Windows.Forms.Padding(3, HistoryLimit, 3, 3);
             this.bezelWidthInput.Maximum = new decimal(new int[] {
             360,
             0,
@@ -464,7 +464,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             0,
             0});
             this.prongCountInput.Location = new System.Drawing.Point(41, 124);
-            this.prongCountInput.Margin = new System.Windows.Forms.Padding(3, this.HistoryLimit, 3, 3);
+            this.prongCountInput.Margin = new System.Windows.Forms.Padding(3, HistoryLimit, 3, 3);
             this.prongCountInput.Maximum = new decimal(new int[] {
             359,
             0,

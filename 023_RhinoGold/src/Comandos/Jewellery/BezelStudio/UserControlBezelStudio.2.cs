@@ -19,15 +19,10 @@ using EvroTra.Geometry;
 using EvroTra.Objects;
 using EvroTra.Presets;
 using EvroTra.UI.Dialogs;
-using EvroTra.UI.Elements.ExternalBezels;
 using EvroTra.UI.Geometry;
-using EvroTra.UI.GraphicalUI;
-using EvroTra.UI.Helpers;
-using Rhinoceros;
 using Color = System.Drawing.Color;
 using Control = System.Windows.Forms.Control;
 using RhinoGold.IXVANOR.Controls;
-using EvroTra.Dialogs;
 
 namespace RhinoGold.Comandos.Jewellery.BezelStudio
 {
@@ -91,7 +86,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 					}
 					catch (ArgumentException e)
 					{
-						RhinoApp.WriteLine(Localize.sThe_Bezel_is_incorrect + "'" + bezelObject.Bezel.Parameters + "' : " + e.Message);
+						RhinoApp.WriteLine(Localize.sThe_Bezel_is_incorrect + "'" + bezelObject.Bezel + "' : " + e.Message);
 						// A bezel that cannot be rebuilt is reported and left visible, because the
 						// hide below is never reached for it.
 						continue;//skip to next bezel
@@ -470,7 +465,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 
 		protected override void OnHelpClick()
 		{
-			Tools.Help.RunHelp("RhinoGold_Jewelry-BezelStudio");
+			EvroTra.Tools.Help.RunHelp("RhinoGold_Jewelry-BezelStudio");
 		}
 
 		/// <summary>
@@ -495,7 +490,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 			RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
 
 			// The bitmap is disposed when this block ends, so the preset must be saved inside it.
-			using (Bitmap previewBmp = Tools.Graphical.GetConduitObjectsPreview(bezelUIs[currentBezelIndex].Bezel.Geometry.GetBoundingBox(false), true) as Bitmap)
+			using (Bitmap previewBmp = EvroTra.Tools.Graphical.GetConduitObjectsPreview(bezelUIs[currentBezelIndex].Bezel.Geometry.GetBoundingBox(false), true) as Bitmap)
 			{
 				RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
 
@@ -527,7 +522,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 				BezelPreset preset = new BezelPreset(presetName, RhinoGoldSettings.Settings.FolderPresetsBezel, previewBmp, bezelParams, mgInfo);
 
 				// An existing preset file is overwritten only after the user confirms.
-				if (File.Exists(preset.FilePath))
+				if (System.IO.File.Exists(preset.FilePath))
 				{
 					DialogResult res = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override,
 						Localize.sOverride_Preset_Title, MessageBoxButtons.YesNo);

@@ -1,14 +1,7 @@
 using DevComponents.DotNetBar;
-using RhinoGold.Herramientas;
-using RhinoGold.Herramientas.Scan;
 using RhinoGold.UI.Controls;
 using EvroTra;
-using EvroTra.Core;
-using EvroTra.Core.Jewellery.Findings;
-using EvroTra.Geometria.BRep;
-using EvroTra.GUI;
 using EvroTra.Objects;
-using EvroTra.Settings;
 using EvroTra.UI.Geometry;
 using Rhino;
 using Rhino.Commands;
@@ -18,12 +11,10 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.Render;
 using Rhino.Runtime;
-using IxsaRex.MaterialCost;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Threading;
 namespace RhinoGold.Comandos.Jewellery.BezelStudio
 {
   public partial class UserControlBezelStudio : RhinoGoldPresetsUserControl

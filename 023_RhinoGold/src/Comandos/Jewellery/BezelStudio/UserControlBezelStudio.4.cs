@@ -7,26 +7,15 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using RhinoGold;
-using RhinoGold.Utils;
 using RhinoGold.RhinoGoldSystem.Content;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.UI.Geometry;
-using EvroTra.UI.Geometry.Managers;
-using DevComponents.DotNetBar.Ribbon;
-using RhinoGold.Resources;
-using LocalizationKernel;
-using LocalizationKernel.RhinoGold;
-using RhinoWindows.Controls;
-using RhinoWindows.Forms.Controls;
-using RhinoGold.IXVANOR.Commands;
 using Rhino.DocObjects;
-using RhinoGold.Utils.DotNetBar;
 using Rhino.Collections;
 using System.Resources;
 using DevComponents.DotNetBar.Controls;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
-using RhinoGold.Tools;
 using RhinoGold.Properties;
 
 namespace RhinoGold.Comandos.Jewellery.BezelStudio

@@ -91,7 +91,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
         // Required designer variable.
         private IContainer components = null;
 
-        public UserControlBezelStudio() : base(Strings.comBezelStudio)
+        public UserControlBezelStudio() : base(RGLocalization.Common.comBezelStudio)
         {
             InitializeComponent();
             LocalizeControls();
@@ -289,7 +289,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                 bezelUIs = new List<BezelUI>();
             }
 
-            if (!File.Exists(PresetPath))
+            if (!System.IO.File.Exists(PresetPath))
             {
                 return;
             }

@@ -1,5 +1,4 @@
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
-using RhinoGold.UI.Controls.Crosshair;
 using System;
 using System.Collections.Generic;
 using System.Linq;

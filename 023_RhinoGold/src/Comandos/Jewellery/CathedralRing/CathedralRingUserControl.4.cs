@@ -87,7 +87,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
         protected override void PresetClick()
         {
             // Check file exits...
-            if (!File.Exists(PresetPath)) return;
+            if (!System.IO.File.Exists(PresetPath)) return;
 
             // Variables
             var nPreset = (CathedralPreset)null;

@@ -236,7 +236,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
                 var cathedralPreset = new CathedralPreset(cathedralName, path, preview, parameters, null);
                 // A preset whose name matches an existing file must be confirmed first. Answering
                 // No leaves the existing file untouched and skips the preset list reload.
-                if (File.Exists(cathedralPreset.FilePath))
+                if (System.IO.File.Exists(cathedralPreset.FilePath))
                 {
                     DialogResult dr = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override,
                                                        Localize.sOverride_Preset_Title, MessageBoxButtons.YesNo);

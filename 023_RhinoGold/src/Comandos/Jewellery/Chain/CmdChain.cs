@@ -3,7 +3,7 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
 using System.Runtime.InteropServices;
-using static RhinoGold.RhinoGoldSystem;
+using Content = RhinoGold.RhinoGoldSystem.Content;
 
 namespace RhinoGold.Comandos.Jewellery.Chain
 {

@@ -113,7 +113,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 
         private void _buttonHelp_Click(object sender, EventArgs e)
         {
-            Tools.Help.RunHelp(StringTable2.ReadString(171717));
+            EvroTra.Tools.Help.RunHelp(StringTable2.ReadString(171717));
         }
         #endregion
 

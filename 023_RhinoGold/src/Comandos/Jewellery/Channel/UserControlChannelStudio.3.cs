@@ -12,17 +12,17 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
-using Rhino.UI.Gumball;
 using RhinoGold.UI;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.SelectorDialogs;
 using RhinoGold.UI.SelectorDialogs.PresetSelector;
 using EvroTra;
 using EvroTra.Geometry.Channel;
+using EvroTra.Geometry.Channel.Channel2;
 using EvroTra.Gumballs;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using EvroTra.UI;
 using EvroTra.UI.Dialogs;
@@ -191,7 +191,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 			var presetPath = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsChannel, name + StringTable2.ReadString(33762));
 			// The user is asked before an existing preset with the same name is replaced.
 			// Cancelling leaves the file untouched.
-			if (File.Exists(presetPath))
+			if (System.IO.File.Exists(presetPath))
 			{
 				if (DialogResult.Yes != MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_Preset_1, MessageBoxButtons.YesNo))
 					return;

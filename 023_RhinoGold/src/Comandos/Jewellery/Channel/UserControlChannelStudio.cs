@@ -16,7 +16,7 @@ using EvroTra.Gumballs;
 using EvroTra.Libraries;
 using EvroTra.Materials;
 using EvroTra.Objects;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using System;
 using System.Collections.Generic;
@@ -99,7 +99,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 		private Panel cutterPanel;
 		private NumericUpDownNoWheel gemLengthNumeric;
 		private NumericUpDownNoWheel depthInput;
-		private Line separatorLine;
+		private DevComponents.DotNetBar.Controls.Line separatorLine;
 		private PictureBox cutterHeightIcon;
 		private PictureBox cutterPositionIcon;
 		private PictureBox cutterWidthIcon;

@@ -5,7 +5,7 @@ using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Prongs;
 using EvroTra.Geometry.ChannelCutter;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Tools;
 using System;

@@ -6,7 +6,7 @@ using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Cluster;
 using EvroTra.Geometry.Head;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using System;
 using System.Collections.Generic;
@@ -221,7 +221,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 					RhinoDoc.ActiveDoc.Groups.Hide(clusterObject.GemsGroup);
 					RhinoDoc.ActiveDoc.Objects.Hide(clusterObject.Id, true);
 					//New selection
-					gemSelector.SetGemIDs(new[] { idGem });
+					gemSelector.SetGemIDs(new List<Guid> { idGem });
 					//Copy the parameters
 					var objectParameters = new ClusterParameters(clusterObject.Parameters);
 					//Updating the gem center and adjusting the cluster object to the new position of the gem

@@ -12,7 +12,7 @@ using EvroTra.Geometry;
 using EvroTra.Geometry.Cluster;
 using EvroTra.Geometry.Head;
 using EvroTra.Geometry.Prongs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Presets;

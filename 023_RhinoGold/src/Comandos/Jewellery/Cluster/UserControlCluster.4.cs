@@ -176,7 +176,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                 // file name inside the cluster presets folder.
                 var filePreset = file + StringTable2.ReadString(40753);
                 var path = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsCluster, filePreset);
-                if (File.Exists(path))
+                if (System.IO.File.Exists(path))
                 {
                     // If a preset with the same file name exists, the user is asked first.
                     // Answering No leaves the existing file untouched.

@@ -3,11 +3,7 @@ using Newtonsoft.Json;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using RhinoGold.UI.Controls;
-using EvroTra.Enumerators.Common;
-using EvroTra.Enumerators.Jewellery;
-using EvroTra.Managers.Json;
 using EvroTra.Objects;
-using EvroTra.Utilities;
 using System;
 using System.IO.Compression;
 using System.Linq;
@@ -15,6 +11,7 @@ using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Jewellery.Cluster
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlCluster : RhinoGoldPresetsUserControl
     {
         /// <summary>

@@ -1163,54 +1163,5 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 
         #endregion
 
-        private IXVANOR.Controls.SelectGeometry.SelectGeometry clusterMaterialSelector;
-        private IXVANOR.Controls.SelectGeometry.SelectGeometry gemSelector;
-        private DevComponents.DotNetBar.TabControl tabControl2;
-        private DevComponents.DotNetBar.TabControlPanel advancedTabPanel;
-        private System.Windows.Forms.TableLayoutPanel ringsLayout;
-        private System.Windows.Forms.NumericUpDown gemSizeInput;
-        private System.Windows.Forms.NumericUpDown distanceBetweenGemsInput;
-        private System.Windows.Forms.NumericUpDown inclinationInput;
-        private System.Windows.Forms.NumericUpDown heightInput;
-        private System.Windows.Forms.NumericUpDown distanceInput;
-        private System.Windows.Forms.PictureBox gemSizeIcon;
-        private System.Windows.Forms.PictureBox gemRotationIcon;
-        private System.Windows.Forms.PictureBox gemHeightIcon;
-        private System.Windows.Forms.PictureBox distanceIcon;
-        private System.Windows.Forms.PictureBox gemSpacingIcon;
-        private System.Windows.Forms.Label gemCountLabel;
-        private System.Windows.Forms.PictureBox gemsNumberIcon;
-        private System.Windows.Forms.Label totalWeightLabel;
-        private System.Windows.Forms.PictureBox totalWeightIcon;
-        private DevComponents.DotNetBar.TabItem gemsTab;
-        private DevComponents.DotNetBar.TabControlPanel mainRingTabPanel;
-        private IXVANOR.Controls.HeadRings.UserControlHeadRingProperties headRingProperties;
-        private DevComponents.DotNetBar.TabItem mainRingTab;
-        private DevComponents.DotNetBar.TabControlPanel internalProngTabPanel;
-        private IXVANOR.Controls.Prongs.UserControlProng internalProngControl;
-        private DevComponents.DotNetBar.TabItem internalProngTab;
-        private DevComponents.DotNetBar.TabControlPanel ringsTabPanel;
-        private System.Windows.Forms.TableLayoutPanel gemsLayout;
-        private System.Windows.Forms.NumericUpDown gemCountInput;
-        private System.Windows.Forms.NumericUpDown positionInput;
-        private System.Windows.Forms.NumericUpDown profileOrientationInput;
-        private System.Windows.Forms.NumericUpDown railDiameterInput;
-        private System.Windows.Forms.NumericUpDown yProfileSizeInput;
-        private System.Windows.Forms.NumericUpDown xProfileSizeInput;
-        private System.Windows.Forms.PictureBox ringsNumberIcon;
-        private System.Windows.Forms.PictureBox girdleDistanceIcon;
-        private System.Windows.Forms.PictureBox diameterIcon;
-        private System.Windows.Forms.PictureBox widthIcon;
-        private System.Windows.Forms.PictureBox profileHeightIcon;
-        private System.Windows.Forms.PictureBox rotationIcon;
-        private IXVANOR.Controls.SelectGeometry.SelectGeometry shapeSelector;
-        private DevComponents.DotNetBar.TabItem ringsTab;
-        private System.Windows.Forms.TableLayoutPanel profileLayout;
-        private DevComponents.DotNetBar.TabControlPanel gemsTabPanel;
-        private IXVANOR.Controls.Prongs.UserControlProng externalProngControl;
-        private DevComponents.DotNetBar.TabItem externalProngTab;
-        private System.Windows.Forms.TableLayoutPanel prongsLayout;
-        private System.Windows.Forms.TableLayoutPanel headLayout;
-        private IXVANOR.Controls.SelectGeometry.SelectGeometry gemSelector2;
     }
 }

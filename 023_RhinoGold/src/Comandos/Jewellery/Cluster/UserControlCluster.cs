@@ -23,7 +23,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
     using EvroTra.Geometry.Cluster;
     using EvroTra.Geometry.Head;
     using EvroTra.Gumballs;
-    using EvroTra.Kernel;
+    using static EvroTra.Kernel;
     using EvroTra.Objects;
 
     public partial class UserControlCluster : RhinoGoldPresetsUserControl {
@@ -43,7 +43,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
 
         private GumballRingModifier ringGumball;
 
-        private Cluster cluster;
+        private EvroTra.Geometry.Cluster.Cluster cluster;
 
         private double mainRailScale;
 

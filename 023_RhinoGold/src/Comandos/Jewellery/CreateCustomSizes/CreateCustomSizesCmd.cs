@@ -5,7 +5,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.DocumentManagement;
 using IXVANOR;
 using Rhino.Runtime;
 using RGLocalization;

@@ -8,16 +8,10 @@ using Rhino.Display;
 using Rhino.Input.Custom;
 using Rhino.DocObjects;
 using RGLocalization;
-using RhinoGold.Comandos.Base.TabControlUserControl;
 
-using RhinoGold.RhinoGoldSystem.Gems;
-using RhinoGold.RhinoGoldSystem.Settings;
-using RhinoGold.RhinoGoldSystem.Helpers;
 
-using RhinoGold.RhinoGoldSystem.Enum;
 using RhinoGold.RhinoGoldSystem.Content;
 using Rhino.Input;
-using RhinoGold.RhinoGoldSystem.Manager;
 using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Jewellery.CurveRing

@@ -18,12 +18,14 @@ using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Gumballs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Presets;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
 using RGLocalization;
+using Point = System.Drawing.Point;
+using ScreenTools = RhinoGold.UI.ScreenTools;
 
 namespace RhinoGold.Comandos.Jewellery.CutterStudio
 {
@@ -125,7 +127,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             InitializeProperties();
 
 
-            previewButton.Visible = true;
+            ButtonPreview.Visible = true;
             SetTopic(Localize.sCutterStudio);
         }
         #endregion
@@ -162,7 +164,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             if (crv == null) return;
             _rgBaseCurve = crv;
             baseCurveImage.Image = _rgBaseCurve.GetBitmap(baseCurveImage.Size, false);
-            ScreenTools.MakeButtonFlash(previewButton);
+            ScreenTools.MakeButtonFlash(ButtonPreview);
         }
 
         private void cutterProgressBar_Click(object sender, EventArgs e)
@@ -460,7 +462,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             }
 
             RhinoDoc.ActiveDoc.Views.Redraw();
-            ScreenTools.MakeButtonFlash(previewButton);
+            ScreenTools.MakeButtonFlash(ButtonPreview);
         }
 
         /// <summary>
@@ -473,7 +475,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             // SetValues fills the inputs from code, and this flag keeps that from asking for a new
             // preview.
             if (_flagLoadingPreset) return;
-            ScreenTools.MakeButtonFlash(previewButton);
+            ScreenTools.MakeButtonFlash(ButtonPreview);
         }
 
         /// <summary>
@@ -510,7 +512,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             // The file name is the entered name plus the extension read from the string table.
             string fileName = name + StringTable2.ReadString(40753);
             string path = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsCutters, fileName);
-            if (File.Exists(path))
+            if (System.IO.File.Exists(path))
             {
                 DialogResult answer = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverrideAPreset, MessageBoxButtons.YesNo);
                 if (answer == DialogResult.No) return;
@@ -530,9 +532,9 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
         /// </summary>
         protected override void PresetClick()
         {
-            if (!File.Exists(PresetPath)) return;
+            if (!System.IO.File.Exists(_presetPath)) return;
 
-            CutterPreset preset = new CutterPreset(PresetPath);
+            CutterPreset preset = new CutterPreset(_presetPath);
             if (preset.Parameters == null) return;
 
             _cuttersList.Clear();
@@ -590,7 +592,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             // A request made while a run is active is dropped, and the button keeps flashing.
             if (_backgroundWorker.IsBusy) return;
 
-            ScreenTools.StopButtonFlash(previewButton);
+            ScreenTools.StopButtonFlash(ButtonPreview);
 
             // Offsets dragged with the gumballs live only in the previous cutters. They are copied
             // by index before the list is cleared and are handed to the worker.
@@ -766,7 +768,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             // the preview stays empty until the next preview.
             if (e.Cancelled || (result != null && result.IsEnabled))
             {
-                ScreenTools.MakeButtonFlash(previewButton);
+                ScreenTools.MakeButtonFlash(ButtonPreview);
                 return;
             }
 
@@ -905,7 +907,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 
             // Editing existing cutters opens the Advanced panel, and a new session opens the
             // Elements panel.
-            tabControl.SelectedPanel = _listCuttersId.Any() ? tabControlPanelAdvanced : tabControlPanelElements;
+            tabControlMain.SelectedPanel = _listCuttersId.Any() ? tabControlPanelAdvanced : tabControlPanelElements;
 
         }
         #endregion

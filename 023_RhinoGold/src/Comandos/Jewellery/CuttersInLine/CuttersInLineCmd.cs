@@ -1,9 +1,7 @@
-using RhinoGold.Extensions;
 using System;
 using System.Windows.Forms;
 using Rhino;
 using Rhino.UI;
-using Rhino.UI.Controls;
 using Rhino.Commands;
 
 namespace RhinoGold.Comandos.Jewellery.CuttersInLine
@@ -47,7 +45,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {            
             if (!RhinoGold.RhinoGoldSystem.Content.CommandManager.RunCommand<UserControlCuttersInLine>(
-              new UserControlCuttersInLine(), EnglishName))
+              new UserControlCuttersInLine(), false))
             {
                 return Result.Failure;
             }

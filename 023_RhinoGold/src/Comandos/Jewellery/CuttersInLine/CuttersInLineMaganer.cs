@@ -11,7 +11,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
     using EvroTra.Geometry;
     using EvroTra.Objects;
 
-    public class CuttersInLineMaganer : IDisposable
+    public partial class CuttersInLineMaganer : IDisposable
     {
         // -- FIELDS ------------------------------------------------------------------------------
         private readonly IEnumerable <IGem> e_Gems;
@@ -161,6 +161,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             // A redraw was requested while the worker was busy, so run once more with the current
             // cutters. Several requests in that time collapse into this single rerun.
             if (e_Reload) RedrawEvent();
+            AfterChange?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -521,6 +522,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
         #region EVENTS
         private void SetValuesChange(object s, CutterTransversalUIManagerEventArgs e)
         {
+            OnTransversalChanged?.Invoke(s, e);
             RedrawEvent();
         }
 
@@ -550,10 +552,10 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                                      e_CustomBrep.GetBoundingBox(true) : e_Brep.GetBoundingBox(true));
             
             if (e_CuttersGems != null)
-                e_CuttersGems.PreCompute(e);
+                e_CuttersGems.CalculateBoundingBox(e);
 
             if (e_CuttersBetween != null)
-                e_CuttersBetween.PreCompute(e);
+                e_CuttersBetween.CalculateBoundingBox(e);
 
             if (e_CuttersTransversal != null)
                 e_CuttersTransversal.IncludeBoundingBox(e); 
@@ -566,10 +568,10 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                 e.Display.DrawBrepShaded(e_CustomBrep != null ? e_CustomBrep : e_Brep, e_MatPre);
 
             if (e_CuttersGems != null)
-                e_CuttersGems.ComputePostDrawObject(e);
+                e_CuttersGems.PostDrawObjects(e);
 
             if (e_CuttersBetween != null)
-                e_CuttersBetween.ComputePostDrawObject(e);
+                e_CuttersBetween.PostDrawObjects(e);
 
             if (e_CuttersTransversal != null)
                 e_CuttersTransversal.PostDraw(e);
@@ -578,10 +580,10 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
         private void DisplayPipelineDrawOverlay(object sender, DrawEventArgs e)
         {
             if (e_CuttersGems != null)     
-                e_CuttersGems.ComputeOverlay(e);
+                e_CuttersGems.OnDrawForeground(e);
 
             if (e_CuttersBetween != null)
-                e_CuttersBetween.ComputeOverlay(e);
+                e_CuttersBetween.OnDrawForeground(e);
 
         }
 

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using RGLocalization;
-using RhinoGold.Helpers;
 using RhinoGold.UI.Controls;
-using RhinoGold.UI.Events;
 using EvroTra.Geometry;
 using EvroTra.Objects;
 using Rhino.Geometry;
@@ -11,8 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using IXVANOR;
-using IXVANOR.Plugins.Natives.AxisWidgetForm.NDialogManager.Allow;
-using IXVANOR.Plugins.Natives.AxisWidgetForm.NDialogManager.Parameters2D;
 
 namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 {

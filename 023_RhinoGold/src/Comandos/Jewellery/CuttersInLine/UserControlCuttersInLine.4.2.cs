@@ -6,16 +6,13 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Display;
 using Rhino.Input.Custom;
-using RGUtils = RhinoGold.RhinoGoldUtils;
 using RhinoGold.UI.Controls;
-using DevComponents.DotNetBar.Ribbon;
 using DevComponents.DotNetBar.Controls;
 using Rhino.DocObjects;
 using Rhino.Geometry.Intersect;
 using Rhino.DocObjects.Tables;
 using System.Resources;
 
-using static RhinoGold.RhinoGoldStrings;
 
 namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 {

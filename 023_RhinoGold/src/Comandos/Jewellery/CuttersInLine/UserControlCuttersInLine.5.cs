@@ -3,15 +3,10 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using RhinoGold.UI.Controls;
-using IXVANOR.Comandos.Setups;
-using IXVANOR.Comandos.Settings;
 using Rhino.Geometry;
 using EvroTra.Objects;
-using RhinoGold.Comandos.Jewellery.PaveSetup;
 using Rhino;
-using IXVANOR.Comandos.Jewellery.Settings;
 using Rhino.DocObjects;
-using DevComponents.Rendering;
 
 namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 {

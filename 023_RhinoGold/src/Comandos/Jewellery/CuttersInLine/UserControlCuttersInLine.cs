@@ -144,7 +144,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 		private Panel panelFooter;
 		protected ButtonX buttonXRedo;
 		protected ButtonX buttonXUndo;
-		private Line lineSeparator;
+		private DevComponents.DotNetBar.Controls.Line lineSeparator;
 		private System.ComponentModel.IContainer components = null;
 
 		public UserControlCuttersInLine() : base( Common.comCuttersInLine )

@@ -11,6 +11,7 @@ using Rhino;
 using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.Geometry;
+using Point = System.Drawing.Point;
 using RhinoGold.Properties;
 using RhinoGold.RhinoGoldSystem.Content;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;

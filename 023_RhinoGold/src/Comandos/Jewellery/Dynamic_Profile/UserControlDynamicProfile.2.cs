@@ -5,10 +5,10 @@ using RhinoGold.UI.SelectorDialogs;
 using RGLocalization;
 using EvroTra;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Libraries;
 using EvroTra.Objects.DynamicProfile;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
 using System;
@@ -26,9 +26,6 @@ using Rhino.Input.Custom;
 using Rhino.Render;
 using RhinoGold.Comandos.Modelling;
 using RhinoGold.UI.Controls;
-using EvroTra.Kernel.Types;
-using EvroTra.Types;
-using IXVANORRhino.Kernel.Utilities;
 using Help = EvroTra.Tools.Help;
 using Orientation = EvroTra.Objects.DynamicProfile.Orientation;
 
@@ -224,7 +221,7 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
                 InputBox.InputBoxTool(Localize.sSaveAs, Localize.sType_a_Name, ref presetName);
                 // An empty or whitespace name cancels this save and every remaining one.
                 if (string.IsNullOrWhiteSpace(presetName)) return;
-                LibraryDynamicProfilePresets.AddPreset(presetName, dynamicProfile);
+                Kernel.LibraryDynamicProfilePresets.AddPreset(presetName, dynamicProfile);
             }
         }
 

@@ -9,7 +9,6 @@ using Rhino.DocObjects.Custom;
 using Rhino.Display;
 using Rhino.Geometry;
 using RhinoGold.Comandos.Modelling.Cap;
-using RhinoGold.UI.Drawing;
 using RhinoGold.UI.Forms;
 using EvroTra;
 using EvroTra.Geometry;

@@ -4,9 +4,6 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
 
-using RhinoGold.UI.Commands;
-using RhinoGold.UI.Extensions;
-using RhinoGold.Config.Generator;
 
 namespace RhinoGold.Comandos.Jewellery.EternityRing
 {
@@ -44,7 +41,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // A new panel is built on every run, and the English name is passed in as its key.
-            bool createdOnLastCall = RhinoGoldSystem.Content.CommandManager.RunCommand<UserControlEternityRing>(new UserControlEternityRing(), EnglishName);
+            bool createdOnLastCall = RhinoGoldSystem.Content.CommandManager.RunCommand<UserControlEternityRing>(new UserControlEternityRing(), false);
 
             // A false result means the panel could not be started, and that is reported to Rhino
             // as a failure.

@@ -102,7 +102,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                 {
                     Icons.EternityObject eternityObject = (object)rhinoObject as Icons.EternityObject;
                     if ((object)eternityObject == null) continue;
-                    presetGuid = ((Rhino.DocObjects.ModelComponent)eternityObject).Id;
+                    presetGuid = eternityObject.Id;
                     gemIds = eternityObject.GemIds;
                     // The stored ring and its gems are hidden while the panel draws its own
                     // preview. KillControl shows them again.
@@ -232,7 +232,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
         /// </summary>
         private void CreateRingObjects()
         {
-            int layerIndex = Rhino.RhinoDoc.ActiveDoc.Layers.CurrentLayer.LayerIndex;
+            int layerIndex = Rhino.RhinoDoc.ActiveDoc.Layers.CurrentLayer.Index;
             System.Collections.Generic.List<EvroTra.Geometry.Gem> gems = ringModel.GetGems();
             System.Collections.Generic.List<System.Guid> gemObjectIds = new System.Collections.Generic.List<System.Guid>();
 
@@ -241,7 +241,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             EvroTra.Materials.RhinoGoldMaterial material = materialSelector.Material;
             if ((object)material == null)
             {
-                material = EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(EvroTra.Materials.RhinoGoldMaterialType.StoneMaterial, null);
+                material = EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(EvroTra.Materials.RhinoGoldMaterialType.Gem, null);
             }
             EvroTra.Materials.RhinoGoldMaterial gemMaterial = material;
             foreach (EvroTra.Geometry.Gem gem in gems)
@@ -271,7 +271,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                 // Gems are built untransformed. ringTransform moves them to where the loaded ring
                 // sat, and it is the identity for a new ring.
                 Rhino.RhinoDoc.ActiveDoc.Objects.Transform(gemObject, ringTransform, true);
-                gemObjectIds.Add(((Rhino.DocObjects.ModelComponent)gemObject).Id);
+                gemObjectIds.Add(gemObject.Id);
             }
             if (gemIds?.Any() == true)
                 Rhino.RhinoDoc.ActiveDoc.Objects.Delete(gemIds, true);
@@ -296,7 +296,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             EvroTra.Materials.RhinoGoldMaterial metalMaterial = bodySelector.Material;
             if ((object)metalMaterial == null)
             {
-                metalMaterial = EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(EvroTra.Materials.RhinoGoldMaterialType.MetalMaterial, null);
+                metalMaterial = EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(EvroTra.Materials.RhinoGoldMaterialType.Metal, null);
             }
             bool materialApplied = Icons.ThemeColors.ApplyMaterial(target, metalMaterial);
             bool undoEnded = Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);

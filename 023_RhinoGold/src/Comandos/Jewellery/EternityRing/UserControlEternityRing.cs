@@ -17,7 +17,6 @@ using EvroTra.UI.Dialogs;
 using Rhino.Geometry;
 using Rhino;
 using EvroTra.Presets;
-using EvroTra.Kernel;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Icons;
@@ -33,11 +32,11 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
         private readonly ProngEditor2 modelController;
         private readonly UndooRedoStack<EternityRingParameters> undoRedoStack;
         private Mesh ringMesh;
-        private List<Tuple<Mesh, List<Transform>>> meshTransforms;
+        private List<Tuple<Mesh, List<Rhino.Geometry.Transform>>> meshTransforms;
         private Mesh previewMesh;
         private List<Guid> gemIds;
         private Guid presetGuid;
-        private Transform ringTransform;
+        private Rhino.Geometry.Transform ringTransform;
         private bool isUpdating;
 
         private SuperTabControl mainTabControl;

@@ -13,8 +13,6 @@ using Rhino.DocObjects.Custom;
 using Rhino.Geometry;
 using Rhino.UI;
 using EvroTra;
-using EvroTra.Commands;
-using EvroTra.EventArguments;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Halo;
 using EvroTra.Materials;
@@ -258,7 +256,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                         halo = new EvroTra.Geometry.Halo.Halo(p);
                     }
 
-                    ChannelProfileSelector.ChannelProfile = halo?.Parameters?.Channel?.Profile?.Curve;
+                    ChannelProfileSelector.ChannelProfile = halo?.Parameters?.Channel?.Profile;
                     halo?.Compute();
 
                     PreviewMesh = null;

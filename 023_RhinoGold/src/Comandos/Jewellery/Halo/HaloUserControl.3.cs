@@ -256,12 +256,12 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                 {
                     // One prong Brep is drawn once per prong plane, each time moved from world XY
                     // onto that plane, instead of building a Brep for every prong.
-                    var direction = halo.ProngsExternal.Select(p => Transform.PlaneToPlane(Plane.WorldXY, p)).ToList();
+                    var direction = halo.ProngsExternal.Select(p => Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, p)).ToList();
                     GeometryDrawer.DrawObjects(halo.ExternalProngGeometry.Brep(), e, GemMaterial.GetDisplayMaterial(), direction);
                 }
                 if (halo.InternalProngGeometry != null)
                 {
-                    var direction = halo.ProngsInternal.Select(p => Transform.PlaneToPlane(Plane.WorldXY, p)).ToList();
+                    var direction = halo.ProngsInternal.Select(p => Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, p)).ToList();
                     GeometryDrawer.DrawObjects(halo.InternalProngGeometry.Brep(), e, GemMaterial.GetDisplayMaterial(), direction);
                 }
             }
@@ -275,7 +275,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             if (halo.GemPlanes != null && halo.GemPlanes.Count > 0)
             {
                 foreach (var gemPlane in halo.GemPlanes)
-                    e.Display.DrawObject(SourceGem, Transform.PlaneToPlane(Plane.WorldXY, gemPlane.CentralPlane));
+                    e.Display.DrawObject(SourceGem, Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, gemPlane.CentralPlane));
 
             }
         }

@@ -7,7 +7,6 @@ using Rhino.Commands;
 using Rhino.Geometry;
 using Rhino.DocObjects;
 
-using RhinoGold.IXVANOR.Controls.Nudger;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.IXVANOR.Controls;
 using RhinoGold.UI;

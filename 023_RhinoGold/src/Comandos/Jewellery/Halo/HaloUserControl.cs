@@ -13,7 +13,7 @@ using RhinoGold.IXVANOR.Controls;
 using EvroTra.Tools;
 using EvroTra;
 using RGLocalization;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.UI.Dialogs;
 using RhinoGold.UI.Controls;
@@ -186,7 +186,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
 
                 HaloObjectId = rhObj.Id;
                 var haloObj = rhObj as HaloObject;
-                geometrySelector.SetObjectsIDs(new Guid[] { haloObj.GetMotherID() });
+                geometrySelector.SetObjectsIDs(new List<Guid> { haloObj.GetMotherID() });
                 var newParameters = new HaloParametersChannel(haloObj.Parameters);
 
                 haloObjectId = haloObj.GetMotherID();
@@ -334,7 +334,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
         #region OpenPreset
         protected override void PresetClick()
         {
-            if (!File.Exists(PresetPath))
+            if (!System.IO.File.Exists(PresetPath))
                 return;
 
             HaloPreset haloPreset = null;
@@ -549,7 +549,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             var path = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsHalo, fileNamePreset);
 
             // An existing file is overwritten only after the user answers Yes.
-            if (File.Exists(path))
+            if (System.IO.File.Exists(path))
             {
                 var resultw = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_a_ring_preset, MessageBoxButtons.YesNo);
                 if (resultw == DialogResult.No)

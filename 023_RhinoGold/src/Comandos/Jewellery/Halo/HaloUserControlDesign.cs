@@ -9,7 +9,7 @@ using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Halo;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Tools;

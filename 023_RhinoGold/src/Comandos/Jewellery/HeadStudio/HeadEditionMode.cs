@@ -7,6 +7,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
     {
         Prongs = 2,
         Rails = 4,
-        Both = 8
+        Both = 8,
+        Rings = Rails,
+        RingsOnly = Rails,
+        HeadOnly = Prongs
     }
 }

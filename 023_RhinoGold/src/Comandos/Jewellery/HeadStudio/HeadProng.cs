@@ -628,17 +628,17 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             var pavParams = GumballProngPavillion.GetParameters(true);
             var radG = GumballProngGirdle.GetParameters(true).Radius;
 
-            if (tableHeigth != tableParams.TablePoint.Y || radTable != tableParams.Radius)
+            if (tableHeigth != tableParams.Position.Y || radTable != tableParams.Radius)
             {
-                var p = tableParams.TablePoint;
+                var p = tableParams.Position;
                 p.Y = tableHeigth;
                 GumballProngTable.SetNoNegativeX(!straight, p);
                 GumballProngTable.Update(radTable, p);
             }
 
-            if (-pavillionH != pavParams.PavillionPoint.Y || radPavillion != pavParams.Radius)
+            if (-pavillionH != pavParams.Position.Y || radPavillion != pavParams.Radius)
             {
-                var p = pavParams.PavillionPoint;
+                var p = pavParams.Position;
                 p.Y = -pavillionH;
                 GumballProngPavillion.NoNegativeX = straight;
                 GumballProngPavillion.Update(radPavillion, p);
@@ -823,7 +823,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                     TablePoint = p.TablePoint,
                     ShapeGirdle = p.ShapeGirdle,
                     PavillionOrient = p.OrientationPavillion,
-                    PositionOnGemCurve = p.T,
+                    PositionOnGemCurve = p.NormalizedPosition,
                     RadiusProngGirdle = p.RadiusGirdle,
                     RadiusProngPavillion = p.RadiusPavillion,
                     RadiusProngTable = p.RadiusTable,
@@ -962,7 +962,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 //update the params.
                 EvroTra.Geometry.Head.HeadProngs.HeadProngParameters p =
                     new EvroTra.Geometry.Head.HeadProngs.HeadProngParameters(parameters);
-                p.T = GumballPosition.GetT();
+                p.NormalizedPosition = GumballPosition.GetT();
                 p.CapHeight = CapHeight;
                 p.ShapeGirdle = parameters.ShapeGirdle;
                 p.ShapePavillion = parameters.ShapePavillion;

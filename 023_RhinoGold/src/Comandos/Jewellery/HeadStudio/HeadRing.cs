@@ -7,7 +7,7 @@ using EvroTra.Geometry.Head;
 using EvroTra.Gumballs;
 using EvroTra.UI.Geometry.Head;
 using EvroTra.Gumballs.GumballParameters;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 
 namespace RhinoGold.Comandos.Jewellery.HeadStudio
 {

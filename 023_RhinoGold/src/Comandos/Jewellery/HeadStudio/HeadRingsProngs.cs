@@ -627,7 +627,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             if (ringIdx < 0 || ringIdx >= psRings.Rings.Count)
                 return null;
 
-            return psRings.Rings[ringIdx].GetCurrentParameters();
+            return psRings.Rings[ringIdx].GetHeadRingParameters();
         }
 
         internal HeadProngParameters GetProngParameters(int prnIdx)

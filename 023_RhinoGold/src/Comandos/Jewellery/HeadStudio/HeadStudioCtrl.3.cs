@@ -9,19 +9,16 @@ using EvroTra.Materials;
 using EvroTra.Objects;
 using Rhino;
 using EvroTra.UI.Geometry.Head;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using EvroTra.Geometry;
-using EvroTra.Kernel.Boshes;
-using EvroTra.Tools.Maths;
 using EvroTra.Presets;
 using EvroTra.Tools;
-using EvroTra.UI.Geometry.UCParameters;
 using RGLocalization;
-using EvroTra.UnitConverter;
+using HeadProngs = EvroTra.Geometry.Head.HeadProngs;
 
 namespace RhinoGold.Comandos.Jewellery.HeadStudio
 {

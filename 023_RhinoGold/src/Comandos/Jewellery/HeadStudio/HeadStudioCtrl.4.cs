@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using RGLocalization;
+using EvroTra.Objects;
 
 namespace RhinoGold.Comandos.Jewellery.HeadStudio
 {

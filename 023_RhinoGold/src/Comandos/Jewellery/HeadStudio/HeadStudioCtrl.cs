@@ -336,7 +336,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             this.gems.AddRange(gems);
 
             headEditor = null;
-            gemSelector.SetGemAndCabochonIDs(gems.Select(p => p.Id).ToList());
+            gemSelector.SetGemAndCabochonIDs(gems.Select(p => p.GetId()).ToList());
 
             LoadPreset(currentPreset);
             }

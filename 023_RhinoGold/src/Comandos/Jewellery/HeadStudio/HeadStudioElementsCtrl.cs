@@ -9,7 +9,6 @@ using EvroTra.Geometry.Head;
 using EvroTra.Presets;
 using DevComponents.DotNetBar;
 using RhinoGold.UI.Forms;
-using RhinoGold.Extensions;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Materials;
@@ -49,10 +48,10 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					m_gems = new List<IGem>();
 
 					SetElementsFolder(StringTable2.ReadString(40371));
-					previewButton.Visible = false;
+					ButtonPreview.Visible = false;
 					undoButton.Visible = true;
 					redoButton.Visible = false;
-					refreshButton.Visible = true;
+					buttonXSave.Visible = true;
 
 					setTopic();
 
@@ -114,21 +113,21 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 							// "fake empty" gem
 							if (m_gems.Count == 1 && m_gems[0].GetId() == Guid.Empty)
 							{
-								ObjectAttributes gemAttr = EvroTra.Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(Rhino.RhinoDoc.ActiveDoc, RhinoGoldMaterialType.GEM_RING);
+								ObjectAttributes gemAttr = EvroTra.Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(Rhino.RhinoDoc.ActiveDoc, RhinoGoldMaterialType.Gem);
 							
 								// The gem must be added before NewMother, because the head is
 								// re-linked to the id the document assigns to the gem.
 								Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(m_gems[0] as GemObject);
 								bool rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(m_gems[0].GetId(), gemAttr, true);
 
-								ObjectAttributes headAttr = EvroTra.Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(Rhino.RhinoDoc.ActiveDoc, RhinoGoldMaterialType.Jewellery);
+								ObjectAttributes headAttr = EvroTra.Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(Rhino.RhinoDoc.ActiveDoc, RhinoGoldMaterialType.Metal);
 								m_heads[0].NewMother(m_gems[0].GetId());
 								Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(m_heads[0]);
 								rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(m_heads[0], headAttr, true);
 
 							}else
 							{
-								ObjectAttributes headAttr = EvroTra.Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(Rhino.RhinoDoc.ActiveDoc, RhinoGoldMaterialType.Jewellery);
+								ObjectAttributes headAttr = EvroTra.Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(Rhino.RhinoDoc.ActiveDoc, RhinoGoldMaterialType.Metal);
 								// Each head gets the Jewellery material attributes, replacing the
 								// default attributes it was given for the preview.
 								foreach (var h in m_heads)
@@ -297,7 +296,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 						HeadPreset preset = headStudioControl.SavePreset();
 						if (preset != null)
 						{
-							string path = System.IO.Path.Combine(ElementsPresetsPath, string.Format(StringTable2.ReadString(189079), preset.Name));
+							string path = System.IO.Path.Combine(_elementsPresetsPath, string.Format(StringTable2.ReadString(189079), preset.Name));
 							preset.SetPath(path);
 							bool rc = preset.Save();
 						}
@@ -479,10 +478,10 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					undoButton.Size = new System.Drawing.Size(30, 47);
 					undoButton.Click += new EventHandler(buttonUndo_Click);
 					// 
-					// refreshButton
+					// buttonXSave
 					// 
-					refreshButton.Size = new System.Drawing.Size(36, 47);
-					refreshButton.Click += new EventHandler(buttonBtnSavePreset_Click);
+					buttonXSave.Size = new System.Drawing.Size(36, 47);
+					buttonXSave.Click += new EventHandler(buttonBtnSavePreset_Click);
 					// 
 					// panel2
 					// 
@@ -502,9 +501,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					helpButton.Size = new System.Drawing.Size(30, 47);
 					helpButton.Click += new EventHandler(buttonHelp_Click);
 					// 
-					// elementsList
+					// listViewElements
 					// 
-					elementsList.Size = new System.Drawing.Size(1210, 475);
+					listViewElements.Size = new System.Drawing.Size(1210, 475);
 					// 
 					// tabControl
 					// 
@@ -551,9 +550,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					// 
 					redoButton.Size = new System.Drawing.Size(34, 47);
 					// 
-					// previewButton
+					// ButtonPreview
 					// 
-					previewButton.Size = new System.Drawing.Size(29, 47);
+					ButtonPreview.Size = new System.Drawing.Size(29, 47);
 					// 
 					// headStudioControl
 					// 

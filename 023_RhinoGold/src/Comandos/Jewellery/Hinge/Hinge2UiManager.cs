@@ -126,11 +126,11 @@ namespace RhinoGold.Comandos.Jewellery.Hinge
             //Punkt der den Winkel bestimmt
             var referenceVector = _bbox.Center - _gumballPlane.CurrentPlane.Origin;
             var rotationPoint = new Point3d(_bbox.Center);
-            var t = Transform.Rotation(_angle, _gumballPlane.CurrentPlane.Normal, _bbox.Center);
+            var t = Rhino.Geometry.Transform.Rotation(_angle, _gumballPlane.CurrentPlane.Normal, _bbox.Center);
             // The point is first moved by referenceVector, then rotated about the box centre. It
             // therefore sits at the distance between the plane origin and the box centre, turned
             // by _angle.
-            t *= Transform.Translation(referenceVector);
+            t *= Rhino.Geometry.Transform.Translation(referenceVector);
             rotationPoint.Transform(t);
 
             //Circle mit Schnittpunkt

@@ -1,7 +1,4 @@
 #region RhinoGold using
-using RhinoGold.Kernel;
-using RhinoGold.RhinoGoldSystem.Localize;
-using RhinoGold.RhinoGoldSystem.Util;
 #endregion
 
 #region System using

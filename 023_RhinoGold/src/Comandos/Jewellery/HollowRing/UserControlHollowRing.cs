@@ -270,7 +270,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
     {
       if (isSelecting)
         RhinoApp.SendKeystrokes("VM", true);
-      ScreenTools.ReleaseAll();
+      RhinoGold.UI.ScreenTools.ReleaseAll();
 
       // Shown first because UpdateHollowRing hides it. On cancel it stays visible and unchanged.
       bool b = RhinoDoc.ActiveDoc.Objects.Show(startObjects, true);
@@ -352,7 +352,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
     {
       // Changing the wall thickness or pressing Enter only flashes the preview button.
       if (null != gumball1 && null != gumball2)
-        ScreenTools.MakeButtonFlash(button3);
+        RhinoGold.UI.ScreenTools.MakeButtonFlash(button3);
 
     }
 
@@ -780,12 +780,12 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       // recomputed until that button is pressed.
       checkBoxX2.Value = true;
       if (null != gumball1 && null != gumball2)
-        ScreenTools.MakeButtonFlash(button3);
+        RhinoGold.UI.ScreenTools.MakeButtonFlash(button3);
     }
     private void label2_Click(object sender, EventArgs e)
     {
       // The preview button stops the flash and recomputes everything.
-      ScreenTools.StopButtonFlash(button3);
+      RhinoGold.UI.ScreenTools.StopButtonFlash(button3);
       FirstUpdate2();
     }
 

@@ -27,7 +27,7 @@ namespace RhinoGold.Comandos.Jewellery.MetalPrices
 
     protected override Result RunCommand(RhinoDoc doc, RunMode mode)
     {
-			if ( !RhinoGoldPlugIn.ThePlugin.LicenseChecker.IsLicensed())
+			if ( !RhinoGoldPlugIn.ThePlugin.LicenseManager.IsLicensed())
 			{
 				RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
 				return Result.Failure;

@@ -1,7 +1,6 @@
 #region Using directives
 using EvroTra.Tools;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
-using RhinoWindows.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,8 +11,7 @@ using Rhino.Geometry;
 using EvroTra;
 using EvroTra.Objects;
 using System.Windows.Forms;
-using EvroTra.Kernel;
-using EvroTra.Tools.General;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using DevComponents.DotNetBar;
 using RhinoGold.UI.Controls;
@@ -25,6 +23,7 @@ using Icons;
 
 namespace RhinoGold.Comandos.Jewellery.Millgrain
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class MillGrainCtrl : MainRhinoGoldUserControl
     {
         #region "Private Variables"

@@ -7,21 +7,13 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.Render;
 using Rhino.UI;
-using EvroTra.Kernel;
-using RhinoGold.Controls;
-using RhinoGold.RhinoGoldSystem.Utilities;
+using static EvroTra.Kernel;
 using RhinoGold.RhinoGoldSystem.Content;
 using System;
 using System.Windows.Forms;
-using EvroTra.RhinoGoldSystem.Content;
 using EvroTra;
 using DevComponents.DotNetBar;
-using Belronix.Diamonds.DiamondLibrary;
-using EvroTra.Core.Modelling;
-using EvroTra.Kernel.History.Interfaces;
 using Rhino.Display;
-using EvroTra.Kernel.Core.Interfaces;
-using RhinoGold.Utilities;
 using EvroTra.Geometry;
 using System.Linq;
 using System.Collections.Generic;
@@ -29,7 +21,6 @@ using System.IO;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.AdvTree;
 using Rhino.DocObjects;
-using EvroTra.Kernel.History;
 using StatusBar = Rhino.UI.StatusBar;
 
 
@@ -93,7 +84,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                     // File.Copy without overwrite throws if the target name already exists. That
                     // happens with two same-named files in different subfolders or a file left
                     // from an earlier run.
-                    File.Copy(enumerator.Current, di.FullName + Path.DirectorySeparatorChar.ToString() + Path.GetFileName(enumerator.Current));
+                    System.IO.File.Copy(enumerator.Current, di.FullName + Path.DirectorySeparatorChar.ToString() + Path.GetFileName(enumerator.Current));
                     StatusBar.UpdateProgressMeter(1, false);
                     continue;
                 }
@@ -123,7 +114,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                 {
                     // A file that loads as null or with no patterns is copied aside like an
                     // unreadable one. The original is left in place.
-                    File.Copy(enumerator.Current, di.FullName + Path.DirectorySeparatorChar.ToString() + Path.GetFileName(enumerator.Current));
+                    System.IO.File.Copy(enumerator.Current, di.FullName + Path.DirectorySeparatorChar.ToString() + Path.GetFileName(enumerator.Current));
                 }
 
                 StatusBar.UpdateProgressMeter(1, false);

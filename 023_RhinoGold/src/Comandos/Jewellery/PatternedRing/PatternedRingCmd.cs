@@ -6,8 +6,6 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.UI;
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Jewellery.RingWizard.Manager;
-using RhinoGold.RhinoGoldSystem.Jewellery.Schematic;
 using System;
 
 namespace RhinoGold.Comandos.Jewellery.PatternedRing

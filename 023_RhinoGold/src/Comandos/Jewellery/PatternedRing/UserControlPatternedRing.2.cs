@@ -11,6 +11,7 @@ using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.SelectorDialogs;
 using EvroTra;
+using EvroTra.Objects;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Basket;
 using EvroTra.UI.Dialogs;
@@ -25,6 +26,7 @@ using Rhino.UI;
 
 namespace RhinoGold.Comandos.Jewellery.PatternedRing
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlPatternedRing : RhinoGoldPresetsUserControl
     {
         private void OnEdgeBottomRotationChanged(object sender, EventArgs e)

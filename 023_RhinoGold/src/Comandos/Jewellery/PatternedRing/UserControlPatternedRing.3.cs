@@ -119,7 +119,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void chkGrd_CalculateBoundingBox(object sender, CalculateBoundingBoxEventArgs e)
+        private void OnCalculateBoundingBox(object sender, CalculateBoundingBoxEventArgs e)
         {
             if (previewMesh != null)
             {
@@ -133,7 +133,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void chkGrd_DrawForeground(object sender, DrawEventArgs e)
+        private void OnPostDrawObjects(object sender, DrawEventArgs e)
         {
             // Nothing is drawn until the panel is initialized and a preview mesh exists.
             if (isInitialized && previewMesh != null)

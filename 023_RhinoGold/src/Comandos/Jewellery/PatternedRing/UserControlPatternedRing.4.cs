@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Rhino;
 using Rhino.DocObjects;
-using Rhino.Geometry;
 using RhinoGold.Properties;
 using RhinoGold.IXVANOR;
 using RhinoGold.IXVANOR.Controls.RingSelector;

@@ -5,14 +5,12 @@ using Rhino.Geometry;
 using System.ComponentModel;
 using RhinoGold;
 using EvroTra;
-using RhinoGold.UI.Forms.Base;
+using EvroTra.Objects;
 using Rhino.Display;
 using RhinoGold.UI.Controls;
 using EvroTra.Geometry.Basket;
 using Icons;
 using RGLocalization;
-using RhinoGold.UI.Controls.BrowseForModel;
-using DevComponents.DotNetBar.Schedule;
 using Rhino.DocObjects.Custom;
 
 

@@ -21,7 +21,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
     public partial class UserControlPatternedRing : UI.Controls.RhinoGoldPresetsUserControl
     {
         private readonly UndooRedoStack<BasketParameters> parameterHistory;
-        private Basket basket;
+        private EvroTra.Geometry.Basket.Basket basket;
         private bool needsRecompute;
         private Mesh previewMesh;
         private Guid uniqueId;

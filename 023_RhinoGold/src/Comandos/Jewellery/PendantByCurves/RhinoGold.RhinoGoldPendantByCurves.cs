@@ -17,7 +17,7 @@ using EvroTra;
 using EvroTra.Geometry.Bail;
 using EvroTra.Geometry.Pendant;
 using EvroTra.Gumballs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Presets;
 using EvroTra.Tools;
@@ -144,7 +144,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 			string path = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsPendantsByCurve, name, ElementSettings.Settings.FilePreset);
 
 			//If there are a preset with the same name and category asked for override.
-			if (File.Exists(path))
+			if (System.IO.File.Exists(path))
 				if (System.Windows.Forms.MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_Preset_1, System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
 					return;
 

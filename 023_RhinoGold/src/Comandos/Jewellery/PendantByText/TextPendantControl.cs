@@ -8,11 +8,11 @@ using EvroTra;
 using EvroTra.Geometry.Bail;
 using EvroTra.Geometry.Text;
 using EvroTra.Gumballs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
 using System;
@@ -25,6 +25,7 @@ using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Jewellery.PendantByText
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// The panel edits a text pendant. It keeps a TextPendantModel, the on-screen gumballs and the
     /// input controls in step, and on closing it adds the pendant to the document or replaces the
@@ -245,7 +246,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
 
             string newPresetFullName = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsTextPendant, presetName,".xml");
 
-            if (File.Exists(newPresetFullName))
+            if (System.IO.File.Exists(newPresetFullName))
                 if (MessageBox.Show(RGLocalization.Localize.msgThere_are_a_file_with_the_same_name_override, RGLocalization.Localize.sOverride_Preset_1,
                     MessageBoxButtons.YesNo) == DialogResult.No)
                     return;

@@ -16,7 +16,7 @@ using RhinoGold.UI.SelectorDialogs.PresetSelector;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Prongs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Presets;
@@ -228,7 +228,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                 var fileNameWithExtension = fileName + ".JF";
 
                 var completePath = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsProngs, fileNameWithExtension);
-                if (File.Exists(completePath))
+                if (System.IO.File.Exists(completePath))
                 {
                     var result = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override,
                         Localize.sOverride_a_ring_preset, MessageBoxButtons.YesNo);

@@ -12,18 +12,15 @@ using Rhino.ApplicationSettings;
 using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.Geometry;
-using RhinoGold.IXVANOR.TestUtilities;
 using RhinoGold.UI.Controls;
-using RhinoGold.UI.Icons;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Prongs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Presets;
 using EvroTra.Tools;
-using EvroTra.UI.Controls;
 using EvroTra.UI.Dialogs;
 using RGLocalization;
 
@@ -149,7 +146,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             ProngUI.StartModificationGumballs += CtrlParametersValueChanged;
 
             // Initializes the presets of the control.
-            InitializePresets("ProngStudio");
+            LoadPresetsType("ProngStudio");
 
             // Makes sure the refresh method starts to work beyond here!
             _lock = false;
@@ -640,7 +637,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
         /// </summary>
         /// <param name="sender">Sender object.</param>
         /// <param name="e">Event arguments.</param>
-        private void SelectBailChanged(object sender, GeometryArgs e)
+        private void SelectBailChanged(object sender, RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs e)
         {
             // The parameters of the current element are kept so that a new gem selection gets the
             // same prong layout instead of sizes derived from the gem.
@@ -755,7 +752,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
         /// </summary>
         /// <param name="sender">Sender object.</param>
         /// <param name="e">Event arguments.</param>
-        private void SelectCapChanged(object sender, GeometryArgs e)
+        private void SelectCapChanged(object sender, RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs e)
         {
             if (_elements != null)
             {
@@ -982,7 +979,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
         /// <param name="e">Event arguments.</param>
         private void ButtonXHelpClick(object sender, EventArgs e)
         {
-            Help.RunHelp(@"https://support.example/solution/articles/prongstudio");
+            EvroTra.Tools.Help.RunHelp(@"https://support.example/solution/articles/prongstudio");
         }
 
         /// <summary>
@@ -1216,7 +1213,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             string namePreset = name + SettingsSerializer.PresetExtesion;
 
             // Preset with the same name.
-            if (File.Exists(Path.Combine(RhinoGoldSettings.Settings.FolderPresetsProngs, namePreset)))
+            if (System.IO.File.Exists(Path.Combine(RhinoGoldSettings.Settings.FolderPresetsProngs, namePreset)))
             {
                 var resultBoton = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_a_ring_preset, MessageBoxButtons.YesNo);
                 if (resultBoton == DialogResult.No)

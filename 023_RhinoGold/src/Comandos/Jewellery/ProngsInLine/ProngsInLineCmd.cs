@@ -6,8 +6,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using RhinoGold;
-using RhinoGold.Tools;
-using RhinoGold.Tools.ProngCommands;
 using Rhino.DocObjects;
 using RhinoGold.RhinoGoldSystem.Content;
 
@@ -54,7 +52,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngsInLine
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             //start the process.
-            if (!CommandManager.RunCommand<UserControlProngsInLine>(new UserControlProngsInLine(), EnglishName))
+            if (!CommandManager.RunCommand<UserControlProngsInLine>(new UserControlProngsInLine()))
             {
                 return Rhino.Commands.Result.Failure;
             }

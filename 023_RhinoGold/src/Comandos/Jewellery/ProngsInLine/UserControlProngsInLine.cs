@@ -20,6 +20,7 @@ using IXVANOR;
 
 namespace RhinoGold.Comandos.Jewellery.ProngsInLine
 {
+    using Transform = Rhino.Geometry.Transform;
     public class UserControlProngsInLine : MainRhinoGoldUserControl
     {
         private const string ProngsInLine_Parameters_Diameter = "ProngsInLine_Parameters_Diameter";

@@ -1,4 +1,5 @@
 using System;
+using Icons;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,8 +1,6 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Schedule;
-using DevComponents.Schedule.Model;
 using EvroTra.Report;
 using RGLocalization;
 using System;

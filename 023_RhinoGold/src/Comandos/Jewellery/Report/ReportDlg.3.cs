@@ -12,7 +12,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 
-using DevComponents.Schedule.Model;
 
 using EL = RGLocalization.Localize;
 using EvroTra.Tools;

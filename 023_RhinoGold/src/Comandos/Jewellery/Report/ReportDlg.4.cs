@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Schedule;
 
 namespace RhinoGold.Comandos.Jewellery.Report
 {

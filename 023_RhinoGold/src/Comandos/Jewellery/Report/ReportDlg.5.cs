@@ -1,15 +1,9 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Schedule;
 using Rhino;
 using Rhino.DocObjects;
-using RhinoGold.Datos;
-using RhinoGold.RhinoGoldSystem.CycleTime;
-using RhinoGold.RhinoGoldSystem.Metal;
 using RhinoGold.RhinoGoldSystem.Report;
-using RhinoGold.RhinoGoldSystem.Stone;
-using RhinoGold.RhinoGoldSystem.Utils;
 using System;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;

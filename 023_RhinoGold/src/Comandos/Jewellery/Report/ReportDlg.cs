@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.Schedule.Model;
 using RGLocalization;
 using RhinoGold.RhinoGoldSystem.Report;
 using Rhino;

@@ -15,13 +15,6 @@ namespace RhinoGold.Comandos.Jewellery.ResizeRing
 {
   public partial class ResizeRingCtrl : MainRhinoGoldUserControl
   {
-    private readonly DisplayMaterial highlightMaterial;
-    private readonly ResourceStrings.DisplayLayers layers;
-    private PickMode activePick;
-    private Dictionary<Guid, DisplayMaterial> displayMaterials;
-    private Dictionary<Guid, DisplayMaterial> previewMaterials;
-    private SwitchButton showAllSwitch;
-    private System.ComponentModel.IContainer components;
     private void HandleDraw(object sender, DrawEventArgs e)
     {
       // Preview geometry is drawn on every frame, before the size layers, regardless of switch or

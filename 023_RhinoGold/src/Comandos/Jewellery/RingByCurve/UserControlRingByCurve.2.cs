@@ -8,9 +8,10 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 using IXVANOR;
+using Register = IXVANOR.Register;
 using RGLocalization;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Gumballs;
 using EvroTra.Tools;
@@ -122,7 +123,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                     // The ring is built in world XY. A copy is moved to the ring plane so that
                     // currentRing.BrepRing itself stays unmoved.
                     Brep brepRing = currentRing.BrepRing.DuplicateBrep();
-                    brepRing.Transform(Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
+                    brepRing.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
                     currentRing.Origin = ringPlane;
                     RingByCurveObject ringObject = new RingByCurveObject(currentRing, brepRing);
                     if (pluginGuid != Guid.Empty)
@@ -259,8 +260,8 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             plane1.Translate(vector3d1);
             // The offsets are worked out in world XY and only then mapped to the ring plane, so an
             // edited ring keeps its handles in place.
-            plane1.Transform(Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
-            plane2.Transform(Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
+            plane1.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
+            plane2.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
             sizeGumball.SetPlane(plane1);
             sizeGumball.Distance = parameters.SideTop;
             regionGumball.SetPlane(plane2);
@@ -312,7 +313,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             // A region problem only shows a message and closes the panel. Material and base-curve
             // problems first try a user-folder reset, and the panel closes only if that reset
             // fails too.
-            if (!EvroTra.Libraries.LibraryRingRegions.CheckRegions())
+            if (!EvroTra.Kernel.LibraryRingRegions.CheckRegions())
             {
                 dialogResult = MessageBox.Show(Localize.sThere_is_a_problem_in_Ring_Regions__Please_Reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder);
                 // Closed with false, so nothing is added to the document.
@@ -343,7 +344,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             Vector3d vector3d2 = -Plane.WorldXY.Normal * ((parameters.Diameter / 2.0) + parameters.Bottom);
             plane2.Translate(vector3d2);
             plane1.Translate(vector3d1);
-            plane1.Transform(Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
+            plane1.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
             sizeGumball = new Gumball1D(plane1, Gumball1D.Gumball1DMode.Distance)
             {
                 ColorMode = Gumball1D.GumballColorMode.Length,
@@ -351,7 +352,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                 Enabled = true
             };
             sizeGumball.OnChange += new EventHandler(OnTopGumballChanged);
-            plane2.Transform(Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
+            plane2.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, ringPlane));
             regionGumball = new Gumball1D(plane2, Gumball1D.Gumball1DMode.Distance)
             {
                 ColorMode = Gumball1D.GumballColorMode.Length,

@@ -6,13 +6,14 @@ using RhinoGold.UI.Controls;
 using RhinoGold.UI.SelectorDialogs.PresetSelector;
 using EvroTra;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
 using System;
+using Icons;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -205,7 +206,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
 
             // The ring is built on world XY and drawn on ringPlane. Every branch below falls
             // through to the pop, so the model transform is always restored.
-            e.Display.PushModelTransform(Transform.PlaneToPlane(Plane.WorldXY, this.ringPlane));
+            e.Display.PushModelTransform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, this.ringPlane));
 
             string name = e.Viewport.DisplayMode.EnglishName;
             switch (name)
@@ -251,7 +252,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             Brep brep = this.currentRing.BrepRing.DuplicateBrep();
             // This must match the transform in OnDraw, or the viewport bounds would not hold the
             // drawn ring.
-            bool ok = brep.Transform(Transform.PlaneToPlane(Plane.WorldXY, this.ringPlane));
+            bool ok = brep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, this.ringPlane));
 
             // draw only cube with the metal bbox region
             e.IncludeBoundingBox(brep.GetBoundingBox(false));
@@ -284,7 +285,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             string presetNameFull = presetName + Constants.RHINO_GOLD_PRESET;
             string fullPresetPath = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsRingsByCurve, presetNameFull);
 
-            if (File.Exists(fullPresetPath))
+            if (System.IO.File.Exists(fullPresetPath))
             {
                 DialogResult dlgResult = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_a_ring_preset, MessageBoxButtons.YesNo);
 
@@ -323,7 +324,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             {
                 // The preset's diameter is replaced by ringSelector's current value, so a preset
                 // keeps its shape but not its size.
-                selectedPreset.Parameters.Diameter = (double)this.ringSelector.c40aaffca3f73ce855e8a00a5fd844dda.Value;
+                selectedPreset.Parameters.Diameter = this.ringSelector.GetRadius() * 2.0;
                 // Empty names leave the region and size selectors as they are.
                 this.LoadParameters(selectedPreset.Parameters, string.Empty, string.Empty);
                 this.currentRing.Parameters = selectedPreset.Parameters;

@@ -1,3 +1,4 @@
+using Icons;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -447,7 +448,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             }
             else
             {
-                Rhino.Geometry.Curve sideCurve = sideCurveSelector.SideCurve;
+                EvroTra.Geometry.RGCurve sideCurve = sideCurveSelector.SideCurve;
 
                 // Later picks copy the current parameters and replace only the side curve.
                 // Assigning the copy runs the Parameters setter on the ring.
@@ -490,7 +491,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             }
             else
             {
-                Rhino.Geometry.Curve frontCurve = secondRingSelector.SecondRing;
+                EvroTra.Geometry.RGCurve frontCurve = secondRingSelector.SecondRing;
 
                 // Only the second ring curve is replaced in a copy of the current parameters. The
                 // copy then goes through the Parameters setter.

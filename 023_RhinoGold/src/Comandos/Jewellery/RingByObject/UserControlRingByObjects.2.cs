@@ -13,7 +13,7 @@ using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Gumballs;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using RGLocalization;
 using Curve = Rhino.Geometry.Curve;

@@ -8,7 +8,7 @@ using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Gumballs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Tools;
 using RhinoGold.IXVANOR.Controls.RingSelector;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;

@@ -12,10 +12,9 @@ using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
-using EvroTra.UI.ScreenShotHelper.Forms;
 using RGLocalization;
 using RhinoGold.UI.SelectorDialogs.PresetSelector;
 using Rhino;
@@ -140,7 +139,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 					Brep bp = m_Generador.PreviewBrep;
 					// The brep is moved in place from world XY to rgPlane. This is done only here,
 					// because the panel is closing.
-					bool transformed = bp.Transform(Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
+					bool transformed = bp.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
 
 					m_Generador.Parameters.RingPlane = rgPlane;
 					var pulsera = new TextRingObject(m_Generador.Parameters, RingSelector.GetRegion().Name, RingSelector.GetSize(), m_Generador.PreviewBrep);
@@ -238,7 +237,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 				return;
 
 			string pathFile = Path.Combine(Settings.FolderPresetsTextRing, value + ".xml");
-			if (File.Exists(pathFile))
+			if (System.IO.File.Exists(pathFile))
 				if (System.Windows.Forms.MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_Preset_1, System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
 					return;
 
@@ -321,7 +320,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			{
 				// Measured on a copy, so the preview brep itself stays in world XY.
 				Brep brep = m_Generador.PreviewBrep.DuplicateBrep();
-				bool transformed = brep.Transform(Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
+				bool transformed = brep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
 				e.IncludeBoundingBox(brep.GetBoundingBox(true));
 			}
 		}
@@ -329,7 +328,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 		private void DisplayPipeline_PostDrawObjects(object sender, DrawEventArgs e)
 		{
 			if (m_Generador.PreviewBrep != null)
-				GeometryDrawer.DrawObjects(m_Generador.PreviewBrep, e, m_Material, Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
+				GeometryDrawer.DrawObjects(m_Generador.PreviewBrep, e, m_Material, Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
 		}
 
 		/// <summary>

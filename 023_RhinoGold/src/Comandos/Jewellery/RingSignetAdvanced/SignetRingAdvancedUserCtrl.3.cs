@@ -1,5 +1,4 @@
 using Icons;
-using RGNetUtils;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Display;
@@ -7,43 +6,25 @@ using Rhino.DocObjects;
 using Rhino.DocObjects.Tables;
 using Rhino.Geometry;
 using RhinoGold.Comandos;
-using RhinoGold.Settings.Runtime;
 using RhinoGold.UI;
 using RhinoGold.UI.Controls;
-using RhinoGold.Conduits;
-using RhinoGold.UI.ColorWindow.Dialogs;
-using RhinoGold.UI.V5.ColorTrendsExplorer;
-using RhinoGold.UI.Window.Controls.Events;
-using RhinoGold.UI.Window.Dialogs;
 using EvroTra;
 using EvroTra.Libraries;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.RegionsFile;
-using EvroTra.RegionsFile.FormatVersion2017_2017;
-using EvroTra.RegionsFile.FormatVersion2017_2019;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
-using EvroTra.V5;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Speech.Recognition;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using RhinoGold.UI.Controls;
 using RGLocalization;
 using AccountManager;
 using Rhino.UI;
-using RhinoGold.Comandos.Jewellery.Rings.RingSignet;
-using RGNetUtils.Extensions;
-using RhinoGold.Conduits.DisplayConduits;
-using RhinoGold.Conduits.Labels.Common;
-using RhinoGold.Conduits.Labels.Common.AttachmentPoints;
-using RhinoGold.Conduits.Utils;
-using EvroTra.Tools.Logo;
 using EvroTra.UI;
 using IXVANOR;
 using IXVANORRhino;
@@ -51,9 +32,7 @@ using Color = System.Drawing.Color;
 using Curve = Rhino.Geometry.Curve;
 using Image = System.Drawing.Image;
 using Point = System.Drawing.Point;
-using RhinoGold.CommonSkin;
 using EvroTra.Tools;
-using RhinoGoldRenderStudio.Comandos.Material_Editor.StoneParam;
 using Size = System.Drawing.Size;
 using Help = EvroTra.Tools.Help;
 using ToolTip = System.Windows.Forms.ToolTip;
@@ -224,7 +203,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             // Takes the first SignetRingAdvancedPreset in the file. If there is none, or it has no
             // parameters, the single-preset loader is tried instead. A load or cast failure leaves
             // the current parameters untouched.
-            if (!File.Exists(PresetPath)) return;
+            if (!System.IO.File.Exists(PresetPath)) return;
             SignetRingAdvancedPreset tmpPreset = null;
             var temp = new PresetMultiple(PresetPath);
             if (temp.Presets.Any())
@@ -300,7 +279,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
 
         protected override void OnHelpClick()
         {
-            Help.RunHelp((int) Commands.Signet);
+            Help.RunHelp(RGLocalization.Common.comSignetRing2);
         }
 
         private void OnOptionCheckedChanged(object sender, EventArgs e)
@@ -367,7 +346,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
 
             // Answering No keeps the existing file and skips both the save and the preset list
             // reload.
-            if (File.Exists(preset.FilePath))
+            if (System.IO.File.Exists(preset.FilePath))
             {
                 DialogResult result = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_Preset_Title, MessageBoxButtons.YesNo);
                 if (result == DialogResult.No) return;

@@ -2,10 +2,8 @@ using Rhino;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using RhinoGold.Procesos.ExtensionMethods;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.Forms;
-using IXVANOR.Resources.Images;
 
 namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
 {

@@ -1,3 +1,4 @@
+using Icons;
 using System;
 using System.Windows.Forms;
 

@@ -12,7 +12,7 @@ using RhinoGold.UI.Controls;
 using RGLocalization;
 using EvroTra;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Tools;
 using Rhino;
@@ -47,7 +47,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         /// <summary>
         /// The transform that maps WorldXY to the origin plane of the ring.
         /// </summary>
-        private readonly Transform originTransform;
+        private readonly Rhino.Geometry.Transform originTransform;
         /// <summary>
         /// The ring builder.
         /// </summary>
@@ -195,7 +195,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             // Instance always points to the most recently constructed control.
             Instance = this;
             parameterHistory = new UndooRedoStack<SignetRingAdvancedParameters>();
-            originTransform = Transform.Identity;
+            originTransform = Rhino.Geometry.Transform.Identity;
             InitializeComponent();
 
             // Undo stays disabled until AddParametersToHistory adds an entry after the initial
@@ -236,7 +236,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
                     // The ring's own material is kept for the preview so the live ring looks like
                     // the one being edited while that one is hidden.
                     previewMaterial = new DisplayMaterial(aRhinoOb.GetMaterial(true));
-                    originTransform = Transform.PlaneToPlane(Plane.WorldXY, signetRingObject.GetOriginPlane());
+                    originTransform = Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, signetRingObject.GetOriginPlane());
 
                     // Sets the parameters.
                     ApplyParameters(signetRingObject.Parameters);

@@ -9,14 +9,9 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Rhino.Display;
 using Rhino.DocObjects;
-using RhinoGold.UserControls.Siema;
-using RhinoGold.UserControls.Siema.Functions;
 using RhinoGold;
 using Rhino.DocObjects.Custom;
-using RhinoGold.Helper;
-using RhinoGold.CRMArrow.Serializers;
 using EvroTra;
-using EvroTra.AccountsManagement;
 using RhinoGold.RhinoGoldSystem.Content;
 
 namespace RhinoGold.Comandos.Jewellery.RingSizeCreator

@@ -16,11 +16,10 @@ using EvroTra.Geometry.Gauge;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Tools;
-using EvroTra.Tools.Misc;
 using IXVANOR;
 using Rhino.Display;
 using Rhino.Commands;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 
 namespace RhinoGold.Comandos.Jewellery.RingSizeCreator
 {

@@ -1,4 +1,5 @@
 using System;
+using Icons;
 using System.Windows.Forms;
 using RGLocalization;
 using Rhino;
@@ -10,12 +11,11 @@ using Rhino.UI;
 using RhinoGold.IXVANOR.Controls.RingSelector;
 using RhinoGold.UI.Controls;
 using EvroTra;
-using EvroTra.Forms;
 using EvroTra.Geometry.Gauge;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Jewellery.RingSizeCreator
@@ -452,7 +452,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSizeCreator
 		/// <param name="e">Data</param>
 		private void btnhelp_Click(object sender, EventArgs e)
 		{
-			EvroTra.Tools.Help.RunHelp(EvroTra.EvroTra.StrUrlHelpGauge);
+			EvroTra.Tools.Help.RunHelp(RGLocalization.Common.comRingSizeCreator);
 		}
 
 		#endregion

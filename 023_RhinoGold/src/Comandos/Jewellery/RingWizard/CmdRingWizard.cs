@@ -2,10 +2,7 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
 using Rhino.Input;
-using RhinoGold.Comandos.Jewellery.RingWizard.Controls.RingWizard;
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Dialogs;
-using RhinoGold.RhinoGoldSystem.Jewellery.RingWizard.Manager;
 using System;
 using System.Windows.Forms;
 

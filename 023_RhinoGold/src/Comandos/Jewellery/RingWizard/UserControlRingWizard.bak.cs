@@ -23,7 +23,7 @@ using RGLocalization;
 
 using EvroTra.UI.Dialogs;
 using EvroTra.Tools;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 
 namespace RhinoGold.Comandos.Jewellery.RingWizard
 {
@@ -445,7 +445,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                     string size = _ringWizardRingSelector.GetSize();
                     // The preview geometry lives on WorldZX and is moved in place onto the origin
                     // plane. After this, _profile no longer matches the preview transform.
-                    var ret = _profile.Transform(Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
+                    var ret = _profile.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
                     var wizard = new RingWizardObject(prof, region, size, _profile);
                     // When editing, the existing object is replaced so that its id is kept.
                     // Otherwise a new object is added.
@@ -841,7 +841,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             var path = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsRings, presetName + ".xml");
             // An existing file with the same name needs explicit confirmation, and "No" aborts the
             // save.
-            if (File.Exists(path))
+            if (System.IO.File.Exists(path))
             {
                 if (MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override,
                     Localize.sOverride_a_ring_preset,
@@ -924,9 +924,9 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             Tools.CalculateBoundingBox(new List<Brep>
             {
                 _profile
-            }, new List<Transform>
+            }, new List<Rhino.Geometry.Transform>
             {
-                Transform.PlaneToPlane(Plane.WorldZX, _originPlane)
+                Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, _originPlane)
             }, e);
         }
 
@@ -937,7 +937,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             // agree.
             if (_ringWizardSelectGeometryMetal.Material != null)
             {
-                Tools.DrawObjectDynamically(_profile, e, _ringWizardSelectGeometryMetal.Material.GetDisplayMaterial(), Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
+                Tools.DrawObjectDynamically(_profile, e, _ringWizardSelectGeometryMetal.Material.GetDisplayMaterial(), Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
             }            
         }
 

@@ -7,7 +7,6 @@ using Rhino.Input.Custom;
 using System.Runtime.InteropServices;
 using Rhino.DocObjects;
 using Rhino.Collections;
-using RhinoGold.RhinoScriptSyntax;
 using RhinoGold.RhinoGoldSystem.Content;
 
 namespace RhinoGold.Comandos.Jewellery.Rope

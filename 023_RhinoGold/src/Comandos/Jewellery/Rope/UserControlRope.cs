@@ -15,12 +15,9 @@ using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Tools;
 using EvroTra;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using RhinoGold.IXVANOR;
 using Rhino.Display;
-using RhinoGold.Tests.CLR;
-using RhinoGold.Misc.Extension;
-using EvroTra.CustomObjects;
 #endregion
 
 

@@ -1,5 +1,4 @@
 using RhinoGold.RhinoGoldSystem.Content;
-using RhinoGold.RhinoGoldSystem.Kernel;
 using Rhino;
 using Rhino.Commands;
 using DevComponents.DotNetBar;
@@ -40,7 +39,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
 		protected override Result RunCommand(RhinoDoc doc, RunMode mode)
 		{
 			// A new panel is built on every run, so no state carries over between runs.
-			if (!CommandManager.RunCommand<UserControlScaleRingPart>(new UserControlScaleRingPart(), EnglishName))
+			if (!CommandManager.RunCommand<UserControlScaleRingPart>(new UserControlScaleRingPart(), false))
 				return Result.Failure;
 			else
 				return Result.Success;

@@ -1,4 +1,5 @@
 using System;
+using Icons;
 using System.Drawing;
 using System.Windows.Forms;
 using Rhino.Display;
@@ -7,7 +8,7 @@ using Rhino.Geometry;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Tools;
 using System.Linq;
 using System.Collections.Generic;

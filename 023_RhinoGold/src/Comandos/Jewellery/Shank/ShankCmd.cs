@@ -8,7 +8,6 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.UI;
-using Rhino.UI.Controls;
 
 using RhinoGold.UI;
 

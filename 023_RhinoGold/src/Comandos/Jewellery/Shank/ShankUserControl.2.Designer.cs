@@ -8,13 +8,10 @@ using Rhino.Input;
 using Rhino.Geometry;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
-using RhinoGold.UI.Interface;
 using RhinoGold.UI.Controls;
 using RhinoGold.IXVANOR.Controls.RingSelector;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.IXVANOR;
-using RhinoGold.Comandos.Jewellery.Signet;
-using RhinoGold.Controles.Jewel.Signet;
 using Rhino.DocObjects;
 
 namespace RhinoGold.Comandos.Jewellery.Shank

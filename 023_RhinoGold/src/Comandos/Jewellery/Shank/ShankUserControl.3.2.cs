@@ -2,9 +2,6 @@ using System.Windows.Forms;
 
 using RhinoGold.UI.Controls;
 using EvroTra.Objects;
-using EvroTra.SystemConnectors;
-using EvroTra.RhinoConnectors;
-using EvroTra.Input.Forms;
 
 namespace RhinoGold.Comandos.Jewellery.Shank
 {

@@ -16,7 +16,7 @@ using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Prongs;
 using EvroTra.Geometry.Shank;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Presets;
 using EvroTra.Tools;
@@ -151,7 +151,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 			if (string.IsNullOrEmpty(presetName)) return;
 
 			string presetPath = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsShanks, presetName + StringTable2.ReadString(40753));
-			if (File.Exists(presetPath))
+			if (System.IO.File.Exists(presetPath))
 			{
 				var result = MessageBox.Show(Locale.msgThere_are_a_file_with_the_same_name_override, Locale.sOverride_a_ring_preset, MessageBoxButtons.YesNo);
 				if (result == DialogResult.No) return;

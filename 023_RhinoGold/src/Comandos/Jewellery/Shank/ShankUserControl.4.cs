@@ -8,7 +8,7 @@ using EvroTra.Geometry;
 using EvroTra.Geometry.ChannelCutter;
 using EvroTra.Geometry.Prongs;
 using EvroTra.Geometry.Shank;
-using EvroTra.Tools.Enumeration;
+using static EvroTra.Tools.Enumeration;
 
 namespace RhinoGold.Comandos.Jewellery.Shank
 {

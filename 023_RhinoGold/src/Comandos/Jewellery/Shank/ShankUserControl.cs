@@ -19,7 +19,7 @@ using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Geometry.Prongs;
 using EvroTra.Geometry.Shank;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Presets;
@@ -81,6 +81,8 @@ namespace RhinoGold.Comandos.Jewellery.Shank
         Panel contentPanel;
         TableLayoutPanel shapeLayout;
         TableLayoutPanel materialLayout;
+        TableLayoutPanel Table;
+        TableLayoutPanel profilesLayout;
         GroupPanel regionPanel;
         TableLayoutPanel profileLayout;
         TableLayoutPanel cutterLayout;

@@ -23,7 +23,6 @@ using Rhino.Display;
 using EvroTra.Presets;
 using EvroTra.Tools;
 using EvroTra.UI;
-using EvroTra.Geometry.RGCurves;
 using DevComponents.DotNetBar.Controls;
 using RhinoGold.IXVANOR.Controls;
 using EvroTra.Geometry;
@@ -65,7 +64,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
         private Plane _originPlane;
         private SignetRingParameters _signetRingParameters;
         private DisplayMaterial _ringMaterial;
-        private EvroTra.Geometry.RGCurves.SignetRing _signetRingObj;
+        private EvroTra.Geometry.SignetRing _signetRingObj;
 
         private Gumball1D gbLeftSideGumball;
         private Gumball1D gbTopSideGumball;
@@ -138,7 +137,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
                     _signetRingObj.Parameters.Origin = _originPlane;
                     // The ring is computed around WorldXY and only drawn at _originPlane, so the
                     // Brep is moved there just before it enters the document.
-                    _signetRingObj.Brep.Transform(Transform.PlaneToPlane(Plane.WorldXY, _originPlane));
+                    _signetRingObj.Brep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, _originPlane));
 
                     // The document object gets Parameters.Duplicate(), not the instance the panel
                     // keeps editing.
@@ -421,13 +420,13 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             // diameter 18 and FrontTopThick 3 the base is (0,0,12).
             Plane gumPlane = Plane.WorldXY;
             gumPlane.Origin = new Point3d(0, 0, (_signetRingObj.Parameters.RingSizeDiameter / 2) + _signetRingObj.Parameters.FrontTopThick);
-            var transform = Transform.PlaneToPlane(Plane.WorldXY, _originPlane);
+            var transform = Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, _originPlane);
             var newGumOrigin = new Point3d(gumPlane.Origin);
             // With TopWidth 12 the width handle ends 6 along X from the base, and TopHeight 10
             // puts the height handle 5 along Y.
-            newGumOrigin.Transform(Transform.Translation(gumPlane.XAxis * _signetRingObj.Parameters.TopWidth / 2));
+            newGumOrigin.Transform(Rhino.Geometry.Transform.Translation(gumPlane.XAxis * _signetRingObj.Parameters.TopWidth / 2));
             var newDNY = new Point3d(gumPlane.Origin);
-            newDNY.Transform(Transform.Translation(gumPlane.YAxis * _signetRingObj.Parameters.TopHeight / 2));
+            newDNY.Transform(Rhino.Geometry.Transform.Translation(gumPlane.YAxis * _signetRingObj.Parameters.TopHeight / 2));
             // The offsets above are measured in world axes, so the plane is moved only after they
             // are taken.
             gumPlane.Transform(transform);
@@ -456,7 +455,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
 
             // Right side gumball
             var rightTop = new Point3d(Plane.WorldXY.Origin);
-            rightTop.Transform(Transform.Translation(Plane.WorldXY.ZAxis * -(_signetRingObj.Parameters.RingSizeDiameter / 2)));
+            rightTop.Transform(Rhino.Geometry.Transform.Translation(Plane.WorldXY.ZAxis * -(_signetRingObj.Parameters.RingSizeDiameter / 2)));
             var rightBot = new Point3d(rightTop);
             // The side handle runs from the inner bottom of the ring, z = -diameter/2, along -Y by
             // SideBottomThick.
@@ -750,7 +749,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             UpdateModelParams();
             if (!_isOnEdit)
             {
-                _signetRingObj = new EvroTra.Geometry.RGCurves.SignetRing();
+                _signetRingObj = new EvroTra.Geometry.SignetRing();
                 CreateObject();
                 _originPlane = Plane.WorldXY;
                 UpdateGumball(false);
@@ -776,7 +775,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
                 // it again.
                 Rhino.RhinoDoc.ActiveDoc.Objects.Hide(_id, true);
                 _block = false;
-                _signetRingObj = new EvroTra.Geometry.RGCurves.SignetRing();
+                _signetRingObj = new EvroTra.Geometry.SignetRing();
                 CreateObject();
                 UpdateControls(true);
                 tabControl.SelectedTabIndex = 2;
@@ -811,7 +810,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             if (_signetRingObj == null) return;
             // The preview is drawn at _originPlane, so the box needs the same transform or zoom
             // extents would frame the WorldXY position.
-            var transform = Transform.PlaneToPlane(Plane.WorldXY, _originPlane);
+            var transform = Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, _originPlane);
             _signetRingObj.CalculateBoundingBox(e, transform);
         }
 
@@ -821,8 +820,8 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             if (_signetRingObj == null) return;
             // The Brep stays null until Compute succeeds, but the curves are drawn either way.
             if (_signetRingObj.Brep != null)
-                GeometryDrawer.DrawObjects(_signetRingObj.Brep, e, _ringMaterial, Transform.PlaneToPlane(Plane.WorldXY, _originPlane));
-            _signetRingObj.DrawCurves(e, Transform.PlaneToPlane(Plane.WorldXY, _originPlane));
+                GeometryDrawer.DrawObjects(_signetRingObj.Brep, e, _ringMaterial, Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, _originPlane));
+            _signetRingObj.DrawCurves(e, Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, _originPlane));
         }
 
         /// <summary>
@@ -849,7 +848,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
                 var pathToSave = Path.Combine(RhinoGoldSettings.Settings.FolderPresetsSignetRing, presetFileName);
 
                 // si el archivo existe.
-                if (File.Exists(pathToSave))
+                if (System.IO.File.Exists(pathToSave))
                 {
                     // An existing preset file is overwritten only after the user confirms.
                     var dialogResult = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override,

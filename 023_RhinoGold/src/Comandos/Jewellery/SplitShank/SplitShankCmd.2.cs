@@ -2,7 +2,6 @@ using System;
 
 using Rhino;
 using Rhino.Commands;
-using RhinoGold.PresetsManager;
 using RhinoGold.UI.Controls;
 using RhinoGold.Comandos.Jewellery.CathedralRing;
 

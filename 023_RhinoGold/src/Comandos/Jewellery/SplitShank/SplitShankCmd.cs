@@ -3,12 +3,8 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
     using System;
 
     using global::RhinoGold.Comandos;
-    using global::RhinoGold.Forms;
     using global::RhinoGold.RhinoGoldSystem.Content;
     using global::RhinoGold.UI.Controls;
-    using global::RhinoGold.Comandos.Jewellery.Gems;
-    using global::RhinoGold.Resources;
-    using global::RhinoGold.IXVANOR.Commands;
 
     using RhinoGold.Comandos.Jewellery.CathedralRing;
 

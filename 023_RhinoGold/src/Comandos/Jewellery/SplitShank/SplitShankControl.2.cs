@@ -16,7 +16,6 @@ using Rhino.Commands;
 using System.IO;
 using RhinoGold.Comandos.General;
 using System.Xml.Serialization;
-using RhinoGold.UI.Dialogs;
 using RhinoGold.IXVANOR.Controls.RingSelector;
 using EvroTra.Geometry.SplitShankAdvanced;
 

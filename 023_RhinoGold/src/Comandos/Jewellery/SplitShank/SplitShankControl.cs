@@ -7,13 +7,10 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
     using RhinoGold.UI.Controls;
     using EvroTra;
     using EvroTra.Geometry;
-    using EvroTra.Geometry.Curves;
-    using EvroTra.Geometry.IO;
     using EvroTra.Geometry.SplitShankAdvanced;
-    using EvroTra.Kernel;
+    using static EvroTra.Kernel;
     using EvroTra.Objects;
-    using EvroTra.ProtoObjects;
-    using EvroTra.RhinoGoldSettings;
+    using static EvroTra.RhinoGoldSettings;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -17,7 +17,6 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
     using EvroTra.Geometry;
     using EvroTra.Geometry.SplitShankAdvanced;
     using EvroTra.Objects;
-    using EvroTra.Rings;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

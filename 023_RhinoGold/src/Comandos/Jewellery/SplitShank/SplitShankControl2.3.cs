@@ -11,7 +11,7 @@ using Rhino.Geometry;
 using RhinoGold.UI.Controls;
 using EvroTra.Geometry;
 using EvroTra.Geometry.SplitShankAdvanced;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Presets;
 using RHGLang = global::RGLocalization.Localize;
@@ -357,7 +357,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 			double frontAngle = (double) bandFilletInput.Value / 2.0;
 			double ad = RhinoMath.ToRadians(frontAngle);
 			Point3d breackPoint = new Point3d(0.0, 0.0, ppu);
-			breackPoint.Transform(Transform.Rotation(ad, Vector3d.YAxis, Point3d.Origin));
+			breackPoint.Transform(Rhino.Geometry.Transform.Rotation(ad, Vector3d.YAxis, Point3d.Origin));
 
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}

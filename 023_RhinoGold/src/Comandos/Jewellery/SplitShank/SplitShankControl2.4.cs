@@ -171,7 +171,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                         var m = c.DuplicateCurve();
                         // Mirroring across the world ZX plane flips Y. This draws the opposite
                         // side curves when the custom mirror is on.
-                        m.Transform(Transform.Mirror(Plane.WorldZX));
+                        m.Transform(Rhino.Geometry.Transform.Mirror(Plane.WorldZX));
                         mirroredCurces.Add(m);
                     }
                     GeometryDrawer.DrawObjects((IEnumerable<Curve>)mirroredCurces, e, Color.DarkBlue, 2);
@@ -200,14 +200,14 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                     double radius = item.Value;
                     // The factor is the diameter, so the preview mesh is resized by twice the
                     // stored radius.
-                    Transform scale = Transform.Scale(Point3d.Origin, radius * 2);
-                    Transform trans = Transform.PlaneToPlane(Plane.WorldXY, plane);
+                    Rhino.Geometry.Transform scale = Rhino.Geometry.Transform.Scale(Point3d.Origin, radius * 2);
+                    Rhino.Geometry.Transform trans = Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, plane);
 
                     // Scale about the world origin first, then map WorldXY onto the gem plane; the
                     // product applies the right-hand transform first. Reversing the order would
                     // scale the gem's position as well as its size. A radius of 1.5 gives a scale
                     // factor of 3.
-                    Transform final = trans * scale;
+                    Rhino.Geometry.Transform final = trans * scale;
                     GeometryDrawer.DrawObjects(previewMesh, mat, final, e);
                 }
 

@@ -12,8 +12,6 @@ using Rhino.Geometry;
 using Rhino.Display;
 using Rhino.DocObjects;
 using RhinoGold.IXVANOR.Controls.RingSelector;
-using RhinoGold.IXVANOR.Forms;
-using RhinoGold.IXVANOR.General;
 using RhinoGold.UI.Controls;
 
 namespace RhinoGold.Comandos.Jewellery.SplitShank

@@ -6,10 +6,9 @@ using EvroTra;
 using EvroTra.Geometry.RGCurves;
 using EvroTra.Geometry.SplitShankAdvanced;
 using EvroTra.Presets;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
-using EvroTra.UI.Dialogs.SelectGeo;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,7 +21,6 @@ using DevComponents.DotNetBar.Controls;
 using RhinoGold.UI.Controls;
 using RhinoGold.IXVANOR.Controls.MultipleCurveSelector;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
-using DevComponents.DotNetBar.Schedule;
 
 namespace RhinoGold.Comandos.Jewellery.SplitShank
 {

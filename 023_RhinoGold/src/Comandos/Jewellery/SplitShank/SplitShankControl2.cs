@@ -17,15 +17,12 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
-using RhinoGold.Comandos.ShapeMaker;
 using EvroTra.Geometry.RGCurves;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
-using EvroTra.Processes;
 using EvroTra.Presets;
 using EvroTra.Tools;
 using EvroTra;
-using RhinoGold.UI.Dialogs;
 
 namespace RhinoGold.Comandos.Jewellery.SplitShank
 {
@@ -43,7 +40,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
         private bool isInitializing = false;
         private RhinoGoldMaterial defaultGemMaterial;
         private RhinoGoldMaterial defaultMetalMaterial;
-        private Icons.SplitShankObject currentPiece;
+        private SplitShankPiece currentPiece;
         private int activeStep;
         private List<SplitShankAdvancedParameters> parameterHistory;
 
@@ -292,7 +289,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
         {
             // Maps geometry from the world ZX plane onto the world XY plane. Curve.Transform
             // changes each curve in place rather than returning a copy.
-            Transform xzPlane = Transform.PlaneToPlane(Plane.WorldZX, Plane.WorldXY);
+            Rhino.Geometry.Transform xzPlane = Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, Plane.WorldXY);
             List<Curve> xyCurves = new List<Curve>(rearCurveEditor.RhinoCurves);
             for (int i = 0; i < xyCurves.Count; i++)
             {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Rhino;
 using Rhino.Collections;
 using Rhino.Geometry;
+using Point = System.Drawing.Point;
 using RhinoGold.Properties;
 
 namespace RhinoGold.Comandos.Jewellery.SplitShankAdvanced
@@ -226,7 +227,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShankAdvanced
                 return;
             var nurbs = curve.DuplicateCurve()
                 .ToNurbsCurve();
-            nurbs.Transform(Transform.PlanarProjection(Plane.WorldXY));
+            nurbs.Transform(Rhino.Geometry.Transform.PlanarProjection(Plane.WorldXY));
             var pointList3d = nurbs.GrevillePoints();
 
             if (_posZoom < double.Epsilon)

@@ -8,6 +8,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShankAdvanced
         Disabled,
         Enabled,
         X,
-        Y
+        Y,
+        Unset
     }
 }

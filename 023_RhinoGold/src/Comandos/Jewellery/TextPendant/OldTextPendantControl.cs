@@ -1,4 +1,5 @@
 using System;
+using Icons;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -8,7 +9,7 @@ using EvroTra;
 using EvroTra.Geometry.Bail;
 using EvroTra.Geometry.Text;
 using EvroTra.Gumballs;
-using EvroTra.Kernel;
+using static EvroTra.Kernel;
 using EvroTra.Materials;
 using EvroTra.Objects;
 using EvroTra.Presets;
@@ -772,7 +773,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
                 Plane BailPlane = _textPendantData.BailPlane(i);
                 Plane currentPlane = new Plane(_myPlaneGumballs[i].CurrentPlane);
 
-                Transform xform = Transform.PlaneToPlane(BailPlane, currentPlane);
+                Rhino.Geometry.Transform xform = Rhino.Geometry.Transform.PlaneToPlane(BailPlane, currentPlane);
 
                 bool hasMoved = _textPendantData.BailBreps[i].Transform(xform);
                 _textPendantData.SetBailMovedTransform(i, _myPlaneGumballs[i].CurrentPlane);
@@ -787,7 +788,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
                 Plane BailPlane = _textPendantData.BailPlane(i);
                 Plane currentPlane = new Plane(_myPlaneGumballs[i].CurrentPlane);
 
-                Transform xform = Transform.PlaneToPlane(BailPlane, currentPlane);
+                Rhino.Geometry.Transform xform = Rhino.Geometry.Transform.PlaneToPlane(BailPlane, currentPlane);
                 _textPendantData.BailBreps[i].Transform(xform);
                 _textPendantData.SetBailMovedTransform(i, _myPlaneGumballs[i].CurrentPlane);
             }
@@ -810,7 +811,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
 
             RoundBailParameters lastBailParameters = currentNumber > 0
                                                          ? _textPendantData.TextPendantParameters.BailParameters[currentNumber - 1]
-                                                         : RoundBailParameters.DefaultParameters;
+                                                         : RoundBailParameters.Default;
 
             while (textsNumber > currentNumber)
             {

@@ -8,32 +8,13 @@ using Rhino.Input;
 using Rhino.Input.Custom;
 using Rhino.PlugIns;
 using RhinoGold.Comandos.Gems;
-using RhinoGold.Named_Layers;
-using RhinoGold.RhinoGoldServices;
-using RhinoGold.RhinoGoldServices.ModelsService.Tools;
-using RhinoGold.RhinoGoldServices.ModelsService.Tools.Models;
-using RhinoGold.RhinoGoldServices.ModelsService.Tools.Models.Factories;
 using RhinoGold.RhinoGoldSystem.Content;
-using Arion.Ring;
 using RhinoGold.Comandos.Jewellery.PendantByText;
-using RhinoGold.Gemstone.UserControls;
-using RhinoGold.Geometries.Inlays;
-using RhinoGold.Helpers;
-using RhinoGold.RhinoGoldTools.Utilities;
-using RhinoGold.Structures;
-using RhinoGold.Tasks;
-using RhinoGold.Utilities;
-using EvroTra.Gemstone.Database.SettingNames;
 using EvroTra.Geometry;
-using EvroTra.MachiningTools;
-using EvroTra.Structures;
 using IxsaRex;
 using Color = System.Drawing.Color;
-using RhinoGold.UI.Management;
 using System;
-using AccountManager.AccountServices;
 using RhinoGold.UI.Controls;
-using IXVANOR.NamedLayers;
 
 namespace RhinoGold.Comandos.Jewellery.TextPendant
 {
@@ -71,7 +52,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // Failure is returned only when the manager refuses to open the text pendant panel.
-            if (!CommandManager.RunCommand(new TextPendantControl(), EnglishName))
+            if (!CommandManager.RunCommand(new TextPendantControl(), false))
                 return Result.Failure;
             return Result.Success;
         }

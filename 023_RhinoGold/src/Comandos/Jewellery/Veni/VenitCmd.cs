@@ -9,7 +9,6 @@ using Rhino.DocObjects;
 using Rhino.Collections;
 using RhinoGold.RhinoGoldSystem.Content;
 using Rhino.UI;
-using RhinoGold.Tools;
 using Belronix;
 using RhinoGold.Comandos.Jewellery;
 using Rhino.DocObjects.Tables;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Icons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Schedule;
 using ExtensionLibrary;
 using RGLocalization;
 using RhinoGold.IXVANOR.Controls;
@@ -17,16 +16,12 @@ using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Geometry.Veni;
-using EvroTra.Kernel;
-using EvroTra.Managers;
-using EvroTra.Managers.UndoRedoStreams;
+using static EvroTra.Kernel;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using EvroTra.RhinoGoldSettings;
-using EvroTra.Texts;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using EvroTra.UI.Dialogs;
-using Settings = EvroTra.RhinoGoldSettings.Settings;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.DocObjects.Custom;
@@ -136,7 +131,7 @@ namespace RhinoGold.Comandos.Jewellery.Veni {
 			VeniPreset preset = new VeniPreset(presetName, Settings.FolderPresetsVeni, preview, _worker.Parameters);
 			RhinoDoc.ActiveDoc.Views.Redraw();
 			// Saving over an existing preset needs confirmation; No cancels the save.
-			if(File.Exists(preset.FilePath)) {
+			if(System.IO.File.Exists(preset.FilePath)) {
 				DialogResult result = MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_Preset_Title, MessageBoxButtons.YesNo);
 				if(result == DialogResult.No)
 					return;
@@ -270,7 +265,7 @@ namespace RhinoGold.Comandos.Jewellery.Veni {
 		/// Load presets
 		/// </summary>
 		protected override void PresetClick() {
-			if (!File.Exists(PresetPath))
+			if (!System.IO.File.Exists(PresetPath))
 				return;
 		    VeniPreset veniPreset = null;
             PresetMultiple presetMultiple=new PresetMultiple(PresetPath);

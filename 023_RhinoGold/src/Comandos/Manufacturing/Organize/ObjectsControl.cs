@@ -49,8 +49,8 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
 			this.higlight = false;
 			this.displayMaterial = new DisplayMaterial()
 			{
-				Diffuse = ApplicationSettings.AppearanceSettings.SelectedObjectColor,
-				Specular = ApplicationSettings.AppearanceSettings.SelectedObjectColor,
+				Diffuse = Rhino.ApplicationSettings.AppearanceSettings.SelectedObjectColor,
+				Specular = Rhino.ApplicationSettings.AppearanceSettings.SelectedObjectColor,
 				Transparency = .5
 			};
 		}

@@ -19,7 +19,6 @@ using RhinoNestKernel;
 using RhinoNestKernel.Kernel.Items;
 using RhinoNestKernel.Kernel.Nesting;
 using RhinoNestKernel.Nesting;
-using RhinoNestKernel.UI.Controls;
 using IXVANOR;
 using Control = System.Windows.Forms.Control;
 using Padding = System.Windows.Forms.Padding;
@@ -29,6 +28,7 @@ using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace RhinoGold.Comandos.Manufacturing.Organize
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlPrepareProduction: MainRhinoGoldUserControl
     {
         #region Private fields

@@ -22,17 +22,17 @@ using RhinoNestKernel;
 using RhinoNestKernel.Kernel.Nesting;
 using RhinoNestKernel.Kernel.Sheet;
 using RhinoNestKernel.Nesting;
-using RhinoNestKernel.UI.Controls;
 using IXVANOR;
-using IXVANORRhino.Tools;
 using Control = System.Windows.Forms.Control;
 using Panel = System.Windows.Forms.Panel;
 using Point = System.Drawing.Point;
 using ToolTip = System.Windows.Forms.ToolTip;
+using Register = IXVANOR.Register;
 
 
 namespace RhinoGold.Comandos.Manufacturing.Organize
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlPrepareProduction: MainRhinoGoldUserControl
     {
         #region Private fields

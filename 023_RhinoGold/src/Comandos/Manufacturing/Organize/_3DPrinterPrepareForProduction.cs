@@ -1,12 +1,8 @@
 using System;
 using Rhino;
 using Rhino.Commands;
-using RhinoGold.Misc;
-using RhinoGold.UserControls.Maquila.Prepress;
 using System.Windows.Forms;
 using RGLocalization;
-using RhinoGold.Modelos.Customizados;
-using RhinoGold.UserControls;
 
 namespace RhinoGold.Comandos.Manufacturing.Organize
 {
@@ -44,7 +40,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
         {
             // A new panel is built on every run. A false return from the command manager becomes
             // Failure; any other path reports Success.
-            if(!RhinoGoldSystem.Content.CommandManager.RunCommand(new UserControlPrepareProduction(), EnglishName))
+            if(!RhinoGoldSystem.Content.CommandManager.RunCommand(new UserControlPrepareProduction(), false))
                 return Rhino.Commands.Result.Failure;
 
             return Rhino.Commands.Result.Success;

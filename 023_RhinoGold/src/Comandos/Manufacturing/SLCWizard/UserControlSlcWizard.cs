@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Schedule;
 using Icons;
 using Rhino;
 using Rhino.Commands;
@@ -18,7 +17,9 @@ using RhinoGold.UI.Controls;
 using EvroTra;
 using EvroTra.Libraries;
 using EvroTra.Manufacturing;
+using ExtensionLibrary;
 using EvroTra.Tools;
+using ScreenTools = RhinoGold.UI.ScreenTools;
 
 namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 {
@@ -26,7 +27,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 	/// Wizard that slices the selected objects for the chosen printer and layer height, lets the
 	/// user step through the layers in the viewport, and exports an SLC file.
 	/// </summary>
-	public sealed class UserControlSlcWizard : MainRhinoGoldUserControl
+	public sealed partial class UserControlSlcWizard : MainRhinoGoldUserControl
 	{
 		/// <summary>
 		/// These are registry value names. Renaming either one loses the defaults users have

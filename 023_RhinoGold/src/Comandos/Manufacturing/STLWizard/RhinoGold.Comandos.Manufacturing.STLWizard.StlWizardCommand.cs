@@ -6,15 +6,9 @@ using EvroTra;
 using EvroTra.Manufacturing;
 using EvroTra.Objects;
 using RhinoGoldSkin;
-using RhinoGoldSkin.Parts;
 using IxsaRex;
-using EvroTra.ACCDB.Classes;
-using EvroTra.Manufacturing.STL;
-using RhinoGoldSkin.Parts.TreeStl;
-using RhinoGold.UI.STL;
 using EvroTra.Geometry;
 using RhinoGold.RhinoGoldSystem.Content;
-using EvroTra.Undo;
 
 namespace RhinoGold.Comandos.Manufacturing.STLWizard
 {

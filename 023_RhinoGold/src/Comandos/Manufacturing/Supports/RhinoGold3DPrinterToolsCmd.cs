@@ -14,7 +14,6 @@ using RGLocalization;
 using RhinoGold;
 using RhinoGold.Comandos.Manufacturing.Supports;
 using RhinoGold.RhinoGoldSystem.Content;
-using Extension;
 
 
 

@@ -12,12 +12,10 @@ using Rhino.Input.Custom;
 using DevComponents.DotNetBar;
 using ExtensionLibrary;
 using global::IXVANOR;
-using global::IXVANOR.SH;
 using Icons;
 using RGLocalization;
 using RhinoGold.Comandos.Manufacturing.Supports.SupportsUI;
 using EvroTra;
-using EvroTra.Geometry.Curves;
 using EvroTra.Objects;
 using EvroTra.Objects.Support;
 

@@ -13,7 +13,6 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
-using Rhino.UI.Controls;
 using EvroTra.Objects.Support;
 using RGLocalization;
 using Command = Rhino.Commands.Command;
@@ -21,7 +20,6 @@ using RhinoGold.UI.Controls;
 using IXVANOR;
 using EvroTra;
 using RhinoGold.Comandos.Manufacturing.Supports.SupportsUI;
-using RGTools;
 using Icons;
 
 namespace RhinoGold.Comandos.Manufacturing.Supports

@@ -14,7 +14,6 @@ using Rhino.Geometry;
 using Rhino.Input;
 using Rhino.Input.Custom;
 using RhinoGold.UI.Controls;
-using EvroTra.Geometry.Supports;
 using EvroTra.Objects.Support;
 using EvroTra.Tools;
 using RGLocalization;

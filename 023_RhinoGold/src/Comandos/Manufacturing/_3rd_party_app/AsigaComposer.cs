@@ -1,12 +1,8 @@
-using DevComponents.DotNetBar.Validator;
 using Rhino;
 using Rhino.Commands;
 using Rhino.DocObjects;
 using Rhino.Geometry;
-using RhinoGold.ImportExport;
 using RhinoWindows.Controls;
-using IxsaRex.ICService;
-using IxsaRex.Models;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -76,7 +72,7 @@ namespace RhinoGold.Comandos.Manufacturing._3rd_party_app
             {
                 // The executable is expected in a fixed subfolder under the registered location.
                 string asigaComposerExe = Path.Combine(pluginLocation, @"Composer\3rdparty\AsigaComposer.exe");
-                if (File.Exists(asigaComposerExe))
+                if (System.IO.File.Exists(asigaComposerExe))
                 {
                     Process proc = new Process();
                     ProcessStartInfo procStartInfo = new ProcessStartInfo(asigaComposerExe);

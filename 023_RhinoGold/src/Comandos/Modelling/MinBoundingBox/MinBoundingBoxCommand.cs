@@ -11,6 +11,7 @@ using EvroTra;
 
 namespace RhinoGold.Comandos.Modelling.MinBoundingBox
 {
+    using Transform = Rhino.Geometry.Transform;
     [System.Runtime.InteropServices.Guid("dd5f8e72-4a3a-4d51-98dd-594e31ebe6ff")]
     public class MinBoundingBoxCommand : Command
     {

@@ -124,7 +124,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
 
                 var rgPlo = new EvroTra.Objects.ProfilePlaceOneRail(obj[0].ObjectId, t);
 
-                var rgc = new EvroTra.Geometry.RGCurve(c.ToNurbsCurve(), EvroTra.Geometry.RGCurve.CurveType.Complete, Localize.sCurve);
+                var rgc = new EvroTra.Geometry.RGCurve(c.ToNurbsCurve(), EvroTra.Geometry.RGCurve.CurveType.Profile, Localize.sCurve);
                 rgPlo.ProfileTemplateCurve = rgc;
 
                 var oppRail = rgPlo.Parameters;

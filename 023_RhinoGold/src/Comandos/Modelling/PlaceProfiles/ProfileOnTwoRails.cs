@@ -3,13 +3,13 @@ using Rhino;
 using Rhino.Geometry;
 using Rhino.DocObjects;
 using Rhino.Commands;
-using Rhino.UI.Gumball;
 
 using EvroTra;
 using EvroTra.Gumballs;
 
 namespace RhinoGold.Comandos.Modelling.PlaceProfiles
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// Previews a profile spanning two rails. The start of the profile sits on rail1 and its end
     /// sits on rail2, and handles on the rails, a height handle and two buttons drive it.

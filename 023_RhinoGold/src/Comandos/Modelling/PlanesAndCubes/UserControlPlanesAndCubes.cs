@@ -54,11 +54,11 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
             t.SetToolTip(btnSurfaceZX, Localize.sSurfaceZX);
             t.SetToolTip(btnSurfaceZY, Localize.sSurfaceZY);
 
-            LanguageChanger.ChangeAllLanguages(this.groupPanel1);
-            LanguageChanger.ChangeAllLanguages(this.labelX1);
-            LanguageChanger.ChangeAllLanguages(this.lblY);
-            LanguageChanger.ChangeAllLanguages(this.lblX);
-            LanguageChanger.ChangeAllLanguages(this.lblZ);
+            RGLocalization.ControlLocalizer.Localize(this.groupPanel1);
+            RGLocalization.ControlLocalizer.Localize(this.labelX1);
+            RGLocalization.ControlLocalizer.Localize(this.lblY);
+            RGLocalization.ControlLocalizer.Localize(this.lblX);
+            RGLocalization.ControlLocalizer.Localize(this.lblZ);
         }
 
         #endregion
@@ -149,7 +149,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
             this.txtY.Enabled = true;
             this.txtZ.Enabled = true;
 
-            this.m_geometry.CurrentType = PlaneTypes.CubeXY;
+            this.m_geometry.CurrentType = PlaneTypes.CubeXy;
 
             this.ExtraParameters();
 
@@ -162,7 +162,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
             this.txtY.Enabled = true;
             this.txtZ.Enabled = true;
 
-            this.m_geometry.CurrentType = PlaneTypes.CubeZX;
+            this.m_geometry.CurrentType = PlaneTypes.CubeZx;
 
             this.ExtraParameters();
 
@@ -175,7 +175,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
             this.txtY.Enabled = true;
             this.txtZ.Enabled = true;
 
-            this.m_geometry.CurrentType = PlaneTypes.CubeZY;
+            this.m_geometry.CurrentType = PlaneTypes.CubeZy;
 
             this.ExtraParameters();
 
@@ -186,7 +186,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
         {
             // A flat surface on XY has no Z extent, so only the Z field is disabled. The other
             // surface types disable the axis normal to their plane in the same way.
-            this.m_geometry.CurrentType = PlaneTypes.SurfaceXY;
+            this.m_geometry.CurrentType = PlaneTypes.SurfaceXy;
 
             this.UpdateNI(CurrentNI.Z);
             this.ExtraParameters();
@@ -196,7 +196,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
 
         private void BtnSurfaceZXCheckedChanged(object sender, EventArgs e)
         {
-            this.m_geometry.CurrentType = PlaneTypes.SurfaceZX;
+            this.m_geometry.CurrentType = PlaneTypes.SurfaceZx;
 
             this.UpdateNI(CurrentNI.Y);
             this.ExtraParameters();
@@ -206,7 +206,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
 
         private void BtnSurfaceZYCheckedChanged(object sender, EventArgs e)
         {
-            this.m_geometry.CurrentType = PlaneTypes.SurfaceZY;
+            this.m_geometry.CurrentType = PlaneTypes.SurfaceZy;
 
             this.UpdateNI(CurrentNI.X);
             this.ExtraParameters();
@@ -414,22 +414,22 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
 
             switch (m_geometry.CurrentType)
             {
-                case PlaneTypes.CubeXY:
+                case PlaneTypes.CubeXy:
                     this.btnCubeXY.Checked = true;
                     break;
-                case PlaneTypes.CubeZX:
+                case PlaneTypes.CubeZx:
                     this.btnCubeZX.Checked = true;
                     break;
-                case PlaneTypes.CubeZY:
+                case PlaneTypes.CubeZy:
                     this.btnCubeZY.Checked = true;
                     break;
-                case PlaneTypes.SurfaceXY:
+                case PlaneTypes.SurfaceXy:
                     this.btnSurfaceXY.Checked = true;
                     break;
-                case PlaneTypes.SurfaceZX:
+                case PlaneTypes.SurfaceZx:
                     this.btnSurfaceZX.Checked = true;
                     break;
-                case PlaneTypes.SurfaceZY:
+                case PlaneTypes.SurfaceZy:
                     this.btnSurfaceZY.Checked = true;
                     break;
             }

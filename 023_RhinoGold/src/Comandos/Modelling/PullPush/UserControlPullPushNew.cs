@@ -112,8 +112,9 @@ namespace RhinoGold.Comandos.Modelling.PullPush
                 }
             }
 
-            _PullPush.SetValues(CurvesSelect.Curves[0], SolidSelect.Breps[index]);
-            _PullPush.DistanceToPush = (double)numericDistance.Value;
+            _PullPush.Curve = CurvesSelect.Curves[0];
+            _PullPush.Brep = SolidSelect.Breps[index];
+            _PullPush.Distance = (double)numericDistance.Value;
             _PullPush.Compute();
 
             RhinoDoc.ActiveDoc.Views.Redraw();
@@ -175,7 +176,7 @@ namespace RhinoGold.Comandos.Modelling.PullPush
 
         private void numericDistance_ValueChanged(object sender, System.EventArgs e)
         {
-            _PullPush.DistanceToPush = (double)numericDistance.Value;
+            _PullPush.Distance = (double)numericDistance.Value;
             _PullPush.Compute();
 
             RhinoDoc.ActiveDoc.Views.Redraw();

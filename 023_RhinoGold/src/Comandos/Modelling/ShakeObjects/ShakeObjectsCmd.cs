@@ -10,6 +10,7 @@ using EvroTra;
 
 namespace RhinoGold.Comandos.Modelling.ShakeObjects
 {
+    using Transform = Rhino.Geometry.Transform;
     [System.Runtime.InteropServices.Guid("66a7df3f-570f-4f0e-9f95-694102861772")]
     public class ShakeObjectsCmd : Command
     {

@@ -21,6 +21,7 @@ using EvroTra.Objects;
 
 namespace RhinoGold.Comandos.Modelling.ShellCurve
 {
+	using Transform = Rhino.Geometry.Transform;
 	/// <summary>
 	/// Panel that previews hollow shells for closed planar curves. The parameterless constructor
 	/// starts from a new selection; the ids constructor edits existing shell objects.

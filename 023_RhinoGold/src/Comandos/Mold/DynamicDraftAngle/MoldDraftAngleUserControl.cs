@@ -114,7 +114,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
                         // The arrow starts at the gumball centre and spans the saved vector scaled
                         // by half the box diagonal. For a unit vector and a diagonal of 10, the
                         // arrow is 5 long.
-                        var line = new Line(_gumball.GumballBox.Center, vector3d * (_gumball.GumballBox.Diagonal.Length / 2));
+                        var line = new Rhino.Geometry.Line(_gumball.GumballBox.Center, vector3d * (_gumball.GumballBox.Diagonal.Length / 2));
                         var id = RhinoDoc.ActiveDoc.Objects.AddLine(line, dao);
                     }
                 }
@@ -519,7 +519,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
             EvroTra.Mold.Settings.DraftAngle.ColorWarningPositive = _colorNegative;
             EvroTra.Mold.Settings.DraftAngle.ColorWarningNegative = _colorWarningNegative;
             EvroTra.Mold.Settings.DraftAngle.ColorNegative = _colorPositive;
-            EvroTra.Mold.Settings.SaveSettings(EvroTra.Mold.Settings.SettingType.Mold);
+            EvroTra.Mold.Settings.SaveSettings(EvroTra.Mold.Settings.SettingType.DRAFT_ANGLE);
         }
 
         private void btn_bottom_Click(object sender, EventArgs e)

@@ -19,6 +19,7 @@ using RhinoGold.UI.Mold;
 
 namespace RhinoGold.Comandos.Mold.DynamicRule
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// Panel that edits a Ruler through two pin gumballs, one on the ruler plane that moves it and
     /// one on its corner that sizes it. It previews the ruler in the viewport overlay and, on

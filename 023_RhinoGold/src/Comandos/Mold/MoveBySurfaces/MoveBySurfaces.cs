@@ -8,6 +8,7 @@ using Rhino.Input.Custom;
 
 namespace RhinoGold.Comandos.Mold.MoveBySurfaces
 {
+    using Transform = Rhino.Geometry.Transform;
     [System.Runtime.InteropServices.Guid("11dbc2af-6bc4-4c31-bb24-2e91d2b53b21")]
     public class MoveBySurfaces : Command
     {

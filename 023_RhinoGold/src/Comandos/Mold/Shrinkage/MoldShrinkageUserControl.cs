@@ -24,6 +24,7 @@ using Icons;
 
 namespace RhinoGold.Comandos.Mold.Shrinkage
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// Control for shrinking the selected geometry according to the given scale, and visualize the geometry with its new scale
     /// </summary>

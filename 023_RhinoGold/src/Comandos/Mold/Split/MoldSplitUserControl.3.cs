@@ -18,6 +18,7 @@ using Color = System.Drawing.Color;
 #endregion
 
 namespace RhinoGold.Comandos.Mold.Split {
+    using Transform = Rhino.Geometry.Transform;
     public partial class MoldSplitUserControl : MainRhinoGoldUserControl
     {
         /// <summary>

@@ -136,11 +136,11 @@ namespace RhinoGold.Comandos.Transform.CopyByGems
 
         void InitializeAllControls()
         {
-            AeroKernel.Aero22DotNetBar(groupPanelGems);
-            AeroKernel.Aero22DotNetBar(groupPanelObjects);
-            AeroKernel.Aero22DotNetBar(labelXTargetDescription);
-            AeroKernel.Aero22DotNetBar(labelXOriginDescription);
-            AeroKernel.Aero22DotNetBar(labelXScaleDescription);
+            ControlHelper.ApplyStyle(groupPanelGems);
+            ControlHelper.ApplyStyle(groupPanelObjects);
+            ControlHelper.ApplyStyle(labelXTargetDescription);
+            ControlHelper.ApplyStyle(labelXOriginDescription);
+            ControlHelper.ApplyStyle(labelXScaleDescription);
         }
 
         /// <summary>

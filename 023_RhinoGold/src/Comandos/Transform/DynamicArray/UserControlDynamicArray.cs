@@ -814,13 +814,13 @@ namespace RhinoGold.Comandos.Transform.DynamicArray
             // non-short-circuit | evaluates all three comparisons, with the same result as ||.
             if (p.IncrementX > 0 | p.IncrementY > 0 | p.IncrementZ > 0)
             {
-                p.ScalingMode = DynamicArrayParameters.ScalingModeType.Fixed;
+                p.ScalingMode = DynamicArrayParameters.ScalingModeType.GradientIncrease;
 
-                // With rdb_fixed checked the mode becomes Gradient and carries the element count.
-                // Otherwise it stays Fixed. rdb_gradient starts checked, so the default is Fixed.
+                // With rdb_fixed checked the mode becomes GradientIncreaseDecrease and carries the element count.
+                // Otherwise it stays GradientIncrease. rdb_gradient starts checked, so the default is GradientIncrease.
                 if (rdb_fixed.Checked)
                 {
-                    p.ScalingMode = DynamicArrayParameters.ScalingModeType.Gradient;
+                    p.ScalingMode = DynamicArrayParameters.ScalingModeType.GradientIncreaseDecrease;
                     p.GradientElments = (int)this.numericUpDown_Gradient_Elements.Value;
                 }
 

@@ -17,6 +17,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Transform.DynamicTiling
 {
+    using ScreenTools = RhinoGold.UI.ScreenTools;
     /// <summary>
     /// Panel that drives a DynamicTilingGeometry: inputs go into its Parameters, Compute runs on a
     /// BackgroundWorker, and ResultGeometry is drawn as a viewport preview until KillControl adds

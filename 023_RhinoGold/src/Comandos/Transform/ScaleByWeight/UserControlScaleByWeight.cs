@@ -31,7 +31,7 @@ namespace RhinoGold.Comandos.Transform.ScaleByWeight {
       labelX6.Text = Localize.sProcessed;
       SetTopic(Localize.sScaleByWeight);
       ToolTip toolTip = new ToolTip { AutoPopDelay = 5000, InitialDelay = 500, ReshowDelay = 500, ShowAlways = true };
-      GroupPanelStyle.Apply(m_groupPanelScaleWeigth);
+      ControlHelper.ApplyStyle(m_groupPanelScaleWeigth);
       toolTip.SetToolTip(m_buttonOk, Localize.sOK);
       toolTip.SetToolTip(m_buttonHelp, Localize.sHelp);
       toolTip.SetToolTip(m_buttonCancelCommand, Localize.sCancel);

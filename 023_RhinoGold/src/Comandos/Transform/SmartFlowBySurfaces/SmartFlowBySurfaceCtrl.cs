@@ -38,14 +38,14 @@ namespace RhinoGold.Comandos.Transform.SmartFlowBySurfaces
 
 		private void InitCtrl()
 		{
-			Gui.SetSkin(groupPanel_Surfaces);
-			Gui.SetSkin(groupPanel_Inputs);
+			ControlHelper.ApplyStyle(groupPanel_Surfaces);
+			ControlHelper.ApplyStyle(groupPanel_Inputs);
 
-			Gui.SetSkin(labelX_Deformable);
-			Gui.SetSkin(labelX_Rigid);
+			ControlHelper.ApplyStyle(labelX_Deformable);
+			ControlHelper.ApplyStyle(labelX_Rigid);
 
-			Gui.SetSkin(labelX_Origin);
-			Gui.SetSkin(labelX_Target);
+			ControlHelper.ApplyStyle(labelX_Origin);
+			ControlHelper.ApplyStyle(labelX_Target);
 
 			Load += (sender, e) =>
 				{

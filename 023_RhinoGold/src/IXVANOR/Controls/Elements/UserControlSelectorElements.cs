@@ -553,7 +553,7 @@ namespace RhinoGold.IXVANOR.Controls.Elements
         {
             strWarning = string.Empty;
             bool flag = true;
-            if (!LibraryRingRegions.CheckRegions())
+            if (!Kernel.LibraryRingRegions.CheckRegions())
             {
                 strWarning = strWarning + Localize.sThere_is_a_problem_in_Ring_Regions__Please_Reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder + Environment.NewLine;
                 flag = false;

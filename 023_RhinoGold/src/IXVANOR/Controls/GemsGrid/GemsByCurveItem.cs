@@ -1,8 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using RhinoGold.Matrix.Localization;
-using RhinoGold.Protocols;
-using RhinoGold.IXVANOR.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

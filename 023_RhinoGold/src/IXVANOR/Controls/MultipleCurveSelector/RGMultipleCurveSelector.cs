@@ -205,7 +205,7 @@ namespace RhinoGold.IXVANOR.Controls.MultipleCurveSelector
 
             var name = lvwCurves.Items[index].Text;
 
-            if (Rhino.UI.Dialogs.ShowTextDialog(string.Format(RGLocalization.Localize.Do_you_want_to_delete_permanently__0__, name), RGLocalization.Localize.sRhinoGold) != DialogResult.OK)
+            if (Rhino.UI.Dialogs.ShowMessageBox(string.Format(RGLocalization.Localize.Do_you_want_to_delete_permanently__0__, name), RGLocalization.Localize.sRhinoGold, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
 
             // The file is deleted before the in-memory entries. The three RemoveAt calls then use

@@ -1,9 +1,7 @@
 using DevComponents.DotNetBar;
 using Rhino.Geometry;
-using RhinoGold.IXVANOR.Database.Station;
 using System;
 using System.Windows.Forms;
-using RhinoGold.IXVANOR.Database.Material;
 namespace RhinoGold.IXVANOR.Controls.Prongs
 {
     /// <summary>

@@ -46,6 +46,10 @@ namespace RhinoGold.IXVANOR.Controls.RingSelector
         public event EventHandler<UserControlRingSelectorEventArgs> OnChanged;
 
 
+        /// <summary>The diameter spinner (millimetres); panels read its value and precision.</summary>
+        internal NumericUpDown RingDiameter => numUpDiameter;
+        internal NumericUpDown RadiusUpDown => numUpDiameter;
+
         [Description("If true, Diameter and length will be shown")]
         public bool ShowExtended
         {
@@ -272,7 +276,7 @@ namespace RhinoGold.IXVANOR.Controls.RingSelector
 
             bool allGood = true;
 
-            if (!LibraryRingRegions.CheckRegions())
+            if (!Kernel.LibraryRingRegions.CheckRegions())
             {
                 errorMessage += Localize.sThere_is_a_problem_in_Ring_Regions__Please_Reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder + Environment.NewLine;
                 allGood = false;

@@ -27,6 +27,8 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
         Prong,
         GemTemplate,
         Point,
-        Shank
+        Shank,
+        Pattern,
+        SolidPattern
     }
 }

@@ -6,7 +6,6 @@ using Rhino.Geometry;
 using Rhino.FileIO;
 using System.Collections.Generic;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Schedule;
 namespace RhinoGold.IXVANOR.PrivateTools.Braverio
 {
 	/// <summary>

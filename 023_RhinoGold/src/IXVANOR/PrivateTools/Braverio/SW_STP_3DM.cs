@@ -7,7 +7,6 @@ using Rhino.FileIO;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Schedule;
 
 namespace RhinoGold.IXVANOR.PrivateTools.Braverio
 {

@@ -8,7 +8,6 @@ using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
 using Rhino.Display;
-using Rhino.UI.Controls;
 
 namespace RhinoGold.IXVANOR.PrivateTools.LibraryTools
 {
@@ -37,7 +36,7 @@ namespace RhinoGold.IXVANOR.PrivateTools.LibraryTools
             // Ids are assigned before the folder refresh. A missing folder throws out of the
             // refresh, so Success is returned only when both steps finish.
             LibraryCurveUtilities.CheckAllLibraries();
-            LibraryCurveUtilities.RefreshSecondRingFolders(RGCurve.CurveType.SecondRing);
+            LibraryCurveUtilities.RefreshSecondRingFolders(RGCurve.CurveType.SecondRingCurve);
             return Result.Success;
         }
 

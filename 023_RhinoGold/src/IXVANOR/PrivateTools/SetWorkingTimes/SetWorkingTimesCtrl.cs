@@ -5,10 +5,8 @@ using Rhino;
 using RGLocalization;
 using IXVANOR;
 using DevComponents.DotNetBar;
-using EvroTra.Extensions;
 using EvroTra;
 using Newtonsoft.Json;
-using System.Speech.Synthesis;
 using RhinoGold.UI.Panels;
 using RhinoGold.UI.Controls;
 

@@ -6,9 +6,7 @@ using RhinoGoldLocalization = RGLocalization.Localize;
 using EvroTra.Tools;
 using Rhino.Commands;
 using RhinoGold.UI.Controls;
-using RhinoGold.RhinoGoldSystem.Content.Controllers;
 using Rhino;
-using EvroTra.ControlPanel.Utilities;
 using Rhino.PlugIns;
 using RhinoGold.RhinoGoldSystem.Content;
 
@@ -47,7 +45,7 @@ namespace RhinoGold.IXVANOR.PrivateTools.ThreeDmMaker
         protected override Rhino.Commands.Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             // The command fails when the control cannot be shown through the command manager.
-            if (!CommandManager.RunCommand<ThreeDmMakerControl>(new ThreeDmMakerControl(), EnglishName))
+            if (!CommandManager.RunCommand<ThreeDmMakerControl>(new ThreeDmMakerControl()))
                 return Result.Failure;
 
             return Result.Success;

@@ -158,6 +158,7 @@ namespace RhinoGold.UI.Mold.Gumballs
 
         internal event EventHandler<SphereGumballEventArgs> Dragged;
         internal event EventHandler<SphereGumballEventArgs> ArrowDragged;
+        internal event EventHandler<GumballArgs> MoveStop;
 
         /// <summary>
         /// Raises the MouseDown event.
@@ -203,6 +204,7 @@ namespace RhinoGold.UI.Mold.Gumballs
                         Dragged(this, new SphereGumballEventArgs(Vector));
 
                     }
+                    MoveStop?.Invoke(this, new GumballArgs());
                 }
             }
             base.OnMouseUp(e);

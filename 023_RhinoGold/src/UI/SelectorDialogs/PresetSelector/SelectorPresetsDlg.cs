@@ -7,7 +7,6 @@ using RhinoGold.Properties;
 using EvroTra;
 using EvroTra.Objects;
 using EvroTra.Presets;
-using RhinoGold.UI.SelectorDialogs.FilterSelectorDialog;
 using System.Runtime.InteropServices;
 using static RGLocalization.Localize;
 

@@ -6,7 +6,6 @@ using Rhino.Geometry;
 using EvroTra.Geometry.Channel;
 using EvroTra.Geometry.Gems;
 using EvroTra.Geometry.Prongs;
-using EvroTra.Geometry.Rail;
 using Plane = Rhino.Geometry.Plane;
 
 namespace EvroTra.Geometry.Halo
@@ -107,6 +106,9 @@ namespace EvroTra.Geometry.Halo
         /// Gets the Rail curve.
         /// </summary>
         internal NurbsCurve RailGem => ChannelNoCutters.RailGem;
+
+        /// <summary>Gets the channel's section curve.</summary>
+        public Curve ControlCurve => ChannelNoCutters.ProfileCurve;
 
         /// <summary>
         /// Backing field.

@@ -2,7 +2,6 @@ using System.Diagnostics;
 using Rhino.Geometry;
 using EvroTra.Geometry.Channel;
 using EvroTra.Geometry.Prongs;
-using EvroTra.Geometry.Rail;
 
 namespace EvroTra.Geometry.Halo
 {

@@ -10,7 +10,7 @@ namespace EvroTra.Geometry.Hinge
   #region TIPI EXTERNAL
 
   [DataContract]
-  class HingeParameters
+  public class HingeParameters
   {
     public const string ExternalDiameterKey = "ExternalDiameter";
     public const string InternalDiameterKey = "InternalDiameter";
@@ -21,11 +21,11 @@ namespace EvroTra.Geometry.Hinge
 
 
     #region Costruttori
-    internal HingeParameters()
+    public HingeParameters()
     {
     }
 
-    internal HingeParameters(HingeParameters Parameters)
+    public HingeParameters(HingeParameters Parameters)
     {
       // A null source leaves every property at its default value.
       if (Parameters == null)
@@ -115,6 +115,14 @@ namespace EvroTra.Geometry.Hinge
       }
     }
 
+
+    /// <summary>
+    /// The parameters as a hinge object in the document keeps them: an independent copy.
+    /// </summary>
+    public HingeParameters GetRhinoDocHingeParameters()
+    {
+      return Duplicate();
+    }
 
     public HingeParameters Duplicate()
     {

@@ -6,6 +6,10 @@ namespace EvroTra.Objects.DynamicProfile
     [Serializable]
     public class ProfileParametersNew
     {
+        public double Width { get; set; }
+        public double Height { get; set; }
+        public EvroTra.Geometry.RGCurve ProfileTemplateCurve { get; set; }
+
         public ProfileParametersNew Duplicate()
         {
             return (ProfileParametersNew)MemberwiseClone();

@@ -733,7 +733,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 			{
 				// Toggling the checkbox rebuilds or clears the trace from this frame's track with
 				// 3 samples.
-				this.SetTraceCurve(frame, this.options_dialog.c8e7c0bdf4d9bbe9e9add62192cd4f8f4.Checked, 3);
+				this.SetTraceCurve(frame, this.options_dialog.chkTraceCurve.Checked, 3);
 				if (this.OnTraceCurveChanged != null)
 				{
 					this.OnTraceCurveChanged(this, null);

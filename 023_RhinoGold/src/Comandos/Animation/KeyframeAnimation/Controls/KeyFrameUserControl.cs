@@ -1,3 +1,4 @@
+extern alias RenderStudio;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,20 +17,19 @@ using Rhino.Display;
 using RGLocalization;
 using Rhino.Render;
 using EvroTra.Objects;
-using EvroTra.RhinoGoldSettings;
+using static EvroTra.RhinoGoldSettings;
 using EvroTra.Tools;
 using Rhino.Collections;
 using Rhino.UI;
 using EvroTra.KeyFrame;
+using RhinoGold.Properties;
 using DevComponents.DotNetBar;
-using System.Speech.Synthesis;
+using EvsaVan.Comandos.Animation.KeyframeAnimation.Dialogs;
 using RhinoGold.Comandos.Animation.KeyframeAnimation.Dialogs;
 using Rhino.Commands;
 using Arion;
-using RhinoGold.Comandos.Rendering.RGRenderControl.Algorithms;
-using Arion.Models;
 using Rhino.Runtime;
-using RhinoGoldRenderStudio.Kernel.Tools;
+using Register = EvroTra.Tools.Register;
 
 namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 {
@@ -800,7 +800,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                                                             RhinoApp.SetFocusToMainWindow();
                                                             if (!dialogAccepted)
                                                                 return;
-                                                            var dlgSave = new SaveFileDialog
+                                                            var dlgSave = new System.Windows.Forms.SaveFileDialog
                                                                               {
                                                                                   RestoreDirectory = true,
                                                                                   Filter = Localize.sMPEG_files_mp4
@@ -1322,7 +1322,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                 {
                     if (ArionRender.IsCurrentRender())
                     {
-                        var env = RhinoGoldRenderStudio.Kernel.Environment.GetEnvironment();
+                        var env = RenderStudio::RhinoGoldRenderStudio.Kernel.Environment.GetEnvironment();
                         // Render-based export needs an environment of the expected type. Without
                         // one, the export is stopped and clearing OutPutPath also skips the
                         // encoding step.
@@ -1507,9 +1507,9 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
             string ffmpegPath2 = Path.Combine(folder, Localize.DependenceFolderNameAndFile);
             // The bundled encoder is copied next to the images so it can be started by its
             // relative name from that folder.
-            if (!File.Exists(ffmpegPath2))
+            if (!System.IO.File.Exists(ffmpegPath2))
             {
-                File.Copy(ffmpegPath1, ffmpegPath2, true);
+                System.IO.File.Copy(ffmpegPath1, ffmpegPath2, true);
             }
 
             if (!e.Cancelled)
@@ -1542,7 +1542,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                     ffmpegProcess.StartInfo = startInfo;
                     // The check is made before starting, because the encoder asks whether to
                     // overwrite an existing file.
-                    bool fileExist = File.Exists(OutPutPath);
+                    bool fileExist = System.IO.File.Exists(OutPutPath);
                     ffmpegProcess.Start();
 
                     if (fileExist)
@@ -1556,7 +1556,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                     ffmpegProcess.WaitForExit();
                     ffmpegProcess.Dispose();
                     // The finished video is opened with the shell's default player.
-                    if (File.Exists(OutPutPath))
+                    if (System.IO.File.Exists(OutPutPath))
                     {
                         Process p = new Process();
                         p.StartInfo.FileName = OutPutPath;
@@ -1573,7 +1573,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
             {
                 try
                 {
-                    File.Delete(file);
+                    System.IO.File.Delete(file);
                 }
                 catch
                 {
@@ -1582,7 +1582,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
             try
             {
                 // The copied encoder is removed on a best-effort basis. It may still be locked.
-                File.Delete(ffmpegPath2);
+                System.IO.File.Delete(ffmpegPath2);
             }
             catch
             {

@@ -1,6 +1,7 @@
 using DevComponents.DotNetBar;
 using Rhino;
 using EvroTra;
+using RhinoGold.Comandos.File.SuggestCommand;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -149,7 +150,7 @@ namespace EvsaVan.Comandos.File.SuggestCommand
 
             // The file name here matches suggestCommandsFile; the two must stay equal or Save and
             // any loader using the constant will look in different places.
-            string path = Path.Combine(EvsaVanSettings.Settings.FolderUserFolder, "SuggestCommands.config");
+            string path = Path.Combine(RhinoGoldSettings.Settings.FolderUserFolder, "SuggestCommands.config");
             Save(path);
 
 
@@ -178,7 +179,7 @@ namespace EvsaVan.Comandos.File.SuggestCommand
                     // Writes the list held by SuggestCommand.Instance.Commands, not this
                     // instance's own list, so saving an instance other than that one writes that
                     // one's commands instead.
-                    var cmds = SuggestCommand.Instance.Commands.GetSuggestCommands(item);
+                    var cmds = RhinoGold.Comandos.File.SuggestCommand.SuggestCommand.Instance.Commands.GetSuggestCommands(item);
                     writer.WriteStartElement(item.ToString());
 
                     foreach (var cmd in cmds)

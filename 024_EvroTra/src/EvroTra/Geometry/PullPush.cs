@@ -9,7 +9,7 @@ namespace EvroTra.Geometry
     /// <summary>
     ///     Calculator para distorcer el modelo completo siguiendo una curva_ e invocando el metodo PULL.
     /// </summary>
-    public class PullPush2
+    public class PullPush
     {
         private const int samplePoints = 10;
         /// <summary>
@@ -18,7 +18,7 @@ namespace EvroTra.Geometry
         /// </summary>
         private static readonly double tol = Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
 
-        public PullPush2() { }
+        public PullPush() { }
 
         public Brep Brep { get; set; }
 

@@ -1,0 +1,176 @@
+extern alias Clayoo;
+
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using EvroTra.Geometry;
+using EvroTra.Materials;
+using EvroTra.Objects;
+using Rhino.Geometry;
+using BaseSelectGeometry = Clayoo::RhinoEmboss.UI.Controls.SelectGeometry;
+
+namespace RhinoGold.IXVANOR.Controls.SelectGeometry
+{
+    /// <summary>
+    /// The geometry selector of the jewellery tools: the emboss plug-in's selector (built once, in Clayoo), with this
+    /// plug-in's geometry kinds and event data, the library items a tool picks (curves, material, gem cut, texture)
+    /// and the ids of the selected gems.
+    /// </summary>
+    public class SelectGeometry : BaseSelectGeometry
+    {
+        GeometryType _geometryType;
+
+        public SelectGeometry()
+        {
+            base.SelectedGeometry += (sender, e) => SelectedGeometry?.Invoke(this, Convert(e));
+            base.OnFlipChanged += (sender, e) => OnFlipChanged?.Invoke(this, Convert(e));
+        }
+
+        /// <summary>Raised when geometry is selected with this control.</summary>
+        public new event EventHandler<GeometryArgs> SelectedGeometry;
+
+        /// <summary>Raised when the flip button changes.</summary>
+        public new event EventHandler<GeometryArgs> OnFlipChanged;
+
+        /// <summary>
+        /// The kind of geometry to select. The kinds the emboss selector knows are passed on to it; the others
+        /// (bail curve, point, shank) leave it selecting any object.
+        /// </summary>
+        public new GeometryType GeometryType
+        {
+            get { return _geometryType; }
+            set
+            {
+                _geometryType = value;
+                BaseSelectGeometry.GeometryTypeEnum kind;
+                base.GeometryType = Enum.TryParse(value.ToString(), out kind) ? kind : BaseSelectGeometry.GeometryTypeEnum.Any;
+            }
+        }
+
+        /// <summary>The kind of curve to select (the same kinds, in the same order, as the emboss selector's).</summary>
+        public new CurveType CurveType
+        {
+            get { return (CurveType)base.CurveType; }
+            set { base.CurveType = (BaseSelectGeometry.CurveTypeEnum)value; }
+        }
+
+        /// <summary>The library texture picked (GeometryType.Texture).</summary>
+        public new RhinoGoldTexture Texture { get; set; }
+
+        /// <summary>The library material picked (GeometryType.MaterialMetal or MaterialGem).</summary>
+        public RhinoGoldMaterial Material { get; set; }
+
+        /// <summary>The gem cut picked (GeometryType.GemTemplate).</summary>
+        public GemTemplate GemTemplate { get; set; }
+
+        // The library curves picked, one per curve kind of GeometryType.
+        public RGCurve BaseCurve { get; set; }
+        public RGCurve Profile { get; set; }
+        public RGCurve SideCurve { get; set; }
+        public RGCurve SignetTopCurve { get; set; }
+        public RGCurve SecondRing { get; set; }
+        public RGCurve BailCurve { get; set; }
+        public RGCurve ShankCurve { get; set; }
+        public RGCurve ChannelProfile { get; set; }
+
+        /// <summary>The library hatch pattern picked (GeometryType.Pattern).</summary>
+        public EvroTra.Libraries.LibraryItem<EvroTra.Geometry.Patterns.Pattern> PatternItem { get; set; }
+        public EvroTra.Geometry.Patterns.Pattern Pattern => PatternItem?.Item;
+
+        /// <summary>The library solid pattern picked (GeometryType.SolidPattern).</summary>
+        public EvroTra.Libraries.LibraryItem<Rhino.Geometry.GeometryBase> SolidPatternItem { get; set; }
+        public Rhino.Geometry.GeometryBase SolidPattern => SolidPatternItem?.Item;
+        public string SolidPatternName => SolidPatternItem?.Name;
+
+        /// <summary>Raised when the add button (ShowAddButton) is clicked.</summary>
+        public event EventHandler AddButtonClick;
+
+        /// <summary>Whether the control flashes to ask for its geometry.</summary>
+        public bool Flash { get; set; }
+
+        /// <summary>Whether the main (select) button is hidden.</summary>
+        public bool HideMainButton { get; set; }
+
+        /// <summary>Whether an add button is shown beside the main one.</summary>
+        public bool ShowAddButton { get; set; }
+
+        /// <summary>True while the control is selecting in the viewports.</summary>
+        public bool IsSelecting { get; set; }
+
+        /// <summary>Whether the control serves the mould tools.</summary>
+        public bool RhinoMold { get; set; }
+
+        public List<Guid> ObjectsID
+        {
+            get { return ObjectsId; }
+        }
+
+        public List<Guid> CurvesID
+        {
+            get { return CurvesId; }
+        }
+
+        public List<Guid> BrepsID
+        {
+            get { return BrepsId; }
+        }
+
+        /// <summary>The selected objects that are gems.</summary>
+        public List<IGem> IGems
+        {
+            get { return RhinoObjects.OfType<IGem>().ToList(); }
+        }
+
+        public List<Guid> IGemsID
+        {
+            get { return IGems.Select(g => g.GetId()).ToList(); }
+        }
+
+        /// <summary>The selected objects that are gems of the gem library.</summary>
+        public List<GemObject> Gems
+        {
+            get { return RhinoObjects.OfType<GemObject>().ToList(); }
+        }
+
+        /// <summary>The selected breps.</summary>
+        public List<Brep> Breps
+        {
+            get { return RhinoObjects.Select(o => o.Geometry).OfType<Brep>().ToList(); }
+        }
+
+        /// <summary>
+        /// Takes the document's current selection as the control's geometry, leaving out the kinds in
+        /// <paramref name="exclude"/>; <paramref name="IsSelected"/> keeps the objects selected.
+        /// </summary>
+        public void LoadRhinoPreSelectedGeometry(List<GeometryType> exclude = null, bool IsSelected = true)
+        {
+            List<BaseSelectGeometry.GeometryTypeEnum> kinds = null;
+            if (exclude != null)
+            {
+                kinds = new List<BaseSelectGeometry.GeometryTypeEnum>();
+                foreach (var kind in exclude)
+                {
+                    BaseSelectGeometry.GeometryTypeEnum baseKind;
+                    if (Enum.TryParse(kind.ToString(), out baseKind)) kinds.Add(baseKind);
+                }
+            }
+            base.LoadRhinoPreSelectedGeometry(kinds, IsSelected);
+        }
+
+        public void SetGemIDs(List<Guid> gemIDs)
+        {
+            SetObjectsIDs(gemIDs);
+        }
+
+        public void SetGemAndCabochonIDs(List<Guid> gemIDs)
+        {
+            SetObjectsIDs(gemIDs);
+        }
+
+        static GeometryArgs Convert(Clayoo::RhinoEmboss.UI.Controls.GeometryArgs e)
+        {
+            if (e == null) return null;
+            return new GeometryArgs(e.Flip) { SelectAll = e.SelectAll, SelectSimilar = e.SelectSimilar };
+        }
+    }
+}

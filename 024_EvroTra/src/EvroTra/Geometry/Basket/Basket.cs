@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Rhino.Geometry;
+
+namespace EvroTra.Geometry.Basket
+{
+    /// <summary>
+    /// Builds a basket: the band between the main curve and its copy one Height away (the curve plane's
+    /// normal), and the pattern solid set CopiesX times along the curve and CopiesY times across the band.
+    /// </summary>
+    public class Basket
+    {
+        public BasketParameters Parameters { get; set; }
+
+        /// <summary>A Mesh for the preview modes, a Brep for FinalOBJ.</summary>
+        public GeometryBase GeometryResult { get; set; }
+
+        public List<Brep> Parts { get; private set; } = new List<Brep>();
+
+        /// <summary>Computes the final solid (a Brep).</summary>
+        public bool Compute() => Compute(ComputeMode.FinalOBJ);
+
+        public bool Compute(ComputeMode mode)
+        {
+            GeometryResult = null;
+            Parts = new List<Brep>();
+            var p = Parameters;
+            if (p == null || !p.IsValid(false)) return false;
+
+            Plane plane;
+            if (!p.MainCurve.TryGetPlane(out plane)) plane = Plane.WorldXY;
+            var bottom = p.MainCurve.DuplicateCurve();
+            var top = p.MainCurve.DuplicateCurve();
+            top.Translate(plane.ZAxis * -p.Height);
+            var band = Brep.CreateFromLoft(new[] { bottom, top }, Point3d.Unset, Point3d.Unset, LoftType.Normal, false);
+            if (band != null) Parts.AddRange(band.Where(b => b != null));
+
+            if (p.Pattern != null)
+            {
+                var length = p.MainCurve.GetLength();
+                var stepY = p.CopiesY > 1 ? p.Height / p.CopiesY : 0;
+                var ts = p.MainCurve.DivideByCount(Math.Max(1, p.CopiesX), !p.MainCurve.IsClosed);
+                if (ts != null)
+                    for (int j = 0; j < p.CopiesY; j++)
+                        foreach (var t in ts)
+                        {
+                            Plane frame;
+                            if (!p.MainCurve.PerpendicularFrameAt(t, out frame)) continue;
+                            var copy = p.Pattern.DuplicateBrep();
+                            var moved = frame;
+                            moved.Origin = frame.Origin + plane.ZAxis * (-stepY * j);
+                            copy.Transform(Transform.PlaneToPlane(Plane.WorldXY, moved));
+                            Parts.Add(copy);
+                        }
+            }
+            if (Parts.Count == 0) return false;
+
+            if (mode == ComputeMode.FinalOBJ)
+            {
+                var joined = Brep.JoinBreps(Parts, 0.01);
+                GeometryResult = joined != null && joined.Length > 0 ? joined[0] : Parts[0];
+            }
+            else if (mode != ComputeMode.OnlyCompute)
+            {
+                var mesh = new Mesh();
+                foreach (var part in Parts)
+                {
+                    var meshes = Mesh.CreateFromBrep(part);
+                    if (meshes != null) foreach (var m in meshes) mesh.Append(m);
+                }
+                GeometryResult = mesh;
+            }
+            return true;
+        }
+    }
+}

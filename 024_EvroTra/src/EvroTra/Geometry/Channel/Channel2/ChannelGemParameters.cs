@@ -1,0 +1,17 @@
+namespace EvroTra.Geometry.Channel.Channel2
+{
+    /// <summary>The gem a channel holds: its template's name and its measures.</summary>
+    public class ChannelGemParameters
+    {
+        public ChannelGemParameters()
+        {
+            Gem = new GemSize();
+            Gem.SetSize(1.5);
+        }
+
+        public string TemplateName { get; set; } = string.Empty;
+        public GemSize Gem { get; set; }
+
+        public ChannelGemParameters Duplicate() => new ChannelGemParameters { TemplateName = TemplateName, Gem = Gem?.Duplicate() };
+    }
+}

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Rhino.Geometry;
+using EvroTra.Geometry.Channel.Channel2;
+using EvroTra.Geometry.Halo;
+
+namespace EvroTra.Geometry
+{
+    /// <summary>
+    /// A channel setting along a rail: the section (floor and two walls, Thickness wide and GroundThickness
+    /// deep, the opening as wide as the gems) swept along the stretch of the rail in settings.Crdomain, and
+    /// the gems' planes set along it (their girdle GemHeight above the floor), as many as fit or as asked.
+    /// The kinds of channel differ in their section and in the bridges between the gems.
+    /// </summary>
+    public class ChannelModel
+    {
+        protected ChannelModel(Curve rail, ChannelParameters parameters)
+        {
+            crossSectionCurve = rail;
+            Parameters = parameters ?? ChannelParameters.Default;
+            Parameters.Origen = GetType().ToString();
+            Parameters.Type = Parameters.Origen;
+            settings = new ChannelModelSettings { Crdomain = Parameters.StarPointForNumberings };
+            GemPlanes = new List<Plane>();
+            BridgePlanes = new List<Plane>();
+        }
+
+        /// <summary>A closed channel round a halo's rail, in the plane whose normal is given; ComputeChannelNoCutter builds it.</summary>
+        public ChannelModel(Curve rail, HaloChannelParameters channel, Vector3d normal) : this(rail, (ChannelParameters)null)
+        {
+            ChannelNoCutter = channel;
+            Normal = normal.IsValid && !normal.IsZero ? normal : Vector3d.ZAxis;
+            RailGem = rail?.ToNurbsCurve();
+        }
+
+        public HaloChannelParameters ChannelNoCutter { get; set; }
+        public Vector3d Normal { get; private set; }
+        /// <summary>The curve the halo's gems sit on: the rail moved by the section's Offset along the normal.</summary>
+        public NurbsCurve RailGem { get; private set; }
+        public Brep CompleteChannel { get; private set; }
+        List<MultiPlane> haloPlanes = new List<MultiPlane>();
+
+        public List<MultiPlane> GetPlanes() => haloPlanes;
+
+        /// <summary>
+        /// Sweeps the halo channel's section (Width wide, the InnerWidth seat open upwards, Depth below the gems, its floor
+        /// moved by Base) round the rail, and sets gems of the seat's Size round it, Spacing apart, their Z along the normal.
+        /// </summary>
+        public void ComputeChannelNoCutter()
+        {
+            CompleteChannel = null;
+            haloPlanes = new List<MultiPlane>();
+            if (crossSectionCurve == null || ChannelNoCutter == null) return;
+            ChannelSettings s = ChannelNoCutter.Settings ?? ChannelSettings.Default;
+            Curve rail = crossSectionCurve.DuplicateCurve();
+            rail.Translate(Normal * s.Offset);
+            RailGem = rail.ToNurbsCurve();
+            Vector3d up = Normal;
+            up.Unitize();
+            Vector3d tangent = rail.TangentAt(rail.Domain.T0), side = Vector3d.CrossProduct(tangent, up);
+            side.Unitize();
+            Point3d o = rail.PointAtStart;
+            double w = s.Width / 2.0, iw = Math.Min(s.InnerWidth, s.Width) / 2.0, floor = s.Base - s.Depth;
+            ProfileCurve = new PolylineCurve(new[]
+            {
+                o - side * w + up * floor, o + side * w + up * floor, o + side * w, o + side * iw,
+                o + side * iw + up * s.Base, o - side * iw + up * s.Base, o - side * iw, o - side * w, o - side * w + up * floor,
+            });
+            CompleteChannel = Brep.CreateFromSweep(rail, ProfileCurve, rail.IsClosed, 0.001)?.FirstOrDefault();
+            ChannelBrep = CompleteChannel;
+
+            double length = rail.GetLength(), step = Math.Max(s.Size, 0.01) + Math.Max(0.0, ChannelNoCutter.Spacing);
+            int count = (int)Math.Floor(length / step);
+            if (count < 1) return;
+            double spacing = rail.IsClosed ? length / count : step;
+            for (int i = 0; i < count; i++)
+            {
+                double t;
+                if (!rail.LengthParameter(Math.Min(length, step / 2.0 + spacing * i), out t)) continue;
+                Vector3d x = rail.TangentAt(t);
+                var plane = new Plane(rail.PointAt(t), x, Vector3d.CrossProduct(up, x));
+                haloPlanes.Add(new MultiPlane { CentralPlane = plane });
+            }
+            GemPlanes = haloPlanes.Select(m => m.CentralPlane).ToList();
+        }
+
+        /// <summary>The rail the channel follows.</summary>
+        public Curve crossSectionCurve;
+        public ChannelModelSettings settings;
+
+        public ChannelParameters Parameters { get; set; }
+        public ChannelParameters ChannelParameters { get => Parameters; set => Parameters = value; }
+        public Brep ChannelBrep { get; protected set; }
+        public Brep CurrentChannelFinalSurf => ChannelBrep;
+        public List<Plane> GemPlanes { get; protected set; }
+        public List<Plane> GemPositions => GemPlanes;
+        /// <summary>The bridge between two gems, on the world XY plane; BridgePlanes place it.</summary>
+        public Brep BridgeBrep { get; protected set; }
+        public List<Plane> BridgePlanes { get; protected set; }
+        public Curve ProfileCurve { get; protected set; }
+        public Brep ProfileGeometry { get; protected set; }
+        public GeometryBase multishapeToCreateChannelProfile => (GeometryBase)ProfileGeometry ?? ProfileCurve;
+        protected Brep orientationSurface;
+        protected Mesh orientationMesh;
+
+        public void SetSurfaceToOrient(Brep surface) { orientationSurface = surface; }
+        public void SetSurfaceToOrient(Mesh mesh) { orientationMesh = mesh; }
+        public void SetVectorOrientationSrf(Brep surface) { orientationSurface = surface; }
+        public void SetVectorOrientationSrf(Mesh mesh) { orientationMesh = mesh; }
+
+        /// <summary>Takes a mesh to orient the gems to and rebuilds the channel.</summary>
+        public void CreateGeometry(Mesh mesh)
+        {
+            orientationMesh = mesh;
+            GenerateChannel();
+        }
+
+        /// <summary>Takes a surface to orient the gems to and rebuilds the channel.</summary>
+        public void CreateGeometry(Brep surface)
+        {
+            orientationSurface = surface;
+            GenerateChannel();
+        }
+
+        public void RefreshChannelBased() => GenerateChannel();
+
+        /// <summary>Distance between the centres of neighbouring gems (0 with fewer than two).</summary>
+        public double GetDistanceBetweenGems() => GemPlanes.Count < 2 ? 0 : GemPlanes[0].Origin.DistanceTo(GemPlanes[1].Origin);
+
+        protected double GemWidth => Parameters.ChannelFinalSurface?.Grids?.XGirdle > 0 ? Parameters.ChannelFinalSurface.Grids.XGirdle : Parameters.GemParameters?.Gem?.XGirdle ?? 1.5;
+
+        /// <summary>The section in the frame at the rail's start: a U (or, for a closed section, a box) opening upwards.</summary>
+        protected virtual Curve BuildSection(Plane frame)
+        {
+            ChannelSection s = Parameters.ChannelSection ?? new ChannelSection();
+            double inner = GemWidth / 2.0, outer = inner + s.Thickness, depth = s.GroundThickness, wall = Parameters.GemHeight + s.CutterHeight;
+            double slope = Math.Tan(Rhino.RhinoMath.ToRadians(s.Degrees)) * wall;
+            Vector3d x = frame.XAxis, y = frame.YAxis;
+            Point3d o = frame.Origin + y * s.MoveInZ;
+            var pts = new[]
+            {
+                o - x * outer - y * depth, o + x * outer - y * depth,
+                o + x * (outer + slope) + y * wall, o + x * (inner + slope) + y * wall,
+                o + x * inner, o - x * inner,
+                o - x * (inner + slope) + y * wall, o - x * (outer + slope) + y * wall,
+                o - x * outer - y * depth,
+            };
+            return new PolylineCurve(pts);
+        }
+
+        /// <summary>Sweeps the section along the rail's stretch and sets the gems' planes.</summary>
+        public virtual void GenerateChannel()
+        {
+            ChannelBrep = null;
+            GemPlanes = new List<Plane>();
+            BridgePlanes = new List<Plane>();
+            Curve rail = crossSectionCurve;
+            if (rail == null) return;
+            Interval span = settings.Crdomain.IsValid ? settings.Crdomain : new Interval(0, 1);
+            Curve part = rail.Trim(rail.Domain.ParameterAt(span.T0), rail.Domain.ParameterAt(span.T1)) ?? rail;
+            Plane start;
+            if (!part.PerpendicularFrameAt(part.Domain.T0, out start)) return;
+            start.Rotate(Parameters.RotateChannelGeometryZ, start.ZAxis);
+            ProfileCurve = BuildSection(start);
+            ChannelBrep = Brep.CreateFromSweep(part, ProfileCurve, part.IsClosed, 0.001)?.FirstOrDefault();
+            ChannelBrep = ChannelBrep?.CapPlanarHoles(0.001) ?? ChannelBrep;
+
+            ChannelFinalSurface fill = Parameters.ChannelFinalSurface ?? new ChannelFinalSurface();
+            double length = part.GetLength() - 2 * fill.Border;
+            double step = GemWidth + Math.Max(0.0, fill.Spacing);
+            int count = fill.DivideInEqualPartsSelected > 0 ? fill.DivideInEqualPartsSelected : (int)Math.Floor(length / step);
+            if (count < 1 || length <= 0) return;
+            double used = (count - 1) * (fill.DivideInEqualPartsSelected > 0 && count > 1 ? length / count : step);
+            double first = fill.Border + (part.GetLength() - 2 * fill.Border - used) / 2.0;
+            double spacing = count > 1 ? used / (count - 1) : 0;
+            for (int i = 0; i < count; i++)
+            {
+                double t;
+                if (!part.LengthParameter(first + spacing * i, out t)) continue;
+                Plane frame;
+                if (!part.PerpendicularFrameAt(t, out frame)) continue;
+                // The gem's Z is the channel's up (the section's Y), its girdle GemHeight above the floor.
+                var gem = new Plane(frame.Origin + frame.YAxis * (Parameters.GemHeight + (Parameters.ChannelSection?.MoveInZ ?? 0)), frame.XAxis, frame.ZAxis);
+                if (fill.Flip) gem.Flip();
+                GemPlanes.Add(gem);
+            }
+            GenerateBridges();
+        }
+
+        /// <summary>Bridges between the gems; plain channels have none.</summary>
+        protected virtual void GenerateBridges()
+        {
+            BridgeBrep = null;
+        }
+    }
+}

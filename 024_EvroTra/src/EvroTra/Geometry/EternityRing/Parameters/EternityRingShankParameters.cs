@@ -1,0 +1,23 @@
+using System;
+
+namespace EvroTra.Geometry.EternityRing.Parameters
+{
+    /// <summary>The band of an eternity ring: its inner radius, the profiles of its sides and bottom, and the number of blocks it is built in.</summary>
+    [Serializable]
+    public class EternityRingShankParameters
+    {
+        public double Radius { get; set; }
+        public ProfileParameters ProfileSide { get; set; }
+        public ProfileParameters ProfileBottom { get; set; }
+        /// <summary>Number of blocks the band is built in (0: one piece).</summary>
+        public int ShankBlocks { get; set; }
+
+        public EternityRingShankParameters Duplicate()
+        {
+            var copy = (EternityRingShankParameters)MemberwiseClone();
+            copy.ProfileSide = ProfileSide?.Duplicate();
+            copy.ProfileBottom = ProfileBottom?.Duplicate();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using Rhino.Geometry;
+
+namespace EvroTra.Geometry.Gems.Recognition
+{
+    /// <summary>
+    /// Recognizes a gem in a mesh or brep: groups its facets by normal within the parameters' tolerance,
+    /// finds table, crown, girdle and pavillion, and the girdle outline (GemInfo); Error tells why it failed.
+    /// </summary>
+    public class GemRecognition
+    {
+        readonly GeometryBase geometry;
+
+        public GemRecognition()
+            : this(null, GemRecognitionParameters.Default)
+        {
+        }
+
+        public GemRecognition(GeometryBase geometry, GemRecognitionParameters parameters)
+        {
+            this.geometry = geometry;
+            Parameters = parameters;
+        }
+
+        public GemRecognitionParameters Parameters { get; set; }
+
+        public GemsRecognitionInfo GemInfo { get; private set; }
+
+        public RecognitionError Error { get; private set; }
+
+        public void Compute()
+        {
+            GemInfo = null;
+            if (geometry == null)
+            {
+                Error = RecognitionError.NoGeometry;
+                return;
+            }
+            var recognizer = new EvroTra.Geometry.GemRecognition(geometry);
+            if (Parameters != null && Parameters.ToleranceBetweenNormals > 0) recognizer.RadiansTolerance = Parameters.ToleranceBetweenNormals;
+            if (recognizer.InputMesh == null)
+            {
+                Error = RecognitionError.NoGeometry;
+                return;
+            }
+            recognizer.Compute();
+            GemInfo = recognizer.GemInfo;
+            Error = GemInfo?.BaseCurve == null ? RecognitionError.NoOutline : RecognitionError.None;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvroTra.Geometry.Gems.Recognition
+{
+    /// <summary>Why a shape was not recognized as a gem.</summary>
+    public enum RecognitionError
+    {
+        None,
+        NoGeometry,
+        NoOutline
+    }
+}

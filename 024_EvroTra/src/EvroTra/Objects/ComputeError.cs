@@ -1,0 +1,10 @@
+namespace EvroTra.Objects
+{
+    /// <summary>The outcome of building a model's geometry.</summary>
+    public enum ComputeError
+    {
+        None,
+        InvalidParameters,
+        GeometryFailed
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Drawing;
+using Rhino;
+using Rhino.Geometry;
+
+namespace EvroTra.Objects.DynamicProfile
+{
+    /// <summary>
+    /// A profile placed on the rail of a dynamic profile: its parameters, the plane it sits on (perpendicular to
+    /// the rail at T, or as its orientation says) and the profile curve fitted to its size on that plane.
+    /// </summary>
+    public class Profile
+    {
+        public Profile()
+        {
+            Parameters = new ProfileParameters();
+            Color = Color.Black;
+        }
+
+        /// <summary>A profile on the rail curve of the document object <paramref name="railId"/>, at its start.</summary>
+        public Profile(Guid railId) : this(railId, 0)
+        {
+        }
+
+        public Profile(Guid railId, double t) : this()
+        {
+            RailId = railId;
+            Parameters.T = t;
+            UpdateGeometry();
+        }
+
+        public Guid RailId { get; private set; }
+        public ProfileParameters Parameters { get; private set; }
+        public Color Color { get; set; }
+        public bool Selected { get; set; }
+
+        /// <summary>The profile curve on its plane (null until the rail and the profile curve are known).</summary>
+        public Curve CurveProfile { get; private set; }
+
+        public Plane Plane { get; private set; } = Plane.Unset;
+
+        public void SetParameters(ProfileParameters parameters)
+        {
+            SetParameters(parameters, true);
+        }
+
+        /// <summary>Takes a copy of the parameters; the geometry is rebuilt when <paramref name="update"/> is set.</summary>
+        public void SetParameters(ProfileParameters parameters, bool update)
+        {
+            if (parameters == null) return;
+            Parameters = parameters.DuplicateFull();
+            if (update) UpdateGeometry();
+        }
+
+        /// <summary>The mesh of the object the profile is oriented to (UserSelected), null when it has none.</summary>
+        public Mesh GetSurfaceToOrient()
+        {
+            var geometry = RhinoDoc.ActiveDoc?.Objects.Find(Parameters.OrientationObjectID)?.Geometry;
+            if (geometry is Mesh) return (Mesh)geometry;
+            if (geometry is Brep) return Mesh.CreateFromBrep((Brep)geometry)?.FirstOrDefault();
+            return null;
+        }
+
+        Curve Rail => RhinoDoc.ActiveDoc?.Objects.Find(RailId)?.Geometry as Curve;
+
+        /// <summary>Places the profile curve on the rail at T, fitted to the width and height and moved and turned on its plane.</summary>
+        public void UpdateGeometry()
+        {
+            CurveProfile = null;
+            var rail = Rail;
+            if (rail == null) return;
+            var p = Parameters;
+            var origin = rail.PointAt(p.T);
+            var tangent = rail.TangentAt(p.T);
+            var plane = new Plane(origin, tangent);
+            switch (p.Orientation)
+            {
+                case Orientation.World_XY: plane = new Plane(origin, Vector3d.ZAxis); break;
+                case Orientation.World_YZ: plane = new Plane(origin, Vector3d.XAxis); break;
+                case Orientation.Top: plane = new Plane(origin, Vector3d.XAxis, Vector3d.YAxis); break;
+                case Orientation.Front: plane = new Plane(origin, Vector3d.XAxis, Vector3d.ZAxis); break;
+                case Orientation.Right: plane = new Plane(origin, Vector3d.YAxis, Vector3d.ZAxis); break;
+            }
+            plane.Rotate(RhinoMath.ToRadians(p.HRotation), plane.ZAxis);
+            plane.Rotate(RhinoMath.ToRadians(p.VRotation), plane.XAxis);
+            plane.Translate(plane.XAxis * p.PositionH + plane.YAxis * p.PositionV);
+            Plane = plane;
+
+            Curve template = p.ProfileTemplateCurve?.Curve?.DuplicateCurve()
+                ?? new PolylineCurve(new Rectangle3d(Plane.WorldXY, new Interval(-0.5, 0.5), new Interval(-0.5, 0.5)).ToPolyline());
+            var box = template.GetBoundingBox(true);
+            double sx = box.Max.X - box.Min.X, sy = box.Max.Y - box.Min.Y;
+            template.Transform(Transform.Translation(-(Vector3d)box.Center));
+            template.Transform(Transform.Scale(Plane.WorldXY, sx > 0 ? p.Witdh / sx : 1, sy > 0 ? p.Height / sy : 1, 1));
+            template.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
+            CurveProfile = template;
+        }
+
+        public Profile Duplicate()
+        {
+            var copy = new Profile { RailId = RailId, Color = Color };
+            copy.SetParameters(Parameters);
+            return copy;
+        }
+    }
+}

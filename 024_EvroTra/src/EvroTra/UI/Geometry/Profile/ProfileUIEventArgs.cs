@@ -1,0 +1,20 @@
+using System;
+using EvroTra.Geometry.EternityRing.Parameters;
+
+namespace EvroTra.UI.Geometry.Profile
+{
+    /// <summary>A profile changed by its gumballs: the new parameters and the change from the previous ones.</summary>
+    public class ProfileUIEventArgs : EventArgs
+    {
+        public ProfileUIEventArgs(ProfileUI sender, ProfileParameters parameters, ProfileParameters increment)
+        {
+            Sender = sender;
+            ProfileParameters = parameters;
+            IncrementalProfileParameters = increment;
+        }
+
+        public ProfileUI Sender { get; private set; }
+        public ProfileParameters ProfileParameters { get; private set; }
+        public ProfileParameters IncrementalProfileParameters { get; private set; }
+    }
+}
