@@ -4070,6 +4070,9 @@ namespace RGLocalization {
         public static string sImageFiles {
             get { return ResourceManager.GetString("sImageFiles", resourceCulture); }
         }
+        public static string sPNGFiles {
+            get { return ResourceManager.GetString("sPNGFiles", resourceCulture); }
+        }
         public static string sImage_ {
             get { return ResourceManager.GetString("sImage_", resourceCulture); }
         }

@@ -55,7 +55,7 @@ namespace RhinoGold.Comandos
             // A half turn about the plane normal through its origin sends each in-plane offset (x,
             // y) to (-x, -y). A point 3 units along the plane's X axis lands 3 units along its
             // negative X axis.
-            var transform = Transform.Rotation(Math.PI, plane.Plane.Normal, plane.Plane.Origin);
+            var transform = Rhino.Geometry.Transform.Rotation(Math.PI, plane.Plane.Normal, plane.Plane.Origin);
             foreach (var objr in objs)
                 RhinoDoc.ActiveDoc.Objects.TransformWithHistory(objr, transform);
             RhinoDoc.ActiveDoc.Views.Redraw();

@@ -133,7 +133,7 @@ namespace RhinoGold.IXVANOR
 		{
 			// The extension is replaced with the plug-in's metals extension before checking the
 			// disk.
-			var path = Path.ChangeExtension(matPath, RhinoGoldRenderStudioPlugIn.ThePlugIn.MetalsFileExt);
+			var path = Path.ChangeExtension(matPath, RhinoGoldRenderStudioPlugIn.MATERIAL_FILE_EXTENSION);
 
 			if (!File.Exists(path))
 			{

@@ -84,7 +84,7 @@ namespace Icons {
 					if (!(ring.Selected)) {
 						continue;
 					}
-					ring.c0845853d507e02dc7faf170c852cd366(e.ParameterModifications);
+					ring.UpdateRingParameters(e.ParameterModifications);
 				}
 			}
 			if (RingGumballModified != null) {
@@ -152,7 +152,7 @@ namespace Icons {
 			for (int i = 0; i < rings.Count; i++) {
 				if (rings[i] != null) {
 					if (rings[i].Selected) {
-						rings[i].c8b4be9b29e50af44fb7adac8713b0b3e(e);
+						rings[i].MouseDown(e);
 					}
 				}
 			}
@@ -248,7 +248,7 @@ namespace Icons {
 				// New rings copy the last ring's parameters, or the gem's defaults when the list
 				// is empty, and are stacked outward by the profile height. For example, a last
 				// position of 2.0 with YProfileSizeFactor 0.5 adds rings at 2.5, 3.0 and so on.
-				HeadRingParameters parameters = ((Rings.Count == 0) ? HeadRingParameters.Default(gem) : new HeadRingParameters(Rings.Last().cbe149647bd39d3f3cbb5ef4028491582()));
+				HeadRingParameters parameters = ((Rings.Count == 0) ? HeadRingParameters.Default(gem) : new HeadRingParameters(Rings.Last().GetHeadRingParameters()));
 				double step = parameters.YProfileSizeFactor;
 				double position = parameters.Position + step;
 				while (count > Rings.Count) {
@@ -274,7 +274,7 @@ namespace Icons {
 				index = 0;
 			}
 			RhinoGold.Comandos.Jewellery.HeadStudio.HeadRing ring = rings[index];
-			HeadRingParameters parameters = ring.cbe149647bd39d3f3cbb5ef4028491582();
+			HeadRingParameters parameters = ring.GetHeadRingParameters();
 			HeadRingInfoArgs info = new HeadRingInfoArgs() {Orient = parameters.ProfileOrientation, Position = parameters.Position, RingsNum = Rings.Count, Shape = parameters.Shape, XFactor = parameters.XProfileSizeFactor, YFactor = parameters.YProfileSizeFactor, Diameter = parameters.RailDiameter, RadiusBend = parameters.RadiusBend};
 			return info;
 		}
@@ -304,7 +304,7 @@ namespace Icons {
 			List<RingObjParamsRG5> result = new List<RingObjParamsRG5>();
 			double scale = gem.GetX();
 			foreach (RhinoGold.Comandos.Jewellery.HeadStudio.HeadRing ring in rings) {
-				RingObjParamsRG5 ringParams = ring.c8f1ac49d742fe683c5ec107809a7cac4();
+				RingObjParamsRG5 ringParams = ring.GetHeadRingObjectParameters();
 				ringParams.Position /= scale;
 				ringParams.XFactor /= scale;
 				ringParams.YFactor /= scale;
@@ -319,7 +319,7 @@ namespace Icons {
 		internal List<HeadRingParameters> GetAllRingParameters() {
 			List<HeadRingParameters> result = new List<HeadRingParameters>();
 			foreach (RhinoGold.Comandos.Jewellery.HeadStudio.HeadRing ring in rings) {
-				HeadRingParameters parameters = ring.cbe149647bd39d3f3cbb5ef4028491582();
+				HeadRingParameters parameters = ring.GetHeadRingParameters();
 				result.Add(parameters);
 			}
 			return result;
@@ -328,7 +328,7 @@ namespace Icons {
 			for (int i = 0; i < rings.Count; i++) {
 				if (rings[i] != null) {
 					if (rings[i].Selected) {
-						rings[i].c6ccf4fabd6c468b2ea05eb314ed62ab9(e);
+						rings[i].MouseUp(e);
 					}
 				}
 			}
@@ -354,7 +354,7 @@ namespace Icons {
 					box.Union(((GeometryBase) curve).GetBoundingBox(true));
 					// Selected rings add an extra box to the union.
 					if (includeSelected && rings[i].Selected) {
-						box.Union(rings[i].c5b7b59b58b9544738dc1834784a186c7());
+						box.Union(rings[i].GetBoundingBox());
 					}
 				}
 			}
@@ -384,19 +384,19 @@ namespace Icons {
 				if (ring.Selected == false) {
 					continue;
 				}
-				ring.c0845853d507e02dc7faf170c852cd366(e.ParameterModifications);
+				ring.UpdateRingParameters(e.ParameterModifications);
 			}
 		}
 		internal void FinalizeRings() {
 			foreach (RhinoGold.Comandos.Jewellery.HeadStudio.HeadRing ring in rings) {
-				ring.cbf2b52cc8dd9ffa2a64a1b661306ccc3();
+				ring.SetOverFalse();
 			}
 		}
 		internal HeadRingParameters GetRingParameters(int index) {
 			if (index < 0 || !(index < rings.Count)) {
 				return null;
 			}
-			return Rings[index].cbe149647bd39d3f3cbb5ef4028491582();
+			return Rings[index].GetHeadRingParameters();
 		}
 		internal int GetSelectionIndex() {
 			// No selection is reported as ring 0.
@@ -411,7 +411,7 @@ namespace Icons {
 			for (int i = 0; i < rings.Count; i++) {
 				if (rings[i] != null) {
 					if (rings[i].Selected) {
-						rings[i].cbb77ce633f40ad935840671e08d6129f(line, e);
+						rings[i].MouseMove(line, e);
 					}
 				}
 			}

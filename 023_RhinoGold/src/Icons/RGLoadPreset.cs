@@ -74,6 +74,7 @@ namespace Icons
 
 namespace RhinoGold.Comandos.NewElements
 {
+    using File = System.IO.File;
     /// <summary>
     /// Comando que carga Preset dado.
     /// </summary>

@@ -1,6 +1,7 @@
 namespace Icons
 {
     using RhinoGold.Comandos.File.SuggestCommand;
+    using EvsaVan.Comandos.File.SuggestCommand;
     using RhinoGold.UI.Settings;
     using RGLocalization;
     using Rhino.UI;

@@ -21,10 +21,13 @@ namespace EvroTra
         public static LibraryCurves LibrarySecondRings;
         public static LibraryCurves LibrarySecondRingsShank;
         public static LibraryGemTemplates LibraryGemTemplates;
+        public static LibraryGemPresets LibraryGemPresets;
         public static LibraryDynamicProfilePresets LibraryDynamicProfilePresets;
         public static LibraryMaterial LibraryMaterial;
         public static LibraryRingRegions LibraryRingRegions;
         public static LibraryTextures LibraryTextures;
+        public static LibraryUserGems LibraryUserGems = new LibraryUserGems();
+        public static Library<string> LibraryMillingStructures = new Library<string> { Name = "MillingStructures" };
         public static LibraryScenarios LibraryScenarios;
         public static Library<Rhino.Geometry.GeometryBase> LibrarySolidPatterns = new Library<Rhino.Geometry.GeometryBase>();
         public static Library<EvroTra.Geometry.Patterns.Pattern> LibraryPatterns = new Library<EvroTra.Geometry.Patterns.Pattern>();
@@ -53,6 +56,7 @@ namespace EvroTra
             LibrarySecondRings = new LibraryCurves(s.FolderSecondRing, RGCurve.CurveType.SecondRingCurve);
             LibrarySecondRingsShank = new LibraryCurves(s.FolderSecondRingShank, RGCurve.CurveType.SecondRingShank);
             LibraryGemTemplates = new LibraryGemTemplates(s.FolderGemTemplates);
+            LibraryGemPresets = new LibraryGemPresets();
             LibraryDynamicProfilePresets = new LibraryDynamicProfilePresets();
             LibraryMaterial = new LibraryMaterial(s.FolderMaterials);
             LibraryRingRegions = new LibraryRingRegions(s.FolderRingSizes);
@@ -62,6 +66,10 @@ namespace EvroTra
             if (Directory.Exists(s.FolderTripods))
                 foreach (var file in Directory.GetFiles(s.FolderTripods))
                     LibraryTripods.AddToLibrary(file, Path.GetFileNameWithoutExtension(file));
+            LibraryMillingStructures = new Library<string> { Name = "MillingStructures" };
+            if (Directory.Exists(s.FolderMillingSupportStructures))
+                foreach (var file in Directory.GetFiles(s.FolderMillingSupportStructures))
+                    LibraryMillingStructures.AddUserFile(file);
         }
 
         /// <summary>Writes an error to the trace and to the log file in the temporary folder.</summary>

@@ -50,6 +50,14 @@ namespace EvroTra
             }
         }
 
+        /// <summary>The properties of the open document with this name (its full path when it is the active one).</summary>
+        public static DocProperties GetRhinoGoldDocument(string docName)
+        {
+            var doc = Rhino.RhinoDoc.ActiveDoc;
+            var path = doc != null && doc.Name == docName ? doc.Path : docName;
+            return new DocProperties { DocName = docName, DocPath = path };
+        }
+
         public static int GetRhinoGoldMajorVersion()
         {
             return new Version(Info.GetVersion()).Major;
@@ -113,7 +121,8 @@ namespace EvroTra
         public string FolderPatterns => Sub("Patterns");
         public string FolderCelticKnots => Sub("CelticKnots");
         public string FolderVoiceCommand => Sub("VoiceCommands");
-        public string Folder3DPrinters => Sub("3DPrinters");
+        string _folder3DPrinters;
+        public string Folder3DPrinters { get => _folder3DPrinters ?? Sub("3DPrinters"); set => _folder3DPrinters = value; }
         public string FolderMillingSupportStructures => Sub("MillingSupportStructures");
         public string FolderAnimationStudioCurves => Sub(FOLDER_CURVES, "AnimationStudio");
         public string FolderBaseCurves => Sub(FOLDER_CURVES, "BaseCurves");

@@ -35,7 +35,28 @@ namespace DevComponents.AdvTree
             set { base.SelectedNode = value; }
         }
 
+        /// <summary>Selects the node (null clears the selection); the action says what caused it.</summary>
+        public void SelectNode(Node node, eTreeAction action)
+        {
+            SelectedNode = node;
+        }
+
         public event EventHandler SelectedValueChanged;
+        /// <summary>Raised when a click changes the selected nodes.</summary>
+        public event EventHandler SelectionChanged;
+        public bool AllowExternalDrop { get; set; }
+        public bool CellEdit { get; set; }
+        public System.Drawing.Color ExpandBackColor { get; set; }
+        public System.Drawing.Color ExpandBackColor2 { get; set; }
+        public System.Drawing.Color ExpandBorderColor { get; set; }
+        public System.Drawing.Size ExpandButtonSize { get; set; }
+        public int ExpandWidth { get; set; }
+        public System.Drawing.Color GridLinesColor { get; set; }
+        public ElementStyle GroupNodeStyle { get; set; }
+        public int NodeHorizontalSpacing { get; set; }
+        public ElementStyle NodeStyleMouseOver { get; set; }
+        public ElementStyle NodeStyleSelected { get; set; }
+        public System.Drawing.Size TileSize { get; set; }
         public event EventHandler<AdvTreeNodeEventArgs> AfterNodeSelect;
         public event EventHandler<AdvTreeNodeEventArgs> AfterNodeDeselect;
         public event TreeNodeMouseEventHandler NodeMouseEnter;
@@ -77,6 +98,7 @@ namespace DevComponents.AdvTree
                 AfterNodeSelect?.Invoke(this, new AdvTreeNodeEventArgs(node));
             }
             SelectedValueChanged?.Invoke(this, EventArgs.Empty);
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
             node.OnNodeClick();
         }
 

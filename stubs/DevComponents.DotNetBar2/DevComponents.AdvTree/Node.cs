@@ -13,7 +13,14 @@ namespace DevComponents.AdvTree
             Nodes = new NodeCollection(base.Nodes);
         }
 
+        public Node(string text) : this()
+        {
+            Text = text;
+        }
+
         public new NodeCollection Nodes { get; }
+
+        public DevComponents.DotNetBar.ElementStyle Style { get; set; }
 
         public Image Image { get; set; }
 

@@ -28,6 +28,9 @@ namespace DevComponents.AdvTree
 
         public bool Contains(Node node) => _inner.Contains(node);
 
+        /// <summary>The nodes whose Name is the key, among these nodes (and all their descendants when asked).</summary>
+        public Node[] Find(string key, bool searchAllChildren) => System.Array.ConvertAll(_inner.Find(key, searchAllChildren), n => (Node)n);
+
         public IEnumerator<Node> GetEnumerator()
         {
             foreach (TreeNode n in _inner)

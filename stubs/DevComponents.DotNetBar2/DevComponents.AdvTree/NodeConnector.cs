@@ -6,5 +6,6 @@ namespace DevComponents.AdvTree
     public class NodeConnector
     {
         public Color LineColor { get; set; }
+        public System.Drawing.Drawing2D.DashStyle DashStyle { get; set; }
     }
 }

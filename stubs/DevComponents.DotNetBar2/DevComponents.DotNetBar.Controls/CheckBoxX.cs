@@ -8,6 +8,7 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool FocusCuesEnabled { get; set; } = true;
+        public eCheckBoxStyle CheckBoxStyle { get; set; }
         /// <summary>Images drawn for the checked and unchecked states (kept; the box is drawn by Windows Forms).</summary>
         public System.Drawing.Image CheckBoxImageChecked { get; set; }
         public System.Drawing.Image CheckBoxImageUnChecked { get; set; }

@@ -32,6 +32,7 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         public Color ProgressColor { get; set; } = Color.DarkSlateGray;
+        public eCircularProgressType ProgressBarType { get; set; }
 
         public bool ProgressTextVisible { get; set; }
 

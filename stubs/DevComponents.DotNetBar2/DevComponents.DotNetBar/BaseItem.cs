@@ -7,5 +7,15 @@ namespace DevComponents.DotNetBar
         public string Text { get; set; }
         public object Tag { get; set; }
         public bool GlobalItem { get; set; }
+        public bool Visible { get; set; } = true;
+        public string Tooltip { get; set; }
+        public SubItemsCollection SubItems { get; } = new SubItemsCollection();
+
+        public event System.EventHandler Click;
+
+        public void RaiseClick()
+        {
+            Click?.Invoke(this, System.EventArgs.Empty);
+        }
     }
 }

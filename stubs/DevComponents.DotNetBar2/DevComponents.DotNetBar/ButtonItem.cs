@@ -23,24 +23,16 @@ namespace DevComponents.DotNetBar
         public Image Image { get; set; }
         public bool Checked { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
         public object Tag { get; set; }
-        public SubItemsCollection SubItems { get; } = new SubItemsCollection();
         /// <summary>Horizontal padding around the image and width of the sub-items' arrow (layout only).</summary>
         public int ImagePaddingHorizontal { get; set; }
         public int SubItemsExpandWidth { get; set; }
-
-        public event EventHandler Click;
-
-        public void RaiseClick()
-        {
-            Click?.Invoke(this, EventArgs.Empty);
-        }
 
         public bool BeginGroup { get; set; }
         public Size ImageFixedSize { get; set; }
         public eItemAlignment ItemAlignment { get; set; }
         public bool RibbonWordWrap { get; set; }
         public string Tooltip { get; set; }
+        public eImagePosition ImagePosition { get; set; }
     }
 }

@@ -4,11 +4,9 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class ButtonX : Button
+    public class ButtonX : PopupItemControl
     {
         public eButtonColor ColorTable { get; set; }
-
-        public eDotNetBarStyle Style { get; set; }
 
         public bool FocusCuesEnabled { get; set; } = true;
 
@@ -69,5 +67,6 @@ namespace DevComponents.DotNetBar
         public bool SplitButton { get; set; }
         public bool FadeEffect { get; set; } = true;
         public Image PressedImage { get; set; }
+        public Color SymbolColor { get; set; }
     }
 }

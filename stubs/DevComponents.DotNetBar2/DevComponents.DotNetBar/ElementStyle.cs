@@ -5,6 +5,15 @@ namespace DevComponents.DotNetBar
 {
     public class ElementStyle
     {
+        public ElementStyle() { }
+
+        public ElementStyle(Color backColor)
+        {
+            BackColor = backColor;
+        }
+
+        public string Description { get; set; }
+        public eStyleTextTrimming TextTrimming { get; set; }
         public string Name { get; set; }
         public Color TextColor { get; set; }
         public Color BackColor { get; set; }

@@ -14,6 +14,8 @@ namespace DevComponents.DotNetBar
 
         public SubItemsCollection Items { get; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
+        public eDotNetBarStyle Style { get; set; }
         public bool ContainerControlProcessDialogKey { get; set; }
         public bool DragDropSupport { get; set; }
         public eOrientation LayoutOrientation { get; set; }

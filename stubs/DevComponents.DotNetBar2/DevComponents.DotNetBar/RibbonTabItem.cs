@@ -1,7 +1,8 @@
 // Stand-in for DevComponents.DotNetBar.RibbonTabItem (DotNetBar control suite): the tab of a ribbon panel.
 namespace DevComponents.DotNetBar
 {
-    public class RibbonTabItem : BaseItem
+    public class RibbonTabItem : ButtonItem
     {
+        public RibbonPanel Panel { get; set; }
     }
 }

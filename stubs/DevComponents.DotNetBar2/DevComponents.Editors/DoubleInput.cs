@@ -6,6 +6,7 @@ namespace DevComponents.Editors
 {
     public class DoubleInput : NumericUpDown
     {
+        public eTextAlignment WatermarkAlignment { get; set; }
         public DoubleInput()
         {
             base.Minimum = decimal.MinValue;

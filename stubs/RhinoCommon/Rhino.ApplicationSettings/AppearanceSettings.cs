@@ -11,9 +11,13 @@ namespace Rhino.ApplicationSettings
         public static System.Drawing.Color ViewportBackgroundColor { get; set; } = System.Drawing.Color.FromArgb(160, 160, 160);
 
         public static System.Drawing.Color SelectedObjectColor { get; set; } = System.Drawing.Color.Yellow;
+        public static System.Drawing.Color DefaultLayerColor { get; set; } = System.Drawing.Color.Black;
         public static System.Drawing.Color TrackingColor { get; set; } = System.Drawing.Color.White;
 
         public static System.Drawing.Color GridThinLineColor { get; set; } = System.Drawing.Color.FromArgb(135, 135, 135);
+        public static System.Drawing.Color GridXAxisLineColor { get; set; } = System.Drawing.Color.FromArgb(150, 75, 75);
+        public static System.Drawing.Color GridYAxisLineColor { get; set; } = System.Drawing.Color.FromArgb(75, 150, 75);
+        public static System.Drawing.Color GridZAxisLineColor { get; set; } = System.Drawing.Color.FromArgb(0, 0, 150);
 
         static readonly System.Collections.Generic.Dictionary<PaintColor, System.Drawing.Color> s_paintColors = new System.Collections.Generic.Dictionary<PaintColor, System.Drawing.Color>();
 

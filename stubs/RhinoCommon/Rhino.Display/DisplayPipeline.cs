@@ -19,6 +19,15 @@ namespace Rhino.Display
         public void PopModelTransform() { m_modelTransforms.Pop(); }
         /// <summary>Text drawn flat in the plane, height model units high, in the font face (the stand-in host draws nothing).</summary>
         public void Draw3dText(string text, Color color, Plane textPlane, double height, string fontface) { }
+        public void Draw3dText(Text3d text, Color color, Plane textPlane) { }
+        public void Draw2dRectangle(Rectangle rectangle, Color strokeColor, int thickness, Color fillColor) { }
+        /// <summary>Screen rectangle the text would take (each character taken as 0.6 of the height wide).</summary>
+        public Rectangle Measure2dText(string text, Point2d definitionPoint, bool middleJustified, double rotationRadians, int height, string fontFace)
+        {
+            int w = (int)System.Math.Ceiling(0.6 * height * (text ?? string.Empty).Length);
+            int x = (int)definitionPoint.X, y = (int)definitionPoint.Y;
+            return middleJustified ? new Rectangle(x - w / 2, y - height / 2, w, height) : new Rectangle(x, y, w, height);
+        }
 
         public void EnableLighting(bool enable) { }
         public void DrawMeshShaded(Mesh mesh, DisplayMaterial material) { }
@@ -82,6 +91,7 @@ namespace Rhino.Display
         public void DrawPolyline(System.Collections.Generic.IEnumerable<Point3d> polyline, Color color, int thickness) { }
         public void DrawPolygon(System.Collections.Generic.IEnumerable<Point3d> points, Color color, bool filled) { }
         public void DrawMeshWires(Mesh mesh, Color color) { }
+        public void DrawMeshFalseColors(Mesh mesh) { }
         public void DrawMeshWires(Mesh mesh, Color color, int thickness) { }
         public void DrawBrepShaded(Brep brep, DisplayMaterial material) { }
         public void DrawDot(Point3d worldPosition, string text) { }
@@ -97,6 +107,7 @@ namespace Rhino.Display
         /// <summary>Shaded drawing is offered; the host draws nothing.</summary>
         public bool SupportsShading { get { return true; } }
         public void DrawLines(System.Collections.Generic.IEnumerable<Line> lines, Color color) { }
+        public void DrawLines(System.Collections.Generic.IEnumerable<Line> lines, Color color, int thickness) { }
         public void DrawBox(BoundingBox box, Color color, int thickness) { }
 
         /// <summary>The viewport as an image; the host draws nothing, so the image is the blank background.</summary>

@@ -81,6 +81,16 @@ namespace Rhino.Display
             return true;
         }
 
+        /// <summary>The frustum's top side: the plane through the view's top edge (screen y 0) from near to far.</summary>
+        public bool GetFrustumTopPlane(out Plane plane)
+        {
+            Line left, right;
+            GetFrustumLine(0, 0, out left);
+            GetFrustumLine(Size.Width, 0, out right);
+            plane = new Plane(left.From, right.From, left.To);
+            return plane.IsValid;
+        }
+
         public bool GetFrustumFarPlane(out Plane plane)
         {
             plane = FrustumPlane(m_far);
@@ -225,6 +235,7 @@ namespace Rhino.Display
         /// <summary>The view fills the screen's top left corner, so screen and client points are the same.</summary>
         public System.Drawing.Point ScreenToClient(System.Drawing.Point screenPoint) => screenPoint;
         public System.Drawing.Point ClientToScreen(System.Drawing.Point clientPoint) => clientPoint;
+        public System.Drawing.Point ClientToScreen(Point2d clientPoint) => new System.Drawing.Point((int)clientPoint.X, (int)clientPoint.Y);
 
         public Line ClientToWorld(Point2d clientPoint)
         {
@@ -329,6 +340,8 @@ namespace Rhino.Display
         }
     
         public bool IsParallelProjection { get { return !m_perspective; } }
+        /// <summary>Goes back to the last pushed projection; this stand-in pushes none, so there is nothing to pop.</summary>
+        public bool PopViewProjection() { return false; }
         /// <summary>Back to a perspective camera with the lens length, keeping the target.</summary>
         public bool ChangeToPerspectiveProjection(bool symmetricFrustum, double lensLength) { if (lensLength > 0) m_lensLength = lensLength; m_perspective = true; return true; }
         /// <summary>The screen port as a rectangle.</summary>

@@ -332,6 +332,7 @@ namespace Rhino.DocObjects.Tables
         }
 
         public bool Select(ObjRef objref) => Select(objref.ObjectId, true);
+        public int Select(IEnumerable<ObjRef> objRefs) => objRefs.Count(r => Select(r.ObjectId, true));
         public bool Select(ObjRef objref, bool select) => Select(objref.ObjectId, select);
 
         public bool Select(Guid objectId, bool select, bool syncHighlight, bool ignoreGripsState) => Select(objectId, select);

@@ -13,6 +13,9 @@ namespace Rhino.DocObjects
             Attributes = new ObjectAttributes();
         }
 
+        /// <summary>Indices of the groups the object belongs to (null when none).</summary>
+        public int[] GetGroupList() => Attributes.GetGroupList();
+
         internal RhinoObject(GeometryBase geometry, ObjectAttributes attributes)
         {
             Geometry = geometry;
@@ -104,6 +107,9 @@ namespace Rhino.DocObjects
         {
             return GetMeshes(meshType).Length;
         }
+
+        /// <summary>How many meshes of that type the object has.</summary>
+        public int MeshCount(MeshType meshType, MeshingParameters parameters) => GetMeshes(meshType).Length;
 
         /// <summary>A mesh object's mesh itself; a brep's (or extrusion's) mesh of its shape; none for other objects.</summary>
         public Mesh[] GetMeshes(MeshType meshType)

@@ -27,6 +27,8 @@ namespace Rhino.Geometry.Collections
         public int AddFace(int vertex1, int vertex2, int vertex3) => AddFace(new MeshFace(vertex1, vertex2, vertex3));
         public int AddFace(int vertex1, int vertex2, int vertex3, int vertex4) => AddFace(new MeshFace(vertex1, vertex2, vertex3, vertex4));
         public MeshFace GetFace(int index) => Items[index];
+        public bool SetFace(int index, int vertex1, int vertex2, int vertex3) => SetFace(index, vertex1, vertex2, vertex3, vertex3);
+        public bool SetFace(int index, int vertex1, int vertex2, int vertex3, int vertex4) { Items[index] = new MeshFace(vertex1, vertex2, vertex3, vertex4); return true; }
         public void Clear() => Items.Clear();
 
         /// <summary>Splits each quad into two triangles (A, B, C and A, C, D); true when it changed any.</summary>

@@ -30,6 +30,42 @@ namespace Rhino.Geometry.Collections
         public bool SetVertex(int index, Point3d vertex) { Items[index] = (Point3f)vertex; return true; }
         public void Clear() => Items.Clear();
 
+        /// <summary>Indices of the vertices at the same location as the vertex (itself included).</summary>
+        public int[] GetTopologicalIndenticalVertices(int vertexIndex)
+        {
+            var topology = _mesh.TopologyVertices;
+            return topology.MeshVertexIndices(topology.TopologyIndexOf[vertexIndex]);
+        }
+
+        /// <summary>Indices of the vertices joined to the vertex by a face edge.</summary>
+        public int[] GetConnectedVertices(int vertexIndex)
+        {
+            var result = new List<int>();
+            foreach (var f in _mesh.Faces)
+            {
+                var corners = f.IsTriangle ? new[] { f.A, f.B, f.C } : new[] { f.A, f.B, f.C, f.D };
+                for (int i = 0; i < corners.Length; i++)
+                {
+                    if (corners[i] != vertexIndex) continue;
+                    foreach (int n in new[] { corners[(i + 1) % corners.Length], corners[(i + corners.Length - 1) % corners.Length] })
+                        if (!result.Contains(n)) result.Add(n);
+                }
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>Indices of the faces that use the vertex.</summary>
+        public int[] GetVertexFaces(int vertexIndex)
+        {
+            var result = new List<int>();
+            for (int i = 0; i < _mesh.Faces.Count; i++)
+            {
+                var f = _mesh.Faces[i];
+                if (f.A == vertexIndex || f.B == vertexIndex || f.C == vertexIndex || f.D == vertexIndex) result.Add(i);
+            }
+            return result.ToArray();
+        }
+
         public Point3d[] ToPoint3dArray() => Items.Select(p => (Point3d)p).ToArray();
 
         /// <summary>

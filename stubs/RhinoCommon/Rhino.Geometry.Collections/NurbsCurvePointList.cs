@@ -17,6 +17,17 @@ namespace Rhino.Geometry.Collections
         }
 
         public int Count => m_count();
+
+        /// <summary>Length of the polyline through the control points.</summary>
+        public double ControlPolygonLength
+        {
+            get
+            {
+                double length = 0;
+                for (int i = 1; i < Count; i++) length += this[i - 1].Location.DistanceTo(this[i].Location);
+                return length;
+            }
+        }
         public ControlPoint this[int index]
         {
             get { return m_get(index); }

@@ -56,6 +56,23 @@ namespace Rhino.Geometry
 
         public Point3d PointAt(double t) => new Circle(_plane, _radius).PointAt(t);
 
+        /// <summary>Moves the arc's plane and scales its radius like its start point (as the circle does).</summary>
+        public bool Transform(Transform xform)
+        {
+            var circle = new Circle(_plane, _radius);
+            circle.Transform(xform);
+            _plane = circle.Plane;
+            _radius = circle.Radius;
+            return true;
+        }
+
+        /// <summary>Runs the arc the other way: the plane's Y axis is flipped and the angles mirrored, so the same points are passed end to start.</summary>
+        public void Reverse()
+        {
+            _plane = new Plane(_plane.Origin, _plane.XAxis, -_plane.YAxis);
+            _angles = new Interval(-_angles.T1, -_angles.T0);
+        }
+
         /// <summary>Rational quadratic spans of at most a quarter turn each.</summary>
         public NurbsCurve ToNurbsCurve()
         {

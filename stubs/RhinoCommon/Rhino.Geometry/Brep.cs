@@ -164,6 +164,9 @@ namespace Rhino.Geometry
             return null;
         }
 
+        /// <summary>The kernel's boolean intersection: the stand-in finds no common part.</summary>
+        public static Brep[] CreateBooleanIntersection(IEnumerable<Brep> firstBreps, IEnumerable<Brep> secondBreps, double tolerance) => new Brep[0];
+
         /// <summary>The kernel's boolean difference: a copy of the first brep, not cut.</summary>
         public static Brep[] CreateBooleanDifference(Brep firstBrep, Brep secondBrep, double tolerance) =>
             firstBrep == null ? null : new[] { firstBrep.DuplicateBrep() };
@@ -237,6 +240,7 @@ namespace Rhino.Geometry
             CreateFromLoft(curves, start, end, loftType, closed);
 
         public static Brep[] CreatePlanarBreps(Curve inputLoop, double tolerance) => CreatePlanarBreps(new[] { inputLoop });
+        public static Brep[] CreatePlanarBreps(Curve inputLoop) => CreatePlanarBreps(new[] { inputLoop });
 
         /// <summary>The geometry as a brep: breps copied, meshes and surfaces converted; null for other kinds.</summary>
         public static Brep TryConvertBrep(GeometryBase geometry)

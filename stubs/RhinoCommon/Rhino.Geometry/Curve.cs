@@ -20,6 +20,13 @@ namespace Rhino.Geometry
         public abstract bool Reverse();
 
         public Point3d PointAtStart => PointAt(Domain.T0);
+
+        /// <summary>Whether the curves run the same way: the second's start to end does not go against the first's.</summary>
+        public static bool DoDirectionsMatch(Curve curveA, Curve curveB)
+        {
+            if (curveA == null || curveB == null) return false;
+            return (curveA.PointAtEnd - curveA.PointAtStart) * (curveB.PointAtEnd - curveB.PointAtStart) >= 0;
+        }
         public Point3d PointAtEnd => PointAt(Domain.T1);
         public Vector3d TangentAtStart => TangentAt(Domain.T0);
         public Vector3d TangentAtEnd => TangentAt(Domain.T1);

@@ -8,6 +8,7 @@ namespace Rhino.Geometry
     {
         public static MeshingParameters Default => new MeshingParameters();
         public static MeshingParameters Minimal => new MeshingParameters { GridMinCount = 16, RefineGrid = false, SimplePlanes = true };
+        public static MeshingParameters Coarse => new MeshingParameters { GridMinCount = 0, RefineGrid = false, SimplePlanes = true };
         public static MeshingParameters Smooth => new MeshingParameters { GridMinCount = 16, RefineAngle = Math.PI / 9, MaximumEdgeLength = 0 };
 
         public double MaximumEdgeLength { get; set; }

@@ -76,5 +76,16 @@ namespace Rhino.Geometry
         /// <summary>The surface through the grid of points (uCount rows of vCount points), which is its net.</summary>
         public static NurbsSurface CreateThroughPoints(IEnumerable<Point3d> points, int uCount, int vCount, int uDegree, int vDegree, bool uClosed, bool vClosed) =>
             CreateFromPoints(points, uCount, vCount, uDegree, vDegree);
+
+        /// <summary>The ruled surface between two curves: straight lines join points at the same fraction of each curve (33 of each).</summary>
+        public static NurbsSurface CreateRuledSurface(Curve curveA, Curve curveB)
+        {
+            if (curveA == null || curveB == null) return null;
+            var points = new List<Point3d>();
+            foreach (var c in new[] { curveA, curveB })
+                for (int k = 0; k <= 32; k++)
+                    points.Add(c.PointAt(c.Domain.ParameterAt(k / 32.0)));
+            return CreateFromPoints(points, 2, 33, 1, 1);
+        }
 }
 }

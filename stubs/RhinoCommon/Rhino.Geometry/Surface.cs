@@ -137,6 +137,14 @@ namespace Rhino.Geometry
             return best;
         }
 
+        /// <summary>The unit normal at (u, v): the z axis of the frame there.</summary>
+        public Vector3d NormalAt(double u, double v)
+        {
+            Plane frame;
+            FrameAt(u, v, out frame);
+            return frame.ZAxis;
+        }
+
         /// <summary>The frame at (u, v): x and y along the parameter directions (by differences), z their normal.</summary>
         public bool FrameAt(double u, double v, out Plane frame)
         {

@@ -64,6 +64,11 @@ namespace Rhino.Input.Custom
             return Add(new CommandLineOption(m_options.Count + 1, englishName) { Double = numberValue });
         }
 
+        public int AddOptionDouble(string englishName, ref OptionDouble numberValue, string prompt)
+        {
+            return AddOptionDouble(englishName, ref numberValue);
+        }
+
         public int AddOptionInteger(string englishName, ref OptionInteger intValue)
         {
             return Add(new CommandLineOption(m_options.Count + 1, englishName) { Integer = intValue });
@@ -76,6 +81,8 @@ namespace Rhino.Input.Custom
 
         public int AddOptionToggle(Rhino.UI.LocalizeStringPair optionName, ref OptionToggle toggleValue) => AddOptionToggle(optionName.English, ref toggleValue);
 
+        public int AddOptionList(Rhino.UI.LocalizeStringPair optionName, IEnumerable<Rhino.UI.LocalizeStringPair> listValues, int listCurrentIndex) =>
+            AddOptionList(optionName.English, System.Linq.Enumerable.Select(listValues, v => v.English), listCurrentIndex);
         public int AddOptionList(string englishOptionName, IEnumerable<string> listValues, int listCurrentIndex)
         {
             return Add(new CommandLineOption(m_options.Count + 1, englishOptionName) { ListValues = listValues.ToArray(), CurrentListOptionIndex = listCurrentIndex });

@@ -22,6 +22,9 @@ namespace Rhino.Input.Custom
         public event System.EventHandler<GetPointDrawEventArgs> DynamicDraw;
         public event System.EventHandler<Rhino.Display.DrawEventArgs> PostDrawObjects;
 
+        /// <summary>The view the point is picked in: the document's active view.</summary>
+        public Rhino.Display.RhinoView View() => RhinoDoc.ActiveDoc?.Views.ActiveView;
+
         public System.Drawing.Color DynamicDrawColor { get; set; } = System.Drawing.Color.Black;
         public bool FullFrameRedrawDuringGet { get; set; }
 
@@ -56,6 +59,21 @@ namespace Rhino.Input.Custom
 
         Curve m_constraintCurve;
         Mesh m_constraintMesh;
+        Brep m_constraintBrep;
+
+        /// <summary>Typed points are moved onto the brep.</summary>
+        public bool Constrain(Brep brep, int wireDensity, int faceIndex, bool allowPickingPointOffObject)
+        {
+            m_constraintBrep = brep;
+            return brep != null;
+        }
+
+        /// <summary>Typed points are moved onto the surface.</summary>
+        public bool Constrain(Surface surface, bool allowPickingPointOffObject)
+        {
+            m_constraintBrep = surface?.ToBrep();
+            return surface != null;
+        }
 
         /// <summary>Typed points are moved onto the mesh.</summary>
         public bool Constrain(Mesh mesh, bool allowPickingPointOffObject)
@@ -96,6 +114,8 @@ namespace Rhino.Input.Custom
         {
             if (m_constraintMesh != null)
                 return m_constraintMesh.ClosestPoint(point);
+            if (m_constraintBrep != null)
+                return m_constraintBrep.ClosestPoint(point);
             double t;
             if (m_constraintCurve != null && m_constraintCurve.ClosestPoint(point, out t))
                 return m_constraintCurve.PointAt(t);

@@ -17,6 +17,8 @@ namespace Rhino.Input.Custom
         }
 
         public RhinoViewport Viewport { get; }
+        /// <summary>The getter the mouse event belongs to.</summary>
+        public GetPoint Source { get; internal set; }
         public Point3d Point { get; }
         public System.Drawing.Point WindowPoint { get; }
         public bool LeftButtonDown { get; }

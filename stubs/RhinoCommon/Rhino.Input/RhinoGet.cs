@@ -43,6 +43,33 @@ namespace Rhino.Input
             }
         }
 
+        /// <summary>
+        /// A rectangle in the world XY plane (at the first point's height), picked as its centre and a corner (Center) or
+        /// two opposite corners (the other modes); firstPoint, when valid, is taken as the first pick.
+        /// </summary>
+        public static Result GetRectangle(GetBoxMode mode, Point3d firstPoint, System.Collections.Generic.IEnumerable<Point3d> notUsedButRequired, out Point3d[] corners)
+        {
+            corners = null;
+            var first = firstPoint;
+            Result rc;
+            if (!first.IsValid && (rc = GetPoint(string.Empty, false, out first)) != Result.Success) return rc;
+            Point3d second;
+            if ((rc = GetPoint(string.Empty, false, out second)) != Result.Success) return rc;
+            double x0, x1, y0, y1;
+            if (mode == GetBoxMode.Center)
+            {
+                double dx = System.Math.Abs(second.X - first.X), dy = System.Math.Abs(second.Y - first.Y);
+                x0 = first.X - dx; x1 = first.X + dx; y0 = first.Y - dy; y1 = first.Y + dy;
+            }
+            else
+            {
+                x0 = System.Math.Min(first.X, second.X); x1 = System.Math.Max(first.X, second.X);
+                y0 = System.Math.Min(first.Y, second.Y); y1 = System.Math.Max(first.Y, second.Y);
+            }
+            corners = new[] { new Point3d(x0, y0, first.Z), new Point3d(x1, y0, first.Z), new Point3d(x1, y1, first.Z), new Point3d(x0, y1, first.Z) };
+            return Result.Success;
+        }
+
         public static Result GetNumber(string prompt, bool acceptNothing, ref double outputNumber)
         {
             return GetNumber(prompt, acceptNothing, ref outputNumber, RhinoMath.UnsetValue, RhinoMath.UnsetValue);

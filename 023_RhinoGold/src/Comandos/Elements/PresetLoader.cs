@@ -29,6 +29,7 @@ using EvroTra.Objects.DynamicProfile;
 
 namespace RhinoGold.Comandos.Elements
 {
+    using Transform = Rhino.Geometry.Transform;
     public class PresetLoader
     {
         #region Events
@@ -408,6 +409,14 @@ namespace RhinoGold.Comandos.Elements
             }
         }
 
+        /// <summary>Lets go of the presets and of the list of inserted objects once loading is over.</summary>
+        public void Release()
+        {
+            _presets?.Clear();
+            _objectsInserted?.Clear();
+            _mainGem = null;
+        }
+
         #region Engagement
 
         /// <summary>
@@ -715,7 +724,7 @@ namespace RhinoGold.Comandos.Elements
             var mainGem = AddMainGem(info);
             
             Cathedral cathedralObject = new Cathedral() { Parameters = param };
-            Brep brepGeom = cathedralObject.GetOneGeometry();
+            cathedralObject.ComputeBooleanedGeometry(out Brep brepGeom);
 
             // The gem is lifted along Z by the ring radius plus culet height plus pavilion depth
             // so it sits above the shank; for example, an 18 mm diameter with 0.5 culet and 2.0
@@ -750,12 +759,12 @@ namespace RhinoGold.Comandos.Elements
             }
 
             BandBuilder bandBuilder = new BandBuilder(parameters);
-            BandBuilder.BuildResult buildB = bandBuilder.GetGeometry(false);
+            BandBuilder.BandBuildResult buildB = bandBuilder.UpdateBand(false);
             BandObject bandObject = null;
 
             // With BandSide.All, front and back are each built only if that geometry exists; when
             // both exist the back BandObject replaces the front one, and only the last is added.
-            if(parameters.Side == BandSide.OnlyFront || (parameters.Side == BandSide.All && bandBuilder.GeometryFront != null))
+            if(parameters.Side == BandSide.Front || (parameters.Side == BandSide.Both && bandBuilder.GeometryFront != null))
             {
                 int grFront;
                 // Passing null attributes makes GetGemsOnBand use the default gem material from
@@ -764,7 +773,7 @@ namespace RhinoGold.Comandos.Elements
                 bandObject = new BandObject(parameters.Duplicate(), frontGems, bandBuilder.GeometryFront);
             }
 
-            if(parameters.Side == BandSide.OnlyBack || (parameters.Side == BandSide.All && bandBuilder.GeometryBack != null))
+            if(parameters.Side == BandSide.Back || (parameters.Side == BandSide.Both && bandBuilder.GeometryBack != null))
             {
                 int grback;
                 List<Guid> backGems = GetGemsOnBand(bandBuilder, null, false, out grback);
@@ -788,7 +797,7 @@ namespace RhinoGold.Comandos.Elements
                 return false;
             }
 
-            ShankParameters shankParams = new ShankParameters(shankPreset.Parameters);
+            ShankParameters2 shankParams = shankPreset.Parameters.Duplicate();
 
             shankParams.Shank.Radius = _ringDiameter / 2;
 
@@ -796,7 +805,7 @@ namespace RhinoGold.Comandos.Elements
                 return false;
 
             ShankBuilder shankBuilder = new ShankBuilder(shankParams);
-            shankBuilder.Compute();
+            shankBuilder.GenerateShank(ShankBuilder.ShankBuilderArgs.All);
 
             RhinoGoldMaterial gemMaterial;
             // An unknown gem material name falls back to the default gem material from settings.
@@ -812,11 +821,18 @@ namespace RhinoGold.Comandos.Elements
 
             // Gems are added before the shank is checked, so they remain even when no shank
             // geometry is produced and false is returned.
-            List<Guid> idGems = shankBuilder.AddGems(gemsAttributes);
+            shankBuilder.AddGems();
+            List<Guid> idGems = new List<Guid>();
+            foreach (GemObject gem in shankBuilder.Gems)
+            {
+                gem.Attributes = gemsAttributes.Duplicate();
+                _doc.Objects.AddRhinoObject(gem);
+                idGems.Add(gem.Id);
+            }
 
             if (shankBuilder.Geometry != null)
             {
-                ShankObject shankObject = new ShankObject(shankBuilder.Parameters.Duplicate(), idGems, shankBuilder.Geometry);
+                ShankObject shankObject = new ShankObject(shankBuilder.Parameters.Duplicate(), idGems, new List<Guid>(), shankBuilder.Geometry, _region, _ringSize, shankBuilder.Parameters.Plane);
                 _objectsInserted.Add(AddRhinoObjectMetal(shankObject, _metalMaterial));
                 return true;
             }
@@ -1235,7 +1251,7 @@ namespace RhinoGold.Comandos.Elements
 
                 foreach (MultiPlane gemPlane in oHalo.GemPlanes)
                 {
-                    Gem gem = LibraryGemTemplates.GetGem(oHalo.Parameters.Brilliant.GemTemplateName, oHalo.Parameters.Brilliant.GemSize.XGirdle);
+                    Gem gem = LibraryGemTemplates.GetGem(oHalo.Parameters.GemParams.GemDetailId, oHalo.Parameters.GemParams.GemSizes.XGirdle);
                     Plane centralPlane = new Plane(gemPlane.CentralPlane);
                     gem.Plane = centralPlane;
 

@@ -1158,7 +1158,7 @@ namespace RhinoGold.Comandos.Elements
 			}
 			if (newArrival)
 			{
-				previewImage = ElementsHelper.OverlayImage(previewImage, newBadge);
+				previewImage = ElementsHelper.OverlayImage((Bitmap)previewImage, newBadge);
 			}
 			var tile = new ElementsTile(name, name);
 			tile.Text = guid;
@@ -1187,7 +1187,7 @@ namespace RhinoGold.Comandos.Elements
 
 		private void LoadPreset(string presetPath)
 		{
-			var basePreset = BasePreset.LoadBasePresetFromFile(presetPath);
+			var basePreset = BasePreset.LoadPresetV2(presetPath);
 			presetLoader = new PresetLoader(basePreset, RhinoDoc.ActiveDoc);
 			if (selectorElements.Enabled)
 			{

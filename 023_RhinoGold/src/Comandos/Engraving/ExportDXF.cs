@@ -44,7 +44,7 @@ namespace RhinoGold.Comandos.Engraving
 
         protected override void OnHelp()
         {
-            EvroTra.Tools.Help.RunHelp(EvroTra.AppCode.HelpLinks.dxf_export);
+            EvroTra.Tools.Help.RunHelp();
             base.OnHelp();
         }
 

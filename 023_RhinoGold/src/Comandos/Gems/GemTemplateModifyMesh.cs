@@ -91,7 +91,7 @@ namespace RhinoGold.Comandos.Gems
                 var mesh = kvp.Value;
                 // The vertex list is replaced rather than appended, and only vertices are taken
                 // from the mesh.
-                gt.Vertices = new List<Point3f>();
+                gt.Vertices = new List<Point3d>();
                 foreach (Point3f p3f in mesh.Vertices)
                 {
                     gt.Vertices.Add(p3f);

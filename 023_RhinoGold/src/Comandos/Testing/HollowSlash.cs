@@ -6,6 +6,7 @@ using Rhino.Geometry.Intersect;
 
 namespace RhinoGold.Comandos.Testing
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// Rappresenta la fetta di un solido da un piano
     /// </summary>

@@ -8,6 +8,7 @@ using Rhino.DocObjects;
 
 namespace RhinoGold.Comandos.Testing
 {
+	using Transform = Rhino.Geometry.Transform;
 	[System.Runtime.InteropServices.Guid("022df671-8160-4070-91c8-ef20e67e4b93")]
     public class TestRotateRandom : Rhino.Commands.Command
     {

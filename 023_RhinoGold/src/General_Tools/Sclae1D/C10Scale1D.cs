@@ -27,7 +27,7 @@ namespace RhinoGold.General_Tools.Sclae1D
         {
             // The command runs through CommandManager under this command's name. A false result is
             // reported to the host as a cancel instead of a failure.
-            if (CommandManager.RunCommand(new Scale1DMultiple(), EnglishName) == false)
+            if (CommandManager.RunCommand(new Scale1DMultiple(), false) == false)
             {
                 return Result.Cancel;
             }

@@ -147,9 +147,9 @@ namespace RhinoGold.IXVANOR.Controls
 				foreach (GemTemplate gemTemplateList in Kernel.LibraryGemTemplates.GemTemplateList)
 				{
 					Bitmap bitmap = null;
-					if (gemTemplateList.Thumbnail != null && gemTemplateList.Thumbnail.Any<Bitmap>())
+					if (gemTemplateList.Thumbnail?.Count > 0)
 					{
-						// Only the first thumbnail is shown, padded by 4 pixels of dark gray
+						// The thumbnail is shown padded by 4 pixels of dark gray
 						// before making the background transparent.
 						bitmap = Graphical.AddMarginToBitmap(gemTemplateList.Thumbnail[0], 4, Color.DarkGray);
 						bitmap.MakeTransparent();

@@ -286,7 +286,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
                 return;
 
             // Close Tech Report Window
-            if ((e.CommandEnglishName == TestCmdTechReport.CommandEnglishName && e.CommandResult == Result.Success))
+            if ((e.CommandEnglishName == TechReportCmd.Instance?.EnglishName && e.CommandResult == Result.Success))
             {
                 TechReportCmd.UiManager?.Dispose();
             }

@@ -7,6 +7,7 @@ using Rhino.Geometry;
 using RhinoGold.RhinoGoldSystem.Content;
 using EvroTra;
 using EvroTra.Materials;
+using EvroTra.Tools;
 using Icons;
 
 
@@ -234,7 +235,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
             // collected, then set back to their previous state.
             var oldenable = CommonSkin.Tripod.Tripod.Enabled;
             CommonSkin.Tripod.Tripod.Enabled = false;
-            var rgSkin = Rhino.Runtime.Skin.ActiveSkin as global::RhinoGoldSkin.RhinoGoldSkin;
+            var rgSkin = Rhino.Runtime.Skin.ActiveSkin as global::RhinoGoldSkin.MySkin;
             var viewporttriadoldenable = rgSkin?.EnableViewportElements(false);
             // SettingGroupData must run before GetRealVolume, because it supplies the ids of the
             // grouped objects to exclude.

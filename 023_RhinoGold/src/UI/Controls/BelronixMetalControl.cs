@@ -13,6 +13,7 @@ using RGLocalization;
 
 namespace RhinoGold.UI.Controls
 {
+    using Tools = EvroTra.Tools;
     /// <summary>
     /// One row per group of objects: thumbnail on the left, metal picker filling the middle, delete
     /// icon on the right.

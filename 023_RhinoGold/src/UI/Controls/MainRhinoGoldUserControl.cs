@@ -99,6 +99,13 @@ namespace RhinoGold.UI.Controls
             return result;
         }
 
+        /// <summary>Return in an input box moves the focus on, so the box's value is validated and applied.</summary>
+        protected void HandleReturnKey(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && sender is Control control)
+                SelectNextControl(control, true, true, true, true);
+        }
+
         /// <summary>
         /// Kill the dynamic prongs created by the current control
         /// </summary>

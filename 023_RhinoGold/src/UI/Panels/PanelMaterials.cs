@@ -24,6 +24,7 @@ using RenderStudio::RhinoGoldRenderStudio.Kernel;
 
 namespace RhinoGold.UI.Panels
 {
+    using UserFolder = EvroTra.Tools.UserFolder;
     [Guid("40544994-0b9c-4a0a-84d1-eca8b13339e3")]
     public partial class PanelMaterials : UserControl
     {

@@ -6,6 +6,7 @@ using Rhino;
 using Rhino.Commands;
 using RGLocalization;
 using RhinoGold.Comandos.File.SuggestCommand;
+using EvsaVan.Comandos.File.SuggestCommand;
 using DataGridViewX = DevComponents.DotNetBar.Controls.DataGridViewX;
 using GroupPanel = DevComponents.DotNetBar.Controls.GroupPanel;
 using eDotNetBarStyle = DevComponents.DotNetBar.eDotNetBarStyle;

@@ -478,7 +478,7 @@ namespace RhinoGold.UI.UserFolderManager
 			{
 				return;
 			}
-			bool flag = Kernel.LibraryTextures.AddUserFile(openFileDialog.FileName);
+			bool flag = Kernel.LibraryTextures.Add(openFileDialog.FileName);
 			this.LoadTextures();
 		}
 
@@ -500,7 +500,7 @@ namespace RhinoGold.UI.UserFolderManager
 				for (int j = 0; j < selectedItems.Count; j++)
 				{
 					ListViewItem listViewItem2 = selectedItems[j];
-					bool flag = Kernel.LibraryTextures.RemoveByName(listViewItem2.Text);
+					bool flag = Kernel.LibraryTextures.Remove(listViewItem2.Text);
 				}
 			}
 			this.LoadTextures();

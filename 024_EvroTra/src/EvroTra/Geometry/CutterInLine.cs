@@ -31,6 +31,9 @@ namespace EvroTra.Geometry
             Compute();
         }
 
+        /// <summary>The plane of the gem the cutter is built on.</summary>
+        public Plane GetCutterPlane() => gemPlane;
+
         public event EventHandler OnModifyAllStartX;
         public event EventHandler OnModifyAllStartY;
         public event EventHandler OnModifyAllEndX;

@@ -20,6 +20,25 @@ namespace EvroTra.Geometry
             GemMesh.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
         }
 
+        /// <summary>A gem of the template at the measures on the plane, with the mesh given as its shape.</summary>
+        public Gem(Plane plane, GemTemplate template, GemSize sizes, Mesh mesh)
+            : this(plane, template, sizes)
+        {
+            if (mesh != null) GemMesh = mesh;
+        }
+
+        /// <summary>A gem of the template at its default measures, on the plane.</summary>
+        public Gem(Plane plane, GemTemplate template)
+            : this(plane, template, DefaultSizes(template))
+        {
+        }
+
+        /// <summary>A gem of the template at the measures, on the world XY plane.</summary>
+        public Gem(GemTemplate template, GemSize sizes)
+            : this(Plane.WorldXY, template, sizes)
+        {
+        }
+
         /// <summary>A gem of the template at its default measures, on the world XY plane.</summary>
         public Gem(GemTemplate template)
             : this(Plane.WorldXY, template, DefaultSizes(template))
@@ -61,6 +80,7 @@ namespace EvroTra.Geometry
         private Plane plane;
 
         public Plane GetPlane() => Plane;
+        public Gem Duplicate() => new Gem(this);
 
         /// <summary>The gem's plane; setting it moves the gem's mesh from the old plane to the new one.</summary>
         public Plane Plane
@@ -81,12 +101,13 @@ namespace EvroTra.Geometry
             plane = p;
             if (transformMesh) GemMesh?.Transform(transform);
         }
-        public GemTemplate GemTemplate { get; private set; }
+        public GemTemplate GemTemplate { get; set; }
         public GemSize GemSizes { get; private set; }
 
         /// <summary>The girdle's Y size.</summary>
         public double GetY() => GemSizes.YGirdle;
         public Mesh GemMesh { get; private set; }
+        public BoundingBox GetBoundingBox() => GemMesh?.GetBoundingBox(true) ?? BoundingBox.Empty;
 
         /// <summary>Weight in carats (0.2 g each) of the gem in the material.</summary>
         public double GetWeightInQt(RhinoGoldMaterial material) => GetWeightInMm(material) * 5.0;

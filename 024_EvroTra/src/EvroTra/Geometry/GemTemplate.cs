@@ -29,6 +29,30 @@ namespace EvroTra.Geometry
             CrownTableBorderVertexIndex = new List<int>();
             CrownGirdleBorderVertexIndex = new List<int>();
             DefaultSizes = new GemSize();
+            Thumbnail = new List<Bitmap>();
+        }
+
+        /// <summary>A copy of the template (new id) whose closed base curve starts at the curve point closest to the seam point.</summary>
+        public GemTemplate(GemTemplate source, Point3d seamPoint) : this()
+        {
+            Name = source.Name;
+            Thumbnail = new List<Bitmap>(source.Thumbnail ?? new List<Bitmap>());
+            ThumbnailMergerd = source.ThumbnailMergerd;
+            IsRounded = source.IsRounded;
+            CurveType = source.CurveType;
+            DefaultSizes = source.DefaultSizes;
+            Vertices = new List<Point3d>(source.Vertices);
+            FacesVerticesIndex = new List<int[]>(source.FacesVerticesIndex);
+            FacesIndexTable = new List<int>(source.FacesIndexTable);
+            FacesIndexCrown = new List<int>(source.FacesIndexCrown);
+            FacesIndexGirdle = new List<int>(source.FacesIndexGirdle);
+            FacesIndexPavillion = new List<int>(source.FacesIndexPavillion);
+            CrownTableBorderVertexIndex = new List<int>(source.CrownTableBorderVertexIndex);
+            CrownGirdleBorderVertexIndex = new List<int>(source.CrownGirdleBorderVertexIndex);
+            CurveBase = source.CurveBase?.DuplicateCurve();
+            double t;
+            if (CurveBase != null && CurveBase.IsClosed && CurveBase.ClosestPoint(seamPoint, out t))
+                CurveBase.ChangeClosedCurveSeam(t);
         }
 
         /// <summary>
@@ -51,7 +75,8 @@ namespace EvroTra.Geometry
 
         public Guid ID { get; set; }
         public string Name { get; set; }
-        public Bitmap Thumbnail { get; set; }
+        /// <summary>Pictures of the template seen from several views.</summary>
+        public List<Bitmap> Thumbnail { get; set; }
         /// <summary>The thumbnail with the gem's views merged into one image.</summary>
         public Bitmap ThumbnailMergerd { get; set; }
         public bool IsRounded { get; set; }
@@ -67,6 +92,15 @@ namespace EvroTra.Geometry
         public List<int> CrownTableBorderVertexIndex { get; set; }
         public List<int> CrownGirdleBorderVertexIndex { get; set; }
         public GemSize DefaultSizes { get; set; }
+        /// <summary>Kind of the template's base curve (polyline, circle or NURBS).</summary>
+        public GemCurveType CurveType { get; set; }
+        /// <summary>The template's mesh, built by ComputeMesh; null until then.</summary>
+        public Mesh Mesh { get; private set; }
+
+        public void ComputeMesh()
+        {
+            Mesh = GetMesh();
+        }
 
         /// <summary>A copy of the default measures; false when the template has none.</summary>
         public bool GetDefaultSizes(out GemSize sizes)

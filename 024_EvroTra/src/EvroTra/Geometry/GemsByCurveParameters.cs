@@ -25,6 +25,28 @@ namespace EvroTra.Geometry
         public double RotationV { get; set; }
         public Interval Interval { get; set; }
 
+        public GemsByCurveParameters() { }
+
+        /// <summary>A copy of other (its size lists copied too).</summary>
+        public GemsByCurveParameters(GemsByCurveParameters other)
+        {
+            var copy = other.Duplicate();
+            GemSizes = copy.GemSizes;
+            Sizes = copy.Sizes;
+            GemTemplateName = copy.GemTemplateName;
+            DistanceToStart = copy.DistanceToStart;
+            DistanceBetween = copy.DistanceBetween;
+            HorizontalAlign = copy.HorizontalAlign;
+            VerticalAlign = copy.VerticalAlign;
+            MatchToStart = copy.MatchToStart;
+            MoveInNormalDistance = copy.MoveInNormalDistance;
+            SurfaceFlip = copy.SurfaceFlip;
+            Interpolate = copy.Interpolate;
+            RotationH = copy.RotationH;
+            RotationV = copy.RotationV;
+            Interval = copy.Interval;
+        }
+
         public GemsByCurveParameters Duplicate()
         {
             var copy = (GemsByCurveParameters)MemberwiseClone();

@@ -66,17 +66,25 @@ namespace EvroTra.Geometry
         static Curve Section(ProfileParametersNew profile, Plane plane)
         {
             double width = Math.Max(profile.Width, RhinoMath.SqrtEpsilon), height = Math.Max(profile.Height, RhinoMath.SqrtEpsilon);
-            // The profile stands on the rail: its bottom on the rail, its height outward, its width along the finger axis.
-            var section = new Plane(plane.Origin + plane.XAxis * (height / 2), plane.XAxis, plane.YAxis);
+            // The profile stands on the rail: its bottom on the rail, its height outward, its width along the finger axis;
+            // PositionV moves it outward and PositionH along the finger axis, RotationH turns it in its plane and RotationV tilts it.
+            var section = new Plane(plane.Origin + plane.XAxis * (height / 2 + profile.PositionV) + plane.YAxis * profile.PositionH, plane.XAxis, plane.YAxis);
+            Transform turn = Transform.Rotation(RhinoMath.ToRadians(profile.RotationH), section.ZAxis, section.Origin)
+                * Transform.Rotation(RhinoMath.ToRadians(profile.RotationV), section.XAxis, section.Origin);
             Curve template = profile.ProfileTemplateCurve?.Curve;
             if (template == null)
-                return new Ellipse(section, height / 2, width / 2).ToNurbsCurve();
+            {
+                Curve ellipse = new Ellipse(section, height / 2, width / 2).ToNurbsCurve();
+                ellipse.Transform(turn);
+                return ellipse;
+            }
             Curve placed = template.DuplicateCurve();
             BoundingBox box = placed.GetBoundingBox(true);
             var source = new Plane(box.Center, Vector3d.YAxis, Vector3d.XAxis);
             double w = Math.Max(box.Max.X - box.Min.X, RhinoMath.SqrtEpsilon), h = Math.Max(box.Max.Y - box.Min.Y, RhinoMath.SqrtEpsilon);
             placed.Transform(Transform.Scale(new Plane(box.Center, Vector3d.XAxis, Vector3d.YAxis), width / w, height / h, 1));
             placed.Transform(Transform.PlaneToPlane(source, section));
+            placed.Transform(turn);
             return placed;
         }
     }

@@ -30,6 +30,14 @@ namespace EvroTra.Gumballs
       ReferencedByEquation,
       MoveAlongNormal,
       MoveAlongPlaneNormal,
+      // Other names the support and prong handles give these modes: arrows measure a length, the others a radius.
+      Vector = Length,
+      Line = Length,
+      Move = Length,
+      ABPoints = Length,
+      Lines = Radius,
+      NoArrowEnds = Radius,
+      EditableDistance = Radius,
     }
 
     public enum GumballColorMode
@@ -52,7 +60,12 @@ namespace EvroTra.Gumballs
       N18KRedGold,
       Gray,
       Length,
-      Plane
+      Plane,
+      // Other names the support handles give these colours.
+      Height = Blue,
+      Masterslave = Green,
+      CyanRed = Cyan,
+      Opposite = Orange,
     }
 
     private double _distance1;

@@ -12,6 +12,25 @@ namespace EvroTra.Libraries
     {
         public List<LibraryItem<T>> Items { get; } = new List<LibraryItem<T>>();
 
+        /// <summary>The library's name (it keys the thumbnails of its items apart from other libraries').</summary>
+        public string Name { get; set; }
+
+        /// <summary>True when entries are listed by file and their item is read only when picked (through GetItem).</summary>
+        public bool LoadOnDemand { get; set; }
+
+        /// <summary>The item of the entry kept at that file path; null when no entry has that path.</summary>
+        public virtual T GetItem(string path) => Items.FirstOrDefault(i => string.Equals(i.Path, path, StringComparison.OrdinalIgnoreCase))?.Item;
+
+        /// <summary>Adds a user's file (its item is the file path) under the file's name; false when the file is missing or the name is taken.</summary>
+        public bool AddUserFile(string path)
+        {
+            if (!System.IO.File.Exists(path) || !(path is T item)) return false;
+            var index = AddToLibrary(item, System.IO.Path.GetFileNameWithoutExtension(path));
+            if (index < 0) return false;
+            Items[index].Path = path;
+            return true;
+        }
+
         public bool CheckNameExist(string name) => FindItemByName(name) != null;
 
         public LibraryItem<T> FindItemByName(string name) =>

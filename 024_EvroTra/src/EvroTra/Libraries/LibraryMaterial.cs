@@ -93,6 +93,13 @@ namespace EvroTra.Libraries
             return string.IsNullOrEmpty(name) ? null : RhinoGoldMaterials.FirstOrDefault(m => m.Name == name);
         }
 
+        /// <summary>The first material named, or in a family named, as a pearl; null when the library has none.</summary>
+        public RhinoGoldMaterial GetFirstPearlMaterial()
+        {
+            return RhinoGoldMaterials.FirstOrDefault(m => (m.Name ?? string.Empty).IndexOf("pearl", StringComparison.OrdinalIgnoreCase) >= 0
+                || (m.Family != null && m.Family.Any(f => (f ?? string.Empty).IndexOf("pearl", StringComparison.OrdinalIgnoreCase) >= 0)));
+        }
+
         public RhinoGoldMaterial GetFirstMetalMaterial()
         {
             return RhinoGoldMaterials.FirstOrDefault(m => m.IsMetal());
@@ -142,6 +149,12 @@ namespace EvroTra.Libraries
         {
             var settings = RhinoGoldSettings.Settings;
             return type == RhinoGoldMaterialType.Gem ? settings.DefaultGemMaterial ?? GetFirstGemMaterial() : settings.DefaultMetalMaterial ?? GetFirstMetalMaterial();
+        }
+
+        /// <summary>Attributes for a new gem (the default gem material), on the document's current layer.</summary>
+        public Rhino.DocObjects.ObjectAttributes GetDefaultMaterialObjectAttributes(RhinoDoc doc)
+        {
+            return GetDefaultMaterialObjectAttributes(doc, RhinoGoldMaterialType.Gem, null);
         }
 
         /// <summary>

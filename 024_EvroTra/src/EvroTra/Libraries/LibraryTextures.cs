@@ -13,7 +13,7 @@ namespace EvroTra.Libraries
     /// Keeps two parallel lists: entry i of TextureNames is the file name, without extension, of
     /// entry i of TextureFiles. Anything assigned through the setters must keep that alignment.
     /// </summary>
-    public class LibraryTextures
+    public class LibraryTextures : Library<string>
     {
         private List<string> _textureFiles;
 
@@ -50,6 +50,7 @@ namespace EvroTra.Libraries
         {
             // With no texture folder both lists keep their old values: null after construction,
             // empty after Refresh.
+            Items.Clear();
             if (!Directory.Exists(RhinoGoldSettings.Settings.FolderTextures)) return;
             // Subfolders are searched too, so two files can share a name.
             _textureFiles =
@@ -60,6 +61,7 @@ namespace EvroTra.Libraries
             {
                 string filename1 = Path.GetFileNameWithoutExtension(path);
                 _textureNames.Add(filename1);
+                Items.Add(new LibraryItem<string>(filename1, path) { Path = path });
             }
         }
 

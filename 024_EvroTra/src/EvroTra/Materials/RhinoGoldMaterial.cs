@@ -99,6 +99,15 @@ namespace EvroTra.Materials
             double grams = volume.Volume * Density / 1000;
             return carats ? grams * 5 : grams;
         }
+
+        /// <summary>As above, for a closed brep.</summary>
+        public double GetWeight(Rhino.Geometry.Brep brep, bool carats)
+        {
+            var volume = brep == null ? null : Rhino.Geometry.VolumeMassProperties.Compute(brep);
+            if (volume == null) return 0;
+            double grams = volume.Volume * Density / 1000;
+            return carats ? grams * 5 : grams;
+        }
         public string IxvanorId { get; set; }
         /// <summary>Name of the render studio material file that renders this material.</summary>
         public string NameArionMaterial { get; set; }

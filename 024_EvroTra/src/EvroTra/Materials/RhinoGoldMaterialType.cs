@@ -6,6 +6,7 @@ namespace EvroTra.Materials
         Metal,
         Gem,
         Other,
-        Colored
+        Colored,
+        Setting
     }
 }

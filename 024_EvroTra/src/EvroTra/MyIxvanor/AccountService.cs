@@ -18,7 +18,8 @@ namespace EvroTra.MyIxvanor
         {
             WEBSITE,
             ACCOUNT_SIGN_UP,
-            ACCOUNT_FORGET_PASSWORD
+            ACCOUNT_FORGET_PASSWORD,
+            FrontPage
         }
 
         /// <summary>Signs a user in; the service is not reached, so the sign-in is refused and error says why.</summary>
@@ -34,5 +35,8 @@ namespace EvroTra.MyIxvanor
             string path = page == LinkPage.ACCOUNT_SIGN_UP ? "signup" : page == LinkPage.ACCOUNT_FORGET_PASSWORD ? "forgotpassword" : string.Empty;
             return ExtensionLibrary.ApiHelper.CloudServer + "/" + culture + "/" + path;
         }
+
+        /// <summary>The address of a page of the cloud web site in the given language.</summary>
+        public static string GetCloudLanguageUrl(LinkPage page, string languageId) => GetLinkUrl(page, languageId);
     }
 }

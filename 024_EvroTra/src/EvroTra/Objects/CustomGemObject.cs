@@ -15,7 +15,7 @@ namespace EvroTra.Objects
     /// A gem built on an outline curve (its mother): the gem's brep, its plane, the outline and the
     /// proportions it was built with.
     /// </summary>
-    public class CustomGemObject : CustomBrepObject, ISave, IGetMother
+    public class CustomGemObject : CustomBrepObject, ISave, IGetMother, IRhinoGoldObject
     {
         Guid motherID;
         Plane plane;
@@ -117,6 +117,18 @@ namespace EvroTra.Objects
         public override string ShortDescription(bool plural)
         {
             return plural ? "Custom gems" : "Custom gem";
+        }
+
+        /// <summary>Edited with the gem creator.</summary>
+        public RhinoGoldObjectTypes GetRGType()
+        {
+            return RhinoGoldObjectTypes.GemCreator;
+        }
+
+        /// <summary>A custom gem has no preset kind.</summary>
+        public EvroTra.Presets.BasePreset ComputePreset()
+        {
+            return null;
         }
     }
 }

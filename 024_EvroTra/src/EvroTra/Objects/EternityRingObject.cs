@@ -9,6 +9,7 @@ using EvroTra.Geometry.EternityRing.Parameters;
 using System;
 using EvroTra.Tools;
 using EvroTra.Objects.DynamicProfile;
+using EvroTra.Geometry;
 
 namespace EvroTra.Objects
 {
@@ -121,10 +122,10 @@ namespace EvroTra.Objects
             this.BrepGeometry.UserDictionary.Set("ProngHeight", this.Parameters.ProngParameters.Height);
 
             //---NUMBER
-            this.BrepGeometry.UserDictionary.Set("ProngNumber", this.Parameters.ProngParameters.Number);
+            this.BrepGeometry.UserDictionary.Set("ProngNumber", this.Parameters.ProngParameters.Positions.Count);
 
             //---POSITIONS
-            for (int i = 0; i < this.Parameters.ProngParameters.Number; i++)
+            for (int i = 0; i < this.Parameters.ProngParameters.Positions.Count; i++)
             {
                 // Save reads Positions by index up to Number, so Positions must hold at least
                 // Number entries or this throws.
@@ -341,12 +342,11 @@ namespace EvroTra.Objects
             //---NUMBER
             if (dic.TryGetInteger("ProngNumber", out int intParameter))
             {
-                parameters.ProngParameters.Number = intParameter;
                 // Positions are rebuilt from scratch and always hold exactly Number entries; a
                 // missing or non-Point2d entry falls back to the default for that index, so a save
                 // with fewer positions still loads.
                 parameters.ProngParameters.Positions = new List<Point2d>();
-                for (int i = 0; i < parameters.ProngParameters.Number; i++)
+                for (int i = 0; i < intParameter; i++)
                 {
                     Point2d pt3d = EternityRingProngParameters.DefaultPosition(i);
                     if (dic.TryGetValue("ProngPosition" + i.ToString(), out objParameter) && objParameter != null)

@@ -23,6 +23,11 @@ namespace EvroTra.Objects
 
         public Gem Gem { get; private set; }
 
+        /// <summary>The random tilt last applied to the gem (Unset when it is not tilted), so it can be undone.</summary>
+        public Transform RandomGemRotatedTransform { get; set; } = Transform.Unset;
+        /// <summary>Whether the gem's information is shown beside it.</summary>
+        public bool ShowInfo { get; set; }
+
         /// <summary>A copy of the object's gem (its own mesh).</summary>
         public Gem DuplicateGem() => Gem == null ? null : new Gem(Gem);
 
@@ -43,6 +48,17 @@ namespace EvroTra.Objects
         public int Quantity => 1;
 
         /// <summary>The gem objects of the document (only the selected ones with selectedOnly); false when there are none.</summary>
+        /// <summary>The gems selected in the active document.</summary>
+        public static System.Collections.Generic.List<GemObject> GetSelectedGemObjects()
+        {
+            var doc = Rhino.RhinoDoc.ActiveDoc;
+            var result = new System.Collections.Generic.List<GemObject>();
+            if (doc != null)
+                foreach (var obj in doc.Objects.GetSelectedObjects(false, false))
+                    if (obj is GemObject gem) result.Add(gem);
+            return result;
+        }
+
         public static bool GetGemsFromDoc(Rhino.RhinoDoc doc, bool selectedOnly, out System.Collections.Generic.List<GemObject> gems)
         {
             gems = new System.Collections.Generic.List<GemObject>();

@@ -157,6 +157,12 @@ namespace EvroTra.Objects
             return RhinoGoldObjectTypes.GemsByCurve;
         }
 
+        /// <summary>Gems by curve keep no preset of their own: their settings live on each gem.</summary>
+        public EvroTra.Presets.BasePreset ComputePreset()
+        {
+            return null;
+        }
+
         #endregion
 
         #region ISave

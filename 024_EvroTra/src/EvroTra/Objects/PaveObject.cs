@@ -16,7 +16,7 @@ namespace EvroTra.Objects
     /// A custom object holding a pave: the paved mesh, the gem positions and sizes laid on it, its settings
     /// (sizes, gap, border distance, rail) and the names of the groups holding its gems, prongs and rails.
     /// </summary>
-    public class PaveObject : CustomMeshObject, ISave
+    public class PaveObject : CustomMeshObject, ISave, IRhinoGoldObject
     {
         const string SaveTypeKey = "RhinoGoldSaveType";
         const string SaveType = "RhinoGold::PaveObjectSave";
@@ -175,6 +175,18 @@ namespace EvroTra.Objects
         public override string ShortDescription(bool plural)
         {
             return plural ? "Paves" : "Pave";
+        }
+
+        /// <summary>Edited with the advanced pave tool.</summary>
+        public RhinoGoldObjectTypes GetRGType()
+        {
+            return RhinoGoldObjectTypes.AdvancedPave;
+        }
+
+        /// <summary>A pave has no preset kind.</summary>
+        public EvroTra.Presets.BasePreset ComputePreset()
+        {
+            return null;
         }
     }
 }

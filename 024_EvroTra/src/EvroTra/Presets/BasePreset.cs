@@ -93,6 +93,13 @@ namespace EvroTra.Presets
             return null;
         }
 
+        /// <summary>The preset files in a folder (none when the folder does not exist).</summary>
+        public static string[] GetPresets(string folder)
+        {
+            if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder)) return new string[0];
+            return Directory.GetFiles(folder, "*" + FileExtension);
+        }
+
         public bool Delete()
         {
             if (string.IsNullOrEmpty(FilePath) || !File.Exists(FilePath)) return false;

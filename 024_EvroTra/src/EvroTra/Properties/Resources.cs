@@ -32,6 +32,7 @@ namespace EvroTra.Properties
         internal static string App_TrackCategory => ResourceManager.GetString("App_TrackCategory", Culture);
         internal static string App_TrackModel => ResourceManager.GetString("App_TrackModel", Culture);
         internal static string False => ResourceManager.GetString("False", Culture);
+        internal static string PRESET_EXTENSION => ResourceManager.GetString("PRESET_EXTENSION", Culture);
         internal static string True => ResourceManager.GetString("True", Culture);
         internal static string MoldMaterials => ResourceManager.GetString("MoldMaterials", Culture);
         internal static Bitmap ICO_TIMEFRAME_BACK => (Bitmap)ResourceManager.GetObject("ICO_TIMEFRAME_BACK", Culture);

@@ -13,6 +13,28 @@ namespace EvroTra.Tools
     /// <summary>Image helpers.</summary>
     public static class Graphical
     {
+        /// <summary>The printed size of the bitmap in millimetres, from its pixel count and resolution (96 dpi when it has none).</summary>
+        public static SizeF GetImagePhysicalSize(Bitmap bitmap)
+        {
+            float dpiX = bitmap.HorizontalResolution > 0 ? bitmap.HorizontalResolution : 96f;
+            float dpiY = bitmap.VerticalResolution > 0 ? bitmap.VerticalResolution : 96f;
+            return new SizeF(bitmap.Width / dpiX * 25.4f, bitmap.Height / dpiY * 25.4f);
+        }
+
+        /// <summary>A copy of the bitmap inside a frame margin pixels wide in the colour; null stays null.</summary>
+        public static Bitmap AddMarginToBitmap(this Bitmap bitmap, int margin, Color color)
+        {
+            if (bitmap == null)
+                return null;
+            var result = new Bitmap(bitmap.Width + 2 * margin, bitmap.Height + 2 * margin);
+            using (var g = Graphics.FromImage(result))
+            {
+                g.Clear(color);
+                g.DrawImage(bitmap, margin, margin, bitmap.Width, bitmap.Height);
+            }
+            return result;
+        }
+
         /// <summary>A preview of objects of the active document (200 by 200), on a transparent background when asked.</summary>
         /// <summary>The preview of the referenced objects (as GetPreview of their ids).</summary>
         public static bool GetPreview(List<Rhino.DocObjects.ObjRef> objects, out Bitmap preview)

@@ -36,6 +36,42 @@ namespace EvroTra.Tools
             }
         }
 
+        /// <summary>Unpacks the zip file into the directory on a worker thread, reporting through ZipArchive's
+        /// OnProgressChanged (percent of entries) and OnFinish (with the zip file's path); true when it was started.</summary>
+        public static bool ExtractZipAsync(string zipFile, string directory)
+        {
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                var status = new EvroTra.Tools.ZipFiles.ResponseStatus();
+                try
+                {
+                    using (var archive = System.IO.Compression.ZipFile.OpenRead(zipFile))
+                    {
+                        var done = 0;
+                        foreach (var entry in archive.Entries)
+                        {
+                            var path = Path.GetFullPath(Path.Combine(directory, entry.FullName));
+                            if (entry.FullName.EndsWith("/"))
+                                Directory.CreateDirectory(path);
+                            else
+                            {
+                                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                                entry.ExtractToFile(path, true);
+                            }
+                            EvroTra.Tools.ZipFiles.ZipArchive.RaiseProgress(++done * 100 / archive.Entries.Count);
+                        }
+                    }
+                    status.Succes = true;
+                }
+                catch (System.Exception ex) when (ex is IOException || ex is System.UnauthorizedAccessException)
+                {
+                    status.Error = EvroTra.Tools.ZipFiles.ResponseStatus.ErrorType.Error;
+                }
+                EvroTra.Tools.ZipFiles.ZipArchive.RaiseFinish(zipFile, status);
+            });
+            return true;
+        }
+
         /// <summary>Packs the files, each under its own name, into a new zip file at zipFile (replacing one already
         /// there); false when a file can't be read or the zip can't be written.</summary>
         public static bool ZipFiles(ref string zipFile, System.Collections.Generic.List<string> files)

@@ -20,6 +20,7 @@ using Rhino.Geometry;
 
 namespace RhinoGold.Comandos.Animation.AnimationStudio
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlAnimationStudio : MainRhinoGoldUserControl
     {
         #region Private Static Methods

@@ -24,6 +24,7 @@ using IXVANORRhino;
 
 namespace RhinoGold.Comandos.Animation.AnimationStudio
 {
+    using ToolTip = RhinoGold.Comandos.Animation.AnimationStudio.VideoExport.ToolTip;
     public partial class UserControlAnimationStudio : MainRhinoGoldUserControl
     {
         #region Private methods

@@ -71,6 +71,8 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         Rhino.Geometry.Polyline cameraLocationPolyline;
         Rhino.Geometry.Polyline cameraTargetPolyline;
 
+        /// <summary>The section of the document strings the studio's settings are saved under.</summary>
+        const string sPrefix = "AnimationStudio";
         const int PreviewWidth = 75;
         const int PreviewHeight = 50;
         #endregion

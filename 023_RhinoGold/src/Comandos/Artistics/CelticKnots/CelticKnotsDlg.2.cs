@@ -361,7 +361,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
 
         private void OnHelpClick(object sender, EventArgs e)
         {
-            Help.RunHelp("ARTISTICS-CLASS-Celtic_knots");
+            EvroTra.Tools.Help.RunHelp("ARTISTICS-CLASS-Celtic_knots");
         }
 
         /// <summary>

@@ -224,7 +224,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
       // A fresh list on every call, so repeated clears never pile up duplicate names.
       ListaIconos = new List<string>();
 
-      UserFolderPath = RhinoGoldPlugIn.UserFolderPath;
+      UserFolderPath = EvroTra.RhinoGoldSettings.Settings.FolderUserFolder;
       string InitialPath = EvroTra.RhinoGoldSettings.Settings.FolderCelticKnots;
 
       // compruebo que el path al directorio es valido

@@ -58,12 +58,12 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
                         stream.Close();
             }
             else return;
-            // Buttons are looked up by the Keyboard resource prefix followed by an index from 0 to
+            // Buttons are looked up by the cell prefix C_ followed by an index from 0 to
             // 143, written in invariant-culture digits. Icones is read at the same index, so the
             // loaded array needs at least 144 entries.
             for (int i = 0; i <= 143; i++)
             {
-                Control ctrl = GetControlByName(Keyboard.Properties.Resources._Value + i.ToString(System.Globalization.CultureInfo.InvariantCulture), this);
+                Control ctrl = GetControlByName("C_" + i.ToString(System.Globalization.CultureInfo.InvariantCulture), this);
                 // Missing slots and controls that are not ButtonX are skipped, so gaps in the grid
                 // do not stop the refresh.
                 if(ctrl == null) { continue; }
@@ -166,7 +166,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             txt.Checked = true;
             // Reading by the enum type returns the boxed lettersNames value passed to DoDragDrop
             // in the MouseDown handlers.
-            Object data = e.Data.GetData(typeof(Keyboard.lettersNames));
+            Object data = e.Data.GetData(typeof(lettersNames));
             SetLetterIcon((lettersNames)data);
         }
         private void btnw_MouseDown_1(object sender, MouseEventArgs e)

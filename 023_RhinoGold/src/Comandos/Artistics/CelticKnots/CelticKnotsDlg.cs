@@ -17,6 +17,7 @@ using RhinoGold.Comandos;
 
 namespace RhinoGold.Comandos.Artistics.CelticKnots
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class CelticKnotsDlg : DevComponents.DotNetBar.RibbonForm
     {
         /// <summary>

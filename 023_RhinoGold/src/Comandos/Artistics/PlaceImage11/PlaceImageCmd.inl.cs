@@ -39,7 +39,7 @@ namespace RhinoGold.Comandos.Artistics.PlaceImage11
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            if (!EvroTra.Tools.Licensing.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.IsLicensed())
             {
                 Rhino.RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
                 return Result.Failure;
@@ -126,7 +126,7 @@ namespace RhinoGold.Comandos.Artistics.PlaceImage11
             //leva a superficie para o centro do mundo
             var success2 = brep.Translate(new Rhino.Geometry.Vector3d(-brep.GetBoundingBox(true).Center));
             //e adiciona a imagem no documento
-            RhinoGoldPlugIn.GemPlaneGold.Gem.CustomBrepObject objectGem = new RhinoGoldPlugIn.GemPlaneGold.Gem.CustomBrepObject(bitmapPath, imageSize.Width, imageSize.Height, brep.DuplicateBrep());
+            EvroTra.Objects.PlacedImageObject objectGem = new EvroTra.Objects.PlacedImageObject(bitmapPath, imageSize.Width, imageSize.Height, brep.DuplicateBrep());
             
             
             

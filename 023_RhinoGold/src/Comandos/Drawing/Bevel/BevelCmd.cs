@@ -49,7 +49,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
 
         protected override void OnHelp()
         {
-            EvroTra.Tools.Help.RunHelp(RGHelp.HelpLib.comHelpDraw); 
+            EvroTra.Tools.Help.RunHelp(); 
             base.OnHelp();
         }
 

@@ -31,14 +31,14 @@ namespace RhinoGold.Comandos.Drawing.CloseCurve
 
         protected override void OnHelp()
         {
-            Help.RunHelp(RhinoGoldConstants.Close_curve_by_smooth_tangent);
+            Help.RunHelp();
             base.OnHelp();
         }
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
             //Si no tiene licencia, debe lanzar un mensaje para actualizar un la licencia
-            if (!ThePlugin.LicenseChecker.CheckLicense())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseChecker.CheckLicense())
             {
                 // A failed licence check ends the command before any prompt, so no curve is
                 // selected or changed.

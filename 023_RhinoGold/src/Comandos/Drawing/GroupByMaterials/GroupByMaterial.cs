@@ -46,7 +46,7 @@ namespace RhinoGold.Comandos.Drawing.GroupByMaterials
         }
         protected override Rhino.Commands.Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            if (!RhinoGoldPlugIn.ThePlugin.AccountManager.LicenseIsValid())
+            if (!RhinoGoldPlugIn.ThePlugin.LicenseManager.LicenseIsValid())
             {
                 RhinoApp.WriteLine(RGLocalization.Localize.sThereisaproblemoflicense);
                 return Result.Failure;

@@ -20,6 +20,7 @@ using EvroTra.Tools;
 
 namespace RhinoGold.Comandos.Drawing.Layout
 {
+	using File = System.IO.File;
 	using Transform = Rhino.Geometry.Transform;
 	public class LayoutControl : MainRhinoGoldUserControl
 	{
@@ -774,7 +775,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
 
 		private void _button_Help_Click(object sender, EventArgs e)
 		{
-		    EvroTra.Tools.Help.RunHelp(Strings.Help_LayoutControl);
+		    EvroTra.Tools.Help.RunHelp();
 		}
 
 		private void _button_Cancel_Click(object sender, EventArgs e)

@@ -1,4 +1,4 @@
-
+using RhinoGold.Properties;
 namespace RhinoGold.Comandos.Drawing.OffsetInOut
 {
     partial class UserControlOffset

@@ -234,10 +234,10 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 				this.LoadGemParameters(rhObj.Parameters);
 				parameterTabControl.SelectedTab = selectTab;
 
-				var curveGuid = rhObj.MotherId;
+				var curveGuid = rhObj.CurveId;
 				// If the gem's mother curve is no longer in the document, the stored original
 				// curve is added again so the selector has an id to reference.
-				if (RhinoDoc.ActiveDoc.Objects.Find(rhObj.MotherId) == null) curveGuid = RhinoDoc.ActiveDoc.Objects.AddCurve(rhObj.Parameters.CurveOriginal);
+				if (RhinoDoc.ActiveDoc.Objects.Find(rhObj.CurveId) == null) curveGuid = RhinoDoc.ActiveDoc.Objects.AddCurve(rhObj.Parameters.CurveOriginal);
 				this.gemCurveSelector.SetCurveIDs(new []{curveGuid});
 
 				this.ComputeGem();

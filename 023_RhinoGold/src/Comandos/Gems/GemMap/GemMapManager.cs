@@ -207,7 +207,7 @@ namespace RhinoGold.Comandos.Gems.GemMap
             if (_gemsMap.Legend != null)
             {
                 //Pintar y mostrar datos
-                foreach (GemMapLegendElement item in _gemsMap.Legend.Elements)
+                foreach (GemsMapLegendElement item in _gemsMap.Legend.Elements)
                 {
                     Point3d pt;
                     // The legend is anchored to the gumball origin, so dragging the gumball moves

@@ -395,13 +395,13 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
             // This replaces the whole index list for this facet. The lists of the other facets are
             // left as they are.
             if (facet == tableTag)
-                _selectedGem.Value.TableIndices = indices.ToArray();
+                _selectedGem.Value.TableIndices = indices.ToList();
             else if (facet == crownTag)
-                _selectedGem.Value.CrownIndices = indices.ToArray();
+                _selectedGem.Value.CrownIndices = indices.ToList();
             else if (facet == girdleTag)
-                _selectedGem.Value.GirdleIndices = indices.ToArray();
+                _selectedGem.Value.GirdleIndices = indices.ToList();
             else if (facet == pavillionTag)
-                _selectedGem.Value.PavillionIndices = indices.ToArray();
+                _selectedGem.Value.PavillionIndices = indices.ToList();
             else
                 return;
 
@@ -680,10 +680,10 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
             }
             else
             {
-                e.Display.DrawMeshShaded(gemInfo.Mesh, _tableMaterial, gemInfo.TableIndices);
-                e.Display.DrawMeshShaded(gemInfo.Mesh, _crownMaterial, gemInfo.CrownIndices);
-                e.Display.DrawMeshShaded(gemInfo.Mesh, _girdleMaterial, gemInfo.GirdleIndices);
-                e.Display.DrawMeshShaded(gemInfo.Mesh, _pavillionMaterial, gemInfo.PavillionIndices);
+                e.Display.DrawMeshShaded(gemInfo.Mesh, _tableMaterial, gemInfo.TableIndices.ToArray());
+                e.Display.DrawMeshShaded(gemInfo.Mesh, _crownMaterial, gemInfo.CrownIndices.ToArray());
+                e.Display.DrawMeshShaded(gemInfo.Mesh, _girdleMaterial, gemInfo.GirdleIndices.ToArray());
+                e.Display.DrawMeshShaded(gemInfo.Mesh, _pavillionMaterial, gemInfo.PavillionIndices.ToArray());
                 e.Display.DrawMeshWires(gemInfo.Mesh, _highLightColor);
             }
 
@@ -693,10 +693,10 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
         private void DrawGemShaded(GemsRecognitionInfo gemInfo,
             DrawEventArgs e)
         {
-            e.Display.DrawMeshShaded(gemInfo.Mesh, _tableMaterial, gemInfo.TableIndices);
-            e.Display.DrawMeshShaded(gemInfo.Mesh, _crownMaterial, gemInfo.CrownIndices);
-            e.Display.DrawMeshShaded(gemInfo.Mesh, _girdleMaterial, gemInfo.GirdleIndices);
-            e.Display.DrawMeshShaded(gemInfo.Mesh, _pavillionMaterial, gemInfo.PavillionIndices);
+            e.Display.DrawMeshShaded(gemInfo.Mesh, _tableMaterial, gemInfo.TableIndices.ToArray());
+            e.Display.DrawMeshShaded(gemInfo.Mesh, _crownMaterial, gemInfo.CrownIndices.ToArray());
+            e.Display.DrawMeshShaded(gemInfo.Mesh, _girdleMaterial, gemInfo.GirdleIndices.ToArray());
+            e.Display.DrawMeshShaded(gemInfo.Mesh, _pavillionMaterial, gemInfo.PavillionIndices.ToArray());
             e.Display.DrawMeshWires(gemInfo.Mesh, _highLightColor);
 
             DrawGemLines(gemInfo, e);

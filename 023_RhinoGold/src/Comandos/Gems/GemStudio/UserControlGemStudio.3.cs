@@ -23,6 +23,7 @@ using RhinoGold.UI.Controls;
 using RhinoGold.UI.SelectorDialogs;
 using static EvroTra.RhinoGoldSettings;
 using RGLocalization;
+using Icons;
 
 namespace RhinoGold.Comandos.Gems.GemStudio
 {
@@ -548,7 +549,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
             var name = gem.GemTemplate.Name;
 
-            var files = Directory.GetFiles(Settings.FolderPresetsCustomGems, @"*" + Globals.GemPresetsFileExtension,
+            var files = Directory.GetFiles(Settings.FolderPresetsCustomGems, @"*." + EvroTra.Libraries.GemPreset.Extension,
                 SearchOption.AllDirectories);
             var names = new List<string>();
             foreach (var i in files) names.Add(Path.GetFileNameWithoutExtension(i));

@@ -493,5 +493,10 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
             return value;
         }
+
+        private void HelpClicked(object sender, EventArgs e)
+        {
+            EvroTra.Tools.Help.RunHelp();
+        }
     }
 }

@@ -137,11 +137,11 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             }
             var indexGem = curveTypeComboBox.SelectedIndex;
             if (indexGem == 0)
-                gemTemplate.CurveType = GemCurveType.Madrid;
+                gemTemplate.CurveType = GemCurveType.PolyLine;
             else if (indexGem == 1)
-                gemTemplate.CurveType = GemCurveType.Princesa;
+                gemTemplate.CurveType = GemCurveType.Nurbs;
             else if (indexGem == 2)
-                gemTemplate.CurveType = GemCurveType.Asscher;
+                gemTemplate.CurveType = GemCurveType.Circle;
         }
 
         private void InitializeControlStyles()

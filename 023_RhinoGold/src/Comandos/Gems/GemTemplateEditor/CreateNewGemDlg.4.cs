@@ -39,7 +39,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 
             // The cast yields null under any other skin, and then there is nothing to restore at
             // the end.
-            var skin = Rhino.Runtime.Skin.ActiveSkin as RhinoGoldSkin.RhinoGoldSkin;
+            var skin = Rhino.Runtime.Skin.ActiveSkin as global::RhinoGoldSkin.MySkin;
             var renderMetallicBack = skin?.EnableViewportElements(false);
 
             var oLastPosition = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraLocation;
@@ -170,9 +170,9 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 if (gemTemplate.Thumbnail[3] != null) thumbnailBox4.Image = gemTemplate.Thumbnail[3];
 
             // A curve type other than these three leaves the combo box selection unchanged.
-            if (gemTemplate.CurveType == GemCurveType.Diamond)
+            if (gemTemplate.CurveType == GemCurveType.PolyLine)
                 curveTypeComboBox.SelectedIndex = 0;
-            else if (gemTemplate.CurveType == GemCurveType.Rectangle)
+            else if (gemTemplate.CurveType == GemCurveType.Nurbs)
                 curveTypeComboBox.SelectedIndex = 1;
             else if (gemTemplate.CurveType == GemCurveType.Circle)
                 curveTypeComboBox.SelectedIndex = 2;

@@ -22,6 +22,7 @@ using ObjectType = Rhino.DocObjects.ObjectType;
 
 namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 {
+    using File = System.IO.File;
     public partial class CreateNewGemDlg : DevComponents.DotNetBar.RibbonForm
     {
         #region Private Members

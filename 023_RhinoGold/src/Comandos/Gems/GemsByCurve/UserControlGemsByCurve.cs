@@ -322,7 +322,7 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
                 }
                 // The orientation surface is restored only if it still exists in the document.
                 if (RhinoDoc.ActiveDoc.Objects.Find(gemsByCurveObject.SurfaceId) != null)
-                    SurfaceToOrient.SetObjectsIDs(new[] { gemsByCurveObject.SurfaceId });
+                    SurfaceToOrient.SetObjectsIDs(new List<Guid> { gemsByCurveObject.SurfaceId });
                 break;
             }
 
@@ -631,7 +631,7 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
             if (gemTopRadio.Checked)
                 return VerticalAlign.Top;
             if (gemMiddleRadio.Checked)
-                return VerticalAlign.Middle;
+                return VerticalAlign.Center;
             if (gemBottomRadio.Checked)
                 return VerticalAlign.Bottom;
             // Unreachable while one radio of the group stays checked. The designer checks Middle
@@ -856,7 +856,7 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
             // If no vertical value matches, the radio that is already checked stays.
             if (pp.VerticalAlign == VerticalAlign.Top)
                 gemTopRadio.Checked = true;
-            else if (pp.VerticalAlign == VerticalAlign.Middle)
+            else if (pp.VerticalAlign == VerticalAlign.Center)
                 gemMiddleRadio.Checked = true;
             else if (pp.VerticalAlign == VerticalAlign.Bottom)
                 gemBottomRadio.Checked = true;

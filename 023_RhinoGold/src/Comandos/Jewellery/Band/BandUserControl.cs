@@ -26,6 +26,7 @@ using Rhino.Geometry;
 
 namespace RhinoGold.Comandos.Jewellery.Band
 {
+    using Transform = Rhino.Geometry.Transform;
     public class BandUserControl : MainRhinoGoldUserControl
     {
         #region Constructor

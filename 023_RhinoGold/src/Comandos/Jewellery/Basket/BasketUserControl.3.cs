@@ -14,6 +14,7 @@ using System.Windows.Forms;
 
 namespace RhinoGold.Comandos.Jewellery.Basket
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class BasketUserControl : RhinoGoldPresetsUserControl
     {
         private void SetupTooltips()

@@ -22,6 +22,7 @@ using RGLocalization;
 using Icons;
 
 namespace RhinoGold.Comandos.Jewellery.Chain {
+	using Transform = Rhino.Geometry.Transform;
 
 	/// <summary>
 	/// Previews a link repeated along a guide curve through display conduits. The links are written

@@ -14,6 +14,7 @@ using System.Linq;
 
 namespace RhinoGold.Comandos.Jewellery.Channel
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlChannelStudio : MainRhinoGoldUserControl
     {
         // ===================================================================================

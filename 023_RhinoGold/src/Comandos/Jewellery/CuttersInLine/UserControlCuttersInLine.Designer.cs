@@ -299,13 +299,12 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             layout.Controls.Add(this.buttonXRedo);
             this.buttonXUndo.Name = "buttonXUndo";
             layout.Controls.Add(this.buttonXUndo);
-            this.switchEnableA.ValueChanged += this.OnClearClicked;
-            this.switchEnableB.ValueChanged += this.OnCopyCheckedChanged;
+            this.switchEnableA.ValueChanged += this.OnCopyCheckedChanged;
             this.buttonXRedo.Click += this.OnRedoClicked;
             this.buttonXUndo.Click += this.OnUndoClicked;
             this.numericWidthB.ValueChanged += this.RefreshCutters;
-            this.gemRotation.ValueChanged += this.OnTabChanged;
-            this.betweenSwitch.ValueChanged += this.LoadFromSelection;
+            this.tabControl.SelectedTabChanged += this.OnTabChanged;
+            this.betweenSwitch.ValueChanged += this.OnBetweenSwitchChanged;
             this.buttonXClose.Click += this.ToggleGemLock;
             this.betweenLockButton.Click += this.ToggleBetweenLock;
             this.gemSwitch.ValueChanged += this.OnGemSwitchChanged;

@@ -27,8 +27,8 @@ namespace RhinoGold.Comandos.Jewellery.Report
             InitializeComponent();
             _groupPanelName.Text = Localize.sName;
             _groupPanelDescription.Text = Localize.sDescription;
-            Utilities.AddColorShadeToGroupPanel(_groupPanelName);
-            Utilities.AddColorShadeToGroupPanel(_groupPanelDescription);
+            ControlStyle.ApplyGroupPanelStyle(_groupPanelName);
+            ControlStyle.ApplyGroupPanelStyle(_groupPanelDescription);
             // Tooltips appear after half a second and stay five seconds; ShowAlways shows them
             // even when the form is inactive.
             var ttRespuestas = new ToolTip { AutoPopDelay = 5000, InitialDelay = 500, ReshowDelay = 500, ShowAlways = true };

@@ -24,6 +24,7 @@ using EvroTra.Geometry;
 
 namespace RhinoGold.Comandos.Jewellery.ResizeRing
 {
+    using Material = Rhino.DocObjects.Material;
     public partial class ResizeRingCtrl : MainRhinoGoldUserControl
     {
         #region Events/Handlers

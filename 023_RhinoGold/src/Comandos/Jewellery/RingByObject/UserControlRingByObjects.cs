@@ -136,7 +136,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByObject
         /// </summary>
         private void _buttonXHelp_Click(object sender, EventArgs e)
         {
-            EvroTra.Tools.Help.RunHelp(GlobalPaths.URLRingByObject);
+            EvroTra.Tools.Help.RunHelp(Constants.ConstantHelp.Commands.Jewellery.RingByObject);
         }
 
         /// <summary>

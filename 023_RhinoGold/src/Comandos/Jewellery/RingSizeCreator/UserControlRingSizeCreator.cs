@@ -79,10 +79,10 @@ namespace RhinoGold.Comandos.Jewellery.RingSizeCreator
 			tt.SetToolTip(btnHelp, Localize.sHelp);
 			tt.SetToolTip(btnCancel, Localize.sCancel);
 
-			MainRhinoGoldForm.RegisterTabPage(groupRegion);
-			MainRhinoGoldForm.RegisterTabPage(groupSizes);
-			MainRhinoGoldForm.RegisterTabPage(groupPlano);
-			MainRhinoGoldForm.RegisterTabPage(ringSelectorSize);
+			groupRegion.SetForegroundColor();
+			groupSizes.SetForegroundColor();
+			groupPlano.SetForegroundColor();
+			ringSelectorSize.SetForegroundColor();
 
 			// Flag
 			_isLoaded = false;

@@ -7,7 +7,6 @@ using EvroTra.Gumballs;
 using EvroTra.Objects.DynamicProfile;
 using EvroTra.UI.Geometry.Profile;
 using System.Windows.Forms;
-using A = RGLocalization.AppResources;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Display;
@@ -372,7 +371,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
         // gaps.
         if (ProfilesUI[i].Enabled)
         {
-          ProfileParametersNew p = ProfilesUI[i].ProfileParameters.ProfileParameters;
+          ProfileParametersNew p = (ProfileParametersNew)ProfilesUI[i].ProfileParameters.ProfileParameters;
           dict.Add(i, p);
         }
       }
@@ -578,7 +577,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
         Width = i == 0 ? 2 : 6
       };
 
-      RGCurve prof = Kernel.LibraryProfiles.FindByName(A.ProfileEllipse);
+      RGCurve prof = Kernel.LibraryProfiles.FindByName(RGLocalization.AppResources.ProfileEllipse);
       if (null != prof)
         profileParameters.ProfileTemplateCurve = prof;
       return profileParameters;
@@ -617,7 +616,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
     private void sender_OnProfileSelected(object sender, ProfileUIEventArgs e)
     {
       if (_onProfileSelected != null)
-        _onProfileSelected.Invoke(sender, new RingWizardProfileSelectorSelectedEventArgs(e.ProfileParameters));
+        _onProfileSelected.Invoke(sender, new RingWizardProfileSelectorSelectedEventArgs((ProfileParametersNew)e.ProfileParameters));
     }
 
     private void sender_OnGumballChanged(object sender, ProfileUIEventArgs e)
@@ -665,7 +664,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
           }
 
       if (_onChange != null)
-        _onChange.Invoke(this, new RingWizardProfileSelectorChangeEventArgs(e.ProfileParameters));
+        _onChange.Invoke(this, new RingWizardProfileSelectorChangeEventArgs((ProfileParametersNew)e.ProfileParameters));
     }
 
     private void EnableDisplay(bool enabled)

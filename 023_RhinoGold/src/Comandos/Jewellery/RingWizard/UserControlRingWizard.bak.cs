@@ -72,12 +72,11 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             _undoRings = new RingRingUndo();
             InitializeComponent();
             InitializeControlValues();
-            InitializeResources(RGLocalization.LocalizeResource.LocalizeResourceID.Help_RingWizard);
             _profilesEnabled = new List<bool>(36);
             _profilesSelected = new List<bool>(36);
             _auxthickness = 0;
-            StyleHelper.ApplyGroupStyle(groupRegion);
-            StyleHelper.ApplyGroupStyle(groupProfiles);
+            global::Icons.ThemeColors.SetForegroundColor(groupRegion);
+            global::Icons.ThemeColors.SetForegroundColor(groupProfiles);
         }
 
         #endregion
@@ -582,7 +581,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                 {
                     if (!t.Selected)
                         continue;
-                    LoadParams(t.ProfileParameters.ProfileParameters);
+                    LoadParams((ProfileParametersNew)t.ProfileParameters.ProfileParameters);
                 }
                 // Editing an existing ring opens directly on tab index 2.
                 tabControlMain.SelectedTabIndex = 2;
@@ -857,7 +856,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                     _profileSelector.ProfilesUI.Select(
                         profileUi =>
                             new KeyValuePair<ProfileParametersNew, bool>(
-                                profileUi.ProfileParameters.ProfileParameters,
+                                (ProfileParametersNew)profileUi.ProfileParameters.ProfileParameters,
                                 profileUi.Enabled)).ToList(),
                 Comfort = GetSliderComfortValue()                
             };
@@ -921,7 +920,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
         /// </summary>
         private void RingWizardCalculateBoundingBoxZoomExtents(object sender, CalculateBoundingBoxEventArgs e)
         {
-            Tools.CalculateBoundingBox(new List<Brep>
+            global::Icons.GeometryDrawer.CalculateBoundingBox(new List<Brep>
             {
                 _profile
             }, new List<Rhino.Geometry.Transform>
@@ -937,7 +936,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             // agree.
             if (_ringWizardSelectGeometryMetal.Material != null)
             {
-                Tools.DrawObjectDynamically(_profile, e, _ringWizardSelectGeometryMetal.Material.GetDisplayMaterial(), Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
+                global::Icons.GeometryDrawer.DrawObjects(_profile, e, _ringWizardSelectGeometryMetal.Material.GetDisplayMaterial(), Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
             }            
         }
 
@@ -1043,7 +1042,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                             if(_profilesEnabled[i] == true && !changeProfile)
                             {
                                 changeProfile = true;
-                                LoadParams(profileUi.ProfileParameters.ProfileParameters);
+                                LoadParams((ProfileParametersNew)profileUi.ProfileParameters.ProfileParameters);
                             }
 
                             profileUi.Enabled = _profilesEnabled[i];

@@ -47,14 +47,14 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
 
         private void MyInitializeComponent()
         {
-            ControlAppearance.Apply(this.lblAll);
-            ControlAppearance.Apply(this.lblGenerate);
-            ControlAppearance.Apply(this.lblFrom);
-            ControlAppearance.Apply(this.lblTo);
-            ControlAppearance.Apply(this.rBLayers);
-            ControlAppearance.Apply(this.rBFile);
-            ControlAppearance.Apply(this.lblAngle);
-            ControlAppearance.Apply(this.grpAngle);
+            this.lblAll.SetForegroundColor();
+            this.lblGenerate.SetForegroundColor();
+            this.lblFrom.SetForegroundColor();
+            this.lblTo.SetForegroundColor();
+            this.rBLayers.SetForegroundColor();
+            this.rBFile.SetForegroundColor();
+            this.lblAngle.SetForegroundColor();
+            this.grpAngle.SetForegroundColor();
         }
 
         private void LocalizeComponent()
@@ -462,7 +462,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             {
                 if (this._ringPart.Mesh != null)
                 {
-                    CommonCalcRoutines.MeshPreview(this._ringPart.Mesh, e, this._displayMaterial);
+                    GeometryDrawer.DrawObjects(this._ringPart.Mesh, e, this._displayMaterial);
                 }
             }
 

@@ -610,18 +610,18 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
         {
             if (_textPendantData == null) return;
 
-            DisplayTools.DrawBreps(_textPendantData.TextMeshBreps, e, _material);
+            GeometryDrawer.DrawObjects(_textPendantData.TextMeshBreps, e, _material);
 
             if (_textPendantData.BailBreps != null)
-                DisplayTools.DrawBreps(_textPendantData.BailBreps, e, _material);
+                GeometryDrawer.DrawObjects(_textPendantData.BailBreps, e, _material);
         }
 
         void eventArgs_CalculateBoundingBox(object sender, CalculateBoundingBoxEventArgs e)
         {
             if (_textPendantData == null) return;
 
-            DisplayTools.IncludeBoundingBox(_textPendantData.TextMeshBreps, e);
-            DisplayTools.IncludeBoundingBox(_textPendantData.BailBreps, e);
+            GeometryDrawer.CalculateBoundingBox(_textPendantData.TextMeshBreps, e);
+            GeometryDrawer.CalculateBoundingBox(_textPendantData.BailBreps, e);
         }
 
         #endregion

@@ -40,6 +40,8 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 		private readonly DisplayBitmap _bmResultError;
 
 		private Slicer _mySlicer;
+		/// <summary>Where the save dialog opens: the active document's folder, else My Documents.</summary>
+		private static string DefaultDirectory => !string.IsNullOrEmpty(RhinoDoc.ActiveDoc?.Path) ? System.IO.Path.GetDirectoryName(RhinoDoc.ActiveDoc.Path) : Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 		private bool _previous = true;
 		public UserControlSlcWizard()
 			: base(RGLocalization.Common.comSLCWizard)

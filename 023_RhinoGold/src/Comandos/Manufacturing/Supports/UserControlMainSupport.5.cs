@@ -11,6 +11,7 @@ using EvroTra.Objects.Support;
 
 namespace RhinoGold.Comandos.Manufacturing.Supports
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlMainSupport : MainRhinoGoldUserControl
     {
         private List<Guid> PlaceSupports()

@@ -15,6 +15,7 @@ using Rhino.Display;
 
 namespace RhinoGold.Comandos.Manufacturing.Supports
 {
+    using Transform = Rhino.Geometry.Transform;
     public partial class UserControlMainSupport : MainRhinoGoldUserControl
     {
         /// <summary>

@@ -8,6 +8,7 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
     using Rhino.Input;
     using Rhino.Input.Custom;
     using Rhino.UI;
+    using ApplicationSettings = Rhino.ApplicationSettings;
 
     using RhinoGold.RhinoGoldSystem.Content;
 

@@ -203,7 +203,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
                 plane.Origin = (end + start) / 2.0;
                 gumballPlane = plane;
                 if (heightGumball == null) {
-                    heightGumball = new Gumball1D(gumballPlane, Gumball1D.Gumball1DMode.Rigid) {Enabled = true};
+                    heightGumball = new Gumball1D(gumballPlane, Gumball1D.Gumball1DMode.Length) {Enabled = true};
                     // On the first call, height is reset to the box height measured before the Y
                     // stretch, so the handle distance matches the untouched profile.
                     height = box.Max.Y - box.Min.Y;
@@ -252,7 +252,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
                 Plane closedGumballPlane = closedPlane;
 
                 if (heightGumball == null) {
-                    heightGumball = new Gumball1D(closedGumballPlane, Gumball1D.Gumball1DMode.Rigid) {Enabled = true};
+                    heightGumball = new Gumball1D(closedGumballPlane, Gumball1D.Gumball1DMode.Length) {Enabled = true};
                     height = closedBox.Max.Y - closedBox.Min.Y;
                     heightGumball.Distance = height;
                     heightGumball.OnDragging += new EventHandler(OnHeightGumballDragging);

@@ -393,7 +393,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
 
             int iLMI = RhinoDoc.ActiveDoc.Layers.CurrentLayer.RenderMaterialIndex;
 
-            Material rhinoAppearance = RhinoDoc.ActiveDoc.Materials[iLMI];
+            Rhino.DocObjects.Material rhinoAppearance = RhinoDoc.ActiveDoc.Materials[iLMI];
             this.m_material = new DisplayMaterial(rhinoAppearance);
 
             // Used in Rendered mode so the preview stays see-through over the selected objects.

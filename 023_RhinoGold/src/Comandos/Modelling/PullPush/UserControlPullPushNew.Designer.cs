@@ -278,7 +278,7 @@ namespace RhinoGold.Comandos.Modelling.PullPush {
             // 
             this.buttonX3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.buttonX3.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonX3.Image = global::RhinoGold.Resources.ImageResources.ICO_ACCEPT;
+            this.buttonX3.Image = global::RhinoGold.Properties.Resources.ICO_ACCEPT;
             this.buttonX3.Location = new System.Drawing.Point(3, 3);
             this.buttonX3.Name = "buttonX3";
             this.buttonX3.Size = new System.Drawing.Size(25, 28);
@@ -290,7 +290,7 @@ namespace RhinoGold.Comandos.Modelling.PullPush {
             // 
             this.buttonRGDelete.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.buttonRGDelete.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonRGDelete.Image = global::RhinoGold.Resources.ImageResources.delete;
+            this.buttonRGDelete.Image = global::RhinoGold.Properties.Resources.delete;
             this.buttonRGDelete.Location = new System.Drawing.Point(36, 3);
             this.buttonRGDelete.Name = "buttonRGDelete";
             this.buttonRGDelete.Size = new System.Drawing.Size(25, 28);
@@ -302,7 +302,7 @@ namespace RhinoGold.Comandos.Modelling.PullPush {
             // 
             this.buttonX5.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.buttonX5.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonX5.Image = global::RhinoGold.Resources.ImageResources.help;
+            this.buttonX5.Image = global::RhinoGold.Properties.Resources.help;
             this.buttonX5.Location = new System.Drawing.Point(70, 4);
             this.buttonX5.Name = "buttonX5";
             this.buttonX5.Size = new System.Drawing.Size(25, 28);

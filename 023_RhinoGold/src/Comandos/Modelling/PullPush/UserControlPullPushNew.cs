@@ -202,7 +202,7 @@ namespace RhinoGold.Comandos.Modelling.PullPush
 
         private void buttonHelp_Click(object sender, EventArgs e)
         {
-            Tools.Help.RunHelp(Localize.sPull__Push);
+            EvroTra.Tools.Help.RunHelp(Localize.sPull__Push);
         }
     }
 }

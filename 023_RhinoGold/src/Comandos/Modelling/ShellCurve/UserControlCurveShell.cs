@@ -903,7 +903,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
             // 
             this.picbRoof.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.picbRoof.BackColor = System.Drawing.Color.Transparent;
-            this.picbRoof.Image = global::RhinoGold.Resources.Resources.ico_04_40x40;
+            this.picbRoof.Image = global::RhinoGold.Properties.Resources.ico_04_40x40;
             this.picbRoof.Location = new System.Drawing.Point(164, 3);
             this.picbRoof.Name = "picbRoof";
             this.picbRoof.Size = new System.Drawing.Size(53, 54);
@@ -938,7 +938,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
             // 
             this.picbWall.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.picbWall.BackColor = System.Drawing.Color.Transparent;
-            this.picbWall.Image = global::RhinoGold.Resources.Resources.ico_05_40x40;
+            this.picbWall.Image = global::RhinoGold.Properties.Resources.ico_05_40x40;
             this.picbWall.Location = new System.Drawing.Point(927, 3);
             this.picbWall.Name = "picbWall";
             this.picbWall.Size = new System.Drawing.Size(54, 54);
@@ -973,7 +973,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
             // 
             this.picbHeight.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.picbHeight.BackColor = System.Drawing.Color.Transparent;
-            this.picbHeight.Image = global::RhinoGold.Resources.Resources.ico_03_40x40;
+            this.picbHeight.Image = global::RhinoGold.Properties.Resources.ico_03_40x40;
             this.picbHeight.Location = new System.Drawing.Point(545, 3);
             this.picbHeight.Name = "picbHeight";
             this.picbHeight.Size = new System.Drawing.Size(53, 54);
@@ -984,7 +984,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
             // 
             this.PBAccept.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.PBAccept.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.PBAccept.Image = global::RhinoGold.Resources.Resources.icoOKGray256;
+            this.PBAccept.Image = global::RhinoGold.Properties.Resources.icoOKGray256;
             this.PBAccept.Location = new System.Drawing.Point(3, 3);
             this.PBAccept.Name = "PBAccept";
             this.PBAccept.Size = new System.Drawing.Size(33, 35);
@@ -996,7 +996,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
             // 
             this.PBCancel.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.PBCancel.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.PBCancel.Image = global::RhinoGold.Resources.Resources.icoCancel16;
+            this.PBCancel.Image = global::RhinoGold.Properties.Resources.icoCancel16;
             this.PBCancel.Location = new System.Drawing.Point(36, 3);
             this.PBCancel.Name = "PBCancel";
             this.PBCancel.Size = new System.Drawing.Size(33, 35);
@@ -1008,7 +1008,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
             // 
             this.PBHelp.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.PBHelp.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.PBHelp.Image = global::RhinoGold.Resources.Resources.icoHelpGray16;
+            this.PBHelp.Image = global::RhinoGold.Properties.Resources.icoHelpGray16;
             this.PBHelp.Location = new System.Drawing.Point(75, 3);
             this.PBHelp.Name = "PBHelp";
             this.PBHelp.Size = new System.Drawing.Size(33, 35);
@@ -1041,7 +1041,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
             this._geomSelect.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this._geomSelect.BackColor = System.Drawing.Color.Transparent;
-            this._geomSelect.BackgroundImage = global::RhinoGold.Resources.Resources.FrameCuffbg;
+            this._geomSelect.BackgroundImage = global::RhinoGold.Properties.Resources.FrameCuffbg;
             this._geomSelect.BailCurve = null;
             this._geomSelect.BaseCurve = null;
             this._geomSelect.ChannelProfile = null;

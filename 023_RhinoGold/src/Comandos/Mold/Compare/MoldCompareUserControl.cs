@@ -253,7 +253,7 @@ namespace RhinoGold.Comandos.Mold.Compare {
                 DisplayPipeline.DrawOverlay -= ConduitDraw;
                 RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
                 Bitmap preview;
-                Tools.Graphical.GetPreview(ids.ToList(), this.selectGeometry2.Size.Width, this.selectGeometry2.Size.Height, out preview, true);
+                EvroTra.Tools.Graphical.GetPreview(ids.ToList(), this.selectGeometry2.Size.Width, this.selectGeometry2.Size.Height, out preview, true);
                 DisplayPipeline.DrawOverlay += ConduitDraw;
                 RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
                 this.selectGeometry2.SetPreview(preview);
@@ -268,7 +268,7 @@ namespace RhinoGold.Comandos.Mold.Compare {
                 DisplayPipeline.DrawOverlay -= ConduitDraw;
                 RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
                 Bitmap preview;
-                Tools.Graphical.GetPreview(ids.ToList(), this.selectGeometry1.Size.Width, this.selectGeometry1.Size.Height, out preview, true);
+                EvroTra.Tools.Graphical.GetPreview(ids.ToList(), this.selectGeometry1.Size.Width, this.selectGeometry1.Size.Height, out preview, true);
                 DisplayPipeline.DrawOverlay += ConduitDraw;
                 RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
                 this.selectGeometry1.SetPreview(preview);

@@ -130,8 +130,8 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
 
         private void GlobalSettings()
         {
-            Ixvanor.Controls.Localize(groupAngle);
-            Ixvanor.Controls.Localize(labelX1);
+            RGLocalization.ControlLocalizer.Localize(groupAngle);
+            RGLocalization.ControlLocalizer.Localize(labelX1);
         }
 
         private void Enable(bool enable)

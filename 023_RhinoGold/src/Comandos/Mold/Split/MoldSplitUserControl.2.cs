@@ -398,21 +398,21 @@ namespace RhinoGold.Comandos.Mold.Split
                         var position = control.OriginalPositions[id];
                         switch (type)
                         {
-                            case EvroTra.Mold.Split.SplitGroup.Aggregate:
+                            case EvroTra.Mold.Split.SplitGroup.Bottom:
                                 if (GroupTwoPositions.ContainsKey(id))
                                     GroupTwoPositions[id] = position;
                                 else
                                     GroupTwoPositions.Add(id, position);
                                 GroupTwoIds.Add(id);
                                 break;
-                            case EvroTra.Mold.Split.SplitGroup.GroundVigil:
+                            case EvroTra.Mold.Split.SplitGroup.Top:
                                 if (GroupZeroPositions.ContainsKey(id))
                                     GroupZeroPositions[id] = position;
                                 else
                                     GroupZeroPositions.Add(id, position);
                                 GroupZeroIds.Add(id);
                                 break;
-                            case EvroTra.Mold.Split.SplitGroup.Other:
+                            case EvroTra.Mold.Split.SplitGroup.Unsigned:
                                 if (GroupOnePositions.ContainsKey(id))
                                     GroupOnePositions[id] = position;
                                 else

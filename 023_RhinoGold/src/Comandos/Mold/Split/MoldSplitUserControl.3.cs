@@ -62,7 +62,7 @@ namespace RhinoGold.Comandos.Mold.Split {
                 // Grouping depends on SplitDirection, so changing the direction needs a fresh pass
                 // to regroup the solids.
                 switch (EvroTra.Mold.Split.GetGroup(brep, SplitDirection)) {
-                    case EvroTra.Mold.Split.SplitGroup.Piece:
+                    case EvroTra.Mold.Split.SplitGroup.Top:
                         att.ObjectColor = GroupZeroColor;
                         GroupZeroIds.Add(id);
                         if (GroupZeroPositions.ContainsKey(id))
@@ -70,7 +70,7 @@ namespace RhinoGold.Comandos.Mold.Split {
                         else
                             GroupZeroPositions.Add(id, boundingBox.Center);
                         break;
-                    case EvroTra.Mold.Split.SplitGroup.Vector:
+                    case EvroTra.Mold.Split.SplitGroup.Unsigned:
                         att.ObjectColor = GroupOneColor;
                         GroupOneIds.Add(id);
                         if (GroupOnePositions.ContainsKey(id))
@@ -78,7 +78,7 @@ namespace RhinoGold.Comandos.Mold.Split {
                         else
                             GroupOnePositions.Add(id, boundingBox.Center);
                         break;
-                    case EvroTra.Mold.Split.SplitGroup.Asymmetric:
+                    case EvroTra.Mold.Split.SplitGroup.Bottom:
                         att.ObjectColor = GroupTwoColor;
                         GroupTwoIds.Add(id);
                         if (GroupTwoPositions.ContainsKey(id))
@@ -86,7 +86,7 @@ namespace RhinoGold.Comandos.Mold.Split {
                         else
                             GroupTwoPositions.Add(id, boundingBox.Center);
                         break;
-                    case EvroTra.Mold.Split.SplitGroup.Opposite:
+                    case EvroTra.Mold.Split.SplitGroup.Others:
                         att.ObjectColor = blueColor;
                         // A solid in this group stops the whole pass. Solids handled before it are
                         // already recoloured and recorded.

@@ -15,59 +15,9 @@ using RhinoGold.UI.Mold;
 
 namespace RhinoGold.Comandos.Mold.Split
 {
+    using Transform = Rhino.Geometry.Transform;
 	public partial class MoldSplitUserControl : MainRhinoGoldUserControl
 	{
-		#region Private Fields
-
-		private readonly List<Guid>                GroupTwoIds;
-		/// <summary>
-		/// These dictionaries map an object id to the bounding-box center that TranslateSplitParts
-		/// moves the object back to.
-		/// </summary>
-		private readonly Dictionary<Guid, Point3d> GroupTwoPositions;
-		private readonly List<Guid>                PartitionIds;
-		private readonly List<Guid>                UnsignedSurfaceIds;
-		private readonly List<Guid>                GroupZeroIds;
-		private readonly Dictionary<Guid, Point3d> GroupZeroPositions;
-		private readonly Dictionary<Guid, Point3d> GroupOnePositions;
-		private readonly List<Guid>                GroupOneIds;
-
-		private Color GroupTwoColor;
-		private bool  isUpdating;
-		private Color PartitionColor;
-		private bool  hasPendingReplace;
-
-		private Gumball2 gumball;
-
-		private Color GroupZeroColor;
-		private Color GroupOneColor;
-
-		private GroupPanel groupPanelPreview;
-		private ButtonX    buttonCancel;
-		private ButtonX    PartitionColorButton;
-		private ButtonX    UnsignedToggleButton;
-		private LabelX     labelStatus;
-		private ButtonX    buttonMoveUp;
-		private ButtonX    GroupOneColorButton;
-		private ButtonX    attachUnsignedButton;
-		private ButtonX    GroupOneToggleButton;
-		private LabelX     labelColorInfo;
-		private ButtonX    addSplitSliderButton;
-		private ButtonX    bottomColorButton;
-		private ButtonX    PartitionColorHost;
-		private ButtonX    attachBottomButton;
-		private ButtonX    GroupTwoToggleButton;
-		private LabelX     bottomLabel;
-		private ButtonX    buttonSelectSurfaces;
-		private ButtonX    GroupZeroToggleButton;
-		private ButtonX    GroupZeroColorButton;
-		private ButtonX    attachTopButton;
-		private LabelX     labelHint;
-
-		private IContainer components;
-
-		#endregion
-
 		#region Methods
 
 		/// <summary>
@@ -75,7 +25,7 @@ namespace RhinoGold.Comandos.Mold.Split
 		/// </summary>
 		private void TranslateSplitParts()
 		{
-			if (gumball != null) gumball.BeingGizmoTransformed = true;
+			if (gumball != null) gumball.IsBusy = true;
 
 			// While a move is running, or a replace seen during one has not yet been followed by
 			// an add, nothing is moved. This stops the replace events raised by the moves below
@@ -158,7 +108,7 @@ namespace RhinoGold.Comandos.Mold.Split
 			RemapObjectIds(idsXForm);
 
 			isUpdating = false;
-			if (gumball != null) gumball.BeingGizmoTransformed = false;
+			if (gumball != null) gumball.IsBusy = false;
 		}
 
 		/// <summary>
@@ -343,8 +293,8 @@ namespace RhinoGold.Comandos.Mold.Split
 					// center of (0,0,10) with an offset of (0,0,4) is stored as (0,0,6). A zero
 					// offset leaves the center unchanged.
 					var newCenter = new Point3d(e.NewRhinoObject.Geometry.GetBoundingBox(true).Center);
-					if (gumball != null && gumball.Offset.Length != 0d)
-						newCenter.Transform(Transform.Translation(-gumball.Offset));
+					if (gumball != null && gumball.Translation.Length != 0d)
+						newCenter.Transform(Transform.Translation(-gumball.Translation));
 					GroupZeroPositions[e.ObjectId] = newCenter;
 				}
 
@@ -356,8 +306,8 @@ namespace RhinoGold.Comandos.Mold.Split
 					// The offset is added here, the opposite of the top group. For example, a
 					// center of (0,0,-10) with an offset of (0,0,4) is stored as (0,0,-6).
 					var newCenter = new Point3d(e.NewRhinoObject.Geometry.GetBoundingBox(true).Center);
-					if (gumball != null && gumball.Offset.Length != 0d)
-						newCenter.Transform(Transform.Translation(gumball.Offset));
+					if (gumball != null && gumball.Translation.Length != 0d)
+						newCenter.Transform(Transform.Translation(gumball.Translation));
 					GroupTwoPositions[e.ObjectId] = newCenter;
 				}
 			}

@@ -12,6 +12,7 @@ using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using EvroTra.Geometry;
 using EvroTra;
 using EvroTra.Tools;
+using EvroTra.Objects;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using EvroTra.Objects;

@@ -576,9 +576,9 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
         /// curves are not included.
         /// </summary>
         private void RenderPreview_CalculateBoundingBoxZoomExtents(object sender, Rhino.Display.CalculateBoundingBoxEventArgs e)
-           => BoundingBoxManager.ApplyBoundingBox(mPreviewMesh, e);
+           => Icons.GeometryDrawer.CalculateBoundingBox(mPreviewMesh, e);
         private void RenderPreview_CalculateBoundingBox(object sender, Rhino.Display.CalculateBoundingBoxEventArgs e)
-            => BoundingBoxManager.ApplyBoundingBox(mPreviewMesh, e);
+            => Icons.GeometryDrawer.CalculateBoundingBox(mPreviewMesh, e);
 
         protected override void Dispose(bool disposing)
         {

@@ -713,7 +713,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTiling
             InitializeComponent();
             LocalizeControl();
 
-            Utils.ApplyLocalization(this.groupPanelParameters);
+            RGLocalization.ControlLocalizer.Localize(this.groupPanelParameters);
         }
 
         #endregion
@@ -943,7 +943,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTiling
 
         private void buttonHelp_Click(object sender, System.EventArgs e)
         {
-            EvroTra.Tools.Help.RunHelp(ButtonID.ToHelpParam());
+            EvroTra.Tools.Help.RunHelp();
 
         }
 
@@ -1170,7 +1170,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTiling
         {
             if (_dynamicTiling != null)
             {
-                DisplayUtils.DrawGeometry(_dynamicTiling.ResultGeometry, e);
+                Icons.GeometryDrawer.DrawGeometry(_dynamicTiling.ResultGeometry, e);
             }
         }
 
@@ -1182,7 +1182,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTiling
         {
             if (_dynamicTiling != null)
             {
-                DisplayUtils.DrawGeometry(_dynamicTiling.ResultGeometry, e);
+                Icons.GeometryDrawer.DrawGeometry(_dynamicTiling.ResultGeometry, e);
             }
         }
 #pragma warning restore 618

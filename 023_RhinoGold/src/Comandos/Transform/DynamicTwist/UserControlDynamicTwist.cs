@@ -68,7 +68,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTwist
             Color DarkestColor = Color.White;
             // Only the Black scheme gets black label text; any other scheme, including the
             // Metallic_Black default, gets white.
-            var _skinAdapter = Skin.ActiveSkin.Settings.GetEnumValue(RGSettingBuilder.RhinoGoldSkinScheme, SkinSchemes.Metallic_Black);
+            var _skinAdapter = Skin.ActiveSkin.Settings.GetEnumValue("SkinScheme", SkinSchemes.Metallic_Black);
             switch (_skinAdapter)
             {
                 case SkinSchemes.Black:

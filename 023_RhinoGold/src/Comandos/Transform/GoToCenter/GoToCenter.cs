@@ -37,7 +37,7 @@ namespace RhinoGold.Comandos.Transform.GoToCenter
         //Método que ejecuta la ayuda on line
         protected override void OnHelp()
         {
-            EvroTra.Tools.Help.RunHelp(EvroTra.Content.Basics.COM_Goto_Center);
+            EvroTra.Tools.Help.RunHelp();
             base.OnHelp();
         }
 

@@ -38,7 +38,7 @@ namespace RhinoGold.Comandos.Transform.OrientOnObject
 
         protected override void OnHelp()
         {
-           EvroTra.Tools.Help.RunHelp(Help.OrientOnObject);
+           EvroTra.Tools.Help.RunHelp();
             base.OnHelp();
         }
 

@@ -97,6 +97,12 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
         /// <summary>True while the control is selecting in the viewports.</summary>
         public bool IsSelecting { get; set; }
 
+        /// <summary>Ends the selection in progress.</summary>
+        public void CancelSelection()
+        {
+            IsSelecting = false;
+        }
+
         /// <summary>Whether the control serves the mould tools.</summary>
         public bool RhinoMold { get; set; }
 
@@ -124,6 +130,12 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
         public List<Guid> IGemsID
         {
             get { return IGems.Select(g => g.GetId()).ToList(); }
+        }
+
+        /// <summary>Ids of the selected objects that are prongs.</summary>
+        public List<Guid> ProngsID
+        {
+            get { return RhinoObjects.OfType<EvroTra.Objects.ProngObject>().Select(p => p.Id).ToList(); }
         }
 
         /// <summary>The selected objects that are gems of the gem library.</summary>
@@ -155,6 +167,18 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
                 }
             }
             base.LoadRhinoPreSelectedGeometry(kinds, IsSelected);
+        }
+
+        /// <summary>Drops from the control's lists the objects that are no longer in the document.</summary>
+        public void RefreshSelectedObjectsList()
+        {
+            SetObjectsIDs(new List<Guid>(ObjectsId));
+        }
+
+        /// <summary>Gives the held objects back to the document (unlocked), keeping the lists.</summary>
+        public void ExecuteBack()
+        {
+            UnlockObjects();
         }
 
         public void SetGemIDs(List<Guid> gemIDs)

@@ -770,7 +770,7 @@ namespace EvroTra.Geometry.EternityRing
             }
 
             var Tnormal = new List<double>();
-            for (int i = 0; i < m_ERparameters.ProngParameters.Number; ++i)
+            for (int i = 0; i < m_ERparameters.ProngParameters.Positions.Count; ++i)
             {
                 // Each prong direction is cast as a ray from the gem centre, scaled 100 times so
                 // it crosses the distribution curve, and the hit is stored as a normalized curve
@@ -950,7 +950,7 @@ namespace EvroTra.Geometry.EternityRing
             int numStonesSteps = m_StoneRails.Count * m_RailTransforms.Count;
             // Assumes every plane holds Number prongs; prongs dropped as overlapping make this
             // count higher than the steps actually reported.
-            int numProngsSteps = m_Planes.Count * m_ERparameters.ProngParameters.Number;
+            int numProngsSteps = m_Planes.Count * m_ERparameters.ProngParameters.Positions.Count;
             int numShoulderSteps = m_TrilogyBrep != null ? 1 : 0;
             int numBridgesAndShank = 2 + numShoulderSteps;
 
@@ -1076,7 +1076,7 @@ namespace EvroTra.Geometry.EternityRing
                 }
                 catch (Exception exception)
                 {
-                    RhinoApp.WriteLine(Localization.SharedMethods.BooleanFailedBool + exception.ToString());
+                    RhinoApp.WriteLine(RGLocalization.Localize.sBoolean_fail + exception.ToString());
                 }
                 break;
             }

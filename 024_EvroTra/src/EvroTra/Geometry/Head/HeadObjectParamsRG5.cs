@@ -14,6 +14,22 @@ namespace EvroTra.Geometry.Head
         public List<ProngObjParamsRG5> Prongs = new List<ProngObjParamsRG5>();
         public List<RingObjParamsRG5> Rings = new List<RingObjParamsRG5>();
 
+        public HeadObjectParamsRG5()
+        {
+        }
+
+        /// <summary>A copy of the other head, with its own prong and ring lists.</summary>
+        public HeadObjectParamsRG5(HeadObjectParamsRG5 other)
+        {
+            var copy = other.Duplicate();
+            GemInside = copy.GemInside;
+            NumProngs = copy.NumProngs;
+            NumRings = copy.NumRings;
+            StraightProngs = copy.StraightProngs;
+            Prongs = copy.Prongs;
+            Rings = copy.Rings;
+        }
+
         /// <summary>
         /// A plain head: four straight-sided prongs at the quarters of the gem's outline and one ring below the
         /// girdle (sizes relative to the gem's width, as the saved form keeps them).

@@ -17,6 +17,12 @@ namespace EvroTra.Geometry.Head
             GemPlane = Plane.WorldXY;
         }
 
+        /// <summary>A first ring for the gem: on its outline and plane, the rail as wide as the gem.</summary>
+        public static HeadRingParameters Default(EvroTra.Objects.IGem gem)
+        {
+            return new HeadRingParameters { RailDiameter = gem.GetX(), GemCurve = gem.GetCurve(), GemPlane = gem.GetPlane() };
+        }
+
         public HeadRingParameters(HeadRingParameters other)
         {
             RailDiameter = other.RailDiameter;

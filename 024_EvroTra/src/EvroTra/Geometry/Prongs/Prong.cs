@@ -26,7 +26,7 @@ namespace EvroTra.Geometry.Prongs
 
         public Brep Brep() => _brep;
 
-        public bool ComputeProng()
+        public Brep ComputeProng()
         {
             var p = Parameters;
             var section = UnitSection(p.Shape?.Curve);
@@ -54,7 +54,7 @@ namespace EvroTra.Geometry.Prongs
                 mesh.Faces.AddFace(top, 2 * n + i, 2 * n + (i + 1) % n);
             }
             _brep = Rhino.Geometry.Brep.CreateFromMesh(mesh, false);
-            return _brep != null;
+            return _brep;
         }
 
         public bool ComputeMesh()

@@ -73,7 +73,7 @@ namespace EvroTra.Geometry.Prongs
                 foreach (Plane plane in group)
                 {
                     var prong = new Prong(new ProngParameters(plane, Parameters.Height, Parameters.Depth, Parameters.Radius, Parameters.CapHeight, Parameters.Shape));
-                    if (prong.ComputeProng()) Prongs.Add(prong);
+                    if (prong.ComputeProng() != null) Prongs.Add(prong);
                 }
             return Prongs.Count > 0;
         }

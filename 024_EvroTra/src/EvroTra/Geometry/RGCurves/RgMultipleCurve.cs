@@ -19,6 +19,9 @@ namespace EvroTra.Geometry.RGCurves
         public List<Curve> Curves { get; private set; }
         public string Name { get; private set; }
 
+        /// <summary>Whether the curves stand for one half of a symmetric set and are used mirrored as well (the split shank's side curves); kept in the curve file.</summary>
+        public bool Mirror { get; set; }
+
         /// <summary>The file the curves were loaded from or last saved to; null before either.</summary>
         public string FilePath { get; private set; }
 
@@ -75,7 +78,7 @@ namespace EvroTra.Geometry.RGCurves
                     var knots = e.GetElementsByTagName("Knot").Cast<XmlElement>().Select(k => double.Parse(k.InnerText, CultureInfo.InvariantCulture));
                     curves.Add(new NurbsCurve(degree, points.ToList(), knots.ToList()));
                 }
-                return new RgMultipleCurve(curves, root.GetAttribute("Name")) { FilePath = path };
+                return new RgMultipleCurve(curves, root.GetAttribute("Name")) { FilePath = path, Mirror = root.GetAttribute("Mirror") == "true" };
             }
             catch (System.Exception e) when (e is IOException || e is XmlException || e is System.FormatException || e is System.IndexOutOfRangeException || e is System.NullReferenceException)
             {
@@ -95,6 +98,7 @@ namespace EvroTra.Geometry.RGCurves
                 writer.WriteStartDocument();
                 writer.WriteStartElement(typeof(RgMultipleCurve).Name);
                 writer.WriteAttributeString("Name", Name ?? string.Empty);
+                writer.WriteAttributeString("Mirror", Mirror ? "true" : "false");
                 foreach (Curve curve in Curves.Where(c => c != null))
                 {
                     NurbsCurve nurbs = curve.ToNurbsCurve();

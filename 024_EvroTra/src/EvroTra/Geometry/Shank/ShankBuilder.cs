@@ -99,7 +99,7 @@ namespace EvroTra.Geometry.Shank
                 Plane a = generator.Planes[i - 1], b = generator.Planes[i];
                 var plane = new Plane((a.Origin + b.Origin) / 2, a.XAxis, a.YAxis);
                 var prong = new Prong(new ProngParameters(plane, prongs.Height, prongs.Depth, prongs.Radius, prongs.CapHeight, prongs.Shape));
-                if (prong.ComputeProng()) Prongs.Add(new List<Prong> { prong });
+                if (prong.ComputeProng() != null) Prongs.Add(new List<Prong> { prong });
             }
         }
 

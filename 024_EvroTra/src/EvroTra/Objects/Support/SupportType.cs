@@ -7,13 +7,16 @@ namespace EvroTra.Objects.Support
         Single,
         Post,
         Column,
-        Cylinder,
         Conical,
         Collet,
         ConicCollet,
         Branch,
-        DirectBend,
-        Point2Point,
-        SupportTypeV2
+
+        // The names the support handles give their kinds: a single support is the panel's cylinder, the
+        // support of the second version its collet, the bent support its conic collet, the point-to-point its post.
+        Cylinder = Single,
+        SupportTypeV2 = Collet,
+        DirectBend = ConicCollet,
+        Point2Point = Post
     }
 }

@@ -6,9 +6,15 @@ namespace EvroTra.Tools.ZipFiles
         public enum ErrorType
         {
             None,
-            NetworkError
+            NetworkError,
+            Error
         }
 
         public ErrorType Error { get; set; }
+
+        /// <summary>The server's answer when the request failed.</summary>
+        public string Response { get; set; }
+
+        public bool Succes { get; set; }
     }
 }

@@ -33,6 +33,7 @@ using Register = EvroTra.Tools.Register;
 
 namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 {
+    using Transform = Rhino.Geometry.Transform;
     /// <summary>
     /// Registers the panel with Rhino's command style so the commands it sends to the command line
     /// run in script mode.

@@ -15,6 +15,13 @@ namespace EvroTra.Geometry.EternityRing.Parameters
         public double Rotation { get; set; }
         public double OffsetHorizontal { get; set; }
         public double OffsetVertical { get; set; }
+        public double HeightOfRail { get => Height; set => Height = value; }
+        public double DistanceBetweenRails { get; set; }
+        public int NumberRails { get; set; } = 1;
+        /// <summary>Space between the gems' girdle and the top rail.</summary>
+        public double HeightUnderGirdle { get; set; }
+        /// <summary>Offset of the rail's outer edge from the gem's girdle outline.</summary>
+        public double Offset { get; set; }
 
         public new EternityRingRailParameters Duplicate()
         {

@@ -1,4 +1,6 @@
 using System;
+using EvroTra.Geometry;
+using Rhino.Geometry;
 
 namespace EvroTra.Geometry.EternityRing.Parameters
 {
@@ -11,6 +13,13 @@ namespace EvroTra.Geometry.EternityRing.Parameters
         public ProfileParameters ProfileBottom { get; set; }
         /// <summary>Number of blocks the band is built in (0: one piece).</summary>
         public int ShankBlocks { get; set; }
+        public Plane ShankPlane { get; set; } = Plane.WorldXY;
+        public double Diameter { get => Radius * 2.0; set => Radius = value / 2.0; }
+        public ProfileParameters ProfileParametersSides { get => ProfileSide; set => ProfileSide = value; }
+        public ProfileParameters ProfileParametersBottom { get => ProfileBottom; set => ProfileBottom = value; }
+        public RingRegion RingRegion { get; set; }
+        /// <summary>The ring size (in the region's sizes) the diameter was taken from.</summary>
+        public string RingSize { get; set; }
 
         public EternityRingShankParameters Duplicate()
         {

@@ -19,6 +19,11 @@ namespace EvroTra.Geometry.EternityRing.Parameters
             Width = other.Width;
             Height = other.Height;
             ProfileTemplateCurve = other.ProfileTemplateCurve?.Duplicate();
+            RotationH = other.RotationH;
+            RotationV = other.RotationV;
+            PositionH = other.PositionH;
+            PositionV = other.PositionV;
+            Thickness = other.Thickness;
         }
 
         public RGCurve ProfileTemplateCurve { get; set; }
@@ -27,6 +32,14 @@ namespace EvroTra.Geometry.EternityRing.Parameters
         public double Height { get; set; }
         /// <summary>How far the section is sunk below its place (depth offset).</summary>
         public double OffsetDepth { get; set; }
+        /// <summary>Turn of the section (degrees), horizontal (H) and vertical (V).</summary>
+        public double RotationH { get; set; }
+        public double RotationV { get; set; }
+        /// <summary>Shift of the section in its plane, horizontal (H) and vertical (V).</summary>
+        public double PositionH { get; set; }
+        public double PositionV { get; set; }
+        /// <summary>Wall thickness of a hollow section; 0 for a solid one.</summary>
+        public double Thickness { get; set; }
 
         public ProfileParameters Duplicate() => new ProfileParameters(this);
 

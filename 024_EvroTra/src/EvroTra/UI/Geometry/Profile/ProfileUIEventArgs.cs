@@ -3,17 +3,17 @@ using EvroTra.Geometry.EternityRing.Parameters;
 
 namespace EvroTra.UI.Geometry.Profile
 {
-    /// <summary>A profile changed by its gumballs: the new parameters and the change from the previous ones.</summary>
+    /// <summary>A profile changed by one of its gumballs (Sender) or selected: the new parameters and the change from the previous ones.</summary>
     public class ProfileUIEventArgs : EventArgs
     {
-        public ProfileUIEventArgs(ProfileUI sender, ProfileParameters parameters, ProfileParameters increment)
+        public ProfileUIEventArgs(Sender sender, ProfileParameters parameters, ProfileParameters increment)
         {
             Sender = sender;
             ProfileParameters = parameters;
             IncrementalProfileParameters = increment;
         }
 
-        public ProfileUI Sender { get; private set; }
+        public Sender Sender { get; private set; }
         public ProfileParameters ProfileParameters { get; private set; }
         public ProfileParameters IncrementalProfileParameters { get; private set; }
     }
