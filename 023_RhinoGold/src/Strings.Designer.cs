@@ -621,5 +621,23 @@ namespace RhinoGold {
                 return ResourceManager.GetString("RunSelectUntrimmedSurface", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to NoBackground.png.
+        /// </summary>
+        internal static string NoBackground {
+            get {
+                return ResourceManager.GetString("NoBackground", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Images (*.jpg;*.png)|*.jpg;*.png.
+        /// </summary>
+        internal static string OpenFileDialogFilter {
+            get {
+                return ResourceManager.GetString("OpenFileDialogFilter", resourceCulture);
+            }
+        }
     }
 }

@@ -83,6 +83,8 @@ namespace EvroTra
         /// <summary>Whether tools may run booleans on the objects they make (the pattern tool turns it off).</summary>
         public bool BooleanObjects { get; set; }
         public string TripodName { get; set; }
+        /// <summary>The font of the texts the tools write (layout titles).</summary>
+        public string MasterText { get; set; } = "Arial";
         public bool Analytics { get; set; }
         public string AnalyticsEmail { get; set; }
         public bool ReleaseCandidate { get; set; }

@@ -178,6 +178,10 @@ namespace Rhino.DocObjects.Tables
 
         public Guid AddText(TextEntity text, ObjectAttributes attributes) => Add(text, attributes);
 
+        /// <summary>A text of the given font, height and style, justified at its bottom left.</summary>
+        public Guid AddText(string text, Plane plane, double height, string fontName, bool bold, bool italic) =>
+            AddText(text, plane, height, fontName, bold, italic, TextJustification.BottomLeft, null);
+
         /// <summary>A text of the given height on the plane (the stand-in's text keeps no font or style).</summary>
         public Guid AddText(string text, Plane plane, double height, string fontName, bool bold, bool italic, TextJustification justification, ObjectAttributes attributes) =>
             Add(new TextEntity { PlainText = text, Plane = plane, TextHeight = height, Justification = justification }, attributes);
