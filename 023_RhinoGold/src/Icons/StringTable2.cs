@@ -10,5 +10,11 @@ namespace Icons
         {
             return string.Empty;
         }
+
+        /// <summary>The name of an interface kept in the hidden table; it reads as empty like the strings.</summary>
+        public static string GetInterfaceName()
+        {
+            return string.Empty;
+        }
     }
 }

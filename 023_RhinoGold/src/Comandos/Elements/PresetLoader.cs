@@ -558,14 +558,14 @@ namespace RhinoGold.Comandos.Elements
                 param.SetMainCurve(convertedCurve);
 
                 Basket basket = new Basket() { Parameters = param };
-                basket.Compute(false);
+                basket.Compute(ComputeMode.FinalOBJ);
 
                 if (basket.GeometryResult != null)
                 {
                     List<Guid> gemsOnBasket = new List<Guid>();
-                    List<BasketRingObject> basketObjects = new List<BasketRingObject>();
+                    List<BasketObject> basketObjects = new List<BasketObject>();
 
-                    foreach (GeometryBase geom in basket.GeometryResult)
+                    foreach (GeometryBase geom in basket.Parts)
                     {
                         Brep geometry = null;
 
@@ -586,7 +586,7 @@ namespace RhinoGold.Comandos.Elements
 
                         if (geometry != null)
                         {
-                            BasketRingObject proObject = new BasketRingObject(basket.Parameters, geometry, null, Plane.WorldZX, _region.Name, _ringSize);
+                            BasketObject proObject = new BasketObject(Guid.Empty, basket.Parameters, geometry);
                             _objectsInserted.Add(AddRhinoObjectMetal(proObject, _metalMaterial));
                             basketObjects.Add(proObject);
                             gemsOnBasket.Add(proObject.Id);
@@ -595,7 +595,7 @@ namespace RhinoGold.Comandos.Elements
 
                      // Each basket piece keeps the ids of its siblings, excluding its own, so the
                      // pieces can find each other.
-                     foreach (BasketRingObject basketObject in basketObjects)
+                     foreach (BasketObject basketObject in basketObjects)
                      {
                          List<Guid> otherIds = new List<Guid>(gemsOnBasket);
                          otherIds.Remove(basketObject.Id);
@@ -639,14 +639,14 @@ namespace RhinoGold.Comandos.Elements
 
                 param.SetMainCurve(mainGem.Gem.GetGemCurve());
                 Basket basket = new Basket() { Parameters = param };
-                basket.Compute(false);
+                basket.Compute(ComputeMode.FinalOBJ);
 
                 if(basket.GeometryResult != null)
                 {
                     List<Guid> gemsOnBasket = new List<Guid>();
                     List<BasketObject> basketObjects = new List<BasketObject>();
 
-                    foreach (GeometryBase geom in basket.GeometryResult)
+                    foreach (GeometryBase geom in basket.Parts)
                     {
                         Brep geometry = null;
 
@@ -665,7 +665,7 @@ namespace RhinoGold.Comandos.Elements
 
                         if (geometry != null)
                         {
-                            BasketObject proObject = new BasketObject(idMainGem, basket.Parameters, geometry, null);
+                            BasketObject proObject = new BasketObject(idMainGem, basket.Parameters, geometry);
                             _objectsInserted.Add(AddRhinoObjectMetal(proObject, _metalMaterial));
                             basketObjects.Add(proObject);
                             gemsOnBasket.Add(proObject.Id);
@@ -849,7 +849,7 @@ namespace RhinoGold.Comandos.Elements
             }
 
             TextRingParameters param = new TextRingParameters(ring.Parameters);
-            TextRingBuild build = new TextRingBuild();
+            ProngObjectPlaceholder build = new ProngObjectPlaceholder();
             build.Parameters = param;
             // An empty word is replaced by a fixed sample word so the text ring always has letters
             // to build.
@@ -860,11 +860,11 @@ namespace RhinoGold.Comandos.Elements
             if (build.Parameters.RingRadius == 0)
                 return false;
 
-            TextRingGeometry testA = build.GetGeometry();
+            RebuildResult testA = build.UpdatePreview();
             // Success depends on Letters being produced, not on the returned geometry.
-            if (build.Letters != null)
+            if (build.PreviewBrep != null)
             {
-                TextRingObject textRingObj = new TextRingObject(build.Parameters, _region.Name, _ringSize, build.Letters);
+                TextRingObject textRingObj = new TextRingObject(build.Parameters, _region.Name, _ringSize, build.PreviewBrep);
                 _objectsInserted.Add(AddRhinoObjectMetal(textRingObj, _metalMaterial));
                 return true;
             }
@@ -899,7 +899,7 @@ namespace RhinoGold.Comandos.Elements
                 param.RoundBailId = AddRhinoBrepObjectMetal(bailObject.RoundBailBrep, _metalMaterial);
             }
 
-            BailObject bailObj = new BailObject(param, bailObject.MainBrep);
+            BailBrepObject bailObj = new BailBrepObject(param, bailObject.MainBrep);
             _objectsInserted.Add(AddRhinoObjectMetal(bailObj, _metalMaterial));
             return true;
         }
@@ -1276,18 +1276,16 @@ namespace RhinoGold.Comandos.Elements
             if (text != null)
             {
                 TextPendantParameters reference = new TextPendantParameters();
-                TextPendantBuild pendantBuild = new TextPendantBuild();
+                TextPendantModel pendantBuild = new TextPendantModel();
 
                 reference = text.Parameters;
-                pendantBuild.Parameters = reference;
-                pendantBuild.Parameters.Word = !String.IsNullOrEmpty(_word) ? _word : "sext";
+                pendantBuild.currentParameters = reference;
+                pendantBuild.currentParameters.Word = !String.IsNullOrEmpty(_word) ? _word : "sext";
 
-                bool geomTextOK = pendantBuild.GetGeometry();
-
-                pendantBuild.SetGemsPositions(true);
+                pendantBuild.GenerateNewData(false);
 
                 // Only the first translated brep becomes the pendant object.
-                TextPendantObject txtPdntObject = new TextPendantObject(reference, pendantBuild.BrepTranslated[0]);
+                TextPendantObject txtPdntObject = new TextPendantObject(reference, pendantBuild.objectsDataJewel[0]);
 
                 _objectsInserted.Add(AddRhinoObjectMetal(txtPdntObject, _metalMaterial));
                 return true;

@@ -37,7 +37,7 @@ namespace EvroTra.Objects
         }
 
         public BasketParameters Parameters { get; private set; }
-        public List<Guid> OtherObjectIds { get; private set; }
+        public List<Guid> OtherObjectIds { get; set; }
 
         public Guid GetMotherID() => motherID;
 

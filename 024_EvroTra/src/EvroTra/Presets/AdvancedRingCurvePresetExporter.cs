@@ -18,7 +18,7 @@ namespace EvroTra.Presets
     /// </summary>
     public class AdvancedRingCurvePresetExporter
     {
-        const string FileExtension = ".xml";
+        public const string FileExtension = ".xml";
 
         readonly string _name;
         readonly AdvancedRingCurvePreset _preset;

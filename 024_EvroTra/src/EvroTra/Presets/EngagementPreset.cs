@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -6,6 +7,8 @@ using System.Xml.Linq;
 using EvroTra.Geometry;
 using EvroTra.Geometry.ChannelCutter;
 using EvroTra.Geometry.Shank;
+using EvroTra.Objects;
+using Rhino.Geometry;
 
 namespace EvroTra.Presets
 {
@@ -40,6 +43,40 @@ namespace EvroTra.Presets
         public List<EngagementTopElementPreset> TopElements { get; private set; }
         /// <summary>The top elements read from a file: each element's preset XML, gem plane origin and central flag.</summary>
         public List<XElement> SavedTopElements { get; private set; } = new List<XElement>();
+
+        /// <summary>
+        /// Adds the preset's ring part to the active document at the build's radius: its shank with the shank's gems
+        /// (the side gems), or its ring by curve. The top elements are kept as saved preset XML and are not rebuilt here.
+        /// </summary>
+        public bool GetObjects(EngagementBuildParameters build, ref Guid engagementId, ref List<Guid> sideHoles, ref List<Guid> sideMetals, ref List<Guid> gems)
+        {
+            sideHoles = sideHoles ?? new List<Guid>();
+            sideMetals = sideMetals ?? new List<Guid>();
+            gems = gems ?? new List<Guid>();
+            if (build == null || build.ShankRadius <= 0) return false;
+            if (Shank != null)
+            {
+                ShankParameters2 parameters = Shank.Duplicate();
+                parameters.Shank.Radius = build.ShankRadius;
+                var builder = new ShankBuilder(parameters);
+                builder.GenerateShank(ShankBuilder.ShankBuilderArgs.All);
+                if (builder.Geometry == null) return false;
+                builder.AddGems();
+                foreach (GemObject gem in builder.Gems)
+                    gems.Add(Tools.Objects.AddObjectToTheDocument(gem, build.GemMaterial));
+                var shank = new ShankObject(builder.Parameters.Duplicate(), new List<Guid>(gems), new List<Guid>(), builder.Geometry, null, null, builder.Parameters.Plane);
+                engagementId = Tools.Objects.AddObjectToTheDocument(shank, build.MetalMaterial);
+            }
+            else if (RingByCurve != null)
+            {
+                RingByCurveParameters parameters = RingByCurve.Duplicate();
+                parameters.Diameter = build.ShankRadius * 2;
+                var ring = new RingByCurve(parameters, Plane.WorldXY);
+                if (ring.BrepRing == null) return false;
+                engagementId = Tools.Objects.AddObjectToTheDocument(new RingByCurveObject(ring, ring.BrepRing), build.MetalMaterial);
+            }
+            return engagementId != Guid.Empty;
+        }
 
         static string Text(double v) => v.ToString(CultureInfo.InvariantCulture);
 

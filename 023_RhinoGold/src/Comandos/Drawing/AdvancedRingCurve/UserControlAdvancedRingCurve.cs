@@ -596,7 +596,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
             var image = EvroTra.Tools.Graphical.GetConduitObjectsPreview(objXYZ, true);
             var export = new AdvancedRingCurvePresetExporter(text, designControl.Points, designControl.Curves,
                 _mirrored.Value, r, image, this._originPlane.IsValid?this._originPlane:Plane.WorldZX);
-            var fName = $"{text}{BelronixTools.Extension}";
+            var fName = $"{text}{AdvancedRingCurvePresetExporter.FileExtension}";
             var fullPath = System.IO.Path.Combine(RhinoGoldSettings.Settings.FolderPresetsAdvancedRingCurve, fName);
             // An existing preset file with the same name is overwritten only if the user answers
             // Yes.

@@ -56,7 +56,7 @@ namespace RhinoGold.Comandos.File.TechReport
                     (sender, args) =>
                     {
                         var commandRunned =
-                            RhinoApp.RunScript(PlugIn.TechnicalConstructionReportCloseBothPagesCmd.CommandEnglishName,
+                            RhinoApp.RunScript(TechnicalConstructionReportCloseBothPagesCmd.CommandEnglishName,
                                 false);
                     }),
 
