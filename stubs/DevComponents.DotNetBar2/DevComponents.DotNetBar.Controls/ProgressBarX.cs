@@ -6,6 +6,12 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class ProgressBarX : ProgressBar
     {
+        /// <summary>Like the suite's bar, it takes a transparent back colour.</summary>
+        public ProgressBarX()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool TextVisible { get; set; }
         /// <summary>Marquee: the bar runs without a value (the progress bar's marquee style).</summary>
