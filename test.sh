@@ -6,12 +6,22 @@ dotnet build All.sln -nologo -v q -clp:ErrorsOnly
 runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)"
 export MONO_IOMAP=all
 set +e
-xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -xml bin/TestResults.xml
+rm -f bin/TestResults*.xml
+# The jewellery plug-in's host tests run one class per process: many host runs with their windows in one Mono process
+# have crashed it natively.
+xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -nonamespace Tests.RhinoGold -xml bin/TestResults.xml
 code=$?
+for class in $(sed -n 's/^ *public class \([A-Za-z]*\).*/\1/p' tests/023_RhinoGold/*.cs); do
+  xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -class "Tests.RhinoGold.$class" -xml "bin/TestResults.$class.xml" || code=1
+done
 set -e
 python3 - <<'PY'
-import xml.etree.ElementTree as ET
-a = ET.parse("bin/TestResults.xml").getroot().find("assembly")
-print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {a.get('skipped')} skipped")
+import glob, xml.etree.ElementTree as ET
+t = {"passed": 0, "failed": 0, "skipped": 0}
+for f in glob.glob("bin/TestResults*.xml"):
+    a = ET.parse(f).getroot().find("assembly")
+    t["passed"] += int(a.get("passed")); t["skipped"] += int(a.get("skipped"))
+    t["failed"] += int(a.get("failed")) + int(a.get("errors", 0))
+print(f"{t['passed']} passed, {t['failed']} failed, {t['skipped']} skipped")
 PY
 exit $code

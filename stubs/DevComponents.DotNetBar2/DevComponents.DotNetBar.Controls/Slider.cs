@@ -5,6 +5,12 @@ namespace DevComponents.DotNetBar.Controls
 {
     public class Slider : TrackBar
     {
+        public Slider()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            Maximum = 100;
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool FocusCuesEnabled { get; set; } = true;
         public eDotNetBarStyle Style { get; set; }

@@ -80,7 +80,7 @@ namespace DevComponents.DotNetBar
                 _strip.Items.Add(button);
             }
             if (_selected != null && Tabs.IndexOf(_selected) < 0)
-                SelectedTab = null;
+                _selected = null; // losing every tab leaves no selection; no tab-changed event is raised for it
             if (_selected == null && Tabs.Count > 0)
                 SelectedTab = Tabs[0] as SuperTabItem;
             else

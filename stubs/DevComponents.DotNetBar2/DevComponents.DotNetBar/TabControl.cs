@@ -1,8 +1,11 @@
 // Stand-in for DevComponents.DotNetBar.TabControl (DotNetBar control suite): a tab control.
 namespace DevComponents.DotNetBar
 {
-    public class TabControl : System.Windows.Forms.TabControl
+    public class TabControl : System.Windows.Forms.TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public TabControl()
         {
             Tabs = new TabsCollection(this);
@@ -65,6 +68,12 @@ namespace DevComponents.DotNetBar
             {
                 if (value is System.Windows.Forms.TabPage)
                     base.Add(value);
+            }
+
+            public override void SetChildIndex(System.Windows.Forms.Control child, int newIndex)
+            {
+                if (child is System.Windows.Forms.TabPage)
+                    base.SetChildIndex(child, newIndex);
             }
         }
 

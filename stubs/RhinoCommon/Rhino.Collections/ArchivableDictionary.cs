@@ -13,10 +13,11 @@ namespace Rhino.Collections
         readonly Dictionary<string, object> _items = new Dictionary<string, object>();
 
         public ArchivableDictionary() { }
-        public ArchivableDictionary(UserData parentUserData) { ParentUserData = parentUserData; }
+        public ArchivableDictionary(UserData parentUserData) { _parentUserData = parentUserData; }
         public ArchivableDictionary(int version, string name) { Version = version; Name = name; }
 
-        public UserData ParentUserData { get; }
+        [NonSerialized] readonly UserData _parentUserData; // the object's user data is not saved with the archive
+        public UserData ParentUserData => _parentUserData;
         public int Version { get; set; }
         public string Name { get; set; }
         public int Count => _items.Count;

@@ -15,6 +15,13 @@ namespace Rhino.DocObjects.Tables
 
         public ConstructionPlane this[int index] => m_planes[index];
 
+        /// <summary>Saves a plane under a name (as the host's NamedCPlane command does); returns its index.</summary>
+        public int Add(string name, Rhino.Geometry.Plane plane)
+        {
+            m_planes.Add(new ConstructionPlane { Name = name, Plane = plane });
+            return m_planes.Count - 1;
+        }
+
         public IEnumerator<ConstructionPlane> GetEnumerator()
         {
             return m_planes.GetEnumerator();

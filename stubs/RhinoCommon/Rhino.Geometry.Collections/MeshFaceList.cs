@@ -6,6 +6,7 @@ using System.Linq;
 
 namespace Rhino.Geometry.Collections
 {
+    [System.Serializable]
     public class MeshFaceList : IEnumerable<MeshFace>
     {
         readonly Mesh _mesh;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 namespace Rhino.Geometry.Collections
 {
+    [System.Serializable]
     public class MeshFaceNormalList : IEnumerable<Vector3f>
     {
         readonly Mesh _mesh;

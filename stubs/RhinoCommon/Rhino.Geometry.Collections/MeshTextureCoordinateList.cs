@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace Rhino.Geometry.Collections
 {
+    [System.Serializable]
     public class MeshTextureCoordinateList
     {
         readonly Mesh _mesh;

@@ -4,6 +4,7 @@ using System.Drawing;
 
 namespace Rhino.Geometry.Collections
 {
+    [System.Serializable]
     public class MeshVertexColorList
     {
         readonly List<Color> _colors = new List<Color>();

@@ -6,6 +6,7 @@ using System.Linq;
 
 namespace Rhino.Geometry.Collections
 {
+    [System.Serializable]
     public class MeshVertexList : IEnumerable<Point3f>
     {
         readonly Mesh _mesh;

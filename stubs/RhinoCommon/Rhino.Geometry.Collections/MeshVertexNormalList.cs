@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 namespace Rhino.Geometry.Collections
 {
+    [System.Serializable]
     public class MeshVertexNormalList : IEnumerable<Vector3f>
     {
         readonly Mesh _mesh;
@@ -20,6 +21,8 @@ namespace Rhino.Geometry.Collections
         /// <summary>Each vertex normal is the unitized sum of the area-weighted normals of its faces.</summary>
         public bool ComputeNormals()
         {
+            if (_mesh.FaceNormals.Count != _mesh.Faces.Count)
+                _mesh.FaceNormals.ComputeFaceNormals();
             var sums = new Vector3d[_mesh.Vertices.Count];
             foreach (var f in _mesh.Faces)
             {

@@ -206,6 +206,14 @@ namespace Rhino.Geometry.Intersect
             return true;
         }
 
+        /// <summary>The kernel's brep/brep intersection: the stand-in finds none.</summary>
+        public static bool BrepBrep(Brep brepA, Brep brepB, double tolerance, out Curve[] intersectionCurves, out Point3d[] intersectionPoints)
+        {
+            intersectionCurves = new Curve[0];
+            intersectionPoints = new Point3d[0];
+            return true;
+        }
+
         public static bool BrepPlane(Brep brep, Plane plane, double tolerance, out Curve[] intersectionCurves, out Point3d[] intersectionPoints)
         {
             intersectionCurves = new Curve[0];

@@ -36,6 +36,9 @@ namespace Rhino.Geometry
         /// <summary>The face's surface, untrimmed (a copy of the stand-in face).</summary>
         public Surface DuplicateSurface() => (Surface)DuplicateShallowCore();
 
+        /// <summary>The surface under the face (the stand-in face is its own surface).</summary>
+        public Surface UnderlyingSurface() => this;
+
         public PointFaceRelation IsPointOnFace(double u, double v) => PointFaceRelation.Exterior;
 }
 }

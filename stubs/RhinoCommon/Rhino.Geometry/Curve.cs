@@ -539,6 +539,17 @@ namespace Rhino.Geometry
         public Curve Simplify(CurveSimplifyOptions options, double distanceTolerance, double angleToleranceRadians) => DuplicateCurve();
 
         /// <summary>Shortens the curve by a length at one or both ends; null when nothing would be left.</summary>
+        /// <summary>The curve lengthened at the given ends by straight lines along its end tangents (each style drawn as lines).</summary>
+        public Curve Extend(CurveEnd side, double length, CurveExtensionStyle style)
+        {
+            var parts = new List<Curve>();
+            if (side == CurveEnd.Start || side == CurveEnd.Both) parts.Add(new LineCurve(PointAtStart - TangentAtStart * length, PointAtStart));
+            parts.Add(DuplicateCurve());
+            if (side == CurveEnd.End || side == CurveEnd.Both) parts.Add(new LineCurve(PointAtEnd, PointAtEnd + TangentAtEnd * length));
+            var joined = JoinCurves(parts);
+            return joined != null && joined.Length == 1 ? joined[0] : null;
+        }
+
         public Curve Trim(CurveEnd side, double length)
         {
             var total = GetLength();

@@ -1,6 +1,7 @@
 // Stand-in for RhinoCommon's Rhino.Geometry.Point2f: a 2D point in single precision (texture coordinates).
 namespace Rhino.Geometry
 {
+    [System.Serializable]
     public struct Point2f
     {
         public Point2f(float x, float y)

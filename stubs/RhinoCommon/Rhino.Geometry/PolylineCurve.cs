@@ -50,6 +50,9 @@ namespace Rhino.Geometry
 
         public override NurbsCurve ToNurbsCurve() => new NurbsCurve(1, _points, Enumerable.Range(0, _points.Count).Select(i => (double)i));
 
+        /// <summary>One line per span of the polyline.</summary>
+        public override Curve[] DuplicateSegments() => Enumerable.Range(0, Math.Max(0, _points.Count - 1)).Select(i => (Curve)new LineCurve(new Line(_points[i], _points[i + 1]), i, i + 1)).ToArray();
+
         protected override GeometryBase DuplicateShallowCore() => new PolylineCurve(_points);
         public PolylineCurve(PolylineCurve other) : this(other._points) { }
     }

@@ -147,12 +147,14 @@ namespace Rhino
             method.DynamicInvoke(args);
         }
 
-        /// <summary>Each handler runs in turn; one that throws is reported and the others still run, as the host does.</summary>
+        /// <summary>Each handler runs in turn, once per start of the host; one that throws is reported and the others still run, as the host does.</summary>
         internal static void RaiseInitialized()
         {
-            if (Initialized == null)
+            var handlers = Initialized;
+            Initialized = null;
+            if (handlers == null)
                 return;
-            foreach (EventHandler handler in Initialized.GetInvocationList())
+            foreach (EventHandler handler in handlers.GetInvocationList())
             {
                 try { handler(null, EventArgs.Empty); }
                 catch (Exception ex) { WriteLine("Initialized handler " + handler.Method.DeclaringType + "." + handler.Method.Name + " failed: " + ex.GetType().Name + ": " + ex.Message); }

@@ -1010,6 +1010,7 @@ namespace RhinoGold.UI.Panels {
             // imageListTree
             // 
             this.imageListTree.ImageStream = (ImageListStreamer)resources.GetObject(StringTable2.ReadString(36318));
+            if (this.imageListTree.Images.Count == 0) this.imageListTree.Images.AddStrip(new Bitmap(48, 16)); // the art's resource name is hidden: three blank placeholders
             this.imageListTree.TransparentColor = Color.Transparent;
             this.imageListTree.Images.SetKeyName(0, "Model");
             this.imageListTree.Images.SetKeyName(1, "RG");

@@ -577,7 +577,8 @@ namespace RhinoGold.UI.Panels
             {
                 // A missing icon falls back to a placeholder, so every item has an image under its
                 // key.
-                this.imageListListViewMaterials.Images.Add(Material.ID.ToString(), Material.Icon ?? Resources.Background_quadrats);
+                var icon = Material.Icon ?? Resources.Background_quadrats;
+                if (icon != null) this.imageListListViewMaterials.Images.Add(Material.ID.ToString(), icon);
         
                 // ImageKey is the material ID. It picks the icon added above under the same key
                 // and is what SelectedMaterial parses back; Tag feeds GetSelectedMaterial.

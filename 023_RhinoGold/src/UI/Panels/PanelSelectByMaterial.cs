@@ -705,6 +705,7 @@ namespace RhinoGold.UI.Panels
             // _ImageList
             // 
             this._ImageList.ImageStream = (ImageListStreamer)resources.GetObject("_ImageList.ImageStream");
+            if (this._ImageList.Images.Count == 0) this._ImageList.Images.AddStrip(new Bitmap(32, 16)); // the art is missing: two blank placeholders
             this._ImageList.TransparentColor = Color.Transparent;
             this._ImageList.Images.SetKeyName(0, "ROOT");
             this._ImageList.Images.SetKeyName(1, "");

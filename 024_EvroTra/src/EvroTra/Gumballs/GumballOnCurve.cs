@@ -27,7 +27,7 @@ namespace EvroTra.Gumballs
     public event EventHandler OnDragging;
 
     public GumballOnCurve(Curve curve)
-      : this(curve, curve.Domain.Min)
+      : this(curve, curve == null ? 0 : curve.Domain.Min)
     {
     }
 

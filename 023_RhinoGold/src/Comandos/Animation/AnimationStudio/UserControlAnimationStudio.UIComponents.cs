@@ -207,7 +207,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
             ButtonXDuration.Dispose();
             buttonFreeStepAdd.Dispose();
 
-            animationBuilder.Dispose();
+            animationBuilder?.Dispose();
 
             DisplayPipeline.CalculateBoundingBox -= IncludePreviewBoundingBox;
             DisplayPipeline.DrawOverlay -= DrawPathOverlay;

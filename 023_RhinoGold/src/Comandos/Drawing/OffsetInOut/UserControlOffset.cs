@@ -48,8 +48,8 @@ namespace RhinoGold.Comandos.Drawing.OffsetInOut
 
             // Both colours start from the layer at index ActiveCount in the layer table, and both
             // pickers are set to the same colour.
-            _colorOutside = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount].Color;
-            _colorInside = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount].Color;
+            _colorOutside = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount - 1].Color;
+            _colorInside = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount - 1].Color;
 
             _colorPicker_Outside.SelectedColor = _colorOutside;
             _colorPicker_Inside.SelectedColor = _colorInside;

@@ -183,8 +183,8 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
         {
             // Gems hidden during editing are shown first, so they reappear on cancel and are
             // visible before AddGemsToDocument replaces or deletes them. _objectsToDelete is
-            // created in the Load handler, so this expects Load to have run.
-            _objectsToDelete.ForEach(id => RhinoDoc.ActiveDoc.Objects.Show(id, true));
+            // created in the Load handler; a control refused before it loads has none.
+            _objectsToDelete?.ForEach(id => RhinoDoc.ActiveDoc.Objects.Show(id, true));
             if (addToDoc)
                 AddGemsToDocument();
             // Drag handlers are detached before the gumballs are disposed so no drag can recompute

@@ -241,6 +241,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             this.addGemIcon.Name = "addGemIcon";
             layout.Controls.Add(this.addGemIcon);
             this.channelTypeCombo.Name = "channelTypeCombo";
+            this.channelTypeCombo.Items.AddRange(new object[] { nameof(ChannelAlternate), nameof(ChannelDefault), nameof(BridgedChannel) });
             layout.Controls.Add(this.channelTypeCombo);
             var savePresetButton = new DevComponents.DotNetBar.ButtonX { Name = "savePresetButton", Text = RGLocalization.Localize.sSave };
             savePresetButton.Click += this.SavePreset;

@@ -25,13 +25,13 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 
         #region Interface
 
-        /// <summary>Creates the panel's controls (every control field of this class) and places the inputs on the advanced tab.</summary>
+        /// <summary>Creates the panel's controls (every control and tab field of this class) and places the inputs on the advanced tab.</summary>
         private void Interface_Control()
         {
             components = new Container();
             foreach (FieldInfo field in typeof(SplitShankControl2).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
-                if (field.GetValue(this) == null && typeof(Component).IsAssignableFrom(field.FieldType) && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                if (field.GetValue(this) == null && (typeof(Component).IsAssignableFrom(field.FieldType) || field.FieldType == typeof(DevComponents.DotNetBar.TabItem)) && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
                     field.SetValue(this, Activator.CreateInstance(field.FieldType));
             }
             var layout = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };

@@ -111,7 +111,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
 
             if (addToDoc == false)
             {
-                if (_GeneratedObjectsIds.Count > 0)
+                if (_GeneratedObjectsIds?.Count > 0)
                 {
                     RhinoDoc doc = RhinoDoc.ActiveDoc;
                     var ot = doc?.Objects;

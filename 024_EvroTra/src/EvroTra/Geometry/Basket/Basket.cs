@@ -40,7 +40,7 @@ namespace EvroTra.Geometry.Basket
             {
                 var length = p.MainCurve.GetLength();
                 var stepY = p.CopiesY > 1 ? p.Height / p.CopiesY : 0;
-                var ts = p.MainCurve.DivideByCount(Math.Max(1, p.CopiesX), !p.MainCurve.IsClosed);
+                var ts = p.MainCurve.DivideByCount(Math.Max(1, p.CopiesX), true)?.Take(Math.Max(1, p.CopiesX)).ToArray();
                 if (ts != null)
                     for (int j = 0; j < p.CopiesY; j++)
                         foreach (var t in ts)

@@ -58,8 +58,8 @@ namespace EvroTra.Geometry.Shank
             double height = Math.Max(shank.HeightBottom, RhinoMath.SqrtEpsilon);
             Curve = new Circle(BasePlane, shank.Radius + height / 2).ToNurbsCurve();
             Curves = new List<Curve> { Curve };
-            Plane frame;
-            Curve.PerpendicularFrameAt(Curve.Domain.T0, out frame);
+            // The section stands at the rail's start: its width along the finger axis, its height outward.
+            var frame = new Plane(Curve.PointAtStart, BasePlane.ZAxis, Curve.PointAtStart - BasePlane.Origin);
             Curve profile = Profile(shank, frame, height);
             Brep[] band = Brep.CreateFromSweep(Curve, profile, true, RhinoMath.SqrtEpsilon);
             Geometry = band != null && band.Length > 0 ? band[0] : null;

@@ -111,5 +111,40 @@ namespace EvroTra.Geometry.Text
             }
             Geometry = result;
         }
+
+        /// <summary>
+        /// The outlines of a character drawn height high in the font (the sans-serif font when the name is empty):
+        /// one closed polyline per contour of its glyph, in the world XY plane with y up.
+        /// </summary>
+        public static List<Curve> GetChar(char character, double height, string fontName, bool bold, bool italic)
+        {
+            var style = (bold ? System.Drawing.FontStyle.Bold : 0) | (italic ? System.Drawing.FontStyle.Italic : 0);
+            var curves = new List<Curve>();
+            var contour = new List<Point3d>();
+            Action close = () =>
+            {
+                if (contour.Count > 2)
+                    curves.Add(new PolylineCurve(new List<Point3d>(contour) { contour[0] }));
+                contour.Clear();
+            };
+            using (var family = string.IsNullOrEmpty(fontName) ? new System.Drawing.FontFamily(System.Drawing.Text.GenericFontFamilies.SansSerif) : new System.Drawing.FontFamily(fontName))
+            using (var path = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                path.AddString(character.ToString(), family, (int)style, (float)height, System.Drawing.PointF.Empty, System.Drawing.StringFormat.GenericTypographic);
+                path.Flatten();
+                var points = path.PathPoints;
+                var types = path.PathTypes;
+                for (int i = 0; i < points.Length; i++)
+                {
+                    if ((types[i] & 7) == 0)
+                        close();
+                    contour.Add(new Point3d(points[i].X, -points[i].Y, 0));
+                    if ((types[i] & 0x80) != 0)
+                        close();
+                }
+                close();
+            }
+            return curves;
+        }
     }
 }

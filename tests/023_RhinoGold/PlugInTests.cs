@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    [Collection("RhinoGold")]
+    public class PlugInTests
+    {
+        /// <summary>The plug-in loads with its commands; a panel command stops at the licence check, which refuses.</summary>
+        [Fact]
+        public void The_plug_in_loads_and_the_licence_check_refuses_a_panel_command()
+        {
+            string output;
+            using (var answers = new DialogAnswers("OK"))
+            {
+                output = RhinoGoldHost.InHost("Shank");
+                Assert.Equal(0, answers.Left);
+            }
+            Assert.Contains("Loaded plug-in RhinoGold:", output);
+            Assert.Contains("Shank: Failure", output);
+            Assert.DoesNotContain("Added", output);
+        }
+
+        /// <summary>At start the plug-in opens its five panels, and registers the commands of its own major version (CommandVersion 6).</summary>
+        [Fact]
+        public void The_start_opens_the_panels_and_registers_the_commands_of_its_version()
+        {
+            bool[] visible = null;
+            var output = RhinoGoldHost.InHost(new Action(() => visible = new[]
+            {
+                global::RhinoGold.UI.Panels.PanelCommands.Id, global::RhinoGold.UI.Panels.PanelMaterials.Id, global::RhinoGold.UI.Panels.PanelBrowser.Id,
+                global::RhinoGold.UI.Panels.PanelWeights.Id, global::RhinoGold.UI.Panels.PanelSelectByMaterial.Id
+            }.Select(id => global::Rhino.UI.Panels.IsPanelVisible(id)).ToArray()));
+            Assert.Equal(new[] { true, true, true, true, true }, visible);
+            var names = output.Split('\n').First(l => l.StartsWith("Loaded plug-in RhinoGold:")).Substring(25).Split(',').Select(n => n.Trim()).ToList();
+            Assert.Contains("CathedralRing", names);
+            Assert.Contains("TechReport", names);
+            Assert.DoesNotContain("Can not create command", output);
+        }
+
+        /// <summary>The shared-UI tools behind the licence check say the licence is missing, and stop there adding nothing.</summary>
+        [Theory]
+        [InlineData("UserFolderManager", "Failure")]
+        [InlineData("RhinoGoldMiddleButton", "Failure")]
+        [InlineData("MaterialCreator", "Failure")]
+        [InlineData("SaveAsZip", "Cancel")]
+        [InlineData("OpenAsZip", "Cancel")]
+        public void A_licensed_shared_tool_refuses_at_the_licence_check(string command, string result)
+        {
+            var output = RhinoGoldHost.InHost(command);
+            Assert.Contains(global::RGLocalization.Localize.sThereisaproblemoflicense, output);
+            Assert.Contains(command + ": " + result, output);
+            Assert.DoesNotContain("Added", output);
+        }
+
+        /// <summary>The private tools open in the tool panel only with a licence: the check shows its dialog and refuses.</summary>
+        [Theory]
+        [InlineData("PresetMaker")]
+        [InlineData("ThreeDmMaker")]
+        public void A_panel_tool_refuses_at_the_licence_dialog(string command)
+        {
+            string output;
+            using (var answers = new DialogAnswers("OK"))
+            {
+                output = RhinoGoldHost.InHost(command);
+                Assert.Equal(0, answers.Left);
+            }
+            Assert.Contains(command + ": Failure", output);
+        }
+
+        /// <summary>About and help run from their typed names, and the debug-mode switch turns debug mode on and off in turn.</summary>
+        [Fact]
+        public void About_help_and_debug_mode_run()
+        {
+            var output = RhinoGoldHost.InHost("AboutUs", "RhinoGoldHelp", "RgDebugMode", "RgDebugMode");
+            Assert.Contains("AboutUs: Success", output);
+            Assert.Contains("Help page not found: " + System.IO.Path.Combine(RhinoGoldHost.UserFolder, "Help", "index.htm"), output);
+            Assert.Contains("RhinoGoldHelp: Success", output);
+            Assert.Contains(string.Format(global::RGLocalization.Localize.sRhinogold_debug_mode_is_, global::RGLocalization.Localize.sENABLED_), output);
+            Assert.Contains(string.Format(global::RGLocalization.Localize.sRhinogold_debug_mode_is_, global::RGLocalization.Localize.sDISABLED), output);
+        }
+
+        /// <summary>Reading a document keeps the key-frame animation data of the file (the dictionary of that name) and drops any other.</summary>
+        [Fact]
+        public void Reading_a_document_keeps_its_key_frame_animation_data()
+        {
+            string kept = null, other = "not read";
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                kept = Read("KeyFrameAnimation.KeyFrameData")?.Name;
+                other = Read("Something.Else")?.Name;
+            }));
+            Assert.Equal("KeyFrameAnimation.KeyFrameData", kept);
+            Assert.Null(other);
+        }
+
+        static global::Rhino.Collections.ArchivableDictionary Read(string name)
+        {
+            var stream = new System.IO.MemoryStream();
+            new global::Rhino.FileIO.BinaryArchiveWriter(stream).WriteDictionary(new global::Rhino.Collections.ArchivableDictionary(1, name));
+            stream.Position = 0;
+            var plugIn = global::RhinoGold.RhinoGoldPlugIn.ThePlugin;
+            typeof(global::RhinoGold.RhinoGoldPlugIn).GetMethod("ReadDocument", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(plugIn, new object[] { global::Rhino.RhinoDoc.ActiveDoc, new global::Rhino.FileIO.BinaryArchiveReader(stream), new global::Rhino.FileIO.FileReadOptions() });
+            return plugIn.KeyFrameFileData;
+        }
+        /// <summary>The weights panel gives, for a selected object, the weight of each library metal from its volume and density.</summary>
+        [Fact]
+        public void The_weights_panel_weighs_the_selection_in_each_metal()
+        {
+            string metal = null, weight = null;
+            bool pennyweights = false;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                pennyweights = global::EvroTra.RhinoGoldSettings.Settings.WeightUnit != global::EvroTra.RhinoGoldSettings.WeightUnits.Grams;
+                var doc = global::Rhino.RhinoDoc.ActiveDoc;
+                var id = doc.Objects.AddMesh(global::Rhino.Geometry.Mesh.CreateFromBox(new global::Rhino.Geometry.BoundingBox(0, 0, 0, 10, 10, 10), 1, 1, 1));
+                doc.Objects.Select(id);
+                doc.Objects.UnselectAll();
+                doc.Objects.Select(id);
+                var panel = global::Rhino.UI.Panels.GetPanel<global::RhinoGold.UI.Panels.PanelWeights>(doc);
+                var grid = (System.Windows.Forms.DataGridView)typeof(global::RhinoGold.UI.Panels.PanelWeights)
+                    .GetField("m_DataGridObjects", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel);
+                metal = (string)grid.Rows[0].Cells[0].Value;
+                weight = (string)grid.Rows[0].Cells[1].Value;
+            }));
+            Assert.Equal("Gold 18K", metal);
+            var gold = global::EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K");
+            Assert.StartsWith(string.Format("{0:0.##} ", new global::EvroTra.Weight(1000, gold).GetWeightRough(pennyweights)), weight);
+        }
+        /// <summary>When the host shuts down, the plug-in saves its settings to the registry, from where the next start reads them.</summary>
+        [Fact]
+        public void Shutting_down_saves_the_settings()
+        {
+            var scooped = new Random().Next(1, 99) / 100.0;
+            RhinoGoldHost.InHost(new Action(() => global::EvroTra.RhinoGoldSettings.Settings.ComfortScooped = scooped));
+            var saved = global::IXVANOR.Register.LoadOnCu(global::EvroTra.RhinoGoldSettings.ProductAndVersionKey, "ComfortScooped");
+            Assert.Equal(scooped, double.Parse(saved, System.Globalization.CultureInfo.InvariantCulture));
+        }
+    }
+}

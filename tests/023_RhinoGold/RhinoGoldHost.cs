@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>The jewellery plug-in in the host: runs the host with RhinoGold.rhp on typed lines and test steps.</summary>
+    static class RhinoGoldHost
+    {
+        static readonly string Folder = Path.GetDirectoryName(typeof(RhinoGoldHost).Assembly.Location);
+
+        /// <summary>The user folder of the runs, holding an installed material library (the materials panel asks to reset a folder without one).</summary>
+        public static readonly string UserFolder = Path.Combine(Path.GetTempPath(), "Tests.RhinoGold");
+
+        /// <summary>The plug-in is a .rhp file, which the runtime does not probe for by name: it is the file the host loads.</summary>
+        static RhinoGoldHost()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+                new System.Reflection.AssemblyName(e.Name).Name == "RhinoGold"
+                    ? System.Reflection.Assembly.LoadFrom(Path.Combine(Folder, "RhinoGold.rhp")) : null;
+        }
+
+        /// <summary>Runs the host with the plug-in (under its skin, as the launcher starts it) on these typed lines and test steps; returns its command line output.</summary>
+        public static string InHost(params object[] items)
+        {
+            UseUserFolder();
+            var output = new StringWriter();
+            using (var signIn = new Timer { Interval = 200 })
+            {
+                // Each of the plug-in's commands first offers the account's sign-in window (no licence here): the user closes it.
+                signIn.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "LicenseDialog")?.Close();
+                signIn.Start();
+                RhinoHost.Host.Run(new[] { Path.Combine(Folder, "RhinoGoldSkin.dll"), Path.Combine(Folder, "RhinoGold.rhp") }, new HostScript(items), output);
+            }
+            return output.ToString();
+        }
+
+        /// <summary>Points the plug-in's settings at the test user folder and gives it what the installed one holds and the
+        /// tools check for: a metal and a gem material, a base curve and a ring size table.</summary>
+        static void UseUserFolder()
+        {
+            global::IXVANOR.Register.SaveOnCu(global::EvroTra.RhinoGoldSettings.ProductAndVersionKey, "FolderUserFolder", UserFolder);
+            var settings = global::EvroTra.RhinoGoldSettings.Settings;
+            settings.FolderUserFolder = UserFolder;
+            if (!HasFiles(settings.FolderMaterials))
+            {
+                new global::EvroTra.Materials.RhinoGoldMaterial { Name = "Gold 18K", MaterialType = global::EvroTra.Materials.RhinoGoldMaterialType.Metal, Density = 15.5, Family = { "Gold" } }.Save();
+                new global::EvroTra.Materials.RhinoGoldMaterial { Name = "Diamond", MaterialType = global::EvroTra.Materials.RhinoGoldMaterialType.Gem, Density = 3.52, Family = { "Gems" } }.Save();
+            }
+            if (!HasFiles(settings.FolderBaseCurves))
+                new global::EvroTra.Geometry.RGCurve(new global::Rhino.Geometry.Circle(8.5).ToNurbsCurve(), global::EvroTra.Geometry.RGCurve.CurveType.BaseCurve, "Round").Save(false);
+            if (!HasFiles(settings.FolderRingSizes))
+                new global::EvroTra.Geometry.RingRegion { Name = "Europe", Sizes = new System.Collections.Generic.Dictionary<string, double> { { "50", 15.9 } } }.Save();
+        }
+
+        static bool HasFiles(string folder)
+        {
+            return Directory.Exists(folder) && Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Any();
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using EvroTra;
+using EvroTra.Geometry;
+using EvroTra.Geometry.Pearl;
+using EvroTra.Objects;
+using Rhino;
+using Rhino.Geometry;
+using Xunit;
+
+namespace Tests.EvroTraKernel
+{
+    /// <summary>The gem rules the gem and transform commands rest on: cuts and measures, gem objects, rows along a curve, arrays, copies on gems, pearls.</summary>
+    [Collection("EvroTra settings")]
+    public class GemsTests
+    {
+        /// <summary>A unit cut: table at z 0.2 (radius 0.3), girdle at z 0 (radius 0.5), culet at z -0.4.</summary>
+        static GemTemplate Cut(string name = "TestCut")
+        {
+            return new GemTemplate
+            {
+                Name = name,
+                DefaultSizes = new GemSize { XGirdle = 1, YGirdle = 1, XTable = 0.6, YTable = 0.6, ZCrown = 0.2, ZPavillion = 0.4 },
+                Vertices = new List<Point3d> { new Point3d(0, 0, 0.2), new Point3d(0, 0, -0.4), new Point3d(0.5, 0, 0), new Point3d(0, 0.5, 0), new Point3d(-0.5, 0, 0), new Point3d(0, -0.5, 0),
+                    new Point3d(0.3, 0, 0.2), new Point3d(0, 0.3, 0.2), new Point3d(-0.3, 0, 0.2), new Point3d(0, -0.3, 0.2) },
+                FacesVerticesIndex = new List<int[]> { new[] { 0, 6, 7 }, new[] { 0, 7, 8 }, new[] { 0, 8, 9 }, new[] { 0, 9, 6 }, new[] { 2, 3, 7, 6 }, new[] { 3, 4, 8, 7 },
+                    new[] { 4, 5, 9, 8 }, new[] { 5, 2, 6, 9 }, new[] { 1, 3, 2 }, new[] { 1, 4, 3 }, new[] { 1, 5, 4 }, new[] { 1, 2, 5 } },
+                CurveBase = new Circle(0.5).ToNurbsCurve(),
+            };
+        }
+
+        [Fact]
+        public void Gem_stretches_the_unit_cut_to_its_girdle_and_sits_on_its_plane()
+        {
+            var gem = new Gem(new Plane(new Point3d(5, 0, 0), Vector3d.XAxis, Vector3d.YAxis), Cut(), new GemSize { XGirdle = 4, YGirdle = 2 });
+            var box = gem.GetBoundingBox();
+            Assert.True(box.Min.DistanceTo(new Point3d(3, -1, -1.6)) < 1e-6, box.Min.ToString());
+            Assert.True(box.Max.DistanceTo(new Point3d(7, 1, 0.8)) < 1e-6, box.Max.ToString());
+            Assert.True(gem.GemMesh.IsClosed);
+
+            Assert.True(gem.SetUnifiedSize(2));
+            Assert.Equal(1, gem.GemSizes.YGirdle, 9);
+            Assert.True(gem.GetBoundingBox().Min.DistanceTo(new Point3d(4, -0.5, -0.8)) < 1e-6);
+            Assert.False(gem.SetUnifiedSize(0));
+        }
+
+        [Fact]
+        public void GemSize_scales_X_and_Y_apart_with_heights_following_X_and_refuses_unset_measures()
+        {
+            var size = new GemSize { XGirdle = 1, YGirdle = 2, XTable = 0.5, YTable = 1, ZCrown = 0.2, ZPavillion = 0.4 };
+            Assert.True(size.SetSize(3, 4));
+            Assert.Equal(new[] { 3, 4, 1.5, 2, 0.6, 1.2 }, new[] { size.XGirdle, size.YGirdle, size.XTable, size.YTable, size.ZCrown, size.ZPavillion }.Select(v => Math.Round(v, 9)));
+            Assert.False(size.SetSize(-1));
+            Assert.False(new GemSize().SetSize(2));
+            Assert.True(new GemSize().IsUnset());
+        }
+
+        [Fact]
+        public void Library_gives_a_gem_of_the_named_cut_or_of_its_first_cut_at_the_asked_size()
+        {
+            using (new TempUserFolder())
+            {
+                Kernel.CreateLibraries();
+                Assert.Null(Kernel.LibraryGemTemplates.GetGem("TestCut", 2));
+                Assert.True(Cut("Oval").SaveAs(System.IO.Path.Combine(RhinoGoldSettings.Settings.FolderGemTemplates, "Oval" + GemTemplate.FileExtension)));
+                Assert.True(Cut("Round").SaveAs(System.IO.Path.Combine(RhinoGoldSettings.Settings.FolderGemTemplates, "Round" + GemTemplate.FileExtension)));
+                Kernel.CreateLibraries();
+
+                var round = Kernel.LibraryGemTemplates.GetGem("Round", 3);
+                var unknown = Kernel.LibraryGemTemplates.GetGem("Emerald", 2, 1);
+                Assert.Equal("Round", round.GemTemplate.Name);
+                Assert.Equal(3, round.GemSizes.XGirdle, 9);
+                Assert.Equal(0.6, round.GemSizes.ZCrown, 9);
+                Assert.Equal(Kernel.LibraryGemTemplates.GetDefaultTemplate().Name, unknown.GemTemplate.Name);
+                Assert.Equal(1, unknown.GemSizes.YGirdle, 9);
+            }
+        }
+
+        [Fact]
+        public void GemObject_saves_its_gem_in_its_mesh_and_load_rebuilds_it_only_with_the_cut_in_the_library()
+        {
+            using (new TempUserFolder())
+            {
+                Assert.True(Cut().SaveAs(System.IO.Path.Combine(RhinoGoldSettings.Settings.FolderGemTemplates, "TestCut" + GemTemplate.FileExtension)));
+                Kernel.CreateLibraries();
+                var plane = new Plane(new Point3d(1, 2, 3), Vector3d.YAxis, Vector3d.ZAxis);
+                var gem = new GemObject(new Gem(plane, Cut(), new GemSize { XGirdle = 2, YGirdle = 1.5, ZCrown = 0.3 }));
+                RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gem);
+                gem.Save();
+
+                var loaded = (GemObject)GemObject.Load(RhinoDoc.ActiveDoc.Objects.Find(gem.Id));
+                Assert.Equal(plane.Origin, loaded.GetPlane().Origin);
+                Assert.Equal(1.5, loaded.Gem.GemSizes.YGirdle);
+                Assert.Equal("TestCut", loaded.MountingTemplate);
+                Assert.Equal(new[] { 1.5, 2 }, new[] { loaded.CaratSize[0].MenorSize, loaded.CaratSize[0].GreaterSize });
+
+                gem.Geometry.UserDictionary.Set("Template", "Missing");
+                Assert.Null(GemObject.Load(gem));
+            }
+        }
+
+        [Fact]
+        public void GetGemsFromDoc_finds_the_gems_or_only_the_selected_ones()
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            var a = new GemObject(new Gem(Plane.WorldXY, Cut(), new GemSize { XGirdle = 1, YGirdle = 1 }));
+            var b = new GemObject(new Gem(Plane.WorldXY, Cut(), new GemSize { XGirdle = 1, YGirdle = 1 }));
+            doc.Objects.AddRhinoObject(a);
+            doc.Objects.AddRhinoObject(b);
+            doc.Objects.AddMesh(Shapes.Box(1, 1, 1));
+            doc.Objects.UnselectAll();
+            doc.Objects.Select(b.Id);
+
+            Assert.True(GemObject.GetGemsFromDoc(doc, false, out var all));
+            Assert.Contains(a, all);
+            Assert.Contains(b, all);
+            Assert.True(GemObject.GetGemsFromDoc(doc, true, out var selected));
+            Assert.Equal(new[] { b }, selected);
+        }
+
+        /// <summary>Each gem takes its girdle plus the gap; the row starts at DistanceToStart and stops at the first gem past the curve's end.</summary>
+        [Fact]
+        public void GemsByCurve_spaces_the_gems_by_their_girdles_and_the_gap_and_stops_at_the_curve_end()
+        {
+            using (new TempUserFolder())
+            {
+                Kernel.CreateLibraries();
+                Kernel.LibraryGemTemplates.GemTemplateList.Add(Cut());
+                var row = new GemsByCurve
+                {
+                    Curve = new Line(Point3d.Origin, new Point3d(10, 0, 0)).ToNurbsCurve(),
+                    Parameters = new GemsByCurveParameters
+                    {
+                        GemTemplateName = "TestCut", DistanceToStart = 1, DistanceBetween = 0.5,
+                        GemSizes = new[] { 2.0, 2.0, 3.0, 2.0 }.Select(d => new GemSize { XGirdle = d, YGirdle = d }).ToList(),
+                    },
+                };
+                Assert.True(row.Compute(false));
+                Assert.Equal(new[] { 2, 4.5, 7.5 }, row.Planes.Select(p => Math.Round(p.Origin.X, 6)));
+                Assert.Equal(3, row.Gems.Count);
+                Assert.Equal(3, row.Gems[2].GemSizes.XGirdle);
+
+                row.Parameters.DistanceToStart = 20;
+                Assert.False(row.Compute(false));
+            }
+        }
+
+        /// <summary>A polar array of n copies over a full turn: n-1 rotations (the original is not among them) at equal steps.</summary>
+        [Fact]
+        public void PolarArray_rotates_copies_at_equal_steps_leaving_out_the_original()
+        {
+            var array = new DynamicPolarArray(new List<Guid>(), new DynamicPolarArrayParameters { CenterPoint = Point3d.Origin, Copies = 4, AngleToFill = 360, Justify = JustifyType.Justify });
+            var moved = array.Transforms.Select(t => { var p = new Point3d(1, 0, 0); p.Transform(t); return new Point3d(Math.Round(p.X, 9), Math.Round(p.Y, 9), 0); }).ToList();
+            Assert.Equal(new[] { new Point3d(0, 1, 0), new Point3d(-1, 0, 0), new Point3d(0, -1, 0) }, moved);
+        }
+
+        /// <summary>What sits on the origin gem goes to each target gem's plane, scaled by the girdle ratio.</summary>
+        [Fact]
+        public void CopyByGems_moves_to_each_target_gem_scaled_by_its_size()
+        {
+            var copy = new CopyByGems
+            {
+                OriginGem = Plane.WorldXY,
+                OriginSizes = new Sizes(2, 2, 1),
+                TargetGems = { new Plane(new Point3d(10, 0, 0), Vector3d.XAxis, Vector3d.YAxis) },
+                TargetSizes = { new Sizes(4, 4, 2) },
+            };
+            copy.Compute();
+            var p = new Point3d(1, 0, 1);
+            p.Transform(copy.Transforms.Single());
+            Assert.Equal(new Point3d(12, 0, 2), p);
+        }
+
+        [Fact]
+        public void Pearl_rests_on_its_plane_with_its_calotte_below()
+        {
+            var pearl = new Pearl(new PearlParameters { Plane = Plane.WorldXY, PearlDiameter = 6, EnableCalotte = true, CalotteAngle = 60, CalotteThickness = 0.5 });
+            pearl.Compute();
+            var box = pearl.BrepPearl.GetBoundingBox(true);
+            Assert.Equal(0, box.Min.Z, 6);
+            Assert.Equal(6, box.Max.Z, 6);
+            Assert.True(pearl.BrepCalotte.GetBoundingBox(true).Min.Z < 0);
+        }
+    }
+}
