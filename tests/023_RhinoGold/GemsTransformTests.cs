@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using EvroTra;
 using EvroTra.Geometry;
 using EvroTra.Objects;
@@ -17,32 +16,6 @@ namespace Tests.RhinoGold
     [Collection("RhinoGold")]
     public class GemsTransformTests
     {
-        static readonly string Folder = Path.GetDirectoryName(typeof(GemsTransformTests).Assembly.Location);
-
-        /// <summary>
-        /// Runs the host as the product starts it, under its skin (the panels read their colours from it), with the
-        /// sign-in window that every command of the plug-in opens first (no licence here) closed by the user.
-        /// </summary>
-        static string InHost(params object[] items)
-        {
-            var closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && f.GetType().Name == "LicenseDialog").ToList())
-                    form.Close();
-            };
-            closer.Start();
-            try
-            {
-                var output = new StringWriter();
-                RhinoHost.Host.Run(new[] { Path.Combine(Folder, "RhinoGoldSkin.dll"), Path.Combine(Folder, "RhinoGold.rhp") }, new HostScript(items), output);
-                return output.ToString();
-            }
-            finally
-            {
-                closer.Dispose();
-            }
-        }
 
         /// <summary>A unit gem cut: table (4 faces about vertex 0), crown, girdle at z 0 (radius 0.5) and pavilion to the culet (vertex 1).</summary>
         static GemTemplate Cut()
@@ -68,7 +41,7 @@ namespace Tests.RhinoGold
         {
             Guid box = Guid.Empty;
             RhinoObject[] after = null;
-            var output = InHost(new Action(() =>
+            var output = RhinoGoldHost.InHost(new Action(() =>
             {
                 Doc.NamedConstructionPlanes.Add("A", Plane.WorldXY);
                 Doc.NamedConstructionPlanes.Add("B", new Plane(new Point3d(10, 0, 5), Vector3d.XAxis, Vector3d.YAxis));
@@ -85,7 +58,7 @@ namespace Tests.RhinoGold
         [Fact]
         public void PlaneToPlane_with_fewer_than_two_named_planes_fails_before_any_prompt()
         {
-            var output = InHost("PlaneToPlaneCommand");
+            var output = RhinoGoldHost.InHost("PlaneToPlaneCommand");
             Assert.Contains("PlaneToPlaneCommand: Failure", output);
             Assert.DoesNotContain("Select origin", output);
         }
@@ -96,7 +69,7 @@ namespace Tests.RhinoGold
         {
             Guid mesh = Guid.Empty;
             GemObject gem = null;
-            var output = InHost(AddCut, new Action(() => mesh = Doc.Objects.AddMesh(new Gem(Plane.WorldXY, Cut(), new GemSize { XGirdle = 3, YGirdle = 3 }).GemMesh)),
+            var output = RhinoGoldHost.InHost(AddCut, new Action(() => mesh = Doc.Objects.AddMesh(new Gem(Plane.WorldXY, Cut(), new GemSize { XGirdle = 3, YGirdle = 3 }).GemMesh)),
                 "GemsRecovery", "all", new Action(() => gem = Doc.Objects.FindId(mesh) as GemObject));
             Assert.Contains("GemsRecovery: Success", output);
             Assert.NotNull(gem);
@@ -116,7 +89,7 @@ namespace Tests.RhinoGold
             string seams = Path.Combine(Path.GetTempPath(), "TestCut");
             try
             {
-                var output = InHost(AddCut, "GemTemplateModify", new Action(() =>
+                var output = RhinoGoldHost.InHost(AddCut, "GemTemplateModify", new Action(() =>
                 {
                     objects = Doc.Objects.ToArray();
                     cut = Kernel.LibraryGemTemplates.GemTemplateList[0];
@@ -164,7 +137,7 @@ namespace Tests.RhinoGold
             string output;
             using (var answers = new DialogAnswers(Enumerable.Repeat("OK", panels.Length + 1).ToArray()))
             {
-                output = InHost(lines.ToArray());
+                output = RhinoGoldHost.InHost(lines.ToArray());
                 Assert.Equal(0, answers.Left);
             }
             foreach (var name in panels)
@@ -187,7 +160,7 @@ namespace Tests.RhinoGold
             var lines = new List<object> { new Action(() => Doc.Objects.AddRhinoObject(new GemObject(new Gem(Plane.WorldXY, Cut(), new GemSize { XGirdle = 2, YGirdle = 2 })))) };
             lines.AddRange(names);
             lines.Add(new Action(() => selected = Doc.Objects.GetSelectedObjects(false, false).Count()));
-            var output = InHost(lines.ToArray());
+            var output = RhinoGoldHost.InHost(lines.ToArray());
             foreach (var name in names)
                 Assert.True(output.Contains(name + ": Failure") || output.Contains(name + ": Cancel"), name);
             Assert.Equal(names.Length, output.Split('\n').Count(l => l.StartsWith("Thereisaproblemoflicense")));

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using EvroTra.Materials;
 using Rhino;
 using Rhino.DocObjects;
@@ -15,40 +13,14 @@ namespace Tests.RhinoGold
     [Collection("RhinoGold")]
     public class MoldDrawingManufacturingTests
     {
-        static readonly string Folder = Path.GetDirectoryName(typeof(MoldDrawingManufacturingTests).Assembly.Location);
         static RhinoDoc Doc => RhinoDoc.ActiveDoc;
-
-        /// <summary>
-        /// Runs the host as the product starts it, under its skin (the panels read their colours from it), with the
-        /// sign-in window that every command of the plug-in opens first (no licence here) closed by the user.
-        /// </summary>
-        static string InHost(params object[] items)
-        {
-            var closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && f.GetType().Name == "LicenseDialog").ToList())
-                    form.Close();
-            };
-            closer.Start();
-            try
-            {
-                var output = new StringWriter();
-                RhinoHost.Host.Run(new[] { Path.Combine(Folder, "RhinoGoldSkin.dll"), Path.Combine(Folder, "RhinoGold.rhp") }, new HostScript(items), output);
-                return output.ToString();
-            }
-            finally
-            {
-                closer.Dispose();
-            }
-        }
 
         /// <summary>A closed partition curve round a part and the rectangle's corner give the walls out to the rectangle.</summary>
         [Fact]
         public void MoldPartitionSurface_walls_the_curve_out_to_the_rectangle()
         {
             RhinoObject[] walls = null;
-            var output = InHost(new Action(() => Doc.Objects.AddCurve(new Circle(5).ToNurbsCurve())),
+            var output = RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddCurve(new Circle(5).ToNurbsCurve())),
                 "MoldPartitionSurface", "all", "8,8,0",
                 new Action(() => walls = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).ToArray()));
             Assert.Contains("MoldPartitionSurface: Success", output);
@@ -66,7 +38,7 @@ namespace Tests.RhinoGold
             Guid surface = Guid.Empty;
             Curve[] added = null;
             bool selected = false;
-            var output = InHost(new Action(() =>
+            var output = RhinoGoldHost.InHost(new Action(() =>
             {
                 Doc.Objects.AddLine(new Point3d(-5, 0, 0), new Point3d(5, 0, 0));
                 surface = Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(0, 0, 3, 10, 10, 5).GetCorners()));
@@ -84,7 +56,7 @@ namespace Tests.RhinoGold
         public void FindArea_adds_the_downward_faces_with_their_edges_and_base_point()
         {
             RhinoObject[] added = null;
-            var output = InHost(new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 10), 1, 1, 1))),
+            var output = RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 10), 1, 1, 1))),
                 "FindArea", "all", new Action(() => added = Doc.Objects.Skip(1).ToArray()));
             Assert.Contains("FindArea: Success", output);
             var faces = (Mesh)added[0].Geometry;
@@ -103,7 +75,7 @@ namespace Tests.RhinoGold
         [InlineData("MoldSplit MoldShrinkage MoldInserts MoldSection MoldRuler MoldDraftAngle MoldCompare", "OK OK OK OK OK OK OK")]
         [InlineData("MoldUnifyNormals MoldMoveBySurfaces MoldThickness DynamicThickness WeightMetal WeightByArea", "")]
         [InlineData("ExportDXF ExportSVG ExportHPGL ChangeObjectColor ChangeLineType Nesting", "OK")]
-        [InlineData("TextOnCurve PatternStudio OffsetInOut DynamicLayout BlendCrvBySegments BevelVariable", "OK OK OK OK OK OK")]
+        [InlineData("TextOnCurve PatternStudio OffsetInOut DynamicLayout BlendCrvBySegments BevelVariable AdvancedRingCurve", "OK OK OK OK OK OK OK")]
         [InlineData("SmartCurve GroupByMaterial ExtractMultipleCenter CloseCurveTangent Autoconnect", "")]
         [InlineData("ShellCurve PullPush PlanesAndCubes DynamicCap BooleanDynamic", "OK OK OK OK OK")]
         [InlineData("ShakeObjects PlaceCurvesOn1Rail PlaceCurvesOn2Rails ExtractParametricIsocurve MultiplePipe MinBoundingBox ExtractCurvefromPipe Average2CurvesOnSurface AutoCut", "")]
@@ -115,7 +87,7 @@ namespace Tests.RhinoGold
             string output;
             using (var answers = new DialogAnswers(dialogAnswers.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)))
             {
-                output = InHost(names.SelectMany(n => new[] { n, "" }).ToArray());
+                output = RhinoGoldHost.InHost(names.SelectMany(n => new[] { n, "" }).ToArray());
                 Assert.Equal(0, answers.Left);
             }
             foreach (var name in names)

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using EvroTra.Geometry;
+using EvroTra.Objects;
 using Xunit;
 
 namespace Tests.RhinoGold
@@ -128,6 +130,29 @@ namespace Tests.RhinoGold
             Assert.Equal("Gold 18K", metal);
             var gold = global::EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K");
             Assert.StartsWith(string.Format("{0:0.##} ", new global::EvroTra.Weight(1000, gold).GetWeightRough(pennyweights)), weight);
+        }
+        /// <summary>The Sel* tools select, and the browser panel lists, the objects of one plug-in type: neither another plug-in object nor plain geometry.</summary>
+        [Fact]
+        public void The_content_manager_finds_the_objects_of_the_asked_type()
+        {
+            GemObject gem = null;
+            PearlObject pearl = null;
+            global::Rhino.DocObjects.RhinoObject[] pearls = null, selected = null, gems = null;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                var doc = global::Rhino.RhinoDoc.ActiveDoc;
+                var cut = new global::EvroTra.Geometry.Pearl.Pearl();
+                cut.Compute();
+                doc.Objects.AddRhinoObject(gem = new GemObject(new Gem(global::Rhino.Geometry.Plane.WorldXY, new GemTemplate { Name = "Round" }, new GemSize { XGirdle = 5, YGirdle = 5, ZCrown = 0.8 })));
+                doc.Objects.AddRhinoObject(pearl = new PearlObject(cut.Parameters, cut.BrepPearl));
+                doc.Objects.AddBrep(cut.BrepPearl.DuplicateBrep());
+                pearls = global::RhinoGold.RhinoGoldSystem.Content.ContentManager.SelectByType(typeof(PearlObject)).ToArray();
+                selected = doc.Objects.GetSelectedObjects(false, false).ToArray();
+                gems = global::RhinoGold.RhinoGoldSystem.Content.ContentManager.GetObjects<GemObject>().ToArray();
+            }));
+            Assert.Same(pearl, Assert.Single(pearls));
+            Assert.Same(pearl, Assert.Single(selected));
+            Assert.Same(gem, Assert.Single(gems));
         }
         /// <summary>When the host shuts down, the plug-in saves its settings to the registry, from where the next start reads them.</summary>
         [Fact]
