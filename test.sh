@@ -8,11 +8,21 @@ export MONO_IOMAP=all
 set +e
 rm -f bin/TestResults*.xml
 # The jewellery plug-in's host tests run one class per process: many host runs with their windows in one Mono process
-# have crashed it natively.
+# have crashed it natively. Each such run is bounded in time; a class whose process ended without its results is run once more.
 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -nonamespace Tests.RhinoGold -xml bin/TestResults.xml
 code=$?
+run_class() {
+  timeout -k 10 600 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -class "Tests.RhinoGold.$1" -xml "bin/TestResults.$1.xml"
+}
 for class in $(sed -n 's/^ *public class \([A-Za-z]*\).*/\1/p' tests/023_RhinoGold/*.cs); do
-  xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -class "Tests.RhinoGold.$class" -xml "bin/TestResults.$class.xml" || code=1
+  run_class "$class"
+  rc=$?
+  if [ ! -s "bin/TestResults.$class.xml" ]; then
+    echo "$class: its test process ended without results (exit code $rc); running the class once more"
+    run_class "$class"
+    rc=$?
+  fi
+  [ "$rc" -eq 0 ] || code=1
 done
 set -e
 python3 - <<'PY'

@@ -1,4 +1,4 @@
-// The CAD host stand-in's program: mono RhinoHost.exe PLUGIN.dll|.rhp ... < commands.txt
+// The CAD host stand-in's program: mono RhinoHost.exe [/SWITCH ...] [FILE.3dm] [PLUGIN.dll|.rhp ...] < commands.txt
 using System;
 
 namespace RhinoHost
@@ -8,7 +8,7 @@ namespace RhinoHost
         [STAThread]
         static int Main(string[] args)
         {
-            return Host.Run(args, Console.In, Console.Out);
+            return Host.Run(args, Console.In, Console.Out, Environment.GetCommandLineArgs()[0]);
         }
     }
 }

@@ -73,11 +73,11 @@ namespace Tests.Launchers
             }
         }
 
-        /// <summary>The arguments the host stand-in was given: it names each one it cannot load as a plug-in.</summary>
+        /// <summary>The arguments the host stand-in was given: it names each switch, each document it opens and each one it cannot load as a plug-in.</summary>
         internal static List<string> HostArguments(string output)
         {
-            return output.Split('\n').Where(l => l.StartsWith("Cannot load "))
-                .Select(l => l.Substring("Cannot load ".Length, l.IndexOf(": ", StringComparison.Ordinal) - "Cannot load ".Length)).ToList();
+            return output.Split('\n').Select(l => System.Text.RegularExpressions.Regex.Match(l, @"^(?:Host switch: (.*)|Opening (.*) \(|Cannot load (.*?): )"))
+                .Where(m => m.Success).Select(m => m.Groups.Cast<System.Text.RegularExpressions.Group>().Skip(1).First(g => g.Success).Value.Trim()).ToList();
         }
     }
 
@@ -232,9 +232,11 @@ namespace Tests.Launchers
             {
                 LauncherFixture.Set(Registry.LocalMachine, LauncherFixture.ElementsHostKey, "Path", install);
 
-                var received = LauncherFixture.HostArguments(LauncherFixture.Run(Launcher, "my ring.3dm"));
+                var output = LauncherFixture.Run(Launcher, "my ring.3dm");
 
-                Assert.Equal(new[] { "my ring.3dm" }, received);
+                Assert.Equal(new[] { "my ring.3dm" }, LauncherFixture.HostArguments(output));
+                // Nothing is registered for this host to load: it says so.
+                Assert.Contains("No plug-in to load", output);
             }
             finally
             {

@@ -8,7 +8,7 @@ namespace Tests.RhinoGold
     /// <summary>The jewellery plug-in in the host: runs the host with RhinoGold.rhp on typed lines and test steps.</summary>
     static class RhinoGoldHost
     {
-        static readonly string Folder = Path.GetDirectoryName(typeof(RhinoGoldHost).Assembly.Location);
+        public static readonly string Folder = Path.GetDirectoryName(typeof(RhinoGoldHost).Assembly.Location);
 
         /// <summary>The user folder of the runs, holding an installed material library (the materials panel asks to reset a folder without one).</summary>
         public static readonly string UserFolder = Path.Combine(Path.GetTempPath(), "Tests.RhinoGold");
@@ -24,6 +24,12 @@ namespace Tests.RhinoGold
         /// <summary>Runs the host with the plug-in (under its skin, as the launcher starts it) on these typed lines and test steps; returns its command line output.</summary>
         public static string InHost(params object[] items)
         {
+            return Started(new[] { Path.Combine(Folder, "RhinoGoldSkin.dll"), Path.Combine(Folder, "RhinoGold.rhp") }, null, items);
+        }
+
+        /// <summary>Runs the host started from hostPath with these arguments on these typed lines and test steps; returns its command line output.</summary>
+        public static string Started(string[] arguments, string hostPath, params object[] items)
+        {
             UseUserFolder();
             var output = new StringWriter();
             using (var signIn = new Timer { Interval = 200 })
@@ -31,7 +37,7 @@ namespace Tests.RhinoGold
                 // Each of the plug-in's commands first offers the account's sign-in window (no licence here): the user closes it.
                 signIn.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "LicenseDialog")?.Close();
                 signIn.Start();
-                RhinoHost.Host.Run(new[] { Path.Combine(Folder, "RhinoGoldSkin.dll"), Path.Combine(Folder, "RhinoGold.rhp") }, new HostScript(items), output);
+                RhinoHost.Host.Run(arguments, new HostScript(items), output, hostPath);
             }
             return output.ToString();
         }
