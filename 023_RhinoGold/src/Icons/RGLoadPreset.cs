@@ -242,7 +242,7 @@ namespace RhinoGold.Comandos.NewElements
             {
                 preset = BasePreset.LoadBasePresetFromFile(info.Path);
             }
-            loader = new PresetLoader(preset);
+            loader = new PresetLoader(preset, doc);
             try
             {
                 SetupRinghSizeAndText(loader, info);

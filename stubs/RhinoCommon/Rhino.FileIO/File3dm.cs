@@ -9,11 +9,16 @@ using Rhino.Geometry;
 
 namespace Rhino.FileIO
 {
-    public class File3dm
+    public class File3dm : IDisposable
     {
         const string Signature = "3dm stand-in model";
 
         public File3dm()
+        {
+        }
+
+        /// <summary>The model holds nothing outside memory: nothing to let go.</summary>
+        public void Dispose()
         {
         }
 

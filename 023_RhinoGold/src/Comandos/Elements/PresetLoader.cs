@@ -191,9 +191,62 @@ namespace RhinoGold.Comandos.Elements
             _word = word;
         }
 
+        /// <summary>
+        /// The word is engraved by text ring and text pendant presets. A null or empty word falls
+        /// back to a default.
+        /// </summary>
+        internal void SetWord(string wl)
+        {
+            _word = wl;
+        }
+
+        /// <summary>
+        /// Use this one when you create a generic preset.
+        /// </summary>
+        internal void SetRegionAndSize(RingRegion rR, string size)
+        {
+            _region = rR;
+            _ringSize = size;
+            // Every builder uses half of this diameter as the ring radius, and most of them refuse
+            // a zero radius.
+            _ringDiameter = _region.TryToGetDiameter(_ringSize);
+        }
+
+        /// <summary>
+        /// The id must be a Guid string, because new Guid throws on null or a malformed value. Each
+        /// call fills only the slot that matches the material's type (the loaders take the material
+        /// by name), so the gem and the metal need separate calls. An unknown id changes nothing.
+        /// </summary>
+        public void SetMaterial(string materialId)
+        {
+            RhinoGoldMaterial mat;
+            if (LibraryMaterial.GetMaterialFromId(new Guid(materialId), out mat))
+            {
+                if (mat.MaterialType == RhinoGoldMaterialType.Gem)
+                    _gemMaterial = mat.Name;
+                else if (mat.MaterialType == RhinoGoldMaterialType.Metal) _metalMaterial = mat.Name;
+            }
+        }
+
+        /// <summary>
+        /// Defaults are the last used region and size, comfort 0, the first metal and gem materials
+        /// of the library, and a localized default word.
+        /// </summary>
+        public void SetDefaultInfo()
+        {
+            _confort = 0;
+            _region = LibraryRingRegions.GetLatestRingRegion();
+            _ringSize = LibraryRingRegions.GetLatestRingSize();
+            _ringDiameter = _region.TryToGetDiameter(_ringSize);
+            _metalMaterial = LibraryMaterial.GetFirstMetalMaterial()?.Name;
+            _gemMaterial = LibraryMaterial.GetFirstGemMaterial()?.Name;
+            _word = Icons.StringTable2.ReadString(113587);
+        }
+
         #region Load
 
-        public void LoadPresetInDocument()
+        /// <summary>Loads the presets into the document; true when every preset loaded.</summary>
+        public bool LoadPresetInDocument()
         {
             // With several presets, the cathedral one is moved to the front so its main gem is
             // created first; later pieces that call AddMainGem then reuse that gem instead of
@@ -382,6 +435,7 @@ namespace RhinoGold.Comandos.Elements
                     SendOnFinish(args);
                 }
 
+            return loaded;
         }
 
         private void SendOnFinish(FinishArgs args)

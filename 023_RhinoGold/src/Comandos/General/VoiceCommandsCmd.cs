@@ -59,6 +59,7 @@ namespace RhinoGold.Comandos.General
                     DelayedPlaySound();
 
                 };
+                worker.RunWorkerCompleted += (s, e) => SetVoiceCommands(true);
             }
             // A running recognizer is disabled. Otherwise the background worker plays the sound,
             // so PlaySync does not block the command.
@@ -110,7 +111,7 @@ namespace RhinoGold.Comandos.General
             if (directoryPath != null)
             {
                 var filePath = Path.Combine(directoryPath, "Voice Carries.wav");
-                if (!File.Exists(filePath))
+                if (!System.IO.File.Exists(filePath))
                     return;
                 i.SoundLocation = filePath;
                 i.PlaySync();

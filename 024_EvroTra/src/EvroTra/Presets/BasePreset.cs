@@ -93,6 +93,23 @@ namespace EvroTra.Presets
             return null;
         }
 
+        /// <summary>
+        /// Reads a preset file of the older format, whose root element is the full name of the preset class (the
+        /// preset's <see cref="PresetType"/>, as <see cref="HeadPreset"/> writes it). Null when no preset class has that name.
+        /// </summary>
+        public static BasePreset LoadBasePresetFromFile(string filePath)
+        {
+            string rootName;
+            using (var reader = XmlReader.Create(filePath))
+            {
+                reader.MoveToContent();
+                rootName = reader.LocalName;
+            }
+            Type t = typeof(BasePreset).Assembly.GetType(rootName);
+            var ctor = t == null || t.IsAbstract || !typeof(BasePreset).IsAssignableFrom(t) ? null : t.GetConstructor(new[] { typeof(string) });
+            return ctor == null ? null : (BasePreset)ctor.Invoke(new object[] { filePath });
+        }
+
         /// <summary>The preset files in a folder (none when the folder does not exist).</summary>
         public static string[] GetPresets(string folder)
         {
