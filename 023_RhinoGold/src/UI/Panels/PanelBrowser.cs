@@ -744,7 +744,7 @@ namespace RhinoGold.UI.Panels {
         private void DelayRefresh(){
             if (_tmrDelayedRefresh == null){
                 _tmrDelayedRefresh = new System.Timers.Timer {
-                    Interval = 500
+                    Interval = 500, SynchronizingObject = this // Elapsed comes on the panel's thread: the handler rebuilds its tree
                 };
                 _tmrDelayedRefresh.Elapsed += DelayedRefresh_Handler;
             }
