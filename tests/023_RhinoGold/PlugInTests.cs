@@ -71,13 +71,36 @@ namespace Tests.RhinoGold
             Assert.Contains(command + ": Failure", output);
         }
 
+        /// <summary>ResetUserFolder, answered No (keep nothing), puts the installed user folder back in place of the user's.</summary>
+        [Fact]
+        public void Reset_user_folder_fills_the_user_folder_from_the_installed_one()
+        {
+            var stray = System.IO.Path.Combine(RhinoGoldHost.UserFolder, "Presets", "stray.txt");
+            var materials = System.IO.Path.Combine(RhinoGoldHost.UserFolder, "Materials");
+            string output;
+            using (var answers = new DialogAnswers("No"))
+            {
+                output = RhinoGoldHost.InHost(new Action(() =>
+                {
+                    System.IO.Directory.Delete(materials, true);
+                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(stray));
+                    System.IO.File.WriteAllText(stray, "user file");
+                }), "ResetUserFolder");
+                Assert.Equal(0, answers.Left);
+            }
+            Assert.Contains(global::RGLocalization.Localize.sUser_folder_was_reset_successfuly, output);
+            Assert.False(System.IO.File.Exists(stray));
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(materials, "Gold 18K.rgmaterial")));
+            Assert.Equal("Gold 18K", global::EvroTra.Kernel.LibraryMaterial.GetFirstMetalMaterial().Name);
+        }
+
         /// <summary>About and help run from their typed names, and the debug-mode switch turns debug mode on and off in turn.</summary>
         [Fact]
         public void About_help_and_debug_mode_run()
         {
             var output = RhinoGoldHost.InHost("AboutUs", "RhinoGoldHelp", "RgDebugMode", "RgDebugMode");
             Assert.Contains("AboutUs: Success", output);
-            Assert.Contains("Help page not found: " + System.IO.Path.Combine(RhinoGoldHost.UserFolder, "Help", "index.htm"), output);
+            Assert.DoesNotContain("Help page not found", output);
             Assert.Contains("RhinoGoldHelp: Success", output);
             Assert.Contains(string.Format(global::RGLocalization.Localize.sRhinogold_debug_mode_is_, global::RGLocalization.Localize.sENABLED_), output);
             Assert.Contains(string.Format(global::RGLocalization.Localize.sRhinogold_debug_mode_is_, global::RGLocalization.Localize.sDISABLED), output);

@@ -42,27 +42,20 @@ namespace Tests.RhinoGold
             return output.ToString();
         }
 
-        /// <summary>Points the plug-in's settings at the test user folder and gives it what the installed one holds and the
-        /// tools check for: a metal and a gem material, a base curve and a ring size table.</summary>
+        static bool reset;
+
+        /// <summary>Points the plug-in's settings at the test user folder and, once a process, fills it from the installed
+        /// one (the shipped UserFolder) by the plug-in's own reset.</summary>
         static void UseUserFolder()
         {
             global::IXVANOR.Register.SaveOnCu(global::EvroTra.RhinoGoldSettings.ProductAndVersionKey, "FolderUserFolder", UserFolder);
-            var settings = global::EvroTra.RhinoGoldSettings.Settings;
-            settings.FolderUserFolder = UserFolder;
-            if (!HasFiles(settings.FolderMaterials))
-            {
-                new global::EvroTra.Materials.RhinoGoldMaterial { Name = "Gold 18K", MaterialType = global::EvroTra.Materials.RhinoGoldMaterialType.Metal, Density = 15.5, Family = { "Gold" } }.Save();
-                new global::EvroTra.Materials.RhinoGoldMaterial { Name = "Diamond", MaterialType = global::EvroTra.Materials.RhinoGoldMaterialType.Gem, Density = 3.52, Family = { "Gems" } }.Save();
-            }
-            if (!HasFiles(settings.FolderBaseCurves))
-                new global::EvroTra.Geometry.RGCurve(new global::Rhino.Geometry.Circle(8.5).ToNurbsCurve(), global::EvroTra.Geometry.RGCurve.CurveType.BaseCurve, "Round").Save(false);
-            if (!HasFiles(settings.FolderRingSizes))
-                new global::EvroTra.Geometry.RingRegion { Name = "Europe", Sizes = new System.Collections.Generic.Dictionary<string, double> { { "50", 15.9 } } }.Save();
-        }
-
-        static bool HasFiles(string folder)
-        {
-            return Directory.Exists(folder) && Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Any();
+            global::EvroTra.RhinoGoldSettings.Settings.FolderUserFolder = UserFolder;
+            if (reset)
+                return;
+            string error;
+            if (!global::EvroTra.Tools.UserFolder.CreateUserFolderWithoutZip(false, out error))
+                throw new InvalidOperationException(error);
+            reset = true;
         }
     }
 }
