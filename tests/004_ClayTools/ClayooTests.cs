@@ -72,6 +72,36 @@ namespace Tests.Clayoo
             Assert.Contains(LocalizationGlobal.Localization.Common._ClayAddFace + ": Failure", output.ToString());
         }
 
+        /// <summary>
+        /// The About command, typed, opens its window (modeless, so it is still open when the host ends) with the plug-in's
+        /// version, after the licence dialog (closed as soon as it shows).
+        /// </summary>
+        [Fact]
+        public void The_typed_about_command_opens_the_about_window_with_the_plug_in_version()
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    shown.Add(form.GetType().Name);
+                    form.Close();
+                }
+            };
+            var output = new StringWriter();
+            var folder = Path.GetDirectoryName(typeof(ClayooTests).Assembly.Location);
+            var paths = new[] { Path.Combine(folder, "RhinoGoldSkin.dll"), Path.Combine(folder, "Clayoo.rhp") };
+            timer.Start();
+            Assert.Equal(0, RhinoHost.Host.Run(paths, new StringReader(LocalizationGlobal.Localization.Common.ClayAbout + "\n"), output));
+            timer.Stop();
+            Assert.Contains("LicenseDialog", shown);
+            Assert.Contains(LocalizationGlobal.Localization.Common.ClayAbout + ": Success", output.ToString());
+            var about = Application.OpenForms.OfType<AboutForm>().Single();
+            Assert.Equal(typeof(AboutForm).Assembly.GetName().Version.ToString(), about.Controls.OfType<Label>().Single().Text);
+            about.Close();
+        }
+
         [Fact]
         public void The_box_panel_adds_a_clay_box_of_its_slider_values()
         {
