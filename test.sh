@@ -7,10 +7,13 @@ runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.
 export MONO_IOMAP=all
 set +e
 rm -f bin/TestResults*.xml
+# Mono's file dialogs open in the desktop folder and stop at a message box where it is missing.
+mkdir -p "$HOME/Desktop"
 # The jewellery plug-in's host tests run one class per process: many host runs with their windows in one Mono process
 # have crashed it natively. Each such run is bounded in time; a class whose process ended without its results is run once more.
-xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -nonamespace Tests.RhinoGold -xml bin/TestResults.xml
+timeout -k 10 2400 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -nonamespace Tests.RhinoGold -xml bin/TestResults.xml
 code=$?
+[ -s bin/TestResults.xml ] || echo "the test process ended without results (exit code $code)"
 run_class() {
   timeout -k 10 600 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -class "Tests.RhinoGold.$1" -xml "bin/TestResults.$1.xml"
 }
