@@ -50,8 +50,8 @@ namespace Tests.RenderStudio
         }
 
         /// <summary>
-        /// Behind the licence check, as the command goes on: the panel opens and initializes (its list views' Windows-only
-        /// theme call stops their setup under Mono); a render at the size the studio sets for renders writes an image of
+        /// Behind the licence check, as the command goes on: the panel opens, its setup gets past the studio's initialization,
+        /// and it initializes (its list views' Windows-only theme call stops their setup under Mono); a render at the size the studio sets for renders writes an image of
         /// that size.
         /// </summary>
         [Fact]
@@ -67,6 +67,7 @@ namespace Tests.RenderStudio
                 Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
                 RenderStudioPanel.Instance.Initialize();
                 Assert.True(Panels.IsPanelVisible(RenderStudioPanel.Guid));
+                Assert.Equal(RGLocalization.Localize.sRender, All(RenderStudioPanel.Instance).First(c => c.Name == "btnMaterialsClear").Text);
 
                 RenderTools.SetSafeFrame(true, 320, 200);
                 var size = RhinoDoc.ActiveDoc.RenderSettings.ImageSize;
@@ -75,6 +76,17 @@ namespace Tests.RenderStudio
             using (var saved = Image.FromFile(image))
                 Assert.Equal(new Size(320, 200), saved.Size);
             File.Delete(image);
+        }
+
+        /// <summary>Behind the licence check, with the user folder installed from the shipped library: the studio initializes with its environment current.</summary>
+        [Fact]
+        public void The_studio_initializes_with_the_environment_of_its_installed_library()
+        {
+            InHost(new Action(() =>
+            {
+                Assert.True(RhinoGoldRenderStudio.Kernel.RenderStudio.InitializeRenderStudio());
+                Assert.Equal("Studio", Rhino.Render.RenderEnvironment.CurrentEnvironment.Name);
+            }));
         }
 
         /// <summary>A camera preset of the panel's camera list is saved with a thumbnail of the view, which it loads again.</summary>
