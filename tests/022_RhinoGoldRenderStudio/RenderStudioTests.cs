@@ -51,8 +51,8 @@ namespace Tests.RenderStudio
 
         /// <summary>
         /// Behind the licence check, as the command goes on: the panel opens, its setup gets past the studio's initialization,
-        /// and it initializes (its list views' Windows-only theme call stops their setup under Mono); a render at the size the studio sets for renders writes an image of
-        /// that size.
+        /// and it initializes (its list views' Windows-only theme call stops their setup under Mono); a render at the size the
+        /// studio sets for renders writes an image of that size.
         /// </summary>
         [Fact]
         public void The_panel_opens_and_a_render_at_the_studio_size_writes_an_image_of_that_size()
