@@ -52,27 +52,29 @@ namespace Tests.RenderStudio
         /// <summary>
         /// Behind the licence check, as the command goes on: the panel opens, its setup gets past the studio's initialization,
         /// and it initializes (its list views' Windows-only theme call stops their setup under Mono); a render at the size the
-        /// studio sets for renders writes an image of that size.
+        /// studio sets for renders writes an image of that size. The setup's message that the Arion renderer is not loaded
+        /// is answered (Mono's message box, shown from a window's load, does not always wait for it).
         /// </summary>
         [Fact]
         public void The_panel_opens_and_a_render_at_the_studio_size_writes_an_image_of_that_size()
         {
             var image = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
-            InHost(new Action(() =>
-            {
-                // The material thumbnails are listed with a file pattern from the hidden table, which reads empty and is
-                // refused: the panel only opens while the user folder has no materials yet.
-                if (Directory.Exists(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot))
-                    Directory.Delete(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, true);
-                Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
-                RenderStudioPanel.Instance.Initialize();
-                Assert.True(Panels.IsPanelVisible(RenderStudioPanel.Guid));
-                Assert.Equal(RGLocalization.Localize.sRender, All(RenderStudioPanel.Instance).First(c => c.Name == "btnMaterialsClear").Text);
+            using (new DialogAnswers("OK"))
+                InHost(new Action(() =>
+                {
+                    // The material thumbnails are listed with a file pattern from the hidden table, which reads empty and is
+                    // refused: the panel only opens while the user folder has no materials yet.
+                    if (Directory.Exists(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot))
+                        Directory.Delete(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, true);
+                    Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
+                    RenderStudioPanel.Instance.Initialize();
+                    Assert.True(Panels.IsPanelVisible(RenderStudioPanel.Guid));
+                    Assert.Equal(RGLocalization.Localize.sRender, All(RenderStudioPanel.Instance).First(c => c.Name == "btnMaterialsClear").Text);
 
-                RenderTools.SetSafeFrame(true, 320, 200);
-                var size = RhinoDoc.ActiveDoc.RenderSettings.ImageSize;
-                RenderTools.RenderAndSave(image, 1, size.Width, size.Height, false);
-            }));
+                    RenderTools.SetSafeFrame(true, 320, 200);
+                    var size = RhinoDoc.ActiveDoc.RenderSettings.ImageSize;
+                    RenderTools.RenderAndSave(image, 1, size.Width, size.Height, false);
+                }));
             using (var saved = Image.FromFile(image))
                 Assert.Equal(new Size(320, 200), saved.Size);
             File.Delete(image);
