@@ -35,9 +35,10 @@ namespace Rhino.DocObjects.Tables
             get { return m_layers.Count(l => !l.IsDeleted); }
         }
 
+        /// <summary>The layer at the index; out of range, the current layer, as the host gives.</summary>
         public Layer this[int index]
         {
-            get { return m_layers[index]; }
+            get { return index >= 0 && index < m_layers.Count ? m_layers[index] : CurrentLayer; }
         }
 
         public int CurrentLayerIndex

@@ -25,9 +25,10 @@ namespace Rhino.DocObjects.Tables
             get { return m_materials.Count; }
         }
 
+        /// <summary>The material at the index; out of range, the current material (the default one for -1), as the host gives.</summary>
         public Material this[int index]
         {
-            get { return m_materials[index]; }
+            get { return index >= 0 && index < m_materials.Count ? m_materials[index] : CurrentMaterialIndex >= 0 && CurrentMaterialIndex < m_materials.Count ? m_materials[CurrentMaterialIndex] : Material.DefaultMaterial; }
         }
 
         /// <summary>Adds a default material; returns its index.</summary>

@@ -217,11 +217,11 @@ namespace Rhino.Input.Custom
             return text;
         }
 
-        /// <summary>Writes the prompt, reads one line of the host's standard input and echoes it after the prompt.</summary>
+        /// <summary>Writes the prompt, reads the running script's next word, else one line of the host's standard input, and echoes it after the prompt.</summary>
         internal static string ReadAnswer(string prompt)
         {
             RhinoApp.CommandLineOut.Write(prompt + ": ");
-            var line = RhinoApp.s_keystrokes.Count > 0 ? RhinoApp.s_keystrokes.Dequeue() : RhinoApp.CommandLineIn.ReadLine();
+            var line = RhinoApp.s_scriptWords.Count > 0 ? RhinoApp.s_scriptWords.Dequeue() : RhinoApp.s_keystrokes.Count > 0 ? RhinoApp.s_keystrokes.Dequeue() : RhinoApp.CommandLineIn.ReadLine();
             RhinoApp.CommandLineOut.WriteLine(line ?? string.Empty);
             return line;
         }

@@ -9,8 +9,21 @@ namespace Rhino.Input.Custom
         {
             var result = Ask(line => TryParsePoint(line, out m_point) ? GetResult.Point : GetResult.NoResult);
             if (result == GetResult.Point)
+            {
                 m_point = ApplyConstraint(m_point);
+                Pick(m_point);
+            }
             return result;
+        }
+
+        /// <summary>The typed point stands for a pick: the cursor reaches it (MouseMove) and the button goes down on it (MouseDown), as in the host.</summary>
+        void Pick(Point3d point)
+        {
+            var viewport = View()?.ActiveViewport;
+            var client = viewport != null ? viewport.WorldToClient(point) : Point2d.Origin;
+            var windowPoint = new System.Drawing.Point((int)client.X, (int)client.Y);
+            OnMouseMove(new GetPointMouseEventArgs(viewport, point, windowPoint, System.Windows.Forms.MouseButtons.None) { Source = this });
+            OnMouseDown(new GetPointMouseEventArgs(viewport, point, windowPoint, System.Windows.Forms.MouseButtons.Left) { Source = this });
         }
 
         readonly System.Collections.Generic.List<Point3d> m_snapPoints = new System.Collections.Generic.List<Point3d>();
@@ -126,9 +139,10 @@ namespace Rhino.Input.Custom
             return point;
         }
 
-        /// <summary>Mouse and drawing hooks: the host has no viewports, so only a view feeding it calls these.</summary>
-        protected virtual void OnMouseDown(GetPointMouseEventArgs e) { }
-        protected virtual void OnMouseMove(GetPointMouseEventArgs e) { }
+        /// <summary>Mouse hooks, called for each typed point (see Pick); by default they raise MouseDown and MouseMove.</summary>
+        protected virtual void OnMouseDown(GetPointMouseEventArgs e) { MouseDown?.Invoke(this, e); }
+        protected virtual void OnMouseMove(GetPointMouseEventArgs e) { MouseMove?.Invoke(this, e); }
+        /// <summary>Drawing hooks: the host has no viewports, so only a view feeding it calls these.</summary>
         protected virtual void OnDynamicDraw(GetPointDrawEventArgs e) { }
         protected virtual void OnPostDrawObjects(Rhino.Display.DrawEventArgs e) { }
         /// <summary>Typed points are always read from the input.</summary>

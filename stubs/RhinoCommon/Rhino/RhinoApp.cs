@@ -82,13 +82,31 @@ namespace Rhino
             WriteLine(string.Format(format, arg0, arg1, arg2));
         }
 
-        /// <summary>The stand-in has no script engine: the script is written to the command line and reported as not run.</summary>
         public static bool RunScript(string script, string mruDisplayString, bool echo) => RunScript(script, echo);
 
+        /// <summary>The words of the running script not read yet: they answer the prompts before the command line's input.</summary>
+        internal static readonly System.Collections.Generic.Queue<string> s_scriptWords = new System.Collections.Generic.Queue<string>();
+
+        /// <summary>Runs the script's words as the host does: a word naming a command a loaded plug-in registered (leading
+        /// _ - ! ' stripped) runs it, the words after it answering its prompts. The host's own commands are not in the
+        /// stand-in: from a word naming none, the script is written to the command line as not run.</summary>
         public static bool RunScript(string script, bool echo)
         {
-            WriteLine("Script not run: " + script);
-            return false;
+            foreach (var word in script.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
+                s_scriptWords.Enqueue(word);
+            while (s_scriptWords.Count > 0)
+            {
+                var command = Rhino.Runtime.HostUtils.FindCommand(s_scriptWords.Peek().TrimStart('_', '-', '!', '\''));
+                if (command == null)
+                {
+                    WriteLine("Script not run: " + string.Join(" ", s_scriptWords));
+                    s_scriptWords.Clear();
+                    return false;
+                }
+                s_scriptWords.Dequeue();
+                Rhino.Runtime.HostUtils.RunCommand(command, RhinoDoc.ActiveDoc);
+            }
+            return true;
         }
 
         /// <summary>Lets pending window messages run.</summary>

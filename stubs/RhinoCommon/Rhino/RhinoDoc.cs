@@ -178,10 +178,18 @@ namespace Rhino
             ReplaceRhinoObject?.Invoke(doc, new RhinoReplaceObjectEventArgs(doc, oldObject, newObject));
         }
 
+        /// <summary>Each handler runs in turn; one that throws is reported and the others and the selecting code go on, as the host does.</summary>
         internal static void OnSelectionChanged(RhinoDoc doc, bool selected, RhinoObject[] objects)
         {
-            var handler = selected ? SelectObjects : DeselectObjects;
-            handler?.Invoke(doc, new RhinoObjectSelectionEventArgs(doc, selected, objects));
+            var handlers = selected ? SelectObjects : DeselectObjects;
+            if (handlers == null)
+                return;
+            var e = new RhinoObjectSelectionEventArgs(doc, selected, objects);
+            foreach (EventHandler<RhinoObjectSelectionEventArgs> handler in handlers.GetInvocationList())
+            {
+                try { handler(doc, e); }
+                catch (Exception ex) { RhinoApp.WriteLine("Selection handler " + handler.Method.DeclaringType + "." + handler.Method.Name + " failed: " + ex.GetType().Name + ": " + ex.Message); }
+            }
         }
 
         internal static void OnDeselectAllObjects(RhinoDoc doc, int count)

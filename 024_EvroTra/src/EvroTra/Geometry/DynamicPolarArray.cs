@@ -45,8 +45,9 @@ namespace EvroTra.Geometry
             Transforms = new List<Transform>();
             if (p.Copies < 1) return;
 
-            // Justify spreads the items evenly over the angle as over a full turn; otherwise the last item sits at the angle.
-            double step = p.Justify == JustifyType.Justify || p.Copies == 1 ? p.AngleToFill / p.Copies : p.AngleToFill / (p.Copies - 1);
+            // Justify, and any alignment over a full turn, spread the items evenly as over a full turn (the last would
+            // otherwise land on the first); otherwise the last item sits at the angle.
+            double step = p.Justify == JustifyType.Justify || p.Copies == 1 || Math.Abs(p.AngleToFill) >= 360 ? p.AngleToFill / p.Copies : p.AngleToFill / (p.Copies - 1);
             double start = p.Justify == JustifyType.Right ? -p.AngleToFill : p.Justify == JustifyType.Center ? -p.AngleToFill / 2 : 0;
 
             for (int ring = 0; ring <= Math.Max(0, p.ExtendCopies); ring++)
@@ -68,7 +69,7 @@ namespace EvroTra.Geometry
 
         void AddRotation(double degrees, Transform ringMove, bool skipOriginal)
         {
-            if (skipOriginal && Math.Abs(degrees) < 1e-9) return;
+            if (skipOriginal && Math.Abs(Math.IEEERemainder(degrees, 360)) < 1e-9) return;
             Transforms.Add(ringMove * Transform.Rotation(RhinoMath.ToRadians(degrees), Plane.Normal, Plane.Origin));
         }
 

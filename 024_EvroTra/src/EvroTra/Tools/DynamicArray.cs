@@ -93,9 +93,9 @@ namespace EvroTra.Tools
             }
         }
 
+        /// <summary>Holds nothing to release: the transforms stay readable after it (the array tool reads them after it).</summary>
         public void Dispose()
         {
-            Transforms = new List<Transform>();
         }
     }
 }

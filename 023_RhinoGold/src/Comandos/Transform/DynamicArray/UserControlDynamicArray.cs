@@ -695,7 +695,7 @@ namespace RhinoGold.Comandos.Transform.DynamicArray
                         CommandHelper.SetTransforms(g_dynamicArray.Transforms);
                         // In Rhino scripting, the leading "!" cancels any running command, "_"
                         // selects the English command name, and the trailing space acts as Enter.
-                        var commandresult = RhinoApp.RunScript("!_RhinoGold_SetObjectsGrip ", false);
+                        var commandresult = RhinoApp.RunScript("!_" + RGLocalization.Common.comCommandHelper + " ", false);
                     }
 
                     var undo = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);

@@ -25,7 +25,7 @@ using RhinoGoldSkin;
 namespace RhinoGold.Comandos.Transform.DynamicPolarArray
 {
     /// <summary>
-    /// KillControl calls RhinoApp.RunScript to hand the result to the RhinoGoldDynamicPolarArray
+    /// KillControl calls RhinoApp.RunScript to hand the result to the CommandHelper
     /// command, and that nested script run is what this command style is declared for.
     /// </summary>
     [CommandStyle(Style.ScriptRunner)]
@@ -363,7 +363,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                         CommandHelper.SetObjects(selectGeometry.RhinoObjects);
                         CommandHelper.SetTransforms(_polarArray.Transforms);
                         // Echo is off, so the script text is not shown on the command line.
-                        RhinoApp.RunScript("RhinoGoldDynamicPolarArray", Localize.comDynamicPolarArray, false);
+                        RhinoApp.RunScript(Common.comCommandHelper, Localize.comDynamicPolarArray, false);
                     }
                 }
 
