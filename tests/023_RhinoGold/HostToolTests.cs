@@ -18,7 +18,7 @@ namespace Tests.RhinoGold
 
         internal static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
-        /// <summary>A click in the middle of the control, with the object ids the picker it starts is answered.</summary>
+        /// <summary>A click in the middle of the control (used by the array tests too); the picker it starts is answered with these object ids.</summary>
         internal static void Click(Control control, params Guid[] pick)
         {
             RhinoApp.SendKeystrokes(string.Join(" ", pick), true);
