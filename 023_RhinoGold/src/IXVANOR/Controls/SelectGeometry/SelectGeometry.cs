@@ -156,6 +156,17 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
         /// </summary>
         public void LoadRhinoPreSelectedGeometry(List<GeometryType> exclude = null, bool IsSelected = true)
         {
+            // Gems and prongs, which the emboss selector has no kind for, are taken here.
+            if (GeometryType == GeometryType.Gem || GeometryType == GeometryType.GemAndCabochon || GeometryType == GeometryType.Prong)
+            {
+                var ids = Rhino.RhinoDoc.ActiveDoc.Objects.GetSelectedObjects(false, false)
+                    .Where(o => GeometryType == GeometryType.Prong ? o is ProngObject : o is IGem || (GeometryType == GeometryType.GemAndCabochon && o is CabochonObject))
+                    .Select(o => o.Id).ToList();
+                if (!ids.Any()) return;
+                SetObjectsIDs(ids);
+                SelectedGeometry?.Invoke(this, null);
+                return;
+            }
             List<BaseSelectGeometry.GeometryTypeEnum> kinds = null;
             if (exclude != null)
             {
@@ -180,6 +191,38 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
         {
             UnlockObjects();
         }
+
+        /// <summary>Takes these objects as the control's geometry; null leaves it empty.</summary>
+        public new void SetObjectsIDs(List<Guid> objectsIDs)
+        {
+            base.SetObjectsIDs(objectsIDs ?? new List<Guid>());
+        }
+
+        /// <summary>With LoadDefaultElement, a library picker starts with the library's default item of its kind.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (LoadDefaultElement)
+            {
+                var doc = Rhino.RhinoDoc.ActiveDoc;
+                switch (GeometryType)
+                {
+                    case GeometryType.MaterialMetal: Material = Material ?? EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(RhinoGoldMaterialType.Metal, doc); break;
+                    case GeometryType.MaterialGem: Material = Material ?? EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(RhinoGoldMaterialType.Gem, doc); break;
+                    case GeometryType.GemTemplate: GemTemplate = GemTemplate ?? EvroTra.Kernel.LibraryGemTemplates.GetDefaultTemplate(); break;
+                    case GeometryType.Profile: Profile = Profile ?? DefaultCurve(RGCurve.CurveType.Profile); break;
+                    case GeometryType.BaseCurve: BaseCurve = BaseCurve ?? DefaultCurve(RGCurve.CurveType.BaseCurve); break;
+                    case GeometryType.SignetTopCurve: SignetTopCurve = SignetTopCurve ?? DefaultCurve(RGCurve.CurveType.SignedTopCurve); break;
+                    case GeometryType.SideCurve: SideCurve = SideCurve ?? DefaultCurve(RGCurve.CurveType.SideCurve); break;
+                    case GeometryType.SecondRing: SecondRing = SecondRing ?? DefaultCurve(RGCurve.CurveType.SecondRingCurve); break;
+                    case GeometryType.ChannelProfile: ChannelProfile = ChannelProfile ?? DefaultCurve(RGCurve.CurveType.ChannelProfile); break;
+                    case GeometryType.BailCurve: BailCurve = BailCurve ?? DefaultCurve(RGCurve.CurveType.Bail); break;
+                    case GeometryType.Shank: ShankCurve = ShankCurve ?? DefaultCurve(RGCurve.CurveType.SecondRingShank); break;
+                }
+            }
+            base.OnLoad(e);
+        }
+
+        static RGCurve DefaultCurve(RGCurve.CurveType kind) => EvroTra.Libraries.LibraryCurves.GetDefault(kind);
 
         public void SetGemIDs(List<Guid> gemIDs)
         {
