@@ -76,6 +76,7 @@ namespace EvroTra.Materials
                     case "Shine": Shine = double.Parse(e.Value, culture); break;
                     case "Transparency": Transparency = double.Parse(e.Value, culture); break;
                     case "Reflectivity": Reflectivity = double.Parse(e.Value, culture); break;
+                    case "Icon": Icon = new Bitmap(new MemoryStream(Convert.FromBase64String(e.Value))); break;
                     case "TextureBitmap": TextureBitmap = new RhinoGoldTexture(e, culture); break;
                     case "TextureBump": TextureBump = new RhinoGoldTexture(e, culture); break;
                     case "TextureEnvironment": TextureEnvironment = new RhinoGoldTexture(e, culture); break;
@@ -126,6 +127,7 @@ namespace EvroTra.Materials
         public double Shine { get; set; }
         public double Transparency { get; set; }
         public double Reflectivity { get; set; }
+        /// <summary>The material's picture in the material lists (chosen in the material creator).</summary>
         public Bitmap Icon { get; set; }
         public RhinoGoldTexture TextureBitmap { get; set; }
         public RhinoGoldTexture TextureBump { get; set; }
@@ -190,6 +192,7 @@ namespace EvroTra.Materials
                 writer.WriteElementString("Shine", Shine.ToString(culture));
                 writer.WriteElementString("Transparency", Transparency.ToString(culture));
                 writer.WriteElementString("Reflectivity", Reflectivity.ToString(culture));
+                if (Icon != null) writer.WriteElementString("Icon", Convert.ToBase64String(Tools.Graphical.ToByteArray(Icon)));
                 TextureBitmap?.Write(writer, culture, "TextureBitmap");
                 TextureBump?.Write(writer, culture, "TextureBump");
                 TextureEnvironment?.Write(writer, culture, "TextureEnvironment");
