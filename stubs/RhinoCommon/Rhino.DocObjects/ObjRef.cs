@@ -51,9 +51,11 @@ namespace Rhino.DocObjects
             return Geometry() as Brep;
         }
 
+        /// <summary>The surface, or the picked face of a brep (the stand-in picks whole objects: a brep of one face).</summary>
         public Surface Surface()
         {
-            return Geometry() as Surface;
+            var brep = Brep();
+            return brep != null ? (brep.Faces.Count == 1 ? brep.Faces[0] : null) : Geometry() as Surface;
         }
 
         public Point Point()

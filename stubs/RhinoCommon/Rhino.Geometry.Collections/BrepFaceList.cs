@@ -1,19 +1,46 @@
-// Stand-in for RhinoCommon's Rhino.Geometry.Collections.BrepFaceList: a brep's faces. A stand-in brep keeps only the
-// mesh of its shape, so the list is empty.
+// Stand-in for RhinoCommon's Rhino.Geometry.Collections.BrepFaceList: a brep's faces, one per planar face of its shape
+// (the shape's mesh faces grouped by the plane they lie in).
 using System;
+using System.Collections.Generic;
 
 namespace Rhino.Geometry.Collections
 {
-    public class BrepFaceList : System.Collections.Generic.IEnumerable<BrepFace>
+    public class BrepFaceList : IEnumerable<BrepFace>
     {
-        public int Count => 0;
+        readonly List<BrepFace> m_faces = new List<BrepFace>();
 
-        public BrepFace this[int index] => throw new ArgumentOutOfRangeException(nameof(index));
-    
-        public System.Collections.Generic.IEnumerator<BrepFace> GetEnumerator()
+        /// <summary>The shape the faces were found on.</summary>
+        internal Mesh Shape { get; }
+
+        internal BrepFaceList(Brep brep)
         {
-            yield break;
+            Shape = brep.Shape;
+            if (Shape == null) return;
+            var planes = new List<Plane>();
+            var groups = new List<List<int>>();
+            for (int i = 0; i < Shape.Faces.Count; i++)
+            {
+                var normal = BrepFace.MeshFaceNormal(Shape, i);
+                if (!normal.Unitize()) continue;
+                Point3d corner = Shape.Vertices[Shape.Faces[i].A];
+                double size = Math.Max(1, Shape.GetBoundingBox(false).Diagonal.Length);
+                int g = planes.FindIndex(p => p.ZAxis * normal > 1 - 1e-9 && Math.Abs(p.DistanceTo(corner)) < 1e-9 * size);
+                if (g < 0)
+                {
+                    planes.Add(new Plane(corner, normal));
+                    groups.Add(new List<int>());
+                    g = groups.Count - 1;
+                }
+                groups[g].Add(i);
+            }
+            for (int g = 0; g < groups.Count; g++) m_faces.Add(new BrepFace(brep, g, groups[g].ToArray()));
         }
+
+        public int Count => m_faces.Count;
+
+        public BrepFace this[int index] => m_faces[index];
+
+        public IEnumerator<BrepFace> GetEnumerator() => m_faces.GetEnumerator();
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 

@@ -49,20 +49,29 @@ namespace Rhino.Geometry
 
         public void Flip() => Shape?.Flip(true, true, true);
 
-        public Collections.BrepFaceList Faces { get; } = new Collections.BrepFaceList();
+        [NonSerialized] Collections.BrepFaceList m_faces;
+
+        /// <summary>The faces: one per planar face of the shape (found again when the shape is another mesh).</summary>
+        public Collections.BrepFaceList Faces => m_faces != null && m_faces.Shape == Shape ? m_faces : (m_faces = new Collections.BrepFaceList(this));
 
         /// <summary>The kernel's capping of planar holes: the stand-in makes no cap (null).</summary>
         public Brep CapPlanarHoles(double tolerance) => null;
 
-        /// <summary>The kernel's closest-point search: the stand-in finds none.</summary>
+        /// <summary>The nearest point of the shape within the distance (0: any), the face it lies on, its parameters there
+        /// and the face's normal.</summary>
         public bool ClosestPoint(Point3d testPoint, out Point3d closestPoint, out ComponentIndex ci, out double s, out double t,
             double maximumDistance, out Vector3d normal)
         {
-            closestPoint = Point3d.Unset;
-            ci = ComponentIndex.Unset;
+            var mp = Shape?.ClosestMeshPoint(testPoint, maximumDistance);
+            var face = mp == null ? null : Faces.FirstOrDefault(f => f.MeshFaces.Contains(mp.FaceIndex));
+            closestPoint = face == null ? Point3d.Unset : mp.Point;
+            ci = face == null ? ComponentIndex.Unset : new ComponentIndex(ComponentIndexType.BrepFace, face.FaceIndex);
             s = t = RhinoMath.UnsetValue;
             normal = Vector3d.Unset;
-            return false;
+            if (face == null) return false;
+            face.ClosestPoint(closestPoint, out s, out t);
+            normal = face.NormalAt(s, t);
+            return true;
         }
 
         /// <summary>The kernel's edge joining: the stand-in joins none.</summary>
@@ -92,8 +101,16 @@ namespace Rhino.Geometry
 
         public Brep DuplicateBrep() => (Brep)Duplicate();
 
-        /// <summary>The kernel's copy of some faces as a brep of their own: the stand-in keeps no faces, so an empty brep.</summary>
-        public Brep DuplicateSubBrep(IEnumerable<int> faceIndices) => new Brep();
+        /// <summary>A brep of the given faces: the shape's mesh faces that make them.</summary>
+        public Brep DuplicateSubBrep(IEnumerable<int> faceIndices)
+        {
+            if (Shape == null) return new Brep();
+            var keep = new HashSet<int>(faceIndices.SelectMany(i => Faces[i].MeshFaces));
+            var mesh = Shape.DuplicateMesh();
+            mesh.Faces.DeleteFaces(Enumerable.Range(0, mesh.Faces.Count).Where(i => !keep.Contains(i)));
+            mesh.Compact();
+            return new Brep { Shape = mesh };
+        }
 
         public static Brep CreateFromSurface(Surface surface) => surface?.ToBrep();
 
@@ -278,7 +295,7 @@ namespace Rhino.Geometry
 
         /// <summary>The nearest point of the brep's shape.</summary>
         public Point3d ClosestPoint(Point3d testPoint) => Shape != null ? Shape.ClosestPoint(testPoint) : Point3d.Unset;
-        public Collections.BrepSurfaceList Surfaces { get; } = new Collections.BrepSurfaceList();
+        public Collections.BrepSurfaceList Surfaces => new Collections.BrepSurfaceList(Faces);
 
         /// <summary>The patch bounded by two to four curves, as the quad through their start points.</summary>
         public static Brep CreateEdgeSurface(IEnumerable<Curve> curves)

@@ -28,6 +28,19 @@ namespace Rhino.Geometry
 
         public override BoundingBox GetBoundingBox(bool accurate) => new BoundingBox(Corners());
 
+        /// <summary>The extents: x in direction 0, y in direction 1.</summary>
+        public override Interval Domain(int direction) => direction == 0 ? m_x : m_y;
+        public override Point3d PointAt(double u, double v) => m_plane.PointAt(u, v);
+
+        /// <summary>The plane's parameters of the point, held to the rectangle.</summary>
+        public override bool ClosestPoint(Point3d testPoint, out double u, out double v)
+        {
+            m_plane.ClosestParameter(testPoint, out u, out v);
+            u = Math.Max(m_x.Min, Math.Min(m_x.Max, u));
+            v = Math.Max(m_y.Min, Math.Min(m_y.Max, v));
+            return true;
+        }
+
         public override bool Transform(Transform xform) => m_plane.Transform(xform);
 
         protected override GeometryBase DuplicateShallowCore() => new PlaneSurface(m_plane, m_x, m_y);
