@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Rhino;
+using Rhino.Geometry;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>The panel tools that work on the faces and surfaces of breps, behind their licence check (see <see cref="ToolPanel{T}"/>):
+    /// each reaches its result from its input.</summary>
+    [Collection("RhinoGold")]
+    public class SurfaceToolTests : ToolTestClass
+    {
+        /// <summary>A box brep from one corner to the other.</summary>
+        static Brep Box(double x0, double y0, double z0, double x1, double y1, double z1) =>
+            Brep.CreateFromBox(new BoundingBox(new Point3d(x0, y0, z0), new Point3d(x1, y1, z1)).GetCorners());
+
+        /// <summary>The user's click in the middle of a control (a geometry selector starts its pick; typed lines answer it).</summary>
+        static void Click(Control control, string field) =>
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(control, field),
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
+
+        static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        static void SelectOnly(Guid id)
+        {
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.Select(id);
+        }
+
+        [Fact]
+        public void Move_normal_to_a_brep_puts_the_object_the_distance_above_the_nearest_face()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.MoveNormalToSurface.UserControlMoveNormalToSurface>(
+                () => new global::RhinoGold.Comandos.Transform.MoveNormalToSurface.UserControlMoveNormalToSurface());
+            Guid moved = Guid.Empty, reference = Guid.Empty;
+            BoundingBox box = BoundingBox.Empty;
+            RhinoGoldHost.InHost(
+                new Action(() =>
+                {
+                    reference = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 20, 20, 1));
+                    moved = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(4, 4, 10, 6, 6, 12));
+                    SelectOnly(moved);
+                }),
+                tool.Open, new Action(() => SelectOnly(reference)), tool.Input(c => Click(c, "selectGeometry2")), "sel",
+                tool.Input(c => Field<NumericUpDown>(c, "nudMove").Value = 3), tool.Accept,
+                new Action(() => box = RhinoDoc.ActiveDoc.Objects.FindId(moved).Geometry.GetBoundingBox(true)));
+            Assert.Equal(new Point3d(4, 4, 3), box.Min);
+            Assert.Equal(new Point3d(6, 6, 5), box.Max);
+        }
+    }
+}
