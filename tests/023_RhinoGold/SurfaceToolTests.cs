@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -50,6 +52,33 @@ namespace Tests.RhinoGold
                 new Action(() => box = RhinoDoc.ActiveDoc.Objects.FindId(moved).Geometry.GetBoundingBox(true)));
             Assert.Equal(new Point3d(4, 4, 3), box.Min);
             Assert.Equal(new Point3d(6, 6, 5), box.Max);
+        }
+
+        [Fact]
+        public void Color_by_bitmap_gives_each_object_the_colour_of_the_image_over_its_place()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Artistics.ColorByBitmap.UserControlColorByBitmap>(
+                () => new global::RhinoGold.Comandos.Artistics.ColorByBitmap.UserControlColorByBitmap());
+            var image = Path.Combine(Path.GetTempPath(), "colours.png");
+            using (var bitmap = new Bitmap(2, 2))
+            {
+                bitmap.SetPixel(0, 0, Color.White); bitmap.SetPixel(1, 1, Color.White);
+                bitmap.SetPixel(0, 1, Color.Red); bitmap.SetPixel(1, 0, Color.Blue);
+                bitmap.Save(image);
+            }
+            Guid lowerLeft = Guid.Empty, upperRight = Guid.Empty;
+            Color[] colours = null;
+            using (new DialogAnswers(image))
+                RhinoGoldHost.InHost(
+                    new Action(() =>
+                    {
+                        lowerLeft = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 2, 2, 1));
+                        upperRight = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(8, 8, 0, 10, 10, 1));
+                        RhinoDoc.ActiveDoc.Objects.Select(new[] { lowerLeft, upperRight });
+                    }),
+                    tool.Open, tool.Input(c => Click(c, "selectGeometryBitmap")), tool.Accept,
+                    new Action(() => colours = new[] { lowerLeft, upperRight }.Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id).Attributes.ObjectColor).ToArray()));
+            Assert.Equal(new[] { Color.Red.ToArgb(), Color.Blue.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
     }
 }
