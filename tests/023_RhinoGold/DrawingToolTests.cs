@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;
@@ -11,6 +12,13 @@ namespace Tests.RhinoGold
     [Collection("RhinoGold")]
     public class DrawingToolTests : ToolTestClass
     {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        /// <summary>Adds the curve to the document and selects it, as the user does before opening a tool.</summary>
+        static Action Selected(Curve curve) => () => Doc.Objects.Select(Doc.Objects.AddCurve(curve));
+
+        static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
+
         [Fact]
         public void Offset_of_a_circle_adds_the_curves_one_millimetre_outside_and_inside()
         {
@@ -21,6 +29,94 @@ namespace Tests.RhinoGold
                 tool.Open, tool.Accept,
                 new Action(() => radii = RhinoDoc.ActiveDoc.Objects.Where(o => o.ObjectType == ObjectType.Curve).Select(o => ((Curve)o.Geometry).GetBoundingBox(true).Diagonal.X / 2).OrderBy(r => r).ToArray()));
             Assert.Equal(new[] { 4.0, 5.0, 6.0 }, radii.Select(r => Math.Round(r, 3)));
+        }
+
+        [Fact]
+        public void Advanced_ring_curve_with_its_defaults_adds_a_ring_curve_in_the_ring_plane_within_the_ring_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.AdvancedRingCurve.UserControlAdvancedRingCurve>(() => new global::RhinoGold.Comandos.Drawing.AdvancedRingCurve.UserControlAdvancedRingCurve());
+            EvroTra.Objects.AdvancedRingCurveObject[] curves = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, new Action(() => curves = Doc.Objects.OfType<EvroTra.Objects.AdvancedRingCurveObject>().ToArray()));
+            var curve = (Curve)Assert.Single(curves).Geometry;
+            var radius = curves[0].Param.RingRegionParams.Diameter / 2;
+            var points = Enumerable.Range(0, 21).Select(i => curve.PointAt(curve.Domain.ParameterAt(i / 20.0))).ToArray();
+            Assert.All(points, p => Assert.Equal(0, p.Y, 6));
+            Assert.Equal(radius, points.Max(p => Math.Sqrt(p.X * p.X + p.Z * p.Z)), 1);
+        }
+
+        [Fact]
+        public void Bevel_of_an_open_arc_adds_its_outline_from_the_start_to_the_end_thickness()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.Bevel.UserControlBevel>(() => new global::RhinoGold.Comandos.Drawing.Bevel.UserControlBevel());
+            RhinoObject[] bevels = null;
+            RhinoGoldHost.InHost(Selected(new ArcCurve(new Arc(new Point3d(0, 0, 0), new Point3d(5, 5, 0), new Point3d(10, 0, 0)))), tool.Open, tool.Accept,
+                new Action(() => bevels = Doc.Objects.OfType<EvroTra.Objects.BevelObject>().ToArray()));
+            Assert.True(((Curve)Assert.Single(bevels).Geometry).IsClosed);
+            // Start thickness 1 and end thickness 2 across the arc's ends (tangent along Y there), 1.5 at its top.
+            var box = Box(bevels[0]);
+            Assert.Equal(-0.5, box.Min.X, 2);
+            Assert.Equal(11, box.Max.X, 2);
+            Assert.Equal(5.75, box.Max.Y, 2);
+        }
+
+        [Fact]
+        public void Blend_by_segments_of_two_lines_adds_a_curve_from_the_end_of_one_to_the_start_of_the_other()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.BlendCrvBySegments.UserControlBlendBySegments>(() => new global::RhinoGold.Comandos.Drawing.BlendCrvBySegments.UserControlBlendBySegments());
+            Curve[] blends = null;
+            RhinoGoldHost.InHost(Selected(new LineCurve(new Point3d(0, 0, 0), new Point3d(10, 0, 0))), Selected(new LineCurve(new Point3d(15, 5, 0), new Point3d(15, 15, 0))),
+                tool.Open, tool.Accept, new Action(() => blends = Doc.Objects.Select(o => (Curve)o.Geometry).Where(c => !(c is LineCurve)).ToArray()));
+            var blend = Assert.Single(blends);
+            Assert.Equal(new Point3d(10, 0, 0), blend.PointAtStart);
+            Assert.Equal(new Point3d(15, 5, 0), blend.PointAtEnd);
+        }
+
+        [Fact]
+        public void Pattern_studio_of_a_circle_adds_25_copies_in_a_5_by_5_grid_one_millimetre_apart()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.PatternStudio.UserControlPatternStudio>(() => new global::RhinoGold.Comandos.Drawing.PatternStudio.UserControlPatternStudio());
+            Point3d[] centres = null;
+            RhinoGoldHost.InHost(Selected(new Circle(5).ToNurbsCurve()), tool.Open, tool.Accept, new Action(() => centres = Doc.Objects.Select(o => Box(o).Center).ToArray()));
+            var grid = from j in Enumerable.Range(0, 5) from i in Enumerable.Range(0, 5) select new Point3d(11 * i, 11 * j, 0);
+            Assert.Equal(grid.Prepend(Point3d.Origin), centres);
+        }
+
+        [Fact]
+        public void Text_on_curve_along_a_circle_adds_a_brep_for_each_letter_on_the_circle()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.TextOnCurve.UserControlTextOnCurve>(() => new global::RhinoGold.Comandos.Drawing.TextOnCurve.UserControlTextOnCurve());
+            Point3d[] letters = null;
+            RhinoGoldHost.InHost(Selected(new Circle(5).ToNurbsCurve()), tool.Open, tool.Accept,
+                new Action(() => letters = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).Select(o => Box(o).Center).ToArray()));
+            // "Text", its default: four letters standing on the circle.
+            Assert.Equal(4, letters.Length);
+            Assert.All(letters, p => Assert.InRange(p.DistanceTo(Point3d.Origin), 5, 6));
+        }
+
+        [Fact]
+        public void Nesting_of_planar_curves_lays_them_flat_in_a_row_from_the_sheet_corner_two_millimetres_apart()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Engraving.Nesting.UserControlNesting>(() => new global::RhinoGold.Comandos.Engraving.Nesting.UserControlNesting());
+            BoundingBox[] boxes = null;
+            RhinoGoldHost.InHost(Selected(new Circle(new Point3d(80, 50, 3), 3).ToNurbsCurve()), Selected(new Circle(new Point3d(50, 50, 0), 5).ToNurbsCurve()),
+                Selected(new Circle(new Plane(new Point3d(0, 40, 7), Vector3d.XAxis), 4).ToNurbsCurve()), tool.Open, tool.Accept,
+                new Action(() => boxes = Doc.Objects.Select(Box).OrderBy(b => b.Min.X).ToArray()));
+            // Tallest first: the circle of radius 5, then the one of radius 4 (turned flat), then radius 3.
+            Assert.Equal(new[] { 0.0, 12, 22 }, boxes.Select(b => Math.Round(b.Min.X, 6)));
+            Assert.Equal(new[] { 10.0, 8, 6 }, boxes.Select(b => Math.Round(b.Max.Y, 6)));
+            Assert.All(boxes, b => Assert.Equal(new[] { 0.0, 0, 0 }, new[] { b.Min.Y, b.Min.Z, b.Max.Z }.Select(v => Math.Round(v, 6))));
+        }
+
+        [Fact]
+        public void Layout_with_two_views_adds_an_A4_page_with_two_details()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.Layout.LayoutControl>(() => new global::RhinoGold.Comandos.Drawing.Layout.LayoutControl());
+            Rhino.Display.RhinoPageView[] pages = null;
+            RhinoGoldHost.InHost(Selected(new Circle(5).ToNurbsCurve()), tool.Open, tool.Input(c => ((Button)c.Controls.Find("_button_2Views", true)[0]).PerformClick()), tool.Accept,
+                new Action(() => pages = Doc.Views.GetPageViews()));
+            var page = Assert.Single(pages);
+            Assert.Equal(new[] { 210.0, 297 }, new[] { page.PageWidth, page.PageHeight });
+            Assert.Equal(2, page.GetDetailViews().Length);
         }
     }
 }

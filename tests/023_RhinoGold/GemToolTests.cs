@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using EvroTra;
+using EvroTra.Geometry;
+using EvroTra.Objects;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>The gem and setting panel tools behind their licence check (see <see cref="ToolPanel{T}"/>): each reaches its result from its input.</summary>
+    [Collection("RhinoGold")]
+    public class GemToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        /// <summary>Adds and selects a gem of the library's default cut (the installed round one) with its girdle at (x, 0, 0), size times its default measures.</summary>
+        static Action Gem(double x, double size = 1) => () =>
+        {
+            var cut = Kernel.LibraryGemTemplates.GetDefaultTemplate();
+            GemSize sizes;
+            cut.GetDefaultSizes(out sizes);
+            sizes.XGirdle *= size;
+            sizes.YGirdle *= size;
+            var gem = new GemObject(new Gem(new Plane(new Point3d(x, 0, 0), Vector3d.ZAxis), cut, sizes));
+            Doc.Objects.AddRhinoObject(gem);
+            Doc.Objects.Select(gem.Id);
+        };
+
+        static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
+
+        static void Click(Control tool, string button) => ((Button)tool.Controls.Find(button, true)[0]).PerformClick();
+
+        [Fact]
+        public void Cabochon_with_its_defaults_adds_a_3_by_5_cabochon_1_85_high()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.Cabochon.CabochonUserControl>(() => new global::RhinoGold.Comandos.Gems.Cabochon.CabochonUserControl());
+            RhinoObject[] added = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, new Action(() => added = Doc.Objects.ToArray()));
+            var size = Box(Assert.IsType<CabochonObject>(Assert.Single(added))).Diagonal;
+            Assert.Equal(new[] { 3.0, 5, 1.85 }, new[] { size.X, size.Y, size.Z }.Select(v => Math.Round(v, 2)));
+        }
+
+        [Fact]
+        public void Gems_map_of_two_gems_adds_their_outlines_and_a_legend_dot_for_each_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemMap.GemsMapControl>(() => new global::RhinoGold.Comandos.Gems.GemMap.GemsMapControl());
+            BoundingBox[] gems = null, outlines = null;
+            int dots = 0;
+            RhinoGoldHost.InHost(Gem(0), Gem(10, 2), tool.Open, tool.Accept, new Action(() =>
+            {
+                gems = Doc.Objects.OfType<GemObject>().Select(Box).ToArray();
+                outlines = Doc.Objects.Where(o => o.ObjectType == ObjectType.Curve).Select(Box).ToArray();
+                dots = Doc.Objects.Count(o => o.ObjectType == ObjectType.TextDot);
+            }));
+            Assert.Equal(gems.Select(b => new[] { b.Min.X, b.Min.Y, b.Max.X, b.Max.Y }), outlines.Select(b => new[] { b.Min.X, b.Min.Y, b.Max.X, b.Max.Y }));
+            Assert.Equal(2, dots);
+        }
+
+        [Fact]
+        public void Pearl_at_a_picked_point_adds_the_pearl_its_cap_and_its_wire_there()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.Pearls.UserControlPearl>(() => new global::RhinoGold.Comandos.Gems.Pearls.UserControlPearl());
+            RhinoObject[] added = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c => Click(c, "toolbuttonXInsertToPlaneOrigin")), "5,6,0", tool.Accept, new Action(() => added = Doc.Objects.ToArray()));
+            Assert.Equal(3, added.Length);
+            Assert.IsType<PearlObject>(added[0]);
+            Assert.All(added, o => Assert.Equal(0, new Point2d(Box(o).Center.X, Box(o).Center.Y).DistanceTo(new Point2d(5, 6)), 5));
+        }
+
+        [Fact]
+        public void Bezel_studio_on_two_gems_adds_a_bezel_round_each()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio>(() => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio());
+            BoundingBox[] gems = null, bezels = null;
+            RhinoGoldHost.InHost(Gem(0), Gem(10), tool.Open, tool.Accept, new Action(() =>
+            {
+                gems = Doc.Objects.OfType<GemObject>().Select(Box).ToArray();
+                bezels = Doc.Objects.OfType<BezelObject>().Select(Box).ToArray();
+            }));
+            Assert.Equal(2, bezels.Length);
+            Assert.All(gems.Zip(bezels, (g, b) => new { g, b }), p =>
+            {
+                Assert.Equal(p.g.Center.X, p.b.Center.X, 6);
+                Assert.True(p.b.Max.X > p.g.Max.X && p.b.Min.X < p.g.Min.X);
+            });
+        }
+
+        [Fact]
+        public void Prongs_in_line_on_three_gems_adds_a_prong_between_each_two_and_at_both_ends()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngsInLine.UserControlProngsInLine>(() => new global::RhinoGold.Comandos.Jewellery.ProngsInLine.UserControlProngsInLine());
+            double[] prongs = null;
+            RhinoGoldHost.InHost(Gem(0), Gem(3), Gem(6), tool.Open, tool.Accept,
+                new Action(() => prongs = Doc.Objects.OfType<ProngObject>().Select(o => Math.Round(Box(o).Center.X, 6)).OrderBy(x => x).ToArray()));
+            Assert.Equal(new[] { -1.5, 1.5, 4.5, 7.5 }, prongs);
+        }
+    }
+}
