@@ -1,5 +1,9 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Rhino;
 using Rhino.DocObjects;
@@ -18,6 +22,20 @@ namespace Tests.RhinoGold
         static Action Selected(Curve curve) => () => Doc.Objects.Select(Doc.Objects.AddCurve(curve));
 
         static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
+
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        static void Click(Control tool, string button) => ((Button)tool.Controls.Find(button, true)[0]).PerformClick();
+
+        /// <summary>Lets the window's events run until the condition holds (a tool's background work is done), for at most ten seconds.</summary>
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+        }
 
         [Fact]
         public void Offset_of_a_circle_adds_the_curves_one_millimetre_outside_and_inside()
@@ -117,6 +135,24 @@ namespace Tests.RhinoGold
             var page = Assert.Single(pages);
             Assert.Equal(new[] { 210.0, 297 }, new[] { page.PageWidth, page.PageHeight });
             Assert.Equal(2, page.GetDetailViews().Length);
+        }
+
+        [Fact]
+        public void Texture_creator_writes_the_height_map_of_the_selected_mesh_as_a_256_pixel_square_picture()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Artistics.TextureCreator.UserControlTextureCreator>(() => new global::RhinoGold.Comandos.Artistics.TextureCreator.UserControlTextureCreator());
+            var file = Path.Combine(Path.GetTempPath(), "texture.png");
+            File.Delete(file);
+            using (new DialogAnswers(file))
+                RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromSphere(new Sphere(Point3d.Origin, 5), 16, 16)))), tool.Open,
+                    tool.Input(c => { Click(c, "buttonPrevTexture"); Until(() => Field<PictureBox>(c, "picPreview").Image != null); }), tool.Accept);
+            using (var map = new Bitmap(file))
+            {
+                Assert.Equal(new Size(256, 256), map.Size);
+                // The sphere seen from the top: white at its top in the middle, black outside it in the corners.
+                Assert.Equal(255, map.GetPixel(128, 128).R);
+                Assert.Equal(0, map.GetPixel(0, 0).R);
+            }
         }
     }
 }

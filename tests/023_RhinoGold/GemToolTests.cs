@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EvroTra;
 using EvroTra.Geometry;
@@ -17,15 +18,15 @@ namespace Tests.RhinoGold
     {
         static RhinoDoc Doc => RhinoDoc.ActiveDoc;
 
-        /// <summary>Adds and selects a gem of the library's default cut (the installed round one) with its girdle at (x, 0, 0), size times its default measures.</summary>
-        static Action Gem(double x, double size = 1) => () =>
+        /// <summary>Adds and selects a gem of the library's default cut (the installed round one) with its girdle at (x, y, 0), size times its default measures.</summary>
+        static Action Gem(double x, double size = 1, double y = 0) => () =>
         {
             var cut = Kernel.LibraryGemTemplates.GetDefaultTemplate();
             GemSize sizes;
             cut.GetDefaultSizes(out sizes);
             sizes.XGirdle *= size;
             sizes.YGirdle *= size;
-            var gem = new GemObject(new Gem(new Plane(new Point3d(x, 0, 0), Vector3d.ZAxis), cut, sizes));
+            var gem = new GemObject(new Gem(new Plane(new Point3d(x, y, 0), Vector3d.ZAxis), cut, sizes));
             Doc.Objects.AddRhinoObject(gem);
             Doc.Objects.Select(gem.Id);
         };
@@ -33,6 +34,19 @@ namespace Tests.RhinoGold
         static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
 
         static void Click(Control tool, string button) => ((Button)tool.Controls.Find(button, true)[0]).PerformClick();
+
+        /// <summary>The user's click in the middle of a geometry selector: it starts its pick, which a typed line answers.</summary>
+        static void Pick(Control tool, string selector) =>
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tool.Controls.Find(selector, true)[0],
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
+
+        /// <summary>Selects only the objects that match, as the user does before a pick answered "sel".</summary>
+        static Action SelectOnly(Func<RhinoObject, bool> which) => () =>
+        {
+            Doc.Objects.UnselectAll();
+            foreach (var o in Doc.Objects.Where(which).ToList())
+                Doc.Objects.Select(o.Id);
+        };
 
         [Fact]
         public void Cabochon_with_its_defaults_adds_a_3_by_5_cabochon_1_85_high()
@@ -97,6 +111,36 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(Gem(0), Gem(3), Gem(6), tool.Open, tool.Accept,
                 new Action(() => prongs = Doc.Objects.OfType<ProngObject>().Select(o => Math.Round(Box(o).Center.X, 6)).OrderBy(x => x).ToArray()));
             Assert.Equal(new[] { -1.5, 1.5, 4.5, 7.5 }, prongs);
+        }
+
+        [Fact]
+        public void Azure_cutters_of_gems_on_a_surface_add_a_cutter_under_each_gem_down_from_the_surface()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.AzureCutters.AzureCuttersControl>(() => new global::RhinoGold.Comandos.Jewellery.AzureCutters.AzureCuttersControl());
+            BoundingBox[] gems = null, cutters = null;
+            RhinoGoldHost.InHost(Gem(0), Gem(2), Gem(1, 1, 1.7), Gem(3, 1, 1.7),
+                new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-5, -5, 0), new Point3d(10, -5, 0), new Point3d(10, 10, 0), new Point3d(-5, 10, 0), 0.001))),
+                tool.Open, SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => Pick(c, "selectGeometry_Surface")), "sel",
+                tool.Input(c => Click(c, "buttonXUpdate")), tool.Accept, new Action(() =>
+                {
+                    gems = Doc.Objects.OfType<GemObject>().Select(Box).ToArray();
+                    cutters = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).Skip(1).Select(Box).ToArray();
+                }));
+            Assert.Equal(gems.Select(b => new[] { b.Min.X, b.Min.Y, b.Max.X, b.Max.Y }), cutters.Select(b => new[] { b.Min.X, b.Min.Y, b.Max.X, b.Max.Y }));
+            Assert.All(cutters, b => Assert.True(b.Max.Z == 0 && b.Min.Z < 0));
+        }
+
+        [Fact]
+        public void Copy_by_gems_puts_a_copy_of_the_object_on_each_target_gem_scaled_to_its_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.CopyByGems.UserControlCopyByGems>(() => new global::RhinoGold.Comandos.Transform.CopyByGems.UserControlCopyByGems());
+            BoundingBox[] copies = null;
+            RhinoGoldHost.InHost(Gem(0), Gem(10), Gem(20, 2), new Action(() => Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(-0.5, -0.5, 0.5, 0.5, 0.5, 1).GetCorners()))), tool.Open,
+                SelectOnly(o => o is GemObject && Box(o).Center.X == 0), tool.Input(c => Pick(c, "selectObject")), "sel",
+                SelectOnly(o => o is GemObject && Box(o).Center.X > 0), tool.Input(c => Pick(c, "selectGems")), "sel",
+                SelectOnly(o => !(o is GemObject)), tool.Input(c => Pick(c, "selectTargets")), "sel", tool.Accept,
+                new Action(() => copies = Doc.Objects.Where(o => !(o is GemObject)).Skip(1).Select(Box).ToArray()));
+            Assert.Equal(new[] { new BoundingBox(9.5, -0.5, 0.5, 10.5, 0.5, 1), new BoundingBox(19, -1, 1, 21, 1, 2) }.Select(b => new[] { b.Min, b.Max }), copies.Select(b => new[] { b.Min, b.Max }));
         }
     }
 }
