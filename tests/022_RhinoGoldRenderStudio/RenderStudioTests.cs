@@ -133,6 +133,26 @@ namespace Tests.RenderStudio
             File.Delete(file);
         }
 
+        /// <summary>The panel's materials-folder item starts the image browser (the explorer stand-in as imageexplorer.exe, run
+        /// from bin/, see <see cref="FileBrowser"/>) on the materials folder, which lists it.</summary>
+        [Fact]
+        public void The_materials_folder_item_lists_the_materials_folder()
+        {
+            string root = null, browser;
+            using (new DialogAnswers("OK")) // the item's error box, were the browser not found
+                browser = FileBrowser.Listing(() => InHost(new Action(() =>
+                {
+                    root = RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot;
+                    if (Directory.Exists(root))
+                        Directory.Delete(root, true);
+                    Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
+                    Directory.CreateDirectory(Path.Combine(root, "Metals"));
+                    ((ToolStripMenuItem)typeof(RenderStudioPanel).GetField("duplicateMenuItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .GetValue(RenderStudioPanel.Instance)).PerformClick();
+                })), "  Metals");
+            Assert.Contains("Explorer: " + root + System.Environment.NewLine + "  Metals" + System.Environment.NewLine, browser);
+        }
+
         static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)

@@ -1,67 +1,74 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
-using System.Threading;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Rhino;
+using Rhino.Geometry;
 using Xunit;
 
 namespace Tests.RhinoGold
 {
-    /// <summary>OpenUserFolder typed in the host run from bin/, as the README says: the file browser it starts (the
-    /// explorer.exe stand-in beside the host) lists the user folder.</summary>
+    /// <summary>The file browser that the plug-in starts (the explorer stand-in beside the host, see <see cref="FileBrowser"/>)
+    /// lists the folder it is started on, with the host run from bin/ as the README says.</summary>
     [Collection("RhinoGold")]
-    public class OpenUserFolderTests
+    public class OpenUserFolderTests : ToolTestClass
     {
-        [DllImport("libc")] static extern int dup(int fd);
-        [DllImport("libc")] static extern int dup2(int oldfd, int newfd);
-        [DllImport("libc")] static extern int close(int fd);
-
-        /// <summary>
-        /// The host runs in this process (the helper closes the sign-in window each command first offers), from bin/. The file
-        /// browser is a process of its own that writes to the standard output it inherits, so the test points file
-        /// descriptor 1 at a file while the command runs and waits for the listing there (the command does not wait for it).
-        /// </summary>
+        /// <summary>OpenUserFolder typed in the host (the helper closes the sign-in window each command first offers).</summary>
         [Fact]
         public void The_file_browser_lists_the_user_folder()
         {
-            var listing = Path.GetTempFileName();
-            var directory = Environment.CurrentDirectory;
-            string output, browser = "";
+            string output = null;
             var entry = global::EvroTra.RhinoGoldSettings.FOLDER_MATERIALS; // the helper gives the user folder its materials
-            try
-            {
-                using (var file = new FileStream(listing, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
-                {
-                    int saved = dup(1);
-                    dup2((int)file.SafeFileHandle.DangerousGetHandle(), 1);
-                    try
-                    {
-                        Environment.CurrentDirectory = RhinoGoldHost.Folder;
-                        output = RhinoGoldHost.InHost("OpenUserFolder");
-                        for (var end = DateTime.Now.AddSeconds(60); !browser.Contains("  " + entry) && DateTime.Now < end; Thread.Sleep(200))
-                            browser = Read(listing);
-                    }
-                    finally
-                    {
-                        Environment.CurrentDirectory = directory;
-                        dup2(saved, 1);
-                        close(saved);
-                    }
-                }
-            }
-            finally
-            {
-                File.Delete(listing);
-            }
+            var browser = FileBrowser.Listing(() => output = RhinoGoldHost.InHost("OpenUserFolder"), "  " + entry);
             Assert.Contains("Explorer: " + RhinoGoldHost.UserFolder + Environment.NewLine, browser);
             Assert.Contains(Environment.NewLine + "  " + entry + Environment.NewLine, browser);
             Assert.Contains("OpenUserFolder: Success", output);
         }
 
-        static string Read(string path)
+        /// <summary>The Web3D panel's export with viewport captures of a 10 mm box, into an empty folder picked in the folder
+        /// dialog: the page, its frames and their zip are written, the browser (started as `explorer`) lists the output
+        /// folder, and no message box comes. The export is called as the run button's handler calls it after saving the
+        /// settings (that save stops on its format string, which has more places than values).</summary>
+        [Fact]
+        public void The_Web3D_export_writes_its_page_and_frames_and_the_browser_lists_them()
         {
-            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (var reader = new StreamReader(stream))
-                return reader.ReadToEnd();
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var output = Path.Combine(folder, "_10Angles");
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Animation.Web3D.UserControlWeb3D>(() => new global::RhinoGold.Comandos.Animation.Web3D.UserControlWeb3D());
+            var boxes = new List<string>();
+            string browser;
+            using (var answers = new Timer { Interval = 200 })
+            {
+                answers.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (form == null)
+                        return;
+                    if (form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) is FolderBrowserDialog dialog)
+                    {
+                        dialog.SelectedPath = folder;
+                        form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                    else
+                    {
+                        boxes.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        form.Close();
+                    }
+                };
+                answers.Start();
+                browser = FileBrowser.Listing(() => RhinoGoldHost.InHost(
+                    new Action(() => RhinoDoc.ActiveDoc.Objects.AddBrep(new BoundingBox(0, 0, 0, 10, 10, 10).ToBrep())),
+                    tool.Open,
+                    tool.Input(c => typeof(global::RhinoGold.Comandos.Animation.Web3D.UserControlWeb3D).GetMethod("RenderWebAnimation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { string.Empty, false, false }))), "  js");
+            }
+            Assert.Empty(boxes);
+            Assert.Contains("Explorer: " + output + Environment.NewLine + "  js" + Environment.NewLine, browser);
+            Assert.True(File.Exists(Path.Combine(output, "index.html")));
+            Assert.True(File.Exists(Path.Combine(output, "images.zip")));
+            Assert.Equal(30, Directory.GetFiles(Path.Combine(output, "js")).Length);
+            Directory.Delete(folder, true);
         }
     }
 }
