@@ -141,5 +141,25 @@ namespace Tests.RhinoGold
             Assert.Equal(5 - 5 * Math.Sqrt(2), box.Min.X, 3);
             Assert.Equal(5 + 5 * Math.Sqrt(2), box.Max.Y, 3);
         }
+
+        /// <summary>A 2 mm strip along a 31.4 mm line, flowed from the line onto a circle of radius 5 (about as long): a ring from radius 4 to 6.</summary>
+        [Fact]
+        public void Smart_flow_flows_a_mesh_from_a_line_onto_a_circle()
+        {
+            var tool = new ToolPanel<T.SmartFlowByCurve.SmartFlowByCurveCtrl>(() => new T.SmartFlowByCurve.SmartFlowByCurveCtrl());
+            Guid mesh = Guid.NewGuid(), line = Guid.NewGuid(), circle = Guid.NewGuid();
+            Point3d[] flowed = null;
+            Func<int, Action> click = i => tool.Input(c => c.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().ElementAt(i).PerformClick());
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    Doc.Objects.AddMesh(Mesh.CreateFromPlane(Plane.WorldXY, new Interval(0, 31.4), new Interval(-1, 1), 20, 1), new ObjectAttributes { ObjectId = mesh });
+                    Doc.Objects.AddCurve(new LineCurve(new Point3d(0, 0, 0), new Point3d(31.4, 0, 0)), new ObjectAttributes { ObjectId = line });
+                    Doc.Objects.AddCurve(new Circle(5).ToNurbsCurve(), new ObjectAttributes { ObjectId = circle });
+                }),
+                tool.Open, click(0), mesh.ToString(), click(1), line.ToString(), click(2), circle.ToString(), tool.Accept,
+                new Action(() => flowed = ((Mesh)Doc.Objects.Skip(3).Single().Geometry).Vertices.ToPoint3dArray()));
+            Assert.All(flowed, p => Assert.Equal(1, Math.Abs(new Vector3d(p.X, p.Y, p.Z).Length - 5), 3));
+            Assert.Equal(12, flowed.Max(p => p.X) - flowed.Min(p => p.X), 3);
+        }
     }
 }
