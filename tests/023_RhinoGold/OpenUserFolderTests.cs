@@ -51,9 +51,9 @@ namespace Tests.RhinoGold
                         dialog.SelectedPath = folder;
                         form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                     }
-                    else
+                    else if (form.GetType().Name == "MessageBoxForm") // (the helper closes the sign-in window the export's scripted commands offer)
                     {
-                        boxes.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        boxes.Add(form.Text);
                         form.Close();
                     }
                 };
