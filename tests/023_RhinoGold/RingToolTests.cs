@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using RhinoGold.Comandos.Jewellery.BendForRing;
+using RhinoGold.Comandos.Jewellery.Chain;
+using RhinoGold.Comandos.Jewellery.CreateCustomSizes;
+using RhinoGold.Comandos.Jewellery.PendantByCurves;
+using RhinoGold.Comandos.Jewellery.PendantByText;
+using RhinoGold.Comandos.Jewellery.RingByText;
+using RhinoGold.Comandos.Jewellery.RingSizeCreator;
+using RhinoGold.Comandos.Jewellery.RingWizard;
+using RhinoGold.Comandos.Jewellery.Shank;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>The ring and pendant panel tools behind their licence check (see <see cref="ToolPanel{T}"/>): each reaches its result from its input.</summary>
+    [Collection("RhinoGold")]
+    public class RingToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
+
+        [Fact]
+        public void Chain_sets_a_link_at_each_step_of_the_rail()
+        {
+            var tool = new ToolPanel<UserControlChain>(() => new UserControlChain());
+            Point3d[] links = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open,
+                new Action(() => Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(-1, -0.5, -0.2, 1, 0.5, 0.2).GetCorners()))),
+                tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGeometry_ChainRails"))), "all",
+                tool.Accept, new Action(() => links = Doc.Objects.Skip(2).Select(o => Box(o).Center).ToArray()));
+            Assert.Equal(10, links.Length);
+            Assert.All(links, p => Assert.Equal(10, p.DistanceTo(Point3d.Origin), 3));
+        }
+
+        [Fact]
+        public void PendantByCurves_makes_a_one_millimetre_pendant_filling_the_circle()
+        {
+            var tool = new ToolPanel<UserControlPendantByCurves>(() => new UserControlPendantByCurves());
+            RhinoObject pendant = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open, tool.Accept, new Action(() => pendant = Doc.Objects.Skip(1).Single()));
+            Assert.IsType<global::EvroTra.Tools.PendantByCurveObject>(pendant);
+            Assert.Equal(new BoundingBox(-10, -10, -1, 10, 10, 0), Box(pendant));
+        }
+
+        /// <summary>The word typed on the Advanced tab, 20 wide: a plate 20 x 10 (the text size) x 1.5 (its depth).</summary>
+        [Fact]
+        public void TextPendant_of_the_word_20_wide_is_a_plate_of_that_width()
+        {
+            var tool = new ToolPanel<TextPendantControl>(() => new TextPendantControl());
+            RhinoObject pendant = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c =>
+            {
+                PanelInput.Advanced(c);
+                PanelInput.Find<TextBox>(c, "textBoxWidth").Text = "Love";
+                PanelInput.Find<NumericUpDown>(c, "numSignetLetterInsets").Value = 20;
+            }), tool.Accept, new Action(() => pendant = Doc.Objects.Single()));
+            Assert.Equal("Love", Assert.IsType<global::EvroTra.Objects.TextPendantObject>(pendant).Parameters.Word);
+            Assert.Equal(new BoundingBox(-10, -5, 0, 10, 5, 1.5), Box(pendant));
+        }
+
+        [Fact]
+        public void TextRing_of_the_word_typed_is_a_ring_round_the_finger()
+        {
+            var tool = new ToolPanel<TextRingUserControl>(() => new TextRingUserControl());
+            RhinoObject ring = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c =>
+            {
+                var word = PanelInput.Find<TextBox>(c, "textBoxWidth");
+                word.Text = "Love";
+                PanelInput.Key(word, Keys.Return);
+            }), tool.Accept, new Action(() => ring = Doc.Objects.Single()));
+            Assert.Equal("Love", Assert.IsType<global::EvroTra.Objects.TextRingObject>(ring).Parameters.Word);
+            var box = Box(ring);
+            Assert.True(box.Min.X < -8 && box.Max.X > 8 && box.Min.Y < -8 && box.Max.Y > 8, box.ToString());
+        }
+
+        /// <summary>Diameter 18 typed in the ring size: the gauge (circle of radius 9) and its cylinder; the shank, 1.4 thick, of outer radius 10.4; the wizard's ring, 1 high, of outer radius 10.</summary>
+        [Fact]
+        public void RingSizeCreator_Shank_and_RingWizard_make_their_ring_of_the_diameter_typed()
+        {
+            var gauge = new ToolPanel<UserControlRingSizeCreator>(() => new UserControlRingSizeCreator());
+            var shank = new ToolPanel<ShankUserControl>(() => new ShankUserControl());
+            var wizard = new ToolPanel<UserControlRingWizard>(() => new UserControlRingWizard());
+            RhinoObject[] added = null;
+            RhinoGoldHost.InHost(gauge.Open, gauge.Input(c => PanelInput.Diameter(c, 18)), gauge.Accept,
+                shank.Open, shank.Input(c => PanelInput.Diameter(c, 18)), shank.Accept,
+                wizard.Open, wizard.Input(c => PanelInput.Diameter(c, 18)), wizard.Accept, new Action(() => added = Doc.Objects.ToArray()));
+            Assert.Equal(new[] { "BrepObject", "GaugeObject", "ShankObject", "RingWizardObject" }, added.Select(o => o.GetType().Name));
+            Assert.Equal(new[] { 9.0, 9.0, 10.4, 10.0 }, added.Select(o => Math.Round(Box(o).Max.X, 3)));
+        }
+
+        [Fact]
+        public void CreateCustomSizes_Save_writes_the_sizes_file_of_the_region()
+        {
+            var tool = new ToolPanel<UserControlCreateCustomSizes>(() => new UserControlCreateCustomSizes());
+            var file = Path.Combine(Path.GetTempPath(), "Tests.RhinoGold", "RingSizes", "regio", "Europe.regio");
+            DateTime written = DateTime.MinValue, start = DateTime.Now.AddSeconds(-1);
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c => PanelInput.Find<Button>(c, "buttonSave").PerformClick()), tool.Accept,
+                new Action(() => written = File.GetLastWriteTime(file)));
+            Assert.True(written >= start, written.ToString());
+        }
+
+        /// <summary>A flat strip 18 x pi long and 1 thick, bent round diameter 18: a ring of outer radius 10 round the Y axis, replacing the strip.</summary>
+        [Fact]
+        public void BendForRings_bends_the_strip_into_a_ring_of_the_diameter_typed()
+        {
+            var tool = new ToolPanel<UserControlBendForRings>(() => new UserControlBendForRings());
+            var strip = Brep.CreateFromMesh(Mesh.CreateFromBox(new BoundingBox(-9 * Math.PI, -2, 0, 9 * Math.PI, 2, 1), 60, 1, 1), true);
+            RhinoObject ring = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(strip), tool.Open, tool.Input(c =>
+            {
+                PanelInput.Until(() => Doc.Objects.First().IsHidden);
+                PanelInput.Diameter(c, 18);
+                // The accept button (the left one, named ButtonBack) bends in the background, replaces the objects and closes the panel.
+                PanelInput.Find<Button>(c, "ButtonBack").PerformClick();
+                PanelInput.Until(() => c.Parent == null);
+            }), new Action(() => ring = Doc.Objects.Single()));
+            var box = Box(ring);
+            Assert.Equal(new BoundingBox(-10, -2, -10, 10, 2, 10), new BoundingBox(Math.Round(box.Min.X, 3), box.Min.Y, Math.Round(box.Min.Z, 3), Math.Round(box.Max.X, 3), box.Max.Y, Math.Round(box.Max.Z, 3)));
+        }
+    }
+
+    /// <summary>A user's input to a tool's panel: objects selected before it opens, its own controls (found by name), keys, and the wait for its background work.</summary>
+    static class PanelInput
+    {
+        public static Action Selected(params GeometryBase[] geometry) => () =>
+        {
+            foreach (var g in geometry)
+                RhinoDoc.ActiveDoc.Objects.Select(RhinoDoc.ActiveDoc.Objects.Add(g));
+        };
+
+        public static T Find<T>(Control panel, string name) where T : Control => (T)panel.Controls.Find(name, true).First();
+
+        /// <summary>Types a ring diameter into the panel's ring size selector.</summary>
+        public static void Diameter(Control panel, decimal diameter) => Find<NumericUpDown>(panel, "numUpDiameter").Value = diameter;
+
+        public static void Key(Control control, Keys key) =>
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+
+        /// <summary>Opens the panel's Advanced tab.</summary>
+        public static void Advanced(Control panel)
+        {
+            var tabs = Find<DevComponents.DotNetBar.TabControl>(panel, "tabControlMain");
+            tabs.SelectedTab = Enumerable.Range(0, tabs.Tabs.Count).Select(i => tabs.Tabs[i]).First(t => t.Name == "tabItemAdvanced");
+        }
+
+        /// <summary>A click in the middle of a control (a geometry selector starts its pick on it).</summary>
+        public static void Click(Control control) =>
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, control.Width / 2, control.Height / 2, 0) });
+
+        public static void Until(Func<bool> done)
+        {
+            var end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+    }
+}
