@@ -138,6 +138,21 @@ namespace Tests.RhinoGold
 
         public static T Find<T>(Control panel, string name) where T : Control => (T)panel.Controls.Find(name, true).First();
 
+        /// <summary>A control or value of the panel that has no name (read from its field).</summary>
+        public static T Field<T>(Control panel, string name) where T : class
+        {
+            for (var type = panel.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(panel);
+            }
+            throw new ArgumentException(name);
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control panel) =>
+            panel.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
         /// <summary>Types a ring diameter into the panel's ring size selector.</summary>
         public static void Diameter(Control panel, decimal diameter) => Find<NumericUpDown>(panel, "numUpDiameter").Value = diameter;
 

@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using RhinoGold.Comandos.Manufacturing.STLWizard;
+using RhinoGold.Comandos.Manufacturing.Supports;
+using RhinoGold.Comandos.Modelling.ShellCurve;
+using RhinoGold.Comandos.Mold.DynamicDraftAngle;
+using RhinoGold.Comandos.Mold.DynamicRule;
+using RhinoGold.Comandos.Mold.Shrinkage;
+using RhinoGold.IXVANOR.Controls.SelectGeometry;
+using RhinoGold.IXVANOR.PrivateTools.ThreeDmMaker;
+using RhinoGold.UserControls.MoldUserControls;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>The manufacturing and mould panel tools behind their licence check (see <see cref="ToolPanel{T}"/>): each reaches its result from its input.</summary>
+    [Collection("RhinoGold")]
+    public class MouldToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
+
+        static Brep Cube(double min, double max) => Brep.CreateFromBox(new BoundingBox(min, min, min, max, max, max).GetCorners());
+
+        /// <summary>A mesh picked in the wizard's selector, then Create: the closed mesh for the STL, added.</summary>
+        [Fact]
+        public void STLWizard_makes_one_closed_mesh_of_the_objects_picked()
+        {
+            var tool = new ToolPanel<UserControlSTLWizard>(() => new UserControlSTLWizard());
+            Mesh stl = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 10), 2, 2, 2))), tool.Open, tool.Input(c => PanelInput.Click(c.Controls.OfType<SelectGeometry>().Single())), "all",
+                tool.Input(c => c.Controls.OfType<Button>().Single().PerformClick()), tool.Accept, new Action(() => stl = (Mesh)Doc.Objects.Skip(1).Single().Geometry));
+            Assert.True(stl.IsClosed);
+            Assert.Equal(new BoundingBox(0, 0, 0, 10, 10, 10), stl.GetBoundingBox(true));
+        }
+
+        /// <summary>A model raised 5 above the build plate: the automatic supports (their prompt confirmed) stand on the plate under it, up to its underside.</summary>
+        [Fact]
+        public void MainSupport_stands_automatic_supports_under_the_raised_model()
+        {
+            var tool = new ToolPanel<UserControlMainSupport>(() => new UserControlMainSupport());
+            BoundingBox[] supports = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 5, 10, 10, 10), 4, 4, 2))), tool.Open,
+                tool.Input(c => PanelInput.Until(() => PanelInput.Field<Mesh>(c, "targetMesh") != null)),
+                tool.Input(c => PanelInput.Field<Button>(c, "actionButton12").PerformClick()), "", tool.Accept,
+                new Action(() => supports = Doc.Objects.Skip(1).Select(Box).ToArray()));
+            Assert.Equal(25, supports.Length);
+            Assert.All(supports, b => Assert.True(b.Min.Z == 0 && b.Max.Z >= 5 && b.Max.Z < 5.5 && b.Min.X > 0 && b.Max.X < 10 && b.Min.Y > 0 && b.Max.Y < 10, b.ToString()));
+        }
+
+        [Fact]
+        public void CurveShell_makes_a_shell_5_deep_on_the_circle()
+        {
+            var tool = new ToolPanel<UserControlCurveShell>(() => new UserControlCurveShell());
+            RhinoObject shell = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open, tool.Accept, new Action(() => shell = Doc.Objects.Skip(1).Single()));
+            Assert.IsType<global::EvroTra.Objects.ShellCurveObject>(shell);
+            Assert.Equal(new BoundingBox(-10, -10, -5, 10, 10, 0), Box(shell));
+        }
+
+        /// <summary>The draft direction saved (the gumball's, up): an arrow from the model's centre, half its diagonal long.</summary>
+        [Fact]
+        public void DraftAngle_adds_an_arrow_for_the_direction_saved()
+        {
+            var tool = new ToolPanel<MoldDraftAngleUserControl>(() => new MoldDraftAngleUserControl());
+            RhinoObject arrow = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Cube(0, 10)), tool.Open, tool.Input(c =>
+            {
+                PanelInput.Until(() => PanelInput.Field<object>(c, "_gumball") != null && PanelInput.Find<Control>(c, "btn_save").Enabled);
+                PanelInput.Find<Button>(c, "btn_save").PerformClick();
+            }), tool.Accept, new Action(() => arrow = Doc.Objects.Skip(1).Single()));
+            Assert.Equal(ObjectDecoration.EndArrowhead, arrow.Attributes.ObjectDecoration);
+            var line = (Curve)arrow.Geometry;
+            Assert.Equal(new Point3d(5, 5, 5), line.PointAtStart);
+            Assert.Equal(new Point3d(5, 5, 5 + 5 * Math.Sqrt(3)).Z, line.PointAtEnd.Z, 6);
+        }
+
+        /// <summary>The ruler round the objects picked ("all"): a label at each millimetre along X (under the box) and along Y (left of it).</summary>
+        [Fact]
+        public void MoldRule_labels_each_millimetre_along_the_box_of_the_objects()
+        {
+            var tool = new ToolPanel<MoldRuleUserControl>(() => new MoldRuleUserControl());
+            Point3d[] labels = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Cube(0, 10)), tool.Open, "all", tool.Accept,
+                new Action(() => labels = Doc.Objects.Where(o => o.ObjectType == ObjectType.Annotation).Select(o => Box(o).Center).ToArray()));
+            var steps = Enumerable.Range(0, 11).Select(i => (double)i);
+            Assert.Equal(steps, labels.Where(p => p.Y < 0).Select(p => Math.Round(p.X, 6)));
+            Assert.Equal(steps, labels.Where(p => p.X < 0).Select(p => Math.Round(p.Y, 6)));
+        }
+
+        /// <summary>A mesh and a brep at the default 5 %: copies of each scaled 1.05 about its own centre.</summary>
+        [Fact]
+        public void MoldShrinkage_adds_each_object_scaled_about_its_centre()
+        {
+            var tool = new ToolPanel<MoldShrinkageUserControl>(() => new MoldShrinkageUserControl());
+            BoundingBox[] scaled = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 20, 20, 20), 1, 1, 1), Cube(30, 50)), tool.Open, tool.Accept,
+                new Action(() => scaled = Doc.Objects.Skip(2).Select(Box).OrderBy(b => b.Min.X).ToArray()));
+            Assert.Equal(new[] { new BoundingBox(-0.5, -0.5, -0.5, 20.5, 20.5, 20.5), new BoundingBox(29.5, 29.5, 29.5, 50.5, 50.5, 50.5) }, scaled);
+        }
+
+        /// <summary>Width 6 and height 3 typed: the insert box, centred on the mould, stands 3 high on its top, 6 wide (and the default 10 long).</summary>
+        [Fact]
+        public void MoldInsert_puts_the_insert_of_the_sizes_typed_on_the_mould()
+        {
+            var tool = new ToolPanel<MoldInsertUserControl>(() => new MoldInsertUserControl());
+            Point3d[] top = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Brep.CreateFromBox(new BoundingBox(0, 0, 0, 20, 20, 10).GetCorners())), tool.Open, tool.Input(c =>
+            {
+                var sizes = PanelInput.All(c).OfType<NumericUpDown>().ToArray();
+                sizes[0].Value = 6;
+                sizes[2].Value = 3;
+            }), tool.Accept, new Action(() => top = Doc.Objects.SelectMany(o => ((Brep)o.Geometry).DuplicateVertices()).Where(p => p.Z > 10).ToArray()));
+            Assert.All(top, p => Assert.Equal(13, p.Z, 6));
+            Assert.Equal(new BoundingBox(7, 5, 13, 13, 15, 13), new BoundingBox(top));
+        }
+
+        /// <summary>The folder picked (the Desktop, the browser's first folder) holding a model: the model's zip is written beside it.</summary>
+        [Fact]
+        public void ThreeDmMaker_zips_each_model_of_the_folder_picked()
+        {
+            var tool = new ToolPanel<ThreeDmMakerControl>(() => new ThreeDmMakerControl());
+            var folder = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            var model = Path.Combine(folder, "MouldToolTests.3dm");
+            File.WriteAllText(model, "model");
+            File.Delete(model + ".zip");
+            using (var pick = new Timer { Interval = 200 })
+            {
+                pick.Tick += (s, e) =>
+                {
+                    var browser = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    var tree = browser == null ? null : PanelInput.All(browser).OfType<TreeView>().FirstOrDefault();
+                    if (tree == null || tree.Nodes.Count == 0)
+                        return;
+                    tree.SelectedNode = tree.Nodes[0];
+                    PanelInput.All(browser).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                pick.Start();
+                RhinoGoldHost.InHost(tool.Open, tool.Input(c => PanelInput.Find<Button>(c, "btnFolderSelect").PerformClick()));
+            }
+            try
+            {
+                var zip = File.ReadAllBytes(model + ".zip");
+                Assert.Equal("PK", System.Text.Encoding.ASCII.GetString(zip, 0, 2));
+                Assert.Contains("MouldToolTests.3dm", System.Text.Encoding.ASCII.GetString(zip));
+            }
+            finally
+            {
+                File.Delete(model);
+                File.Delete(model + ".zip");
+            }
+        }
+    }
+}
