@@ -13,6 +13,7 @@ using RhinoGold.Comandos.Jewellery.PendantByText;
 using RhinoGold.Comandos.Jewellery.RingByText;
 using RhinoGold.Comandos.Jewellery.RingSizeCreator;
 using RhinoGold.Comandos.Jewellery.RingWizard;
+using RhinoGold.Comandos.Jewellery.ScaleRingPart;
 using RhinoGold.Comandos.Jewellery.Shank;
 using Xunit;
 
@@ -105,6 +106,25 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(tool.Open, tool.Input(c => PanelInput.Find<Button>(c, "buttonSave").PerformClick()), tool.Accept,
                 new Action(() => written = File.GetLastWriteTime(file)));
             Assert.True(written >= start, written.ToString());
+        }
+
+        /// <summary>A ring band of radius 9 resized to the size shown, Europe 48 (diameter 15.3): its bottom (the middle of the default 20 degrees) comes in to radius 7.65, its top stays.</summary>
+        [Fact]
+        public void ScaleRingPart_resizes_the_bottom_of_the_ring_to_the_size_picked()
+        {
+            var tool = new ToolPanel<UserControlScaleRingPart>(() => new UserControlScaleRingPart());
+            var band = new Mesh();
+            for (int i = 0; i < 36; i++)
+            {
+                double a = i * Math.PI / 18;
+                band.Vertices.Add(9 * Math.Sin(a), -1, 9 * Math.Cos(a));
+                band.Vertices.Add(9 * Math.Sin(a), 1, 9 * Math.Cos(a));
+                band.Faces.AddFace(2 * i, 2 * i + 1, (2 * i + 3) % 72, (2 * i + 2) % 72);
+            }
+            Point3f[] resized = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(band), tool.Open, tool.Accept,
+                new Action(() => resized = ((Mesh)Doc.Objects.Skip(1).Single().Geometry).Vertices.Where(v => Math.Abs(v.X) < 1e-4).OrderBy(v => v.Z).ToArray()));
+            Assert.Equal(new[] { -7.65, -7.65, 9, 9 }, resized.Select(v => Math.Round((double)v.Z, 4)));
         }
 
         /// <summary>A flat strip 18 x pi long and 1 thick, bent round diameter 18: a ring of outer radius 10 round the Y axis, replacing the strip.</summary>
