@@ -1,5 +1,6 @@
-// Stand-in for RhinoCommon's Rhino.Geometry.Intersect.Intersection: the host kernel's intersections. Curve/brep and
-// brep/plane intersections are kernel work: the stand-in reports that none was found, with empty results.
+// Stand-in for RhinoCommon's Rhino.Geometry.Intersect.Intersection: the host kernel's intersections, worked out by
+// sampling the curves and on the breps' shape meshes. Curve/brep, curve/surface, brep/brep and self intersections are
+// kernel work: the stand-in reports that none was found, with empty results.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,9 +19,39 @@ namespace Rhino.Geometry.Intersect
         /// <summary>Curve/surface intersection is kernel work: none found.</summary>
         public static CurveIntersections CurveSurface(Curve curve, Surface surface, double tolerance, double overlapTolerance) => new CurveIntersections(new List<IntersectionEvent>());
 
-        /// <summary>Curve/curve intersection is kernel work: none found.</summary>
-        public static CurveIntersections CurveCurve(Curve curveA, Curve curveB, double tolerance, double overlapTolerance) =>
-            new CurveIntersections(new List<IntersectionEvent>());
+        /// <summary>
+        /// Where the curves cross: pairs of their 128 sampled segments that come near each other, refined by Newton steps
+        /// along both curves' tangents, kept when they meet within the tolerance; ordered along curve A. Overlaps are not found.
+        /// </summary>
+        public static CurveIntersections CurveCurve(Curve curveA, Curve curveB, double tolerance, double overlapTolerance)
+        {
+            const int samples = 128;
+            var tol = Math.Max(tolerance, RhinoMath.SqrtEpsilon);
+            Interval da = curveA.Domain, db = curveB.Domain;
+            var pa = Enumerable.Range(0, samples + 1).Select(i => curveA.PointAt(da.ParameterAt((double)i / samples))).ToArray();
+            var pb = Enumerable.Range(0, samples + 1).Select(i => curveB.PointAt(db.ParameterAt((double)i / samples))).ToArray();
+            double ha = da.Length / samples * 1e-3, hb = db.Length / samples * 1e-3;
+            var events = new List<IntersectionEvent>();
+            for (int i = 0; i < samples; i++)
+                for (int j = 0; j < samples; j++)
+                {
+                    Line la = new Line(pa[i], pa[i + 1]), lb = new Line(pb[j], pb[j + 1]);
+                    double a, b;
+                    LineLine(la, lb, out a, out b, 0, true);
+                    if (la.PointAt(a).DistanceTo(lb.PointAt(b)) > tol + 0.25 * Math.Max(la.Length, lb.Length)) continue;
+                    double u = da.ParameterAt((i + a) / samples), v = db.ParameterAt((j + b) / samples);
+                    for (int k = 0; k < 20 && curveA.PointAt(u).DistanceTo(curveB.PointAt(v)) > tol * 1e-3; k++)
+                    {
+                        if (!LineLine(new Line(curveA.PointAt(u), curveA.PointAt(u + ha)), new Line(curveB.PointAt(v), curveB.PointAt(v + hb)), out a, out b)) break;
+                        u = Math.Max(da.Min, Math.Min(da.Max, u + a * ha));
+                        v = Math.Max(db.Min, Math.Min(db.Max, v + b * hb));
+                    }
+                    Point3d p = curveA.PointAt(u), q = curveB.PointAt(v);
+                    if (p.DistanceTo(q) <= tol && !events.Any(e => e.PointA.DistanceTo(p) <= tol))
+                        events.Add(new IntersectionEvent { PointA = p, PointB = q, ParameterA = u, ParameterB = v });
+                }
+            return new CurveIntersections(events.OrderBy(e => e.ParameterA).ToList());
+        }
 
         /// <summary>Curve self-intersection is kernel work: none found.</summary>
         public static CurveIntersections CurveSelf(Curve curve, double tolerance) => new CurveIntersections(new List<IntersectionEvent>());
@@ -198,12 +229,66 @@ namespace Rhino.Geometry.Intersect
             return true;
         }
 
-        /// <summary>The kernel's brep/surface intersection: the stand-in finds none.</summary>
+        /// <summary>Where the brep's shape crosses the surface's, triangle by triangle, joined into polylines.</summary>
         public static bool BrepSurface(Brep brep, Surface surface, double tolerance, out Curve[] intersectionCurves, out Point3d[] intersectionPoints)
         {
-            intersectionCurves = new Curve[0];
             intersectionPoints = new Point3d[0];
+            Mesh a = brep?.Shape, b = surface?.ToBrep()?.Shape;
+            var segments = new List<Line>();
+            if (a != null && b != null)
+            {
+                var tb = Triangles(b).Select(t => Tuple.Create(t, new BoundingBox(t))).ToList();
+                foreach (var ta in Triangles(a))
+                {
+                    var box = new BoundingBox(ta);
+                    foreach (var t in tb)
+                    {
+                        Line s;
+                        if (box.Min.X <= t.Item2.Max.X && t.Item2.Min.X <= box.Max.X && box.Min.Y <= t.Item2.Max.Y && t.Item2.Min.Y <= box.Max.Y &&
+                            box.Min.Z <= t.Item2.Max.Z && t.Item2.Min.Z <= box.Max.Z && TriangleTriangle(ta, t.Item1, out s)) segments.Add(s);
+                    }
+                }
+            }
+            intersectionCurves = (Chain(segments) ?? new Polyline[0]).Select(pl => (Curve)new PolylineCurve(pl)).ToArray();
             return true;
+        }
+
+        static IEnumerable<Point3d[]> Triangles(Mesh mesh)
+        {
+            foreach (var f in mesh.Faces)
+            {
+                yield return new Point3d[] { mesh.Vertices[f.A], mesh.Vertices[f.B], mesh.Vertices[f.C] };
+                if (f.IsQuad) yield return new Point3d[] { mesh.Vertices[f.A], mesh.Vertices[f.C], mesh.Vertices[f.D] };
+            }
+        }
+
+        /// <summary>The segment two triangles share: the stretch where each one's cut by the other's plane overlap.</summary>
+        static bool TriangleTriangle(Point3d[] p, Point3d[] q, out Line segment)
+        {
+            segment = Line.Unset;
+            var cp = Cut(p, new Plane(q[0], q[1], q[2]));
+            var cq = Cut(q, new Plane(p[0], p[1], p[2]));
+            if (cp.Count != 2 || cq.Count != 2) return false;
+            var dir = cp[1] - cp[0];
+            if (dir.SquareLength <= RhinoMath.ZeroTolerance) return false;
+            double b0 = ((cq[0] - cp[0]) * dir) / dir.SquareLength, b1 = ((cq[1] - cp[0]) * dir) / dir.SquareLength;
+            double lo = Math.Max(0, Math.Min(b0, b1)), hi = Math.Min(1, Math.Max(b0, b1));
+            if (hi - lo <= RhinoMath.SqrtEpsilon) return false;
+            segment = new Line(cp[0] + dir * lo, cp[0] + dir * hi);
+            return true;
+        }
+
+        /// <summary>Where the triangle's edges cross the plane.</summary>
+        static List<Point3d> Cut(Point3d[] tri, Plane plane)
+        {
+            var cut = new List<Point3d>();
+            for (int i = 0; i < 3; i++)
+            {
+                Point3d p = tri[i], q = tri[(i + 1) % 3];
+                double dp = plane.DistanceTo(p), dq = plane.DistanceTo(q);
+                if ((dp < 0) != (dq < 0) && dp != dq) cut.Add(p + (q - p) * (dp / (dp - dq)));
+            }
+            return cut;
         }
 
         /// <summary>The kernel's brep/brep intersection: the stand-in finds none.</summary>
@@ -214,32 +299,30 @@ namespace Rhino.Geometry.Intersect
             return true;
         }
 
+        /// <summary>The section of the brep's shape by the plane, as polylines; false when the plane misses it.</summary>
         public static bool BrepPlane(Brep brep, Plane plane, double tolerance, out Curve[] intersectionCurves, out Point3d[] intersectionPoints)
         {
-            intersectionCurves = new Curve[0];
+            var sections = brep?.Shape == null ? null : MeshPlane(brep.Shape, plane);
+            intersectionCurves = sections?.Select(pl => (Curve)new PolylineCurve(pl)).ToArray() ?? new Curve[0];
             intersectionPoints = new Point3d[0];
-            return false;
+            return intersectionCurves.Length > 0;
         }
 
         /// <summary>The closed (or open) polylines where the plane cuts the mesh's faces; null when it misses.</summary>
         public static Polyline[] MeshPlane(Mesh mesh, Plane plane)
         {
             var segments = new List<Line>();
-            foreach (var f in mesh.Faces)
+            foreach (var tri in Triangles(mesh))
             {
-                var tris = f.IsQuad ? new[] { new[] { f.A, f.B, f.C }, new[] { f.A, f.C, f.D } } : new[] { new[] { f.A, f.B, f.C } };
-                foreach (var tri in tris)
-                {
-                    var cut = new List<Point3d>();
-                    for (int i = 0; i < 3; i++)
-                    {
-                        Point3d p = mesh.Vertices[tri[i]], q = mesh.Vertices[tri[(i + 1) % 3]];
-                        double dp = plane.DistanceTo(p), dq = plane.DistanceTo(q);
-                        if ((dp < 0) != (dq < 0) && dp != dq) cut.Add(p + (q - p) * (dp / (dp - dq)));
-                    }
-                    if (cut.Count == 2 && cut[0].DistanceTo(cut[1]) > RhinoMath.ZeroTolerance) segments.Add(new Line(cut[0], cut[1]));
-                }
+                var cut = Cut(tri, plane);
+                if (cut.Count == 2 && cut[0].DistanceTo(cut[1]) > RhinoMath.ZeroTolerance) segments.Add(new Line(cut[0], cut[1]));
             }
+            return Chain(segments);
+        }
+
+        /// <summary>The segments joined end to end into polylines; null when there are none.</summary>
+        static Polyline[] Chain(List<Line> segments)
+        {
             if (segments.Count == 0) return null;
             const double tol = 1e-6;
             var result = new List<Polyline>();

@@ -18,8 +18,9 @@ namespace Rhino.Geometry.Morphs
         /// <summary>
         /// The point's place along the base curve (arc length) and its offset in the base curve's frame are carried
         /// to the same place and frame on the target curve. Without stretching, lengths map one to one; with it, the
-        /// base length is stretched to the target length. Frames: tangent, then up (world Z, or Y when the tangent is
-        /// vertical), then their cross product.
+        /// base length is stretched to the target length. Frames: at the curve's start the tangent, then up (world Z, or Y
+        /// when the tangent is vertical) crossed with it, then their cross product; carried along the curve turning as
+        /// little as possible.
         /// </summary>
         public override Point3d MorphPoint(Point3d point)
         {
@@ -41,9 +42,14 @@ namespace Rhino.Geometry.Morphs
 
         static void Frame(Curve c, double t, out Vector3d x, out Vector3d y, out Vector3d z)
         {
-            x = c.TangentAt(t);
-            var up = Math.Abs(x.Z) > 0.999 ? Vector3d.YAxis : Vector3d.ZAxis;
-            y = Vector3d.CrossProduct(up, x); y.Unitize();
+            x = c.TangentAt(c.Domain.T0);
+            y = Vector3d.CrossProduct(Math.Abs(x.Z) > 0.999 ? Vector3d.YAxis : Vector3d.ZAxis, x);
+            for (int i = 1; i <= 64; i++)
+            {
+                x = c.TangentAt(c.Domain.T0 + (t - c.Domain.T0) * i / 64);
+                y -= x * (y * x);
+                y.Unitize();
+            }
             z = Vector3d.CrossProduct(x, y); z.Unitize();
         }
 

@@ -51,8 +51,19 @@ namespace Rhino.Geometry
 
         public Collections.BrepFaceList Faces { get; } = new Collections.BrepFaceList();
 
-        /// <summary>The kernel's capping of planar holes: the stand-in makes no cap (null).</summary>
-        public Brep CapPlanarHoles(double tolerance) => null;
+        /// <summary>A copy with each planar naked loop of the shape filled by a flat face, turned as its neighbours; null when none is planar.</summary>
+        public Brep CapPlanarHoles(double tolerance)
+        {
+            var capped = DuplicateBrep();
+            Plane plane;
+            foreach (var loop in Shape?.GetNakedEdges() ?? new Polyline[0])
+                if (loop.IsClosed && Point3d.ArePointsCoplanar(loop, tolerance) && Plane.FitPlaneToPoints(loop, out plane) == PlaneFitResult.Success)
+                    capped.Shape.Append(Fill(loop.Take(loop.Count - 1).ToList(), plane));
+            if (capped.Shape == null || capped.Shape.Faces.Count == Shape.Faces.Count) return null;
+            capped.Shape.Weld(Math.PI);
+            capped.Shape.UnifyNormals();
+            return capped;
+        }
 
         /// <summary>The kernel's closest-point search: the stand-in finds none.</summary>
         public bool ClosestPoint(Point3d testPoint, out Point3d closestPoint, out ComponentIndex ci, out double s, out double t,
@@ -81,14 +92,62 @@ namespace Rhino.Geometry
         public Curve[] DuplicateNakedEdgeCurves(bool nakedOuter, bool nakedInner) =>
             (nakedOuter || nakedInner) && Shape != null ? (Shape.GetNakedEdges() ?? new Polyline[0]).Select(pl => (Curve)new PolylineCurve(pl)).ToArray() : new Curve[0];
 
-        /// <summary>The kernel's brep joining: the stand-in joins none.</summary>
-        public bool Join(Brep otherBrep, double tolerance, bool compact) => false;
+        /// <summary>Joins the other brep's shape into this one, the vertices they share merged and the faces turned as their neighbours.</summary>
+        public bool Join(Brep otherBrep, double tolerance, bool compact)
+        {
+            if (otherBrep?.Shape == null) return false;
+            Shape = Shape ?? new Mesh();
+            Shape.Append(otherBrep.Shape);
+            Shape.Weld(Math.PI);
+            Shape.UnifyNormals();
+            return true;
+        }
 
-        /// <summary>The kernel's brep joining: copies of the inputs, not joined.</summary>
-        public static Brep[] JoinBreps(IEnumerable<Brep> brepsToJoin, double tolerance) =>
-            brepsToJoin?.Where(b => b != null).Select(b => b.DuplicateBrep()).ToArray();
+        /// <summary>The pieces joined into one brep, the vertices they share merged and the faces turned as their neighbours.</summary>
+        public static Brep[] JoinBreps(IEnumerable<Brep> brepsToJoin, double tolerance)
+        {
+            var joined = MergeBreps(brepsToJoin, tolerance);
+            joined?.Shape.Weld(Math.PI);
+            joined?.Shape.UnifyNormals();
+            return brepsToJoin == null ? null : joined == null ? new Brep[0] : new[] { joined };
+        }
 
-        internal override bool MorphPoints(Func<Point3d, Point3d> morph) => Shape != null && Shape.MorphPoints(morph);
+        /// <summary>
+        /// Moves the shape through the morph, its faces first cut into a finer grid (an edge as long as the shape's
+        /// diagonal into 16 pieces, about 4000 faces at most) so that the shape bends as a whole, as the host's surfaces do.
+        /// </summary>
+        internal override bool MorphPoints(Func<Point3d, Point3d> morph)
+        {
+            if (Shape == null) return false;
+            var v = Shape.Vertices;
+            var longest = Shape.Faces.SelectMany(f => new[] { v[f.A].DistanceTo(v[f.B]), v[f.B].DistanceTo(v[f.C]), v[f.C].DistanceTo(v[f.D]), v[f.D].DistanceTo(v[f.A]) }).DefaultIfEmpty(0).Max();
+            var n = Math.Min((int)Math.Ceiling(longest * 16 / Math.Max(GetBoundingBox(false).Diagonal.Length, RhinoMath.ZeroTolerance)), (int)Math.Sqrt(4000.0 / Math.Max(1, Shape.Faces.Count)));
+            if (n > 1)
+            {
+                var fine = new Mesh();
+                foreach (var f in Shape.Faces)
+                {
+                    Point3d a = v[f.A], b = v[f.B], c = v[f.C], d = v[f.D];
+                    int first = fine.Vertices.Count;
+                    for (int j = 0; j <= n; j++)
+                        for (int i = 0; i <= n; i++)
+                            fine.Vertices.Add(f.IsQuad ? a + (b - a) * i / n + ((d + (c - d) * i / n) - (a + (b - a) * i / n)) * j / n
+                                                       : a + (b - a) * i / n + (c - a) * j / n);
+                    for (int j = 0; j < n; j++)
+                        for (int i = 0; i < n; i++)
+                        {
+                            int k = first + j * (n + 1) + i;
+                            if (f.IsQuad) fine.Faces.AddFace(k, k + 1, k + n + 2, k + n + 1);
+                            else if (i + j < n) fine.Faces.AddFace(k, k + 1, k + n + 1);
+                            if (f.IsTriangle && i + j < n - 1) fine.Faces.AddFace(k + 1, k + n + 2, k + n + 1);
+                        }
+                }
+                fine.Compact();
+                fine.Weld(Math.PI);
+                Shape = fine;
+            }
+            return Shape.MorphPoints(morph);
+        }
 
         public Brep DuplicateBrep() => (Brep)Duplicate();
 
@@ -101,9 +160,8 @@ namespace Rhino.Geometry
         public static Brep CreateFromMesh(Mesh mesh, bool trimmedTriangles) =>
             mesh == null || !mesh.IsValid ? null : new Brep { Shape = mesh.DuplicateMesh() };
 
-        /// <summary>The kernel's boolean union: copies of the inputs, not united.</summary>
-        public static Brep[] CreateBooleanUnion(IEnumerable<Brep> breps, double tolerance) =>
-            breps?.Where(b => b != null).Select(b => b.DuplicateBrep()).ToArray();
+        /// <summary>The kernel's boolean union: the pieces joined into one brep (the parts inside others are kept).</summary>
+        public static Brep[] CreateBooleanUnion(IEnumerable<Brep> breps, double tolerance) => JoinBreps(breps, tolerance);
 
         protected override GeometryBase DuplicateShallowCore() => new Brep { Shape = Shape?.DuplicateMesh() };
     
@@ -126,14 +184,17 @@ namespace Rhino.Geometry
             return m;
         }
 
-        /// <summary>A brep through the section curves (sampled and joined by quads; the host fits a surface).</summary>
+        /// <summary>A brep through the start point, the section curves and the end point (sampled and joined by quads, rows of
+        /// closed curves closed; the host fits a surface).</summary>
         public static Brep[] CreateFromLoft(IEnumerable<Curve> curves, Point3d start, Point3d end, LoftType loftType, bool closed)
         {
             var list = curves?.Where(c => c != null).ToList();
-            if (list == null || list.Count < 2) return new Brep[0];
+            if (list == null || list.Count == 0 || list.Count + (start.IsValid ? 1 : 0) + (end.IsValid ? 1 : 0) < 2) return new Brep[0];
             var rows = list.Select(c => c.DivideByCount(64, true).Select(c.PointAt).ToArray()).ToList();
             if (closed) rows.Add(rows[0]);
-            return new[] { new Brep { Shape = Grid(rows, false) } };
+            if (start.IsValid) rows.Insert(0, rows[0].Select(p => start).ToArray());
+            if (end.IsValid) rows.Add(rows[rows.Count - 1].Select(p => end).ToArray());
+            return new[] { new Brep { Shape = Grid(rows, list.All(c => c.IsClosed)) } };
         }
 
         public static Brep CreateFromCornerPoints(Point3d a, Point3d b, Point3d c, Point3d d, double tolerance)
@@ -197,7 +258,7 @@ namespace Rhino.Geometry
             return count == 0 ? null : new Brep { Shape = mesh };
         }
 
-        /// <summary>A flat face filling each closed planar curve (its sampled outline cut into triangles; holes are not cut out).</summary>
+        /// <summary>A flat face filling each closed planar curve (its corners, or else its sampled outline, cut into triangles; holes are not cut out).</summary>
         public static Brep[] CreatePlanarBreps(IEnumerable<Curve> inputLoops)
         {
             var result = new List<Brep>();
@@ -205,35 +266,42 @@ namespace Rhino.Geometry
             {
                 Plane plane;
                 if (loop == null || !loop.IsClosed || !loop.TryGetPlane(out plane, 1e-3)) continue;
-                var pts = loop.DivideByCount(64, false).Select(loop.PointAt).ToList();
-                var uv = pts.Select(p => { double u, v; plane.ClosestParameter(p, out u, out v); return new Point2d(u, v); }).ToList();
-                double area = 0;
-                for (int i = 0; i < uv.Count; i++) { var a = uv[i]; var b = uv[(i + 1) % uv.Count]; area += a.X * b.Y - b.X * a.Y; }
-                var idx = Enumerable.Range(0, uv.Count).ToList();
-                if (area < 0) idx.Reverse();
-                var mesh = new Mesh();
-                foreach (var p in pts) mesh.Vertices.Add(p);
-                Func<Point2d, Point2d, Point2d, double> cross = (a, b, c) => (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
-                for (int guard = 0; idx.Count > 3 && guard < 10000; guard++)
-                {
-                    bool clipped = false;
-                    for (int i = 0; i < idx.Count && !clipped; i++)
-                    {
-                        int ia = idx[(i + idx.Count - 1) % idx.Count], ib = idx[i], ic = idx[(i + 1) % idx.Count];
-                        if (cross(uv[ia], uv[ib], uv[ic]) <= 0) continue;
-                        bool empty = idx.All(j => j == ia || j == ib || j == ic ||
-                            cross(uv[ia], uv[ib], uv[j]) < 0 || cross(uv[ib], uv[ic], uv[j]) < 0 || cross(uv[ic], uv[ia], uv[j]) < 0);
-                        if (!empty) continue;
-                        mesh.Faces.AddFace(ia, ib, ic);
-                        idx.RemoveAt(i);
-                        clipped = true;
-                    }
-                    if (!clipped) break;
-                }
-                if (idx.Count == 3) mesh.Faces.AddFace(idx[0], idx[1], idx[2]);
+                Polyline corners;
+                var mesh = Fill(loop.TryGetPolyline(out corners) ? corners.Take(corners.Count - 1).ToList() : loop.DivideByCount(64, true).Select(loop.PointAt).ToList(), plane);
                 if (mesh.Faces.Count > 0) result.Add(new Brep { Shape = mesh });
             }
             return result.ToArray();
+        }
+
+        /// <summary>The flat face inside the closed outline (its points cut into triangles, ears first, turned counter-clockwise in the plane).</summary>
+        static Mesh Fill(List<Point3d> pts, Plane plane)
+        {
+            var uv = pts.Select(p => { double u, v; plane.ClosestParameter(p, out u, out v); return new Point2d(u, v); }).ToList();
+            double area = 0;
+            for (int i = 0; i < uv.Count; i++) { var a = uv[i]; var b = uv[(i + 1) % uv.Count]; area += a.X * b.Y - b.X * a.Y; }
+            var idx = Enumerable.Range(0, uv.Count).ToList();
+            if (area < 0) idx.Reverse();
+            var mesh = new Mesh();
+            foreach (var p in pts) mesh.Vertices.Add(p);
+            Func<Point2d, Point2d, Point2d, double> cross = (a, b, c) => (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
+            for (int guard = 0; idx.Count > 3 && guard < 10000; guard++)
+            {
+                bool clipped = false;
+                for (int i = 0; i < idx.Count && !clipped; i++)
+                {
+                    int ia = idx[(i + idx.Count - 1) % idx.Count], ib = idx[i], ic = idx[(i + 1) % idx.Count];
+                    if (cross(uv[ia], uv[ib], uv[ic]) <= 0) continue;
+                    bool empty = idx.All(j => j == ia || j == ib || j == ic ||
+                        cross(uv[ia], uv[ib], uv[j]) < 0 || cross(uv[ib], uv[ic], uv[j]) < 0 || cross(uv[ic], uv[ia], uv[j]) < 0);
+                    if (!empty) continue;
+                    mesh.Faces.AddFace(ia, ib, ic);
+                    idx.RemoveAt(i);
+                    clipped = true;
+                }
+                if (!clipped) break;
+            }
+            if (idx.Count == 3) mesh.Faces.AddFace(idx[0], idx[1], idx[2]);
+            return mesh;
         }
 
         public static Brep[] CreateFromLoftRefit(IEnumerable<Curve> curves, Point3d start, Point3d end, LoftType loftType, bool closed, double rebuildTolerance) =>

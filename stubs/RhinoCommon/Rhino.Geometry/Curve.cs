@@ -566,8 +566,8 @@ namespace Rhino.Geometry
         {
             Func<Curve, Curve, int> inside = (a, b) => a.DivideByCount(32, false).Count(t => Contains(b, a.PointAt(t), testPlane));
             int aInB = inside(curveA, curveB), bInA = inside(curveB, curveA);
-            if (aInB == 32) return RegionContainment.AInsideB;
-            if (bInA == 32) return RegionContainment.BInsideA;
+            if (aInB == 31) return RegionContainment.AInsideB;
+            if (bInA == 31) return RegionContainment.BInsideA;
             if (aInB == 0 && bInA == 0) return RegionContainment.Disjoint;
             return RegionContainment.MutualIntersection;
         }

@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>Panel tools behind their licence check (see <see cref="ToolPanel{T}"/>) that reach their result through the
+    /// host's intersections, joins, caps, lofts and morphs.</summary>
+    [Collection("RhinoGold")]
+    public class KernelToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        static readonly System.Collections.Generic.List<Guid> inputs = new System.Collections.Generic.List<Guid>();
+
+        /// <summary>Adds the input object and selects it.</summary>
+        static Action AddSelected(GeometryBase geometry) => () =>
+        {
+            inputs.Add(geometry is Brep ? Doc.Objects.AddBrep((Brep)geometry) : Doc.Objects.AddCurve((Curve)geometry));
+            Doc.Objects.Select(inputs.Last());
+        };
+
+        /// <summary>The boxes of the objects of the type the tool added.</summary>
+        static BoundingBox[] Added(ObjectType type) =>
+            Doc.Objects.Where(o => o.ObjectType == type && !inputs.Contains(o.Id)).Select(o => o.Geometry.GetBoundingBox(true)).ToArray();
+
+        [Fact]
+        public void Ring_by_objects_bends_a_10_mm_box_round_into_a_ring()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.RingByObject.UserControlRingByObjects>(() => new global::RhinoGold.Comandos.Jewellery.RingByObject.UserControlRingByObjects());
+            BoundingBox[] rings = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Box(Plane.WorldXY, new Interval(-5, 5), new Interval(-1, 1), new Interval(0, 1.5)).ToBrep()),
+                tool.Open, tool.Accept,
+                new Action(() => rings = Added(ObjectType.Brep)));
+            var ring = Assert.Single(rings);
+            Assert.InRange(ring.Diagonal.X, 15, 30);
+            Assert.Equal(ring.Diagonal.X, ring.Diagonal.Z, 1);
+            Assert.Equal(2, ring.Diagonal.Y, 3);
+        }
+
+        [Fact]
+        public void Dynamic_cap_domes_a_circle_and_the_circle_inside_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap>(() => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap());
+            BoundingBox[] caps = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Circle(5).ToNurbsCurve()), AddSelected(new Circle(2).ToNurbsCurve()),
+                tool.Open, tool.Accept,
+                new Action(() => caps = Added(ObjectType.Brep)));
+            Assert.Equal(new[] { 4.0, 10.0 }, caps.Select(c => Math.Round(c.Diagonal.X, 1)).OrderBy(x => x));
+            Assert.All(caps, c => Assert.Equal(3, c.Diagonal.Z, 2));
+        }
+    }
+}
