@@ -43,7 +43,7 @@ namespace EvroTra.Geometry
             }
             var up = plane.ZAxis * (flip ? -height : height);
             var c = center;
-            var outline = curve.DivideByCount(Samples, false).Select(curve.PointAt).ToArray();
+            var outline = curve.DivideByCount(Samples, true).Select(curve.PointAt).ToArray();
             var rows = new List<Point3d[]>();
             for (int r = 0; r < Rings; r++)
             {
