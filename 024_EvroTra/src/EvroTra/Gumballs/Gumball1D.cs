@@ -230,6 +230,38 @@ namespace EvroTra.Gumballs
             Color = System.Drawing.Color.DarkTurquoise;
             ColorOver = System.Drawing.Color.Cyan;
             break;
+          case GumballColorMode.MainAxis:
+            Color = System.Drawing.Color.Crimson;
+            ColorOver = System.Drawing.Color.Red;
+            break;
+          case GumballColorMode.Gold:
+            Color = System.Drawing.Color.Goldenrod;
+            ColorOver = System.Drawing.Color.Gold;
+            break;
+          case GumballColorMode.Silver:
+            Color = System.Drawing.Color.Silver;
+            ColorOver = System.Drawing.Color.Gainsboro;
+            break;
+          case GumballColorMode.Platinum:
+            Color = System.Drawing.Color.LightSlateGray;
+            ColorOver = System.Drawing.Color.LightSteelBlue;
+            break;
+          case GumballColorMode.N18KRedGold:
+            Color = System.Drawing.Color.IndianRed;
+            ColorOver = System.Drawing.Color.LightCoral;
+            break;
+          case GumballColorMode.Gray:
+            Color = System.Drawing.Color.Gray;
+            ColorOver = System.Drawing.Color.LightGray;
+            break;
+          case GumballColorMode.Length:
+            Color = System.Drawing.Color.SeaGreen;
+            ColorOver = System.Drawing.Color.MediumSeaGreen;
+            break;
+          case GumballColorMode.Plane:
+            Color = System.Drawing.Color.SteelBlue;
+            ColorOver = System.Drawing.Color.LightSkyBlue;
+            break;
           default: throw new ArgumentOutOfRangeException();
         }
       }
