@@ -122,9 +122,7 @@ namespace EvroTra.Geometry.Band
         {
             GemTemplate template = Kernel.LibraryGemTemplates?.GetDefaultTemplate();
             if (template == null) return null;
-            var size = new GemSize();
-            size.SetSize(p.Channel.ChannelBands?.Slope?.XGirdle > 0 ? p.Channel.ChannelBands.Slope.XGirdle : 1.5);
-            return new Gem(Plane.WorldXY, template, size);
+            return Kernel.LibraryGemTemplates.GetGem(template, p.Channel.ChannelBands?.Slope?.XGirdle > 0 ? p.Channel.ChannelBands.Slope.XGirdle : 1.5);
         }
 
         /// <summary>
