@@ -161,7 +161,7 @@ namespace EvroTra.Geometry
             UpdateGeometry();
         }
 
-        /// <summary>Lofts the profiles' curves along the rail into the band's solid.</summary>
+        /// <summary>Sweeps the profiles' curves along the rail into the band's solid.</summary>
         public void UpdateGeometry()
         {
             IsComputing = true;
@@ -171,9 +171,9 @@ namespace EvroTra.Geometry
                 var curves = Profiles.Select(p => p.CurveProfile).Where(c => c != null).ToList();
                 Brep = null;
                 if (curves.Count < 2) return;
-                var lofts = Brep.CreateFromLoft(curves, Point3d.Unset, Point3d.Unset, LoftType.Normal, RailCurve != null && RailCurve.IsClosed);
-                if (lofts == null || lofts.Length == 0) return;
                 double tolerance = RhinoDoc.ActiveDoc?.ModelAbsoluteTolerance ?? 0.001;
+                var lofts = Brep.CreateFromSweep(RailCurve, curves, RailCurve != null && RailCurve.IsClosed, tolerance);
+                if (lofts == null || lofts.Length == 0) return;
                 Brep = StartCapType == CapType.None && EndCapType == CapType.None ? lofts[0] : (lofts[0].CapPlanarHoles(tolerance) ?? lofts[0]);
             }
             finally
