@@ -23,7 +23,7 @@ namespace EvroTra.Geometry.Gems.Recognition
 
         public GemRecognitionParameters Parameters { get; set; }
 
-        public GemsRecognitionInfo GemInfo { get; private set; }
+        public GemsRecognitionInfo GemInfo { get; private set; } = new GemsRecognitionInfo();
 
         public RecognitionError Error { get; private set; }
 
