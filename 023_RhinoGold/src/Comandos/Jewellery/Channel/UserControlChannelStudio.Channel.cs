@@ -17,7 +17,14 @@ namespace RhinoGold.Comandos.Jewellery.Channel
         private void BuildGem(double size, bool rebuild)
         {
             Gem gem = Kernel.LibraryGemTemplates?.GetGem(gemSelector.GemTemplate, size);
+            // The gem is kept hidden in the document: the bake shows it and copies it to each gem place.
+            if (gemObject != null) RhinoDoc.ActiveDoc.Objects.Delete(gemObject, true);
             gemObject = gem == null ? null : new GemObject(gem);
+            if (gemObject != null)
+            {
+                RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemObject);
+                RhinoDoc.ActiveDoc.Objects.Hide(gemObject, true);
+            }
             if (model != null && gem != null)
             {
                 model.Parameters.GemParameters.Gem = gem.GemSizes.Duplicate();
