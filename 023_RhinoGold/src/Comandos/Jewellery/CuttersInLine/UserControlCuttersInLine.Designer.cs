@@ -299,6 +299,8 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             layout.Controls.Add(this.buttonXRedo);
             this.buttonXUndo.Name = "buttonXUndo";
             layout.Controls.Add(this.buttonXUndo);
+            this.Load += this.LoadFromSelection;
+            this.mainSelector.SelectedGeometry += this.RefreshCutters;
             this.switchEnableA.ValueChanged += this.OnCopyCheckedChanged;
             this.buttonXRedo.Click += this.OnRedoClicked;
             this.buttonXUndo.Click += this.OnUndoClicked;
