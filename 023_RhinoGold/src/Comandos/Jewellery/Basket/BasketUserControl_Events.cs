@@ -196,8 +196,8 @@ namespace RhinoGold.Comandos.Jewellery.Basket
 
             SetProgressStatus(false, string.Empty);
 
-            // The control closes only after the basket has been added.
-            KillControl(true);
+            // The control closes only after the basket has been added (its own KillControl(true) would compute again).
+            base.KillControl(true);
         }
 
         private void AddBasketToDocument(Brep breps)

@@ -233,7 +233,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
       Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
 
       SetProgress(false, String.Empty);
-      KillControl(true);
+      base.KillControl(true);
     }
 
     private void ApplyResult(CathedralBrepState result)

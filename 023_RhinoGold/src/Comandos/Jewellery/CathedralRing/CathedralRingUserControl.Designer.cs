@@ -331,7 +331,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             this.progressBar.Name = "progressBar";
             layout.Controls.Add(this.progressBar);
             this.pearGemButton.Click += this.OnGemButtonClick;
-            this.hasParentSwitch.ValueChanged += this.LoadFromSelection;
+            this.Load += this.LoadFromSelection;
             this.selectGeometry.SelectedGeometry += this.OnGeometrySelected;
             this.bezelWidthInput.ValueChanged += this.OnParameterControlChanged;
             this.bezelHeightInput.ValueChanged += this.OnParameterControlChanged;
