@@ -327,9 +327,8 @@ namespace RhinoGold.IXVANOR.PrivateTools.PresetMaker
             foreach (string file in filePaths)
             {
                 string ext = Path.GetExtension(file);
-                // Every file already matched "*.3dm" above, so this test decides whether any file
-                // in the folder reaches the open-and-convert steps below.
-                if (ext != null && ext.ToLower() == ".3dm")
+                // Skips the files the pattern matched only by their extension's first letters.
+                if (ext != null && ext.ToLower() != ".3dm")
                 {
                     continue;
                 }
