@@ -80,5 +80,19 @@ namespace Tests.RhinoGold
                     new Action(() => colours = new[] { lowerLeft, upperRight }.Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id).Attributes.ObjectColor).ToArray()));
             Assert.Equal(new[] { Color.Red.ToArgb(), Color.Blue.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
+
+        [Fact]
+        public void Pave_uv_lays_a_row_of_gems_across_the_picked_surface_through_the_picked_point()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveUV.UserControlPaveUv>(() => new global::RhinoGold.Comandos.Gems.PaveUV.UserControlPaveUv());
+            Point3d[] centres = null;
+            RhinoGoldHost.InHost(
+                new Action(() => SelectOnly(RhinoDoc.ActiveDoc.Objects.AddBrep(
+                    Brep.CreateFromCornerPoints(new Point3d(0, 0, 0), new Point3d(20, 0, 0), new Point3d(20, 10, 0), new Point3d(0, 10, 0), 0.001)))),
+                tool.Open, tool.Input(c => Click(c, "surfaceSelectGeometry")), "sel",
+                tool.Input(c => Field<Button>(c, "buttonXApply").PerformClick()), "10,5,0",
+                tool.Input(c => centres = Field<global::EvroTra.Geometry.PaveUV>(c, "paveUv").PaveLines.Single().Points3D.ToArray()));
+            Assert.Equal(Enumerable.Range(0, 10).Select(i => new Point3d(1 + 2 * i, 5, 0)), centres.Select(p => new Point3d(Math.Round(p.X, 3), Math.Round(p.Y, 3), Math.Round(p.Z, 3))));
+        }
     }
 }
