@@ -1,8 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Rhino;
 using Rhino.Geometry;
@@ -91,8 +93,87 @@ namespace Tests.RhinoGold
                     Brep.CreateFromCornerPoints(new Point3d(0, 0, 0), new Point3d(20, 0, 0), new Point3d(20, 10, 0), new Point3d(0, 10, 0), 0.001)))),
                 tool.Open, tool.Input(c => Click(c, "surfaceSelectGeometry")), "sel",
                 tool.Input(c => Field<Button>(c, "buttonXApply").PerformClick()), "10,5,0",
-                tool.Input(c => centres = Field<global::EvroTra.Geometry.PaveUV>(c, "paveUv").PaveLines.Single().Points3D.ToArray()));
+                tool.Input(c => centres = Field<global::EvroTra.Geometry.PaveUV>(c, "paveUv").PaveLines.Single().Points3D.ToArray()), tool.Accept);
             Assert.Equal(Enumerable.Range(0, 10).Select(i => new Point3d(1 + 2 * i, 5, 0)), centres.Select(p => new Point3d(Math.Round(p.X, 3), Math.Round(p.Y, 3), Math.Round(p.Z, 3))));
+        }
+
+        /// <summary>A flat square brep of the side on the XY plane at the height (one face).</summary>
+        static Brep Square(double side, double z) =>
+            Brep.CreateFromCornerPoints(new Point3d(0, 0, z), new Point3d(side, 0, z), new Point3d(side, side, z), new Point3d(0, side, z), 0.001);
+
+        [Fact]
+        public void Smart_flow_by_surface_carries_an_object_from_the_base_surface_onto_the_target()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.SmartFlowBySurfaces.SmartFlowBySurfaceCtrl>(
+                () => new global::RhinoGold.Comandos.Transform.SmartFlowBySurfaces.SmartFlowBySurfaceCtrl());
+            Guid origin = Guid.Empty, target = Guid.Empty, box = Guid.Empty;
+            BoundingBox[] added = null;
+            RhinoGoldHost.InHost(
+                new Action(() =>
+                {
+                    origin = RhinoDoc.ActiveDoc.Objects.AddBrep(Square(10, 0));
+                    target = RhinoDoc.ActiveDoc.Objects.AddBrep(Square(20, 5));
+                    box = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(4, 4, 0, 6, 6, 1));
+                }),
+                tool.Open,
+                new Action(() => SelectOnly(origin)), tool.Input(c => Click(c, "selectGeometry_Origin")), "sel",
+                new Action(() => SelectOnly(target)), tool.Input(c => Click(c, "selectGeometry_Target")), "sel",
+                new Action(() => SelectOnly(box)), tool.Input(c => Click(c, "selectGeometry_Deformable")), "sel",
+                tool.Accept,
+                new Action(() => added = RhinoDoc.ActiveDoc.Objects.Where(o => o.Id != origin && o.Id != target && o.Id != box).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
+            Assert.Equal(new Point3d(8, 8, 5), Round(added.Single().Min));
+            Assert.Equal(new Point3d(12, 12, 6), Round(added.Single().Max));
+        }
+
+        static Point3d Round(Point3d p) => new Point3d(Math.Round(p.X, 3), Math.Round(p.Y, 3), Math.Round(p.Z, 3));
+
+        [Fact]
+        public void Dynamic_tiling_fits_a_copy_of_the_object_in_each_cell_of_the_surface()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.DynamicTiling.DynamicTilingControl>(
+                () => new global::RhinoGold.Comandos.Transform.DynamicTiling.DynamicTilingControl());
+            Guid surface = Guid.Empty, box = Guid.Empty;
+            BoundingBox[] tiles = null;
+            RhinoGoldHost.InHost(
+                new Action(() =>
+                {
+                    surface = RhinoDoc.ActiveDoc.Objects.AddBrep(Square(10, 0));
+                    box = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 2, 2, 1));
+                }),
+                tool.Open,
+                new Action(() => SelectOnly(box)), tool.Input(c => Click(c, "selectMainGeometry")), "sel",
+                new Action(() => SelectOnly(surface)), tool.Input(c => Click(c, "selectSurface")), "sel",
+                tool.Input(c =>
+                {
+                    Field<NumericUpDown>(c, "nudCountU").Value = 2;
+                    Field<NumericUpDown>(c, "nudCountV").Value = 2;
+                    Field<Button>(c, "buttonPreview").PerformClick();
+                    var worker = Field<BackgroundWorker>(c, "_bwWorker");
+                    while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
+                }),
+                tool.Accept,
+                new Action(() => tiles = RhinoDoc.ActiveDoc.Objects.Where(o => o.Id != surface && o.Id != box).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
+            Assert.Equal(new[] { new Point3d(0, 0, 0), new Point3d(0, 5, 0), new Point3d(5, 0, 0), new Point3d(5, 5, 0) },
+                tiles.Select(t => Round(t.Min)).OrderBy(p => p.X).ThenBy(p => p.Y));
+            Assert.All(tiles, t => Assert.Equal(new Vector3d(5, 5, 1), new Vector3d(Round(new Point3d(t.Diagonal)))));
+        }
+
+        [Fact]
+        public void Mould_split_puts_the_pieces_facing_up_and_down_in_the_top_and_bottom_groups()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Mold.Split.MoldSplitUserControl>(() => new global::RhinoGold.Comandos.Mold.Split.MoldSplitUserControl());
+            Guid top = Guid.Empty, bottom = Guid.Empty;
+            Color[] colours = null;
+            RhinoGoldHost.InHost(
+                new Action(() =>
+                {
+                    top = RhinoDoc.ActiveDoc.Objects.AddBrep(Square(10, 5));
+                    bottom = RhinoDoc.ActiveDoc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(0, 0, -5), new Point3d(0, 10, -5), new Point3d(10, 10, -5), new Point3d(10, 0, -5), 0.001));
+                    RhinoDoc.ActiveDoc.Objects.Select(new[] { top, bottom });
+                }),
+                tool.Open, tool.Accept,
+                new Action(() => colours = new[] { top, bottom }.Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id).Attributes.ObjectColor).ToArray()));
+            Assert.Equal(new[] { Color.Green.ToArgb(), Color.Red.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
     }
 }

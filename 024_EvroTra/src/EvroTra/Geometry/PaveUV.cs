@@ -274,7 +274,7 @@ namespace EvroTra.Geometry
         /// </summary>
         public void Clear()
         {
-            foreach (var item in PaveLines)
+            foreach (var item in PaveLines.ToList())
                 item.Enable = false;
             PaveLines.Clear();
         }
