@@ -1,0 +1,69 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Rhino;
+using Rhino.Geometry;
+using EvroTra.Objects;
+using Xunit;
+using GemStudio = RhinoGold.Comandos.Gems.GemStudio.UserControlGemStudio;
+using GemsByCurve = RhinoGold.Comandos.Gems.GemsByCurve.UserControlGemsByCurve;
+using GemsBy2Curves = RhinoGold.Comandos.Gems.GemBy2Curves.UserControlGemsBy2Curves;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>The panel tools that read the installed user folder's data (gem template, curves, pattern, 3D printer),
+    /// behind their licence check (see <see cref="ToolPanel{T}"/>), with the user folder reset from UserFolder/.</summary>
+    [Collection("RhinoGold")]
+    public class UserFolderToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        /// <summary>Selects new lines from (0, y) to (10, y), nothing else.</summary>
+        static Action Lines(params double[] ys) => () =>
+        {
+            Doc.Objects.UnselectAll();
+            foreach (var y in ys)
+                Doc.Objects.Select(Doc.Objects.AddLine(new Point3d(0, y, 0), new Point3d(10, y, 0)));
+        };
+
+        static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        [Fact]
+        public void Gem_tools_make_gems_of_the_round_template()
+        {
+            var studio = new ToolPanel<GemStudio>(() => new GemStudio());
+            var byCurve = new ToolPanel<GemsByCurve>(() => new GemsByCurve());
+            var by2Curves = new ToolPanel<GemsBy2Curves>(() => new GemsBy2Curves());
+            BoundingBox[][] boxes = new BoundingBox[3][];
+            int added = 0;
+            Action Added(int tool) => () =>
+            {
+                var gems = Doc.Objects.OfType<GemObject>().Skip(added).ToArray();
+                added += gems.Length;
+                Assert.All(gems, g => Assert.Equal("Round", g.Gem.GemTemplate.Name));
+                boxes[tool] = gems.Select(g => g.Gem.GetBoundingBox()).ToArray();
+            };
+            RhinoGoldHost.InHost(studio.Open, studio.Accept, Added(0),
+                Lines(0), byCurve.Open, byCurve.Accept, Added(1),
+                Lines(0, 2), by2Curves.Open, by2Curves.Input(c =>
+                {
+                    Field<Button>(c, "buttonPreview").PerformClick();
+                    var worker = Field<BackgroundWorker>(c, "backgroundWorker1");
+                    for (int i = 0; i < 600 && worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                }), by2Curves.Accept, Added(2));
+            // the studio: one gem of the template's default size (1 mm) on the construction plane
+            var box = Assert.Single(boxes[0]);
+            Assert.Equal(new[] { -0.5, -0.5, 0.5, 0.5 }, new[] { box.Min.X, box.Min.Y, box.Max.X, box.Max.Y }.Select(v => Math.Round(v, 3)));
+            // by curve: the grid's one 1 mm gem at the curve's start
+            box = Assert.Single(boxes[1]);
+            Assert.Equal(new[] { 0.0, -0.5, 1, 0.5 }, new[] { box.Min.X, box.Min.Y, box.Max.X, box.Max.Y }.Select(v => Math.Round(v, 3)));
+            // by two curves: 2 mm gems filling the 2 mm between the lines, 0.2 mm apart along them
+            Assert.Equal(5, boxes[2].Length);
+            Assert.All(boxes[2], b => Assert.Equal(new[] { 2.0, 2 }, new[] { b.Diagonal.X, b.Diagonal.Y }.Select(v => Math.Round(v, 3))));
+            Assert.Equal(new[] { 0, 2.2, 4.4, 6.6, 8.8 }, boxes[2].Select(b => Math.Round(b.Min.X, 3)).OrderBy(x => x));
+        }
+    }
+}
