@@ -54,5 +54,34 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 4.0, 10.0 }, caps.Select(c => Math.Round(c.Diagonal.X, 1)).OrderBy(x => x));
             Assert.All(caps, c => Assert.Equal(3, c.Diagonal.Z, 2));
         }
+
+        [Fact]
+        public void Hinge_makes_its_three_parts_with_a_knuckle_sized_by_the_band_section()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge>(() => new global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge());
+            BoundingBox[] parts = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Box(Plane.WorldXY, new Interval(-10, 10), new Interval(-3, 3), new Interval(0, 4)).ToBrep()),
+                tool.Open, tool.Accept,
+                new Action(() => parts = Added(ObjectType.Brep)));
+            // The knuckle's diameter is 1.2 times the band's 20 by 4 section through its middle.
+            Assert.Equal(3, parts.Length);
+            Assert.Contains(parts, b => Math.Abs(b.Diagonal.X - 1.2 * Math.Sqrt(20 * 20 + 4 * 4)) < 1e-3);
+        }
+
+        [Fact]
+        public void Gem_creator_makes_a_gem_with_its_crown_and_pavilion_on_the_outline()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
+            BoundingBox[] gems = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Circle(3).ToNurbsCurve()),
+                tool.Open, tool.Accept,
+                new Action(() => gems = Added(ObjectType.Brep)));
+            // Girdle 3 %, crown 14 % and pavilion 43 % of the 6 mm outline.
+            var gem = Assert.Single(gems);
+            Assert.Equal(6, gem.Diagonal.X, 3);
+            Assert.Equal(0.6 * 6, gem.Diagonal.Z, 3);
+        }
     }
 }

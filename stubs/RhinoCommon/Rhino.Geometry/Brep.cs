@@ -105,10 +105,11 @@ namespace Rhino.Geometry
         public bool Join(Brep otherBrep, double tolerance, bool compact)
         {
             if (otherBrep?.Shape == null) return false;
-            Shape = Shape ?? new Mesh();
-            Shape.Append(otherBrep.Shape);
-            Shape.Weld(Math.PI);
-            Shape.UnifyNormals();
+            var joined = Shape?.DuplicateMesh() ?? new Mesh();
+            joined.Append(otherBrep.Shape);
+            joined.Weld(Math.PI);
+            joined.UnifyNormals();
+            Shape = joined;
             return true;
         }
 
