@@ -83,5 +83,31 @@ namespace Tests.RhinoGold
             Assert.Equal(6, gem.Diagonal.X, 3);
             Assert.Equal(0.6 * 6, gem.Diagonal.Z, 3);
         }
+
+        /// <summary>Adds round gems of the installed template, 2 mm, at these x on the world XY plane, and selects them.</summary>
+        static Action Gems(params double[] xs) => () =>
+        {
+            foreach (var x in xs)
+            {
+                var gem = global::EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 2);
+                gem.TransformGem(Transform.Translation(x, 0, 0));
+                var gemObject = new global::EvroTra.Objects.GemObject(gem);
+                Doc.Objects.AddRhinoObject(gemObject);
+                Doc.Objects.Select(gemObject.Id);
+            }
+        };
+
+        [Fact]
+        public void Azure_closes_a_cell_under_each_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Azure.AzureControl>(() => new global::RhinoGold.Comandos.Jewellery.Azure.AzureControl());
+            Brep[] cells = null;
+            RhinoGoldHost.InHost(Gems(0, 4), tool.Open, tool.Accept,
+                new Action(() => cells = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep && !(o is global::EvroTra.Objects.GemObject)).Select(o => (Brep)o.Geometry).ToArray()));
+            // Hexagons reaching half way to the other gem less half the 0.3 mm wall, closed down to a point 1 mm under the gem.
+            Assert.Equal(2, cells.Length);
+            Assert.All(cells, c => Assert.True(c.IsSolid));
+            Assert.All(cells, c => Assert.Equal(new[] { 3.7, 1.0 }, new[] { c.GetBoundingBox(true).Diagonal.X, c.GetBoundingBox(true).Diagonal.Z }.Select(v => Math.Round(v, 3))));
+        }
     }
 }

@@ -63,8 +63,7 @@ namespace Rhino.Geometry
                 if (loop.IsClosed && Point3d.ArePointsCoplanar(loop, tolerance) && Plane.FitPlaneToPoints(loop, out plane) == PlaneFitResult.Success)
                     capped.Shape.Append(Fill(loop.Take(loop.Count - 1).ToList(), plane));
             if (capped.Shape == null || capped.Shape.Faces.Count == Shape.Faces.Count) return null;
-            capped.Shape.Weld(Math.PI);
-            capped.Shape.UnifyNormals();
+            Knit(capped.Shape, tolerance);
             return capped;
         }
 
@@ -107,8 +106,7 @@ namespace Rhino.Geometry
             if (otherBrep?.Shape == null) return false;
             var joined = Shape?.DuplicateMesh() ?? new Mesh();
             joined.Append(otherBrep.Shape);
-            joined.Weld(Math.PI);
-            joined.UnifyNormals();
+            Knit(joined, tolerance);
             Shape = joined;
             return true;
         }
@@ -117,9 +115,32 @@ namespace Rhino.Geometry
         public static Brep[] JoinBreps(IEnumerable<Brep> brepsToJoin, double tolerance)
         {
             var joined = MergeBreps(brepsToJoin, tolerance);
-            joined?.Shape.Weld(Math.PI);
-            joined?.Shape.UnifyNormals();
+            if (joined != null) Knit(joined.Shape, tolerance);
             return brepsToJoin == null ? null : joined == null ? new Brep[0] : new[] { joined };
+        }
+
+        /// <summary>
+        /// Puts each vertex within the tolerance of an earlier one on it, merges the vertices at one place, drops the faces
+        /// that collapse and turns the faces as their neighbours.
+        /// </summary>
+        static void Knit(Mesh mesh, double tolerance)
+        {
+            var t = Math.Max(tolerance, RhinoMath.SqrtEpsilon);
+            var cells = new Dictionary<Tuple<long, long, long>, List<Point3f>>();
+            Func<double, long> cell = c => (long)Math.Floor(c / t);
+            for (int i = 0; i < mesh.Vertices.Count; i++)
+            {
+                Point3d p = mesh.Vertices[i];
+                var near = Enumerable.Range(0, 27).Select(k => Tuple.Create(cell(p.X) + k % 3 - 1, cell(p.Y) + k / 3 % 3 - 1, cell(p.Z) + k / 9 - 1))
+                    .SelectMany(k => cells.ContainsKey(k) ? cells[k] : Enumerable.Empty<Point3f>()).Where(q => p.DistanceTo(q) <= t).ToList();
+                if (near.Count > 0) { mesh.Vertices[i] = near[0]; continue; }
+                var key = Tuple.Create(cell(p.X), cell(p.Y), cell(p.Z));
+                if (!cells.ContainsKey(key)) cells[key] = new List<Point3f>();
+                cells[key].Add(mesh.Vertices[i]);
+            }
+            mesh.Weld(Math.PI);
+            mesh.Compact();
+            mesh.UnifyNormals();
         }
 
         /// <summary>
