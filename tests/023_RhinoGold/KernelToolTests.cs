@@ -109,5 +109,26 @@ namespace Tests.RhinoGold
             Assert.All(cells, c => Assert.True(c.IsSolid));
             Assert.All(cells, c => Assert.Equal(new[] { 3.7, 1.0 }, new[] { c.GetBoundingBox(true).Diagonal.X, c.GetBoundingBox(true).Diagonal.Z }.Select(v => Math.Round(v, 3))));
         }
+
+        static T Field<T>(object owner, string name, Type type = null) =>
+            (T)(type ?? owner.GetType()).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+
+        [Fact]
+        public void Cutter_studio_makes_a_cutter_under_each_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets>(() => new global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets());
+            Brep[] cutters = null;
+            RhinoGoldHost.InHost(Gems(0, 4), tool.Open, tool.Input(c =>
+                {
+                    Field<System.Windows.Forms.Button>(c, "ButtonPreview", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).PerformClick();
+                    var worker = Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker");
+                    for (int i = 0; i < 600 && worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                }), tool.Accept,
+                new Action(() => cutters = Doc.Objects.OfType<global::EvroTra.Objects.CutterObject>().Select(o => (Brep)o.Geometry).ToArray()));
+            // One closed cutter as wide as each 2 mm gem, under it.
+            Assert.Equal(new[] { 0.0, 4 }, cutters.Select(c => Math.Round(c.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x));
+            Assert.All(cutters, c => Assert.True(c.IsSolid));
+            Assert.All(cutters, c => Assert.Equal(2, c.GetBoundingBox(true).Diagonal.X, 3));
+        }
     }
 }
