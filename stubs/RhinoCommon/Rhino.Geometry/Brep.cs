@@ -49,20 +49,39 @@ namespace Rhino.Geometry
 
         public void Flip() => Shape?.Flip(true, true, true);
 
-        public Collections.BrepFaceList Faces { get; } = new Collections.BrepFaceList();
+        [NonSerialized] Collections.BrepFaceList m_faces;
 
-        /// <summary>The kernel's capping of planar holes: the stand-in makes no cap (null).</summary>
-        public Brep CapPlanarHoles(double tolerance) => null;
+        /// <summary>The faces: one per planar face of the shape (found again when the shape is another mesh).</summary>
+        public Collections.BrepFaceList Faces => m_faces != null && m_faces.Shape == Shape ? m_faces : (m_faces = new Collections.BrepFaceList(this));
 
-        /// <summary>The kernel's closest-point search: the stand-in finds none.</summary>
+        /// <summary>A copy with each planar naked loop of the shape filled by a flat face, turned as its neighbours; null when none is planar.</summary>
+        public Brep CapPlanarHoles(double tolerance)
+        {
+            var capped = DuplicateBrep();
+            Plane plane;
+            foreach (var loop in Shape?.GetNakedEdges() ?? new Polyline[0])
+                if (loop.IsClosed && Point3d.ArePointsCoplanar(loop, tolerance) && Plane.FitPlaneToPoints(loop, out plane) == PlaneFitResult.Success)
+                    capped.Shape.Append(Fill(loop.Take(loop.Count - 1).ToList(), plane));
+            if (capped.Shape == null || capped.Shape.Faces.Count == Shape.Faces.Count) return null;
+            Knit(capped.Shape, tolerance);
+            return capped;
+        }
+
+        /// <summary>The nearest point of the shape within the distance (0: any), the face it lies on, its parameters there
+        /// and the face's normal.</summary>
         public bool ClosestPoint(Point3d testPoint, out Point3d closestPoint, out ComponentIndex ci, out double s, out double t,
             double maximumDistance, out Vector3d normal)
         {
-            closestPoint = Point3d.Unset;
-            ci = ComponentIndex.Unset;
+            var mp = Shape?.ClosestMeshPoint(testPoint, maximumDistance);
+            var face = mp == null ? null : Faces.FirstOrDefault(f => f.MeshFaces.Contains(mp.FaceIndex));
+            closestPoint = face == null ? Point3d.Unset : mp.Point;
+            ci = face == null ? ComponentIndex.Unset : new ComponentIndex(ComponentIndexType.BrepFace, face.FaceIndex);
             s = t = RhinoMath.UnsetValue;
             normal = Vector3d.Unset;
-            return false;
+            if (face == null) return false;
+            face.ClosestPoint(closestPoint, out s, out t);
+            normal = face.NormalAt(s, t);
+            return true;
         }
 
         /// <summary>The kernel's edge joining: the stand-in joins none.</summary>
@@ -81,19 +100,98 @@ namespace Rhino.Geometry
         public Curve[] DuplicateNakedEdgeCurves(bool nakedOuter, bool nakedInner) =>
             (nakedOuter || nakedInner) && Shape != null ? (Shape.GetNakedEdges() ?? new Polyline[0]).Select(pl => (Curve)new PolylineCurve(pl)).ToArray() : new Curve[0];
 
-        /// <summary>The kernel's brep joining: the stand-in joins none.</summary>
-        public bool Join(Brep otherBrep, double tolerance, bool compact) => false;
+        /// <summary>Joins the other brep's shape into this one, the vertices they share merged and the faces turned as their neighbours.</summary>
+        public bool Join(Brep otherBrep, double tolerance, bool compact)
+        {
+            if (otherBrep?.Shape == null) return false;
+            var joined = Shape?.DuplicateMesh() ?? new Mesh();
+            joined.Append(otherBrep.Shape);
+            Knit(joined, tolerance);
+            Shape = joined;
+            return true;
+        }
 
-        /// <summary>The kernel's brep joining: copies of the inputs, not joined.</summary>
-        public static Brep[] JoinBreps(IEnumerable<Brep> brepsToJoin, double tolerance) =>
-            brepsToJoin?.Where(b => b != null).Select(b => b.DuplicateBrep()).ToArray();
+        /// <summary>The pieces joined into one brep, the vertices they share merged and the faces turned as their neighbours.</summary>
+        public static Brep[] JoinBreps(IEnumerable<Brep> brepsToJoin, double tolerance)
+        {
+            var joined = MergeBreps(brepsToJoin, tolerance);
+            if (joined != null) Knit(joined.Shape, tolerance);
+            return brepsToJoin == null ? null : joined == null ? new Brep[0] : new[] { joined };
+        }
 
-        internal override bool MorphPoints(Func<Point3d, Point3d> morph) => Shape != null && Shape.MorphPoints(morph);
+        /// <summary>
+        /// Puts each vertex within the tolerance of an earlier one on it, merges the vertices at one place, drops the faces
+        /// that collapse and turns the faces as their neighbours.
+        /// </summary>
+        static void Knit(Mesh mesh, double tolerance)
+        {
+            var t = Math.Max(tolerance, RhinoMath.SqrtEpsilon);
+            var cells = new Dictionary<Tuple<long, long, long>, List<Point3f>>();
+            Func<double, long> cell = c => (long)Math.Floor(c / t);
+            for (int i = 0; i < mesh.Vertices.Count; i++)
+            {
+                Point3d p = mesh.Vertices[i];
+                var near = Enumerable.Range(0, 27).Select(k => Tuple.Create(cell(p.X) + k % 3 - 1, cell(p.Y) + k / 3 % 3 - 1, cell(p.Z) + k / 9 - 1))
+                    .SelectMany(k => cells.ContainsKey(k) ? cells[k] : Enumerable.Empty<Point3f>()).Where(q => p.DistanceTo(q) <= t).ToList();
+                if (near.Count > 0) { mesh.Vertices[i] = near[0]; continue; }
+                var key = Tuple.Create(cell(p.X), cell(p.Y), cell(p.Z));
+                if (!cells.ContainsKey(key)) cells[key] = new List<Point3f>();
+                cells[key].Add(mesh.Vertices[i]);
+            }
+            mesh.Weld(Math.PI);
+            mesh.Compact();
+            mesh.UnifyNormals();
+        }
+
+        /// <summary>
+        /// Moves the shape through the morph, its faces first cut into a finer grid (an edge as long as the shape's
+        /// diagonal into 16 pieces, about 4000 faces at most) so that the shape bends as a whole, as the host's surfaces do.
+        /// </summary>
+        internal override bool MorphPoints(Func<Point3d, Point3d> morph)
+        {
+            if (Shape == null) return false;
+            var v = Shape.Vertices;
+            var longest = Shape.Faces.SelectMany(f => new[] { v[f.A].DistanceTo(v[f.B]), v[f.B].DistanceTo(v[f.C]), v[f.C].DistanceTo(v[f.D]), v[f.D].DistanceTo(v[f.A]) }).DefaultIfEmpty(0).Max();
+            var n = Math.Min((int)Math.Ceiling(longest * 16 / Math.Max(GetBoundingBox(false).Diagonal.Length, RhinoMath.ZeroTolerance)), (int)Math.Sqrt(4000.0 / Math.Max(1, Shape.Faces.Count)));
+            if (n > 1)
+            {
+                var fine = new Mesh();
+                foreach (var f in Shape.Faces)
+                {
+                    Point3d a = v[f.A], b = v[f.B], c = v[f.C], d = v[f.D];
+                    int first = fine.Vertices.Count;
+                    for (int j = 0; j <= n; j++)
+                        for (int i = 0; i <= n; i++)
+                            fine.Vertices.Add(f.IsQuad ? a + (b - a) * i / n + ((d + (c - d) * i / n) - (a + (b - a) * i / n)) * j / n
+                                                       : a + (b - a) * i / n + (c - a) * j / n);
+                    for (int j = 0; j < n; j++)
+                        for (int i = 0; i < n; i++)
+                        {
+                            int k = first + j * (n + 1) + i;
+                            if (f.IsQuad) fine.Faces.AddFace(k, k + 1, k + n + 2, k + n + 1);
+                            else if (i + j < n) fine.Faces.AddFace(k, k + 1, k + n + 1);
+                            if (f.IsTriangle && i + j < n - 1) fine.Faces.AddFace(k + 1, k + n + 2, k + n + 1);
+                        }
+                }
+                fine.Compact();
+                fine.Weld(Math.PI);
+                Shape = fine;
+            }
+            return Shape.MorphPoints(morph);
+        }
 
         public Brep DuplicateBrep() => (Brep)Duplicate();
 
-        /// <summary>The kernel's copy of some faces as a brep of their own: the stand-in keeps no faces, so an empty brep.</summary>
-        public Brep DuplicateSubBrep(IEnumerable<int> faceIndices) => new Brep();
+        /// <summary>A brep of the given faces: the shape's mesh faces that make them.</summary>
+        public Brep DuplicateSubBrep(IEnumerable<int> faceIndices)
+        {
+            if (Shape == null) return new Brep();
+            var keep = new HashSet<int>(faceIndices.SelectMany(i => Faces[i].MeshFaces));
+            var mesh = Shape.DuplicateMesh();
+            mesh.Faces.DeleteFaces(Enumerable.Range(0, mesh.Faces.Count).Where(i => !keep.Contains(i)));
+            mesh.Compact();
+            return new Brep { Shape = mesh };
+        }
 
         public static Brep CreateFromSurface(Surface surface) => surface?.ToBrep();
 
@@ -101,9 +199,8 @@ namespace Rhino.Geometry
         public static Brep CreateFromMesh(Mesh mesh, bool trimmedTriangles) =>
             mesh == null || !mesh.IsValid ? null : new Brep { Shape = mesh.DuplicateMesh() };
 
-        /// <summary>The kernel's boolean union: copies of the inputs, not united.</summary>
-        public static Brep[] CreateBooleanUnion(IEnumerable<Brep> breps, double tolerance) =>
-            breps?.Where(b => b != null).Select(b => b.DuplicateBrep()).ToArray();
+        /// <summary>The kernel's boolean union: the pieces joined into one brep (the parts inside others are kept).</summary>
+        public static Brep[] CreateBooleanUnion(IEnumerable<Brep> breps, double tolerance) => JoinBreps(breps, tolerance);
 
         protected override GeometryBase DuplicateShallowCore() => new Brep { Shape = Shape?.DuplicateMesh() };
     
@@ -126,14 +223,17 @@ namespace Rhino.Geometry
             return m;
         }
 
-        /// <summary>A brep through the section curves (sampled and joined by quads; the host fits a surface).</summary>
+        /// <summary>A brep through the start point, the section curves and the end point (sampled and joined by quads, rows of
+        /// closed curves closed; the host fits a surface).</summary>
         public static Brep[] CreateFromLoft(IEnumerable<Curve> curves, Point3d start, Point3d end, LoftType loftType, bool closed)
         {
             var list = curves?.Where(c => c != null).ToList();
-            if (list == null || list.Count < 2) return new Brep[0];
+            if (list == null || list.Count == 0 || list.Count + (start.IsValid ? 1 : 0) + (end.IsValid ? 1 : 0) < 2) return new Brep[0];
             var rows = list.Select(c => c.DivideByCount(64, true).Select(c.PointAt).ToArray()).ToList();
             if (closed) rows.Add(rows[0]);
-            return new[] { new Brep { Shape = Grid(rows, false) } };
+            if (start.IsValid) rows.Insert(0, rows[0].Select(p => start).ToArray());
+            if (end.IsValid) rows.Add(rows[rows.Count - 1].Select(p => end).ToArray());
+            return new[] { new Brep { Shape = Grid(rows, list.All(c => c.IsClosed)) } };
         }
 
         public static Brep CreateFromCornerPoints(Point3d a, Point3d b, Point3d c, Point3d d, double tolerance)
@@ -197,7 +297,7 @@ namespace Rhino.Geometry
             return count == 0 ? null : new Brep { Shape = mesh };
         }
 
-        /// <summary>A flat face filling each closed planar curve (its sampled outline cut into triangles; holes are not cut out).</summary>
+        /// <summary>A flat face filling each closed planar curve (its corners, or else its sampled outline, cut into triangles; holes are not cut out).</summary>
         public static Brep[] CreatePlanarBreps(IEnumerable<Curve> inputLoops)
         {
             var result = new List<Brep>();
@@ -205,35 +305,42 @@ namespace Rhino.Geometry
             {
                 Plane plane;
                 if (loop == null || !loop.IsClosed || !loop.TryGetPlane(out plane, 1e-3)) continue;
-                var pts = loop.DivideByCount(64, false).Select(loop.PointAt).ToList();
-                var uv = pts.Select(p => { double u, v; plane.ClosestParameter(p, out u, out v); return new Point2d(u, v); }).ToList();
-                double area = 0;
-                for (int i = 0; i < uv.Count; i++) { var a = uv[i]; var b = uv[(i + 1) % uv.Count]; area += a.X * b.Y - b.X * a.Y; }
-                var idx = Enumerable.Range(0, uv.Count).ToList();
-                if (area < 0) idx.Reverse();
-                var mesh = new Mesh();
-                foreach (var p in pts) mesh.Vertices.Add(p);
-                Func<Point2d, Point2d, Point2d, double> cross = (a, b, c) => (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
-                for (int guard = 0; idx.Count > 3 && guard < 10000; guard++)
-                {
-                    bool clipped = false;
-                    for (int i = 0; i < idx.Count && !clipped; i++)
-                    {
-                        int ia = idx[(i + idx.Count - 1) % idx.Count], ib = idx[i], ic = idx[(i + 1) % idx.Count];
-                        if (cross(uv[ia], uv[ib], uv[ic]) <= 0) continue;
-                        bool empty = idx.All(j => j == ia || j == ib || j == ic ||
-                            cross(uv[ia], uv[ib], uv[j]) < 0 || cross(uv[ib], uv[ic], uv[j]) < 0 || cross(uv[ic], uv[ia], uv[j]) < 0);
-                        if (!empty) continue;
-                        mesh.Faces.AddFace(ia, ib, ic);
-                        idx.RemoveAt(i);
-                        clipped = true;
-                    }
-                    if (!clipped) break;
-                }
-                if (idx.Count == 3) mesh.Faces.AddFace(idx[0], idx[1], idx[2]);
+                Polyline corners;
+                var mesh = Fill(loop.TryGetPolyline(out corners) ? corners.Take(corners.Count - 1).ToList() : loop.DivideByCount(64, true).Select(loop.PointAt).ToList(), plane);
                 if (mesh.Faces.Count > 0) result.Add(new Brep { Shape = mesh });
             }
             return result.ToArray();
+        }
+
+        /// <summary>The flat face inside the closed outline (its points cut into triangles, ears first, turned counter-clockwise in the plane).</summary>
+        static Mesh Fill(List<Point3d> pts, Plane plane)
+        {
+            var uv = pts.Select(p => { double u, v; plane.ClosestParameter(p, out u, out v); return new Point2d(u, v); }).ToList();
+            double area = 0;
+            for (int i = 0; i < uv.Count; i++) { var a = uv[i]; var b = uv[(i + 1) % uv.Count]; area += a.X * b.Y - b.X * a.Y; }
+            var idx = Enumerable.Range(0, uv.Count).ToList();
+            if (area < 0) idx.Reverse();
+            var mesh = new Mesh();
+            foreach (var p in pts) mesh.Vertices.Add(p);
+            Func<Point2d, Point2d, Point2d, double> cross = (a, b, c) => (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
+            for (int guard = 0; idx.Count > 3 && guard < 10000; guard++)
+            {
+                bool clipped = false;
+                for (int i = 0; i < idx.Count && !clipped; i++)
+                {
+                    int ia = idx[(i + idx.Count - 1) % idx.Count], ib = idx[i], ic = idx[(i + 1) % idx.Count];
+                    if (cross(uv[ia], uv[ib], uv[ic]) <= 0) continue;
+                    bool empty = idx.All(j => j == ia || j == ib || j == ic ||
+                        cross(uv[ia], uv[ib], uv[j]) < 0 || cross(uv[ib], uv[ic], uv[j]) < 0 || cross(uv[ic], uv[ia], uv[j]) < 0);
+                    if (!empty) continue;
+                    mesh.Faces.AddFace(ia, ib, ic);
+                    idx.RemoveAt(i);
+                    clipped = true;
+                }
+                if (!clipped) break;
+            }
+            if (idx.Count == 3) mesh.Faces.AddFace(idx[0], idx[1], idx[2]);
+            return mesh;
         }
 
         public static Brep[] CreateFromLoftRefit(IEnumerable<Curve> curves, Point3d start, Point3d end, LoftType loftType, bool closed, double rebuildTolerance) =>
@@ -278,7 +385,7 @@ namespace Rhino.Geometry
 
         /// <summary>The nearest point of the brep's shape.</summary>
         public Point3d ClosestPoint(Point3d testPoint) => Shape != null ? Shape.ClosestPoint(testPoint) : Point3d.Unset;
-        public Collections.BrepSurfaceList Surfaces { get; } = new Collections.BrepSurfaceList();
+        public Collections.BrepSurfaceList Surfaces => new Collections.BrepSurfaceList(Faces);
 
         /// <summary>The patch bounded by two to four curves, as the quad through their start points.</summary>
         public static Brep CreateEdgeSurface(IEnumerable<Curve> curves)

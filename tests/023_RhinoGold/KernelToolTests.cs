@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>Panel tools behind their licence check (see <see cref="ToolPanel{T}"/>) that reach their result through the
+    /// host's intersections, joins, caps, lofts and morphs.</summary>
+    [Collection("RhinoGold")]
+    public class KernelToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        static readonly System.Collections.Generic.List<Guid> inputs = new System.Collections.Generic.List<Guid>();
+
+        /// <summary>Adds the input object and selects it.</summary>
+        static Action AddSelected(GeometryBase geometry) => () =>
+        {
+            inputs.Add(geometry is Brep ? Doc.Objects.AddBrep((Brep)geometry) : Doc.Objects.AddCurve((Curve)geometry));
+            Doc.Objects.Select(inputs.Last());
+        };
+
+        /// <summary>The boxes of the objects of the type the tool added.</summary>
+        static BoundingBox[] Added(ObjectType type) =>
+            Doc.Objects.Where(o => o.ObjectType == type && !inputs.Contains(o.Id)).Select(o => o.Geometry.GetBoundingBox(true)).ToArray();
+
+        [Fact]
+        public void Ring_by_objects_bends_a_10_mm_box_round_into_a_ring()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.RingByObject.UserControlRingByObjects>(() => new global::RhinoGold.Comandos.Jewellery.RingByObject.UserControlRingByObjects());
+            BoundingBox[] rings = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Box(Plane.WorldXY, new Interval(-5, 5), new Interval(-1, 1), new Interval(0, 1.5)).ToBrep()),
+                tool.Open, tool.Accept,
+                new Action(() => rings = Added(ObjectType.Brep)));
+            var ring = Assert.Single(rings);
+            Assert.InRange(ring.Diagonal.X, 15, 30);
+            Assert.Equal(ring.Diagonal.X, ring.Diagonal.Z, 1);
+            Assert.Equal(2, ring.Diagonal.Y, 3);
+        }
+
+        [Fact]
+        public void Dynamic_cap_domes_a_circle_and_the_circle_inside_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap>(() => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap());
+            BoundingBox[] caps = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Circle(5).ToNurbsCurve()), AddSelected(new Circle(2).ToNurbsCurve()),
+                tool.Open, tool.Accept,
+                new Action(() => caps = Added(ObjectType.Brep)));
+            Assert.Equal(new[] { 4.0, 10.0 }, caps.Select(c => Math.Round(c.Diagonal.X, 1)).OrderBy(x => x));
+            Assert.All(caps, c => Assert.Equal(3, c.Diagonal.Z, 2));
+        }
+
+        [Fact]
+        public void Hinge_makes_its_three_parts_with_a_knuckle_sized_by_the_band_section()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge>(() => new global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge());
+            BoundingBox[] parts = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Box(Plane.WorldXY, new Interval(-10, 10), new Interval(-3, 3), new Interval(0, 4)).ToBrep()),
+                tool.Open, tool.Accept,
+                new Action(() => parts = Added(ObjectType.Brep)));
+            // The knuckle's diameter is 1.2 times the band's 20 by 4 section through its middle.
+            Assert.Equal(3, parts.Length);
+            Assert.Contains(parts, b => Math.Abs(b.Diagonal.X - 1.2 * Math.Sqrt(20 * 20 + 4 * 4)) < 1e-3);
+        }
+
+        [Fact]
+        public void Gem_creator_makes_a_gem_with_its_crown_and_pavilion_on_the_outline()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
+            BoundingBox[] gems = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Circle(3).ToNurbsCurve()),
+                tool.Open, tool.Accept,
+                new Action(() => gems = Added(ObjectType.Brep)));
+            // Girdle 3 %, crown 14 % and pavilion 43 % of the 6 mm outline.
+            var gem = Assert.Single(gems);
+            Assert.Equal(6, gem.Diagonal.X, 3);
+            Assert.Equal(0.6 * 6, gem.Diagonal.Z, 3);
+        }
+
+        /// <summary>Adds round gems of the installed template, 2 mm, at these x on the world XY plane, and selects them.</summary>
+        static Action Gems(params double[] xs) => () =>
+        {
+            foreach (var x in xs)
+            {
+                var gem = global::EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 2);
+                gem.TransformGem(Transform.Translation(x, 0, 0));
+                var gemObject = new global::EvroTra.Objects.GemObject(gem);
+                Doc.Objects.AddRhinoObject(gemObject);
+                Doc.Objects.Select(gemObject.Id);
+            }
+        };
+
+        [Fact]
+        public void Azure_closes_a_cell_under_each_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Azure.AzureControl>(() => new global::RhinoGold.Comandos.Jewellery.Azure.AzureControl());
+            Brep[] cells = null;
+            RhinoGoldHost.InHost(Gems(0, 4), tool.Open, tool.Accept,
+                new Action(() => cells = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep && !(o is global::EvroTra.Objects.GemObject)).Select(o => (Brep)o.Geometry).ToArray()));
+            // Hexagons reaching half way to the other gem less half the 0.3 mm wall, closed down to a point 1 mm under the gem.
+            Assert.Equal(2, cells.Length);
+            Assert.All(cells, c => Assert.True(c.IsSolid));
+            Assert.All(cells, c => Assert.Equal(new[] { 3.7, 1.0 }, new[] { c.GetBoundingBox(true).Diagonal.X, c.GetBoundingBox(true).Diagonal.Z }.Select(v => Math.Round(v, 3))));
+        }
+
+        static T Field<T>(object owner, string name, Type type = null) =>
+            (T)(type ?? owner.GetType()).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+
+        [Fact]
+        public void Cutter_studio_makes_a_cutter_under_each_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets>(() => new global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets());
+            Brep[] cutters = null;
+            RhinoGoldHost.InHost(Gems(0, 4), tool.Open, tool.Input(c =>
+                {
+                    Field<System.Windows.Forms.Button>(c, "ButtonPreview", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).PerformClick();
+                    var worker = Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker");
+                    for (int i = 0; i < 600 && worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                }), tool.Accept,
+                new Action(() => cutters = Doc.Objects.OfType<global::EvroTra.Objects.CutterObject>().Select(o => (Brep)o.Geometry).ToArray()));
+            // One closed cutter as wide as each 2 mm gem, under it.
+            Assert.Equal(new[] { 0.0, 4 }, cutters.Select(c => Math.Round(c.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x));
+            Assert.All(cutters, c => Assert.True(c.IsSolid));
+            Assert.All(cutters, c => Assert.Equal(2, c.GetBoundingBox(true).Diagonal.X, 3));
+        }
+    }
+}
