@@ -7,6 +7,7 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using RhinoGold.Comandos.Manufacturing.STLWizard;
 using RhinoGold.Comandos.Manufacturing.Supports;
+using RhinoGold.Comandos.Modelling.BooleanDynamic;
 using RhinoGold.Comandos.Modelling.ShellCurve;
 using RhinoGold.Comandos.Mold.DynamicDraftAngle;
 using RhinoGold.Comandos.Mold.DynamicRule;
@@ -52,6 +53,16 @@ namespace Tests.RhinoGold
                 new Action(() => supports = Doc.Objects.Skip(1).Select(Box).ToArray()));
             Assert.Equal(25, supports.Length);
             Assert.All(supports, b => Assert.True(b.Min.Z == 0 && b.Max.Z >= 5 && b.Max.Z < 5.5 && b.Min.X > 0 && b.Max.X < 10 && b.Min.Y > 0 && b.Max.Y < 10, b.ToString()));
+        }
+
+        /// <summary>Two overlapping cubes selected, union (the default operation) accepted: one solid of both in their place.</summary>
+        [Fact]
+        public void BooleanMultiple_unites_the_objects_selected()
+        {
+            var tool = new ToolPanel<UserControlBooleanMultiple>(() => new UserControlBooleanMultiple());
+            RhinoObject[] objects = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Cube(0, 10), Cube(5, 15)), tool.Open, tool.Accept, new Action(() => objects = Doc.Objects.ToArray()));
+            Assert.Equal(new BoundingBox(0, 0, 0, 15, 15, 15), Box(Assert.Single(objects)));
         }
 
         [Fact]
