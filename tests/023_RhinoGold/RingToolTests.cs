@@ -27,6 +27,7 @@ namespace Tests.RhinoGold
 
         static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
 
+        /// <summary>A circle selected before the tool opens (the rail), then a small box picked as the link: ten links centred on the circle.</summary>
         [Fact]
         public void Chain_sets_a_link_at_each_step_of_the_rail()
         {
@@ -97,11 +98,12 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 9.0, 9.0, 10.4, 10.0 }, added.Select(o => Math.Round(Box(o).Max.X, 3)));
         }
 
+        /// <summary>Save of the region shown (the first, Europe): its sizes file in the user folder written again.</summary>
         [Fact]
         public void CreateCustomSizes_Save_writes_the_sizes_file_of_the_region()
         {
             var tool = new ToolPanel<UserControlCreateCustomSizes>(() => new UserControlCreateCustomSizes());
-            var file = Path.Combine(Path.GetTempPath(), "Tests.RhinoGold", "RingSizes", "regio", "Europe.regio");
+            var file = Path.Combine(RhinoGoldHost.UserFolder, "RingSizes", "regio", "Europe.regio");
             DateTime written = DateTime.MinValue, start = DateTime.Now.AddSeconds(-1);
             RhinoGoldHost.InHost(tool.Open, tool.Input(c => PanelInput.Find<Button>(c, "buttonSave").PerformClick()), tool.Accept,
                 new Action(() => written = File.GetLastWriteTime(file)));
@@ -110,7 +112,7 @@ namespace Tests.RhinoGold
 
         /// <summary>A ring band of radius 9 resized to the size shown, Europe 48 (diameter 15.3): its bottom (the middle of the default 20 degrees) comes in to radius 7.65, its top stays.</summary>
         [Fact]
-        public void ScaleRingPart_resizes_the_bottom_of_the_ring_to_the_size_picked()
+        public void ScaleRingPart_resizes_the_bottom_of_the_ring_to_the_size_shown()
         {
             var tool = new ToolPanel<UserControlScaleRingPart>(() => new UserControlScaleRingPart());
             var band = new Mesh();
@@ -159,16 +161,8 @@ namespace Tests.RhinoGold
         public static T Find<T>(Control panel, string name) where T : Control => (T)panel.Controls.Find(name, true).First();
 
         /// <summary>A control or value of the panel that has no name (read from its field).</summary>
-        public static T Field<T>(Control panel, string name) where T : class
-        {
-            for (var type = panel.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(panel);
-            }
-            throw new ArgumentException(name);
-        }
+        public static T Field<T>(Control panel, string name) =>
+            (T)panel.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
 
         public static System.Collections.Generic.IEnumerable<Control> All(Control panel) =>
             panel.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
