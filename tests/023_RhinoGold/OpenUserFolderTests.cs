@@ -29,8 +29,7 @@ namespace Tests.RhinoGold
 
         /// <summary>The Web3D panel's export with viewport captures of a 10 mm box, into an empty folder picked in the folder
         /// dialog: the page, its frames and their zip are written, the browser (started as `explorer`) lists the output
-        /// folder, and no message box comes. The export is called as the run button's handler calls it after saving the
-        /// settings (that save stops on its format string, which has more places than values).</summary>
+        /// folder, and no message box comes.</summary>
         [Fact]
         public void The_Web3D_export_writes_its_page_and_frames_and_the_browser_lists_them()
         {
@@ -61,7 +60,7 @@ namespace Tests.RhinoGold
                 browser = FileBrowser.Listing(() => RhinoGoldHost.InHost(
                     new Action(() => RhinoDoc.ActiveDoc.Objects.AddBrep(new BoundingBox(0, 0, 0, 10, 10, 10).ToBrep())),
                     tool.Open,
-                    tool.Input(c => typeof(global::RhinoGold.Comandos.Animation.Web3D.UserControlWeb3D).GetMethod("RenderWebAnimation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { string.Empty, false, false }))), "  js");
+                    tool.Input(c => ((Button)typeof(global::RhinoGold.Comandos.Animation.Web3D.UserControlWeb3D).GetField("resetButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c)).PerformClick())), "  js");
             }
             Assert.Empty(boxes);
             Assert.Contains("Explorer: " + output + Environment.NewLine + "  js" + Environment.NewLine, browser);

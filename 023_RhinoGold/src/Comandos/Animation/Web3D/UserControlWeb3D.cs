@@ -128,6 +128,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
 
             object[] parameters = {
                                       animateSwitch.Value,
+                                      string.Empty, // field 1, which LoadSettings reads for no setting
                                       gridSwitch.Value,
                                       shadowEnabledSwitch.Value,
 
@@ -174,9 +175,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 "{20};" +
                 "{21};" +
                 "{22};" +
-                "{23};" +
-                "{24};" +
-                "{25}",
+                "{23}",
                 parameters);
 
             bool succeeded = global::IXVANOR.Register.SaveOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ParamsKeyName, savedVersion);
