@@ -1,5 +1,6 @@
 // The CAD host stand-in's run loop: loads plug-in assemblies as the host does and runs the commands typed on its
-// command line (a line naming a command runs it; the lines after it answer the command's prompts).
+// command line (a line naming a command runs it; the lines after it answer the command's prompts; a point typed outside a
+// command is a click there in the active view).
 // At start it also loads what its installation registered for it, in this plain form under the install key (HKLM) that
 // names its folder as Path:
 //   INSTALL KEY\Schemes\SCHEME  value Skin: the skin assembly of the scheme that /Scheme=SCHEME names ("Default" without one)
@@ -84,7 +85,7 @@ namespace RhinoHost
                 while ((line = input.ReadLine()) != null)
                 {
                     var name = line.Trim().TrimStart('_', '-', '!').Trim();
-                    if (name.Length == 0)
+                    if (name.Length == 0 || HostUtils.Click(line.Trim()))
                         continue;
                     var command = HostUtils.FindCommand(name);
                     if (command == null)

@@ -11,6 +11,7 @@ using RhinoGold.Comandos.Modelling.BooleanDynamic;
 using RhinoGold.Comandos.Modelling.ShellCurve;
 using RhinoGold.Comandos.Mold.DynamicDraftAngle;
 using RhinoGold.Comandos.Mold.DynamicRule;
+using RhinoGold.Comandos.Mold.DynamicSection;
 using RhinoGold.Comandos.Mold.Shrinkage;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.IXVANOR.PrivateTools.ThreeDmMaker;
@@ -130,6 +131,22 @@ namespace Tests.RhinoGold
             }), tool.Accept, new Action(() => top = Doc.Objects.SelectMany(o => ((Brep)o.Geometry).DuplicateVertices()).Where(p => p.Z > 10).ToArray()));
             Assert.All(top, p => Assert.Equal(13, p.Z, 6));
             Assert.Equal(new BoundingBox(7, 5, 13, 13, 15, 13), new BoundingBox(top));
+        }
+
+        /// <summary>A 10 mm box mesh selected, the view turned to a perspective, a click on the box's vertical axis (typed as a
+        /// point in the view), then Add Current Section: the accept adds the mesh's section, a square across the box at that height.</summary>
+        [Fact]
+        public void MoldSection_adds_the_mesh_section_in_the_plane_clicked()
+        {
+            var tool = new ToolPanel<MoldSectionUserControl>(() => new MoldSectionUserControl());
+            BoundingBox section = BoundingBox.Empty;
+            RhinoGoldHost.InHost(PanelInput.Selected(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 10), 2, 2, 2)),
+                new Action(() => Doc.Views.ActiveView.ActiveViewport.SetCameraLocations(new Point3d(5, 5, 5), new Point3d(60, -40, 50))), tool.Open, "5,5,7",
+                tool.Input(c => PanelInput.Field<Button>(c, "m_AddSectionObject").PerformClick()), tool.Accept,
+                new Action(() => section = Box(Doc.Objects.Single(o => o.ObjectType == ObjectType.Curve))));
+            Assert.Equal(section.Min.Z, section.Max.Z, 6);
+            Assert.InRange(section.Min.Z, 6, 8);
+            Assert.Equal(new[] { 0.0, 0, 10, 10 }, new[] { section.Min.X, section.Min.Y, section.Max.X, section.Max.Y }.Select(v => Math.Round(v, 6)));
         }
 
         /// <summary>The folder picked (the Desktop, the browser's first folder) holding a model: the model's zip is written beside it.</summary>

@@ -51,6 +51,19 @@ namespace Rhino.Runtime
             return command.Execute(doc, RunMode.Interactive);
         }
 
+        /// <summary>A point typed outside a command ("x,y,z") is a click there in the active view, which the enabled mouse
+        /// callbacks see; false for any other line.</summary>
+        public static bool Click(string line)
+        {
+            if (!Rhino.Input.Custom.GetBaseClass.TryParsePoint(line, out var point))
+                return false;
+            var view = RhinoDoc.ActiveDoc?.Views.ActiveView;
+            var client = view != null ? view.ActiveViewport.WorldToClient(point) : Rhino.Geometry.Point2d.Origin;
+            Rhino.UI.MouseCallback.Raise(view, new System.Drawing.Point((int)client.X, (int)client.Y));
+            Idle();
+            return true;
+        }
+
         public static void RaiseInitialized()
         {
             RhinoApp.RaiseInitialized();
