@@ -115,6 +115,32 @@ namespace Tests.RhinoGold
         public void ScaleRingPart_resizes_the_bottom_of_the_ring_to_the_size_shown()
         {
             var tool = new ToolPanel<UserControlScaleRingPart>(() => new UserControlScaleRingPart());
+            Point3f[] resized = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Band()), tool.Open, tool.Accept,
+                new Action(() => resized = ((Mesh)Doc.Objects.Skip(1).Single().Geometry).Vertices.Where(v => Math.Abs(v.X) < 1e-4).OrderBy(v => v.Z).ToArray()));
+            Assert.Equal(new[] { -7.65, -7.65, 9, 9 }, resized.Select(v => Math.Round((double)v.Z, 4)));
+        }
+
+        /// <summary>On the sizes tab, OK with the region's whole range (Europe 48 to 56 in steps of 2) and layer output: the sizes are made one
+        /// after the other, each ring's bottom at the radius of its size, on the layer named after it.</summary>
+        [Fact]
+        public void ScaleRingPart_makes_a_ring_of_each_size_of_the_range_on_its_layer()
+        {
+            var tool = new ToolPanel<UserControlScaleRingPart>(() => new UserControlScaleRingPart());
+            string[] rings = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Band()), tool.Open, tool.Input(c =>
+            {
+                PanelInput.Field<DevComponents.DotNetBar.TabControl>(c, "tabControl1").SelectedTab = PanelInput.Field<DevComponents.DotNetBar.TabItem>(c, "tabItemImport");
+                PanelInput.Field<Button>(c, "btnOk").PerformClick();
+            }), new Action(() => rings = Doc.Objects.Skip(1).Select(o => Doc.Layers[o.Attributes.LayerIndex].Name + " " +
+                Math.Round(-((Mesh)o.Geometry).Vertices.Where(v => Math.Abs(v.X) < 1e-4).Min(v => v.Z), 4)).ToArray()));
+            Assert.Equal(new[] { "Europe,48 7.65", "Europe,50 7.95", "Europe,52 8.3" }, rings.Take(3));
+            Assert.Equal(5, rings.Length);
+        }
+
+        /// <summary>A ring band of radius 9 round the Y axis, 2 wide.</summary>
+        static Mesh Band()
+        {
             var band = new Mesh();
             for (int i = 0; i < 36; i++)
             {
@@ -123,10 +149,7 @@ namespace Tests.RhinoGold
                 band.Vertices.Add(9 * Math.Sin(a), 1, 9 * Math.Cos(a));
                 band.Faces.AddFace(2 * i, 2 * i + 1, (2 * i + 3) % 72, (2 * i + 2) % 72);
             }
-            Point3f[] resized = null;
-            RhinoGoldHost.InHost(PanelInput.Selected(band), tool.Open, tool.Accept,
-                new Action(() => resized = ((Mesh)Doc.Objects.Skip(1).Single().Geometry).Vertices.Where(v => Math.Abs(v.X) < 1e-4).OrderBy(v => v.Z).ToArray()));
-            Assert.Equal(new[] { -7.65, -7.65, 9, 9 }, resized.Select(v => Math.Round((double)v.Z, 4)));
+            return band;
         }
 
         /// <summary>A flat strip 18 x pi long and 1 thick, bent round diameter 18: a ring of outer radius 10 round the Y axis, replacing the strip.</summary>

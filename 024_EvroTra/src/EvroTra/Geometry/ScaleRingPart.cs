@@ -45,8 +45,9 @@ namespace EvroTra.Geometry
             set
             {
                 parameters = value;
-                // A change while computing is picked up by the caller once the current work has finished.
+                // A change starts the work; one made while computing is picked up by the caller once the current work has finished.
                 if (working) Recalculate = true;
+                else DoWork();
             }
         }
 
