@@ -130,5 +130,21 @@ namespace Tests.RhinoGold
             Assert.All(cutters, c => Assert.True(c.IsSolid));
             Assert.All(cutters, c => Assert.Equal(2, c.GetBoundingBox(true).Diagonal.X, 3));
         }
+
+        [Fact]
+        public void Head_studio_advanced_joins_the_head_pieces_into_one()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl>(() => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl());
+            Brep head = null;
+            RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(c =>
+                {
+                    var presets = typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl);
+                    Field<DevComponents.DotNetBar.TabControl>(c, "tabControlMain", presets).SelectedTab = Field<DevComponents.DotNetBar.TabItem>(c, "tabItemAdvanced", presets);
+                }), tool.Accept,
+                new Action(() => head = (Brep)Doc.Objects.OfType<global::EvroTra.Objects.HeadObject>().Single().Geometry));
+            // The default head's four prongs and its ring, round the gem's centre.
+            Assert.Equal(5, Mesh.CreateFromBrep(head)[0].DisjointMeshCount);
+            Assert.Equal(new[] { 0.0, 0 }, new[] { head.GetBoundingBox(true).Center.X, head.GetBoundingBox(true).Center.Y }.Select(v => Math.Round(v, 3)));
+        }
     }
 }
