@@ -131,16 +131,19 @@ namespace Tests.RhinoGold
             Assert.All(cutters, c => Assert.Equal(2, c.GetBoundingBox(true).Diagonal.X, 3));
         }
 
+        /// <summary>Opens a presets tool's Advanced tab.</summary>
+        static void Advanced(System.Windows.Forms.Control tool)
+        {
+            var presets = typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl);
+            Field<DevComponents.DotNetBar.TabControl>(tool, "tabControlMain", presets).SelectedTab = Field<DevComponents.DotNetBar.TabItem>(tool, "tabItemAdvanced", presets);
+        }
+
         [Fact]
         public void Head_studio_advanced_joins_the_head_pieces_into_one()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl>(() => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl());
             Brep head = null;
-            RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(c =>
-                {
-                    var presets = typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl);
-                    Field<DevComponents.DotNetBar.TabControl>(c, "tabControlMain", presets).SelectedTab = Field<DevComponents.DotNetBar.TabItem>(c, "tabItemAdvanced", presets);
-                }), tool.Accept,
+            RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(Advanced), tool.Accept,
                 new Action(() => head = (Brep)Doc.Objects.OfType<global::EvroTra.Objects.HeadObject>().Single().Geometry));
             // The default head's four prongs and its ring, round the gem's centre.
             Assert.Equal(5, Mesh.CreateFromBrep(head)[0].DisjointMeshCount);
