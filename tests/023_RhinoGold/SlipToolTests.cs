@@ -109,5 +109,30 @@ namespace Tests.RhinoGold
             Assert.True(hiddenOpen);
             Assert.True(shownAfter);
         }
+        /// <summary>A selected round gem of 2 mm from the gem library, on the world XY plane.</summary>
+        static Action SelectedGem => () =>
+        {
+            var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem(string.Empty, 2.0));
+            Doc.Objects.AddRhinoObject(gem);
+            Doc.Objects.Select(gem.Id);
+        };
+
+        [Fact]
+        public void Prong_studio_sets_prongs_round_the_selected_gem_and_the_prong_editor_takes_them_back()
+        {
+            var studio = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl>(() => new global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl());
+            var editor = new ToolPanel<global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl>(() => new global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl());
+            BoundingBox[] prongs = null;
+            int edited = 0;
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c => Find<System.Windows.Forms.NumericUpDown>(c, "_prongCapHeight").Value = 0.2m), studio.Accept, new Action(() =>
+            {
+                prongs = Added<ProngObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray();
+                Doc.Objects.UnselectAll();
+                foreach (var prong in Added<ProngObject>()) Doc.Objects.Select(prong.Id);
+            }), editor.Open, editor.Accept, new Action(() => edited = Added<ProngObject>().Length));
+            Assert.NotEmpty(prongs);
+            Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
+            Assert.Equal(prongs.Length, edited);
+        }
     }
 }
