@@ -134,5 +134,26 @@ namespace Tests.RhinoGold
             Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
             Assert.Equal(prongs.Length, edited);
         }
+        [Fact]
+        /// <summary>The band's gems are of its channel's girdle, 2 mm by default.</summary>
+        public void Band_sets_gems_of_its_channel_girdle()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Band.BandUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Band.BandUserControl());
+            GemObject[] gems = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, new Action(() => gems = Added<GemObject>()));
+            Assert.NotEmpty(gems);
+            Assert.All(gems, g => Assert.Equal(2, g.Geometry.GetBoundingBox(g.Gem.Plane).Diagonal.X, 2));
+        }
+        /// <summary>Two profiles on a ring of radius 8: the band goes round the ring (as wide across Y as across X), not straight between them.</summary>
+        [Fact]
+        public void Dynamic_profile_on_a_circle_is_a_band_along_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile>(() => new global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile());
+            BoundingBox band = BoundingBox.Empty;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(8).ToNurbsCurve()))), tool.Open, tool.Accept,
+                new Action(() => band = Added<DynamicProfileObject>().Single().Geometry.GetBoundingBox(true)));
+            Assert.InRange(band.Diagonal.X, 16, 20);
+            Assert.InRange(band.Diagonal.Y, 16, 20);
+        }
     }
 }
