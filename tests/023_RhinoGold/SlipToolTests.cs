@@ -134,8 +134,8 @@ namespace Tests.RhinoGold
             Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
             Assert.Equal(prongs.Length, edited);
         }
-        [Fact]
         /// <summary>The band's gems are of its channel's girdle, 2 mm by default.</summary>
+        [Fact]
         public void Band_sets_gems_of_its_channel_girdle()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Band.BandUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Band.BandUserControl());
@@ -154,6 +154,25 @@ namespace Tests.RhinoGold
                 new Action(() => band = Added<DynamicProfileObject>().Single().Geometry.GetBoundingBox(true)));
             Assert.InRange(band.Diagonal.X, 16, 20);
             Assert.InRange(band.Diagonal.Y, 16, 20);
+        }
+        /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, in the document).</summary>
+        [Fact]
+        public void Channel_studio_bakes_its_gems_along_the_selected_curve()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            int gems = 0, channels = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "flipSwitch").Value = true;
+                }), tool.Accept, new Action(() =>
+                {
+                    gems = Doc.Objects.Count(o => o.ObjectType == ObjectType.Mesh && o.Visible);
+                    channels = Added<ChannelObject>().Length;
+                }));
+            Assert.Equal(1, channels);
+            Assert.True(gems > 1, gems.ToString());
         }
     }
 }

@@ -254,7 +254,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             this.bridgeSelector.SelectedGeometry += this._panelGemSelect_OnMaterialAssign;
             this.channelTypeCombo.SelectedIndexChanged += this._comboTypeArray_SelectedIndexChanged;
             this.undoButton.Click += this._undoChannel_Click;
-            this.flipSwitch.ValueChanged += this.OnFlipChanged;
+            this.flipSwitch.ValueChanged += this.OnCurveChanged;
             this.fillChannelButton.Click += this.OnFlipChanged;
             this.gemCountInput.ValueChanged += this.SyncGemCount;
             this.curveSelector.SelectedGeometry += this.OnCurveSelectionChanged;
