@@ -304,7 +304,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             this.switchEnableA.ValueChanged += this.OnCopyCheckedChanged;
             this.buttonXRedo.Click += this.OnRedoClicked;
             this.buttonXUndo.Click += this.OnUndoClicked;
-            this.numericWidthB.ValueChanged += this.RefreshCutters;
+            this.numericWidthB.ValueChanged += this.RefreshForSelectedTab;
             this.tabControl.SelectedTabChanged += this.OnTabChanged;
             this.betweenSwitch.ValueChanged += this.OnBetweenSwitchChanged;
             this.buttonXClose.Click += this.ToggleGemLock;
