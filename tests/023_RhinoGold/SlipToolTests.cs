@@ -174,5 +174,23 @@ namespace Tests.RhinoGold
             Assert.Equal(1, channels);
             Assert.True(gems > 1, gems.ToString());
         }
+        /// <summary>A folder with one .3dm file and an eternity ring in the document (the host stand-in does not open files, so the ring in the
+        /// document is what the file converts): a preset of the file's name is written in the folder.</summary>
+        [Fact]
+        public void Preset_maker_makes_a_preset_for_each_3dm_file_of_the_folder()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PresetMaker");
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "Eternity.3dm"), new byte[0]);
+            var tool = new ToolPanel<global::RhinoGold.IXVANOR.PrivateTools.PresetMaker.PresetMakerControl>(() => new global::RhinoGold.IXVANOR.PrivateTools.PresetMaker.PresetMakerControl());
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddRhinoObject(new EternityRingObject(new Box(new BoundingBox(0, 0, 0, 1, 1, 1)).ToBrep(), new global::EvroTra.Geometry.EternityRing.Parameters.EternityRingParameters(), new System.Collections.Generic.List<Guid>()))),
+                tool.Open, tool.Input(c =>
+                {
+                    Find<System.Windows.Forms.TextBox>(c, "textBoxFolder").Text = folder;
+                    Find<System.Windows.Forms.Button>(c, "buttonX_Accepet").PerformClick();
+                }));
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Eternity.rgpreset")));
+        }
     }
 }
