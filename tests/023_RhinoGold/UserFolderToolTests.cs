@@ -65,5 +65,29 @@ namespace Tests.RhinoGold
             Assert.All(boxes[2], b => Assert.Equal(new[] { 2.0, 2 }, new[] { b.Diagonal.X, b.Diagonal.Y }.Select(v => Math.Round(v, 3))));
             Assert.Equal(new[] { 0, 2.2, 4.4, 6.6, 8.8 }, boxes[2].Select(b => Math.Round(b.Min.X, 3)).OrderBy(x => x));
         }
+
+        [Fact]
+        public void Cluster_sets_small_round_gems_about_a_selected_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Cluster.UserControlCluster>(() => new global::RhinoGold.Comandos.Jewellery.Cluster.UserControlCluster());
+            double[] radii = null;
+            int clusters = 0;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var gem = new GemObject(EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 4));
+                    Doc.Objects.AddRhinoObject(gem);
+                    gem.Select(true);
+                }),
+                tool.Open, tool.Accept,
+                new Action(() =>
+                {
+                    clusters = Doc.Objects.OfType<ClusterObject>().Count();
+                    radii = Doc.Objects.Where(o => o.ObjectType == Rhino.DocObjects.ObjectType.Mesh && !(o is GemObject))
+                        .Select(o => new Vector3d(o.Geometry.GetBoundingBox(true).Center) { Z = 0 }.Length).ToArray();
+                }));
+            Assert.Equal(1, clusters);
+            // the tool's default ring of 12 gems about the 4 mm gem
+            Assert.Equal(Enumerable.Repeat(3.05, 12), radii.Select(r => Math.Round(r, 2)));
+        }
     }
 }
