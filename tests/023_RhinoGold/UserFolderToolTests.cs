@@ -89,5 +89,48 @@ namespace Tests.RhinoGold
             // the tool's default ring of 12 gems about the 4 mm gem
             Assert.Equal(Enumerable.Repeat(3.05, 12), radii.Select(r => Math.Round(r, 2)));
         }
+
+        /// <summary>Clicks the tool's button and lets its background work end.</summary>
+        static void Run(Control tool, string button, string worker)
+        {
+            Field<Button>(tool, button).PerformClick();
+            var work = Field<BackgroundWorker>(tool, worker);
+            for (int i = 0; i < 600 && work.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            Application.DoEvents();
+        }
+
+        static Action Box(double height) => () =>
+            Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, height), 1, 1, 1)));
+
+        [Fact]
+        public void Prepare_production_lays_a_part_on_the_installed_printers_bed()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction>(() => new global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction());
+            BoundingBox[] copies = null;
+            RhinoGoldHost.InHost(Box(1), tool.Open, tool.Input(c => Field<Button>(c, "buttonAddObjects").PerformClick()), "all",
+                tool.Input(c => Run(c, "buttonOrganizeObjects", "_WorkerNesting")), tool.Accept,
+                new Action(() => copies = Doc.Objects.Skip(1).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
+            // the 100 x 60 mm bed, centred on the origin: the copy in its corner
+            var box = Assert.Single(copies);
+            Assert.Equal(new[] { -50.0, -30, 0, -40, -20, 1 }, new[] { box.Min.X, box.Min.Y, box.Min.Z, box.Max.X, box.Max.Y, box.Max.Z }.Select(v => Math.Round(v, 3)));
+        }
+
+        [Fact]
+        public void Slc_wizard_writes_the_slices_at_the_installed_printers_resolution()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Manufacturing.SLCWizard.UserControlSlcWizard>(() => new global::RhinoGold.Comandos.Manufacturing.SLCWizard.UserControlSlcWizard());
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "box.slc");
+            System.IO.File.Delete(path);
+            using (new DialogAnswers(path, "OK"))
+                RhinoGoldHost.InHost(Box(1), tool.Open, tool.Input(c =>
+                {
+                    Run(c, "buttonPreview", "m_slicerWorker");
+                    Field<Button>(c, "buttonOk").PerformClick();
+                }));
+            // a 1 mm high box in layers of the printer's 0.05 mm
+            var layers = System.IO.File.ReadAllLines(path).Where(l => l.StartsWith("NL;")).ToArray();
+            Assert.Equal(20, layers.Length);
+            Assert.All(layers, l => Assert.EndsWith(";THICK=0.05", l));
+        }
     }
 }
