@@ -132,5 +132,45 @@ namespace Tests.RhinoGold
             Assert.Equal(20, layers.Length);
             Assert.All(layers, l => Assert.EndsWith(";THICK=0.05", l));
         }
+
+        /// <summary>Lets the tool's background work run until the object it adds is there.</summary>
+        static Action Until<T>() => () =>
+        {
+            for (int i = 0; i < 1200 && !Doc.Objects.OfType<T>().Any(); i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+        };
+
+        [Fact]
+        public void Pattern_tools_set_the_installed_pattern_on_a_band_and_about_a_gem()
+        {
+            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            var basket = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl());
+            EvroTra.Geometry.Basket.BasketParameters[] parameters = null;
+            BoundingBox[] boxes = null;
+            // the basket's inputs start at 0: its message that no basket can be made, at its load and at each input but the last
+            using (new DialogAnswers("OK", "OK", "OK"))
+                RhinoGoldHost.InHost(ring.Open, ring.Accept, Until<PatternedRingObject>(), new Action(() =>
+                    {
+                        var gem = new GemObject(EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 4));
+                        Doc.Objects.AddRhinoObject(gem);
+                        gem.Select(true);
+                    }),
+                    basket.Open, basket.Input(c =>
+                    {
+                        Field<NumericUpDown>(c, "copiesInUNumeric").Value = 8;
+                        Field<NumericUpDown>(c, "copiesInVNumeric").Value = 1;
+                        Field<NumericUpDown>(c, "heightBox").Value = 1;
+                    }), basket.Accept, Until<BasketObject>(), new Action(() =>
+                    {
+                        var ringObject = Doc.Objects.OfType<PatternedRingObject>().Single();
+                        var basketObject = Doc.Objects.OfType<BasketObject>().Single();
+                        parameters = new[] { ringObject.Parameters, basketObject.Parameters };
+                        boxes = new[] { ringObject.Geometry.GetBoundingBox(true), basketObject.Geometry.GetBoundingBox(true) };
+                    }));
+            Assert.All(parameters, p => Assert.Equal("Pattern", p.GeometryPatternName));
+            // the band: the ring size's circle (7.65 mm), 6 mm wide, the 2 x 2 x 1 mm pattern standing 1 mm out of it
+            Assert.Equal(new[] { 8.65, -3, 4 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
+            // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and up
+            Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 1 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
+        }
     }
 }
