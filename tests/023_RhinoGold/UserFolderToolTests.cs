@@ -28,8 +28,36 @@ namespace Tests.RhinoGold
                 Doc.Objects.Select(Doc.Objects.AddLine(new Point3d(0, y, 0), new Point3d(10, y, 0)));
         };
 
+        /// <summary>Selects a new 4 mm gem of the installed round template, nothing else.</summary>
+        static Action RoundGem => () =>
+        {
+            Doc.Objects.UnselectAll();
+            var gem = new GemObject(EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 4));
+            Doc.Objects.AddRhinoObject(gem);
+            gem.Select(true);
+        };
+
         static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>Clicks the tool's button and lets its background work end.</summary>
+        static void Run(Control tool, string button, string worker)
+        {
+            Field<Button>(tool, button).PerformClick();
+            var work = Field<BackgroundWorker>(tool, worker);
+            for (int i = 0; i < 600 && work.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            Application.DoEvents();
+        }
+
+        /// <summary>Selects a new 10 x 10 x 1 mm box mesh.</summary>
+        static Action Box => () =>
+            Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 1), 1, 1, 1)));
+
+        /// <summary>Lets the tool's background work run until the object it adds is there.</summary>
+        static Action Until<T>() => () =>
+        {
+            for (int i = 0; i < 1200 && !Doc.Objects.OfType<T>().Any(); i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+        };
 
         [Fact]
         public void Gem_tools_make_gems_of_the_round_template()
@@ -48,12 +76,7 @@ namespace Tests.RhinoGold
             };
             RhinoGoldHost.InHost(studio.Open, studio.Accept, Added(0),
                 Lines(0), byCurve.Open, byCurve.Accept, Added(1),
-                Lines(0, 2), by2Curves.Open, by2Curves.Input(c =>
-                {
-                    Field<Button>(c, "buttonPreview").PerformClick();
-                    var worker = Field<BackgroundWorker>(c, "backgroundWorker1");
-                    for (int i = 0; i < 600 && worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
-                }), by2Curves.Accept, Added(2));
+                Lines(0, 2), by2Curves.Open, by2Curves.Input(c => Run(c, "buttonPreview", "backgroundWorker1")), by2Curves.Accept, Added(2));
             // the studio: one gem of the template's default size (1 mm) on the construction plane
             var box = Assert.Single(boxes[0]);
             Assert.Equal(new[] { -0.5, -0.5, 0.5, 0.5 }, new[] { box.Min.X, box.Min.Y, box.Max.X, box.Max.Y }.Select(v => Math.Round(v, 3)));
@@ -72,13 +95,7 @@ namespace Tests.RhinoGold
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Cluster.UserControlCluster>(() => new global::RhinoGold.Comandos.Jewellery.Cluster.UserControlCluster());
             double[] radii = null;
             int clusters = 0;
-            RhinoGoldHost.InHost(new Action(() =>
-                {
-                    var gem = new GemObject(EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 4));
-                    Doc.Objects.AddRhinoObject(gem);
-                    gem.Select(true);
-                }),
-                tool.Open, tool.Accept,
+            RhinoGoldHost.InHost(RoundGem, tool.Open, tool.Accept,
                 new Action(() =>
                 {
                     clusters = Doc.Objects.OfType<ClusterObject>().Count();
@@ -90,24 +107,12 @@ namespace Tests.RhinoGold
             Assert.Equal(Enumerable.Repeat(3.05, 12), radii.Select(r => Math.Round(r, 2)));
         }
 
-        /// <summary>Clicks the tool's button and lets its background work end.</summary>
-        static void Run(Control tool, string button, string worker)
-        {
-            Field<Button>(tool, button).PerformClick();
-            var work = Field<BackgroundWorker>(tool, worker);
-            for (int i = 0; i < 600 && work.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
-            Application.DoEvents();
-        }
-
-        static Action Box(double height) => () =>
-            Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, height), 1, 1, 1)));
-
         [Fact]
         public void Prepare_production_lays_a_part_on_the_installed_printers_bed()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction>(() => new global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction());
             BoundingBox[] copies = null;
-            RhinoGoldHost.InHost(Box(1), tool.Open, tool.Input(c => Field<Button>(c, "buttonAddObjects").PerformClick()), "all",
+            RhinoGoldHost.InHost(Box, tool.Open, tool.Input(c => Field<Button>(c, "buttonAddObjects").PerformClick()), "all",
                 tool.Input(c => Run(c, "buttonOrganizeObjects", "_WorkerNesting")), tool.Accept,
                 new Action(() => copies = Doc.Objects.Skip(1).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
             // the 100 x 60 mm bed, centred on the origin: the copy in its corner
@@ -122,7 +127,7 @@ namespace Tests.RhinoGold
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "box.slc");
             System.IO.File.Delete(path);
             using (new DialogAnswers(path, "OK"))
-                RhinoGoldHost.InHost(Box(1), tool.Open, tool.Input(c =>
+                RhinoGoldHost.InHost(Box, tool.Open, tool.Input(c =>
                 {
                     Run(c, "buttonPreview", "m_slicerWorker");
                     Field<Button>(c, "buttonOk").PerformClick();
@@ -133,12 +138,6 @@ namespace Tests.RhinoGold
             Assert.All(layers, l => Assert.EndsWith(";THICK=0.05", l));
         }
 
-        /// <summary>Lets the tool's background work run until the object it adds is there.</summary>
-        static Action Until<T>() => () =>
-        {
-            for (int i = 0; i < 1200 && !Doc.Objects.OfType<T>().Any(); i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
-        };
-
         [Fact]
         public void Pattern_tools_set_the_installed_pattern_on_a_band_and_about_a_gem()
         {
@@ -148,13 +147,7 @@ namespace Tests.RhinoGold
             BoundingBox[] boxes = null;
             // the basket's inputs start at 0: its message that no basket can be made, at its load and at each input but the last
             using (new DialogAnswers("OK", "OK", "OK"))
-                RhinoGoldHost.InHost(ring.Open, ring.Accept, Until<PatternedRingObject>(), new Action(() =>
-                    {
-                        var gem = new GemObject(EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 4));
-                        Doc.Objects.AddRhinoObject(gem);
-                        gem.Select(true);
-                    }),
-                    basket.Open, basket.Input(c =>
+                RhinoGoldHost.InHost(ring.Open, ring.Accept, Until<PatternedRingObject>(), RoundGem, basket.Open, basket.Input(c =>
                     {
                         Field<NumericUpDown>(c, "copiesInUNumeric").Value = 8;
                         Field<NumericUpDown>(c, "copiesInVNumeric").Value = 1;
