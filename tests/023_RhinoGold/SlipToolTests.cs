@@ -1,0 +1,196 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using EvroTra;
+using EvroTra.Objects;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using Xunit;
+
+namespace Tests.RhinoGold
+{
+    /// <summary>Jewellery panel tools behind their licence check (see <see cref="ToolPanel{T}"/>) whose joined code had slips: each reaches its result from its input.</summary>
+    [Collection("RhinoGold")]
+    public class SlipToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        /// <summary>A selected circle of radius 3 in the world XY plane.</summary>
+        static Action SelectedCircle => () => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(3).ToNurbsCurve()));
+
+        /// <summary>Lets the window's events run until the condition holds (a tool's background compute).</summary>
+        static Action Until(Func<bool> done) => () =>
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < 60)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        };
+
+        static T[] Added<T>() => Doc.Objects.OfType<T>().ToArray();
+
+        /// <summary>The panel's control of that name.</summary>
+        static T Find<T>(System.Windows.Forms.Control panel, string name) where T : System.Windows.Forms.Control =>
+            (T)panel.Controls.Find(name, true).First();
+
+        /// <summary>Opens a presets panel's Advanced tab.</summary>
+        static void Advanced(System.Windows.Forms.Control panel)
+        {
+            var tabs = Find<DevComponents.DotNetBar.TabControl>(panel, "tabControlMain");
+            tabs.SelectedTab = Enumerable.Range(0, tabs.Tabs.Count).Select(i => tabs.Tabs[i]).First(t => t.Name == "tabItemAdvanced");
+        }
+
+        [Fact]
+        public void Gem_creator_makes_a_gem_on_the_selected_circle_with_the_default_gem_material()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
+            double[] widths = null;
+            RhinoGoldHost.InHost(SelectedCircle, tool.Open, tool.Accept,
+                new Action(() => widths = Added<CustomGemObject>().Select(g => Math.Round(g.Geometry.GetBoundingBox(true).Diagonal.X, 1)).ToArray()));
+            Assert.Equal(new[] { 6.0 }, widths);
+        }
+
+        [Fact]
+        public void Rope_along_the_selected_circle_has_the_default_metal()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Rope.UserControlRope>(() => new global::RhinoGold.Comandos.Jewellery.Rope.UserControlRope());
+            RopeObject[] ropes = null;
+            string material = null;
+            RhinoGoldHost.InHost(SelectedCircle, tool.Open, tool.Accept, new Action(() =>
+            {
+                ropes = Added<RopeObject>();
+                material = Doc.Materials[ropes[0].Attributes.MaterialIndex].Name;
+            }));
+            Assert.Single(ropes);
+            Assert.True(Kernel.LibraryMaterial.GetMaterialFromId(new Guid(material), out var metal) && metal.IsMetal());
+        }
+
+        [Fact]
+        public void Millgrain_sets_beads_along_the_selected_circle()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>(() => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl());
+            int beads = 0;
+            RhinoGoldHost.InHost(SelectedCircle, tool.Open,
+                Until(() => !((System.ComponentModel.BackgroundWorker)typeof(global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl)
+                    .GetField("bw", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tool.Control)).IsBusy),
+                tool.Accept, new Action(() => beads = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).Select(o => o.Geometry.GetBoundingBox(true))
+                    .Count(b => Math.Abs(b.Diagonal.X - 2) < 0.01 && Math.Abs(((Vector3d)b.Center).Length - 3) < 0.01)));
+            Assert.Equal(9, beads);
+        }
+
+        [Fact]
+        public void Bail_and_old_text_pendant_are_added()
+        {
+            var bail = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>(() => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail());
+            var pendant = new ToolPanel<global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl>(() => new global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl());
+            int bails = 0, pendants = 0;
+            RhinoGoldHost.InHost(bail.Open, bail.Input(Advanced), bail.Accept, pendant.Open, pendant.Accept, new Action(() =>
+            {
+                bails = Added<BailBrepObject>().Length;
+                pendants = Added<TextPendantObject>().Length;
+            }));
+            Assert.Equal(1, bails);
+            Assert.Equal(1, pendants);
+        }
+
+        [Fact]
+        public void Gem_recognition_accepted_before_a_preview_gives_the_mesh_back()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl>(() => new global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl());
+            Guid id = Guid.Empty;
+            bool hiddenOpen = false, shownAfter = false;
+            RhinoGoldHost.InHost(
+                new Action(() => Doc.Objects.Select(id = Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 2, 2, 1), 1, 1, 1)))),
+                tool.Open, new Action(() => hiddenOpen = !Doc.Objects.Find(id).Visible),
+                tool.Accept, new Action(() => shownAfter = Doc.Objects.Find(id).Visible));
+            Assert.True(hiddenOpen);
+            Assert.True(shownAfter);
+        }
+        /// <summary>A selected round gem of 2 mm from the gem library, on the world XY plane.</summary>
+        static Action SelectedGem => () =>
+        {
+            var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem(string.Empty, 2.0));
+            Doc.Objects.AddRhinoObject(gem);
+            Doc.Objects.Select(gem.Id);
+        };
+
+        [Fact]
+        public void Prong_studio_sets_prongs_round_the_selected_gem_and_the_prong_editor_takes_them_back()
+        {
+            var studio = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl>(() => new global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl());
+            var editor = new ToolPanel<global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl>(() => new global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl());
+            BoundingBox[] prongs = null;
+            int edited = 0;
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c => Find<System.Windows.Forms.NumericUpDown>(c, "_prongCapHeight").Value = 0.2m), studio.Accept, new Action(() =>
+            {
+                prongs = Added<ProngObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray();
+                Doc.Objects.UnselectAll();
+                foreach (var prong in Added<ProngObject>()) Doc.Objects.Select(prong.Id);
+            }), editor.Open, editor.Accept, new Action(() => edited = Added<ProngObject>().Length));
+            Assert.NotEmpty(prongs);
+            Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
+            Assert.Equal(prongs.Length, edited);
+        }
+        /// <summary>The band's gems are of its channel's girdle, 2 mm by default.</summary>
+        [Fact]
+        public void Band_sets_gems_of_its_channel_girdle()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Band.BandUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Band.BandUserControl());
+            GemObject[] gems = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, new Action(() => gems = Added<GemObject>()));
+            Assert.NotEmpty(gems);
+            Assert.All(gems, g => Assert.Equal(2, g.Geometry.GetBoundingBox(g.Gem.Plane).Diagonal.X, 2));
+        }
+        /// <summary>Two profiles on a ring of radius 8: the band goes round the ring (as wide across Y as across X), not straight between them.</summary>
+        [Fact]
+        public void Dynamic_profile_on_a_circle_is_a_band_along_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile>(() => new global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile());
+            BoundingBox band = BoundingBox.Empty;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(8).ToNurbsCurve()))), tool.Open, tool.Accept,
+                new Action(() => band = Added<DynamicProfileObject>().Single().Geometry.GetBoundingBox(true)));
+            Assert.InRange(band.Diagonal.X, 16, 20);
+            Assert.InRange(band.Diagonal.Y, 16, 20);
+        }
+        /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, in the document).</summary>
+        [Fact]
+        public void Channel_studio_bakes_its_gems_along_the_selected_curve()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            int gems = 0, channels = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "flipSwitch").Value = true;
+                }), tool.Accept, new Action(() =>
+                {
+                    gems = Doc.Objects.Count(o => o.ObjectType == ObjectType.Mesh && o.Visible);
+                    channels = Added<ChannelObject>().Length;
+                }));
+            Assert.Equal(1, channels);
+            Assert.True(gems > 1, gems.ToString());
+        }
+        /// <summary>A folder with one .3dm file and an eternity ring in the document (the host stand-in does not open files, so the ring in the
+        /// document is what the file converts): a preset of the file's name is written in the folder.</summary>
+        [Fact]
+        public void Preset_maker_makes_a_preset_for_each_3dm_file_of_the_folder()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PresetMaker");
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "Eternity.3dm"), new byte[0]);
+            var tool = new ToolPanel<global::RhinoGold.IXVANOR.PrivateTools.PresetMaker.PresetMakerControl>(() => new global::RhinoGold.IXVANOR.PrivateTools.PresetMaker.PresetMakerControl());
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddRhinoObject(new EternityRingObject(new Box(new BoundingBox(0, 0, 0, 1, 1, 1)).ToBrep(), new global::EvroTra.Geometry.EternityRing.Parameters.EternityRingParameters(), new System.Collections.Generic.List<Guid>()))),
+                tool.Open, tool.Input(c =>
+                {
+                    Find<System.Windows.Forms.TextBox>(c, "textBoxFolder").Text = folder;
+                    Find<System.Windows.Forms.Button>(c, "buttonX_Accepet").PerformClick();
+                }));
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Eternity.rgpreset")));
+        }
+    }
+}
