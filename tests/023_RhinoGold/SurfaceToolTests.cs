@@ -175,5 +175,46 @@ namespace Tests.RhinoGold
                 new Action(() => colours = new[] { top, bottom }.Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id).Attributes.ObjectColor).ToArray()));
             Assert.Equal(new[] { Color.Green.ToArgb(), Color.Red.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
+
+        /// <summary>A box ring stand-in (10 x 10 x 2) added with a known id, so that a typed line can pick one of its faces ("id:face").</summary>
+        static Guid AddBox(Guid id) => RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 10, 10, 2), new Rhino.DocObjects.ObjectAttributes { ObjectId = id });
+
+        [Fact]
+        public void Texture_3d_takes_the_picked_face_of_a_brep_as_its_base_and_keeps_the_other_faces()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Artistics.Texture3D.UserControlTexture3D>(() => new global::RhinoGold.Comandos.Artistics.Texture3D.UserControlTexture3D());
+            var box = Guid.NewGuid();
+            BoundingBox baseFace = BoundingBox.Empty;
+            int kept = 0;
+            RhinoGoldHost.InHost(
+                new Action(() => AddBox(box)),
+                tool.Open, tool.Input(c => Click(c, "selectGeometry2")), box + ":1",
+                tool.Input(c =>
+                {
+                    baseFace = Field<global::EvroTra.Artistic.Texture3D.Texture3D>(c, "miTexture3D").BaseSurface.GetBoundingBox(true);
+                    kept = Field<Brep>(c, "_BrepBase").Faces.Count;
+                }));
+            Assert.Equal(new BoundingBox(new Point3d(0, 0, 2), new Point3d(10, 10, 2)), baseFace);
+            Assert.Equal(5, kept);
+        }
+
+        [Fact]
+        public void Hollow_ring_parts_the_picked_faces_to_remove_from_the_faces_kept()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.HollowRing.UserControlHollowRing>(() => new global::RhinoGold.Comandos.Jewellery.HollowRing.UserControlHollowRing());
+            var ring = Guid.NewGuid();
+            BoundingBox removed = BoundingBox.Empty;
+            int kept = 0;
+            RhinoGoldHost.InHost(
+                new Action(() => AddBox(ring)),
+                tool.Open, tool.Input(c => Click(c, "selectGeometry1")), ring + ":0",
+                tool.Input(c =>
+                {
+                    removed = Field<Brep>(c, "breptest").GetBoundingBox(true);
+                    kept = Field<Brep>(c, "brep1").Faces.Count;
+                }));
+            Assert.Equal(new BoundingBox(new Point3d(0, 0, 0), new Point3d(10, 10, 0)), removed);
+            Assert.Equal(5, kept);
+        }
     }
 }

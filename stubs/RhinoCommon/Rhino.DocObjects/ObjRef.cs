@@ -19,10 +19,16 @@ namespace Rhino.DocObjects
             ObjectId = rhinoObject.Id;
         }
 
+        /// <summary>A reference to a part of the object (a face of a brep).</summary>
+        internal ObjRef(RhinoObject rhinoObject, ComponentIndex component) : this(rhinoObject)
+        {
+            GeometryComponentIndex = component;
+        }
+
         public Guid ObjectId { get; }
 
-        /// <summary>The picked part of the object; the stand-in picks whole objects, so an unset index (-1).</summary>
-        public ComponentIndex GeometryComponentIndex => ComponentIndex.Unset;
+        /// <summary>The picked part of the object; unset (-1) when the whole object was picked.</summary>
+        public ComponentIndex GeometryComponentIndex { get; } = ComponentIndex.Unset;
 
         /// <summary>The referenced object (looked up in the host's document when the reference was made from an id).</summary>
         public RhinoObject Object()
@@ -51,11 +57,13 @@ namespace Rhino.DocObjects
             return Geometry() as Brep;
         }
 
-        /// <summary>The surface, or the picked face of a brep (the stand-in picks whole objects: a brep of one face).</summary>
+        /// <summary>The surface, or the picked face of a brep (the only face of a brep picked whole).</summary>
         public Surface Surface()
         {
             var brep = Brep();
-            return brep != null ? (brep.Faces.Count == 1 ? brep.Faces[0] : null) : Geometry() as Surface;
+            if (brep == null) return Geometry() as Surface;
+            if (GeometryComponentIndex.ComponentIndexType == ComponentIndexType.BrepFace) return brep.Faces[GeometryComponentIndex.Index];
+            return brep.Faces.Count == 1 ? brep.Faces[0] : null;
         }
 
         public Point Point()

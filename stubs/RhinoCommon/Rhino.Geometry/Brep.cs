@@ -195,8 +195,8 @@ namespace Rhino.Geometry
 
         public double GetVolume() => IsSolid ? VolumeMassProperties.Compute(Shape)?.Volume ?? 0 : 0;
 
-        /// <summary>A brep of one face: the stand-in keeps no face list, so an open brep counts as one.</summary>
-        public bool IsSurface => Shape != null && !Shape.IsClosed;
+        /// <summary>A brep of one face.</summary>
+        public bool IsSurface => Faces.Count == 1;
 
         /// <summary>The edge curves; the stand-in's brep keeps only its naked edges as curves.</summary>
         public Curve[] DuplicateEdgeCurves(bool nakedOnly) => DuplicateNakedEdgeCurves(true, true);

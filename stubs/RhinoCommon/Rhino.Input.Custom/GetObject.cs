@@ -1,5 +1,6 @@
 // Stand-in for the CAD host SDK's Rhino.Input.Custom.GetObject: asks for document objects, answered as object ids
-// (separated by spaces or commas), "all" (every pickable object that passes the filter) or "sel" (the selected ones).
+// (separated by spaces or commas), "all" (every pickable object that passes the filter) or "sel" (the selected ones);
+// with sub-object selection on, "id:n" picks face n of a brep.
 // Hidden, locked and filtered-out objects cannot be picked; picked objects are selected.
 using System;
 using System.Collections.Generic;
@@ -56,8 +57,16 @@ namespace Rhino.Input.Custom
         {
             var doc = RhinoDoc.ActiveDoc;
             var picked = new List<RhinoObject>();
+            var faces = new List<ObjRef>();
             foreach (var token in line.Split(new[] { ' ', ',', ';', '\t' }, StringSplitOptions.RemoveEmptyEntries))
             {
+                var part = token.Split(':');
+                if (SubObjectSelect && part.Length == 2 && Guid.TryParse(part[0], out Guid brepId) && int.TryParse(part[1], out int face)
+                    && doc.Objects.FindId(brepId) is RhinoObject owner && Accepts(owner) && owner.Geometry is Rhino.Geometry.Brep brep && face >= 0 && face < brep.Faces.Count)
+                {
+                    faces.Add(new ObjRef(owner, new Rhino.Geometry.ComponentIndex(Rhino.Geometry.ComponentIndexType.BrepFace, face)));
+                    continue;
+                }
                 if (string.Equals(token, "all", StringComparison.OrdinalIgnoreCase))
                     picked.AddRange(doc.Objects.Where(Accepts));
                 else if (string.Equals(token, "sel", StringComparison.OrdinalIgnoreCase))
@@ -72,14 +81,14 @@ namespace Rhino.Input.Custom
                 var groups = picked.SelectMany(o => o.Attributes.GetGroupList() ?? new int[0]).Distinct().ToList();
                 picked.AddRange(groups.SelectMany(g => doc.Groups.GroupMembers(g)).Where(Accepts));
             }
-            picked = picked.Distinct().ToList();
-            if (picked.Count < minimumNumber)
+            var refs = faces.Concat(picked.Distinct().Select(o => new ObjRef(o))).ToList();
+            if (refs.Count < minimumNumber)
                 return GetResult.NoResult;
-            if (maximumNumber > 0 && picked.Count > maximumNumber)
-                picked = picked.Take(maximumNumber).ToList();
-            foreach (var obj in picked)
-                obj.Select(true);
-            m_objects = picked.Select(o => new ObjRef(o)).ToList();
+            if (maximumNumber > 0 && refs.Count > maximumNumber)
+                refs = refs.Take(maximumNumber).ToList();
+            foreach (var r in refs)
+                r.Object().Select(true);
+            m_objects = refs;
             return GetResult.Object;
         }
 
