@@ -193,6 +193,7 @@ namespace Tests.RhinoGold
                 {
                     baseFace = Field<global::EvroTra.Artistic.Texture3D.Texture3D>(c, "miTexture3D").BaseSurface.GetBoundingBox(true);
                     kept = Field<Brep>(c, "_BrepBase").Faces.Count;
+                    c.KillControl(false);
                 }));
             Assert.Equal(new BoundingBox(new Point3d(0, 0, 2), new Point3d(10, 10, 2)), baseFace);
             Assert.Equal(5, kept);
