@@ -35,6 +35,15 @@ namespace Tests.RhinoGold
             RhinoDoc.ActiveDoc.Objects.Select(id);
         }
 
+        /// <summary>A flat square brep of the side on the XY plane at the height (one face).</summary>
+        static Brep Square(double side, double z) =>
+            Brep.CreateFromCornerPoints(new Point3d(0, 0, z), new Point3d(side, 0, z), new Point3d(side, side, z), new Point3d(0, side, z), 0.001);
+
+        /// <summary>A box ring stand-in (10 x 10 x 2) added with a known id, so that a typed line can pick one of its faces ("id:face").</summary>
+        static Guid AddBox(Guid id) => RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 10, 10, 2), new Rhino.DocObjects.ObjectAttributes { ObjectId = id });
+
+        static Point3d Round(Point3d p) => new Point3d(Math.Round(p.X, 3), Math.Round(p.Y, 3), Math.Round(p.Z, 3));
+
         [Fact]
         public void Move_normal_to_a_brep_puts_the_object_the_distance_above_the_nearest_face()
         {
@@ -94,12 +103,8 @@ namespace Tests.RhinoGold
                 tool.Open, tool.Input(c => Click(c, "surfaceSelectGeometry")), "sel",
                 tool.Input(c => Field<Button>(c, "buttonXApply").PerformClick()), "10,5,0",
                 tool.Input(c => centres = Field<global::EvroTra.Geometry.PaveUV>(c, "paveUv").PaveLines.Single().Points3D.ToArray()), tool.Accept);
-            Assert.Equal(Enumerable.Range(0, 10).Select(i => new Point3d(1 + 2 * i, 5, 0)), centres.Select(p => new Point3d(Math.Round(p.X, 3), Math.Round(p.Y, 3), Math.Round(p.Z, 3))));
+            Assert.Equal(Enumerable.Range(0, 10).Select(i => new Point3d(1 + 2 * i, 5, 0)), centres.Select(Round));
         }
-
-        /// <summary>A flat square brep of the side on the XY plane at the height (one face).</summary>
-        static Brep Square(double side, double z) =>
-            Brep.CreateFromCornerPoints(new Point3d(0, 0, z), new Point3d(side, 0, z), new Point3d(side, side, z), new Point3d(0, side, z), 0.001);
 
         [Fact]
         public void Smart_flow_by_surface_carries_an_object_from_the_base_surface_onto_the_target()
@@ -124,8 +129,6 @@ namespace Tests.RhinoGold
             Assert.Equal(new Point3d(8, 8, 5), Round(added.Single().Min));
             Assert.Equal(new Point3d(12, 12, 6), Round(added.Single().Max));
         }
-
-        static Point3d Round(Point3d p) => new Point3d(Math.Round(p.X, 3), Math.Round(p.Y, 3), Math.Round(p.Z, 3));
 
         [Fact]
         public void Dynamic_tiling_fits_a_copy_of_the_object_in_each_cell_of_the_surface()
@@ -175,9 +178,6 @@ namespace Tests.RhinoGold
                 new Action(() => colours = new[] { top, bottom }.Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id).Attributes.ObjectColor).ToArray()));
             Assert.Equal(new[] { Color.Green.ToArgb(), Color.Red.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
-
-        /// <summary>A box ring stand-in (10 x 10 x 2) added with a known id, so that a typed line can pick one of its faces ("id:face").</summary>
-        static Guid AddBox(Guid id) => RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 10, 10, 2), new Rhino.DocObjects.ObjectAttributes { ObjectId = id });
 
         [Fact]
         public void Texture_3d_takes_the_picked_face_of_a_brep_as_its_base_and_keeps_the_other_faces()
