@@ -18,12 +18,12 @@ namespace Rhino.Geometry.Collections
             if (Shape == null) return;
             var planes = new List<Plane>();
             var groups = new List<List<int>>();
+            double size = Math.Max(1, Shape.GetBoundingBox(false).Diagonal.Length);
             for (int i = 0; i < Shape.Faces.Count; i++)
             {
                 var normal = BrepFace.MeshFaceNormal(Shape, i);
                 if (!normal.Unitize()) continue;
                 Point3d corner = Shape.Vertices[Shape.Faces[i].A];
-                double size = Math.Max(1, Shape.GetBoundingBox(false).Diagonal.Length);
                 int g = planes.FindIndex(p => p.ZAxis * normal > 1 - 1e-9 && Math.Abs(p.DistanceTo(corner)) < 1e-9 * size);
                 if (g < 0)
                 {
