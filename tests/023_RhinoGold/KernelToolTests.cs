@@ -149,5 +149,18 @@ namespace Tests.RhinoGold
             Assert.Equal(5, Mesh.CreateFromBrep(head)[0].DisjointMeshCount);
             Assert.Equal(new[] { 0.0, 0 }, new[] { head.GetBoundingBox(true).Center.X, head.GetBoundingBox(true).Center.Y }.Select(v => Math.Round(v, 3)));
         }
+
+        [Fact]
+        public void Signet_ring_makes_a_closed_ring_round_the_finger_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Signet_Ring.UserControlSignetRing>(() => new global::RhinoGold.Comandos.Jewellery.Signet_Ring.UserControlSignetRing());
+            Brep ring = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(Advanced), tool.Accept,
+                new Action(() => ring = (Brep)Doc.Objects.OfType<global::EvroTra.Objects.SignetRingObject>().Single().Geometry));
+            // The panel's defaults: 15.3 mm finger, a 10 mm high top 3 mm above it.
+            var box = ring.GetBoundingBox(true);
+            Assert.True(ring.IsSolid);
+            Assert.Equal(new[] { -7.65, 10.65, 10 }, new[] { box.Min.Z, box.Max.Z, box.Diagonal.Y }.Select(v => Math.Round(v, 3)));
+        }
     }
 }

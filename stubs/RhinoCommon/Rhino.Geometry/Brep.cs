@@ -58,11 +58,14 @@ namespace Rhino.Geometry
         public Brep CapPlanarHoles(double tolerance)
         {
             var capped = DuplicateBrep();
+            if (capped.Shape == null) return null;
+            Knit(capped.Shape, tolerance);
+            int faces = capped.Shape.Faces.Count;
             Plane plane;
-            foreach (var loop in Shape?.GetNakedEdges() ?? new Polyline[0])
+            foreach (var loop in capped.Shape.GetNakedEdges() ?? new Polyline[0])
                 if (loop.IsClosed && Point3d.ArePointsCoplanar(loop, tolerance) && Plane.FitPlaneToPoints(loop, out plane) == PlaneFitResult.Success)
                     capped.Shape.Append(Fill(loop.Take(loop.Count - 1).ToList(), plane));
-            if (capped.Shape == null || capped.Shape.Faces.Count == Shape.Faces.Count) return null;
+            if (capped.Shape.Faces.Count == faces) return null;
             Knit(capped.Shape, tolerance);
             return capped;
         }

@@ -29,15 +29,29 @@ namespace Rhino.Geometry
             return true;
         }
 
-        protected override GeometryBase DuplicateShallowCore() => new NurbsSurface(_points);
+        protected override GeometryBase DuplicateShallowCore() => new NurbsSurface(_points) { _uCount = _uCount, _vCount = _vCount };
+
+        /// <summary>The brep of the net's quads.</summary>
+        public override Brep ToBrep() =>
+            Brep.CreateFromMesh(Brep.Grid(Enumerable.Range(0, _uCount).Select(i => _points.Skip(i * _vCount).Take(_vCount).ToArray()).ToList(), false), false);
     
-        /// <summary>The kernel's network surface: the stand-in makes none and reports error 1.</summary>
+        /// <summary>
+        /// The network surface as the stand-in fits it: the net through the u curves, 65 points along each (closed ones
+        /// turned as the first); the host's fit also passes through the v curves, which the stand-in does not use.
+        /// </summary>
         public static NurbsSurface CreateNetworkSurface(IEnumerable<Curve> uCurves, int uContinuityStart, int uContinuityEnd,
             IEnumerable<Curve> vCurves, int vContinuityStart, int vContinuityEnd, double edgeTolerance, double interiorTolerance,
             double angleTolerance, out int error)
         {
             error = 1;
-            return null;
+            var curves = uCurves?.Where(c => c != null).Select(c => c.DuplicateCurve()).ToList();
+            if (curves == null || curves.Count < 2) return null;
+            Plane plane;
+            var up = curves[0].TryGetPlane(out plane) ? plane.ZAxis : Vector3d.ZAxis;
+            var turn = curves[0].ClosedCurveOrientation(up);
+            foreach (var c in curves.Where(c => c.IsClosed && c.ClosedCurveOrientation(up) != turn)) c.Reverse();
+            error = 0;
+            return CreateFromPoints(curves.SelectMany(c => Enumerable.Range(0, 65).Select(k => c.PointAt(c.Domain.ParameterAt(k / 64.0)))), curves.Count, 65, 3, 3);
         }
 
         /// <summary>Parameters run over the control net: 0..uCount-1 and 0..vCount-1.</summary>
