@@ -174,6 +174,7 @@ namespace Tests.RhinoGold
             Assert.Equal(1, channels);
             Assert.True(gems > 1, gems.ToString());
         }
+
         /// <summary>A folder with one .3dm file and an eternity ring in the document (the host stand-in does not open files, so the ring in the
         /// document is what the file converts): a preset of the file's name is written in the folder.</summary>
         [Fact]
@@ -191,6 +192,18 @@ namespace Tests.RhinoGold
                     Find<System.Windows.Forms.Button>(c, "buttonX_Accepet").PerformClick();
                 }));
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Eternity.rgpreset")));
+        }
+        /// <summary>The panel's starting values (ring radius 8.5, shank 2 wide and 1.6 high): one split shank round the finger.</summary>
+        [Fact]
+        public void Split_shank_from_the_panel_s_starting_values_is_added()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2>(() => new global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2());
+            BoundingBox[] shanks = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, Until(() => tool.Control.Parent == null),
+                new Action(() => shanks = Added<SplitShankAdvancedObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
+            Assert.Single(shanks);
+            var b = shanks[0];
+            Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 10.1 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
         }
     }
 }

@@ -82,7 +82,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             Load += SplitShankControl2_Load;
         }
 
-        /// <summary>Sets the inputs' ranges (the gem line may lie below the rail, so values can be negative) and starts with nothing to undo.</summary>
+        /// <summary>Sets the inputs' ranges (the gem line may lie below the rail, so values can be negative) and their values (the default parameters), and starts with nothing to undo.</summary>
         private void UserInterface_Validation()
         {
             foreach (var input in tabControlPanelAdvanced.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<NumericUpDown>()))
@@ -94,6 +94,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
             spacingInput.DecimalPlaces = 0;
             spacingInput.Increment = 1m;
+            SetParamets(new SplitShankAdvancedParameters());
             undoButton.Enabled = false;
             redoButton.Enabled = false;
         }

@@ -11,12 +11,13 @@ namespace EvroTra.Geometry.SplitShankAdvanced
     public class SplitShankAdvancedParameters
     {
         public double Radius { get; set; } = 8.5;
-        public double Angle { get; set; }
+        /// <summary>The front angle the branches span (120 degrees: the front arc is half of it).</summary>
+        public double Angle { get; set; } = 2 * System.Math.PI / 3;
         public Curve FrontCurve { get; set; }
         public List<Curve> SideCurves { get; set; } = new List<Curve>();
         public bool SideCurveSymmetry { get; set; }
-        public List<List<PointF>> SideNativePoints { get; set; }
-        public List<List<PointF>> FrontNativePoints { get; set; }
+        public List<List<PointF>> SideNativePoints { get; set; } = new List<List<PointF>>();
+        public List<List<PointF>> FrontNativePoints { get; set; } = new List<List<PointF>>();
         public float PpuSide { get; set; }
         public float PpuFront { get; set; }
 
