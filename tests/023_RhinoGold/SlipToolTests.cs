@@ -205,5 +205,29 @@ namespace Tests.RhinoGold
             var b = shanks[0];
             Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 10.1 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
         }
+
+        /// <summary>Three 2 mm gems in a line, 3 mm apart, selected.</summary>
+        static Action SelectedGemsInLine => () =>
+        {
+            for (int i = -1; i <= 1; i++)
+            {
+                var gem = Kernel.LibraryGemTemplates.GetGem(string.Empty, 2.0);
+                gem.TransformGem(Transform.Translation(3 * i, 0, 0));
+                var gemObject = new GemObject(gem);
+                Doc.Objects.AddRhinoObject(gemObject);
+                Doc.Objects.Select(gemObject.Id);
+            }
+        };
+
+        /// <summary>The gem cutters switched on: one cutter in line at each gem.</summary>
+        [Fact]
+        public void Cutters_in_line_put_a_cutter_at_each_selected_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine>(() => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine());
+            double[] places = null;
+            RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c => Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true), tool.Accept,
+                new Action(() => places = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
+            Assert.Equal(new[] { -3.0, 0, 3 }, places);
+        }
     }
 }
