@@ -48,9 +48,15 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
             double[] widths = null;
-            RhinoGoldHost.InHost(SelectedCircle, tool.Open, tool.Accept,
-                new Action(() => widths = Added<CustomGemObject>().Select(g => Math.Round(g.Geometry.GetBoundingBox(true).Diagonal.X, 1)).ToArray()));
+            string material = null;
+            RhinoGoldHost.InHost(SelectedCircle, tool.Open, tool.Accept, new Action(() =>
+            {
+                var gems = Added<CustomGemObject>();
+                widths = gems.Select(g => Math.Round(g.Geometry.GetBoundingBox(true).Diagonal.X, 1)).ToArray();
+                material = Doc.Materials[gems[0].Attributes.MaterialIndex].Name;
+            }));
             Assert.Equal(new[] { 6.0 }, widths);
+            Assert.True(Kernel.LibraryMaterial.GetMaterialFromId(new Guid(material), out var gem) && gem.IsGem());
         }
 
         [Fact]
