@@ -48,9 +48,15 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
             double[] widths = null;
-            RhinoGoldHost.InHost(SelectedCircle, tool.Open, tool.Accept,
-                new Action(() => widths = Added<CustomGemObject>().Select(g => Math.Round(g.Geometry.GetBoundingBox(true).Diagonal.X, 1)).ToArray()));
+            string material = null;
+            RhinoGoldHost.InHost(SelectedCircle, tool.Open, tool.Accept, new Action(() =>
+            {
+                var gems = Added<CustomGemObject>();
+                widths = gems.Select(g => Math.Round(g.Geometry.GetBoundingBox(true).Diagonal.X, 1)).ToArray();
+                material = Doc.Materials[gems[0].Attributes.MaterialIndex].Name;
+            }));
             Assert.Equal(new[] { 6.0 }, widths);
+            Assert.True(Kernel.LibraryMaterial.GetMaterialFromId(new Guid(material), out var gem) && gem.IsGem());
         }
 
         [Fact]
@@ -174,6 +180,7 @@ namespace Tests.RhinoGold
             Assert.Equal(1, channels);
             Assert.True(gems > 1, gems.ToString());
         }
+
         /// <summary>A folder with one .3dm file and an eternity ring in the document (the host stand-in does not open files, so the ring in the
         /// document is what the file converts): a preset of the file's name is written in the folder.</summary>
         [Fact]
@@ -191,6 +198,42 @@ namespace Tests.RhinoGold
                     Find<System.Windows.Forms.Button>(c, "buttonX_Accepet").PerformClick();
                 }));
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Eternity.rgpreset")));
+        }
+        /// <summary>The panel's starting values (ring radius 8.5, shank 2 wide and 1.6 high): one split shank round the finger.</summary>
+        [Fact]
+        public void Split_shank_from_the_panel_s_starting_values_is_added()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2>(() => new global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2());
+            BoundingBox[] shanks = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, Until(() => tool.Control.Parent == null),
+                new Action(() => shanks = Added<SplitShankAdvancedObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
+            Assert.Single(shanks);
+            var b = shanks[0];
+            Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 10.1 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
+        }
+
+        /// <summary>Three 2 mm gems in a line, 3 mm apart, selected.</summary>
+        static Action SelectedGemsInLine => () =>
+        {
+            for (int i = -1; i <= 1; i++)
+            {
+                var gem = Kernel.LibraryGemTemplates.GetGem(string.Empty, 2.0);
+                gem.TransformGem(Transform.Translation(3 * i, 0, 0));
+                var gemObject = new GemObject(gem);
+                Doc.Objects.AddRhinoObject(gemObject);
+                Doc.Objects.Select(gemObject.Id);
+            }
+        };
+
+        /// <summary>The gem cutters switched on: one cutter in line at each gem.</summary>
+        [Fact]
+        public void Cutters_in_line_put_a_cutter_at_each_selected_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine>(() => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine());
+            double[] places = null;
+            RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c => Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true), tool.Accept,
+                new Action(() => places = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
+            Assert.Equal(new[] { -3.0, 0, 3 }, places);
         }
     }
 }
