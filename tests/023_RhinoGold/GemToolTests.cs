@@ -48,14 +48,15 @@ namespace Tests.RhinoGold
                 Doc.Objects.Select(o.Id);
         };
 
+        /// <summary>The defaults: a cabochon 3 by 5, its dome reaching the height box's 2.</summary>
         [Fact]
-        public void Cabochon_with_its_defaults_adds_a_3_by_5_cabochon_1_85_high()
+        public void Cabochon_with_its_defaults_adds_a_3_by_5_cabochon_2_high()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.Cabochon.CabochonUserControl>(() => new global::RhinoGold.Comandos.Gems.Cabochon.CabochonUserControl());
             RhinoObject[] added = null;
             RhinoGoldHost.InHost(tool.Open, tool.Accept, new Action(() => added = Doc.Objects.ToArray()));
             var size = Box(Assert.IsType<CabochonObject>(Assert.Single(added))).Diagonal;
-            Assert.Equal(new[] { 3.0, 5, 1.85 }, new[] { size.X, size.Y, size.Z }.Select(v => Math.Round(v, 2)));
+            Assert.Equal(new[] { 3.0, 5, 2 }, new[] { size.X, size.Y, size.Z }.Select(v => Math.Round(v, 2)));
         }
 
         [Fact]

@@ -91,14 +91,14 @@ namespace Tests.RhinoGold
             {
                 var output = RhinoGoldHost.InHost(AddCut, "GemTemplateModify", new Action(() =>
                 {
-                    objects = Doc.Objects.ToArray();
+                    objects = Doc.Objects.Where(o => o.Attributes.Name == "TestCut").ToArray();
                     cut = Kernel.LibraryGemTemplates.GemTemplateList[0];
                     saved = Path.Combine(RhinoGoldSettings.Settings.FolderGemTemplates, "TestCut");
                     var mesh = (Mesh)objects.Single(o => o.Geometry is Mesh).Geometry;
                     mesh.Vertices[1] = new Point3f(0, 0, -0.6f);
                 }), "GemTemplateModifyGet", new Action(() =>
                 {
-                    Doc.Objects.Delete(objects.Select(o => o.Id), true);
+                    Doc.Objects.Delete(Doc.Objects.Select(o => o.Id).ToList(), true);
                     Doc.Objects.AddLine(new Point3d(0, -0.5, 0), new Point3d(1, 1, 0));
                 }), "NewOldSeams", "all");
                 Assert.Contains("GemTemplateModify: Success", output);

@@ -68,8 +68,8 @@ namespace Tests.RhinoGold
 
         /// <summary>
         /// Panel tools (a licence dialog with OK) and command-line tools (a licence line) of each group: every one
-        /// stops at the licence check, adds nothing and throws nothing. The message that no 3D printer is defined
-        /// yet is answered too.
+        /// stops at the licence check, adds nothing and throws nothing (the installed user folder defines a 3D printer, so
+        /// the production layout reaches its check too).
         /// </summary>
         [Theory]
         [InlineData("MoldSplit MoldShrinkage MoldInserts MoldSection MoldRuler MoldDraftAngle MoldCompare", "OK OK OK OK OK OK OK")]
@@ -80,7 +80,7 @@ namespace Tests.RhinoGold
         [InlineData("ShellCurve PullPush PlanesAndCubes DynamicCap BooleanDynamic", "OK OK OK OK OK")]
         [InlineData("ShakeObjects PlaceCurvesOn1Rail PlaceCurvesOn2Rails ExtractParametricIsocurve MultiplePipe MinBoundingBox ExtractCurvefromPipe Average2CurvesOnSurface AutoCut", "")]
         [InlineData("TextureCreator Texture3D Raster2Vector ColorByBitmap PlaceImage11 LinesToArcs CelticKnots", "OK OK OK OK")]
-        [InlineData("3dPrinterSupports STLWizard SLCWizard 3dPrinterOrganize Print3D AsigaComposer", "OK OK OK No OK")]
+        [InlineData("3dPrinterSupports STLWizard SLCWizard 3dPrinterOrganize Print3D AsigaComposer", "OK OK OK OK")]
         public void Licensed_commands_stop_at_the_licence_check(string commands, string dialogAnswers)
         {
             var names = commands.Split(' ');
