@@ -44,7 +44,7 @@ namespace Tests.RhinoGold
                     box = Doc.Objects.AddBrep(new BoundingBox(-0.25, -0.25, -0.25, 0.25, 0.25, 0.25).ToBrep());
                 }),
                 tool.Open,
-                tool.Input(c => HostToolTests.Click(HostToolTests.Field<System.Windows.Forms.Control>(c, "SelectGeometry1"), box)),
+                tool.Input(c => HostToolTests.Click(PanelInput.Field<System.Windows.Forms.Control>(c, "SelectGeometry1"), box)),
                 tool.Accept,
                 new Action(() => centres = BrepCentres().Skip(1).ToArray()));
             // The panel's defaults: 2 copies, 1 apart along the path.

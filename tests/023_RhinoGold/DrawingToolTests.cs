@@ -23,20 +23,6 @@ namespace Tests.RhinoGold
 
         static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
 
-        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-        static void Click(Control tool, string button) => ((Button)tool.Controls.Find(button, true)[0]).PerformClick();
-
-        /// <summary>Lets the window's events run until the condition holds (a tool's background work is done), for at most ten seconds.</summary>
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !done(); i++)
-            {
-                Thread.Sleep(50);
-                Application.DoEvents();
-            }
-        }
-
         [Fact]
         public void Offset_of_a_circle_adds_the_curves_one_millimetre_outside_and_inside()
         {
@@ -145,7 +131,7 @@ namespace Tests.RhinoGold
             File.Delete(file);
             using (new DialogAnswers(file))
                 RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromSphere(new Sphere(Point3d.Origin, 5), 16, 16)))), tool.Open,
-                    tool.Input(c => { Click(c, "buttonPrevTexture"); Until(() => Field<PictureBox>(c, "picPreview").Image != null); }), tool.Accept);
+                    tool.Input(c => { PanelInput.Find<Button>(c, "buttonPrevTexture").PerformClick(); PanelInput.Until(() => PanelInput.Field<PictureBox>(c, "picPreview").Image != null); }), tool.Accept);
             using (var map = new Bitmap(file))
             {
                 Assert.Equal(new Size(256, 256), map.Size);

@@ -33,13 +33,6 @@ namespace Tests.RhinoGold
 
         static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
 
-        static void Click(Control tool, string button) => ((Button)tool.Controls.Find(button, true)[0]).PerformClick();
-
-        /// <summary>The user's click in the middle of a geometry selector: it starts its pick, which a typed line answers.</summary>
-        static void Pick(Control tool, string selector) =>
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tool.Controls.Find(selector, true)[0],
-                new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
-
         /// <summary>Selects only the objects that match, as the user does before a pick answered "sel".</summary>
         static Action SelectOnly(Func<RhinoObject, bool> which) => () =>
         {
@@ -80,7 +73,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.Pearls.UserControlPearl>(() => new global::RhinoGold.Comandos.Gems.Pearls.UserControlPearl());
             RhinoObject[] added = null;
-            RhinoGoldHost.InHost(tool.Open, tool.Input(c => Click(c, "toolbuttonXInsertToPlaneOrigin")), "5,6,0", tool.Accept, new Action(() => added = Doc.Objects.ToArray()));
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c => PanelInput.Find<Button>(c, "toolbuttonXInsertToPlaneOrigin").PerformClick()), "5,6,0", tool.Accept, new Action(() => added = Doc.Objects.ToArray()));
             Assert.Equal(3, added.Length);
             Assert.IsType<PearlObject>(added[0]);
             Assert.All(added, o => Assert.Equal(0, new Point2d(Box(o).Center.X, Box(o).Center.Y).DistanceTo(new Point2d(5, 6)), 5));
@@ -121,8 +114,8 @@ namespace Tests.RhinoGold
             BoundingBox[] gems = null, cutters = null;
             RhinoGoldHost.InHost(Gem(0), Gem(2), Gem(1, 1, 1.7), Gem(3, 1, 1.7),
                 new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-5, -5, 0), new Point3d(10, -5, 0), new Point3d(10, 10, 0), new Point3d(-5, 10, 0), 0.001))),
-                tool.Open, SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => Pick(c, "selectGeometry_Surface")), "sel",
-                tool.Input(c => Click(c, "buttonXUpdate")), tool.Accept, new Action(() =>
+                tool.Open, SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGeometry_Surface"))), "sel",
+                tool.Input(c => PanelInput.Find<Button>(c, "buttonXUpdate").PerformClick()), tool.Accept, new Action(() =>
                 {
                     gems = Doc.Objects.OfType<GemObject>().Select(Box).ToArray();
                     cutters = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).Skip(1).Select(Box).ToArray();
@@ -137,9 +130,9 @@ namespace Tests.RhinoGold
             var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.CopyByGems.UserControlCopyByGems>(() => new global::RhinoGold.Comandos.Transform.CopyByGems.UserControlCopyByGems());
             BoundingBox[] copies = null;
             RhinoGoldHost.InHost(Gem(0), Gem(10), Gem(20, 2), new Action(() => Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(-0.5, -0.5, 0.5, 0.5, 0.5, 1).GetCorners()))), tool.Open,
-                SelectOnly(o => o is GemObject && Box(o).Center.X == 0), tool.Input(c => Pick(c, "selectObject")), "sel",
-                SelectOnly(o => o is GemObject && Box(o).Center.X > 0), tool.Input(c => Pick(c, "selectGems")), "sel",
-                SelectOnly(o => !(o is GemObject)), tool.Input(c => Pick(c, "selectTargets")), "sel", tool.Accept,
+                SelectOnly(o => o is GemObject && Box(o).Center.X == 0), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectObject"))), "sel",
+                SelectOnly(o => o is GemObject && Box(o).Center.X > 0), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGems"))), "sel",
+                SelectOnly(o => !(o is GemObject)), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectTargets"))), "sel", tool.Accept,
                 new Action(() => copies = Doc.Objects.Where(o => !(o is GemObject)).Skip(1).Select(Box).ToArray()));
             Assert.Equal(new[] { new BoundingBox(9.5, -0.5, 0.5, 10.5, 0.5, 1), new BoundingBox(19, -1, 1, 21, 1, 2) }.Select(b => new[] { b.Min, b.Max }), copies.Select(b => new[] { b.Min, b.Max }));
         }

@@ -16,8 +16,6 @@ namespace Tests.RhinoGold
     {
         static RhinoDoc Doc => RhinoDoc.ActiveDoc;
 
-        internal static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
         /// <summary>A click in the middle of the control (used by the array tests too); the picker it starts is answered with these object ids.</summary>
         internal static void Click(Control control, params Guid[] pick)
         {
@@ -45,8 +43,8 @@ namespace Tests.RhinoGold
                     Doc.Objects.Select(Doc.Objects.AddBrep(new BoundingBox(-1, -1, 2, 1, 1, 4).ToBrep()));
                 }),
                 tool.Open,
-                tool.Input(c => Click(Field<Control>(c, "gsPoint"), surface)),
-                tool.Input(c => Field<Button>(c, "btnPreview").PerformClick()), "10,5,0", "",
+                tool.Input(c => Click(PanelInput.Field<Control>(c, "gsPoint"), surface)),
+                tool.Input(c => PanelInput.Field<Button>(c, "btnPreview").PerformClick()), "10,5,0", "",
                 tool.Accept,
                 new Action(() => centres = Doc.Objects.Where(o => o.Id != surface).Select(o => Round(o.Geometry.GetBoundingBox(true).Center)).ToArray()));
             // The original is deleted (the panel's default).
@@ -61,7 +59,7 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(
                 new Action(() => Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromPlane(Plane.WorldXY, new Interval(-10, 10), new Interval(-10, 10), 10, 10)))),
                 tool.Open,
-                tool.Input(c => Field<Button>(c, "_btnAdd").PerformClick()), "3,2,0", "-4,5,0", "",
+                tool.Input(c => PanelInput.Field<Button>(c, "_btnAdd").PerformClick()), "3,2,0", "-4,5,0", "",
                 tool.Accept,
                 new Action(() => prongs = Doc.Objects.OfType<global::EvroTra.Objects.ProngObject>().Select(o => o.Geometry.GetBoundingBox(true).Center).ToArray()));
             Assert.Equal(new[] { "3,2", "-4,5" }, prongs.Select(p => Math.Round(p.X, 6) + "," + Math.Round(p.Y, 6)));
@@ -89,9 +87,9 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(
                 new Action(() => ids = new[] { Square(0, 0, 2), Square(5, 0, 2), Square(0, 0, 2), Square(10, 0, 3) }.Select(Doc.Objects.AddBrep).ToArray()),
                 tool.Open,
-                tool.Input(c => Click(Field<Control>(c, "selectGeometry2"), ids[0], ids[1])),
-                tool.Input(c => Click(Field<Control>(c, "selectGeometry1"), ids[2], ids[3])),
-                tool.Input(c => counts = Field<TreeView>(c, "treeCompare").Nodes.Cast<TreeNode>().SelectMany(model => model.Nodes.Cast<TreeNode>().Select(n => n.Nodes.Count)).ToArray()),
+                tool.Input(c => Click(PanelInput.Field<Control>(c, "selectGeometry2"), ids[0], ids[1])),
+                tool.Input(c => Click(PanelInput.Field<Control>(c, "selectGeometry1"), ids[2], ids[3])),
+                tool.Input(c => counts = PanelInput.Field<TreeView>(c, "treeCompare").Nodes.Cast<TreeNode>().SelectMany(model => model.Nodes.Cast<TreeNode>().Select(n => n.Nodes.Count)).ToArray()),
                 tool.Accept);
             // For each model, its different and its common objects.
             Assert.Equal(new[] { 1, 1, 1, 1 }, counts);

@@ -110,9 +110,6 @@ namespace Tests.RhinoGold
             Assert.All(cells, c => Assert.Equal(new[] { 3.7, 1.0 }, new[] { c.GetBoundingBox(true).Diagonal.X, c.GetBoundingBox(true).Diagonal.Z }.Select(v => Math.Round(v, 3))));
         }
 
-        static T Field<T>(object owner, string name, Type type = null) =>
-            (T)(type ?? owner.GetType()).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
-
         [Fact]
         public void Cutter_studio_makes_a_cutter_under_each_gem()
         {
@@ -120,8 +117,8 @@ namespace Tests.RhinoGold
             Brep[] cutters = null;
             RhinoGoldHost.InHost(Gems(0, 4), tool.Open, tool.Input(c =>
                 {
-                    Field<System.Windows.Forms.Button>(c, "ButtonPreview", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).PerformClick();
-                    var worker = Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker");
+                    PanelInput.Field<System.Windows.Forms.Button>(c, "ButtonPreview", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).PerformClick();
+                    var worker = PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker");
                     for (int i = 0; i < 600 && worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
                 }), tool.Accept,
                 new Action(() => cutters = Doc.Objects.OfType<global::EvroTra.Objects.CutterObject>().Select(o => (Brep)o.Geometry).ToArray()));
@@ -131,19 +128,12 @@ namespace Tests.RhinoGold
             Assert.All(cutters, c => Assert.Equal(2, c.GetBoundingBox(true).Diagonal.X, 3));
         }
 
-        /// <summary>Opens a presets tool's Advanced tab.</summary>
-        static void Advanced(System.Windows.Forms.Control tool)
-        {
-            var presets = typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl);
-            Field<DevComponents.DotNetBar.TabControl>(tool, "tabControlMain", presets).SelectedTab = Field<DevComponents.DotNetBar.TabItem>(tool, "tabItemAdvanced", presets);
-        }
-
         [Fact]
         public void Head_studio_advanced_joins_the_head_pieces_into_one()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl>(() => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl());
             Brep head = null;
-            RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(Advanced), tool.Accept,
+            RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(PanelInput.Advanced), tool.Accept,
                 new Action(() => head = (Brep)Doc.Objects.OfType<global::EvroTra.Objects.HeadObject>().Single().Geometry));
             // The default head's four prongs and its ring, round the gem's centre.
             Assert.Equal(5, Mesh.CreateFromBrep(head)[0].DisjointMeshCount);
@@ -155,7 +145,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Signet_Ring.UserControlSignetRing>(() => new global::RhinoGold.Comandos.Jewellery.Signet_Ring.UserControlSignetRing());
             Brep ring = null;
-            RhinoGoldHost.InHost(tool.Open, tool.Input(Advanced), tool.Accept,
+            RhinoGoldHost.InHost(tool.Open, tool.Input(PanelInput.Advanced), tool.Accept,
                 new Action(() => ring = (Brep)Doc.Objects.OfType<global::EvroTra.Objects.SignetRingObject>().Single().Geometry));
             // The panel's defaults: 15.3 mm finger, a 10 mm high top 3 mm above it.
             var box = ring.GetBoundingBox(true);

@@ -42,15 +42,17 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(0, 0, 0, 10, 10, 10), stl.GetBoundingBox(true));
         }
 
-        /// <summary>A model raised 5 above the build plate: the automatic supports (their prompt confirmed) stand on the plate under it, up to its underside.</summary>
+        /// <summary>A model raised 5 above the build plate: the automatic supports (2 apart, typed at their prompt) stand on the
+        /// plate under it, up to its underside.</summary>
         [Fact]
         public void MainSupport_stands_automatic_supports_under_the_raised_model()
         {
             var tool = new ToolPanel<UserControlMainSupport>(() => new UserControlMainSupport());
             BoundingBox[] supports = null;
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 5, 10, 10, 10), 4, 4, 2))), tool.Open,
-                tool.Input(c => PanelInput.Until(() => PanelInput.Field<Mesh>(c, "targetMesh") != null)),
-                tool.Input(c => PanelInput.Field<Button>(c, "actionButton12").PerformClick()), "", tool.Accept,
+                tool.Input(c => PanelInput.Until(() => PanelInput.Field<Mesh>(c, "targetMesh") != null && PanelInput.Field<Button>(c, "actionButton12").Enabled)),
+                tool.Input(c => PanelInput.Field<Button>(c, "actionButton12").PerformClick()),
+                "Distance Between Supports=2", "Bottom Size=0.8", "Top Size=0.3", "Inside Model=0.1", "", tool.Accept,
                 new Action(() => supports = Doc.Objects.Skip(1).Select(Box).ToArray()));
             Assert.Equal(25, supports.Length);
             Assert.All(supports, b => Assert.True(b.Min.Z == 0 && b.Max.Z >= 5 && b.Max.Z < 5.5 && b.Min.X > 0 && b.Max.X < 10 && b.Min.Y > 0 && b.Max.Y < 10, b.ToString()));
@@ -133,14 +135,16 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(7, 5, 13, 13, 15, 13), new BoundingBox(top));
         }
 
-        /// <summary>A 10 mm box mesh selected, the view turned to a perspective, a click on the box's vertical axis (typed as a
-        /// point in the view), then Add Current Section: the accept adds the mesh's section, a square across the box at that height.</summary>
-        [Fact]
-        public void MoldSection_adds_the_mesh_section_in_the_plane_clicked()
+        /// <summary>A 10 mm box (a mesh, or a brep) selected, the view turned to a perspective, a click on the box's vertical axis
+        /// (typed as a point in the view), then Add Current Section: the accept adds the section, a square across the box at that height.</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MoldSection_adds_the_section_in_the_plane_clicked(bool brep)
         {
             var tool = new ToolPanel<MoldSectionUserControl>(() => new MoldSectionUserControl());
             BoundingBox section = BoundingBox.Empty;
-            RhinoGoldHost.InHost(PanelInput.Selected(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 10), 2, 2, 2)),
+            RhinoGoldHost.InHost(PanelInput.Selected(brep ? (GeometryBase)Cube(0, 10) : Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 10), 2, 2, 2)),
                 new Action(() => Doc.Views.ActiveView.ActiveViewport.SetCameraLocations(new Point3d(5, 5, 5), new Point3d(60, -40, 50))), tool.Open, "5,5,7",
                 tool.Input(c => PanelInput.Field<Button>(c, "m_AddSectionObject").PerformClick()), tool.Accept,
                 new Action(() => section = Box(Doc.Objects.Single(o => o.ObjectType == ObjectType.Curve))));

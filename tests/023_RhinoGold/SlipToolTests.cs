@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using EvroTra;
 using EvroTra.Objects;
@@ -20,28 +19,9 @@ namespace Tests.RhinoGold
         static Action SelectedCircle => () => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(3).ToNurbsCurve()));
 
         /// <summary>Lets the window's events run until the condition holds (a tool's background compute).</summary>
-        static Action Until(Func<bool> done) => () =>
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.Elapsed.TotalSeconds < 60)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        };
+        static Action Until(Func<bool> done) => () => PanelInput.Until(done);
 
         static T[] Added<T>() => Doc.Objects.OfType<T>().ToArray();
-
-        /// <summary>The panel's control of that name.</summary>
-        static T Find<T>(System.Windows.Forms.Control panel, string name) where T : System.Windows.Forms.Control =>
-            (T)panel.Controls.Find(name, true).First();
-
-        /// <summary>Opens a presets panel's Advanced tab.</summary>
-        static void Advanced(System.Windows.Forms.Control panel)
-        {
-            var tabs = Find<DevComponents.DotNetBar.TabControl>(panel, "tabControlMain");
-            tabs.SelectedTab = Enumerable.Range(0, tabs.Tabs.Count).Select(i => tabs.Tabs[i]).First(t => t.Name == "tabItemAdvanced");
-        }
 
         [Fact]
         public void Gem_creator_makes_a_gem_on_the_selected_circle_with_the_default_gem_material()
@@ -93,7 +73,7 @@ namespace Tests.RhinoGold
             var bail = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>(() => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail());
             var pendant = new ToolPanel<global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl>(() => new global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl());
             int bails = 0, pendants = 0;
-            RhinoGoldHost.InHost(bail.Open, bail.Input(Advanced), bail.Accept, pendant.Open, pendant.Accept, new Action(() =>
+            RhinoGoldHost.InHost(bail.Open, bail.Input(PanelInput.Advanced), bail.Accept, pendant.Open, pendant.Accept, new Action(() =>
             {
                 bails = Added<BailBrepObject>().Length;
                 pendants = Added<TextPendantObject>().Length;
@@ -130,7 +110,7 @@ namespace Tests.RhinoGold
             var editor = new ToolPanel<global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl>(() => new global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl());
             BoundingBox[] prongs = null;
             int edited = 0;
-            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c => Find<System.Windows.Forms.NumericUpDown>(c, "_prongCapHeight").Value = 0.2m), studio.Accept, new Action(() =>
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "_prongCapHeight").Value = 0.2m), studio.Accept, new Action(() =>
             {
                 prongs = Added<ProngObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray();
                 Doc.Objects.UnselectAll();
@@ -170,8 +150,8 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
                 tool.Open, tool.Input(c =>
                 {
-                    Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
-                    Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "flipSwitch").Value = true;
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "flipSwitch").Value = true;
                 }), tool.Accept, new Action(() =>
                 {
                     gems = Doc.Objects.Count(o => o.ObjectType == ObjectType.Mesh && o.Visible);
@@ -194,8 +174,8 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddRhinoObject(new EternityRingObject(new Box(new BoundingBox(0, 0, 0, 1, 1, 1)).ToBrep(), new global::EvroTra.Geometry.EternityRing.Parameters.EternityRingParameters(), new System.Collections.Generic.List<Guid>()))),
                 tool.Open, tool.Input(c =>
                 {
-                    Find<System.Windows.Forms.TextBox>(c, "textBoxFolder").Text = folder;
-                    Find<System.Windows.Forms.Button>(c, "buttonX_Accepet").PerformClick();
+                    PanelInput.Find<System.Windows.Forms.TextBox>(c, "textBoxFolder").Text = folder;
+                    PanelInput.Find<System.Windows.Forms.Button>(c, "buttonX_Accepet").PerformClick();
                 }));
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Eternity.rgpreset")));
         }
@@ -231,7 +211,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine>(() => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine());
             double[] places = null;
-            RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c => Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true), tool.Accept,
+            RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true), tool.Accept,
                 new Action(() => places = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
             Assert.Equal(new[] { -3.0, 0, 3 }, places);
         }

@@ -21,14 +21,6 @@ namespace Tests.RhinoGold
         static Brep Box(double x0, double y0, double z0, double x1, double y1, double z1) =>
             Brep.CreateFromBox(new BoundingBox(new Point3d(x0, y0, z0), new Point3d(x1, y1, z1)).GetCorners());
 
-        /// <summary>The user's click in the middle of a control (a geometry selector starts its pick; typed lines answer it).</summary>
-        static void Click(Control control, string field) =>
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(control, field),
-                new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
-
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
         static void SelectOnly(Guid id)
         {
             RhinoDoc.ActiveDoc.Objects.UnselectAll();
@@ -58,8 +50,8 @@ namespace Tests.RhinoGold
                     moved = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(4, 4, 10, 6, 6, 12));
                     SelectOnly(moved);
                 }),
-                tool.Open, new Action(() => SelectOnly(reference)), tool.Input(c => Click(c, "selectGeometry2")), "sel",
-                tool.Input(c => Field<NumericUpDown>(c, "nudMove").Value = 3), tool.Accept,
+                tool.Open, new Action(() => SelectOnly(reference)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry2"))), "sel",
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "nudMove").Value = 3), tool.Accept,
                 new Action(() => box = RhinoDoc.ActiveDoc.Objects.FindId(moved).Geometry.GetBoundingBox(true)));
             Assert.Equal(new Point3d(4, 4, 3), box.Min);
             Assert.Equal(new Point3d(6, 6, 5), box.Max);
@@ -87,7 +79,7 @@ namespace Tests.RhinoGold
                         upperRight = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(8, 8, 0, 10, 10, 1));
                         RhinoDoc.ActiveDoc.Objects.Select(new[] { lowerLeft, upperRight });
                     }),
-                    tool.Open, tool.Input(c => Click(c, "selectGeometryBitmap")), tool.Accept,
+                    tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometryBitmap"))), tool.Accept,
                     new Action(() => colours = new[] { lowerLeft, upperRight }.Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id).Attributes.ObjectColor).ToArray()));
             Assert.Equal(new[] { Color.Red.ToArgb(), Color.Blue.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
@@ -100,9 +92,9 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(
                 new Action(() => SelectOnly(RhinoDoc.ActiveDoc.Objects.AddBrep(
                     Brep.CreateFromCornerPoints(new Point3d(0, 0, 0), new Point3d(20, 0, 0), new Point3d(20, 10, 0), new Point3d(0, 10, 0), 0.001)))),
-                tool.Open, tool.Input(c => Click(c, "surfaceSelectGeometry")), "sel",
-                tool.Input(c => Field<Button>(c, "buttonXApply").PerformClick()), "10,5,0",
-                tool.Input(c => centres = Field<global::EvroTra.Geometry.PaveUV>(c, "paveUv").PaveLines.Single().Points3D.ToArray()), tool.Accept);
+                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "surfaceSelectGeometry"))), "sel",
+                tool.Input(c => PanelInput.Field<Button>(c, "buttonXApply").PerformClick()), "10,5,0",
+                tool.Input(c => centres = PanelInput.Field<global::EvroTra.Geometry.PaveUV>(c, "paveUv").PaveLines.Single().Points3D.ToArray()), tool.Accept);
             Assert.Equal(Enumerable.Range(0, 10).Select(i => new Point3d(1 + 2 * i, 5, 0)), centres.Select(Round));
         }
 
@@ -121,9 +113,9 @@ namespace Tests.RhinoGold
                     box = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(4, 4, 0, 6, 6, 1));
                 }),
                 tool.Open,
-                new Action(() => SelectOnly(origin)), tool.Input(c => Click(c, "selectGeometry_Origin")), "sel",
-                new Action(() => SelectOnly(target)), tool.Input(c => Click(c, "selectGeometry_Target")), "sel",
-                new Action(() => SelectOnly(box)), tool.Input(c => Click(c, "selectGeometry_Deformable")), "sel",
+                new Action(() => SelectOnly(origin)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry_Origin"))), "sel",
+                new Action(() => SelectOnly(target)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry_Target"))), "sel",
+                new Action(() => SelectOnly(box)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry_Deformable"))), "sel",
                 tool.Accept,
                 new Action(() => added = RhinoDoc.ActiveDoc.Objects.Where(o => o.Id != origin && o.Id != target && o.Id != box).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
             Assert.Equal(new Point3d(8, 8, 5), Round(added.Single().Min));
@@ -144,14 +136,14 @@ namespace Tests.RhinoGold
                     box = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 2, 2, 1));
                 }),
                 tool.Open,
-                new Action(() => SelectOnly(box)), tool.Input(c => Click(c, "selectMainGeometry")), "sel",
-                new Action(() => SelectOnly(surface)), tool.Input(c => Click(c, "selectSurface")), "sel",
+                new Action(() => SelectOnly(box)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectMainGeometry"))), "sel",
+                new Action(() => SelectOnly(surface)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectSurface"))), "sel",
                 tool.Input(c =>
                 {
-                    Field<NumericUpDown>(c, "nudCountU").Value = 2;
-                    Field<NumericUpDown>(c, "nudCountV").Value = 2;
-                    Field<Button>(c, "buttonPreview").PerformClick();
-                    var worker = Field<BackgroundWorker>(c, "_bwWorker");
+                    PanelInput.Field<NumericUpDown>(c, "nudCountU").Value = 2;
+                    PanelInput.Field<NumericUpDown>(c, "nudCountV").Value = 2;
+                    PanelInput.Field<Button>(c, "buttonPreview").PerformClick();
+                    var worker = PanelInput.Field<BackgroundWorker>(c, "_bwWorker");
                     while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
                 }),
                 tool.Accept,
@@ -188,11 +180,11 @@ namespace Tests.RhinoGold
             int kept = 0;
             RhinoGoldHost.InHost(
                 new Action(() => AddBox(box)),
-                tool.Open, tool.Input(c => Click(c, "selectGeometry2")), box + ":1",
+                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry2"))), box + ":1",
                 tool.Input(c =>
                 {
-                    baseFace = Field<global::EvroTra.Artistic.Texture3D.Texture3D>(c, "miTexture3D").BaseSurface.GetBoundingBox(true);
-                    kept = Field<Brep>(c, "_BrepBase").Faces.Count;
+                    baseFace = PanelInput.Field<global::EvroTra.Artistic.Texture3D.Texture3D>(c, "miTexture3D").BaseSurface.GetBoundingBox(true);
+                    kept = PanelInput.Field<Brep>(c, "_BrepBase").Faces.Count;
                     c.KillControl(false);
                 }));
             Assert.Equal(new BoundingBox(new Point3d(0, 0, 2), new Point3d(10, 10, 2)), baseFace);
@@ -208,11 +200,11 @@ namespace Tests.RhinoGold
             int kept = 0;
             RhinoGoldHost.InHost(
                 new Action(() => AddBox(ring)),
-                tool.Open, tool.Input(c => Click(c, "selectGeometry1")), ring + ":0",
+                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry1"))), ring + ":0",
                 tool.Input(c =>
                 {
-                    removed = Field<Brep>(c, "breptest").GetBoundingBox(true);
-                    kept = Field<Brep>(c, "brep1").Faces.Count;
+                    removed = PanelInput.Field<Brep>(c, "breptest").GetBoundingBox(true);
+                    kept = PanelInput.Field<Brep>(c, "brep1").Faces.Count;
                 }));
             Assert.Equal(new BoundingBox(new Point3d(0, 0, 0), new Point3d(10, 10, 0)), removed);
             Assert.Equal(5, kept);

@@ -1,6 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Rhino;
+using Rhino.Geometry;
 using Rhino.UI;
 using RhinoGold.UI.Controls;
 using RhinoGold.UI.Panels;
@@ -58,6 +61,63 @@ namespace Tests.RhinoGold
         protected ToolTestClass()
         {
             GC.KeepAlive(RhinoGoldHost.Folder);
+        }
+    }
+
+    /// <summary>A user's input to a tool's panel: objects selected before it opens, its own controls (found by name), keys, and the wait for its background work.</summary>
+    static class PanelInput
+    {
+        public static Action Selected(params GeometryBase[] geometry) => () =>
+        {
+            foreach (var g in geometry)
+                RhinoDoc.ActiveDoc.Objects.Select(RhinoDoc.ActiveDoc.Objects.Add(g));
+        };
+
+        public static T Find<T>(Control panel, string name) where T : Control => (T)panel.Controls.Find(name, true).First();
+
+        /// <summary>A control or value of the panel (or of another object of the tool) that has no name, read from its field
+        /// (declared by the owner's type, or by the type given).</summary>
+        public static T Field<T>(object owner, string name, Type type = null) =>
+            (T)(type ?? owner.GetType()).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control panel) =>
+            panel.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>Types a ring diameter into the panel's ring size selector.</summary>
+        public static void Diameter(Control panel, decimal diameter) => Find<NumericUpDown>(panel, "numUpDiameter").Value = diameter;
+
+        public static void Key(Control control, Keys key) =>
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+
+        /// <summary>Opens the panel's Advanced tab.</summary>
+        public static void Advanced(Control panel)
+        {
+            var tabs = Find<DevComponents.DotNetBar.TabControl>(panel, "tabControlMain");
+            tabs.SelectedTab = Enumerable.Range(0, tabs.Tabs.Count).Select(i => tabs.Tabs[i]).First(t => t.Name == "tabItemAdvanced");
+        }
+
+        /// <summary>A click in the middle of a control (a geometry selector starts its pick on it).</summary>
+        public static void Click(Control control) =>
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, control.Width / 2, control.Height / 2, 0) });
+
+        /// <summary>Clicks the tool's button (read from its field) and lets its background work end.</summary>
+        public static void Run(Control tool, string button, string worker)
+        {
+            Field<Button>(tool, button).PerformClick();
+            var work = Field<BackgroundWorker>(tool, worker);
+            for (int i = 0; i < 600 && work.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            Application.DoEvents();
+        }
+
+        /// <summary>Lets the window's events run until the condition holds (a tool's background work is done), for at most a minute.</summary>
+        public static void Until(Func<bool> done)
+        {
+            var end = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
     }
 }

@@ -16,9 +16,6 @@ namespace Tests.RhinoGold
     {
         static RhinoDoc Doc => RhinoDoc.ActiveDoc;
 
-        /// <summary>The tool's control or field of that name (the designers keep them private).</summary>
-        static F Field<F>(object tool, string name) => (F)tool.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool);
-
         /// <summary>Adds a box (10 mm by default) with this id, selected: the tools take the selection when they load.</summary>
         static Action SelectedBox(Guid id, double x = 10) => () =>
             Doc.Objects.Select(Doc.Objects.AddBrep(new BoundingBox(0, 0, 0, x, 10, 10).ToBrep(), new ObjectAttributes { ObjectId = id }));
@@ -32,7 +29,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<T.ScaleByCenter.ScaleByCenter1>(() => new T.ScaleByCenter.ScaleByCenter1());
             var box = BoundingBox.Empty;
-            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, tool.Input(c => Field<NumericUpDown>(c, "SCFactores").Value = 2), tool.Accept,
+            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "SCFactores").Value = 2), tool.Accept,
                 new Action(() => box = All()));
             Assert.Equal(new BoundingBox(-5, -5, -5, 15, 15, 15), box);
         }
@@ -42,7 +39,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<T.Scale1D.Scale1DMultiple>(() => new T.Scale1D.Scale1DMultiple());
             var box = BoundingBox.Empty;
-            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, tool.Input(c => Field<NumericUpDown>(c, "numUpDnSelectedSizes").Value = 2), tool.Accept,
+            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "numUpDnSelectedSizes").Value = 2), tool.Accept,
                 new Action(() => box = All()));
             Assert.Equal(new BoundingBox(-5, 0, 0, 15, 10, 10), box);
         }
@@ -52,7 +49,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<T.ScaleByDimension.UserControlScaleByDimension>(() => new T.ScaleByDimension.UserControlScaleByDimension());
             var box = BoundingBox.Empty;
-            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid(), 30), tool.Open, tool.Input(c => Field<NumericUpDown>(c, "numericOriginalX").Value = 60), tool.Accept,
+            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid(), 30), tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "numericOriginalX").Value = 60), tool.Accept,
                 new Action(() => box = All()));
             Assert.Equal(new BoundingBox(-15, 0, 0, 45, 10, 10), box);
         }
@@ -65,7 +62,7 @@ namespace Tests.RhinoGold
             var box = BoundingBox.Empty;
             RhinoGoldHost.InHost(SelectedBox(id),
                 new Action(() => EvroTra.Kernel.LibraryMaterial.SetRhinoGoldMaterial(EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K"), Doc.Objects.FindId(id))),
-                tool.Open, tool.Input(c => Field<NumericUpDown>(c, "m_numericWeigthNew").Value = 31), tool.Accept,
+                tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "m_numericWeigthNew").Value = 31), tool.Accept,
                 new Action(() => box = All()));
             Assert.Equal(10 * Math.Pow(2, 1 / 3.0), box.Max.X - box.Min.X, 3);
         }
@@ -77,7 +74,7 @@ namespace Tests.RhinoGold
             Guid a = Guid.NewGuid(), b = Guid.NewGuid();
             BoundingBox boxA = BoundingBox.Empty, boxB = BoundingBox.Empty;
             RhinoGoldHost.InHost(SelectedBox(a), new Action(() => Doc.Objects.Select(Doc.Objects.AddBrep(new BoundingBox(20, 0, 0, 30, 10, 10).ToBrep(), new ObjectAttributes { ObjectId = b }))),
-                tool.Open, tool.Input(c => Field<NumericUpDown>(c, "mDistance").Value = 5), tool.Accept,
+                tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "mDistance").Value = 5), tool.Accept,
                 new Action(() => { boxA = Box(a); boxB = Box(b); }));
             Assert.Equal(new BoundingBox(-5, 0, 0, 5, 10, 10), boxA);
             Assert.Equal(new BoundingBox(25, 0, 0, 35, 10, 10), boxB);
@@ -92,15 +89,11 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(SelectedBox(box),
                 tool.Open,
                 new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromPlane(Plane.WorldXY, new Interval(-50, 50), new Interval(-50, 50), 2, 2), new ObjectAttributes { ObjectId = mesh })),
-                tool.Input(c => Click(Field<Control>(c, "selectGeometry2"))), mesh.ToString(),
-                tool.Input(c => Field<NumericUpDown>(c, "nudMove").Value = 2), tool.Accept,
+                tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry2"))), mesh.ToString(),
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "nudMove").Value = 2), tool.Accept,
                 new Action(() => moved = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).Single().Geometry.GetBoundingBox(true)));
             Assert.Equal(new BoundingBox(0, 0, -3, 10, 10, 7), moved);
         }
-
-        /// <summary>A click in the middle of a geometry selector: it asks for its objects (the typed line after the step).</summary>
-        static void Click(Control selector) =>
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(selector, new object[] { new MouseEventArgs(MouseButtons.Left, 1, selector.Width / 2, selector.Height / 2, 0) });
 
         /// <summary>The top handle moved 5 mm along X in its plane (by the handle's own SetValues, as a drag leaves it: the host
         /// stand-in feeds no mouse drags to the viewport handles): the box is bent about its centre, its top swinging a
@@ -111,7 +104,7 @@ namespace Tests.RhinoGold
             var tool = new ToolPanel<T.DynamicBend.UserControlDynamicBend>(() => new T.DynamicBend.UserControlDynamicBend());
             var box = BoundingBox.Empty;
             RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open,
-                tool.Input(c => Field<EvroTra.Gumballs.GumballOnPlane[]>(Field<EvroTra.Gumballs.GumballDynamicBend>(c, "gumballDynamicBend"), "m_handles")[5].SetValues(5, 0)),
+                tool.Input(c => PanelInput.Field<EvroTra.Gumballs.GumballOnPlane[]>(PanelInput.Field<EvroTra.Gumballs.GumballDynamicBend>(c, "gumballDynamicBend"), "m_handles")[5].SetValues(5, 0)),
                 tool.Accept, new Action(() => box = Doc.Objects.Single().Geometry.GetBoundingBox(true)));
             Assert.Equal(new Point3d(0, 0, 0), box.Min);
             Assert.Equal(5 + 10 * Math.Sin(1), box.Max.Z, 4);
@@ -123,7 +116,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<T.DynamicTaper.DynamicTaperDlg>(() => new T.DynamicTaper.DynamicTaperDlg());
             Point3d[] shape = null;
-            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, "5,5,10", tool.Input(c => Field<NumericUpDown>(c, "nudSize").Value = 2), tool.Accept,
+            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, "5,5,10", tool.Input(c => PanelInput.Field<NumericUpDown>(c, "nudSize").Value = 2), tool.Accept,
                 new Action(() => shape = Mesh.CreateFromBrep((Brep)Doc.Objects.Single().Geometry).SelectMany(m => m.Vertices.ToPoint3dArray()).ToArray()));
             Func<double, double> width = z => shape.Where(p => p.Z == z).Max(p => p.X) - shape.Where(p => p.Z == z).Min(p => p.X);
             Assert.Equal(10, width(0), 2);
@@ -136,7 +129,7 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<T.DynamicTwist.UserControlDynamicTwist>(() => new T.DynamicTwist.UserControlDynamicTwist());
             var box = BoundingBox.Empty;
-            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, "5,5,10", tool.Input(c => Field<NumericUpDown>(c, "_twistAngle").Value = 45), tool.Accept,
+            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), tool.Open, "5,5,10", tool.Input(c => PanelInput.Field<NumericUpDown>(c, "_twistAngle").Value = 45), tool.Accept,
                 new Action(() => box = Doc.Objects.Single().Geometry.GetBoundingBox(true)));
             Assert.Equal(5 - 5 * Math.Sqrt(2), box.Min.X, 3);
             Assert.Equal(5 + 5 * Math.Sqrt(2), box.Max.Y, 3);

@@ -37,27 +37,8 @@ namespace Tests.RhinoGold
             gem.Select(true);
         };
 
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-        /// <summary>Clicks the tool's button and lets its background work end.</summary>
-        static void Run(Control tool, string button, string worker)
-        {
-            Field<Button>(tool, button).PerformClick();
-            var work = Field<BackgroundWorker>(tool, worker);
-            for (int i = 0; i < 600 && work.IsBusy; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
-            Application.DoEvents();
-        }
-
-        /// <summary>Selects a new 10 x 10 x 1 mm box mesh.</summary>
-        static Action Box => () =>
-            Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 1), 1, 1, 1)));
-
         /// <summary>Lets the tool's background work run until the object it adds is there.</summary>
-        static Action Until<T>() => () =>
-        {
-            for (int i = 0; i < 1200 && !Doc.Objects.OfType<T>().Any(); i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
-        };
+        static Action Until<T>() => () => PanelInput.Until(() => Doc.Objects.OfType<T>().Any());
 
         [Fact]
         public void Gem_tools_make_gems_of_the_round_template()
@@ -76,7 +57,7 @@ namespace Tests.RhinoGold
             };
             RhinoGoldHost.InHost(studio.Open, studio.Accept, Added(0),
                 Lines(0), byCurve.Open, byCurve.Accept, Added(1),
-                Lines(0, 2), by2Curves.Open, by2Curves.Input(c => Run(c, "buttonPreview", "backgroundWorker1")), by2Curves.Accept, Added(2));
+                Lines(0, 2), by2Curves.Open, by2Curves.Input(c => PanelInput.Run(c, "buttonPreview", "backgroundWorker1")), by2Curves.Accept, Added(2));
             // the studio: one gem of the template's default size (1 mm) on the construction plane
             var box = Assert.Single(boxes[0]);
             Assert.Equal(new[] { -0.5, -0.5, 0.5, 0.5 }, new[] { box.Min.X, box.Min.Y, box.Max.X, box.Max.Y }.Select(v => Math.Round(v, 3)));
@@ -108,12 +89,52 @@ namespace Tests.RhinoGold
         }
 
         [Fact]
+        public void Pattern_tools_set_the_installed_pattern_on_a_band_and_about_a_gem()
+        {
+            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            var basket = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl());
+            EvroTra.Geometry.Basket.BasketParameters[] parameters = null;
+            BoundingBox[] boxes = null;
+            // the basket's inputs start at 0: its message that no basket can be made, at its load and at each input but the last
+            using (new DialogAnswers("OK", "OK", "OK"))
+                RhinoGoldHost.InHost(ring.Open, ring.Accept, Until<PatternedRingObject>(), RoundGem, basket.Open, basket.Input(c =>
+                    {
+                        PanelInput.Field<NumericUpDown>(c, "copiesInUNumeric").Value = 8;
+                        PanelInput.Field<NumericUpDown>(c, "copiesInVNumeric").Value = 1;
+                        PanelInput.Field<NumericUpDown>(c, "heightBox").Value = 1;
+                    }), basket.Accept, Until<BasketObject>(), new Action(() =>
+                    {
+                        var ringObject = Doc.Objects.OfType<PatternedRingObject>().Single();
+                        var basketObject = Doc.Objects.OfType<BasketObject>().Single();
+                        parameters = new[] { ringObject.Parameters, basketObject.Parameters };
+                        boxes = new[] { ringObject.Geometry.GetBoundingBox(true), basketObject.Geometry.GetBoundingBox(true) };
+                    }));
+            Assert.All(parameters, p => Assert.Equal("Pattern", p.GeometryPatternName));
+            // the band: the ring size's circle (7.65 mm), 6 mm wide, the 2 x 2 x 1 mm pattern standing 1 mm out of it
+            Assert.Equal(new[] { 8.65, -3, 4 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
+            // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and up
+            Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 1 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
+        }
+    }
+
+    /// <summary>The 3D printing tools, with the installed user folder's printer (in a process of their own: a slow compute
+    /// of another tool before them in one process held up the nesting's background work).</summary>
+    [Collection("RhinoGold")]
+    public class PrinterToolTests : ToolTestClass
+    {
+        static RhinoDoc Doc => RhinoDoc.ActiveDoc;
+
+        /// <summary>Selects a new 10 x 10 x 1 mm box mesh.</summary>
+        static Action Box => () =>
+            Doc.Objects.Select(Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 10, 10, 1), 1, 1, 1)));
+
+        [Fact]
         public void Prepare_production_lays_a_part_on_the_installed_printers_bed()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction>(() => new global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction());
             BoundingBox[] copies = null;
-            RhinoGoldHost.InHost(Box, tool.Open, tool.Input(c => Field<Button>(c, "buttonAddObjects").PerformClick()), "all",
-                tool.Input(c => Run(c, "buttonOrganizeObjects", "_WorkerNesting")), tool.Accept,
+            RhinoGoldHost.InHost(Box, tool.Open, tool.Input(c => PanelInput.Field<Button>(c, "buttonAddObjects").PerformClick()), "all",
+                tool.Input(c => PanelInput.Run(c, "buttonOrganizeObjects", "_WorkerNesting")), tool.Accept,
                 new Action(() => copies = Doc.Objects.Skip(1).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
             // the 100 x 60 mm bed, centred on the origin: the copy in its corner
             var box = Assert.Single(copies);
@@ -129,41 +150,13 @@ namespace Tests.RhinoGold
             using (new DialogAnswers(path, "OK"))
                 RhinoGoldHost.InHost(Box, tool.Open, tool.Input(c =>
                 {
-                    Run(c, "buttonPreview", "m_slicerWorker");
-                    Field<Button>(c, "buttonOk").PerformClick();
+                    PanelInput.Run(c, "buttonPreview", "m_slicerWorker");
+                    PanelInput.Field<Button>(c, "buttonOk").PerformClick();
                 }));
             // a 1 mm high box in layers of the printer's 0.05 mm
             var layers = System.IO.File.ReadAllLines(path).Where(l => l.StartsWith("NL;")).ToArray();
             Assert.Equal(20, layers.Length);
             Assert.All(layers, l => Assert.EndsWith(";THICK=0.05", l));
-        }
-
-        [Fact]
-        public void Pattern_tools_set_the_installed_pattern_on_a_band_and_about_a_gem()
-        {
-            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
-            var basket = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl());
-            EvroTra.Geometry.Basket.BasketParameters[] parameters = null;
-            BoundingBox[] boxes = null;
-            // the basket's inputs start at 0: its message that no basket can be made, at its load and at each input but the last
-            using (new DialogAnswers("OK", "OK", "OK"))
-                RhinoGoldHost.InHost(ring.Open, ring.Accept, Until<PatternedRingObject>(), RoundGem, basket.Open, basket.Input(c =>
-                    {
-                        Field<NumericUpDown>(c, "copiesInUNumeric").Value = 8;
-                        Field<NumericUpDown>(c, "copiesInVNumeric").Value = 1;
-                        Field<NumericUpDown>(c, "heightBox").Value = 1;
-                    }), basket.Accept, Until<BasketObject>(), new Action(() =>
-                    {
-                        var ringObject = Doc.Objects.OfType<PatternedRingObject>().Single();
-                        var basketObject = Doc.Objects.OfType<BasketObject>().Single();
-                        parameters = new[] { ringObject.Parameters, basketObject.Parameters };
-                        boxes = new[] { ringObject.Geometry.GetBoundingBox(true), basketObject.Geometry.GetBoundingBox(true) };
-                    }));
-            Assert.All(parameters, p => Assert.Equal("Pattern", p.GeometryPatternName));
-            // the band: the ring size's circle (7.65 mm), 6 mm wide, the 2 x 2 x 1 mm pattern standing 1 mm out of it
-            Assert.Equal(new[] { 8.65, -3, 4 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
-            // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and up
-            Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 1 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
         }
     }
 }
