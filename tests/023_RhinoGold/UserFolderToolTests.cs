@@ -117,8 +117,7 @@ namespace Tests.RhinoGold
         }
     }
 
-    /// <summary>The 3D printing tools, with the installed user folder's printer (in a process of their own: a slow compute
-    /// of another tool before them in one process held up the nesting's background work).</summary>
+    /// <summary>The 3D printing tools, with the installed user folder's printer.</summary>
     [Collection("RhinoGold")]
     public class PrinterToolTests : ToolTestClass
     {
@@ -133,7 +132,9 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction>(() => new global::RhinoGold.Comandos.Manufacturing.Organize.UserControlPrepareProduction());
             BoundingBox[] copies = null;
-            RhinoGoldHost.InHost(Box, tool.Open, tool.Input(c => PanelInput.Field<Button>(c, "buttonAddObjects").PerformClick()), "all",
+            // The installed printer is picked (a licence refusal of the tool before it saves its unloaded panel's "no printer").
+            RhinoGoldHost.InHost(Box, tool.Open, tool.Input(c => PanelInput.Field<ComboBox>(c, "comboboxMachine").SelectedIndex = 0),
+                tool.Input(c => PanelInput.Field<Button>(c, "buttonAddObjects").PerformClick()), "all",
                 tool.Input(c => PanelInput.Run(c, "buttonOrganizeObjects", "_WorkerNesting")), tool.Accept,
                 new Action(() => copies = Doc.Objects.Skip(1).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
             // the 100 x 60 mm bed, centred on the origin: the copy in its corner
