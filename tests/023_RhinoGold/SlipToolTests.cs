@@ -215,5 +215,35 @@ namespace Tests.RhinoGold
                 new Action(() => places = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
             Assert.Equal(new[] { -3.0, 0, 3 }, places);
         }
+        /// <summary>A selected 4 mm round gem taken on the Advanced tab, then the shank and branch sizes typed: one cathedral
+        /// round the finger (ring size radius 7.65), the gem on its seat above it.</summary>
+        [Fact]
+        public void Cathedral_is_one_ring_round_the_finger_with_the_selected_gem_on_its_seat()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl>(() => new global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl());
+            BoundingBox[] rings = null;
+            double[][] gems = null;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem("Round", 4));
+                    Doc.Objects.AddRhinoObject(gem);
+                    gem.Select(true);
+                }), tool.Open, tool.Input(PanelInput.Advanced), tool.Input(c =>
+                {
+                    // the shank 2.5 wide and 1.8 high, the branches from 30 degrees either side of the top, the culet 1 above
+                    foreach (var input in new[] { ("shankHeightInput", 2.5m), ("shankWidthInput", 1.8m), ("stoneCountInput", 1.5m), ("stoneSizeInput", 1.2m),
+                        ("shankThicknessInput", 30m), ("girdleHeightInput", 15m), ("shankTaperInput", 1m), ("girdleWidthInput", 1m) })
+                        PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, input.Item1).Value = input.Item2;
+                }), tool.Accept, Until(() => Added<CathedralObject>().Any()), new Action(() =>
+                {
+                    rings = Added<CathedralObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray();
+                    // the gem's width and its culet by its measures (the girdle plane less the pavilion)
+                    gems = Added<GemObject>().Where(o => !o.IsHidden).Select(o => new[] { o.Geometry.GetBoundingBox(true).Diagonal.X, o.Gem.Plane.OriginZ - o.Gem.GemSizes.ZPavillion }).ToArray();
+                }));
+            var ring = Assert.Single(rings);
+            Assert.Equal(new[] { -9.45, -1.25, -9.45, 9.45, 1.25 }, new[] { ring.Min.X, ring.Min.Y, ring.Min.Z, ring.Max.X, ring.Max.Y }.Select(v => Math.Round(v, 2)));
+            var gem = Assert.Single(gems);
+            Assert.Equal(new[] { 4.0, 10.45 }, gem.Select(v => Math.Round(v, 2)));
+        }
     }
 }

@@ -32,13 +32,17 @@ namespace EvroTra.Geometry.CathedralRing
             return c;
         }
 
+        /// <summary>The section's plane at a point of a rail in the XZ plane or along X: width across the ring (Y), height across the rail.</summary>
+        private static Plane Across(Point3d at, Vector3d tangent) => new Plane(at, Vector3d.YAxis, Vector3d.CrossProduct(tangent, Vector3d.YAxis));
+
         private static Brep Sweep(Curve rail, Curve section, bool closed)
         {
             Brep b = Brep.CreateFromSweep(rail, section, closed, 0.001)?.FirstOrDefault();
             return b?.CapPlanarHoles(0.001) ?? b;
         }
 
-        /// <summary>Builds every part; false when the parameters are missing or the shank can't be made.</summary>
+        /// <summary>Builds every part and the gem on its seat (with no gem template, the last gem stays unless computeGem);
+        /// false when the parameters are missing or the shank can't be made.</summary>
         public bool Compute(bool computeGem)
         {
             var p = Parameters;
@@ -49,14 +53,12 @@ namespace EvroTra.Geometry.CathedralRing
             // The shank: the middle profile centred half its height outside the finger circle.
             double shankRadius = p.Radius + p.ProfileMidHeight / 2.0;
             var ring = new Circle(new Plane(Point3d.Origin, Vector3d.XAxis, Vector3d.ZAxis), shankRadius).ToNurbsCurve();
-            Plane start;
-            ring.PerpendicularFrameAt(ring.Domain.T0, out start);
-            ShankGeometry = Sweep(ring, Section(p.ProfileMid, p.ProfileMidWidth, p.ProfileMidHeight, start), true);
+            ShankGeometry = Sweep(ring, Section(p.ProfileMid, p.ProfileMidWidth, p.ProfileMidHeight, Across(ring.PointAtStart, ring.TangentAtStart)), true);
 
             // The gem's seat: above the shank top by the top offset and the culet height.
             double gemZ = p.Radius + p.ProfileMidHeight + p.TopOffsetHeight + p.GemCuletHeight + (p.GemSize?.ZPavillion ?? 0.0);
             var gemPlane = new Plane(new Point3d(0, 0, gemZ), Vector3d.XAxis, Vector3d.YAxis);
-            Gem = computeGem || Gem == null ? (p.GemTemplate != null ? new Gem(gemPlane, p.GemTemplate, p.GemSize) : null) : Gem;
+            Gem = p.GemTemplate != null ? new Gem(gemPlane, p.GemTemplate, p.GemSize) : computeGem ? null : Gem;
             double seatHalf = (p.GemSize?.XGirdle ?? 2.0) / 2.0 + p.TopOffsetWidth / 2.0;
 
             // The branches: from the shank at ±Angle from the top, past AngleEnd, up to the seat.
@@ -68,9 +70,8 @@ namespace EvroTra.Geometry.CathedralRing
                 var knee = new Point3d(Math.Cos(e) * (shankRadius + p.DistanceLastPoint), 0, Math.Sin(e) * (shankRadius + p.DistanceLastPoint));
                 var top = new Point3d(side * seatHalf, 0, gemZ - (p.GemSize?.ZPavillion ?? 0.0) + p.CapHeight);
                 Curve rail = Curve.CreateInterpolatedCurve(new[] { foot, knee, top }, 2);
-                Plane f;
-                if (rail == null || !rail.PerpendicularFrameAt(rail.Domain.T0, out f)) continue;
-                Brep branch = Sweep(rail, Section(p.ProfileTop ?? p.ProfileBottom, p.ProfileTopWidth, p.ProfileTopHeight, f), false);
+                if (rail == null) continue;
+                Brep branch = Sweep(rail, Section(p.ProfileTop ?? p.ProfileBottom, p.ProfileTopWidth, p.ProfileTopHeight, Across(foot, rail.TangentAtStart)), false);
                 if (branch != null) BranchesGeometry.Add(branch);
             }
 
@@ -81,9 +82,7 @@ namespace EvroTra.Geometry.CathedralRing
                 foreach (int side in new[] { 1, -1 })
                 {
                     var rail = new LineCurve(new Point3d(-seatHalf, side * p.ProfileTopWidth / 2.0, z), new Point3d(seatHalf, side * p.ProfileTopWidth / 2.0, z));
-                    Plane f;
-                    rail.PerpendicularFrameAt(rail.Domain.T0, out f);
-                    Brep bridge = Sweep(rail, Section(p.ProfileBridge, p.ProfileBridgelWidth, p.ProfileBridgeHeight, f), false);
+                    Brep bridge = Sweep(rail, Section(p.ProfileBridge, p.ProfileBridgelWidth, p.ProfileBridgeHeight, Across(rail.PointAtStart, Vector3d.XAxis)), false);
                     if (side == 1) BridgeGeometryMain = bridge; else BridgeGeometryMirror = bridge;
                 }
             }
