@@ -140,5 +140,32 @@ namespace Tests.RhinoGold
                 Assert.Equal(0, map.GetPixel(0, 0).R);
             }
         }
+        /// <summary>A picture of a black 60 x 40 ellipse on a white 100 x 60 ground, picked with the selector and previewed at the
+        /// panel's settings: one closed curve round the ellipse, the picture centred on the origin, one unit a pixel.</summary>
+        [Fact]
+        public void Raster_to_vector_of_a_picture_of_an_ellipse_adds_one_closed_curve_round_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Artistics.Raster2Vector.UserControlRasterToVector>(() => new global::RhinoGold.Comandos.Artistics.Raster2Vector.UserControlRasterToVector());
+            var file = Path.Combine(Path.GetTempPath(), "ellipse.png");
+            using (var picture = new Bitmap(100, 60))
+            {
+                using (var graphics = Graphics.FromImage(picture))
+                {
+                    graphics.Clear(Color.White);
+                    graphics.FillEllipse(Brushes.Black, 20, 10, 60, 40);
+                }
+                picture.Save(file);
+            }
+            Curve[] curves = null;
+            using (new DialogAnswers(file))
+                RhinoGoldHost.InHost(tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGeometry"))),
+                    tool.Input(c => PanelInput.Run(c, "buttonXPreview", "threadComputing")), tool.Accept,
+                    new Action(() => curves = Doc.Objects.Select(o => (Curve)o.Geometry).ToArray()));
+            var curve = Assert.Single(curves);
+            Assert.True(curve.IsClosed);
+            // within a pixel of the ellipse (x/30)^2 + (y/20)^2 = 1
+            Assert.All(Enumerable.Range(0, 100).Select(i => curve.PointAt(curve.Domain.ParameterAt(i / 100.0))),
+                p => Assert.InRange(Math.Sqrt(p.X * p.X / 900 + p.Y * p.Y / 400), 0.95, 1.05));
+        }
     }
 }

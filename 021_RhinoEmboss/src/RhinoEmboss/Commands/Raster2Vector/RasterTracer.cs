@@ -44,8 +44,9 @@ namespace RhinoEmboss.Commands.Raster2Vector
         internal static bool OPTIMIZE_CURVE;
 
         /// <summary>
-        /// Dark pixels (luminance under half) after averaging over a square of smoothFactor pixels.
-        /// Indexed [x, y].
+        /// Dark pixels (luminance under half) after averaging over the pixels within smoothFactor / 25
+        /// of each (2 at the panels' default 50), so the outlines' pixel steps are smoothed but the
+        /// shapes keep their size. Indexed [x, y].
         /// </summary>
         internal static bool[,] ProcessImage(Bitmap bitmap, float smoothFactor)
         {
@@ -62,7 +63,7 @@ namespace RhinoEmboss.Commands.Raster2Vector
                     luminance[x, y] = c.A == 0 ? 255 : 0.299 * c.R + 0.587 * c.G + 0.114 * c.B;
                 }
             }
-            int r = Math.Max(0, (int)Math.Round(smoothFactor) / 2);
+            int r = Math.Max(0, (int)Math.Round(smoothFactor) / 25);
             var dark = new bool[width, height];
             for (int y = 0; y < height; y++)
                 for (int x = 0; x < width; x++)

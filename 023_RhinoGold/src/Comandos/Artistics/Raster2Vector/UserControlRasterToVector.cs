@@ -1,3 +1,5 @@
+extern alias Clayoo;
+
 namespace RhinoGold.Comandos.Artistics.Raster2Vector
 {
     using System;
@@ -30,7 +32,7 @@ namespace RhinoGold.Comandos.Artistics.Raster2Vector
         /// <summary>
         /// The raster to vector
         /// </summary>
-        private readonly EvroTra.Artistic.Raster2Vector.Raster2Vector raster2Vector;
+        private readonly Clayoo::RhinoEmboss.Commands.Raster2Vector.IxvanorRaster2Vector raster2Vector;
         
         /// <summary>
         /// The path for the image to convert
@@ -61,7 +63,7 @@ namespace RhinoGold.Comandos.Artistics.Raster2Vector
 
             // One instance lives for the whole panel. Picture changes set ImageFile on it rather
             // than replacing it, which keeps the event handlers below attached.
-            this.raster2Vector = new EvroTra.Artistic.Raster2Vector.Raster2Vector();
+            this.raster2Vector = new Clayoo::RhinoEmboss.Commands.Raster2Vector.IxvanorRaster2Vector();
             this.raster2Vector.OnCompute += this.RasterToVector_OnCompute;
             this.raster2Vector.OnComputeFinish += this.RasterToVector_OnComputeFinish;
 
