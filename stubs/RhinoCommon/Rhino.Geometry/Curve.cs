@@ -252,6 +252,10 @@ namespace Rhino.Geometry
             var b = pts.OrderByDescending(p => Vector3d.CrossProduct(ax, p - o).Length).First();
             var n = Vector3d.CrossProduct(ax, b - o);
             if (n.Length <= RhinoMath.ZeroTolerance * ax.Length) n = Vector3d.CrossProduct(ax, Math.Abs(ax.Z) < 0.9 * ax.Length ? Vector3d.ZAxis : Vector3d.XAxis);
+            // As the host: a closed curve's plane is the one it runs counter-clockwise about (Newell's normal of the samples).
+            var turn = Vector3d.Zero;
+            for (int i = 0; IsClosed && i < pts.Length; i++) turn += Vector3d.CrossProduct(pts[i] - o, pts[(i + 1) % pts.Length] - o);
+            if (turn * n < 0) n = -n;
             var candidate = new Plane(o, n);
             if (!IsInPlane(candidate, tolerance)) return false;
             plane = candidate;
