@@ -92,9 +92,9 @@ namespace Tests.RhinoGold
             Point3d[] letters = null;
             RhinoGoldHost.InHost(Selected(new Circle(5).ToNurbsCurve()), tool.Open, tool.Accept,
                 new Action(() => letters = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).Select(o => Box(o).Center).ToArray()));
-            // "Text", its default: four letters standing on the circle.
+            // "Text", its default: four letters standing on the circle, inside it (readable from above on a counter-clockwise circle).
             Assert.Equal(4, letters.Length);
-            Assert.All(letters, p => Assert.InRange(p.DistanceTo(Point3d.Origin), 5, 6));
+            Assert.All(letters, p => Assert.InRange(p.DistanceTo(Point3d.Origin), 4, 5));
         }
 
         [Fact]

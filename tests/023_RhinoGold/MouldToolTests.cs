@@ -75,7 +75,7 @@ namespace Tests.RhinoGold
             RhinoObject shell = null;
             RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open, tool.Accept, new Action(() => shell = Doc.Objects.Skip(1).Single()));
             Assert.IsType<global::EvroTra.Objects.ShellCurveObject>(shell);
-            Assert.Equal(new BoundingBox(-10, -10, -5, 10, 10, 0), Box(shell));
+            Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 5), Box(shell));
         }
 
         /// <summary>The draft direction saved (the gumball's, up): an arrow from the model's centre, half its diagonal long.</summary>

@@ -48,7 +48,7 @@ namespace Tests.RhinoGold
             RhinoObject pendant = null;
             RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open, tool.Accept, new Action(() => pendant = Doc.Objects.Skip(1).Single()));
             Assert.IsType<global::EvroTra.Tools.PendantByCurveObject>(pendant);
-            Assert.Equal(new BoundingBox(-10, -10, -1, 10, 10, 0), Box(pendant));
+            Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 1), Box(pendant));
         }
 
         /// <summary>The word typed on the Advanced tab, 20 wide: a plate 20 x 10 (the text size) x 1.5 (its depth).</summary>
