@@ -154,6 +154,31 @@ namespace Tests.RhinoGold
             var gold = global::EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K");
             Assert.StartsWith(string.Format("{0:0.##} ", new global::EvroTra.Weight(1000, gold).GetWeightRough(pennyweights)), weight);
         }
+        /// <summary>Duplicate on Gold 18K in the materials panel: a third material, a copy of it, beside the original, with its own file.</summary>
+        [Fact]
+        public void The_materials_panel_duplicates_a_material_beside_the_original()
+        {
+            string[] names = null;
+            int files = 0;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                var library = global::EvroTra.Kernel.LibraryMaterial;
+                var folder = global::EvroTra.RhinoGoldSettings.Settings.FolderMaterials;
+                var before = library.RhinoGoldMaterials.Select(m => m.ID).ToList();
+                var panel = global::Rhino.UI.Panels.GetPanel<global::RhinoGold.UI.Panels.PanelMaterials>(global::Rhino.RhinoDoc.ActiveDoc);
+                var tabs = PanelInput.Field<global::DevComponents.DotNetBar.SuperTabControl>(panel, "superTabControl1");
+                tabs.SelectedTab = Enumerable.Range(0, tabs.Tabs.Count).Select(i => (global::DevComponents.DotNetBar.SuperTabItem)tabs.Tabs[i]).First(t => t.Text == "Gold");
+                PanelInput.Field<System.Windows.Forms.ListView>(panel, "listViewMaterials").Items.Cast<System.Windows.Forms.ListViewItem>()
+                    .First(i => ((global::EvroTra.Materials.RhinoGoldMaterial)i.Tag).Name == "Gold 18K").Selected = true;
+                PanelInput.Field<System.Windows.Forms.ToolStripMenuItem>(panel, "toolStripMenuItemDuplicateMaterial").PerformClick();
+                names = library.RhinoGoldMaterials.Select(m => m.Name).OrderBy(n => n).ToArray();
+                files = System.IO.Directory.GetFiles(folder, "*" + global::EvroTra.Materials.RhinoGoldMaterial.FileExtension).Length;
+                foreach (var copy in library.RhinoGoldMaterials.Where(m => !before.Contains(m.ID)).ToList())
+                    library.DeleteMaterial(copy.ID);
+            }));
+            Assert.Equal(new[] { "Diamond", "Gold 18K", "Gold 18K" }, names);
+            Assert.Equal(3, files);
+        }
         /// <summary>The Sel* tools select, and the browser panel lists, the objects of one plug-in type: neither another plug-in object nor plain geometry.</summary>
         [Fact]
         public void The_content_manager_finds_the_objects_of_the_asked_type()

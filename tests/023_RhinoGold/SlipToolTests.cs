@@ -95,6 +95,32 @@ namespace Tests.RhinoGold
             Assert.True(hiddenOpen);
             Assert.True(shownAfter);
         }
+
+        /// <summary>The meshes of a flat 3.5 mm round gem and of a 5 mm one tilted 30 degrees, previewed and accepted: gems of 3.5 and 5 mm in their place.</summary>
+        [Fact]
+        public void Gem_recognition_makes_gems_of_the_recognized_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl>(() => new global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl());
+            double[] sizes = null;
+            Point3d[] places = null;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var tilted = Kernel.LibraryGemTemplates.GetGem(string.Empty, 5).GemMesh;
+                    tilted.Transform(Transform.Rotation(Math.PI / 6, Vector3d.XAxis, Point3d.Origin) * Transform.Translation(10, 0, 0));
+                    Doc.Objects.Select(Doc.Objects.AddMesh(Kernel.LibraryGemTemplates.GetGem(string.Empty, 3.5).GemMesh));
+                    Doc.Objects.Select(Doc.Objects.AddMesh(tilted));
+                }), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<System.Windows.Forms.Button>(c, "_btnPreview").PerformClick();
+                    PanelInput.Until(() => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker").IsBusy);
+                }), tool.Accept, new Action(() =>
+                {
+                    sizes = Added<GemObject>().SelectMany(g => new[] { g.Gem.GemSizes.XGirdle, g.Gem.GemSizes.YGirdle }).Select(s => Math.Round(s, 2)).ToArray();
+                    places = Added<GemObject>().Select(g => g.Gem.Plane.Origin).Select(p => new Point3d(Math.Round(p.X, 3), Math.Round(p.Y, 3), Math.Round(p.Z, 3))).ToArray();
+                }));
+            Assert.Equal(new[] { 3.5, 3.5, 5, 5 }, sizes);
+            Assert.Equal(new[] { new Point3d(0, 0, 0), new Point3d(10, 0, 0) }, places);
+        }
         /// <summary>A selected round gem of 2 mm from the gem library, on the world XY plane.</summary>
         static Action SelectedGem => () =>
         {

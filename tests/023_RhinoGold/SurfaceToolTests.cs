@@ -153,6 +153,29 @@ namespace Tests.RhinoGold
             Assert.All(tiles, t => Assert.Equal(new Vector3d(5, 5, 1), new Vector3d(Round(new Point3d(t.Diagonal)))));
         }
 
+        /// <summary>The panel's shown counts (U 10, V 10) previewed as they are: a 1 x 1 tile in each of the 10 x 10 cells.</summary>
+        [Fact]
+        public void Dynamic_tiling_with_the_panel_s_shown_counts_gives_10_by_10_tiles()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.DynamicTiling.DynamicTilingControl>(
+                () => new global::RhinoGold.Comandos.Transform.DynamicTiling.DynamicTilingControl());
+            Guid surface = Guid.Empty, box = Guid.Empty;
+            BoundingBox[] tiles = null;
+            RhinoGoldHost.InHost(
+                new Action(() =>
+                {
+                    surface = RhinoDoc.ActiveDoc.Objects.AddBrep(Square(10, 0));
+                    box = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 2, 2, 1));
+                }),
+                tool.Open,
+                new Action(() => SelectOnly(box)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectMainGeometry"))), "sel",
+                new Action(() => SelectOnly(surface)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectSurface"))), "sel",
+                tool.Input(c => PanelInput.Run(c, "buttonPreview", "_bwWorker")), tool.Accept,
+                new Action(() => tiles = RhinoDoc.ActiveDoc.Objects.Where(o => o.Id != surface && o.Id != box).Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
+            Assert.Equal(100, tiles.Length);
+            Assert.All(tiles, t => Assert.Equal(new Vector3d(1, 1, 1), new Vector3d(Round(new Point3d(t.Diagonal)))));
+        }
+
         [Fact]
         public void Mould_split_puts_the_pieces_facing_up_and_down_in_the_top_and_bottom_groups()
         {

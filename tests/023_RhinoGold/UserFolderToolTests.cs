@@ -70,6 +70,48 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 0, 2.2, 4.4, 6.6, 8.8 }, boxes[2].Select(b => Math.Round(b.Min.X, 3)).OrderBy(x => x));
         }
 
+        /// <summary>Gems of 0.05 and 0.15 ct made by Gem Studio (nothing selected) with the default gem material, and the host idle:
+        /// the browser panel lists them under that material, one node per size.</summary>
+        [Fact]
+        public void Browser_lists_gems_made_by_gem_studio_under_their_material_by_size()
+        {
+            var small = new ToolPanel<GemStudio>(() => new GemStudio());
+            var large = new ToolPanel<GemStudio>(() => new GemStudio());
+            string[] materials = null;
+            int[] sizes = null;
+            RhinoGoldHost.InHost(small.Open, small.Input(c => PanelInput.Field<NumericUpDown>(c, "WeightNumeric").Value = 0.05m), small.Accept, new Action(() => Doc.Objects.UnselectAll()),
+                large.Open, large.Input(c => PanelInput.Field<NumericUpDown>(c, "WeightNumeric").Value = 0.15m), large.Accept, new Action(Rhino.Runtime.HostUtils.Idle), new Action(() =>
+                {
+                    var tree = PanelInput.Field<DevComponents.AdvTree.AdvTree>(Rhino.UI.Panels.GetPanel<global::RhinoGold.UI.Panels.PanelBrowser>(Doc), "treeControl");
+                    DevComponents.AdvTree.Node gems = null;
+                    PanelInput.Until(() => (gems = tree.Nodes.Count == 0 ? null : tree.Nodes[0].Nodes.FirstOrDefault(n => (n.Tag as string) == "Gems")) != null && gems.Nodes.Count > 0);
+                    materials = gems?.Nodes.Select(n => n.Text).ToArray();
+                    sizes = gems?.Nodes.SelectMany(n => n.Nodes).Select(n => n.Nodes.Count).ToArray();
+                }));
+            Assert.Equal(new[] { EvroTra.RhinoGoldSettings.Settings.DefaultGemMaterial.Name }, materials);
+            Assert.Equal(new[] { 1, 1 }, sizes);
+        }
+
+        /// <summary>Lines 2 mm apart at one end and 4 mm at the other, the distance 0.5: the gems' girdles stay 0.5 apart.</summary>
+        [Fact]
+        public void Gems_by_two_curves_keep_the_distance_between_curves_that_part()
+        {
+            var tool = new ToolPanel<GemsBy2Curves>(() => new GemsBy2Curves());
+            GemObject[] gems = null;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    Doc.Objects.Select(Doc.Objects.AddLine(new Point3d(0, 0, 0), new Point3d(10, 0, 0)));
+                    Doc.Objects.Select(Doc.Objects.AddLine(new Point3d(0, 2, 0), new Point3d(10, 4, 0)));
+                }), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<NumericUpDown>(c, "DistanceUpDown").Value = 0.5m;
+                    PanelInput.Run(c, "buttonPreview", "backgroundWorker1");
+                }), tool.Accept, new Action(() => gems = Doc.Objects.OfType<GemObject>().OrderBy(g => g.Gem.Plane.Origin.X).ToArray()));
+            Assert.True(gems.Length > 2, gems.Length.ToString());
+            var gaps = gems.Zip(gems.Skip(1), (a, b) => a.Gem.Plane.Origin.DistanceTo(b.Gem.Plane.Origin) - a.Gem.GemSizes.XGirdle / 2 - b.Gem.GemSizes.XGirdle / 2);
+            Assert.All(gaps, gap => Assert.Equal(0.5, gap, 2));
+        }
+
         [Fact]
         public void Cluster_sets_small_round_gems_about_a_selected_gem()
         {
@@ -114,6 +156,29 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 8.65, -3, 4 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
             // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and up
             Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 1 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
+        }
+
+        /// <summary>A 5 mm gem, the basket 1 high and 0.5 from the girdle: its band round the girdle's outline, 0.5 to 1.5 below it.</summary>
+        [Fact]
+        public void Basket_band_lies_its_distance_below_the_girdle()
+        {
+            var basket = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl());
+            BoundingBox band = BoundingBox.Empty;
+            using (new DialogAnswers("OK", "OK", "OK", "OK"))
+                RhinoGoldHost.InHost(new Action(() =>
+                    {
+                        var gem = new GemObject(EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 5));
+                        Doc.Objects.AddRhinoObject(gem);
+                        gem.Select(true);
+                    }), basket.Open, basket.Input(c =>
+                    {
+                        PanelInput.Field<NumericUpDown>(c, "copiesInUNumeric").Value = 8;
+                        PanelInput.Field<NumericUpDown>(c, "copiesInVNumeric").Value = 1;
+                        PanelInput.Field<NumericUpDown>(c, "heightBox").Value = 1;
+                        PanelInput.Field<NumericUpDown>(c, "distanceToGirdleNumeric").Value = 0.5m;
+                    }), basket.Accept, Until<BasketObject>(),
+                    new Action(() => band = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts[0].GetBoundingBox(true)));
+            Assert.Equal(new[] { -2.5, -2.5, -1.5, 2.5, 2.5, -0.5 }, new[] { band.Min.X, band.Min.Y, band.Min.Z, band.Max.X, band.Max.Y, band.Max.Z }.Select(v => Math.Round(v, 2)));
         }
     }
 

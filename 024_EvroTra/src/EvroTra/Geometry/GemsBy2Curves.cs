@@ -8,7 +8,7 @@ namespace EvroTra.Geometry
 {
     /// <summary>
     /// Fills the gap between two curves with gems: walking along the first curve, each gem's girdle is the
-    /// distance to the second curve there, centred between them, and the next gem starts Distance after it.
+    /// distance to the second curve there, centred between them, and the next gem's girdle lies Distance from its girdle.
     /// </summary>
     public class GemsBy2Curves : IDisposable
     {
@@ -40,23 +40,25 @@ namespace EvroTra.Geometry
                 double length = c1.GetLength();
                 ProgresMaxValue = (int)Math.Ceiling(length);
                 ProgressChangedMaxValue?.Invoke(this, EventArgs.Empty);
-                double at = 0;
+                double at = 0, size = 0, lastSize = 0;
+                Point3d last = Point3d.Unset;
                 while (at < length && !IsCancellingPending)
                 {
-                    double t, s;
-                    if (!c1.LengthParameter(at, out t)) break;
-                    Point3d a = c1.PointAt(t);
-                    if (!c2.ClosestPoint(a, out s)) break;
-                    Point3d b = c2.PointAt(s);
-                    double size = a.DistanceTo(b);
-                    if (size < RhinoMath.SqrtEpsilon) break;
-                    // The gem's centre lies half a gem further along the curve.
-                    if (at + size / 2 > length) break;
-                    c1.LengthParameter(at + size / 2, out t);
-                    a = c1.PointAt(t);
-                    c2.ClosestPoint(a, out s);
-                    b = c2.PointAt(s);
-                    Gem gem = Kernel.LibraryGemTemplates?.GetGem(string.Empty, a.DistanceTo(b));
+                    // The gem's centre lies between the curves, its size the gap there, where its girdle is Distance
+                    // from the last gem's (the first gem's edge at the curve's start): a few steps along the curve settle it.
+                    double t = 0, s;
+                    Point3d a = Point3d.Unset, b = Point3d.Unset;
+                    for (int i = 0; i < 20; i++)
+                    {
+                        if (!c1.LengthParameter(at, out t)) break;
+                        a = c1.PointAt(t);
+                        if (!c2.ClosestPoint(a, out s)) break;
+                        b = c2.PointAt(s);
+                        size = a.DistanceTo(b);
+                        at -= last.IsValid ? (a + (b - a) * 0.5).DistanceTo(last) - (lastSize + size) / 2 - p.Distance : at - size / 2;
+                    }
+                    if (!a.IsValid || !b.IsValid || size < RhinoMath.SqrtEpsilon || at > length) break;
+                    Gem gem = Kernel.LibraryGemTemplates?.GetGem(string.Empty, size);
                     if (gem == null) break;
                     Vector3d x = c1.TangentAt(t);
                     Vector3d y = b - a;
@@ -64,6 +66,8 @@ namespace EvroTra.Geometry
                     if (p.FlipStones) plane.Flip();
                     gem.TransformGem(Transform.PlaneToPlane(Plane.WorldXY, plane));
                     Gems.Add(gem);
+                    last = a + y * 0.5;
+                    lastSize = size;
                     at += size + p.Distance;
                     ProgresValue = Math.Min(ProgresMaxValue, (int)at);
                     ProgressChanged?.Invoke(this, EventArgs.Empty);

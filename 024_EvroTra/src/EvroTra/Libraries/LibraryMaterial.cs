@@ -141,6 +141,7 @@ namespace EvroTra.Libraries
             if (!addIfMissing) return -1;
             var rhinoMaterial = material.CreateMaterial();
             rhinoMaterial.Name = material.ID.ToString();
+            rhinoMaterial.SetUserString(Utility.GoldSchema.MaterialId, material.ID.ToString());
             return doc.Materials.Add(rhinoMaterial);
         }
 

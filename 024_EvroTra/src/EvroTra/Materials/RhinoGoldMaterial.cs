@@ -37,6 +37,8 @@ namespace EvroTra.Materials
             var copy = material.Duplicate();
             foreach (var property in typeof(RhinoGoldMaterial).GetProperties())
                 if (property.CanWrite) property.SetValue(this, property.GetValue(copy));
+            ID = material.ID;
+            FilePath = material.FilePath;
         }
 
         /// <summary>Reads a material file written by <see cref="Save()"/>.</summary>
@@ -158,9 +160,12 @@ namespace EvroTra.Materials
             return new Material { Name = Name, DiffuseColor = Diffuse, Transparency = Transparency, Shine = Shine };
         }
 
+        /// <summary>A new material like this one: its own id and its own file in the material folder.</summary>
         public RhinoGoldMaterial Duplicate()
         {
             var copy = (RhinoGoldMaterial)MemberwiseClone();
+            copy.ID = Guid.NewGuid();
+            copy.FilePath = Path.Combine(RhinoGoldSettings.Settings.FolderMaterials, copy.ID + FileExtension);
             copy.Family = new List<string>(Family);
             copy.TextureBitmap = TextureBitmap?.Duplicate();
             copy.TextureBump = TextureBump?.Duplicate();

@@ -54,6 +54,8 @@ namespace EvroTra.Geometry.Basket
                             Parts.Add(copy);
                         }
             }
+            // The basket hangs ZDistance below the girdle (the main curve).
+            foreach (var part in Parts) part.Translate(plane.ZAxis * -p.ZDistance);
             if (Parts.Count == 0) return false;
 
             if (mode == ComputeMode.FinalOBJ)

@@ -45,6 +45,13 @@ namespace EvroTra.Geometry.Gems.Recognition
             recognizer.Compute();
             GemInfo = recognizer.GemInfo;
             Error = GemInfo?.BaseCurve == null ? RecognitionError.NoOutline : RecognitionError.None;
+            if (Error != RecognitionError.None) return;
+            // The girdle's widths are the outline's along the gem plane's axes, and the gem's plane lies at its centre.
+            var plane = GemInfo.Plane;
+            var box = GemInfo.BaseCurve.GetBoundingBox(plane);
+            GemInfo.Sizes = new GemSize { XGirdle = box.Diagonal.X, YGirdle = box.Diagonal.Y };
+            plane.Origin = plane.PointAt(box.Center.X, box.Center.Y, box.Center.Z);
+            GemInfo.Plane = plane;
         }
     }
 }
