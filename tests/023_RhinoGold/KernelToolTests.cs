@@ -60,12 +60,18 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge>(() => new global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge());
             BoundingBox[] parts = null;
+            int shown = 0;
             RhinoGoldHost.InHost(
                 AddSelected(new Box(Plane.WorldXY, new Interval(-10, 10), new Interval(-3, 3), new Interval(0, 4)).ToBrep()),
                 tool.Open, tool.Accept,
-                new Action(() => parts = Added(ObjectType.Brep)));
-            // The knuckle's diameter is 1.2 times the band's 20 by 4 section through its middle.
+                new Action(() =>
+                {
+                    parts = Added(ObjectType.Brep);
+                    shown = Doc.Objects.Count(o => o is global::Icons.ChannelBandObject && o.Visible);
+                }));
+            // The knuckle's diameter is 1.2 times the band's 20 by 4 section through its middle; the three parts are shown.
             Assert.Equal(3, parts.Length);
+            Assert.Equal(3, shown);
             Assert.Contains(parts, b => Math.Abs(b.Diagonal.X - 1.2 * Math.Sqrt(20 * 20 + 4 * 4)) < 1e-3);
         }
 

@@ -98,6 +98,25 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 9.0, 9.0, 10.4, 10.0 }, added.Select(o => Math.Round(Box(o).Max.X, 3)));
         }
 
+        /// <summary>A gauge of diameter 18 edited to 19, then to 20: the second edit shows 19; one gauge and its one cylinder, of radius 10, shown.</summary>
+        [Fact]
+        public void RingSizeCreator_edited_twice_keeps_one_cylinder()
+        {
+            var gauge = new ToolPanel<UserControlRingSizeCreator>(() => new UserControlRingSizeCreator());
+            var edit = ToolPanel<UserControlRingSizeCreator>.EditOf<global::EvroTra.Objects.GaugeObject>(ids => new UserControlRingSizeCreator());
+            decimal shown = 0;
+            string[] added = null;
+            RhinoGoldHost.InHost(gauge.Open, gauge.Input(c => PanelInput.Diameter(c, 18)), gauge.Accept,
+                edit.Open, edit.Input(c => PanelInput.Diameter(c, 19)), edit.Accept, edit.Open, edit.Input(c =>
+                {
+                    shown = PanelInput.Find<NumericUpDown>(c, "numUpDiameter").Value;
+                    PanelInput.Diameter(c, 20);
+                }), edit.Accept, new Action(() => added = Doc.Objects.Select(o => (o is global::EvroTra.Objects.GaugeObject g ? "Gauge of " + Doc.Objects.Find(g.CylinderID)?.ObjectType
+                    : o.ObjectType.ToString()) + ":" + o.Visible + ":" + Math.Round(Box(o).Max.X, 3)).ToArray()));
+            Assert.Equal(19, shown);
+            Assert.Equal(new[] { "Brep:True:10", "Gauge of Brep:True:10" }, added);
+        }
+
         /// <summary>Save of the region shown (the first, Europe): its sizes file in the user folder written again.</summary>
         [Fact]
         public void CreateCustomSizes_Save_writes_the_sizes_file_of_the_region()

@@ -67,6 +67,31 @@ namespace Tests.RhinoGold
             Assert.Equal(9, beads);
         }
 
+        /// <summary>Two circles, two millgrain rows, edited together with beads of 0.8: each row keeps its own circle, its beads
+        /// the only beads on it (none left over, none stray), all visible.</summary>
+        [Fact]
+        public void Millgrain_edit_of_two_rows_sets_new_beads_on_each_row_s_own_circle()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>(() => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl());
+            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>.EditOf<MillGrainObject>(ids => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl(ids));
+            Func<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl, bool> done = c => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "bw").IsBusy;
+            string[] rows = null;
+            int beads = 0, rowBeads = 0;
+            RhinoGoldHost.InHost(SelectedCircle, new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(new Point3d(20, 0, 0), 5).ToNurbsCurve()))),
+                tool.Open, Until(() => done(tool.Control)), tool.Accept, edit.Open, Until(() => done(edit.Control)),
+                edit.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "nudRadius").Value = 0.8m), Until(() => done(edit.Control)), edit.Accept, new Action(() =>
+                {
+                    // each row: its beads' distances from its circle's centre and their widths, and whether all are shown
+                    var mills = Added<MillGrainObject>().OrderBy(m => m.Curve.GetBoundingBox(true).Center.X).ToArray();
+                    rows = mills.Select(m => string.Join(" ", m.MilgrainsId.Select(id => Doc.Objects.Find(id)).Select(o => o.Visible + ":" + Math.Round(o.Geometry.GetBoundingBox(true).Center
+                        .DistanceTo(m.Curve.GetBoundingBox(true).Center), 2) + ":" + Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 2)).Distinct())).ToArray();
+                    rowBeads = mills.Sum(m => m.MilgrainsId.Count);
+                    beads = Doc.Objects.Count(o => o.ObjectType == ObjectType.Brep);
+                }));
+            Assert.Equal(new[] { "True:3:1.6", "True:5:1.6" }, rows);
+            Assert.Equal(rowBeads, beads);
+        }
+
         [Fact]
         public void Bail_and_old_text_pendant_are_added()
         {
@@ -80,6 +105,95 @@ namespace Tests.RhinoGold
             }));
             Assert.Equal(1, bails);
             Assert.Equal(1, pendants);
+        }
+
+        /// <summary>A bail 5 wide with its round ring, edited to 6 wide: the editor shows 5 and the ring; one bail of 6 and one ring,
+        /// both shown.</summary>
+        [Fact]
+        public void Bail_edit_replaces_the_bail_and_its_ring_shown()
+        {
+            var bail = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>(() => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail());
+            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>.EditOf<BailBrepObject>(ids => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail(ids[0]));
+            decimal shown = 0;
+            bool ringShown = false;
+            string[] objects = null;
+            RhinoGoldHost.InHost(bail.Open, bail.Input(PanelInput.Advanced), bail.Input(c =>
+                {
+                    PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "switchRound").Value = true;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value = 5;
+                }), bail.Accept, edit.Open, edit.Input(c =>
+                {
+                    shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value;
+                    ringShown = PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "switchRound").Value;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value = 6;
+                }), edit.Accept, new Action(() =>
+                {
+                    var b = Added<BailBrepObject>().Single();
+                    objects = Doc.Objects.Select(o => o.GetType().Name + ":" + o.Visible + (o == b ? ":" + b.Parameters.Width : o.Id == b.Parameters.RoundBailId ? ":ring" : "")).ToArray();
+                }));
+            Assert.Equal(5, shown);
+            Assert.True(ringShown);
+            Assert.Equal(new[] { "BrepObject:True:ring", "BailBrepObject:True:6" }, objects);
+        }
+
+        /// <summary>A channel 1.5 thick along a 20 mm line, edited to 2: the editor shows 1.5; the one channel, 2 thick, shown, and
+        /// nothing left hidden.</summary>
+        [Fact]
+        public void Channel_edit_replaces_the_channel()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>.EditOf<ChannelObject>(ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            decimal shown = 0;
+            int hidden = 0;
+            string[] channels = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m), tool.Accept, edit.Open, edit.Input(c =>
+                {
+                    shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 2;
+                }), edit.Accept, new Action(() =>
+                {
+                    channels = Added<ChannelObject>().Select(o => o.Visible + ":" + o.Channel.ChannelSection.Thickness).ToArray();
+                    hidden = Doc.Objects.Count(o => !o.Visible);
+                }));
+            Assert.Equal(1.5m, shown);
+            Assert.Equal(new[] { "True:2" }, channels);
+            Assert.Equal(0, hidden);
+        }
+
+        /// <summary>Each jewellery object alone selected, edited as the Edit command does once its own check has passed
+        /// (ContentManager.EditSelectedObjects): it reaches RunEditor, whose licence check refuses it once, with the type of its
+        /// editor's case in RunEditor's switch (the type the object reports).</summary>
+        [Fact]
+        public void Edit_of_each_jewellery_object_reaches_the_check_of_its_editor()
+        {
+            var editors = new[] { RhinoGoldObjectTypes.BezelStudio, RhinoGoldObjectTypes.HeadStudioElement, RhinoGoldObjectTypes.CutterStudio, RhinoGoldObjectTypes.SizeCreator,
+                RhinoGoldObjectTypes.HingeAndFrench, RhinoGoldObjectTypes.RhinoGoldObjectType_CuttersInLine, RhinoGoldObjectTypes.GemStudio, RhinoGoldObjectTypes.SignetRing,
+                RhinoGoldObjectTypes.RingWizard, RhinoGoldObjectTypes.MainSupport, RhinoGoldObjectTypes.Band, RhinoGoldObjectTypes.CathedralRing };
+            var refused = new System.Collections.Generic.List<int>();
+            var types = new System.Collections.Generic.List<RhinoGoldObjectTypes>();
+            using (var answers = new DialogAnswers(editors.Select(e => "OK").ToArray()))
+                RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var brep = new Box(new BoundingBox(0, 0, 0, 1, 1, 1)).ToBrep();
+                    var mesh = Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 1, 1, 1), 1, 1, 1);
+                    foreach (var o in new RhinoObject[] { new BezelObject(), new HeadObject(), new CutterObject(), new GaugeObject(), new global::Icons.ChannelBandObject(),
+                        new CutterInLineObject(), new GemObject(), new SignetRingObject(), new RingWizardObject(), new global::EvroTra.Objects.Support.DirectSupportObject(),
+                        new BandObject(), new CathedralObject() })
+                    {
+                        if (o is BrepObject b) Doc.Objects.AddRhinoObject(b, brep);
+                        else if (o is MeshObject m) Doc.Objects.AddRhinoObject(m, mesh);
+                        else Doc.Objects.AddRhinoObject((CurveObject)o, new Circle(5).ToNurbsCurve());
+                        Doc.Objects.UnselectAll();
+                        Doc.Objects.Select(o.Id);
+                        int left = answers.Left;
+                        global::RhinoGold.RhinoGoldSystem.Content.ContentManager.EditSelectedObjects();
+                        refused.Add(left - answers.Left);
+                        types.Add((o as IRhinoGoldObject)?.GetRGType() ?? RhinoGoldObjectTypes.None);
+                    }
+                }));
+            Assert.Equal(editors.Select(e => 1), refused);
+            Assert.Equal(editors, types.ToArray());
         }
 
         [Fact]

@@ -25,6 +25,16 @@ namespace Tests.RhinoGold
             this.create = create;
         }
 
+        /// <summary>An editor opened as <c>CommandManager.RunEditor</c> adds it once its check has passed, for the document's
+        /// objects of type O, selected again as <c>ContentManager.EditObjects</c> leaves them: its control made from their ids.</summary>
+        public static ToolPanel<T> EditOf<O>(Func<System.Collections.Generic.List<Guid>, T> create) where O : Rhino.DocObjects.RhinoObject => new ToolPanel<T>(() =>
+        {
+            var ids = RhinoDoc.ActiveDoc.Objects.GetObjectList(typeof(O)).Select(o => o.Id).ToList();
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.Select(ids);
+            return create(ids);
+        });
+
         /// <summary>The tool's control, once opened.</summary>
         public T Control { get; private set; }
 

@@ -115,6 +115,25 @@ namespace Tests.RhinoGold
             // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and up
             Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 1 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
         }
+
+        /// <summary>A patterned ring of 7 copies round, edited to 9: the editor shows 7; one ring of 9, shown.</summary>
+        [Fact]
+        public void Patterned_ring_edit_replaces_the_ring()
+        {
+            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>.EditOf<PatternedRingObject>(ids => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            decimal shown = 0;
+            string[] rings = null;
+            RhinoGoldHost.InHost(ring.Open, ring.Input(c => PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 7), ring.Accept, Until<PatternedRingObject>(),
+                edit.Open, edit.Input(c =>
+                {
+                    shown = PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value;
+                    PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 9;
+                }), edit.Accept, new Action(() => PanelInput.Until(() => edit.Control.Parent == null)),
+                new Action(() => rings = Doc.Objects.Select(o => o.GetType().Name + ":" + o.Visible + ":" + (o as PatternedRingObject)?.Parameters.CopiesX).ToArray()));
+            Assert.Equal(7, shown);
+            Assert.Equal(new[] { "PatternedRingObject:True:9" }, rings);
+        }
     }
 
     /// <summary>The 3D printing tools, with the installed user folder's printer.</summary>

@@ -95,7 +95,7 @@ namespace Icons
 
         public RhinoGoldObjectTypes GetRGType()
         {
-            return RhinoGoldObjectTypes.Hinge;
+            return RhinoGoldObjectTypes.HingeAndFrench;
         }
 
         public BasePreset ComputePreset()

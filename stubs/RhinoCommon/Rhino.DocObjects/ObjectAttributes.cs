@@ -12,8 +12,22 @@ namespace Rhino.DocObjects
         public Guid ObjectId { get; set; }
         public string Name { get; set; } = string.Empty;
         public int LayerIndex { get; set; }
-        public ObjectMode Mode { get; set; }
-        public bool Visible { get; set; } = true;
+        ObjectMode m_mode;
+        bool m_visible = true;
+
+        /// <summary>As in the host, a hidden mode makes the attributes not visible, and any other mode visible.</summary>
+        public ObjectMode Mode
+        {
+            get { return m_mode; }
+            set { m_mode = value; m_visible = value != ObjectMode.Hidden; }
+        }
+
+        /// <summary>As in the host, making hidden attributes visible sets their mode back to normal.</summary>
+        public bool Visible
+        {
+            get { return m_visible; }
+            set { m_visible = value; if (value && m_mode == ObjectMode.Hidden) m_mode = ObjectMode.Normal; }
+        }
         public Color ObjectColor { get; set; } = Color.Black;
         public ObjectColorSource ColorSource { get; set; }
         public int MaterialIndex { get; set; } = -1;

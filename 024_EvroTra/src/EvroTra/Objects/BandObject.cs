@@ -8,7 +8,7 @@ using EvroTra.Geometry.Band;
 namespace EvroTra.Objects
 {
     /// <summary>A custom object holding one half of a channel band, its parameters and the ids of its gems.</summary>
-    public class BandObject : CustomBrepObject, ISave
+    public class BandObject : CustomBrepObject, ISave, IRhinoGoldObject
     {
         const string SaveTypeKey = "RhinoGoldSaveType";
         const string SaveType = "RhinoGold::BandObjectSave";
@@ -56,5 +56,9 @@ namespace EvroTra.Objects
         {
             return plural ? "Bands" : "Band";
         }
+
+        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.Band;
+
+        public Presets.BasePreset ComputePreset() => new Presets.BandPreset(string.Empty, string.Empty, null, Parameters);
     }
 }

@@ -355,7 +355,7 @@ namespace EvroTra.Objects
 
         public RhinoGoldObjectTypes GetRGType()
         {
-            return RhinoGoldObjectTypes.Bezel;
+            return RhinoGoldObjectTypes.BezelStudio;
         }
 
         public BasePreset ComputePreset()

@@ -11,7 +11,7 @@ namespace EvroTra.Objects
     /// A custom object holding a cathedral ring: its parameters, its gem (the mother), the ring size it was
     /// made for (region and size names) and the ids of the objects made with it.
     /// </summary>
-    public class CathedralObject : CustomBrepObject, ISave
+    public class CathedralObject : CustomBrepObject, ISave, IRhinoGoldObject
     {
         const string SaveTypeKey = "RhinoGoldSaveType";
         const string SaveType = "RhinoGold::CathechdralObjectSave";
@@ -73,5 +73,9 @@ namespace EvroTra.Objects
         {
             return plural ? "Cathedral rings" : "Cathedral ring";
         }
+
+        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.CathedralRing;
+
+        public Presets.BasePreset ComputePreset() => new Presets.CathedralPreset(string.Empty, string.Empty, null, Parameters, null);
     }
 }

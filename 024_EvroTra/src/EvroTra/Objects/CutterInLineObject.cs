@@ -34,7 +34,7 @@ namespace EvroTra.Objects
         public CutterInLineTransversalParameters ParamTrans { get; private set; }
         public List<Guid> Gems { get; private set; }
 
-        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.CuttersInLine;
+        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.RhinoGoldObjectType_CuttersInLine;
 
         public Presets.BasePreset ComputePreset() => null;
 

@@ -95,7 +95,7 @@ namespace EvroTra.Objects
 
         public RhinoGoldObjectTypes GetRGType()
         {
-            return RhinoGoldObjectTypes.Cutter;
+            return RhinoGoldObjectTypes.CutterStudio;
         }
 
         public BasePreset ComputePreset()

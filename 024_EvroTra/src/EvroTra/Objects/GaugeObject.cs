@@ -72,7 +72,7 @@ namespace EvroTra.Objects
 
         public EvroTra.Objects.RhinoGoldObjectTypes GetRGType()
         {
-            return EvroTra.Objects.RhinoGoldObjectTypes.Gauge;
+            return EvroTra.Objects.RhinoGoldObjectTypes.SizeCreator;
         }
 
         public EvroTra.Presets.BasePreset ComputePreset()

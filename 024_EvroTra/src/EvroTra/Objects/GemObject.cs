@@ -6,7 +6,7 @@ using Rhino.Geometry;
 namespace EvroTra.Objects
 {
     /// <summary>A gem in the document: a mesh object that knows its gem (cut, measures and plane).</summary>
-    public class GemObject : CustomMeshObject, IGem
+    public class GemObject : CustomMeshObject, IGem, IRhinoGoldObject
     {
         public GemObject() { }
 
@@ -124,5 +124,11 @@ namespace EvroTra.Objects
             if (dict.TryGetDouble("ZPavillion", out v)) sizes.ZPavillion = v;
             return new GemObject(new Gem((Plane)plane, template, sizes));
         }
+
+        /// <summary>Edited with the gem studio.</summary>
+        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.GemStudio;
+
+        /// <summary>A gem has no preset of its own (presets skip gems).</summary>
+        public Presets.BasePreset ComputePreset() => null;
     }
 }

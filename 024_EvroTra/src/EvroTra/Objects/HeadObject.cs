@@ -114,7 +114,7 @@ namespace EvroTra.Objects
 
         public RhinoGoldObjectTypes GetRGType()
         {
-            return RhinoGoldObjectTypes.Head;
+            return RhinoGoldObjectTypes.HeadStudioElement;
         }
 
         public BasePreset ComputePreset()

@@ -7,7 +7,7 @@ using EvroTra.Geometry;
 namespace EvroTra.Objects
 {
     /// <summary>A custom object holding a ring made with the ring wizard: its parameters, the ring region and size, and the plane it was placed on.</summary>
-    public class RingWizardObject : CustomBrepObject, ISave, IRing
+    public class RingWizardObject : CustomBrepObject, ISave, IRing, IRhinoGoldObject
     {
         const string ParametersKey = "RingWizardParameters";
         const string RegionKey = "RingWizardRegion";
@@ -81,5 +81,10 @@ namespace EvroTra.Objects
         {
             return plural ? "Wizard rings" : "Wizard ring";
         }
+
+        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.RingWizard;
+
+        /// <summary>The wizard's ring keeps no preset parameters (its preset holds the profiles it was chosen from).</summary>
+        public Presets.BasePreset ComputePreset() => null;
     }
 }

@@ -7,7 +7,7 @@ using EvroTra.Geometry;
 namespace EvroTra.Objects
 {
     /// <summary>A custom object holding a signet ring and the parameters it was built from (its origin plane among them).</summary>
-    public class SignetRingObject : CustomBrepObject, ISave, IRing
+    public class SignetRingObject : CustomBrepObject, ISave, IRing, IRhinoGoldObject
     {
         const string ParametersKey = "SignetRingParameters";
 
@@ -59,5 +59,9 @@ namespace EvroTra.Objects
         {
             return plural ? "Signet rings" : "Signet ring";
         }
+
+        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.SignetRing;
+
+        public Presets.BasePreset ComputePreset() => new Presets.SignetRingPreset(string.Empty, string.Empty, null, Parameters);
     }
 }

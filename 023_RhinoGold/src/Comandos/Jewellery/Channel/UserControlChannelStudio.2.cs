@@ -248,8 +248,6 @@ namespace RhinoGold.Comandos.Jewellery.Channel
                 }
             }
 
-            RhinoDoc.ActiveDoc.Objects.Delete(channelId, true);
-
             var attSrf = new ObjectAttributes();
             attSrf.MaterialSource = ObjectMaterialSource.MaterialFromObject;
             attSrf.MaterialIndex = materialIndex;

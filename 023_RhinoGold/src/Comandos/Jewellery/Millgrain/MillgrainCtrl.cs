@@ -463,13 +463,15 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain
 
                 for (var i = 1; i < _ids.Count; i++)
                 {
-                    var milgrainObject2 = RhinoDoc.ActiveDoc.Objects.Find(_ids[0]);
+                    var milgrainObject2 = RhinoDoc.ActiveDoc.Objects.Find(_ids[i]);
 
                     if (!(milgrainObject2 is MillGrainObject))
                         continue;
 
-                    var m2 = milgrainObject as MillGrainObject;
+                    var m2 = milgrainObject2 as MillGrainObject;
                     cCurves.Add(m2.Curve);
+                    editObjectsID.Add(m2.GetMotherID());
+                    millgrainsID.AddRange(m2.MilgrainsId);
                 }
 
                 // Existing beads are hidden so only the preview shows while editing.

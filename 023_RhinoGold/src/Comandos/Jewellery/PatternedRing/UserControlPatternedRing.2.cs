@@ -440,7 +440,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
 
         public override void KillControl(bool addToDoc = true)
         {
-            // The ring being edited is made visible again before it is either removed or restored
+            // The ring being edited is made visible again before it is either replaced or restored
             // below.
             if (uniqueId != Guid.Empty)
             {
@@ -454,11 +454,9 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             if (uniqueId != Guid.Empty)
             {
                 var patternedRing = Rhino.RhinoDoc.ActiveDoc.Objects.Find(uniqueId) as PatternedRingObject;
-                // When adding to the document, the old ring is deleted because the background
-                // computation produces its replacement. On cancel it is only made visible again.
-                if (addToDoc)
-                    patternedRing?.Delete();
-                else
+                // When adding to the document, the background computation replaces the old ring
+                // with its result. On cancel it is only made visible again.
+                if (!addToDoc)
                     patternedRing?.SetVisibility(true);
             }
             if (addToDoc)

@@ -128,6 +128,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSizeCreator
 					{
 						// Replaces the object
 						Rhino.RhinoDoc.ActiveDoc.Objects.Replace(_guidGaugeBrep, _gauge.BrepCylinder);
+						id = _guidGaugeBrep;
 					}
 					else // If is null
 					{

@@ -3,7 +3,7 @@ using Rhino.Geometry;
 namespace EvroTra.Objects.Support
 {
     /// <summary>A straight support standing on the platform, from its base point straight up to the point it holds.</summary>
-    public class DirectSupportObject : SupportObject, ISupportHeight
+    public class DirectSupportObject : SupportObject, ISupportHeight, IRhinoGoldObject
     {
         protected bool roundedEnds;
 
@@ -40,5 +40,11 @@ namespace EvroTra.Objects.Support
             if (!axis.Unitize()) axis = Vector3d.ZAxis;
             positionTop = position + axis * height;
         }
+
+        /// <summary>Edited with the main support tool.</summary>
+        public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.MainSupport;
+
+        /// <summary>A support has no preset kind.</summary>
+        public Presets.BasePreset ComputePreset() => null;
     }
 }
