@@ -278,7 +278,7 @@ namespace Tests.EvroTraKernel
                 Assert.Equal(4, loaded.Bezel.Cutters.Num);
                 Assert.Equal(0.3, loaded.Bezel.Cutters.Heigth);
                 Assert.Equal("Square", loaded.Bezel.Cutters.Shape.Name);
-                Assert.Equal(RhinoGoldObjectTypes.Bezel, loaded.GetRGType());
+                Assert.Equal(RhinoGoldObjectTypes.BezelStudio, loaded.GetRGType());
             }
         }
 
