@@ -180,6 +180,25 @@ namespace Tests.RhinoGold
                     new Action(() => band = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts[0].GetBoundingBox(true)));
             Assert.Equal(new[] { -2.5, -2.5, -1.5, 2.5, 2.5, -0.5 }, new[] { band.Min.X, band.Min.Y, band.Min.Z, band.Max.X, band.Max.Y, band.Max.Z }.Select(v => Math.Round(v, 2)));
         }
+
+        /// <summary>A patterned ring of 7 copies round, edited to 9: the editor shows 7; one ring of 9, shown.</summary>
+        [Fact]
+        public void Patterned_ring_edit_replaces_the_ring()
+        {
+            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>.EditOf<PatternedRingObject>(ids => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            decimal shown = 0;
+            string[] rings = null;
+            RhinoGoldHost.InHost(ring.Open, ring.Input(c => PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 7), ring.Accept, Until<PatternedRingObject>(),
+                edit.Open, edit.Input(c =>
+                {
+                    shown = PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value;
+                    PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 9;
+                }), edit.Accept, new Action(() => PanelInput.Until(() => edit.Control.Parent == null)),
+                new Action(() => rings = Doc.Objects.Select(o => o.GetType().Name + ":" + o.Visible + ":" + (o as PatternedRingObject)?.Parameters.CopiesX).ToArray()));
+            Assert.Equal(7, shown);
+            Assert.Equal(new[] { "PatternedRingObject:True:9" }, rings);
+        }
     }
 
     /// <summary>The 3D printing tools, with the installed user folder's printer.</summary>
