@@ -97,6 +97,49 @@ namespace Tests.RhinoGold
             });
         }
 
+        /// <summary>Its height typed 2.4 in the bezel's editor: the editor opened again on the bezel shows 2.4, and the bezel is replaced, shown.</summary>
+        [Fact]
+        public void Bezel_editor_shows_the_height_typed_in_the_last_edit()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio>(() => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio());
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio> editor = ids => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio();
+            decimal shown = 0;
+            RhinoObject[] bezels = null;
+            RhinoGoldHost.InHost(Gem(0), tool.Open, tool.Accept, SelectOnly(o => o is BezelObject), tool.EditSelected(editor),
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "HeightNumeric").Value = 2.4m), tool.Accept, SelectOnly(o => o is BezelObject), tool.EditSelected(editor),
+                tool.Input(c => shown = PanelInput.Field<NumericUpDown>(c, "HeightNumeric").Value), tool.Accept, new Action(() => bezels = Doc.Objects.OfType<BezelObject>().ToArray()));
+            Assert.Equal(2.4m, Math.Round(shown, 3));
+            Assert.True(Assert.Single(bezels).Visible);
+        }
+
+        /// <summary>A pave made from three gems on a plate, then edited (gap 0.3): its editor holds the pave's three nodes, and the pave is replaced with its three gems, all shown.</summary>
+        [Fact]
+        public void Pave_editor_holds_the_paves_nodes_and_replaces_it_with_its_gems_shown()
+        {
+            Guid plate = Guid.Empty;
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl>(() =>
+                new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl(Doc.Objects.OfType<GemObject>().Select(g => g.Id).ToList(), plate));
+            int nodes = -1;
+            RhinoObject[] paves = null, gems = null;
+            RhinoGoldHost.InHost(Gem(0), Gem(10), Gem(20),
+                new Action(() => plate = Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(30, -10, 0), new Point3d(30, 10, 0), new Point3d(-10, 10, 0), 0.001))),
+                tool.Open, tool.Accept, SelectOnly(o => o is PaveObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl(ids[0])),
+                tool.Input(c =>
+                {
+                    nodes = PanelInput.Field<global::EvroTra.Geometry.Pave.AdvancedPave>(c, "advancedPave").Nodes.Count;
+                    PanelInput.Field<NumericUpDown>(c, "gapInput").Value = 0.3m;
+                }), tool.Accept, new Action(() =>
+                {
+                    paves = Doc.Objects.OfType<PaveObject>().ToArray();
+                    gems = Doc.Objects.OfType<GemObject>().ToArray();
+                }));
+            Assert.Equal(3, nodes);
+            var pave = Assert.Single(paves.Cast<PaveObject>());
+            Assert.Equal(new[] { 3, 0.3 }, new[] { pave.Nodes.Count, pave.Gap });
+            Assert.Equal(3, gems.Length);
+            Assert.All(paves.Concat(gems), o => Assert.True(o.Visible));
+        }
+
         [Fact]
         public void Prongs_in_line_on_three_gems_adds_a_prong_between_each_two_and_at_both_ends()
         {

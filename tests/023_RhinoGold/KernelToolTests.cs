@@ -55,6 +55,35 @@ namespace Tests.RhinoGold
             Assert.All(caps, c => Assert.Equal(3, c.Diagonal.Z, 2));
         }
 
+        /// <summary>A cap made 1.75 high, selected and edited: the editor shows 1.75, and 2 typed replaces the cap with one 2 high, shown.</summary>
+        [Fact]
+        public void Dynamic_cap_editor_shows_the_caps_height_and_replaces_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap>(() => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap());
+            decimal shown = 0;
+            global::EvroTra.Objects.DynamicCapObject[] caps = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Circle(5).ToNurbsCurve()), tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "HeightUpDown").Value = 1.75m), tool.Accept,
+                Select<global::EvroTra.Objects.DynamicCapObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap(ids.Select(Doc.Objects.Find).OfType<global::EvroTra.Objects.DynamicCapObject>().ToList())),
+                tool.Input(c =>
+                {
+                    shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "HeightUpDown").Value;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "HeightUpDown").Value = 2;
+                }), tool.Accept,
+                new Action(() => caps = Doc.Objects.OfType<global::EvroTra.Objects.DynamicCapObject>().ToArray()));
+            Assert.Equal(1.75m, shown);
+            Assert.True(Assert.Single(caps).Visible);
+            Assert.Equal(2, caps[0].Geometry.GetBoundingBox(true).Diagonal.Z, 2);
+        }
+
+        /// <summary>Selects only the objects of the type (the tool's result), as the user does before the edit.</summary>
+        static Action Select<TObject>() => () =>
+        {
+            Doc.Objects.UnselectAll();
+            foreach (var o in Doc.Objects.OfType<TObject>().Cast<RhinoObject>().ToList())
+                Doc.Objects.Select(o.Id);
+        };
+
         [Fact]
         public void Hinge_makes_its_three_parts_with_a_knuckle_sized_by_the_band_section()
         {
@@ -138,6 +167,23 @@ namespace Tests.RhinoGold
             // The default head's four prongs and its ring, round the gem's centre.
             Assert.Equal(5, Mesh.CreateFromBrep(head)[0].DisjointMeshCount);
             Assert.Equal(new[] { 0.0, 0 }, new[] { head.GetBoundingBox(true).Center.X, head.GetBoundingBox(true).Center.Y }.Select(v => Math.Round(v, 3)));
+        }
+
+        /// <summary>A head made with 6 prongs, selected and edited: its editor shows the 6 prongs, and 5 typed replaces the head with one of 5 prongs and its ring, shown.</summary>
+        [Fact]
+        public void Head_studio_editor_shows_the_heads_prongs_and_replaces_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl>(() => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl());
+            Func<System.Windows.Forms.Control, DevComponents.Editors.IntegerInput> prongs = c => PanelInput.Field<DevComponents.Editors.IntegerInput>(PanelInput.Field<object>(c, "headStudioControl"), "prongCountInput");
+            int shown = 0;
+            global::EvroTra.Objects.HeadObject[] heads = null;
+            RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(c => { PanelInput.Advanced(c); prongs(c).Value = 6; }), tool.Accept,
+                Select<global::EvroTra.Objects.HeadObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl(ids)),
+                tool.Input(c => { shown = prongs(c).Value; prongs(c).Value = 5; }), tool.Accept,
+                new Action(() => heads = Doc.Objects.OfType<global::EvroTra.Objects.HeadObject>().ToArray()));
+            Assert.Equal(6, shown);
+            Assert.True(Assert.Single(heads).Visible);
+            Assert.Equal(6, Mesh.CreateFromBrep((Brep)heads[0].Geometry)[0].DisjointMeshCount);
         }
 
         [Fact]

@@ -98,6 +98,19 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 9.0, 9.0, 10.4, 10.0 }, added.Select(o => Math.Round(Box(o).Max.X, 3)));
         }
 
+        /// <summary>The shank with its gems switched on: the shank and the gems laid on it, which it lists.</summary>
+        [Fact]
+        public void Shank_with_gems_on_makes_the_shank_and_its_gems()
+        {
+            var shank = new ToolPanel<ShankUserControl>(() => new ShankUserControl());
+            RhinoObject[] added = null;
+            RhinoGoldHost.InHost(shank.Open, shank.Input(c => PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemsSwitch").Value = true), shank.Accept,
+                new Action(() => added = Doc.Objects.ToArray()));
+            var gems = added.OfType<global::EvroTra.Objects.GemObject>().Select(g => g.Id).ToList();
+            Assert.NotEmpty(gems);
+            Assert.Equal(gems, Assert.Single(added.OfType<global::EvroTra.Objects.ShankObject>()).GemIds);
+        }
+
         /// <summary>Save of the region shown (the first, Europe): its sizes file in the user folder written again.</summary>
         [Fact]
         public void CreateCustomSizes_Save_writes_the_sizes_file_of_the_region()

@@ -39,6 +39,19 @@ namespace Tests.RhinoGold
             Application.DoEvents();
         };
 
+        /// <summary>Opens the tool as the editor of the selected objects, as <c>CommandManager.RunEditor</c> does once its check has
+        /// passed: opens the tools panel, kills the last tool with true and adds the editor made with the objects' ids.</summary>
+        public Action EditSelected(Func<System.Collections.Generic.List<Guid>, T> editor) => () =>
+        {
+            Panels.OpenPanel(PanelCommands.Id);
+            var panel = Panels.GetPanel<PanelCommands>(RhinoDoc.ActiveDoc);
+            if (panel.Controls.Count > 0)
+                ((MainRhinoGoldUserControl)panel.Controls[0]).KillControl(true);
+            Control = editor(RhinoDoc.ActiveDoc.Objects.GetSelectedObjects(false, false).Select(o => o.Id).ToList());
+            panel.Controls.Add(Control);
+            Application.DoEvents();
+        };
+
         /// <summary>The test's input to the open tool (panel values, button clicks), then the window's pending events.</summary>
         public Action Input(Action<T> input) => () =>
         {

@@ -22,7 +22,21 @@ namespace DevComponents.DotNetBar
         public int SelectedTabIndex
         {
             get { return SelectedIndex; }
-            set { if (value < TabCount) SelectedIndex = value; }
+            set { if (value < TabCount) { SelectedIndex = value; selectedBeforeWindow = !IsHandleCreated; } }
+        }
+
+        bool selectedBeforeWindow;
+
+        /// <summary>Windows Forms raises no change for a tab selected before the control has a window; DotNetBar raises
+        /// SelectedTabChanged for it all the same, once the window is there.</summary>
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (selectedBeforeWindow)
+            {
+                selectedBeforeWindow = false;
+                OnSelectedIndexChanged(System.EventArgs.Empty);
+            }
         }
 
         /// <summary>The page shown for the selected tab.</summary>

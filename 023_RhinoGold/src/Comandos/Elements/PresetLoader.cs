@@ -877,8 +877,9 @@ namespace RhinoGold.Comandos.Elements
             // geometry is produced and false is returned.
             shankBuilder.AddGems();
             List<Guid> idGems = new List<Guid>();
-            foreach (GemObject gem in shankBuilder.Gems)
+            foreach (Gem shankGem in shankBuilder.Gems)
             {
+                var gem = new GemObject(shankGem);
                 gem.Attributes = gemsAttributes.Duplicate();
                 _doc.Objects.AddRhinoObject(gem);
                 idGems.Add(gem.Id);

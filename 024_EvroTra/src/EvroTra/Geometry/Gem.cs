@@ -8,7 +8,7 @@ namespace EvroTra.Geometry
     /// points through the table. The template's unit gem is stretched to the girdle widths along X and Y and to the
     /// girdle width along Z.
     /// </summary>
-    public class Gem
+    public class Gem : EvroTra.Objects.IGem
     {
         public Gem(Plane plane, GemTemplate template, GemSize sizes)
         {
@@ -80,6 +80,14 @@ namespace EvroTra.Geometry
         private Plane plane;
 
         public Plane GetPlane() => Plane;
+        /// <summary>A gem that is not a document object has no id.</summary>
+        public System.Guid GetId() => System.Guid.Empty;
+        public double GetX() => GemSizes.XGirdle;
+        public double GetZ() => GemSizes.ZCrown;
+        public double GetGirdleZ() => GemSizes.ZGirdle;
+        public Curve GetCurve() => GetGemCurve();
+        public string GetTemplateName() => GemTemplate?.Name;
+        public Curve GetProngsCurve() => GetGemCurve();
         public Gem Duplicate() => new Gem(this);
 
         /// <summary>The gem's plane; setting it moves the gem's mesh from the old plane to the new one.</summary>

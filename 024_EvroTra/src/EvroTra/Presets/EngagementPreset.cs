@@ -62,8 +62,8 @@ namespace EvroTra.Presets
                 builder.GenerateShank(ShankBuilder.ShankBuilderArgs.All);
                 if (builder.Geometry == null) return false;
                 builder.AddGems();
-                foreach (GemObject gem in builder.Gems)
-                    gems.Add(Tools.Objects.AddObjectToTheDocument(gem, build.GemMaterial));
+                foreach (Gem gem in builder.Gems)
+                    gems.Add(Tools.Objects.AddObjectToTheDocument(new GemObject(gem), build.GemMaterial));
                 var shank = new ShankObject(builder.Parameters.Duplicate(), new List<Guid>(gems), new List<Guid>(), builder.Geometry, null, null, builder.Parameters.Plane);
                 engagementId = Tools.Objects.AddObjectToTheDocument(shank, build.MetalMaterial);
             }

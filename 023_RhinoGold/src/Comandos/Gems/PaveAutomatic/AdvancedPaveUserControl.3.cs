@@ -421,6 +421,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             gemSizes = new List<double>(pave.GemSize);
             advancedPave = new AdvancedPave(RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane(),pave.InitialMesh, mesh,
                 pave.Radius, pave.Gap, gemSizes, pave.DistToBord);
+            advancedPave.AddNodes(pave.Nodes, pave.Radius.Select(r => r * 2).ToList());
             
             gemGapSize = pave.Gap;
             defaultGemScale = gemSizes.First();

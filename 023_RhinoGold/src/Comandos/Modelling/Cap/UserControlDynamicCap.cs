@@ -401,6 +401,7 @@ namespace RhinoGold.Comandos.Modelling.Cap
                 _Managers.Add(new DynamicCapUiManager(capObject.Curve, capObject.GetMotherID(), capObject.Height, capObject.Center));
                 RhinoDoc.ActiveDoc.Objects.Hide(capObject.Id, true);
             }
+            ManagerOnHeightModified(_Managers.FirstOrDefault(), EventArgs.Empty);
 
         }
 

@@ -91,7 +91,7 @@ namespace EvroTra.Geometry.Shank
             if (Kernel.LibraryGemTemplates != null && (string.IsNullOrEmpty(gems.GemTemplateName) || !Kernel.LibraryGemTemplates.FindByName(gems.GemTemplateName, out template)))
                 template = Kernel.LibraryGemTemplates.GetDefaultTemplate();
             for (int i = 0; i < generator.Planes.Count && i < gems.GemSizes.Count; i++)
-                Gems.Add(new GemObject(new Gem(generator.Planes[i], template, gems.GemSizes[i])));
+                Gems.Add(new Gem(generator.Planes[i], template, gems.GemSizes[i]));
             var prongs = Parameters.ProngsInline;
             if (prongs == null) return;
             for (int i = 1; i < generator.Planes.Count; i++)

@@ -71,14 +71,14 @@ namespace EvroTra.UI.Geometry
             return q;
         }
 
-        /// <summary>Sets the wall's total height (mm), keeping its lowest point.</summary>
+        /// <summary>Sets the wall's total height (mm) as the panel reads it, the top of P2, P3 plus the depth of P4, P5, scaling the profile about the girdle.</summary>
         public void SetNewHeight(double height)
         {
             if (Empty || height <= 0) return;
-            double min = Points(P).Min(q => q.Y), max = Points(P).Max(q => q.Y);
-            if (max - min <= 0) return;
-            double k = height / GemWidth / (max - min);
-            Apply(Map(P, q => new Point2d(q.X, min + (q.Y - min) * k)), BezelModified);
+            double total = Math.Max(P.P2.Y, P.P3.Y) + Math.Abs(Math.Min(P.P4.Y, P.P5.Y));
+            if (total <= 0) return;
+            double k = height / GemWidth / total;
+            Apply(Map(P, q => new Point2d(q.X, q.Y * k)), BezelModified);
         }
 
         /// <summary>Sets the height (mm, from the girdle) of the points above the girdle.</summary>
