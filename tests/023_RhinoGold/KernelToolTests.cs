@@ -56,6 +56,38 @@ namespace Tests.RhinoGold
         }
 
         [Fact]
+        public void Dynamic_cap_s_sharp_brings_the_cap_to_a_point()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap>(() => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap());
+            Brep cap = null;
+            RhinoGoldHost.InHost(AddSelected(new Circle(5).ToNurbsCurve()), tool.Open,
+                tool.Input(c => PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "_Sharp").Value = true), tool.Accept,
+                new Action(() => cap = (Brep)Doc.Objects.Single(o => o.ObjectType == ObjectType.Brep && !inputs.Contains(o.Id)).Geometry));
+            // Still 3 high over the circle, but no point of it above the straight line from the rim to the apex.
+            Assert.Equal(new[] { 0.0, 3 }, new[] { cap.GetBoundingBox(true).Min.Z, cap.GetBoundingBox(true).Max.Z }.Select(z => Math.Round(z, 3)));
+            Assert.All(Mesh.CreateFromBrep(cap)[0].Vertices.Select(v => (Point3d)v), p => Assert.True(p.Z <= 3 * (1 - new Vector3d(p.X, p.Y, 0).Length / 5) + 1e-3));
+        }
+
+        [Fact]
+        public void Dynamic_cap_domes_counter_clockwise_curves_alike_and_its_flip_turns_them_over()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap>(() => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap());
+            var flip = tool.Input(c =>
+            {
+                var selector = PanelInput.Field<System.Windows.Forms.Control>(c, "_SelectGeometry");
+                typeof(System.Windows.Forms.Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(selector, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 10, selector.Height - 10, 0) });
+            });
+            var caps = new BoundingBox[2][];
+            for (int run = 0; run < 2; run++)
+                RhinoGoldHost.InHost(AddSelected(new Rectangle3d(Plane.WorldXY, 8, 5).ToNurbsCurve()), AddSelected(new Ellipse(Plane.WorldXY, 3, 1.5).ToNurbsCurve()),
+                    tool.Open, run == 0 ? tool.Input(c => { }) : flip, tool.Accept, new Action(() => caps[run] = Added(ObjectType.Brep)));
+            // Both counter-clockwise curves domed 3 up; flipped, both 3 down.
+            Assert.Equal(new[] { 0.0, 0, 3, 3 }, caps[0].SelectMany(c => new[] { c.Min.Z, c.Max.Z }).Select(z => Math.Round(z, 3)).OrderBy(z => z));
+            Assert.Equal(new[] { -3.0, -3, 0, 0 }, caps[1].SelectMany(c => new[] { c.Min.Z, c.Max.Z }).Select(z => Math.Round(z, 3)).OrderBy(z => z));
+        }
+
+        [Fact]
         public void Hinge_makes_its_three_parts_with_a_knuckle_sized_by_the_band_section()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge>(() => new global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge());
@@ -82,6 +114,39 @@ namespace Tests.RhinoGold
             var gem = Assert.Single(gems);
             Assert.Equal(6, gem.Diagonal.X, 3);
             Assert.Equal(0.6 * 6, gem.Diagonal.Z, 3);
+        }
+
+        [Fact]
+        public void Gem_creator_sizes_the_heights_once_from_the_size_typed_and_closes_the_gem_with_a_weight()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
+            Brep gem = null;
+            string weight = null;
+            RhinoGoldHost.InHost(AddSelected(new Circle(3.5).ToNurbsCurve()), tool.Open,
+                tool.Input(c => PanelInput.Field<DevComponents.Editors.DoubleInput>(c, "dblSize").Value = 5),
+                new Action(() => weight = PanelInput.Field<System.Windows.Forms.Control>(tool.Control, "labelVolumen").Text), tool.Accept,
+                new Action(() => gem = (Brep)Doc.Objects.Single(o => o.ObjectType == ObjectType.Brep && !inputs.Contains(o.Id)).Geometry));
+            // 5 wide, crown 14 % (0.7) above the 3 % girdle (0.15), pavilion 43 % (2.15) below it.
+            var box = gem.GetBoundingBox(true);
+            Assert.Equal(new[] { 5.0, -2.15, 0.85 }, new[] { box.Diagonal.X, box.Min.Z, box.Max.Z }.Select(v => Math.Round(v, 3)));
+            Assert.True(gem.IsSolid);
+            Assert.True(double.Parse(weight, System.Globalization.CultureInfo.InvariantCulture) > 0);
+        }
+
+        [Fact]
+        public void Gem_creator_s_crown_points_up_on_a_counter_clockwise_circle_and_down_on_the_reversed_one()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
+            var gems = new BoundingBox[2][];
+            for (int run = 0; run < 2; run++)
+            {
+                var circle = new Circle(new Point3d(12, -4, 0), 3.5).ToNurbsCurve();
+                if (run == 1) circle.Reverse();
+                RhinoGoldHost.InHost(AddSelected(circle), tool.Open, tool.Accept, new Action(() => gems[run] = Added(ObjectType.Brep)));
+            }
+            // Crown 14 % and girdle 3 % of 7 mm on the crown's side, pavilion 43 % on the other.
+            Assert.Equal(new[] { -3.01, 1.19 }, gems[0].SelectMany(g => new[] { g.Min.Z, g.Max.Z }).Select(z => Math.Round(z, 3)));
+            Assert.Equal(new[] { -1.19, 3.01 }, gems[1].SelectMany(g => new[] { g.Min.Z, g.Max.Z }).Select(z => Math.Round(z, 3)));
         }
 
         /// <summary>Adds round gems of the installed template, 2 mm, at these x on the world XY plane, and selects them.</summary>
@@ -126,6 +191,30 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 0.0, 4 }, cutters.Select(c => Math.Round(c.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x));
             Assert.All(cutters, c => Assert.True(c.IsSolid));
             Assert.All(cutters, c => Assert.Equal(2, c.GetBoundingBox(true).Diagonal.X, 3));
+        }
+
+        [Fact]
+        public void Cutter_studio_s_cutter_reaches_the_culet_of_its_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets>(() => new global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets());
+            BoundingBox gem = BoundingBox.Empty, cutter = BoundingBox.Empty;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var gemObject = new global::EvroTra.Objects.GemObject(global::EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 3.2));
+                    Doc.Objects.AddRhinoObject(gemObject);
+                    Doc.Objects.Select(gemObject.Id);
+                }), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<System.Windows.Forms.Button>(c, "ButtonPreview", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).PerformClick();
+                    var worker = PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker");
+                    for (int i = 0; i < 600 && worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                }), tool.Accept,
+                new Action(() =>
+                {
+                    gem = Doc.Objects.OfType<global::EvroTra.Objects.GemObject>().Single().Geometry.GetBoundingBox(true);
+                    cutter = Doc.Objects.OfType<global::EvroTra.Objects.CutterObject>().Single().Geometry.GetBoundingBox(true);
+                }));
+            Assert.True(cutter.Min.Z < gem.Min.Z, cutter.Min.Z + " is not below the culet at " + gem.Min.Z);
         }
 
         [Fact]

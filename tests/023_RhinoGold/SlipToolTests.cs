@@ -130,6 +130,24 @@ namespace Tests.RhinoGold
             Assert.NotEmpty(gems);
             Assert.All(gems, g => Assert.Equal(2, g.Geometry.GetBoundingBox(g.Gem.Plane).Diagonal.X, 2));
         }
+        /// <summary>The band's channel lies round the finger circle and opens outwards, its gems facing out.</summary>
+        [Fact]
+        public void Band_s_channel_and_gems_face_outwards_round_the_finger_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Band.BandUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Band.BandUserControl());
+            GemObject[] gems = null;
+            BandObject band = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, new Action(() =>
+            {
+                gems = Added<GemObject>();
+                band = Added<BandObject>().Single();
+            }));
+            double radius = band.Parameters.Radius;
+            var box = band.Geometry.GetBoundingBox(true);
+            Assert.NotEmpty(gems);
+            Assert.True(box.Max.X > radius + 1 && box.Min.X < -radius - 1 && box.Max.Z > radius + 1);
+            Assert.All(gems.Select(g => g.Gem.Plane), p => Assert.True(new Vector3d(p.Origin).Length > radius && p.ZAxis * new Vector3d(p.Origin) > 0.99 * new Vector3d(p.Origin).Length));
+        }
         /// <summary>Two profiles on a ring of radius 8: the band goes round the ring (as wide across Y as across X), not straight between them.</summary>
         [Fact]
         public void Dynamic_profile_on_a_circle_is_a_band_along_it()

@@ -71,6 +71,37 @@ namespace Tests.RhinoGold
         }
 
         [Fact]
+        public void Gem_template_editor_saves_a_template_the_library_reads()
+        {
+            string folder = null;
+            DialogAnswers answers = null;
+            bool found = false;
+            try
+            {
+                // The editor as its command opens it: the installed round template loaded from its file, saved as Oval with previews taken.
+                RhinoGoldHost.InHost(new Action(() =>
+                {
+                    folder = EvroTra.RhinoGoldSettings.Settings.FolderGemTemplates;
+                    answers = new DialogAnswers(System.IO.Path.Combine(folder, "Round" + EvroTra.Geometry.GemTemplate.FileExtension), "Yes", "OK");
+                    var editor = new global::RhinoGold.Comandos.Gems.GemTemplateEditor.CreateNewGemDlg();
+                    editor.Show();
+                    PanelInput.Field<DevComponents.DotNetBar.BaseItem>(editor, "loadFromFileItem").RaiseClick();
+                    PanelInput.Field<Control>(editor, "nameTextBox").Text = "Oval";
+                    PanelInput.Field<Button>(editor, "okButton").PerformClick();
+                }));
+                // The library as the next start reads it.
+                found = new EvroTra.Libraries.LibraryGemTemplates(folder).FindByName("Oval", out _);
+            }
+            finally
+            {
+                answers?.Dispose();
+                foreach (var file in System.IO.Directory.GetFiles(folder, "Oval.*"))
+                    System.IO.File.Delete(file);
+            }
+            Assert.True(found);
+        }
+
+        [Fact]
         public void Cluster_sets_small_round_gems_about_a_selected_gem()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Cluster.UserControlCluster>(() => new global::RhinoGold.Comandos.Jewellery.Cluster.UserControlCluster());

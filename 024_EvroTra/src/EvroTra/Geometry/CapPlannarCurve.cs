@@ -20,12 +20,13 @@ namespace EvroTra.Geometry
         const int Samples = 48, Rings = 8;
 
         /// <summary>
-        /// A dome over the closed planar curve, rising <paramref name="height"/> above its plane at
-        /// <paramref name="center"/> (moved into the curve's plane) with a quarter-ellipse profile from every point of the
-        /// curve; the dome bulges to the other side when <paramref name="flip"/>. False with the error when the curve is
-        /// not planar or the centre lies outside it.
+        /// A dome over the closed planar curve, rising <paramref name="height"/> at <paramref name="center"/> (moved into
+        /// the curve's plane) on the side of the plane the curve runs counter-clockwise about (a reversed curve domes the
+        /// other way), with a quarter-ellipse profile from every point of the curve, or a straight one up to a point when
+        /// <paramref name="sharp"/>. <paramref name="retry"/>: the user goes on after a failed cap (this cap reports none).
+        /// False with the error when the curve is not planar or the centre lies outside it.
         /// </summary>
-        public static bool DynamicCapCurve(Curve curve, double height, ref Point3d center, bool flip, bool closeBottom, out dynamicCapError error, out Brep cap)
+        public static bool DynamicCapCurve(Curve curve, double height, ref Point3d center, bool sharp, bool retry, out dynamicCapError error, out Brep cap)
         {
             cap = null;
             Plane plane;
@@ -41,13 +42,13 @@ namespace EvroTra.Geometry
                 error = dynamicCapError.pointOutside;
                 return false;
             }
-            var up = plane.ZAxis * (flip ? -height : height);
+            var up = plane.ZAxis * height;
             var c = center;
             var outline = curve.DivideByCount(Samples, true).Select(curve.PointAt).ToArray();
             var rows = new List<Point3d[]>();
             for (int r = 0; r < Rings; r++)
             {
-                double a = Math.PI / 2 * r / Rings, s = Math.Cos(a), z = Math.Sin(a);
+                double a = Math.PI / 2 * r / Rings, s = sharp ? 1 - (double)r / Rings : Math.Cos(a), z = sharp ? (double)r / Rings : Math.Sin(a);
                 rows.Add(outline.Select(p => c + (p - c) * s + up * z).ToArray());
             }
             var mesh = new Mesh();

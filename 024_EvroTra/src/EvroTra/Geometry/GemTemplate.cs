@@ -14,7 +14,7 @@ namespace EvroTra.Geometry
     [Serializable]
     public class GemTemplate
     {
-        public const string FileExtension = ".gemtemplate";
+        public const string FileExtension = ".tmpl";
 
         public GemTemplate()
         {

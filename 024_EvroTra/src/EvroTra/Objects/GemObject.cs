@@ -73,7 +73,8 @@ namespace EvroTra.Objects
         public System.Guid GetId() => Id;
         public Plane GetPlane() => Gem.Plane;
         public double GetX() => Gem.GemSizes.XGirdle;
-        public double GetZ() => Gem.GemSizes.ZCrown;
+        /// <summary>The gem's whole height, crown, girdle and pavilion: its depth from the table to the culet.</summary>
+        public double GetZ() => Gem.GemSizes.ZCrown + Gem.GemSizes.ZGirdle + Gem.GemSizes.ZPavillion;
         public double GetGirdleZ() => Gem.GemSizes.ZGirdle;
         public Curve GetCurve() => Gem.GetGemCurve();
         public string GetTemplateName() => Gem.GemTemplate.Name;

@@ -23,7 +23,7 @@ namespace EvroTra.Objects
         public static System.Guid GetGemID(this IGem gem) => gem.GetId();
 
         /// <summary>Height of the crown above the girdle.</summary>
-        public static double GetCrownZ(this IGem gem) => gem.GetZ();
+        public static double GetCrownZ(this IGem gem) => (gem as GemObject)?.Gem?.GemSizes.ZCrown ?? 0.0;
 
         /// <summary>The girdle's width across the gem (its X size when the gem keeps no Y size).</summary>
         public static double GetY(this IGem gem) => (gem as GemObject)?.Gem?.GemSizes.YGirdle ?? gem.GetX();

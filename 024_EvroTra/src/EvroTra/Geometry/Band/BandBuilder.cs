@@ -83,7 +83,8 @@ namespace EvroTra.Geometry.Band
             double a = startAngle + Math.PI * fraction;
             var radial = new Vector3d(Math.Cos(a), 0, Math.Sin(a));
             var tangent = new Vector3d(-Math.Sin(a), 0, Math.Cos(a));
-            return new Plane(Point3d.Origin + radial * p.Radius, tangent, Vector3d.YAxis);
+            // X against the turn, so that X x Y (the section's outward) points away from the ring's centre.
+            return new Plane(Point3d.Origin + radial * p.Radius, -tangent, Vector3d.YAxis);
         }
 
         private static Brep BuildHalf(BandParameters p, ChannelProfileData s, double startAngle)
