@@ -102,6 +102,25 @@ namespace Tests.RhinoGold
         }
 
         [Fact]
+        public void Hinge_knuckle_spans_the_band_s_width_in_the_pieces_its_male_count_and_swap_give()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge>(() => new global::RhinoGold.Comandos.Jewellery.Hinge.UserControlHinge());
+            Brep[] parts = null;
+            RhinoGoldHost.InHost(
+                AddSelected(new Box(Plane.WorldXY, new Interval(-10, 10), new Interval(-3, 3), new Interval(0, 4)).ToBrep()),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "maleCountBox").Value = 2;
+                    PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "switchButtonSwapMales").Value = true;
+                }), tool.Accept,
+                new Action(() => parts = Doc.Objects.OfType<global::Icons.ChannelBandObject>().Select(o => (Brep)o.Geometry).ToArray()));
+            // The left half, the right half and the pin, each as high as the 4 mm band: its knuckle in five pieces, the two
+            // males with the left half (swapped), the other three with the right.
+            Assert.All(parts, p => Assert.Equal(4, p.GetBoundingBox(true).Diagonal.Z, 3));
+            Assert.Equal(new[] { 3, 4, 1 }, parts.Select(p => Mesh.CreateFromBrep(p)[0].DisjointMeshCount));
+        }
+
+        [Fact]
         public void Gem_creator_makes_a_gem_with_its_crown_and_pavilion_on_the_outline()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
