@@ -94,8 +94,10 @@ namespace Tests.RhinoGold
                     objects = Doc.Objects.Where(o => o.Attributes.Name == "TestCut").ToArray();
                     cut = Kernel.LibraryGemTemplates.GemTemplateList[0];
                     saved = Path.Combine(RhinoGoldSettings.Settings.FolderGemTemplates, "TestCut");
-                    var mesh = (Mesh)objects.Single(o => o.Geometry is Mesh).Geometry;
+                    var meshObject = objects.Single(o => o.Geometry is Mesh);
+                    var mesh = (Mesh)meshObject.Geometry;
                     mesh.Vertices[1] = new Point3f(0, 0, -0.6f);
+                    Doc.Objects.Replace(meshObject.Id, mesh);
                 }), "GemTemplateModifyGet", new Action(() =>
                 {
                     Doc.Objects.Delete(Doc.Objects.Select(o => o.Id).ToList(), true);

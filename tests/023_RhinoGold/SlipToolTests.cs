@@ -141,7 +141,7 @@ namespace Tests.RhinoGold
             Assert.InRange(band.Diagonal.X, 16, 20);
             Assert.InRange(band.Diagonal.Y, 16, 20);
         }
-        /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, in the document).</summary>
+        /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, gem objects, in the document).</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_along_the_selected_curve()
         {
@@ -154,7 +154,7 @@ namespace Tests.RhinoGold
                     PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "flipSwitch").Value = true;
                 }), tool.Accept, new Action(() =>
                 {
-                    gems = Doc.Objects.Count(o => o.ObjectType == ObjectType.Mesh && o.Visible);
+                    gems = Doc.Objects.Count(o => o is GemObject && o.Visible);
                     channels = Added<ChannelObject>().Length;
                 }));
             Assert.Equal(1, channels);

@@ -215,15 +215,14 @@ namespace Rhino.DocObjects.Tables
             return Add(frame, attributes);
         }
 
-        /// <summary>Adds a copy of an object (its geometry and attributes, with a new id); Guid.Empty when there is none.</summary>
+        /// <summary>Adds a copy of an object (the same kind of object, with a new id); Guid.Empty when there is none.</summary>
         public Guid Duplicate(Guid objectId)
         {
-            var obj = Find(objectId);
-            if (obj == null || obj.Geometry == null)
+            var copy = Find(objectId)?.DuplicateObject();
+            if (copy == null)
                 return Guid.Empty;
-            var attributes = obj.Attributes.Duplicate();
-            attributes.ObjectId = Guid.Empty;
-            return Add(obj.Geometry, attributes);
+            copy.Attributes.ObjectId = Guid.Empty;
+            return AddObject(copy, copy.Attributes);
         }
 
         public Guid Duplicate(RhinoObject obj) => obj == null ? Guid.Empty : Duplicate(obj.Id);
@@ -454,18 +453,17 @@ namespace Rhino.DocObjects.Tables
             return ModifyAttributes(obj, attrs, true);
         }
 
-        /// <summary>Transforms a copy of the object's geometry: it replaces the object (same id) or is added as a new one.</summary>
+        /// <summary>Transforms a copy of the object (the same kind of object): it replaces the object (same id) or is added as a new one.</summary>
         public Guid Transform(Guid objectId, Transform xform, bool deleteOriginal)
         {
             var obj = FindId(objectId);
-            var geometry = obj != null ? obj.DuplicateGeometry() : null;
-            if (geometry == null || !geometry.Transform(xform))
+            var copy = obj != null ? obj.DuplicateObject() : null;
+            if (copy == null || !copy.TransformGeometry(xform))
                 return Guid.Empty;
             if (deleteOriginal)
-                return Replace(objectId, geometry) ? objectId : Guid.Empty;
-            var attrs = obj.Attributes.Duplicate();
-            attrs.ObjectId = Guid.Empty;
-            return Add(geometry, attrs);
+                return ReplaceObject(obj, copy) ? objectId : Guid.Empty;
+            copy.Attributes.ObjectId = Guid.Empty;
+            return AddObject(copy, copy.Attributes);
         }
 
         public Guid Transform(ObjRef objref, Transform xform, bool deleteOriginal)

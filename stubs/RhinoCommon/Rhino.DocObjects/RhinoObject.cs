@@ -27,14 +27,22 @@ namespace Rhino.DocObjects
             get { return Attributes.ObjectId; }
         }
 
-        public GeometryBase Geometry { get; internal set; }
+        GeometryBase m_geometry;
+
+        /// <summary>The object's geometry; an object in a document hands out a copy, as the host hands out its constant
+        /// geometry: changing its shape leaves the object as it was until it is replaced (its user data is the object's).</summary>
+        public GeometryBase Geometry
+        {
+            get { return Document != null ? m_geometry?.ConstCopy() : m_geometry; }
+            internal set { m_geometry = value; }
+        }
         public ObjectAttributes Attributes { get; set; }
         public RhinoDoc Document { get; internal set; }
         public bool IsDeleted { get; internal set; }
 
         public ObjectType ObjectType
         {
-            get { return Geometry != null ? Geometry.ObjectType : ObjectType.None; }
+            get { return m_geometry != null ? m_geometry.ObjectType : ObjectType.None; }
         }
 
         public string Name
@@ -111,18 +119,41 @@ namespace Rhino.DocObjects
         /// <summary>How many meshes of that type the object has.</summary>
         public int MeshCount(MeshType meshType, MeshingParameters parameters) => GetMeshes(meshType).Length;
 
-        /// <summary>A mesh object's mesh itself; a brep's (or extrusion's) mesh of its shape; none for other objects.</summary>
+        /// <summary>A mesh object's mesh (as its Geometry hands it out); a brep's (or extrusion's) mesh of its shape; none for other objects.</summary>
         public Mesh[] GetMeshes(MeshType meshType)
         {
-            if (Geometry is Mesh mesh) return new[] { mesh };
-            if (Geometry is Brep brep) return Mesh.CreateFromBrep(brep, MeshingParameters.Default) ?? new Mesh[0];
-            if (Geometry is Extrusion extrusion) return Mesh.CreateFromBrep(extrusion.ToBrep(), MeshingParameters.Default) ?? new Mesh[0];
+            var geometry = Geometry;
+            if (geometry is Mesh mesh) return new[] { mesh };
+            if (geometry is Brep brep) return Mesh.CreateFromBrep(brep, MeshingParameters.Default) ?? new Mesh[0];
+            if (geometry is Extrusion extrusion) return Mesh.CreateFromBrep(extrusion.ToBrep(), MeshingParameters.Default) ?? new Mesh[0];
             return new Mesh[0];
         }
 
         public GeometryBase DuplicateGeometry()
         {
-            return Geometry != null ? Geometry.Duplicate() : null;
+            return m_geometry != null ? m_geometry.Duplicate() : null;
+        }
+
+        /// <summary>The host's duplicate: a new object of the same kind with copies of the geometry and attributes, then
+        /// OnDuplicate(this); null when the object has no geometry.</summary>
+        internal RhinoObject DuplicateObject()
+        {
+            if (m_geometry == null)
+                return null;
+            var copy = (RhinoObject)Activator.CreateInstance(GetType(), true);
+            copy.m_geometry = m_geometry.Duplicate();
+            copy.Attributes = Attributes.Duplicate();
+            copy.OnDuplicate(this);
+            return copy;
+        }
+
+        /// <summary>Transforms the object's own geometry (a copy not yet in a document), then lets the object follow (OnTransform).</summary>
+        internal bool TransformGeometry(Transform xform)
+        {
+            if (m_geometry == null || !m_geometry.Transform(xform))
+                return false;
+            OnTransform(xform);
+            return true;
         }
 
         /// <summary>Writes the changed Attributes back to the document (raising its attribute event).</summary>
@@ -137,7 +168,6 @@ namespace Rhino.DocObjects
             return plural ? ObjectType + "s" : ObjectType.ToString();
         }
 
-        /// <summary>Called on a new object made as a copy of source (the host's duplicate), before it is used.</summary>
         /// <summary>Called by the object table once the object is in the document.</summary>
         protected virtual void OnAddToDocument(RhinoDoc doc) { }
 
@@ -148,6 +178,7 @@ namespace Rhino.DocObjects
 
         internal void DeletedFromDocument(RhinoDoc doc) => OnDeleteFromDocument(doc);
 
+        /// <summary>Called on a new object made as a copy of source (the host's duplicate), before it is used.</summary>
         protected virtual void OnDuplicate(RhinoObject source)
         {
         }

@@ -35,6 +35,16 @@ namespace Rhino.Geometry
             return copy;
         }
 
+        /// <summary>The constant geometry a document object hands out: a copy of the shape carrying this geometry's own user
+        /// data, since the host attaches user data to a document object's constant geometry itself.</summary>
+        internal GeometryBase ConstCopy()
+        {
+            var copy = DuplicateShallowCore();
+            copy.ShareUserDataWith(this);
+            copy.m_userStrings = m_userStrings ?? (m_userStrings = new System.Collections.Generic.Dictionary<string, string>());
+            return copy;
+        }
+
         /// <summary>Copies the geometry itself; each kind copies its own lists.</summary>
         protected abstract GeometryBase DuplicateShallowCore();
 

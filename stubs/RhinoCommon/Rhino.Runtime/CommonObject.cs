@@ -24,6 +24,13 @@ namespace Rhino.Runtime
             _userDictionary.AddContentsFrom(source._userDictionary);
         }
 
+        /// <summary>Makes the object carry source's user data itself, not a copy of it.</summary>
+        internal void ShareUserDataWith(CommonObject source)
+        {
+            _userDictionary = source.UserDictionary;
+            _userData = source.UserData;
+        }
+
         public void Dispose() { Disposed = true; GC.SuppressFinalize(this); }
     }
 }

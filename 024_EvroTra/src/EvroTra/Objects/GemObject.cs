@@ -28,6 +28,12 @@ namespace EvroTra.Objects
         /// <summary>Whether the gem's information is shown beside it.</summary>
         public bool ShowInfo { get; set; }
 
+        /// <summary>The host's copy of a gem object carries a copy of its gem.</summary>
+        protected override void OnDuplicate(RhinoObject source) => Gem = (source as GemObject)?.DuplicateGem();
+
+        /// <summary>The gem follows its object when the host transforms it.</summary>
+        protected override void OnTransform(Transform transform) => Gem?.TransformGem(transform);
+
         /// <summary>A copy of the object's gem (its own mesh).</summary>
         public Gem DuplicateGem() => Gem == null ? null : new Gem(Gem);
 
