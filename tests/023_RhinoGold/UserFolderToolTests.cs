@@ -80,12 +80,23 @@ namespace Tests.RhinoGold
                 new Action(() =>
                 {
                     clusters = Doc.Objects.OfType<ClusterObject>().Count();
-                    radii = Doc.Objects.Where(o => o.ObjectType == Rhino.DocObjects.ObjectType.Mesh && !(o is GemObject))
-                        .Select(o => new Vector3d(o.Geometry.GetBoundingBox(true).Center) { Z = 0 }.Length).ToArray();
+                    radii = Doc.Objects.OfType<GemObject>().Skip(1).Select(g => new Vector3d(g.GetPlane().Origin) { Z = 0 }.Length).ToArray();
                 }));
             Assert.Equal(1, clusters);
-            // the tool's default ring of 12 gems about the 4 mm gem
+            // the tool's default ring of 12 gems (gem objects, each on its own plane) about the 4 mm gem
             Assert.Equal(Enumerable.Repeat(3.05, 12), radii.Select(r => Math.Round(r, 2)));
+        }
+
+        /// <summary>Diameter 20 typed: the band, 6 mm wide (the panel's height), is built centred on its ring, y -3 to 3 (the pattern
+        /// standing 1 mm past one edge, as in the pattern test below).</summary>
+        [Fact]
+        public void Patterned_ring_builds_its_band_centred_on_its_ring()
+        {
+            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            BoundingBox box = BoundingBox.Empty;
+            RhinoGoldHost.InHost(ring.Open, ring.Input(c => PanelInput.Diameter(c, 20)), ring.Accept, Until<PatternedRingObject>(),
+                new Action(() => box = Doc.Objects.OfType<PatternedRingObject>().Single().Geometry.GetBoundingBox(true)));
+            Assert.Equal(new[] { -3.0, 4 }, new[] { box.Min.Y, box.Max.Y }.Select(v => Math.Round(v, 2)));
         }
 
         [Fact]
