@@ -108,15 +108,28 @@ namespace Tests.RhinoGold
             Assert.Equal(steps, labels.Where(p => p.X < 0).Select(p => Math.Round(p.Y, 6)));
         }
 
-        /// <summary>A mesh and a brep at the default 5 %: copies of each scaled 1.05 about its own centre.</summary>
+        /// <summary>A mesh and a brep at 1 % on X, Y and Z: copies of each scaled 1.01 about its own centre; the originals stay as they were, untagged.</summary>
         [Fact]
         public void MoldShrinkage_adds_each_object_scaled_about_its_centre()
         {
             var tool = new ToolPanel<MoldShrinkageUserControl>(() => new MoldShrinkageUserControl());
-            BoundingBox[] scaled = null;
-            RhinoGoldHost.InHost(PanelInput.Selected(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 20, 20, 20), 1, 1, 1), Cube(30, 50)), tool.Open, tool.Accept,
-                new Action(() => scaled = Doc.Objects.Skip(2).Select(Box).OrderBy(b => b.Min.X).ToArray()));
-            Assert.Equal(new[] { new BoundingBox(-0.5, -0.5, -0.5, 20.5, 20.5, 20.5), new BoundingBox(29.5, 29.5, 29.5, 50.5, 50.5, 50.5) }, scaled);
+            double[][] scaled = null;
+            BoundingBox[] originals = null;
+            string[] tags = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Mesh.CreateFromBox(new BoundingBox(0, 0, 0, 20, 20, 20), 1, 1, 1), Cube(30, 50)), tool.Open, tool.Input(c =>
+            {
+                foreach (var name in new[] { "scaleWithLinkX", "scaleWithLinkY", "uisScalePercentageZ" })
+                    PanelInput.Field<NumericUpDown>(c, name).Value = 1;
+            }), tool.Accept, new Action(() =>
+            {
+                scaled = Doc.Objects.Skip(2).Select(Box).OrderBy(b => b.Min.X)
+                    .Select(b => new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 4)).ToArray()).ToArray();
+                originals = Doc.Objects.Take(2).Select(Box).ToArray();
+                tags = Doc.Objects.Take(2).Select(o => o.Geometry.GetUserString("VirtualQ_Shrinked")).ToArray();
+            }));
+            Assert.Equal(new[] { new[] { -0.1, -0.1, -0.1, 20.1, 20.1, 20.1 }, new[] { 29.9, 29.9, 29.9, 50.1, 50.1, 50.1 } }, scaled);
+            Assert.Equal(new[] { new BoundingBox(0, 0, 0, 20, 20, 20), new BoundingBox(30, 30, 30, 50, 50, 50) }, originals);
+            Assert.Equal(new string[] { null, null }, tags);
         }
 
         /// <summary>Width 6 and height 3 typed: the insert box, centred on the mould, stands 3 high on its top, 6 wide (and the default 10 long).</summary>

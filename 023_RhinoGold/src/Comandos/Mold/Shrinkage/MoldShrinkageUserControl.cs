@@ -86,7 +86,7 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
                 int count = 0;
                 foreach (ObjRef or in mOriginalObjectsCollector)
                 {
-                    var gb = or.Object().Geometry;
+                    var gb = or.Object().DuplicateGeometry();
                     // The tag is set before Add so the new object carries it. Selecting that
                     // object later triggers the "scaled before" warning.
                     gb.SetUserString("VirtualQ_Shrinked", "Shrink");
@@ -260,7 +260,7 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
                 // place instead of moving relative to the world origin.
                 if (mLocation == ScaleOrigin.Center)
                     xyPlane.Origin = bbOriginal.Center;
-                var unityZero = scaleWithLinkX.Value == 1 && scaleWithLinkY.Value == 1  && uisScalePercentageZ.Value == 1;
+                var unityZero = scaleWithLinkX.Value == 0 && scaleWithLinkY.Value == 0  && uisScalePercentageZ.Value == 0;
                 if (unityZero)
                 {
                     mTransformations = null;
