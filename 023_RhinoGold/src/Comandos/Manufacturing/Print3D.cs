@@ -66,7 +66,7 @@ namespace RhinoGold.Comandos.Manufacturing
             // printer being chosen.
             if (!string.IsNullOrEmpty(impresora))
             {
-                foreach (var file in Directory.GetFiles(EvroTra.RhinoGoldSettings.Settings.Folder3DPrinters, "*.rgPrinter3D"))
+                foreach (var file in Directory.GetFiles(EvroTra.RhinoGoldSettings.Settings.Folder3DPrinters, "*.3dprint"))
                 {
                     EvroTra.Manufacturing.Printer3Dcam printer = new EvroTra.Manufacturing.Printer3Dcam();
                     printer.Load(Path.GetFileNameWithoutExtension(file));
