@@ -171,6 +171,29 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { Color.Green.ToArgb(), Color.Red.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
 
+        /// <summary>The partition button, a circle of radius 5 as the partition curve and a corner of the rectangle at (10, 10):
+        /// the partition surfaces reach from the circle out to the rectangle, in the partition colour.</summary>
+        [Fact]
+        public void Mould_split_partition_button_adds_partition_surfaces_from_the_curve_to_the_rectangle()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Mold.Split.MoldSplitUserControl>(() => new global::RhinoGold.Comandos.Mold.Split.MoldSplitUserControl());
+            var circle = Guid.NewGuid();
+            Rhino.DocObjects.RhinoObject[] partitions = null;
+            RhinoGoldHost.InHost(
+                new Action(() => RhinoDoc.ActiveDoc.Objects.AddCurve(new Circle(5).ToNurbsCurve(), new Rhino.DocObjects.ObjectAttributes { ObjectId = circle })),
+                tool.Open, tool.Input(c => PanelInput.Field<DevComponents.DotNetBar.ButtonItem>(c, "menuItemSetOrange").RaiseClick()), circle.ToString(), "10,10,0",
+                tool.Input(c =>
+                {
+                    partitions = PanelInput.Field<System.Collections.Generic.List<Guid>>(c, "PartitionIds").Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id)).ToArray();
+                    c.KillControl(false);
+                }));
+            Assert.NotEmpty(partitions);
+            Assert.All(partitions, p => Assert.Equal(Color.Purple.ToArgb(), p.Attributes.ObjectColor.ToArgb()));
+            var all = BoundingBox.Empty;
+            foreach (var p in partitions) all.Union(p.Geometry.GetBoundingBox(true));
+            Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 0), new BoundingBox(Round(all.Min), Round(all.Max)));
+        }
+
         [Fact]
         public void Texture_3d_takes_the_picked_face_of_a_brep_as_its_base_and_keeps_the_other_faces()
         {

@@ -24,7 +24,7 @@ namespace RhinoGold.Comandos.Mold.Split
             // list afterwards is treated as a surface the partition command created. Without the
             // snapshot, every brep already in the document would be collected too.
             var ids = RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Brep).Select(x => x.Id).ToList();
-            RhinoApp.RunScript("_MoldPartitionSurface" + Common.comMoldPartitionSurface, true);
+            RhinoApp.RunScript("_" + Common.comMoldPartitionSurface, true);
 
             var idsMold = RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Brep).Select(x => x.Id).ToList();
             foreach (var id in idsMold)
@@ -241,7 +241,7 @@ namespace RhinoGold.Comandos.Mold.Split
 
         private void RunUnsignedSurfaces(object sender, EventArgs e)
         {
-            RhinoApp.RunScript("_MoldPartitionSurface" + Common.comMoldSplitUnsignedSurfaces, true);
+            RhinoApp.RunScript("_" + Common.comMoldSplitUnsignedSurfaces, true);
         }
 
         #region Color Events
