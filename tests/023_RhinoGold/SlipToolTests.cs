@@ -161,6 +161,31 @@ namespace Tests.RhinoGold
             Assert.True(gems > 1, gems.ToString());
         }
 
+        /// <summary>Along a 20 mm line, gem size 2.5, spacing 1 and lower margin 2 typed: four 2.5 mm gems 3.5 apart within the
+        /// margins, each crown up (its crown toward the channel's up, the section's Y, its girdle the gem height above the rail).</summary>
+        [Fact]
+        public void Channel_studio_bakes_gems_of_the_typed_size_spacing_and_margin_crown_up()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var rail = new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0));
+            rail.PerpendicularFrameAt(0, out var frame);
+            double girdle = 0;
+            Mesh[] gems = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(rail))),
+                tool.Open, tool.Input(c =>
+                {
+                    foreach (var input in new[] { ("frameWidthInput", 2.5m), ("fillInput", 1m), ("downMarginInput", 2m) })
+                        PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, input.Item1).Value = input.Item2;
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    var p = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").Parameters;
+                    girdle = p.GemHeight + p.ChannelSection.MoveInZ;
+                }), tool.Accept, new Action(() => gems = Doc.Objects.Where(o => o.ObjectType == ObjectType.Mesh && o.Visible).Select(o => (Mesh)o.Geometry).ToArray()));
+            Assert.Equal(new[] { -5.25, -1.75, 1.75, 5.25 }, gems.Select(g => Math.Round(g.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x));
+            Assert.All(gems, g => Assert.Equal(2.5, g.GetBoundingBox(true).Diagonal.X, 3));
+            var cut = Kernel.LibraryGemTemplates.GetGem(string.Empty, 2.5).GemMesh.GetBoundingBox(true);
+            Assert.All(gems, g => Assert.Equal(girdle + cut.Max.Z, g.Vertices.Max(v => new Vector3d(v.X, v.Y, v.Z) * frame.YAxis), 3));
+        }
+
         /// <summary>A folder with one .3dm file and an eternity ring in the document (the host stand-in does not open files, so the ring in the
         /// document is what the file converts): a preset of the file's name is written in the folder.</summary>
         [Fact]
@@ -215,6 +240,7 @@ namespace Tests.RhinoGold
                 new Action(() => places = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
             Assert.Equal(new[] { -3.0, 0, 3 }, places);
         }
+
         /// <summary>A selected 4 mm round gem taken on the Advanced tab, then the shank and branch sizes typed: one cathedral
         /// round the finger (ring size radius 7.65), the gem on its seat above it.</summary>
         [Fact]

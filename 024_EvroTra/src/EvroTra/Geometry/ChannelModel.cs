@@ -181,7 +181,7 @@ namespace EvroTra.Geometry
                 Plane frame;
                 if (!part.PerpendicularFrameAt(t, out frame)) continue;
                 // The gem's Z is the channel's up (the section's Y), its girdle GemHeight above the floor.
-                var gem = new Plane(frame.Origin + frame.YAxis * (Parameters.GemHeight + (Parameters.ChannelSection?.MoveInZ ?? 0)), frame.XAxis, frame.ZAxis);
+                var gem = new Plane(frame.Origin + frame.YAxis * (Parameters.GemHeight + (Parameters.ChannelSection?.MoveInZ ?? 0)), frame.XAxis, -frame.ZAxis);
                 if (fill.Flip) gem.Flip();
                 GemPlanes.Add(gem);
             }

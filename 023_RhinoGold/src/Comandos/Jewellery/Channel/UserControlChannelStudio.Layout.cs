@@ -256,7 +256,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             this.undoButton.Click += this._undoChannel_Click;
             this.flipSwitch.ValueChanged += this.OnCurveChanged;
             this.fillChannelButton.Click += this.OnFlipChanged;
-            this.gemCountInput.ValueChanged += this.SyncGemCount;
+            this.gemCountInput.ValueChanged += this.OnGemValueChanged;
             this.curveSelector.SelectedGeometry += this.OnCurveSelectionChanged;
             this.orientationSelector.SelectedGeometry += this.OnGeometrySelected;
             this.helpButton.Click += this._buttonHelp_Click;
@@ -264,9 +264,9 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             this.cutterHeightInput.ValueChanged += this.ReadNumericInputs;
             this.cutterPositionInput.ValueChanged += this.ReadNumericInputs;
             this.cutterWidthInput.ValueChanged += this.ReadNumericInputs;
-            this.frameWidthInput.ValueChanged += this.ReadNumericInputs;
-            this.fillInput.ValueChanged += this.ReadNumericInputs;
-            this.downMarginInput.ValueChanged += this.ReadNumericInputs;
+            this.frameWidthInput.ValueChanged += this.SyncGemCount;
+            this.fillInput.ValueChanged += this.OnGemValueChanged;
+            this.downMarginInput.ValueChanged += this.OnGemValueChanged;
             this.bridgeWidthInput.ValueChanged += this.ReadNumericInputs;
             this.bridgeHeightInput.ValueChanged += this.ReadNumericInputs;
             this.arcSweepNumeric.ValueChanged += this.ReadNumericInputs;
@@ -279,6 +279,12 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             this.moveInZInput.ValueChanged += this.ReadNumericInputs;
             this.groundThicknessInput.ValueChanged += this.ReadNumericInputs;
             this.angleNumeric.ValueChanged += this.ReadNumericInputs;
+            this.rotateSwitch.ValueChanged += this.ReadNumericInputs;
+            this.bridgeSwitch.ValueChanged += this.ReadNumericInputs;
+            this.okButton.Click += this.UserControlCutterOptions_OnSelectChanged;
+            this.redoButton.Click += this.Redo;
+            this.resetButton.Click += this._buttonRecaculateLayout_Click;
+            this.profileSelector.SelectedGeometry += this.OnGeometrySelected;
             this.Controls.Add(layout);
         }
     }
