@@ -241,6 +241,32 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -3.0, 0, 3 }, places);
         }
 
+        /// <summary>Four 1.6 mm gems in a line selected, the gem cutters switched on, width 1.2, height 2.5 and length 3 typed: at each gem
+        /// a cutter of those sizes (its profile 1.2 across the line and 2.5 along it, 3 deep).</summary>
+        [Fact]
+        public void Cutters_in_line_take_the_typed_sizes()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine>(() => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine());
+            BoundingBox[] cutters = null;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    for (int i = 0; i < 4; i++)
+                    {
+                        var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem(string.Empty, 1.6));
+                        gem.Gem.TransformGem(Transform.Translation(2 * i - 3, 0, 0));
+                        Doc.Objects.AddRhinoObject(gem);
+                        Doc.Objects.Select(gem.Id);
+                    }
+                }), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true;
+                    foreach (var input in new[] { ("gemWidthStart", 1.2m), ("gemWidthEnd", 1.2m), ("gemHeightStart", 2.5m), ("gemHeightEnd", 2.5m), ("gemLength", 3m) })
+                        PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, input.Item1).Value = input.Item2;
+                }), tool.Accept,
+                new Action(() => cutters = Added<CutterInLineObject>().Select(o => o.Geometry.GetBoundingBox(true)).OrderBy(b => b.Center.X).ToArray()));
+            Assert.Equal(new[] { -3.0, -1, 1, 3 }, cutters.Select(b => Math.Round(b.Center.X, 3)));
+            Assert.All(cutters, b => Assert.Equal("2.5 1.2 3", string.Join(" ", new[] { b.Diagonal.X, b.Diagonal.Y, b.Diagonal.Z }.Select(v => Math.Round(v, 3)))));
+        }
         /// <summary>A selected 4 mm round gem taken on the Advanced tab, then the shank and branch sizes typed: one cathedral
         /// round the finger (ring size radius 7.65), the gem on its seat above it.</summary>
         [Fact]

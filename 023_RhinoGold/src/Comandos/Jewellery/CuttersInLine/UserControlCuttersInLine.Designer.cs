@@ -304,7 +304,9 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             this.switchEnableA.ValueChanged += this.OnCopyCheckedChanged;
             this.buttonXRedo.Click += this.OnRedoClicked;
             this.buttonXUndo.Click += this.OnUndoClicked;
-            this.numericWidthB.ValueChanged += this.RefreshForSelectedTab;
+            foreach (var size in new[] { numericWidthA, numericHeight, numericWidthB, numericWidth, gemHeightEnd, gemWidthEnd, gemLength, gemMoveZ, gemRotation, gemHeightStart, gemWidthStart,
+                betweenHeightStart, betweenWidthStart, betweenHeightEnd, betweenWidthEnd, betweenLength, betweenGemMoveZ, betweenGemRotation, distanceBetween })
+                size.ValueChanged += this.RefreshForSelectedTab;
             this.tabControl.SelectedTabChanged += this.OnTabChanged;
             this.betweenSwitch.ValueChanged += this.OnBetweenSwitchChanged;
             this.buttonXClose.Click += this.ToggleGemLock;
