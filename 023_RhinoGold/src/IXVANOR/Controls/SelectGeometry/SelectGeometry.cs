@@ -224,6 +224,24 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
 
         static RGCurve DefaultCurve(RGCurve.CurveType kind) => EvroTra.Libraries.LibraryCurves.GetDefault(kind);
 
+        /// <summary>A click on a selector of the Texture kind picks from the texture library with its picker.</summary>
+        protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
+        {
+            if (GeometryType != GeometryType.Texture)
+            {
+                base.OnMouseUp(e);
+                return;
+            }
+            using (var picker = new RhinoGold.UI.SelectorDialogs.SelectorTextureDlg())
+            {
+                if (picker.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
+                var library = EvroTra.Kernel.LibraryTextures;
+                Texture = new RhinoGoldTexture { Image = library.GetTexture(library.FindPathByName(picker.TextureSelected())) };
+            }
+            SelectedGeometry?.Invoke(this, null);
+        }
+
         public void SetGemIDs(List<Guid> gemIDs)
         {
             SetObjectsIDs(gemIDs);
