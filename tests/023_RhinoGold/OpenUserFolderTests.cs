@@ -29,12 +29,14 @@ namespace Tests.RhinoGold
 
         /// <summary>The Web3D panel's export with viewport captures of a 10 mm box, into an empty folder picked in the folder
         /// dialog: the page, its frames and their zip are written, the browser (started as `explorer`) lists the output
-        /// folder, and no message box comes.</summary>
+        /// folder, no message box comes and no stray file is written in the working folder.</summary>
         [Fact]
         public void The_Web3D_export_writes_its_page_and_frames_and_the_browser_lists_them()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             var output = Path.Combine(folder, "_10Angles");
+            var stray = Path.GetFullPath("_-RhinoGoldSetTripodColor"); // the tripod script's command name, not a file
+            File.Delete(stray);
             var tool = new ToolPanel<global::RhinoGold.Comandos.Animation.Web3D.UserControlWeb3D>(() => new global::RhinoGold.Comandos.Animation.Web3D.UserControlWeb3D());
             var boxes = new List<string>();
             string browser;
@@ -67,6 +69,7 @@ namespace Tests.RhinoGold
             Assert.True(File.Exists(Path.Combine(output, "index.html")));
             Assert.True(File.Exists(Path.Combine(output, "images.zip")));
             Assert.Equal(30, Directory.GetFiles(Path.Combine(output, "js")).Length);
+            Assert.False(File.Exists(stray));
             Directory.Delete(folder, true);
         }
     }

@@ -120,6 +120,25 @@ namespace Tests.RhinoGold
             Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
             Assert.Equal(prongs.Length, edited);
         }
+        /// <summary>The prong studio round a selected gem: its link box starts checked, so raising the middle diameter by 0.1
+        /// raises the top and bottom ones by as much.</summary>
+        [Fact]
+        public void Prong_studio_links_the_top_and_bottom_diameters_to_the_middle_one()
+        {
+            var studio = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl>(() => new global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl());
+            bool linked = false;
+            decimal[] raised = null;
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c =>
+            {
+                linked = PanelInput.Find<DevComponents.DotNetBar.Controls.CheckBoxX>(c, "_linkDiameters").Checked;
+                var diameters = new[] { "_topDiameter", "_bottomDiameter" }.Select(n => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, n)).ToArray();
+                var before = diameters.Select(d => d.Value).ToArray();
+                PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "_midDiameter").Value += 0.1m;
+                raised = diameters.Select((d, i) => d.Value - before[i]).ToArray();
+            }), studio.Accept);
+            Assert.True(linked);
+            Assert.Equal(new[] { 0.1m, 0.1m }, raised);
+        }
         /// <summary>The band's gems are of its channel's girdle, 2 mm by default.</summary>
         [Fact]
         public void Band_sets_gems_of_its_channel_girdle()
@@ -161,23 +180,31 @@ namespace Tests.RhinoGold
             Assert.True(gems > 1, gems.ToString());
         }
 
-        /// <summary>A folder with one .3dm file and an eternity ring in the document (the host stand-in does not open files, so the ring in the
-        /// document is what the file converts): a preset of the file's name is written in the folder.</summary>
+        /// <summary>A halo round a selected gem saved as Halo.3dm, then a new document holding an eternity ring: the preset
+        /// maker opens the folder's file and writes the halo's preset from it.</summary>
         [Fact]
-        public void Preset_maker_makes_a_preset_for_each_3dm_file_of_the_folder()
+        public void Preset_maker_makes_a_preset_from_each_3dm_file_s_own_objects()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PresetMaker");
             if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
             System.IO.Directory.CreateDirectory(folder);
-            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "Eternity.3dm"), new byte[0]);
             var tool = new ToolPanel<global::RhinoGold.IXVANOR.PrivateTools.PresetMaker.PresetMakerControl>(() => new global::RhinoGold.IXVANOR.PrivateTools.PresetMaker.PresetMakerControl());
-            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddRhinoObject(new EternityRingObject(new Box(new BoundingBox(0, 0, 0, 1, 1, 1)).ToBrep(), new global::EvroTra.Geometry.EternityRing.Parameters.EternityRingParameters(), new System.Collections.Generic.List<Guid>()))),
+            RhinoGoldHost.InHost(SelectedGem, new Action(() =>
+                {
+                    var gem = Doc.Objects.GetSelectedObjects(false, false).Single().Id;
+                    Doc.Objects.AddRhinoObject(new HaloObject(gem, new global::EvroTra.Geometry.Halo.HaloParametersChannel(), null, null, new Box(new BoundingBox(-2, -2, 0, 2, 2, 0.5)).ToBrep()));
+                    Doc.WriteFile(System.IO.Path.Combine(folder, "Halo.3dm"), null);
+                    Rhino.Runtime.HostUtils.NewDocument();
+                    Doc.Objects.AddRhinoObject(new EternityRingObject(new Box(new BoundingBox(0, 0, 0, 1, 1, 1)).ToBrep(), new global::EvroTra.Geometry.EternityRing.Parameters.EternityRingParameters(), new System.Collections.Generic.List<Guid>()));
+                }),
                 tool.Open, tool.Input(c =>
                 {
                     PanelInput.Find<System.Windows.Forms.TextBox>(c, "textBoxFolder").Text = folder;
                     PanelInput.Find<System.Windows.Forms.Button>(c, "buttonX_Accepet").PerformClick();
                 }));
-            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "Eternity.rgpreset")));
+            var preset = System.IO.Path.Combine(folder, "Halo.rgpreset");
+            Assert.True(System.IO.File.Exists(preset));
+            Assert.NotNull(new global::EvroTra.Presets.HaloPreset(preset).Parameters);
         }
         /// <summary>The panel's starting values (ring radius 8.5, shank 2 wide and 1.6 high): one split shank round the finger.</summary>
         [Fact]

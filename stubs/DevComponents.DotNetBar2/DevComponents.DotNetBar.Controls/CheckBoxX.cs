@@ -13,11 +13,11 @@ namespace DevComponents.DotNetBar.Controls
         public System.Drawing.Image CheckBoxImageChecked { get; set; }
         public System.Drawing.Image CheckBoxImageUnChecked { get; set; }
 
-        /// <summary>The value of the check state: true when checked, false when not.</summary>
+        /// <summary>The value of the check state: true when checked, false when not; true or "Y" (the checked value) checks the box.</summary>
         public object CheckValue
         {
             get { return Checked; }
-            set { Checked = value is bool && (bool)value; }
+            set { Checked = value is bool ? (bool)value : Equals(value, "Y"); }
         }
 
         public System.Drawing.Color TextColor { get { return ForeColor; } set { ForeColor = value; } }

@@ -42,11 +42,11 @@ namespace Rhino.DocObjects.Tables
             return value;
         }
 
-        /// <summary>The section's entry names, null when the section has none.</summary>
+        /// <summary>The section's entry names, none when the section has none.</summary>
         public string[] GetEntryNames(string section)
         {
             var entries = Section(section, false);
-            return entries == null || entries.Count == 0 ? null : entries.Keys.ToArray();
+            return entries == null ? new string[0] : entries.Keys.ToArray();
         }
 
         public string[] GetSectionNames()

@@ -1,9 +1,11 @@
 // Stand-in for the CAD host SDK's Rhino.FileIO.File3dm: a model file held in memory (layers, materials, objects),
-// written and read back by the stand-in in its own simple binary form (meshes only: vertices, faces, vertex normals).
+// written and read back by the stand-in in its own simple binary form (each object's attributes, the kind of document
+// object it was saved from and its geometry, serialized with its user data).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 
@@ -43,12 +45,9 @@ namespace Rhino.FileIO
             }
         }
 
-        /// <summary>Writes the model; false when the file cannot be written or an object is not a mesh.</summary>
+        /// <summary>Writes the model; false when the file cannot be written or a geometry cannot be serialized.</summary>
         public bool Write(string path, File3dmWriteOptions options)
         {
-            foreach (var obj in Objects)
-                if (!(obj.Geometry is Mesh))
-                    return false;
             try
             {
                 using (var writer = new BinaryWriter(File.Create(path)))
@@ -84,32 +83,18 @@ namespace Rhino.FileIO
                         writer.Write((int)a.MaterialSource);
                         writer.Write((int)a.Mode);
                         writer.Write(a.Visible);
-                        var mesh = (Mesh)obj.Geometry;
-                        writer.Write(mesh.Vertices.Count);
-                        foreach (var v in mesh.Vertices)
-                        {
-                            writer.Write(v.X);
-                            writer.Write(v.Y);
-                            writer.Write(v.Z);
-                        }
-                        writer.Write(mesh.Faces.Count);
-                        foreach (var f in mesh.Faces)
-                        {
-                            writer.Write(f.A);
-                            writer.Write(f.B);
-                            writer.Write(f.C);
-                            writer.Write(f.D);
-                        }
-                        writer.Write(mesh.Normals.Count);
-                        foreach (var n in mesh.Normals)
-                        {
-                            writer.Write(n.X);
-                            writer.Write(n.Y);
-                            writer.Write(n.Z);
-                        }
+                        writer.Write(obj.Kind ?? string.Empty);
+                        var geometry = new MemoryStream();
+                        new BinaryFormatter().Serialize(geometry, obj.Geometry);
+                        writer.Write((int)geometry.Length);
+                        writer.Write(geometry.ToArray());
                     }
                 }
                 return true;
+            }
+            catch (System.Runtime.Serialization.SerializationException)
+            {
+                return false;
             }
             catch (IOException)
             {
@@ -158,17 +143,16 @@ namespace Rhino.FileIO
                             Mode = (ObjectMode)reader.ReadInt32(),
                             Visible = reader.ReadBoolean()
                         };
-                        var mesh = new Mesh();
-                        for (int n = reader.ReadInt32(); n > 0; n--)
-                            mesh.Vertices.Add(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
-                        for (int n = reader.ReadInt32(); n > 0; n--)
-                            mesh.Faces.AddFace(reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32());
-                        for (int n = reader.ReadInt32(); n > 0; n--)
-                            mesh.Normals.Add(new Vector3f(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle()));
-                        model.Objects.Items.Add(new File3dmObject(mesh, a));
+                        var kind = reader.ReadString();
+                        var geometry = (GeometryBase)new BinaryFormatter().Deserialize(new MemoryStream(reader.ReadBytes(reader.ReadInt32())));
+                        model.Objects.Items.Add(new File3dmObject(geometry, a, kind.Length > 0 ? kind : null));
                     }
                     return model;
                 }
+            }
+            catch (System.Runtime.Serialization.SerializationException)
+            {
+                return null;
             }
             catch (IOException)
             {

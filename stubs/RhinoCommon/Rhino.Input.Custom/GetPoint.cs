@@ -16,13 +16,15 @@ namespace Rhino.Input.Custom
             return result;
         }
 
-        /// <summary>The typed point stands for a pick: the cursor reaches it (MouseMove) and the button goes down on it (MouseDown), as in the host.</summary>
+        /// <summary>The typed point stands for a pick: the cursor reaches it (MouseMove, and the dynamic drawing there, DynamicDraw)
+        /// and the button goes down on it (MouseDown), as in the host.</summary>
         void Pick(Point3d point)
         {
             var viewport = View()?.ActiveViewport;
             var client = viewport != null ? viewport.WorldToClient(point) : Point2d.Origin;
             var windowPoint = new System.Drawing.Point((int)client.X, (int)client.Y);
             OnMouseMove(new GetPointMouseEventArgs(viewport, point, windowPoint, System.Windows.Forms.MouseButtons.None) { Source = this });
+            OnDynamicDraw(new GetPointDrawEventArgs(this, point));
             OnMouseDown(new GetPointMouseEventArgs(viewport, point, windowPoint, System.Windows.Forms.MouseButtons.Left) { Source = this });
         }
 
@@ -142,8 +144,8 @@ namespace Rhino.Input.Custom
         /// <summary>Mouse hooks, called for each typed point (see Pick); by default they raise MouseDown and MouseMove.</summary>
         protected virtual void OnMouseDown(GetPointMouseEventArgs e) { MouseDown?.Invoke(this, e); }
         protected virtual void OnMouseMove(GetPointMouseEventArgs e) { MouseMove?.Invoke(this, e); }
-        /// <summary>Drawing hooks: the host has no viewports, so only a view feeding it calls these.</summary>
-        protected virtual void OnDynamicDraw(GetPointDrawEventArgs e) { }
+        /// <summary>Drawing hooks: each typed point calls OnDynamicDraw (see Pick), which raises DynamicDraw; only a view feeding it calls OnPostDrawObjects.</summary>
+        protected virtual void OnDynamicDraw(GetPointDrawEventArgs e) { DynamicDraw?.Invoke(this, e); }
         protected virtual void OnPostDrawObjects(Rhino.Display.DrawEventArgs e) { }
         /// <summary>Typed points are always read from the input.</summary>
         public void AcceptPoint(bool enable) { }

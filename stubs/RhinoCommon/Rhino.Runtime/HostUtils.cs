@@ -38,10 +38,10 @@ namespace Rhino.Runtime
             return skin.Load(out icon);
         }
 
-        /// <summary>The loaded plug-ins' command with this English name (any case), or null.</summary>
+        /// <summary>The loaded plug-ins' command with this English name (any case), or null; an empty name names none.</summary>
         public static Command FindCommand(string englishName)
         {
-            return PlugIn.Loaded.SelectMany(p => p.GetCommands())
+            return englishName.Length == 0 ? null : PlugIn.Loaded.SelectMany(p => p.GetCommands())
                 .FirstOrDefault(c => string.Equals(c.EnglishName, englishName, StringComparison.OrdinalIgnoreCase));
         }
 

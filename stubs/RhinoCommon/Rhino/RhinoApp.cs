@@ -87,16 +87,25 @@ namespace Rhino
         /// <summary>The words of the running script not read yet: they answer the prompts before the command line's input.</summary>
         internal static readonly System.Collections.Generic.Queue<string> s_scriptWords = new System.Collections.Generic.Queue<string>();
 
-        /// <summary>Runs the script's words as the host does: a word naming a command a loaded plug-in registered (leading
-        /// _ - ! ' stripped) runs it, the words after it answering its prompts. The host's own commands are not in the
-        /// stand-in: from a word naming none, the script is written to the command line as not run.</summary>
+        /// <summary>Runs the script's words (a quoted text is one word) as the host does: a word naming a command a loaded
+        /// plug-in registered (leading _ - ! ' stripped) runs it, the words after it answering its prompts. Of the host's
+        /// own commands only -Open is in the stand-in (see Open): from a word naming none, the script is written to the
+        /// command line as not run.</summary>
         public static bool RunScript(string script, bool echo)
         {
-            foreach (var word in script.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
-                s_scriptWords.Enqueue(word);
+            foreach (System.Text.RegularExpressions.Match word in System.Text.RegularExpressions.Regex.Matches(script, "\"[^\"]*\"|\\S+"))
+                s_scriptWords.Enqueue(word.Value);
             while (s_scriptWords.Count > 0)
             {
-                var command = Rhino.Runtime.HostUtils.FindCommand(s_scriptWords.Peek().TrimStart('_', '-', '!', '\''));
+                var name = s_scriptWords.Peek().TrimStart('_', '-', '!', '\'');
+                if (string.Equals(name, "Open", StringComparison.OrdinalIgnoreCase) && s_scriptWords.Peek().Substring(0, s_scriptWords.Peek().Length - 4).Contains("-"))
+                {
+                    s_scriptWords.Dequeue();
+                    if (!Open())
+                        return false;
+                    continue;
+                }
+                var command = Rhino.Runtime.HostUtils.FindCommand(name);
                 if (command == null)
                 {
                     WriteLine("Script not run: " + string.Join(" ", s_scriptWords));
@@ -107,6 +116,21 @@ namespace Rhino
                 Rhino.Runtime.HostUtils.RunCommand(command, RhinoDoc.ActiveDoc);
             }
             return true;
+        }
+
+        /// <summary>The host's -Open: the file its answer names (quotes stripped; an Enter after it ends the command) becomes
+        /// the document, its objects back as the kinds they were saved as (see RhinoDoc.ReadFile). A file that can't be read
+        /// ends the script.</summary>
+        static bool Open()
+        {
+            var file = (Rhino.Input.Custom.GetBaseClass.ReadAnswer("Name of the file to open") ?? string.Empty).Trim().Trim('"');
+            if (s_scriptWords.Count > 0 && string.Equals(s_scriptWords.Peek().TrimStart('_'), "Enter", StringComparison.OrdinalIgnoreCase))
+                s_scriptWords.Dequeue();
+            if (RhinoDoc.ReadFile(file, null))
+                return true;
+            WriteLine("File not opened: " + file);
+            s_scriptWords.Clear();
+            return false;
         }
 
         /// <summary>Lets pending window messages run.</summary>

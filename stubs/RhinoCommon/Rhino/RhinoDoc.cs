@@ -2,6 +2,7 @@
 // undo records and the static events the plug-ins subscribe to.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Rhino.DocObjects;
 using Rhino.DocObjects.Tables;
 using Rhino.Geometry;
@@ -140,7 +141,18 @@ namespace Rhino
             doc.Name = System.IO.Path.GetFileName(path);
             BeginOpenDocument?.Invoke(null, new DocumentOpenEventArgs(doc, path, false, false));
             foreach (var obj in model.Objects)
-                doc.Objects.Add(obj.Geometry, obj.Attributes);
+            {
+                // A plug-in's own kind of object comes back as its class (the plug-in loaded), holding the saved geometry.
+                var kind = obj.Kind == null ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(obj.Kind)).FirstOrDefault(t => t != null);
+                if (kind == null || kind.Assembly == typeof(RhinoObject).Assembly)
+                    doc.Objects.Add(obj.Geometry, obj.Attributes);
+                else
+                {
+                    var custom = (RhinoObject)Activator.CreateInstance(kind, true);
+                    custom.Geometry = obj.Geometry;
+                    doc.Objects.AddObject(custom, obj.Attributes);
+                }
+            }
             doc.m_readFileVersion = 6;
             doc.Modified = false;
             EndOpenDocument?.Invoke(null, new DocumentOpenEventArgs(doc, path, false, false));
@@ -210,7 +222,9 @@ namespace Rhino
         public NamedConstructionPlaneTable NamedConstructionPlanes { get; } = new NamedConstructionPlaneTable();
         /// <summary>The file the document was last read from or written to; empty before.</summary>
         public string Path { get; internal set; } = string.Empty;
-        public bool WriteFile(string path, Rhino.FileIO.FileWriteOptions options) { var model = new Rhino.FileIO.File3dm(); foreach (var obj in Objects) if (obj.Geometry is Mesh) model.Objects.AddMesh((Mesh)obj.Geometry, obj.Attributes); if (!model.Write(path, null)) return false; Path = path; return true; }
+        /// <summary>Writes each object (its geometry, attributes and kind) to a model file the stand-in reads back (see OpenDocument),
+        /// between BeginSaveDocument and EndSaveDocument.</summary>
+        public bool WriteFile(string path, Rhino.FileIO.FileWriteOptions options) { BeginSaveDocument?.Invoke(null, new DocumentSaveEventArgs(this, path, false)); var model = new Rhino.FileIO.File3dm(); foreach (var obj in Objects) if (obj.Geometry != null) model.Objects.Items.Add(new Rhino.FileIO.File3dmObject(obj.Geometry.Duplicate(), obj.Attributes.Duplicate(), obj.GetType().FullName)); if (!model.Write(path, null)) return false; Path = path; EndSaveDocument?.Invoke(null, new DocumentSaveEventArgs(this, path, false)); return true; }
         /// <summary>Opens (or, in import mode, adds) a model file into the host's document.</summary>
         public static bool ReadFile(string path, Rhino.FileIO.FileReadOptions options) { if (options != null && options.ImportMode) { var model = Rhino.FileIO.File3dm.Read(path); if (model == null || ActiveDoc == null) return false; foreach (var obj in model.Objects) ActiveDoc.Objects.Add(obj.Geometry, obj.Attributes); return true; } var doc = OpenDocument(path); if (doc == null) return false; doc.Path = path; return true; }
     }

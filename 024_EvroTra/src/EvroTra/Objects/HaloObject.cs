@@ -40,7 +40,8 @@ namespace EvroTra.Objects
 
         public RhinoGoldObjectTypes GetRGType() => RhinoGoldObjectTypes.Halo;
 
-        public BasePreset ComputePreset() => new HaloPreset(string.Empty, string.Empty, null, Parameters, null) { StringMode = true };
+        /// <summary>The halo's preset, named after the document, in the halo presets folder.</summary>
+        public BasePreset ComputePreset() => new HaloPreset(Tools.DocTools.GetPresetNameByDoc(), RhinoGoldSettings.Settings.FolderPresetsHalo, null, Parameters, null);
 
         /// <summary>Stores the mother, the gem and prong ids, the rail and the parameters in the geometry's user dictionary.</summary>
         public void Save()
@@ -48,6 +49,7 @@ namespace EvroTra.Objects
             var dict = Geometry?.UserDictionary;
             if (dict == null || Parameters == null) return;
             var preset = (HaloPreset)ComputePreset();
+            preset.StringMode = true;
             if (!preset.Save()) return;
             dict.Set(SaveTypeKey, SaveType);
             dict.Set(KeyMother, motherID);
