@@ -318,6 +318,19 @@ namespace Tests.RhinoGold
             Assert.InRange(band.Diagonal.X, 16, 20);
             Assert.InRange(band.Diagonal.Y, 16, 20);
         }
+
+        /// <summary>On a circle of radius 8, the add-profile button and a point typed on the top of the band (1 mm high) a quarter
+        /// turn along it (as a pick there) add a profile at that place of the rail, between the two it starts with.</summary>
+        [Fact]
+        public void Dynamic_profile_adds_a_profile_at_a_typed_point_on_its_band()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile>(() => new global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile());
+            double[] ts = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(8).ToNurbsCurve()))), tool.Open,
+                tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "buttonAddProfile").PerformClick()), "0,8,0.5", tool.Accept,
+                new Action(() => ts = Added<DynamicProfileObject>().Single().DynamicProfile.Profiles.Select(p => Math.Round(p.Parameters.T, 3)).ToArray()));
+            Assert.Equal(new[] { 0, Math.Round(Math.PI / 2, 3), Math.Round(Math.PI, 3) }, ts);
+        }
         /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, gem objects, in the document).</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_along_the_selected_curve()

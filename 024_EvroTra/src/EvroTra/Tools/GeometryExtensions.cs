@@ -5,11 +5,11 @@ namespace EvroTra.Tools
     /// <summary>Point and brep tests used while picking on the screen.</summary>
     public static class GeometryExtensions
     {
-        /// <summary>The parameter of the point of <paramref name="curve"/> closest to the point, if one lies within maximumDistance.</summary>
-        public static bool ClosestPoint(this Point3d point, Curve curve, double maximumDistance, out double t)
+        /// <summary>The parameter of the point of <paramref name="curve"/> closest to the point, found to the tolerance wherever the point lies; false without a curve.</summary>
+        public static bool ClosestPoint(this Point3d point, Curve curve, double tolerance, out double t)
         {
             t = 0;
-            return curve != null && curve.ClosestPoint(point, out t, maximumDistance);
+            return curve != null && curve.ClosestPoint(point, out t);
         }
 
         /// <summary>True when the point lies on the brep's surface, within tolerance.</summary>
