@@ -130,9 +130,12 @@ namespace Tests.RhinoGold
                 .Invoke(plugIn, new object[] { global::Rhino.RhinoDoc.ActiveDoc, new global::Rhino.FileIO.BinaryArchiveReader(stream), new global::Rhino.FileIO.FileReadOptions() });
             return plugIn.KeyFrameFileData;
         }
-        /// <summary>The weights panel gives, for a selected object, the weight of each library metal from its volume and density.</summary>
-        [Fact]
-        public void The_weights_panel_weighs_the_selection_in_each_metal()
+        /// <summary>The weights panel gives, for a selected object, the weight of each library metal from its volume and density;
+        /// an open mesh (a 10 x 10 plane at z 30) too, its volume the sum over its faces as the host gives it (1000 as the box's).</summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void The_weights_panel_weighs_the_selection_in_each_metal(bool open)
         {
             string metal = null, weight = null;
             bool pennyweights = false;
@@ -140,7 +143,9 @@ namespace Tests.RhinoGold
             {
                 pennyweights = global::EvroTra.RhinoGoldSettings.Settings.WeightUnit != global::EvroTra.RhinoGoldSettings.WeightUnits.Grams;
                 var doc = global::Rhino.RhinoDoc.ActiveDoc;
-                var id = doc.Objects.AddMesh(global::Rhino.Geometry.Mesh.CreateFromBox(new global::Rhino.Geometry.BoundingBox(0, 0, 0, 10, 10, 10), 1, 1, 1));
+                var id = doc.Objects.AddMesh(open ? global::Rhino.Geometry.Mesh.CreateFromPlane(new global::Rhino.Geometry.Plane(new global::Rhino.Geometry.Point3d(0, 0, 30), global::Rhino.Geometry.Vector3d.ZAxis),
+                    new global::Rhino.Geometry.Interval(0, 10), new global::Rhino.Geometry.Interval(0, 10), 1, 1)
+                    : global::Rhino.Geometry.Mesh.CreateFromBox(new global::Rhino.Geometry.BoundingBox(0, 0, 0, 10, 10, 10), 1, 1, 1));
                 doc.Objects.Select(id);
                 doc.Objects.UnselectAll();
                 doc.Objects.Select(id);

@@ -1,4 +1,4 @@
-// Stand-in for RhinoCommon's Rhino.Geometry.VolumeMassProperties: volume of a closed mesh or brep.
+// Stand-in for RhinoCommon's Rhino.Geometry.VolumeMassProperties: volume of a mesh or a brep, closed or not.
 namespace Rhino.Geometry
 {
     public class VolumeMassProperties
@@ -7,15 +7,14 @@ namespace Rhino.Geometry
 
         public double Volume { get; private set; }
 
-        /// <summary>The enclosed volume of a closed mesh; null for an open one.</summary>
+        /// <summary>The mesh's volume, as the host gives it closed or not (the sum over its faces); null for an empty mesh.</summary>
         public static VolumeMassProperties Compute(Mesh mesh) =>
-            mesh != null && mesh.IsClosed ? new VolumeMassProperties(mesh.Volume()) : null;
+            mesh != null && mesh.Faces.Count > 0 ? new VolumeMassProperties(mesh.Volume()) : null;
 
         /// <summary>A surface alone encloses no volume the stand-in can measure: null.</summary>
         public static VolumeMassProperties Compute(Surface surface) => null;
 
-        /// <summary>The enclosed volume of a solid brep (of its shape); null when it is not solid.</summary>
-        public static VolumeMassProperties Compute(Brep brep) =>
-            brep != null && brep.IsSolid ? new VolumeMassProperties(brep.Shape.Volume()) : null;
+        /// <summary>The volume of a brep's shape, as the host gives it solid or not; null when it has no shape.</summary>
+        public static VolumeMassProperties Compute(Brep brep) => brep?.Shape == null ? null : Compute(brep.Shape);
     }
 }
