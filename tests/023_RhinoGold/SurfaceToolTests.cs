@@ -194,17 +194,19 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { Color.Green.ToArgb(), Color.Red.ToArgb() }, colours.Select(c => c.ToArgb()));
         }
 
-        /// <summary>The partition button, a circle of radius 5 as the partition curve and a corner of the rectangle at (10, 10):
-        /// the partition surfaces reach from the circle out to the rectangle, in the partition colour.</summary>
+        /// <summary>The partition button, a closed 20 x 10 rectangle at z 3 (round a 20 x 10 x 6 box) as the partition curve and a corner
+        /// of the rectangle at (32, 17): the partition surfaces, in the partition colour, reach from the curve out to the rectangle,
+        /// a strip from each side of the curve and a piece at each corner (the side across the curve's seam too).</summary>
         [Fact]
         public void Mould_split_partition_button_adds_partition_surfaces_from_the_curve_to_the_rectangle()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Mold.Split.MoldSplitUserControl>(() => new global::RhinoGold.Comandos.Mold.Split.MoldSplitUserControl());
-            var circle = Guid.NewGuid();
+            var curve = Guid.NewGuid();
             Rhino.DocObjects.RhinoObject[] partitions = null;
             RhinoGoldHost.InHost(
-                new Action(() => RhinoDoc.ActiveDoc.Objects.AddCurve(new Circle(5).ToNurbsCurve(), new Rhino.DocObjects.ObjectAttributes { ObjectId = circle })),
-                tool.Open, tool.Input(c => PanelInput.Field<DevComponents.DotNetBar.ButtonItem>(c, "menuItemSetOrange").RaiseClick()), circle.ToString(), "10,10,0",
+                new Action(() => RhinoDoc.ActiveDoc.Objects.AddCurve(new PolylineCurve(new[] { new Point3d(0, 0, 3), new Point3d(20, 0, 3), new Point3d(20, 10, 3), new Point3d(0, 10, 3), new Point3d(0, 0, 3) }),
+                    new Rhino.DocObjects.ObjectAttributes { ObjectId = curve })),
+                tool.Open, tool.Input(c => PanelInput.Field<DevComponents.DotNetBar.ButtonItem>(c, "menuItemSetOrange").RaiseClick()), curve.ToString(), "32,17,3",
                 tool.Input(c =>
                 {
                     partitions = PanelInput.Field<System.Collections.Generic.List<Guid>>(c, "PartitionIds").Select(id => RhinoDoc.ActiveDoc.Objects.FindId(id)).ToArray();
@@ -214,7 +216,9 @@ namespace Tests.RhinoGold
             Assert.All(partitions, p => Assert.Equal(Color.Purple.ToArgb(), p.Attributes.ObjectColor.ToArgb()));
             var all = BoundingBox.Empty;
             foreach (var p in partitions) all.Union(p.Geometry.GetBoundingBox(true));
-            Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 0), new BoundingBox(Round(all.Min), Round(all.Max)));
+            Assert.Equal(new BoundingBox(-12, -7, 3, 32, 17, 3), new BoundingBox(Round(all.Min), Round(all.Max)));
+            Assert.Equal(new double[] { 84, 84, 84, 84, 120, 120, 140, 140 },
+                partitions.Select(p => Math.Round(Mesh.CreateFromBrep((Brep)p.Geometry).Sum(m => AreaMassProperties.Compute(m).Area), 3)).OrderBy(a => a));
         }
 
         [Fact]

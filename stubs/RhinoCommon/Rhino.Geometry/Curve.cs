@@ -327,10 +327,18 @@ namespace Rhino.Geometry
 
         public abstract NurbsCurve ToNurbsCurve();
 
-        /// <summary>The part of the curve between t0 and t1, clipped to the domain; null if nothing is left.</summary>
+        /// <summary>The part of the curve between t0 and t1, clipped to the domain; null if nothing is left.
+        /// On a closed curve a decreasing interval runs from t0 across the seam to t1.</summary>
         public virtual Curve Trim(double t0, double t1)
         {
             var d = Domain;
+            if (t0 > t1 && IsClosed)
+            {
+                var wrap = new PolyCurve();
+                wrap.Append(Trim(t0, d.Max));
+                wrap.Append(Trim(d.Min, t1));
+                return wrap.SegmentCount > 0 ? wrap : null;
+            }
             var a = Math.Max(d.Min, Math.Min(t0, t1));
             var b = Math.Min(d.Max, Math.Max(t0, t1));
             if (b - a <= RhinoMath.ZeroTolerance) return null;
