@@ -33,14 +33,6 @@ namespace Tests.RhinoGold
 
         static BoundingBox Box(RhinoObject o) => o.Geometry.GetBoundingBox(true);
 
-        /// <summary>Selects only the objects that match, as the user does before a pick answered "sel".</summary>
-        static Action SelectOnly(Func<RhinoObject, bool> which) => () =>
-        {
-            Doc.Objects.UnselectAll();
-            foreach (var o in Doc.Objects.Where(which).ToList())
-                Doc.Objects.Select(o.Id);
-        };
-
         /// <summary>The defaults: a cabochon 3 by 5, its dome reaching the height box's 2.</summary>
         [Fact]
         public void Cabochon_with_its_defaults_adds_a_3_by_5_cabochon_2_high()
@@ -105,8 +97,8 @@ namespace Tests.RhinoGold
             Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio> editor = ids => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio();
             decimal shown = 0;
             RhinoObject[] bezels = null;
-            RhinoGoldHost.InHost(Gem(0), tool.Open, tool.Accept, SelectOnly(o => o is BezelObject), tool.EditSelected(editor),
-                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "HeightNumeric").Value = 2.4m), tool.Accept, SelectOnly(o => o is BezelObject), tool.EditSelected(editor),
+            RhinoGoldHost.InHost(Gem(0), tool.Open, tool.Accept, PanelInput.SelectOnly(o => o is BezelObject), tool.EditSelected(editor),
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "HeightNumeric").Value = 2.4m), tool.Accept, PanelInput.SelectOnly(o => o is BezelObject), tool.EditSelected(editor),
                 tool.Input(c => shown = PanelInput.Field<NumericUpDown>(c, "HeightNumeric").Value), tool.Accept, new Action(() => bezels = Doc.Objects.OfType<BezelObject>().ToArray()));
             Assert.Equal(2.4m, Math.Round(shown, 3));
             Assert.True(Assert.Single(bezels).Visible);
@@ -123,7 +115,7 @@ namespace Tests.RhinoGold
             RhinoObject[] paves = null, gems = null;
             RhinoGoldHost.InHost(Gem(0), Gem(10), Gem(20),
                 new Action(() => plate = Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(30, -10, 0), new Point3d(30, 10, 0), new Point3d(-10, 10, 0), 0.001))),
-                tool.Open, tool.Accept, SelectOnly(o => o is PaveObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl(ids[0])),
+                tool.Open, tool.Accept, PanelInput.SelectOnly(o => o is PaveObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl(ids[0])),
                 tool.Input(c =>
                 {
                     nodes = PanelInput.Field<global::EvroTra.Geometry.Pave.AdvancedPave>(c, "advancedPave").Nodes.Count;
@@ -157,7 +149,7 @@ namespace Tests.RhinoGold
             BoundingBox[] gems = null, cutters = null;
             RhinoGoldHost.InHost(Gem(0), Gem(2), Gem(1, 1, 1.7), Gem(3, 1, 1.7),
                 new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-5, -5, 0), new Point3d(10, -5, 0), new Point3d(10, 10, 0), new Point3d(-5, 10, 0), 0.001))),
-                tool.Open, SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGeometry_Surface"))), "sel",
+                tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGeometry_Surface"))), "sel",
                 tool.Input(c => PanelInput.Find<Button>(c, "buttonXUpdate").PerformClick()), tool.Accept, new Action(() =>
                 {
                     gems = Doc.Objects.OfType<GemObject>().Select(Box).ToArray();
@@ -173,9 +165,9 @@ namespace Tests.RhinoGold
             var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.CopyByGems.UserControlCopyByGems>(() => new global::RhinoGold.Comandos.Transform.CopyByGems.UserControlCopyByGems());
             BoundingBox[] copies = null;
             RhinoGoldHost.InHost(Gem(0), Gem(10), Gem(20, 2), new Action(() => Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(-0.5, -0.5, 0.5, 0.5, 0.5, 1).GetCorners()))), tool.Open,
-                SelectOnly(o => o is GemObject && Box(o).Center.X == 0), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectObject"))), "sel",
-                SelectOnly(o => o is GemObject && Box(o).Center.X > 0), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGems"))), "sel",
-                SelectOnly(o => !(o is GemObject)), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectTargets"))), "sel", tool.Accept,
+                PanelInput.SelectOnly(o => o is GemObject && Box(o).Center.X == 0), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectObject"))), "sel",
+                PanelInput.SelectOnly(o => o is GemObject && Box(o).Center.X > 0), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGems"))), "sel",
+                PanelInput.SelectOnly(o => !(o is GemObject)), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectTargets"))), "sel", tool.Accept,
                 new Action(() => copies = Doc.Objects.Where(o => !(o is GemObject)).Skip(1).Select(Box).ToArray()));
             Assert.Equal(new[] { new BoundingBox(9.5, -0.5, 0.5, 10.5, 0.5, 1), new BoundingBox(19, -1, 1, 21, 1, 2) }.Select(b => new[] { b.Min, b.Max }), copies.Select(b => new[] { b.Min, b.Max }));
         }

@@ -64,7 +64,7 @@ namespace Tests.RhinoGold
             global::EvroTra.Objects.DynamicCapObject[] caps = null;
             RhinoGoldHost.InHost(
                 AddSelected(new Circle(5).ToNurbsCurve()), tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "HeightUpDown").Value = 1.75m), tool.Accept,
-                Select<global::EvroTra.Objects.DynamicCapObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap(ids.Select(Doc.Objects.Find).OfType<global::EvroTra.Objects.DynamicCapObject>().ToList())),
+                PanelInput.SelectOnly(o => o is global::EvroTra.Objects.DynamicCapObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Modelling.Cap.UserControlDynamicCap(ids.Select(Doc.Objects.Find).OfType<global::EvroTra.Objects.DynamicCapObject>().ToList())),
                 tool.Input(c =>
                 {
                     shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "HeightUpDown").Value;
@@ -75,14 +75,6 @@ namespace Tests.RhinoGold
             Assert.True(Assert.Single(caps).Visible);
             Assert.Equal(2, caps[0].Geometry.GetBoundingBox(true).Diagonal.Z, 2);
         }
-
-        /// <summary>Selects only the objects of the type (the tool's result), as the user does before the edit.</summary>
-        static Action Select<TObject>() => () =>
-        {
-            Doc.Objects.UnselectAll();
-            foreach (var o in Doc.Objects.OfType<TObject>().Cast<RhinoObject>().ToList())
-                Doc.Objects.Select(o.Id);
-        };
 
         [Fact]
         public void Dynamic_cap_s_sharp_brings_the_cap_to_a_point()
@@ -292,7 +284,7 @@ namespace Tests.RhinoGold
             int shown = 0;
             global::EvroTra.Objects.HeadObject[] heads = null;
             RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(c => { PanelInput.Advanced(c); prongs(c).Value = 6; }), tool.Accept,
-                Select<global::EvroTra.Objects.HeadObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl(ids)),
+                PanelInput.SelectOnly(o => o is global::EvroTra.Objects.HeadObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl(ids)),
                 tool.Input(c => { shown = prongs(c).Value; prongs(c).Value = 5; }), tool.Accept,
                 new Action(() => heads = Doc.Objects.OfType<global::EvroTra.Objects.HeadObject>().ToArray()));
             Assert.Equal(6, shown);

@@ -103,15 +103,15 @@ namespace Tests.RhinoGold
         public void RingSizeCreator_edited_twice_keeps_one_cylinder()
         {
             var gauge = new ToolPanel<UserControlRingSizeCreator>(() => new UserControlRingSizeCreator());
-            var edit = ToolPanel<UserControlRingSizeCreator>.EditOf<global::EvroTra.Objects.GaugeObject>(ids => new UserControlRingSizeCreator());
+            Func<System.Collections.Generic.List<Guid>, UserControlRingSizeCreator> edit = ids => new UserControlRingSizeCreator();
             decimal shown = 0;
             string[] added = null;
             RhinoGoldHost.InHost(gauge.Open, gauge.Input(c => PanelInput.Diameter(c, 18)), gauge.Accept,
-                edit.Open, edit.Input(c => PanelInput.Diameter(c, 19)), edit.Accept, edit.Open, edit.Input(c =>
+                PanelInput.SelectOnly(o => o is global::EvroTra.Objects.GaugeObject), gauge.EditSelected(edit), gauge.Input(c => PanelInput.Diameter(c, 19)), gauge.Accept, PanelInput.SelectOnly(o => o is global::EvroTra.Objects.GaugeObject), gauge.EditSelected(edit), gauge.Input(c =>
                 {
                     shown = PanelInput.Find<NumericUpDown>(c, "numUpDiameter").Value;
                     PanelInput.Diameter(c, 20);
-                }), edit.Accept, new Action(() => added = Doc.Objects.Select(o => (o is global::EvroTra.Objects.GaugeObject g ? "Gauge of " + Doc.Objects.Find(g.CylinderID)?.ObjectType
+                }), gauge.Accept, new Action(() => added = Doc.Objects.Select(o => (o is global::EvroTra.Objects.GaugeObject g ? "Gauge of " + Doc.Objects.Find(g.CylinderID)?.ObjectType
                     : o.ObjectType.ToString()) + ":" + o.Visible + ":" + Math.Round(Box(o).Max.X, 3)).ToArray()));
             Assert.Equal(19, shown);
             Assert.Equal(new[] { "Brep:True:10", "Gauge of Brep:True:10" }, added);

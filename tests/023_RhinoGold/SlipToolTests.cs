@@ -73,13 +73,13 @@ namespace Tests.RhinoGold
         public void Millgrain_edit_of_two_rows_sets_new_beads_on_each_row_s_own_circle()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>(() => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl());
-            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>.EditOf<MillGrainObject>(ids => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl(ids));
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl> edit = ids => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl(ids);
             Func<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl, bool> done = c => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "bw").IsBusy;
             string[] rows = null;
             int beads = 0, rowBeads = 0;
             RhinoGoldHost.InHost(SelectedCircle, new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(new Point3d(20, 0, 0), 5).ToNurbsCurve()))),
-                tool.Open, Until(() => done(tool.Control)), tool.Accept, edit.Open, Until(() => done(edit.Control)),
-                edit.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "nudRadius").Value = 0.8m), Until(() => done(edit.Control)), edit.Accept, new Action(() =>
+                tool.Open, Until(() => done(tool.Control)), tool.Accept, PanelInput.SelectOnly(o => o is MillGrainObject), tool.EditSelected(edit), Until(() => done(tool.Control)),
+                tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "nudRadius").Value = 0.8m), Until(() => done(tool.Control)), tool.Accept, new Action(() =>
                 {
                     // each row: its beads' distances from its circle's centre and their widths, and whether all are shown
                     var mills = Added<MillGrainObject>().OrderBy(m => m.Curve.GetBoundingBox(true).Center.X).ToArray();
@@ -113,7 +113,7 @@ namespace Tests.RhinoGold
         public void Bail_edit_replaces_the_bail_and_its_ring_shown()
         {
             var bail = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>(() => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail());
-            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>.EditOf<BailBrepObject>(ids => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail(ids[0]));
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail> edit = ids => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail(ids[0]);
             decimal shown = 0;
             bool ringShown = false;
             string[] objects = null;
@@ -121,12 +121,12 @@ namespace Tests.RhinoGold
                 {
                     PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "switchRound").Value = true;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value = 5;
-                }), bail.Accept, edit.Open, edit.Input(c =>
+                }), bail.Accept, PanelInput.SelectOnly(o => o is BailBrepObject), bail.EditSelected(edit), bail.Input(c =>
                 {
                     shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value;
                     ringShown = PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "switchRound").Value;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value = 6;
-                }), edit.Accept, new Action(() =>
+                }), bail.Accept, new Action(() =>
                 {
                     var b = Added<BailBrepObject>().Single();
                     objects = Doc.Objects.Select(o => o.GetType().Name + ":" + o.Visible + (o == b ? ":" + b.Parameters.Width : o.Id == b.Parameters.RoundBailId ? ":ring" : "")).ToArray();
@@ -142,16 +142,16 @@ namespace Tests.RhinoGold
         public void Channel_edit_replaces_the_channel()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
-            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>.EditOf<ChannelObject>(ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio> edit = ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio();
             decimal shown = 0;
             int hidden = 0;
             string[] channels = null;
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
-                tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m), tool.Accept, edit.Open, edit.Input(c =>
+                tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m), tool.Accept, PanelInput.SelectOnly(o => o is ChannelObject), tool.EditSelected(edit), tool.Input(c =>
                 {
                     shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 2;
-                }), edit.Accept, new Action(() =>
+                }), tool.Accept, new Action(() =>
                 {
                     channels = Added<ChannelObject>().Select(o => o.Visible + ":" + o.Channel.ChannelSection.Thickness).ToArray();
                     hidden = Doc.Objects.Count(o => !o.Visible);

@@ -25,16 +25,6 @@ namespace Tests.RhinoGold
             this.create = create;
         }
 
-        /// <summary>An editor opened as <c>CommandManager.RunEditor</c> adds it once its check has passed, for the document's
-        /// objects of type O, selected again as <c>ContentManager.EditObjects</c> leaves them: its control made from their ids.</summary>
-        public static ToolPanel<T> EditOf<O>(Func<System.Collections.Generic.List<Guid>, T> create) where O : Rhino.DocObjects.RhinoObject => new ToolPanel<T>(() =>
-        {
-            var ids = RhinoDoc.ActiveDoc.Objects.GetObjectList(typeof(O)).Select(o => o.Id).ToList();
-            RhinoDoc.ActiveDoc.Objects.UnselectAll();
-            RhinoDoc.ActiveDoc.Objects.Select(ids);
-            return create(ids);
-        });
-
         /// <summary>The tool's control, once opened.</summary>
         public T Control { get; private set; }
 
@@ -94,6 +84,14 @@ namespace Tests.RhinoGold
         {
             foreach (var g in geometry)
                 RhinoDoc.ActiveDoc.Objects.Select(RhinoDoc.ActiveDoc.Objects.Add(g));
+        };
+
+        /// <summary>Selects only the objects that match, as the user does before a pick answered "sel" or an edit.</summary>
+        public static Action SelectOnly(Func<Rhino.DocObjects.RhinoObject, bool> which) => () =>
+        {
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            foreach (var o in RhinoDoc.ActiveDoc.Objects.Where(which).ToList())
+                RhinoDoc.ActiveDoc.Objects.Select(o.Id);
         };
 
         public static T Find<T>(Control panel, string name) where T : Control => (T)panel.Controls.Find(name, true).First();

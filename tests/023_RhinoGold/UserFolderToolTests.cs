@@ -228,15 +228,15 @@ namespace Tests.RhinoGold
         public void Patterned_ring_edit_replaces_the_ring()
         {
             var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
-            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>.EditOf<PatternedRingObject>(ids => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing> edit = ids => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing();
             decimal shown = 0;
             string[] rings = null;
             RhinoGoldHost.InHost(ring.Open, ring.Input(c => PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 7), ring.Accept, Until<PatternedRingObject>(),
-                edit.Open, edit.Input(c =>
+                PanelInput.SelectOnly(o => o is PatternedRingObject), ring.EditSelected(edit), ring.Input(c =>
                 {
                     shown = PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value;
                     PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 9;
-                }), edit.Accept, new Action(() => PanelInput.Until(() => edit.Control.Parent == null)),
+                }), ring.Accept, new Action(() => PanelInput.Until(() => ring.Control.Parent == null)),
                 new Action(() => rings = Doc.Objects.Select(o => o.GetType().Name + ":" + o.Visible + ":" + (o as PatternedRingObject)?.Parameters.CopiesX).ToArray()));
             Assert.Equal(7, shown);
             Assert.Equal(new[] { "PatternedRingObject:True:9" }, rings);
