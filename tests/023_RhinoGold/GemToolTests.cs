@@ -140,6 +140,22 @@ namespace Tests.RhinoGold
             Assert.All(paves.Concat(gems), o => Assert.True(o.Visible));
         }
 
+        /// <summary>A pave made with gap 0.25, opened in its editor and accepted unchanged, keeps its gap.</summary>
+        [Fact]
+        public void Pave_editor_accepted_unchanged_keeps_the_paves_gap()
+        {
+            Guid plate = Guid.Empty;
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl>(() =>
+                new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl(Doc.Objects.OfType<GemObject>().Select(g => g.Id).ToList(), plate));
+            double gap = 0;
+            RhinoGoldHost.InHost(Gem(0), Gem(10),
+                new Action(() => plate = Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(20, -10, 0), new Point3d(20, 10, 0), new Point3d(-10, 10, 0), 0.001))),
+                tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "gapInput").Value = 0.25m), tool.Accept, SelectOnly(o => o is PaveObject),
+                tool.EditSelected(ids => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl(ids[0])), tool.Accept,
+                new Action(() => gap = Doc.Objects.OfType<PaveObject>().Single().Gap));
+            Assert.Equal(0.25, gap);
+        }
+
         [Fact]
         public void Prongs_in_line_on_three_gems_adds_a_prong_between_each_two_and_at_both_ends()
         {

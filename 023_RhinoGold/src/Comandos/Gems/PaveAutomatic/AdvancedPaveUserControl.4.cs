@@ -536,9 +536,10 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
         /// </summary>
         private void SyncDimensionInputs()
         {
+            double gap = gemGapSize, border = borderDistance;
             gemDiameterInput.Value = (decimal)defaultGemScale;
-            gapInput.Value = (decimal)gemGapSize;
-            angleInput.Value = (decimal)borderDistance;
+            gapInput.Value = (decimal)gap;
+            angleInput.Value = (decimal)border;
         }
 
         /// <summary>
