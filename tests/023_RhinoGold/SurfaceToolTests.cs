@@ -153,9 +153,9 @@ namespace Tests.RhinoGold
             Assert.All(tiles, t => Assert.Equal(new Vector3d(5, 5, 1), new Vector3d(Round(new Point3d(t.Diagonal)))));
         }
 
-        /// <summary>The panel's shown counts (U 10, V 10) previewed as they are: a 1 x 1 tile in each of the 10 x 10 cells.</summary>
+        /// <summary>The panel's shown counts (U 10, V 10) and height (1) previewed as they are: a 1 x 1 tile 1 high (the object 0.6 high) in each of the 10 x 10 cells.</summary>
         [Fact]
-        public void Dynamic_tiling_with_the_panel_s_shown_counts_gives_10_by_10_tiles()
+        public void Dynamic_tiling_with_the_panel_s_shown_values_gives_10_by_10_tiles_of_the_shown_height()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Transform.DynamicTiling.DynamicTilingControl>(
                 () => new global::RhinoGold.Comandos.Transform.DynamicTiling.DynamicTilingControl());
@@ -165,7 +165,7 @@ namespace Tests.RhinoGold
                 new Action(() =>
                 {
                     surface = RhinoDoc.ActiveDoc.Objects.AddBrep(Square(10, 0));
-                    box = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 2, 2, 1));
+                    box = RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 2, 2, 0.6));
                 }),
                 tool.Open,
                 new Action(() => SelectOnly(box)), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectMainGeometry"))), "sel",

@@ -8,7 +8,7 @@ namespace EvroTra.Geometry
         public double PaddingU { get; set; }
         public double PaddingV { get; set; }
         /// <summary>The tiles' height over the surface; 0 keeps the object's own height.</summary>
-        public double Height { get; set; }
+        public double Height { get; set; } = 1;
         public TilingAlign Align { get; set; }
     }
 }
