@@ -142,7 +142,7 @@ namespace Tests.RhinoGold
             double gap = 0;
             RhinoGoldHost.InHost(Gem(0), Gem(10),
                 new Action(() => plate = Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(20, -10, 0), new Point3d(20, 10, 0), new Point3d(-10, 10, 0), 0.001))),
-                tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "gapInput").Value = 0.25m), tool.Accept, SelectOnly(o => o is PaveObject),
+                tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "gapInput").Value = 0.25m), tool.Accept, PanelInput.SelectOnly(o => o is PaveObject),
                 tool.EditSelected(ids => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl(ids[0])), tool.Accept,
                 new Action(() => gap = Doc.Objects.OfType<PaveObject>().Single().Gap));
             Assert.Equal(0.25, gap);
