@@ -23,6 +23,13 @@ namespace Tests.RhinoGold
 
         static T[] Added<T>() => Doc.Objects.OfType<T>().ToArray();
 
+        /// <summary>Selects only the document's objects of type T, as the user does before Edit.</summary>
+        static Action SelectOnly<T>() where T : RhinoObject => () =>
+        {
+            Doc.Objects.UnselectAll();
+            Doc.Objects.Select(Added<T>().Select(o => o.Id).ToList());
+        };
+
         [Fact]
         public void Gem_creator_makes_a_gem_on_the_selected_circle_with_the_default_gem_material()
         {
@@ -351,6 +358,30 @@ namespace Tests.RhinoGold
             Assert.True(gems > 1, gems.ToString());
         }
 
+        /// <summary>The channel along a 20 mm line baked with its 2.5 mm gems, then edited alone, gem size 2 typed: the channel and
+        /// its gems, 2 mm.</summary>
+        [Fact]
+        public void Channel_edit_keeps_its_gems_of_the_typed_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            double[] gems = null;
+            int channels = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.5m;
+                }), tool.Accept, SelectOnly<ChannelObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio()),
+                tool.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2), tool.Accept, new Action(() =>
+                {
+                    gems = Doc.Objects.Where(o => o is GemObject && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray();
+                    channels = Doc.Objects.Count(o => o is ChannelObject && o.Visible);
+                }));
+            Assert.Equal(1, channels);
+            Assert.True(gems.Length > 1, gems.Length.ToString());
+            Assert.All(gems, g => Assert.Equal(2, g));
+        }
+
         /// <summary>Along a 20 mm line, gem size 2.5, spacing 1 and lower margin 2 typed: four 2.5 mm gems 3.5 apart within the
         /// margins, each crown up (its crown toward the channel's up, the section's Y, its girdle the gem height above the rail).</summary>
         [Fact]
@@ -437,6 +468,27 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true), tool.Accept,
                 new Action(() => places = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
             Assert.Equal(new[] { -3.0, 0, 3 }, places);
+        }
+
+        /// <summary>Gem cutters 3 long at three gems in a line, all three edited, 2.6 typed: three cutters, each 2.6 deep, and the three gems.</summary>
+        [Fact]
+        public void Cutters_in_line_edit_keeps_the_cutters_at_the_typed_length()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine>(() => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine());
+            double[] depths = null;
+            int gems = 0;
+            RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "gemLength").Value = 3;
+                }), tool.Accept, SelectOnly<CutterInLineObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine()),
+                tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "gemLength").Value = 2.6m), tool.Accept, new Action(() =>
+                {
+                    depths = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.Z, 3)).ToArray();
+                    gems = Doc.Objects.Count(o => o is GemObject && o.Visible);
+                }));
+            Assert.Equal(new[] { 2.6, 2.6, 2.6 }, depths);
+            Assert.Equal(3, gems);
         }
 
         /// <summary>Four 1.6 mm gems in a line selected, the gem cutters switched on, width 1.2, height 2.5 and length 3 typed: at each gem

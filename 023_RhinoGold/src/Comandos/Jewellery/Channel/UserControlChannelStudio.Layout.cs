@@ -236,6 +236,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             layout.Controls.Add(this.angleNumeric);
             this.profileSelector.Name = "profileSelector";
             layout.Controls.Add(this.profileSelector);
+            this.rotateSwitch.Value = true;
             this.rotateSwitch.Name = "rotateSwitch";
             layout.Controls.Add(this.rotateSwitch);
             this.addGemIcon.Name = "addGemIcon";

@@ -154,6 +154,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             layout.Controls.Add(this.buttonXApply);
             this.buttonXReset.Name = "buttonXReset";
             layout.Controls.Add(this.buttonXReset);
+            this.gemSwitch.Value = true;
             this.gemSwitch.Name = "gemSwitch";
             layout.Controls.Add(this.gemSwitch);
             this.labelXSpacing.Name = "labelXSpacing";
