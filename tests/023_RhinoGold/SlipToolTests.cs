@@ -23,13 +23,6 @@ namespace Tests.RhinoGold
 
         static T[] Added<T>() => Doc.Objects.OfType<T>().ToArray();
 
-        /// <summary>Selects only the document's objects of type T, as the user does before Edit.</summary>
-        static Action SelectOnly<T>() where T : RhinoObject => () =>
-        {
-            Doc.Objects.UnselectAll();
-            Doc.Objects.Select(Added<T>().Select(o => o.Id).ToList());
-        };
-
         [Fact]
         public void Gem_creator_makes_a_gem_on_the_selected_circle_with_the_default_gem_material()
         {
@@ -371,7 +364,7 @@ namespace Tests.RhinoGold
                 {
                     PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
                     PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.5m;
-                }), tool.Accept, SelectOnly<ChannelObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio()),
+                }), tool.Accept, PanelInput.SelectOnly(o => o is ChannelObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio()),
                 tool.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2), tool.Accept, new Action(() =>
                 {
                     gems = Doc.Objects.Where(o => o is GemObject && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray();
@@ -481,7 +474,7 @@ namespace Tests.RhinoGold
                 {
                     PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "gemLength").Value = 3;
-                }), tool.Accept, SelectOnly<CutterInLineObject>(), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine()),
+                }), tool.Accept, PanelInput.SelectOnly(o => o is CutterInLineObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine()),
                 tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "gemLength").Value = 2.6m), tool.Accept, new Action(() =>
                 {
                     depths = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.Z, 3)).ToArray();
