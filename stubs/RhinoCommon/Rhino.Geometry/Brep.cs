@@ -363,16 +363,28 @@ namespace Rhino.Geometry
 
         public static Brep CreateFromCylinder(Cylinder cylinder, bool capBottom, bool capTop) => cylinder.ToBrep(capBottom, capTop);
 
-        /// <summary>Sweeps the shapes along the rail: each shape, taken as lying at the rail's start, is carried by the rail's
-        /// perpendicular frames (the first shape's grid is used; a second rail only bounds the sweep).</summary>
+        /// <summary>Sweeps the shapes along the rail: carried by the rail's perpendicular frames, each shape lies at the rail's
+        /// place nearest its middle (a lone shape at the rail's start) and blends into the next one (on a closed sweep the last
+        /// into the first); a second rail only bounds the sweep.</summary>
         public static Brep[] CreateFromSweep(Curve rail, IEnumerable<Curve> crossSections, bool closed, double tolerance)
         {
-            var shape = crossSections?.FirstOrDefault(c => c != null);
-            if (rail == null || shape == null) return new Brep[0];
-            var frames = rail.GetPerpendicularFrames(rail.DivideByCount(64, true));
+            var shapes = crossSections?.Where(c => c != null).ToList();
+            if (rail == null || shapes == null || shapes.Count == 0) return new Brep[0];
+            var places = shapes.Select(s => shapes.Count > 1 && rail.ClosestPoint(s.GetBoundingBox(true).Center, out double t) ? t : rail.Domain.Min).ToList();
+            var ts = rail.DivideByCount(64, true).Concat(places).Distinct().OrderBy(t => t).ToArray();
+            var frames = rail.GetPerpendicularFrames(ts);
             if (frames == null) return new Brep[0];
-            var section = shape.DivideByCount(64, true).Select(shape.PointAt).ToArray();
-            var rows = frames.Select(f => section.Select(p => Geometry.Transform.PlaneToPlane(frames[0], f) * p).ToArray()).ToList();
+            var keys = shapes.Select((s, i) => Tuple.Create(places[i], s.DivideByCount(64, true).Select(s.PointAt)
+                .Select(p => Geometry.Transform.PlaneToPlane(frames[Array.IndexOf(ts, places[i])], Plane.WorldXY) * p).ToArray())).OrderBy(k => k.Item1).ToList();
+            if (closed) keys.Add(Tuple.Create(keys[0].Item1 + rail.Domain.Length, keys[0].Item2));
+            var rows = ts.Select((t, r) =>
+            {
+                int i = Math.Max(keys.FindLastIndex(k => k.Item1 <= t), 0);
+                var a = keys[i];
+                var b = keys[Math.Min(i + 1, keys.Count - 1)];
+                double w = b.Item1 > a.Item1 ? Math.Max(0, Math.Min(1, (t - a.Item1) / (b.Item1 - a.Item1))) : 0;
+                return a.Item2.Zip(b.Item2, (p, q) => Geometry.Transform.PlaneToPlane(Plane.WorldXY, frames[r]) * (p + (q - p) * w)).ToArray();
+            }).ToList();
             if (closed) rows.Add(rows[0]);
             return new[] { new Brep { Shape = Grid(rows, false) } };
         }
