@@ -331,6 +331,22 @@ namespace Tests.RhinoGold
                 new Action(() => ts = Added<DynamicProfileObject>().Single().DynamicProfile.Profiles.Select(p => Math.Round(p.Parameters.T, 3)).ToArray()));
             Assert.Equal(new[] { 0, Math.Round(Math.PI / 2, 3), Math.Round(Math.PI, 3) }, ts);
         }
+        /// <summary>On a rail through 0,0,0 6,4,0 12,0,0 18,-3,0, a profile 2.4 wide and 2 high typed and added at a point typed on the
+        /// band's top (0.5 over the rail) at 6,4: the baked band rises there to 1 over the rail.</summary>
+        [Fact]
+        public void Dynamic_profile_s_band_follows_an_added_profile()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile>(() => new global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile());
+            var rail = Curve.CreateInterpolatedCurve(new[] { new Point3d(0, 0, 0), new Point3d(6, 4, 0), new Point3d(12, 0, 0), new Point3d(18, -3, 0) }, 3);
+            BoundingBox band = BoundingBox.Empty;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(rail))), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "numericThickness").Value = 2.4m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "heightInput").Value = 2;
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "buttonAddProfile").PerformClick();
+                }), "6,4,0.5", tool.Accept, new Action(() => band = Added<DynamicProfileObject>().Single().Geometry.GetBoundingBox(true)));
+            Assert.Equal(1.0, band.Max.Z, 2);
+        }
         /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, gem objects, in the document).</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_along_the_selected_curve()

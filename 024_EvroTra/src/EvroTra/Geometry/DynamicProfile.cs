@@ -58,14 +58,15 @@ namespace EvroTra.Geometry
             AddProfile(new Profile(RailCurveID, RailCurve?.Domain.T0 ?? 0));
         }
 
-        /// <summary>Adds the profile; with <paramref name="checkCollisions"/> a profile at the same place as another is not added.</summary>
-        public void AddProfile(Profile profile, bool checkCollisions, bool update)
+        /// <summary>Adds the profile and rebuilds the band unless <paramref name="deferUpdate"/> is set; with
+        /// <paramref name="checkCollisions"/> a profile at the same place as another is not added.</summary>
+        public void AddProfile(Profile profile, bool checkCollisions, bool deferUpdate)
         {
             if (profile == null) return;
             if (checkCollisions && Profiles.Any(p => Math.Abs(p.Parameters.T - profile.Parameters.T) < RhinoMath.ZeroTolerance)) return;
             Profiles.Add(profile);
             Profiles.Sort((a, b) => a.Parameters.T.CompareTo(b.Parameters.T));
-            if (update) UpdateGeometry();
+            if (!deferUpdate) UpdateGeometry();
             OnChange?.Invoke(this, new DynamicProfileEventArgs(profile));
         }
 
