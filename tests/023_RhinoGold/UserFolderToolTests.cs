@@ -160,8 +160,7 @@ namespace Tests.RhinoGold
             Assert.Equal(Enumerable.Repeat(3.05, 12), radii.Select(r => Math.Round(r, 2)));
         }
 
-        /// <summary>Diameter 20 typed: the band, 6 mm wide (the panel's height), is built centred on its ring, y -3 to 3 (the pattern
-        /// standing 1 mm past one edge, as in the pattern test below).</summary>
+        /// <summary>Diameter 20 typed: the band, 6 mm wide (the panel's height), is built centred on its ring, y -3 to 3.</summary>
         [Fact]
         public void Patterned_ring_builds_its_band_centred_on_its_ring()
         {
@@ -169,7 +168,24 @@ namespace Tests.RhinoGold
             BoundingBox box = BoundingBox.Empty;
             RhinoGoldHost.InHost(ring.Open, ring.Input(c => PanelInput.Diameter(c, 20)), ring.Accept, Until<PatternedRingObject>(),
                 new Action(() => box = Doc.Objects.OfType<PatternedRingObject>().Single().Geometry.GetBoundingBox(true)));
-            Assert.Equal(new[] { -3.0, 4 }, new[] { box.Min.Y, box.Max.Y }.Select(v => Math.Round(v, 2)));
+            Assert.Equal(new[] { -3.0, 3 }, new[] { box.Min.Y, box.Max.Y }.Select(v => Math.Round(v, 2)));
+        }
+
+        /// <summary>Diameter 18, height 5 (the band y -2.5 to 2.5), 9 x 1 copies: the row of 2 mm patterns centred on the band.</summary>
+        [Fact]
+        public void Patterned_ring_sets_its_row_of_patterns_centred_on_the_band()
+        {
+            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            var row = BoundingBox.Empty;
+            RhinoGoldHost.InHost(ring.Open, ring.Input(c =>
+                {
+                    PanelInput.Diameter(c, 18);
+                    PanelInput.Field<NumericUpDown>(c, "heightInput").Value = 5;
+                    PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 9;
+                    PanelInput.Field<NumericUpDown>(c, "copiesYInput").Value = 1;
+                }), ring.Accept, Until<PatternedRingObject>(),
+                new Action(() => { foreach (var part in PanelInput.Field<EvroTra.Geometry.Basket.Basket>(ring.Control, "basket").Parts.Skip(1)) row.Union(part.GetBoundingBox(true)); }));
+            Assert.Equal(new[] { -1.0, 1 }, new[] { row.Min.Y, row.Max.Y }.Select(v => Math.Round(v, 2)));
         }
 
         [Fact]
@@ -195,17 +211,18 @@ namespace Tests.RhinoGold
                     }));
             Assert.All(parameters, p => Assert.Equal("Pattern", p.GeometryPatternName));
             // the band: the ring size's circle (7.65 mm), 6 mm wide, the 2 x 2 x 1 mm pattern standing 1 mm out of it
-            Assert.Equal(new[] { 8.65, -3, 4 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
-            // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and up
-            Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 1 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
+            Assert.Equal(new[] { 8.65, -3, 3 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
+            // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and 1 mm up and down from the band's middle
+            Assert.Equal(new[] { -3.0, -3, -1.5, 3, 3, 0.5 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
         }
 
-        /// <summary>A 5 mm gem, the basket 1 high and 0.5 from the girdle: its band round the girdle's outline, 0.5 to 1.5 below it.</summary>
+        /// <summary>A 5 mm gem, the basket 1 high and 0.5 from the girdle: its band round the girdle's outline, 0.5 to 1.5 below it;
+        /// the 2 mm pattern's row centred on the band, its top at the girdle.</summary>
         [Fact]
         public void Basket_band_lies_its_distance_below_the_girdle()
         {
             var basket = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl());
-            BoundingBox band = BoundingBox.Empty;
+            BoundingBox band = BoundingBox.Empty, whole = BoundingBox.Empty;
             using (new DialogAnswers("OK", "OK", "OK", "OK"))
                 RhinoGoldHost.InHost(new Action(() =>
                     {
@@ -219,8 +236,10 @@ namespace Tests.RhinoGold
                         PanelInput.Field<NumericUpDown>(c, "heightBox").Value = 1;
                         PanelInput.Field<NumericUpDown>(c, "distanceToGirdleNumeric").Value = 0.5m;
                     }), basket.Accept, Until<BasketObject>(),
-                    new Action(() => band = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts[0].GetBoundingBox(true)));
+                    new Action(() => band = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts[0].GetBoundingBox(true)),
+                    new Action(() => whole = Doc.Objects.OfType<BasketObject>().Single().Geometry.GetBoundingBox(true)));
             Assert.Equal(new[] { -2.5, -2.5, -1.5, 2.5, 2.5, -0.5 }, new[] { band.Min.X, band.Min.Y, band.Min.Z, band.Max.X, band.Max.Y, band.Max.Z }.Select(v => Math.Round(v, 2)));
+            Assert.Equal(0, Math.Round(whole.Max.Z, 2));
         }
 
         /// <summary>A patterned ring of 7 copies round, edited to 9: the editor shows 7; one ring of 9, shown.</summary>

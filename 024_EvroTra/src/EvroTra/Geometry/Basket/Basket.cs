@@ -39,7 +39,7 @@ namespace EvroTra.Geometry.Basket
             if (p.Pattern != null)
             {
                 var length = p.MainCurve.GetLength();
-                var stepY = p.CopiesY > 1 ? p.Height / p.CopiesY : 0;
+                var stepY = p.Height / p.CopiesY;
                 var ts = p.MainCurve.DivideByCount(Math.Max(1, p.CopiesX), true)?.Take(Math.Max(1, p.CopiesX)).ToArray();
                 if (ts != null)
                     for (int j = 0; j < p.CopiesY; j++)
@@ -49,7 +49,8 @@ namespace EvroTra.Geometry.Basket
                             if (!p.MainCurve.PerpendicularFrameAt(t, out frame)) continue;
                             var copy = p.Pattern.DuplicateBrep();
                             var moved = frame;
-                            moved.Origin = frame.Origin + plane.ZAxis * (-stepY * j);
+                            // Each row in the middle of its share of the band (one row on the band's middle).
+                            moved.Origin = frame.Origin + plane.ZAxis * (-stepY * (j + 0.5));
                             copy.Transform(Transform.PlaneToPlane(Plane.WorldXY, moved));
                             Parts.Add(copy);
                         }
