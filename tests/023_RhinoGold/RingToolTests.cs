@@ -130,6 +130,28 @@ namespace Tests.RhinoGold
             Assert.Equal(gems, Assert.Single(added.OfType<global::EvroTra.Objects.ShankObject>()).GemIds);
         }
 
+        /// <summary>Diameter 19, gems on (2.4 mm, 0.8 of the top width 3): each gem faces away from the finger, its culet inside the
+        /// shank (radius 9.5 to 10.9 about the ring's axis, Y).</summary>
+        [Fact]
+        public void Shank_gems_face_outwards_with_their_culets_in_the_metal()
+        {
+            var shank = new ToolPanel<ShankUserControl>(() => new ShankUserControl());
+            global::EvroTra.Geometry.Gem[] gems = null;
+            RhinoGoldHost.InHost(shank.Open, shank.Input(c =>
+            {
+                PanelInput.Diameter(c, 19);
+                PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemsSwitch").Value = true;
+            }), shank.Accept, new Action(() => gems = Doc.Objects.OfType<global::EvroTra.Objects.GemObject>().Select(g => g.Gem).ToArray()));
+            Assert.NotEmpty(gems);
+            Assert.All(gems, g =>
+            {
+                var plane = g.GetPlane();
+                var culet = g.GemMesh.Vertices.ToPoint3dArray().OrderBy(v => (v - plane.Origin) * plane.ZAxis).First();
+                Assert.True(plane.ZAxis * (plane.Origin - Point3d.Origin) > 0, plane.ZAxis.ToString());
+                Assert.InRange(Math.Sqrt(culet.X * culet.X + culet.Z * culet.Z), 9.5, 10.9);
+            });
+        }
+
         /// <summary>Save of the region shown (the first, Europe): its sizes file in the user folder written again.</summary>
         [Fact]
         public void CreateCustomSizes_Save_writes_the_sizes_file_of_the_region()

@@ -12,7 +12,7 @@ namespace EvroTra.Geometry.Shank
     /// <summary>
     /// Builds a shank from its parameters: the finger circle (radius plus half the bottom height) on the parameters' plane is
     /// the rail; the band is the bottom profile (a WidthBottom by HeightBottom rectangle when none is set) swept along it;
-    /// the gems lie along the top of the rail (GemsByCurve) and a prong stands between every two gems.
+    /// the gems lie along the band's top, facing away from the finger (GemsByCurve) and a prong stands between every two gems.
     /// </summary>
     public class ShankBuilder
     {
@@ -85,7 +85,11 @@ namespace EvroTra.Geometry.Shank
         {
             GemsByCurveParameters gems = Parameters?.Gems;
             if (Curve == null || gems?.GemSizes == null || gems.GemSizes.Count == 0) return;
-            var generator = new GemsByCurve { Parameters = gems, Curve = Curve, SurfaceToOrient = Geometry };
+            // The gems stand on the band's top, facing away from the finger (the disk the band wraps): from the rail, in the
+            // band's middle, the band's inner face is as near as its outer one.
+            double top = Parameters.Shank.Radius + Math.Max(Parameters.Shank.HeightBottom, RhinoMath.SqrtEpsilon);
+            Brep finger = Brep.CreatePlanarBreps(new Circle(BasePlane, Parameters.Shank.Radius).ToNurbsCurve())[0];
+            var generator = new GemsByCurve { Parameters = gems, Curve = new Circle(BasePlane, top).ToNurbsCurve(), SurfaceToOrient = finger };
             generator.Compute(false);
             GemTemplate template = null;
             if (Kernel.LibraryGemTemplates != null && (string.IsNullOrEmpty(gems.GemTemplateName) || !Kernel.LibraryGemTemplates.FindByName(gems.GemTemplateName, out template)))
