@@ -376,6 +376,23 @@ namespace Tests.RhinoGold
             Assert.All(gems, g => Assert.Equal(girdle + cut.Max.Z, g.Vertices.Max(v => new Vector3d(v.X, v.Y, v.Z) * frame.YAxis), 3));
         }
 
+        /// <summary>Along a 16 mm line parallel to Y, gem size 2.2 and spacing 0.1: the baked gems all lie the same way about the rail.</summary>
+        [Fact]
+        public void Channel_studio_bakes_its_gems_on_a_straight_rail_all_turned_alike()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            double[] widths = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(0.3, -8, 0), new Point3d(0.3, 8, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.2m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value = 0.1m;
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                }), tool.Accept, new Action(() => widths = Doc.Objects.Where(o => o.ObjectType == ObjectType.Mesh && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray()));
+            Assert.Equal(6, widths.Length);
+            Assert.Single(widths.Distinct());
+        }
+
         /// <summary>A halo round a selected gem saved as Halo.3dm, then a new document holding an eternity ring: the preset
         /// maker opens the folder's file and writes the halo's preset from it.</summary>
         [Fact]

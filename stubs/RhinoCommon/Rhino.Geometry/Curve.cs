@@ -724,14 +724,29 @@ namespace Rhino.Geometry
             return Contains(this, testPoint, plane) ? PointContainment.Inside : PointContainment.Outside;
         }
 
-        /// <summary>The frame at t with z along the tangent.</summary>
+        /// <summary>The frame at t with z along the tangent: the start's frame carried to t turning as little as it can
+        /// (double reflection over 64 steps a domain, as the host's rotation-minimizing frames; on a straight curve every frame is the same).</summary>
         public bool PerpendicularFrameAt(double t, out Plane plane)
         {
-            var z = TangentAt(t);
+            var d = Domain;
+            var p = PointAt(d.T0);
+            var z = TangentAt(d.T0);
             var x = new Plane(Point3d.Origin, z).XAxis;
+            int n = (int)Math.Ceiling(64 * Math.Abs(t - d.T0) / d.Length);
+            for (int i = 1; i <= n; i++)
+            {
+                var s = d.T0 + (t - d.T0) * i / n;
+                Point3d q = PointAt(s); var zq = TangentAt(s);
+                x = Reflect(Reflect(x, q - p), zq - Reflect(z, q - p));
+                p = q; z = zq;
+            }
+            x = x - z * (x * z); x.Unitize();
             plane = new Plane(PointAt(t), x, Vector3d.CrossProduct(z, x));
             return z.IsValid && !z.IsZero;
         }
+
+        /// <summary>v mirrored in the plane through the origin normal to n (unchanged when n is zero).</summary>
+        static Vector3d Reflect(Vector3d v, Vector3d n) => n.SquareLength > 1e-30 ? v - n * (2 * (v * n) / n.SquareLength) : v;
 
         /// <summary>A polyline through the curve: its own points when it is a polyline, else 128 equal-length pieces.</summary>
         public PolylineCurve ToPolyline(int mainSegmentCount, int subSegmentCount, double maxAngleRadians, double maxChordLengthRatio, double maxAspectRatio,
