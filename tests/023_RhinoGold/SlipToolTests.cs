@@ -393,6 +393,30 @@ namespace Tests.RhinoGold
             Assert.Single(widths.Distinct());
         }
 
+        /// <summary>Spacings 0.3, 1 and 2 typed on a 16 mm line, then undo, undo, redo: the channel steps back to 1, to 0.3 and on to 1, and bakes five gems.</summary>
+        [Fact]
+        public void Channel_studio_undo_and_redo_step_through_its_edits()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var spacings = new System.Collections.Generic.List<double>();
+            int gems = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(0, -8, 0), new Point3d(0, 8, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.2m;
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    foreach (var spacing in new[] { 0.3m, 1m, 2m })
+                        PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value = spacing;
+                    foreach (var button in new[] { "undoButton", "undoButton", "redoButton" })
+                    {
+                        PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, button).PerformClick();
+                        spacings.Add(PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").Parameters.ChannelFinalSurface.Spacing);
+                    }
+                }), tool.Accept, new Action(() => gems = Doc.Objects.Count(o => o.ObjectType == ObjectType.Mesh && o.Visible)));
+            Assert.Equal(new[] { 1, 0.3, 1 }, spacings);
+            Assert.Equal(5, gems);
+        }
+
         /// <summary>A halo round a selected gem saved as Halo.3dm, then a new document holding an eternity ring: the preset
         /// maker opens the folder's file and writes the halo's preset from it.</summary>
         [Fact]

@@ -42,21 +42,14 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
 
-        /// <summary>Lays the channel out again from its parameters; with addToHistory the state is kept for undo.</summary>
+        /// <summary>Lays the channel out again from its parameters; with addToHistory the panel's step recorder keeps the state for undo.</summary>
         private void RefreshChannel(bool addToHistory)
         {
             if (model == null) return;
             model.Parameters.GeometryChanged = false;
             model.GenerateChannel();
             if (addToHistory && undoSteps != null)
-            {
-                undoSteps.Add(new ChannelUndoStep
-                {
-                    Parameters = model.Parameters.GetValuesInString(),
-                    ObjectToOrienID = orientationSelector.ObjectsID.Count == 1 ? orientationSelector.ObjectsID[0] : Guid.Empty,
-                    GemTemplate = gemSelector.GemTemplate?.Name,
-                });
-            }
+                UserControlCutterOptions_ValueChanged();
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
 
