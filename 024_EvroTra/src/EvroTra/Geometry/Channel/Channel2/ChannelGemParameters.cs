@@ -9,7 +9,8 @@ namespace EvroTra.Geometry.Channel.Channel2
             Gem.SetSize(1.5);
         }
 
-        public string TemplateName { get; set; } = string.Empty;
+        /// <summary>The library's default template (the one the gem selector starts with) until another is chosen.</summary>
+        public string TemplateName { get; set; } = Kernel.LibraryGemTemplates?.GetDefaultTemplate()?.Name ?? string.Empty;
         public GemSize Gem { get; set; }
 
         public ChannelGemParameters Duplicate() => new ChannelGemParameters { TemplateName = TemplateName, Gem = Gem?.Duplicate() };
