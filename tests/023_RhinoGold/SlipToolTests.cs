@@ -136,7 +136,7 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { "BrepObject:True:ring", "BailBrepObject:True:6" }, objects);
         }
 
-        /// <summary>A channel 1.5 thick along a 20 mm line, edited to 2: the editor shows 1.5; the one channel, 2 thick, shown, and
+        /// <summary>A channel 1.5 thick along a 20 mm line, edited to 2: the editor shows 1.5; the one channel, 2 thick, shown, its gems kept, and
         /// nothing left hidden.</summary>
         [Fact]
         public void Channel_edit_replaces_the_channel()
@@ -144,7 +144,7 @@ namespace Tests.RhinoGold
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
             Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio> edit = ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio();
             decimal shown = 0;
-            int hidden = 0;
+            int hidden = 0, gems = 0;
             string[] channels = null;
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
                 tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m), tool.Accept, PanelInput.SelectOnly(o => o is ChannelObject), tool.EditSelected(edit), tool.Input(c =>
@@ -155,10 +155,12 @@ namespace Tests.RhinoGold
                 {
                     channels = Added<ChannelObject>().Select(o => o.Visible + ":" + o.Channel.ChannelSection.Thickness).ToArray();
                     hidden = Doc.Objects.Count(o => !o.Visible);
+                    gems = Doc.Objects.Count(o => o is GemObject);
                 }));
             Assert.Equal(1.5m, shown);
             Assert.Equal(new[] { "True:2" }, channels);
             Assert.Equal(0, hidden);
+            Assert.True(gems > 1, gems.ToString());
         }
 
         /// <summary>Each jewellery object alone selected, edited as the Edit command does once its own check has passed

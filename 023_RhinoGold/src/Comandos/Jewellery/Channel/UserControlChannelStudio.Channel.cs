@@ -42,15 +42,13 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
 
-        /// <summary>Lays the channel out again from its parameters; with addToHistory the panel's step recorder keeps the state for undo.</summary>
+        /// <summary>Lays the channel out again from its parameters through the panel's own generation (which builds the gem
+        /// where there is none yet); with addToHistory the panel's step recorder keeps the state for undo.</summary>
         private void RefreshChannel(bool addToHistory)
         {
             if (model == null) return;
             model.Parameters.GeometryChanged = false;
-            model.GenerateChannel();
-            if (addToHistory && undoSteps != null)
-                UserControlCutterOptions_ValueChanged();
-            RhinoDoc.ActiveDoc.Views.Redraw();
+            GenerateChannel(addToHistory && undoSteps != null);
         }
 
         /// <summary>Builds the channel over the stretch between the end gumballs; with redraw the views are refreshed.</summary>
