@@ -103,15 +103,15 @@ namespace Tests.RhinoGold
         public void RingSizeCreator_edited_twice_keeps_one_cylinder()
         {
             var gauge = new ToolPanel<UserControlRingSizeCreator>(() => new UserControlRingSizeCreator());
-            var edit = ToolPanel<UserControlRingSizeCreator>.EditOf<global::EvroTra.Objects.GaugeObject>(ids => new UserControlRingSizeCreator());
+            Func<System.Collections.Generic.List<Guid>, UserControlRingSizeCreator> edit = ids => new UserControlRingSizeCreator();
             decimal shown = 0;
             string[] added = null;
             RhinoGoldHost.InHost(gauge.Open, gauge.Input(c => PanelInput.Diameter(c, 18)), gauge.Accept,
-                edit.Open, edit.Input(c => PanelInput.Diameter(c, 19)), edit.Accept, edit.Open, edit.Input(c =>
+                PanelInput.SelectOnly(o => o is global::EvroTra.Objects.GaugeObject), gauge.EditSelected(edit), gauge.Input(c => PanelInput.Diameter(c, 19)), gauge.Accept, PanelInput.SelectOnly(o => o is global::EvroTra.Objects.GaugeObject), gauge.EditSelected(edit), gauge.Input(c =>
                 {
                     shown = PanelInput.Find<NumericUpDown>(c, "numUpDiameter").Value;
                     PanelInput.Diameter(c, 20);
-                }), edit.Accept, new Action(() => added = Doc.Objects.Select(o => (o is global::EvroTra.Objects.GaugeObject g ? "Gauge of " + Doc.Objects.Find(g.CylinderID)?.ObjectType
+                }), gauge.Accept, new Action(() => added = Doc.Objects.Select(o => (o is global::EvroTra.Objects.GaugeObject g ? "Gauge of " + Doc.Objects.Find(g.CylinderID)?.ObjectType
                     : o.ObjectType.ToString()) + ":" + o.Visible + ":" + Math.Round(Box(o).Max.X, 3)).ToArray()));
             Assert.Equal(19, shown);
             Assert.Equal(new[] { "Brep:True:10", "Gauge of Brep:True:10" }, added);
@@ -128,6 +128,28 @@ namespace Tests.RhinoGold
             var gems = added.OfType<global::EvroTra.Objects.GemObject>().Select(g => g.Id).ToList();
             Assert.NotEmpty(gems);
             Assert.Equal(gems, Assert.Single(added.OfType<global::EvroTra.Objects.ShankObject>()).GemIds);
+        }
+
+        /// <summary>Diameter 19, gems on (2.4 mm, 0.8 of the top width 3): each gem faces away from the finger, its culet inside the
+        /// shank (radius 9.5 to 10.9 about the ring's axis, Y).</summary>
+        [Fact]
+        public void Shank_gems_face_outwards_with_their_culets_in_the_metal()
+        {
+            var shank = new ToolPanel<ShankUserControl>(() => new ShankUserControl());
+            global::EvroTra.Geometry.Gem[] gems = null;
+            RhinoGoldHost.InHost(shank.Open, shank.Input(c =>
+            {
+                PanelInput.Diameter(c, 19);
+                PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemsSwitch").Value = true;
+            }), shank.Accept, new Action(() => gems = Doc.Objects.OfType<global::EvroTra.Objects.GemObject>().Select(g => g.Gem).ToArray()));
+            Assert.NotEmpty(gems);
+            Assert.All(gems, g =>
+            {
+                var plane = g.GetPlane();
+                var culet = g.GemMesh.Vertices.ToPoint3dArray().OrderBy(v => (v - plane.Origin) * plane.ZAxis).First();
+                Assert.True(plane.ZAxis * (plane.Origin - Point3d.Origin) > 0, plane.ZAxis.ToString());
+                Assert.InRange(Math.Sqrt(culet.X * culet.X + culet.Z * culet.Z), 9.5, 10.9);
+            });
         }
 
         /// <summary>Save of the region shown (the first, Europe): its sizes file in the user folder written again.</summary>

@@ -73,13 +73,13 @@ namespace Tests.RhinoGold
         public void Millgrain_edit_of_two_rows_sets_new_beads_on_each_row_s_own_circle()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>(() => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl());
-            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>.EditOf<MillGrainObject>(ids => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl(ids));
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl> edit = ids => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl(ids);
             Func<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl, bool> done = c => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "bw").IsBusy;
             string[] rows = null;
             int beads = 0, rowBeads = 0;
             RhinoGoldHost.InHost(SelectedCircle, new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(new Point3d(20, 0, 0), 5).ToNurbsCurve()))),
-                tool.Open, Until(() => done(tool.Control)), tool.Accept, edit.Open, Until(() => done(edit.Control)),
-                edit.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "nudRadius").Value = 0.8m), Until(() => done(edit.Control)), edit.Accept, new Action(() =>
+                tool.Open, Until(() => done(tool.Control)), tool.Accept, PanelInput.SelectOnly(o => o is MillGrainObject), tool.EditSelected(edit), Until(() => done(tool.Control)),
+                tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "nudRadius").Value = 0.8m), Until(() => done(tool.Control)), tool.Accept, new Action(() =>
                 {
                     // each row: its beads' distances from its circle's centre and their widths, and whether all are shown
                     var mills = Added<MillGrainObject>().OrderBy(m => m.Curve.GetBoundingBox(true).Center.X).ToArray();
@@ -113,7 +113,7 @@ namespace Tests.RhinoGold
         public void Bail_edit_replaces_the_bail_and_its_ring_shown()
         {
             var bail = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>(() => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail());
-            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail>.EditOf<BailBrepObject>(ids => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail(ids[0]));
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail> edit = ids => new global::RhinoGold.Comandos.Jewellery.Bail.UserControlBail(ids[0]);
             decimal shown = 0;
             bool ringShown = false;
             string[] objects = null;
@@ -121,12 +121,12 @@ namespace Tests.RhinoGold
                 {
                     PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "switchRound").Value = true;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value = 5;
-                }), bail.Accept, edit.Open, edit.Input(c =>
+                }), bail.Accept, PanelInput.SelectOnly(o => o is BailBrepObject), bail.EditSelected(edit), bail.Input(c =>
                 {
                     shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value;
                     ringShown = PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "switchRound").Value;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownWidth").Value = 6;
-                }), edit.Accept, new Action(() =>
+                }), bail.Accept, new Action(() =>
                 {
                     var b = Added<BailBrepObject>().Single();
                     objects = Doc.Objects.Select(o => o.GetType().Name + ":" + o.Visible + (o == b ? ":" + b.Parameters.Width : o.Id == b.Parameters.RoundBailId ? ":ring" : "")).ToArray();
@@ -136,29 +136,31 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { "BrepObject:True:ring", "BailBrepObject:True:6" }, objects);
         }
 
-        /// <summary>A channel 1.5 thick along a 20 mm line, edited to 2: the editor shows 1.5; the one channel, 2 thick, shown, and
+        /// <summary>A channel 1.5 thick along a 20 mm line, edited to 2: the editor shows 1.5; the one channel, 2 thick, shown, its gems kept, and
         /// nothing left hidden.</summary>
         [Fact]
         public void Channel_edit_replaces_the_channel()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
-            var edit = ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>.EditOf<ChannelObject>(ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio> edit = ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio();
             decimal shown = 0;
-            int hidden = 0;
+            int hidden = 0, gems = 0;
             string[] channels = null;
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
-                tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m), tool.Accept, edit.Open, edit.Input(c =>
+                tool.Open, tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m), tool.Accept, PanelInput.SelectOnly(o => o is ChannelObject), tool.EditSelected(edit), tool.Input(c =>
                 {
                     shown = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 2;
-                }), edit.Accept, new Action(() =>
+                }), tool.Accept, new Action(() =>
                 {
                     channels = Added<ChannelObject>().Select(o => o.Visible + ":" + o.Channel.ChannelSection.Thickness).ToArray();
                     hidden = Doc.Objects.Count(o => !o.Visible);
+                    gems = Doc.Objects.Count(o => o is GemObject);
                 }));
             Assert.Equal(1.5m, shown);
             Assert.Equal(new[] { "True:2" }, channels);
             Assert.Equal(0, hidden);
+            Assert.True(gems > 1, gems.ToString());
         }
 
         /// <summary>Each jewellery object alone selected, edited as the Edit command does once its own check has passed
@@ -331,6 +333,22 @@ namespace Tests.RhinoGold
                 new Action(() => ts = Added<DynamicProfileObject>().Single().DynamicProfile.Profiles.Select(p => Math.Round(p.Parameters.T, 3)).ToArray()));
             Assert.Equal(new[] { 0, Math.Round(Math.PI / 2, 3), Math.Round(Math.PI, 3) }, ts);
         }
+        /// <summary>On a rail through 0,0,0 6,4,0 12,0,0 18,-3,0, a profile 2.4 wide and 2 high typed and added at a point typed on the
+        /// band's top (0.5 over the rail) at 6,4: the baked band rises there to 1 over the rail.</summary>
+        [Fact]
+        public void Dynamic_profile_s_band_follows_an_added_profile()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile>(() => new global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile());
+            var rail = Curve.CreateInterpolatedCurve(new[] { new Point3d(0, 0, 0), new Point3d(6, 4, 0), new Point3d(12, 0, 0), new Point3d(18, -3, 0) }, 3);
+            BoundingBox band = BoundingBox.Empty;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(rail))), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "numericThickness").Value = 2.4m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "heightInput").Value = 2;
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "buttonAddProfile").PerformClick();
+                }), "6,4,0.5", tool.Accept, new Action(() => band = Added<DynamicProfileObject>().Single().Geometry.GetBoundingBox(true)));
+            Assert.Equal(1.0, band.Max.Z, 2);
+        }
         /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, gem objects, in the document).</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_along_the_selected_curve()
@@ -349,6 +367,30 @@ namespace Tests.RhinoGold
                 }));
             Assert.Equal(1, channels);
             Assert.True(gems > 1, gems.ToString());
+        }
+
+        /// <summary>The channel along a 20 mm line baked with its 2.5 mm gems, then edited alone, gem size 2 typed: the channel and
+        /// its gems, 2 mm.</summary>
+        [Fact]
+        public void Channel_edit_keeps_its_gems_of_the_typed_size()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            double[] gems = null;
+            int channels = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.5m;
+                }), tool.Accept, PanelInput.SelectOnly(o => o is ChannelObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio()),
+                tool.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2), tool.Accept, new Action(() =>
+                {
+                    gems = Doc.Objects.Where(o => o is GemObject && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray();
+                    channels = Doc.Objects.Count(o => o is ChannelObject && o.Visible);
+                }));
+            Assert.Equal(1, channels);
+            Assert.True(gems.Length > 1, gems.Length.ToString());
+            Assert.All(gems, g => Assert.Equal(2, g));
         }
 
         /// <summary>Along a 20 mm line, gem size 2.5, spacing 1 and lower margin 2 typed: four 2.5 mm gems 3.5 apart within the
@@ -374,6 +416,47 @@ namespace Tests.RhinoGold
             Assert.All(gems, g => Assert.Equal(2.5, g.GetBoundingBox(true).Diagonal.X, 3));
             var cut = Kernel.LibraryGemTemplates.GetGem(string.Empty, 2.5).GemMesh.GetBoundingBox(true);
             Assert.All(gems, g => Assert.Equal(girdle + cut.Max.Z, g.Vertices.Max(v => new Vector3d(v.X, v.Y, v.Z) * frame.YAxis), 3));
+        }
+
+        /// <summary>Along a 16 mm line parallel to Y, gem size 2.2 and spacing 0.1: the baked gems all lie the same way about the rail.</summary>
+        [Fact]
+        public void Channel_studio_bakes_its_gems_on_a_straight_rail_all_turned_alike()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            double[] widths = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(0.3, -8, 0), new Point3d(0.3, 8, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.2m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value = 0.1m;
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                }), tool.Accept, new Action(() => widths = Doc.Objects.Where(o => o.ObjectType == ObjectType.Mesh && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray()));
+            Assert.Equal(6, widths.Length);
+            Assert.Single(widths.Distinct());
+        }
+
+        /// <summary>Spacings 0.3, 1 and 2 typed on a 16 mm line, then undo, undo, redo: the channel steps back to 1, to 0.3 and on to 1, and bakes five gems.</summary>
+        [Fact]
+        public void Channel_studio_undo_and_redo_step_through_its_edits()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var spacings = new System.Collections.Generic.List<double>();
+            int gems = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(0, -8, 0), new Point3d(0, 8, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.2m;
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
+                    foreach (var spacing in new[] { 0.3m, 1m, 2m })
+                        PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value = spacing;
+                    foreach (var button in new[] { "undoButton", "undoButton", "redoButton" })
+                    {
+                        PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, button).PerformClick();
+                        spacings.Add(PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").Parameters.ChannelFinalSurface.Spacing);
+                    }
+                }), tool.Accept, new Action(() => gems = Doc.Objects.Count(o => o.ObjectType == ObjectType.Mesh && o.Visible)));
+            Assert.Equal(new[] { 1, 0.3, 1 }, spacings);
+            Assert.Equal(5, gems);
         }
 
         /// <summary>A halo round a selected gem saved as Halo.3dm, then a new document holding an eternity ring: the preset
@@ -437,6 +520,27 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true), tool.Accept,
                 new Action(() => places = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
             Assert.Equal(new[] { -3.0, 0, 3 }, places);
+        }
+
+        /// <summary>Gem cutters 3 long at three gems in a line, all three edited, 2.6 typed: three cutters, each 2.6 deep, and the three gems.</summary>
+        [Fact]
+        public void Cutters_in_line_edit_keeps_the_cutters_at_the_typed_length()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine>(() => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine());
+            double[] depths = null;
+            int gems = 0;
+            RhinoGoldHost.InHost(SelectedGemsInLine, tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "gemLength").Value = 3;
+                }), tool.Accept, PanelInput.SelectOnly(o => o is CutterInLineObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine()),
+                tool.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "gemLength").Value = 2.6m), tool.Accept, new Action(() =>
+                {
+                    depths = Added<CutterInLineObject>().Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.Z, 3)).ToArray();
+                    gems = Doc.Objects.Count(o => o is GemObject && o.Visible);
+                }));
+            Assert.Equal(new[] { 2.6, 2.6, 2.6 }, depths);
+            Assert.Equal(3, gems);
         }
 
         /// <summary>Four 1.6 mm gems in a line selected, the gem cutters switched on, width 1.2, height 2.5 and length 3 typed: at each gem
