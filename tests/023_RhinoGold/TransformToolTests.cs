@@ -143,6 +143,7 @@ namespace Tests.RhinoGold
             Guid mesh = Guid.NewGuid(), line = Guid.NewGuid(), circle = Guid.NewGuid();
             Point3d[] flowed = null;
             Func<int, Action> click = i => tool.Input(c => c.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().ElementAt(i).PerformClick());
+            using (new DialogAnswers("OK", "OK", "OK")) // the weights panel can't weigh the picked curves with the mesh: its error box, once for each pick
             RhinoGoldHost.InHost(new Action(() =>
                 {
                     Doc.Objects.AddMesh(Mesh.CreateFromPlane(Plane.WorldXY, new Interval(0, 31.4), new Interval(-1, 1), 20, 1), new ObjectAttributes { ObjectId = mesh });

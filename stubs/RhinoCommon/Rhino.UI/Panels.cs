@@ -20,9 +20,15 @@ namespace Rhino.UI
 
         static readonly Dictionary<Guid, PanelInfo> s_panels = new Dictionary<Guid, PanelInfo>();
 
-        /// <summary>Registers the panel under its class's Guid.</summary>
+        /// <summary>Registers the panel under its class's Guid. A host loads a plug-in once: a panel registered again (a
+        /// new host run in the same process) closes the earlier one's window, as the earlier host's exit would.</summary>
         public static void RegisterPanel(PlugIn plugin, Type panelType, string caption, Icon icon)
         {
+            if (s_panels.TryGetValue(panelType.GUID, out PanelInfo old) && old.Window != null && !old.Window.IsDisposed)
+            {
+                old.Window.Hide();
+                old.Window.Dispose();
+            }
             s_panels[panelType.GUID] = new PanelInfo { Type = panelType, Caption = caption, Icon = icon };
         }
 
