@@ -21,11 +21,7 @@ namespace Tests.RhinoGold
         static Brep Box(double x0, double y0, double z0, double x1, double y1, double z1) =>
             Brep.CreateFromBox(new BoundingBox(new Point3d(x0, y0, z0), new Point3d(x1, y1, z1)).GetCorners());
 
-        static void SelectOnly(Guid id)
-        {
-            RhinoDoc.ActiveDoc.Objects.UnselectAll();
-            RhinoDoc.ActiveDoc.Objects.Select(id);
-        }
+        static void SelectOnly(Guid id) => PanelInput.SelectOnly(o => o.Id == id)();
 
         /// <summary>A flat square brep of the side on the XY plane at the height (one face).</summary>
         static Brep Square(double side, double z) =>
