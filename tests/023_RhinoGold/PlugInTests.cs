@@ -159,6 +159,31 @@ namespace Tests.RhinoGold
             var gold = global::EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K");
             Assert.StartsWith(string.Format("{0:0.##} ", new global::EvroTra.Weight(1000, gold).GetWeightRough(pennyweights)), weight);
         }
+        /// <summary>Two boxes (1000 and 2000 in volume, the second finely meshed) selected in one call, after a selection of the first
+        /// alone (the first after an add is skipped): one selection, and the panel weighs both together, its quick weight and the
+        /// background worker's exact one alike.</summary>
+        [Fact]
+        public void The_weights_panel_weighs_objects_selected_together()
+        {
+            string weight = null;
+            bool pennyweights = false;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                pennyweights = global::EvroTra.RhinoGoldSettings.Settings.WeightUnit != global::EvroTra.RhinoGoldSettings.WeightUnits.Grams;
+                var doc = global::Rhino.RhinoDoc.ActiveDoc;
+                var ids = new[] { new global::Rhino.Geometry.BoundingBox(0, 0, 0, 10, 10, 10), new global::Rhino.Geometry.BoundingBox(20, 0, 0, 30, 10, 20) }
+                    .Select(b => doc.Objects.AddMesh(global::Rhino.Geometry.Mesh.CreateFromBox(b, (int)b.Max.Z * 5, (int)b.Max.Z * 5, (int)b.Max.Z * 5))).ToList();
+                doc.Objects.Select(ids[0]);
+                doc.Objects.UnselectAll();
+                doc.Objects.Select(ids);
+                var panel = global::Rhino.UI.Panels.GetPanel<global::RhinoGold.UI.Panels.PanelWeights>(doc);
+                var worker = PanelInput.Field<System.ComponentModel.BackgroundWorker>(panel, "m_baWorker");
+                PanelInput.Until(() => !worker.IsBusy);
+                weight = (string)PanelInput.Field<System.Windows.Forms.DataGridView>(panel, "m_DataGridObjects").Rows[0].Cells[1].Value;
+            }));
+            var gold = global::EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K");
+            Assert.StartsWith(string.Format("{0:0.##} ", new global::EvroTra.Weight(3000, gold).GetWeightRough(pennyweights)), weight);
+        }
         /// <summary>Duplicate on Gold 18K in the materials panel: a third material, a copy of it, beside the original, with its own file.</summary>
         [Fact]
         public void The_materials_panel_duplicates_a_material_beside_the_original()

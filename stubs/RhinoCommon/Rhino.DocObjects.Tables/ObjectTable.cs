@@ -335,7 +335,7 @@ namespace Rhino.DocObjects.Tables
         }
 
         public bool Select(ObjRef objref) => Select(objref.ObjectId, true);
-        public int Select(IEnumerable<ObjRef> objRefs) => objRefs.Count(r => Select(r.ObjectId, true));
+        public int Select(IEnumerable<ObjRef> objRefs) => Select(objRefs.Select(r => r.ObjectId), true);
         public bool Select(ObjRef objref, bool select) => Select(objref.ObjectId, select);
 
         public bool Select(Guid objectId, bool select, bool syncHighlight, bool ignoreGripsState) => Select(objectId, select);
@@ -348,7 +348,7 @@ namespace Rhino.DocObjects.Tables
 
         public int Select(IEnumerable<Guid> objectIds)
         {
-            return objectIds.Count(id => Select(id, true));
+            return Select(objectIds, true);
         }
 
         public int UnselectAll()
@@ -506,7 +506,7 @@ namespace Rhino.DocObjects.Tables
         /// <summary>Replaces a point object's geometry by a point at the location.</summary>
         public bool Replace(Guid objectId, Point3d point) => Replace(objectId, new Point(point));
 
-        public int Select(IEnumerable<Guid> objectIds, bool select) => objectIds.Count(id => Select(id, select));
+        public int Select(IEnumerable<Guid> objectIds, bool select) => RhinoObject.SelectTogether(objectIds.Select(FindId).Where(o => o != null), select);
         /// <summary>Gives the object the render material.</summary>
         public bool ModifyRenderMaterial(System.Guid objectId, Rhino.Render.RenderMaterial material) { var obj = Find(objectId); if (obj == null || material == null) return false; obj.RenderMaterial = material; return true; }
 

@@ -96,6 +96,28 @@ namespace Rhino.DocObjects
             return IsSelected(false);
         }
 
+        /// <summary>Selects or deselects several objects in one selection: one SelectObjects (or DeselectObjects) event carries all
+        /// whose state changed, as the host raises for one selection. Returns how many are in the state asked for.</summary>
+        internal static int SelectTogether(System.Collections.Generic.IEnumerable<RhinoObject> objects, bool on)
+        {
+            var changed = new System.Collections.Generic.List<RhinoObject>();
+            int count = 0;
+            foreach (var obj in System.Linq.Enumerable.Distinct(objects))
+            {
+                if (on && !obj.IsSelectable())
+                    continue;
+                if (obj.m_selected != on)
+                {
+                    obj.m_selected = on;
+                    changed.Add(obj);
+                }
+                count++;
+            }
+            foreach (var group in System.Linq.Enumerable.GroupBy(changed.FindAll(o => o.Document != null), o => o.Document))
+                RhinoDoc.OnSelectionChanged(group.Key, on, System.Linq.Enumerable.ToArray(group));
+            return count;
+        }
+
         internal void SetSelectedQuietly(bool on)
         {
             m_selected = on;

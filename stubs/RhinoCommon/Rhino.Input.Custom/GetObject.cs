@@ -86,8 +86,7 @@ namespace Rhino.Input.Custom
                 return GetResult.NoResult;
             if (maximumNumber > 0 && refs.Count > maximumNumber)
                 refs = refs.Take(maximumNumber).ToList();
-            foreach (var r in refs)
-                r.Object().Select(true);
+            RhinoObject.SelectTogether(refs.Select(r => r.Object()), true);
             m_objects = refs;
             return GetResult.Object;
         }
