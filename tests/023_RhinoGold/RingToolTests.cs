@@ -51,6 +51,18 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 1), Box(pendant));
         }
 
+        /// <summary>Two circles of radius 10, the thickness typed 2: each outline is a rim 2 wide, its inner wall 8 from its centre.</summary>
+        [Fact]
+        public void PendantByCurves_of_several_curves_makes_rims_of_the_typed_thickness()
+        {
+            var tool = new ToolPanel<UserControlPendantByCurves>(() => new UserControlPendantByCurves());
+            Brep pendant = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve(), new Circle(new Point3d(30, 0, 0), 10).ToNurbsCurve()), tool.Open,
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "_numUpDownThicknessPendant").Value = 2), tool.Accept,
+                new Action(() => pendant = (Brep)Doc.Objects.Skip(2).Single().Geometry));
+            Assert.Equal(8, pendant.DuplicateVertices().Where(v => v.X < 15).Min(v => Math.Sqrt(v.X * v.X + v.Y * v.Y)), 2);
+        }
+
         /// <summary>The word typed on the Advanced tab, 20 wide: a plate 20 x 10 (the text size) x 1.5 (its depth).</summary>
         [Fact]
         public void TextPendant_of_the_word_20_wide_is_a_plate_of_that_width()

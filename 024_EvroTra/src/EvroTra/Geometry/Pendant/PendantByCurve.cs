@@ -7,8 +7,8 @@ using Rhino.Geometry;
 namespace EvroTra.Geometry.Pendant
 {
     /// <summary>
-    /// Builds a pendant from closed planar curves: walls along the outlines, the holes and the bails' outer circles,
-    /// extruded by Height and capped at both ends. It is built in the world XY plane (BrepInPlaneXy) and, when the curves lie in another plane, moved
+    /// Builds a pendant from closed planar curves: walls along the outlines (each a rim Thickness wide when there are several),
+    /// the holes and the bails' outer circles, extruded by Height and capped at both ends. It is built in the world XY plane (BrepInPlaneXy) and, when the curves lie in another plane, moved
     /// back onto it (BrepTransformed). BailCurves holds each bail's inner and outer circle.
     /// </summary>
     public class PendantByCurve
@@ -49,6 +49,11 @@ namespace EvroTra.Geometry.Pendant
             var toXy = Transform.PlaneToPlane(plane, Plane.WorldXY);
             var loops = p.Curves.Concat(p.Holes ?? new List<Curve>()).Concat(BailCurves.Select(b => b.Item2))
                 .Select(c => { var d = c.DuplicateCurve(); d.Transform(toXy); return d; }).ToList();
+            // Several outlines make an open pendant: each is a rim Thickness wide, inside it up to its inward offset.
+            if (p.Curves.Count > 1)
+                loops.AddRange(loops.Take(p.Curves.Count).Select(c => new[] { p.Thickness, -p.Thickness }
+                    .Select(d => c.Offset(Plane.WorldXY, d, 0.01, CurveOffsetCornerStyle.Sharp)).Where(o => o != null && o.Length == 1)
+                    .Select(o => o[0]).OrderBy(o => o.GetLength()).First()).ToList());
 
             var parts = new List<Brep>();
             var height = new Vector3d(0, 0, p.Height);
