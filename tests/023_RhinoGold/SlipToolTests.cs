@@ -107,6 +107,30 @@ namespace Tests.RhinoGold
             Assert.Equal(1, pendants);
         }
 
+        /// <summary>The old text pendant's bail ring (one typed): "Ring flat" on makes its section square (the inner top corner lies on the ring),
+        /// off round wire (that corner (sqrt 2 - 1) x half the thickness away).</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Old_text_pendant_bail_ring_takes_the_shape_chosen(bool flat)
+        {
+            var pendant = new ToolPanel<global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl>(() => new global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl());
+            double distance = -1, wire = 0;
+            RhinoGoldHost.InHost(pendant.Open, pendant.Input(c =>
+            {
+                PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "NumericRingNumber").Value = 1;
+                var ringFlat = PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "checkBoxBailType");
+                ringFlat.Value = !flat;
+                ringFlat.Value = flat;
+                var data = PanelInput.Field<global::EvroTra.Geometry.Text.TextPendantData>(c, "_textPendantData");
+                var ring = data.TextPendantParameters.BailParameters[0];
+                var plane = data.BailPlane(0);
+                wire = ring.thickness / 2;
+                distance = data.BailBreps[0].ClosestPoint(plane.Origin + plane.XAxis * ring.internalRadius + plane.ZAxis * wire).DistanceTo(plane.Origin + plane.XAxis * ring.internalRadius + plane.ZAxis * wire);
+            }));
+            Assert.Equal(flat ? 0 : (Math.Sqrt(2) - 1) * wire, distance, 2);
+        }
+
         /// <summary>A bail 5 wide with its round ring, edited to 6 wide: the editor shows 5 and the ring; one bail of 6 and one ring,
         /// both shown.</summary>
         [Fact]

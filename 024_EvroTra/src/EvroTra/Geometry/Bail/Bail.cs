@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rhino.Geometry;
@@ -41,7 +42,9 @@ namespace EvroTra.Geometry.Bail
             ComputeRoundBail();
         }
 
-        /// <summary>Rebuilds only the ring: a circle of the wire's thickness swept round the inner radius.</summary>
+        /// <summary>Rebuilds only the ring: its shape's section, the wire's thickness across, swept round the inner radius. Rounded
+        /// and Spherical are round wire; Cylindrical and Rectangular a square section (a flat ring, its faces cylinders);
+        /// Hemispherical is flat on the inside and rounded outside; UnderTaper narrows to half its height on the inside.</summary>
         public void ComputeRoundBail()
         {
             RoundBailBrep = null;
@@ -49,9 +52,28 @@ namespace EvroTra.Geometry.Bail
             RoundBailParameters rb = Parameters.RoundBail;
             double wire = rb.thickness / 2.0;
             var rail = new Circle(rb.Plane, rb.internalRadius + wire).ToNurbsCurve();
-            Plane start;
-            rail.PerpendicularFrameAt(rail.Domain.T0, out start);
-            var section = new Circle(start, wire).ToNurbsCurve();
+            var outwards = rail.PointAtStart - rb.Plane.Origin;
+            outwards.Unitize();
+            // The section's plane: X out from the ring's centre, Y along the ring's axis.
+            var start = new Plane(rail.PointAtStart, outwards, rb.Plane.ZAxis);
+            Curve section;
+            switch (rb.Shape)
+            {
+                case RoundBailShape.Cylindrical:
+                case RoundBailShape.Rectangular:
+                    section = new Rectangle3d(start, new Interval(-wire, wire), new Interval(-wire, wire)).ToNurbsCurve();
+                    break;
+                case RoundBailShape.Hemispherical:
+                    section = new Polyline(Enumerable.Range(0, 33).Select(i => Math.PI * (i / 32.0 - 0.5))
+                        .Select(a => start.PointAt(-wire + 2 * wire * Math.Cos(a), wire * Math.Sin(a))).Concat(new[] { start.PointAt(-wire, -wire) })).ToNurbsCurve();
+                    break;
+                case RoundBailShape.UnderTaper:
+                    section = new Polyline(new[] { start.PointAt(-wire, -wire / 2), start.PointAt(wire, -wire), start.PointAt(wire, wire), start.PointAt(-wire, wire / 2), start.PointAt(-wire, -wire / 2) }).ToNurbsCurve();
+                    break;
+                default:
+                    section = new Circle(start, wire).ToNurbsCurve();
+                    break;
+            }
             RoundBailBrep = Brep.CreateFromSweep(rail, section, true, 0.01)?.FirstOrDefault();
         }
 

@@ -66,17 +66,12 @@ namespace EvroTra.Geometry.Text
             generateNew = true;
         }
 
-        /// <summary>A ring of the bail's wire thickness around a circle of its inner radius plus half the wire, in the bail's plane.</summary>
+        /// <summary>The bail's ring (of its shape and wire thickness, round its inner radius in the bail's plane), as the bails of the
+        /// text pendant builder are made.</summary>
         static Brep BuildBail(RoundBailParameters bail)
         {
             if (bail == null || bail.thickness <= 0) return null;
-            var railRadius = bail.internalRadius + bail.thickness / 2;
-            var rail = new Circle(bail.Plane, railRadius).ToNurbsCurve();
-            var start = rail.PointAtStart;
-            var tangent = rail.TangentAtStart;
-            var profile = new Circle(new Plane(start, tangent), bail.thickness / 2).ToNurbsCurve();
-            var sweep = Brep.CreateFromSweep(rail, profile, true, 0.01);
-            return sweep != null && sweep.Length > 0 ? sweep[0] : null;
+            return BandGeneration.BailBrepFactory.CreateBail(bail);
         }
     }
 }
