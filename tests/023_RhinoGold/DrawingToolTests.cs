@@ -97,6 +97,29 @@ namespace Tests.RhinoGold
             Assert.All(letters, p => Assert.InRange(p.DistanceTo(Point3d.Origin), 4, 5));
         }
 
+        /// <summary>The default "Text" (one high, flat) along a line, in the font chosen: each letter is as wide along the line as
+        /// that font's letter, and the T is a T, not a block: its face covers under a third of its box.</summary>
+        [Theory]
+        [InlineData("DejaVu Serif")]
+        [InlineData("DejaVu Sans Mono")]
+        public void Text_on_curve_in_the_font_chosen_has_that_fonts_letters(string font)
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.TextOnCurve.UserControlTextOnCurve>(() => new global::RhinoGold.Comandos.Drawing.TextOnCurve.UserControlTextOnCurve());
+            Brep[] letters = null;
+            RhinoGoldHost.InHost(Selected(new LineCurve(new Point3d(0, 0, 0), new Point3d(20, 0, 0))), tool.Open, tool.Input(c =>
+            {
+                var fonts = PanelInput.Find<ComboBox>(c, "CBFonts");
+                fonts.SelectedIndex = fonts.Items.IndexOf(font);
+            }), tool.Accept, new Action(() => letters = Doc.Objects.Where(o => o.ObjectType == ObjectType.Brep).Select(o => (Brep)o.Geometry).ToArray()));
+            Assert.Equal(4, letters.Length);
+            var boxes = letters.Select(l => l.GetBoundingBox(true)).ToArray();
+            // The stand-in's extrusion runs through 64 points of each outline, so a corner may be cut by a few hundredths.
+            for (int i = 0; i < 4; i++)
+                Assert.Equal(FontOutline.Box("Text".Substring(i, 1), font, FontStyle.Regular, 1).Width, boxes[i].Max.X - boxes[i].Min.X, 0.04);
+            var extents = new[] { boxes[0].Diagonal.X, boxes[0].Diagonal.Y, boxes[0].Diagonal.Z }.OrderByDescending(e => e).ToArray();
+            Assert.InRange(letters[0].GetArea(), 0.01, extents[0] * extents[1] / 3);
+        }
+
         [Fact]
         public void Nesting_of_planar_curves_lays_them_flat_in_a_row_from_the_sheet_corner_two_millimetres_apart()
         {

@@ -141,4 +141,22 @@ namespace Tests.RhinoGold
             }
         }
     }
+
+    /// <summary>The letters as the installed font draws them (read through System.Drawing, as a user's fonts are).</summary>
+    static class FontOutline
+    {
+        /// <summary>The box of the text's outlines in the font and style at the size (em height), y down from the line's top.</summary>
+        public static System.Drawing.RectangleF Box(string text, string font, System.Drawing.FontStyle style, double size)
+        {
+            using (var family = new System.Drawing.FontFamily(font))
+            using (var path = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                // Drawn large, as small sizes come snapped to whole units.
+                path.AddString(text, family, (int)style, 1000f, System.Drawing.PointF.Empty, System.Drawing.StringFormat.GenericTypographic);
+                var box = path.GetBounds();
+                float scale = (float)size / 1000f;
+                return new System.Drawing.RectangleF(box.X * scale, box.Y * scale, box.Width * scale, box.Height * scale);
+            }
+        }
+    }
 }

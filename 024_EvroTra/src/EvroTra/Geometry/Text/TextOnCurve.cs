@@ -1,19 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Rhino.Geometry;
 
 namespace EvroTra.Geometry.Text
 {
     /// <summary>
-    /// Lays a text along a rail curve: each character is a solid letter block (FontSize high, 0.6 of that wide,
-    /// 0.75 when bold, slanted when italic, ExtrusionLength deep) standing on the rail, its base along the rail's
-    /// tangent and its depth along the normal (the orient surface's normal, else the rail's plane normal).
+    /// Lays a text along a rail curve: each character is the solid of its outlines in the font (FontSize high, bold and
+    /// italic as the font draws them, ExtrusionLength deep) standing on the rail, its base along the rail's tangent and
+    /// its depth along the normal (the orient surface's normal, else the rail's plane normal).
     /// </summary>
     public class TextOnCurve
     {
-        /// <summary>Slant of italic letters.</summary>
-        private const double ItalicAngle = 12.0 * Math.PI / 180.0;
-
         /// <summary>The curve the text follows.</summary>
         public Curve Rail { get; set; }
 
@@ -33,12 +31,31 @@ namespace EvroTra.Geometry.Text
 
             var p = Parameters ?? new TextOnCurveParameters();
             double height = Math.Max(p.FontSize, 1e-6);
-            double width = height * (p.Bold ? 0.75 : 0.6);
             double railLength = Rail.GetLength();
             int n = text.Length;
 
-            double advance = width + p.DistanceBetweenLetters;
-            double textLength = n * width + (n - 1) * p.DistanceBetweenLetters;
+            // Each character's outlines and box; the letters keep their places about the common baseline.
+            var glyphs = new List<List<Curve>>();
+            var boxes = new List<BoundingBox>();
+            var textBox = BoundingBox.Empty;
+            foreach (char c in text)
+            {
+                var outlines = char.IsWhiteSpace(c) ? new List<Curve>() : GetChar(c, height, p.FontName, p.Bold, p.Italic);
+                var box = BoundingBox.Empty;
+                foreach (var outline in outlines)
+                    box.Union(outline.GetBoundingBox(true));
+                glyphs.Add(outlines);
+                boxes.Add(box);
+                if (box.IsValid)
+                    textBox.Union(box);
+            }
+            if (!textBox.IsValid)
+                return;
+            // A space (or a character the font draws nothing for) is a third of the height wide.
+            var widths = boxes.Select(box => box.IsValid ? box.Max.X - box.Min.X : height / 3).ToList();
+
+            double gap = p.DistanceBetweenLetters;
+            double textLength = widths.Sum() + (n - 1) * gap;
             double start;
             switch (p.AlignHorizontal)
             {
@@ -46,7 +63,7 @@ namespace EvroTra.Geometry.Text
                 case AlignHorizontal.Right: start = railLength - textLength; break;
                 case AlignHorizontal.Justify:
                     start = 0;
-                    if (n > 1) advance = (railLength - width) / (n - 1);
+                    if (n > 1) gap = (railLength - widths.Sum()) / (n - 1);
                     break;
                 default: start = 0; break;
             }
@@ -54,24 +71,22 @@ namespace EvroTra.Geometry.Text
             Plane railPlane;
             var railNormal = Rail.TryGetPlane(out railPlane) ? railPlane.ZAxis : Vector3d.ZAxis;
 
-            double yMin = p.AlignVertical == AlignVertical.Top ? -height : p.AlignVertical == AlignVertical.Middle ? -height / 2 : 0;
+            // The text's box stands on the rail (Bottom), is centred on it (Middle) or hangs from it (Top).
+            double yMove = p.AlignVertical == AlignVertical.Top ? -textBox.Max.Y : p.AlignVertical == AlignVertical.Middle ? -textBox.Center.Y : -textBox.Min.Y;
             var zSize = p.ExtrusionBothSides ? new Interval(-p.ExtrusionLength, p.ExtrusionLength) : new Interval(0, p.ExtrusionLength);
 
-            var shear = Transform.Identity;
-            if (p.Italic)
-                shear[0, 1] = Math.Tan(ItalicAngle);
-
             var result = new List<GeometryBase[]>();
+            double x = start;
             for (int i = 0; i < n; i++)
             {
-                if (char.IsWhiteSpace(text[i]))
+                // Arc length of the letter's centre; a mirrored text runs from the rail's end backwards.
+                double s = x + widths[i] / 2;
+                x += widths[i] + gap;
+                if (glyphs[i].Count == 0)
                 {
                     result.Add(new GeometryBase[0]);
                     continue;
                 }
-
-                // Arc length of the letter's centre; a mirrored text runs from the rail's end backwards.
-                double s = start + i * advance + width / 2;
                 if (p.MirrorHorizontal)
                     s = railLength - s;
                 double t;
@@ -99,17 +114,39 @@ namespace EvroTra.Geometry.Text
                 if (Math.Abs(p.RotationAngle) > 1e-12)
                     letterPlane.Rotate(p.RotationAngle * Math.PI / 180.0, letterPlane.ZAxis);
 
-                var letter = new Box(Plane.WorldXY, new Interval(-width / 2, width / 2), new Interval(yMin, yMin + height), zSize).ToBrep();
+                var letter = Extrude(glyphs[i], zSize);
                 if (letter == null)
                 {
                     result.Add(new GeometryBase[0]);
                     continue;
                 }
-                letter.Transform(shear);
+                letter.Transform(Transform.Translation(-boxes[i].Center.X, yMove, 0));
                 letter.Transform(Transform.PlaneToPlane(Plane.WorldXY, letterPlane));
                 result.Add(new GeometryBase[] { letter });
             }
             Geometry = result;
+        }
+
+        /// <summary>
+        /// The solid of a character's outlines (closed curves in world XY) from depth.Min to depth.Max along Z: the wall of
+        /// each outline, capped at both ends; with no depth, the flat letter at depth.Min.
+        /// </summary>
+        public static Brep Extrude(List<Curve> outlines, Interval depth)
+        {
+            var bottoms = outlines.Select(outline => outline.DuplicateCurve()).ToList();
+            foreach (var bottom in bottoms)
+                bottom.Translate(new Vector3d(0, 0, depth.Min));
+            if (depth.Length == 0)
+                return Brep.MergeBreps(Brep.CreatePlanarBreps(bottoms), 0.001);
+            var walls = new List<Brep>();
+            foreach (var bottom in bottoms)
+            {
+                var wall = Surface.CreateExtrusion(bottom, new Vector3d(0, 0, depth.Length))?.ToBrep();
+                if (wall != null)
+                    walls.Add(wall);
+            }
+            var letter = Brep.MergeBreps(walls, 0.001);
+            return letter?.CapPlanarHoles(0.001) ?? letter;
         }
 
         /// <summary>
@@ -121,6 +158,9 @@ namespace EvroTra.Geometry.Text
             var style = (bold ? System.Drawing.FontStyle.Bold : 0) | (italic ? System.Drawing.FontStyle.Italic : 0);
             var curves = new List<Curve>();
             var contour = new List<Point3d>();
+            // The font's outlines come snapped to whole units of the size they are drawn at, so they are drawn large and scaled down.
+            const float size = 1000f;
+            double scale = height / size;
             Action close = () =>
             {
                 if (contour.Count > 2)
@@ -130,7 +170,7 @@ namespace EvroTra.Geometry.Text
             using (var family = string.IsNullOrEmpty(fontName) ? new System.Drawing.FontFamily(System.Drawing.Text.GenericFontFamilies.SansSerif) : new System.Drawing.FontFamily(fontName))
             using (var path = new System.Drawing.Drawing2D.GraphicsPath())
             {
-                path.AddString(character.ToString(), family, (int)style, (float)height, System.Drawing.PointF.Empty, System.Drawing.StringFormat.GenericTypographic);
+                path.AddString(character.ToString(), family, (int)style, size, System.Drawing.PointF.Empty, System.Drawing.StringFormat.GenericTypographic);
                 path.Flatten();
                 var points = path.PathPoints;
                 var types = path.PathTypes;
@@ -138,7 +178,7 @@ namespace EvroTra.Geometry.Text
                 {
                     if ((types[i] & 7) == 0)
                         close();
-                    contour.Add(new Point3d(points[i].X, -points[i].Y, 0));
+                    contour.Add(new Point3d(points[i].X * scale, -points[i].Y * scale, 0));
                     if ((types[i] & 0x80) != 0)
                         close();
                 }
