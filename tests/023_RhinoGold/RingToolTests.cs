@@ -83,6 +83,41 @@ namespace Tests.RhinoGold
             Assert.True(box.Min.X < -8 && box.Max.X > 8 && box.Min.Y < -8 && box.Max.Y > 8, box.ToString());
         }
 
+        /// <summary>"II" in DejaVu Serif bold italic, 6 high, 2.5 deep, 3 apart, over 180 degrees: the letters' outer faces,
+        /// 2.5 out from the finger circle, run from 0 to 180 degrees about the ring's axis, are as high as that font's I at
+        /// size 6 and have a gap of 3 between two such I's, stretched with them over the half turn.</summary>
+        [Fact]
+        public void TextRing_carries_the_word_in_the_font_style_size_depth_spacing_and_angle_typed()
+        {
+            var tool = new ToolPanel<TextRingUserControl>(() => new TextRingUserControl());
+            global::EvroTra.Objects.TextRingObject ring = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c =>
+            {
+                var fonts = PanelInput.Find<ComboBox>(c, "comboBoxFont");
+                fonts.SelectedIndex = fonts.Items.IndexOf("DejaVu Serif");
+                PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "btnBold").Checked = true;
+                PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "btnItalic").Checked = true;
+                PanelInput.Find<NumericUpDown>(c, "numSignetLetterEdges").Value = 6;
+                PanelInput.Find<NumericUpDown>(c, "numSignetLetterHeight").Value = 2.5m;
+                PanelInput.Find<NumericUpDown>(c, "numExtrusion").Value = 3;
+                PanelInput.Field<NumericUpDown>(c, "PercentageNumeric").Value = 180;
+                var word = PanelInput.Find<TextBox>(c, "textBoxWidth");
+                word.Text = "II";
+                PanelInput.Key(word, Keys.Return);
+            }), tool.Accept, new Action(() => ring = (global::EvroTra.Objects.TextRingObject)Doc.Objects.Single()));
+            var points = ring.BrepGeometry.DuplicateVertices();
+            double outer = ring.Parameters.RingRadius + 2.5;
+            Assert.Equal(outer, points.Max(p => Math.Sqrt(p.X * p.X + p.Y * p.Y)), 4);
+            var faces = points.Where(p => Math.Abs(Math.Sqrt(p.X * p.X + p.Y * p.Y) - outer) < 1e-4).ToArray();
+            var angles = faces.Select(p => Math.Atan2(p.Y, p.X) * 180 / Math.PI).OrderBy(a => a).ToArray();
+            Assert.Equal(0, angles.First(), 3);
+            Assert.Equal(180, angles.Last(), 3);
+            var glyph = FontOutline.Box("I", "DejaVu Serif", System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, 6);
+            Assert.Equal(glyph.Height, faces.Max(p => p.Z) - faces.Min(p => p.Z), 3);
+            double gap = angles.Zip(angles.Skip(1), (a, b) => b - a).Max();
+            Assert.Equal(180 * 3 / (2 * glyph.Width + 3), gap, 0.5);
+        }
+
         /// <summary>Diameter 18 typed in the ring size: the gauge (circle of radius 9) and its cylinder; the shank, 1.4 thick, of outer radius 10.4; the wizard's ring, 1 high, of outer radius 10.</summary>
         [Fact]
         public void RingSizeCreator_Shank_and_RingWizard_make_their_ring_of_the_diameter_typed()
