@@ -309,6 +309,30 @@ namespace Tests.RhinoGold
             Assert.True(box.Max.X > radius + 1 && box.Min.X < -radius - 1 && box.Max.Z > radius + 1);
             Assert.All(gems.Select(g => g.Gem.Plane), p => Assert.True(new Vector3d(p.Origin).Length > radius && p.ZAxis * new Vector3d(p.Origin) > 0.99 * new Vector3d(p.Origin).Length));
         }
+        /// <summary>The cutter typed (0.6 high, 0.4 into the walls, its top 0.3 below theirs): the band's 1 mm walls, round its 2 mm
+        /// channel over the 0.6 ground and 1.8 high, have that groove. A 6 x 1 rectangle then picked as the channel profile: the band
+        /// has that section, 6 across and 1 out from the finger.</summary>
+        [Fact]
+        public void Band_s_walls_have_the_cutter_typed_and_a_profile_picked_is_its_section()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Band.BandUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Band.BandUserControl());
+            BandObject[] bands = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddCurve(new Rectangle3d(Plane.WorldXY, new Interval(-3, 3), new Interval(0, 1)).ToNurbsCurve())),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "cutterHeightNumeric").Value = 0.6m;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "cutterWidthNumeric").Value = 0.4m;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "cutterPositionNumeric").Value = 0.3m;
+                }), tool.Accept, tool.Open, PanelInput.SelectOnly(o => o is CurveObject), tool.Input(c => PanelInput.Click(PanelInput.Field<System.Windows.Forms.Control>(c, "_curveSelector"))), "sel",
+                tool.Accept, new Action(() => bands = Added<BandObject>()));
+            // Each band's points as (across, out from the finger).
+            var sections = bands.Select(b => Mesh.CreateFromBrep((Brep)b.Geometry).SelectMany(m => m.Vertices.ToPoint3dArray())
+                .Select(v => new Point2d(Math.Abs(v.Y), Math.Sqrt(v.X * v.X + v.Z * v.Z) - b.Parameters.Radius)).ToArray()).ToArray();
+            var groove = sections[0].Where(q => q.X > 1.001 && q.X < 1.999 && q.Y > 0.601 && q.Y < 2.399).ToArray();
+            Assert.Equal(1.4, groove.Max(q => q.X), 3);
+            Assert.All(groove, q => Assert.InRange(q.Y, 1.499, 2.101));
+            Assert.Equal(new[] { 3.0, 0, 1 }, new[] { sections[1].Max(q => q.X), sections[1].Min(q => q.Y), sections[1].Max(q => q.Y) }.Select(d => Math.Round(d, 3)));
+        }
         /// <summary>Two profiles on a ring of radius 8: the band goes round the ring (as wide across Y as across X), not straight between them.</summary>
         [Fact]
         public void Dynamic_profile_on_a_circle_is_a_band_along_it()

@@ -22,7 +22,13 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
 
         public SelectGeometry()
         {
-            base.SelectedGeometry += (sender, e) => SelectedGeometry?.Invoke(this, Convert(e));
+            base.SelectedGeometry += (sender, e) =>
+            {
+                // A curve of the document picked for a channel profile is the profile.
+                var curve = GeometryType == GeometryType.ChannelProfile ? CurvesId.Select(id => Rhino.RhinoDoc.ActiveDoc.Objects.Find(id)?.Geometry as Curve).FirstOrDefault(c => c != null) : null;
+                if (curve != null) ChannelProfile = new RGCurve(curve.DuplicateCurve(), RGCurve.CurveType.ChannelProfile, string.Empty);
+                SelectedGeometry?.Invoke(this, Convert(e));
+            };
             base.OnFlipChanged += (sender, e) => OnFlipChanged?.Invoke(this, Convert(e));
         }
 

@@ -7,8 +7,8 @@ using EvroTra.Geometry.Channel.Channel2;
 namespace EvroTra.Geometry.Band
 {
     /// <summary>
-    /// Builds a channel band: the open channel section (ground, two walls and the opening between them)
-    /// swept round a ring of the parameters' radius (or along a straight bar of the same length), split
+    /// Builds a channel band: the open channel section (ground, two walls and the opening between them, the cutter's
+    /// groove in the walls), or the channel profile picked, swept round a ring of the parameters' radius (or along a straight bar of the same length), split
     /// into a front and a back half, and the gem planes in the channel of each half within GemsInterval.
     /// The ring lies in the world XZ plane round the Y axis, centred at the origin.
     /// </summary>
@@ -91,23 +91,40 @@ namespace EvroTra.Geometry.Band
         {
             double halfWidth = s.openChannelWidth / 2.0 + s.wallThickness;
             double height = s.groundThickness + s.openChannelHeight;
-            // The section: a U whose opening faces outwards, drawn in the frame's YZ (across, outwards).
+            // The section: a U whose opening faces outwards, drawn in the frame's YZ (across, outwards), the cutter's groove
+            // (cutterWidth into each wall, cutterHeight high, its top cutterPosition below the walls' top) cut in its walls.
             Plane f = FrameAt(p, startAngle, 0.0);
             Vector3d across = f.YAxis, outward = Vector3d.CrossProduct(f.XAxis, f.YAxis);
             Point3d o = f.Origin;
             double inner = s.openChannelWidth / 2.0;
+            double grooveTop = height - s.cutterPosition, grooveBottom = grooveTop - s.cutterHeight, groove = inner + s.cutterWidth;
             var pts = new[]
             {
                 o - across * halfWidth,
                 o + across * halfWidth,
                 o + across * halfWidth + outward * height,
                 o + across * inner + outward * height,
+                o + across * inner + outward * grooveTop,
+                o + across * groove + outward * grooveTop,
+                o + across * groove + outward * grooveBottom,
+                o + across * inner + outward * grooveBottom,
                 o + across * inner + outward * s.groundThickness,
                 o - across * inner + outward * s.groundThickness,
+                o - across * inner + outward * grooveBottom,
+                o - across * groove + outward * grooveBottom,
+                o - across * groove + outward * grooveTop,
+                o - across * inner + outward * grooveTop,
                 o - across * inner + outward * height,
                 o - across * halfWidth + outward * height,
                 o - across * halfWidth,
             };
+            // A channel profile picked is the band's section instead: its curve laid across the band, standing on the ring.
+            Curve shape = s.channelProfile?.GetCentredHorizontalCurve(true);
+            if (shape != null)
+            {
+                shape.Transform(Transform.Translation(0, -shape.GetBoundingBox(true).Min.Y, 0));
+                shape.Transform(Transform.PlaneToPlane(Plane.WorldXY, new Plane(o, across, outward)));
+            }
             Curve rail;
             if (p.Straight)
                 rail = new LineCurve(FrameAt(p, startAngle, 0.0).Origin, FrameAt(p, startAngle, 1.0).Origin);
@@ -115,7 +132,7 @@ namespace EvroTra.Geometry.Band
                 rail = new Arc(new Plane(Point3d.Origin, Vector3d.XAxis, Vector3d.ZAxis), p.Radius, Math.PI).ToNurbsCurve();
             if (!p.Straight && startAngle != 0.0)
                 rail.Transform(Transform.Rotation(startAngle, Vector3d.YAxis, Point3d.Origin));
-            Brep swept = Brep.CreateFromSweep(rail, new PolylineCurve(pts), false, 0.001)?.FirstOrDefault();
+            Brep swept = Brep.CreateFromSweep(rail, shape ?? new PolylineCurve(pts), false, 0.001)?.FirstOrDefault();
             return swept?.CapPlanarHoles(0.001) ?? swept;
         }
 
