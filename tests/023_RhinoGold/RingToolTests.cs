@@ -83,7 +83,7 @@ namespace Tests.RhinoGold
             Assert.True(box.Min.X < -8 && box.Max.X > 8 && box.Min.Y < -8 && box.Max.Y > 8, box.ToString());
         }
 
-        /// <summary>Diameter 18 typed in the ring size: the gauge (circle of radius 9) and its cylinder; the shank, 1.4 thick, of outer radius 10.4; the wizard's ring, 1 high, of outer radius 10.</summary>
+        /// <summary>Diameter 18 typed in the ring size: the gauge (circle of radius 9) and its cylinder; the shank, 1.6 thick at its sides, of outer radius 10.6; the wizard's ring, 1 high, of outer radius 10.</summary>
         [Fact]
         public void RingSizeCreator_Shank_and_RingWizard_make_their_ring_of_the_diameter_typed()
         {
@@ -95,7 +95,7 @@ namespace Tests.RhinoGold
                 shank.Open, shank.Input(c => PanelInput.Diameter(c, 18)), shank.Accept,
                 wizard.Open, wizard.Input(c => PanelInput.Diameter(c, 18)), wizard.Accept, new Action(() => added = Doc.Objects.ToArray()));
             Assert.Equal(new[] { "BrepObject", "GaugeObject", "ShankObject", "RingWizardObject" }, added.Select(o => o.GetType().Name));
-            Assert.Equal(new[] { 9.0, 9.0, 10.4, 10.0 }, added.Select(o => Math.Round(Box(o).Max.X, 3)));
+            Assert.Equal(new[] { 9.0, 9.0, 10.6, 10.0 }, added.Select(o => Math.Round(Box(o).Max.X, 3)));
         }
 
         /// <summary>A gauge of diameter 18 edited to 19, then to 20: the second edit shows 19; one gauge and its one cylinder, of radius 10, shown.</summary>
@@ -131,7 +131,7 @@ namespace Tests.RhinoGold
         }
 
         /// <summary>Diameter 19, gems on (2.4 mm, 0.8 of the top width 3): each gem faces away from the finger, its culet inside the
-        /// shank (radius 9.5 to 10.9 about the ring's axis, Y).</summary>
+        /// shank (radius 9.5 to 11.3, the top's 1.8 high, about the ring's axis, Y).</summary>
         [Fact]
         public void Shank_gems_face_outwards_with_their_culets_in_the_metal()
         {
@@ -148,8 +148,91 @@ namespace Tests.RhinoGold
                 var plane = g.GetPlane();
                 var culet = g.GemMesh.Vertices.ToPoint3dArray().OrderBy(v => (v - plane.Origin) * plane.ZAxis).First();
                 Assert.True(plane.ZAxis * (plane.Origin - Point3d.Origin) > 0, plane.ZAxis.ToString());
-                Assert.InRange(Math.Sqrt(culet.X * culet.X + culet.Z * culet.Z), 9.5, 10.9);
+                Assert.InRange(Math.Sqrt(culet.X * culet.X + culet.Z * culet.Z), 9.5, 11.3);
             });
+        }
+
+        /// <summary>Each band input of the shank typed alone (a profile or external curve picked from its library as a square
+        /// 2 x 1 or an ellipse 20 x 10): the band, round the Y axis with its bottom at -Z, changes where that input's section
+        /// stands: the top (at +Z), the side (at +X) or the bottom (at -Z), each measured from the finger radius R.</summary>
+        [Theory]
+        [InlineData("heightTopInput", 2.5, "top height", 2.5)]
+        [InlineData("widthNumeric", 3.0, "side width", 3.0)]
+        [InlineData("angleNumeric", 2.0, "side height", 2.0)]
+        [InlineData("pathSelector", 0, "side outer width", 2.5)]
+        [InlineData("cutterSelector", 0, "top outer width", 3.0)]
+        [InlineData("adaptationSlider", 90, "top width", 1.8)]
+        [InlineData("angleSlider2", 60, "gap", 30)]
+        [InlineData("selectExternalCurve", 0, "side inside", 0.5)]
+        [InlineData("comfortInput", 0.5, "bottom edge", 0.95)]
+        public void Shank_band_input_typed_changes_its_section(string input, double value, string measure, double expected)
+        {
+            var shank = new ToolPanel<ShankUserControl>(() => new ShankUserControl());
+            Point3d[] band = null;
+            double r = 0;
+            RhinoGoldHost.InHost(shank.Open, shank.Input(c =>
+            {
+                object control = PanelInput.Field<object>(c, input);
+                if (control is NumericUpDown number) number.Value = (decimal)value;
+                else if (control is DevComponents.DotNetBar.Controls.Slider slider)
+                {
+                    slider.Value = (int)value;
+                    PanelInput.Click(slider);
+                }
+                else
+                {
+                    var selector = (global::RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry)control;
+                    if (input == "selectExternalCurve")
+                        selector.ShankCurve = new global::EvroTra.Geometry.RGCurve(new Ellipse(Plane.WorldXY, 10, 5).ToNurbsCurve(), global::EvroTra.Geometry.RGCurve.CurveType.SecondRingShank, "Oval");
+                    else selector.Profile = new global::EvroTra.Geometry.RGCurve(new Rectangle3d(Plane.WorldXY, 2, 1).ToNurbsCurve(), global::EvroTra.Geometry.RGCurve.CurveType.Profile, "Square");
+                    PanelInput.Field<MulticastDelegate>(selector, "SelectedGeometry", typeof(global::RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry)).DynamicInvoke(selector, null);
+                }
+            }), shank.Accept, new Action(() =>
+            {
+                band = Mesh.CreateFromBrep((Brep)Doc.Objects.OfType<global::EvroTra.Objects.ShankObject>().Single().Geometry)[0].Vertices.Select(v => (Point3d)v).ToArray();
+                r = PanelInput.Field<global::EvroTra.Geometry.Shank.ShankBuilder>(shank.Control, "frameModel").Parameters.Shank.Radius;
+            }));
+            Func<Point3d, double> radial = p => Math.Sqrt(p.X * p.X + p.Z * p.Z);
+            Point3d[] top = band.Where(p => Math.Abs(p.X) < 1e-3 && p.Z > 0).ToArray(), side = band.Where(p => Math.Abs(p.Z) < 1e-3 && p.X > 0).ToArray();
+            Point3d[] bottom = band.Where(p => Math.Abs(p.X) < 1e-3 && p.Z < 0).ToArray();
+            Func<Point3d[], double> width = row => row.Max(p => p.Y) - row.Min(p => p.Y);
+            Func<Point3d[], double> outer = row => width(row.Where(p => radial(p) > r + 0.9 * (row.Max(radial) - r)).ToArray());
+            double measured =
+                measure == "top height" ? top.Max(radial) - r : measure == "top width" ? width(top) : measure == "top outer width" ? outer(top)
+                : measure == "side height" ? side.Max(radial) - r : measure == "side width" ? width(side) : measure == "side outer width" ? outer(side)
+                : measure == "side inside" ? side.Min(p => p.X) / r
+                : measure == "gap" ? RhinoMath.ToDegrees(Math.Atan2(Math.Abs(band.OrderBy(p => p.Z).Last().X), band.Max(p => p.Z)))
+                : radial(bottom.OrderBy(p => Math.Abs(p.Y)).Last()) - r;
+            Assert.InRange(measured, expected - 0.02, expected + 0.02);
+        }
+
+        /// <summary>The channel cutter switched on (gems on, 2.4 mm, on the band's top at R + 1.8) with its gem cutters, depth 0.5, side
+        /// margin 0.3, initial distance 0.6 and end distance 1: the channel runs from 0.6 before the first gem's edge to 1 past the
+        /// last one's, 2.4 + 2 x 0.3 wide, its floor 0.5 under the girdles; a seat is cut for each gem.</summary>
+        [Fact]
+        public void Shank_channel_cutter_runs_along_its_gems_as_typed()
+        {
+            var shank = new ToolPanel<ShankUserControl>(() => new ShankUserControl());
+            global::EvroTra.Geometry.Shank.ShankBuilder model = null;
+            RhinoGoldHost.InHost(shank.Open, shank.Input(c =>
+            {
+                PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "channelCutterSwitch").Value = true;
+                PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "channelGemCuttersSwitch").Value = true;
+                PanelInput.Field<NumericUpDown>(c, "channelDepth").Value = 0.5m;
+                PanelInput.Field<NumericUpDown>(c, "channelDistanceLateral").Value = 0.3m;
+                PanelInput.Field<NumericUpDown>(c, "channelDistanceInitial").Value = 0.6m;
+                PanelInput.Field<NumericUpDown>(c, "channelDistanceFinal").Value = 1.0m;
+            }), shank.Accept, new Action(() => model = PanelInput.Field<global::EvroTra.Geometry.Shank.ShankBuilder>(shank.Control, "frameModel")));
+            double r = model.Parameters.Shank.Radius, girdle = r + 1.8;
+            Func<Point3d, double> angle = p => Math.Atan2(p.X, p.Z);
+            Assert.NotNull(model.Channel);
+            var channel = Mesh.CreateFromBrep(model.Channel)[0].Vertices.Select(v => (Point3d)v).ToArray();
+            double first = angle(model.Gems[0].GetPlane().Origin), last = angle(model.Gems[model.Gems.Count - 1].GetPlane().Origin), way = Math.Sign(last - first);
+            Assert.Equal(0.6, Math.Round(channel.Max(p => (first - angle(p)) * way) * girdle - 1.2, 2));
+            Assert.Equal(1.0, Math.Round(channel.Max(p => (angle(p) - last) * way) * girdle - 1.2, 2));
+            Assert.Equal(3.0, Math.Round(channel.Max(p => p.Y) - channel.Min(p => p.Y), 2));
+            Assert.Equal(girdle - 0.5, Math.Round(channel.Min(p => Math.Sqrt(p.X * p.X + p.Z * p.Z)), 2));
+            Assert.Equal(model.Gems.Count, model.GemCutters.Count);
         }
 
         /// <summary>Save of the region shown (the first, Europe): its sizes file in the user folder written again.</summary>

@@ -20,15 +20,16 @@ namespace Tests.EvroTraJewellery
 
         static ProfileParametersNew Profile(double width, double height) => new ProfileParametersNew { Width = width, Height = height };
 
-        /// <summary>The shank's rail is the finger circle plus half the band's height; the band (the bottom profile swept round it) spans the whole height and width; no radius, no shank.</summary>
+        /// <summary>The shank's rail is the finger circle; the band (swept round it through its bottom, side and top sections) stands outward from it by
+        /// the bottom's height at the start (+X) and the sides' (1.6) at -Y, as wide as its widest section (3); no radius, no shank.</summary>
         [Fact]
         public void Shank_band_is_swept_round_the_finger_circle()
         {
             var builder = new ShankBuilder(new ShankParameters2 { Shank = new ShankShankParameters2 { Radius = 8, HeightBottom = 2, WidthBottom = 3 }, Plane = Plane.WorldXY });
             builder.GenerateShank(ShankBuilder.ShankBuilderArgs.All);
-            Near(2 * System.Math.PI * 9, builder.Curve.GetLength());
+            Near(2 * System.Math.PI * 8, builder.Curve.GetLength());
             BoundingBox box = builder.Geometry.GetBoundingBox(true);
-            Near(10, box.Max.X); Near(-10, box.Min.Y); Near(1.5, box.Max.Z); Near(-1.5, box.Min.Z);
+            Near(10, box.Max.X); Near(-9.6, box.Min.Y); Near(1.5, box.Max.Z); Near(-1.5, box.Min.Z);
 
             var gems = builder.GetDefaultGemSizes(1);
             Assert.NotEmpty(gems.GemSizes);
