@@ -208,15 +208,17 @@ namespace Tests.RhinoGold
 
         /// <summary>The channel cutter switched on (gems on, 2.4 mm, on the band's top at R + 1.8) with its gem cutters, depth 0.5, side
         /// margin 0.3, initial distance 0.6 and end distance 1: the channel runs from 0.6 before the first gem's edge to 1 past the
-        /// last one's, 2.4 + 2 x 0.3 wide, its floor 0.5 under the girdles; a seat is cut for each gem.</summary>
+        /// last one's, 2.4 + 2 x 0.3 wide, its floor 0.5 under the girdles; a seat is cut for each gem once the gem cutters are on.</summary>
         [Fact]
         public void Shank_channel_cutter_runs_along_its_gems_as_typed()
         {
             var shank = new ToolPanel<ShankUserControl>(() => new ShankUserControl());
             global::EvroTra.Geometry.Shank.ShankBuilder model = null;
+            int seatsOff = -1;
             RhinoGoldHost.InHost(shank.Open, shank.Input(c =>
             {
                 PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "channelCutterSwitch").Value = true;
+                seatsOff = PanelInput.Field<global::EvroTra.Geometry.Shank.ShankBuilder>(c, "frameModel").GemCutters.Count;
                 PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "channelGemCuttersSwitch").Value = true;
                 PanelInput.Field<NumericUpDown>(c, "channelDepth").Value = 0.5m;
                 PanelInput.Field<NumericUpDown>(c, "channelDistanceLateral").Value = 0.3m;
@@ -232,6 +234,7 @@ namespace Tests.RhinoGold
             Assert.Equal(1.0, Math.Round(channel.Max(p => (angle(p) - last) * way) * girdle - 1.2, 2));
             Assert.Equal(3.0, Math.Round(channel.Max(p => p.Y) - channel.Min(p => p.Y), 2));
             Assert.Equal(girdle - 0.5, Math.Round(channel.Min(p => Math.Sqrt(p.X * p.X + p.Z * p.Z)), 2));
+            Assert.Equal(0, seatsOff);
             Assert.Equal(model.Gems.Count, model.GemCutters.Count);
         }
 
