@@ -418,6 +418,26 @@ namespace Tests.RhinoGold
             Assert.All(gems, g => Assert.Equal(girdle + cut.Max.Z, g.Vertices.Max(v => new Vector3d(v.X, v.Y, v.Z) * frame.YAxis), 3));
         }
 
+        /// <summary>Along a 20 mm line, cutter width 0.6 and position 0.3 typed: the baked channel's section has the cutter's
+        /// groove, 0.6 wide, 0.3 down into its floor under the gems.</summary>
+        [Fact]
+        public void Channel_studio_cuts_the_cutter_s_groove_at_the_typed_position()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var rail = new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0));
+            rail.PerpendicularFrameAt(0, out var frame);
+            Point3d[] section = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(rail))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "cutterWidthInput").Value = 0.6m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "cutterPositionInput").Value = 0.3m;
+                }), tool.Accept, new Action(() => section = ((PolylineCurve)Added<ChannelObject>().Single().Profile).ToPolyline().ToArray()));
+            var inFrame = section.Select(p => Tuple.Create(Math.Round((p - frame.Origin) * frame.XAxis, 3), Math.Round((p - frame.Origin) * frame.YAxis, 3))).ToArray();
+            Assert.Contains(Tuple.Create(0.3, -0.3), inFrame);
+            Assert.Contains(Tuple.Create(-0.3, -0.3), inFrame);
+        }
+
         /// <summary>Along a 16 mm line parallel to Y, gem size 2.2 and spacing 0.1: the baked gems all lie the same way about the rail.</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_on_a_straight_rail_all_turned_alike()

@@ -130,11 +130,13 @@ namespace EvroTra.Geometry
 
         protected double GemWidth => Parameters.ChannelFinalSurface?.Grids?.XGirdle > 0 ? Parameters.ChannelFinalSurface.Grids.XGirdle : Parameters.GemParameters?.Gem?.XGirdle ?? 1.5;
 
-        /// <summary>The section in the frame at the rail's start: a U (or, for a closed section, a box) opening upwards.</summary>
+        /// <summary>The section in the frame at the rail's start: a U (or, for a closed section, a box) opening upwards, the
+        /// cutter's groove (CutterWidth wide) cut CutterPosition down into its floor under the gems.</summary>
         protected virtual Curve BuildSection(Plane frame)
         {
             ChannelSection s = Parameters.ChannelSection ?? new ChannelSection();
             double inner = GemWidth / 2.0, outer = inner + s.Thickness, depth = s.GroundThickness, wall = Parameters.GemHeight + s.CutterHeight;
+            double cut = s.CutterWidth / 2.0;
             double slope = Math.Tan(Rhino.RhinoMath.ToRadians(s.Degrees)) * wall;
             Vector3d x = frame.XAxis, y = frame.YAxis;
             Point3d o = frame.Origin + y * s.MoveInZ;
@@ -142,7 +144,7 @@ namespace EvroTra.Geometry
             {
                 o - x * outer - y * depth, o + x * outer - y * depth,
                 o + x * (outer + slope) + y * wall, o + x * (inner + slope) + y * wall,
-                o + x * inner, o - x * inner,
+                o + x * inner, o + x * cut, o + x * cut - y * s.CutterPosition, o - x * cut - y * s.CutterPosition, o - x * cut, o - x * inner,
                 o - x * (inner + slope) + y * wall, o - x * (outer + slope) + y * wall,
                 o - x * outer - y * depth,
             };
