@@ -438,6 +438,26 @@ namespace Tests.RhinoGold
             Assert.Contains(Tuple.Create(-0.3, -0.3), inFrame);
         }
 
+        /// <summary>Along a 20 mm line, a surface above it sloping up across it (its normal (0, -1, 2)) picked to orient to and
+        /// the layout recalculated: every gem faces the surface, its Z the surface's normal.</summary>
+        [Fact]
+        public void Channel_studio_turns_its_gems_to_face_the_picked_surface()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var surface = Brep.CreateFromCornerPoints(new Point3d(-12, -5, 2), new Point3d(12, -5, 2), new Point3d(12, 5, 7), new Point3d(-12, 5, 7), 0.001);
+            var normal = new Vector3d(0, -1, 2);
+            normal.Unitize();
+            double[] facing = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2),
+                new Action(() => Doc.Objects.AddBrep(surface)), PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep && !(o is ChannelObject)),
+                tool.Input(c => PanelInput.Click(PanelInput.Find<System.Windows.Forms.Control>(c, "orientationSelector"))), "sel",
+                tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "resetButton").PerformClick()), tool.Input(c =>
+                    facing = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").GemPlanes.Select(g => Math.Round(g.ZAxis * normal, 6)).ToArray()), tool.Accept);
+            Assert.True(facing.Length > 1, facing.Length.ToString());
+            Assert.All(facing, f => Assert.Equal(1, f));
+        }
+
         /// <summary>Along a 16 mm line parallel to Y, gem size 2.2 and spacing 0.1: the baked gems all lie the same way about the rail.</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_on_a_straight_rail_all_turned_alike()

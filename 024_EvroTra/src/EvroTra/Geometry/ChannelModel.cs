@@ -184,10 +184,25 @@ namespace EvroTra.Geometry
                 if (!part.PerpendicularFrameAt(t, out frame)) continue;
                 // The gem's Z is the channel's up (the section's Y), its girdle GemHeight above the floor.
                 var gem = new Plane(frame.Origin + frame.YAxis * (Parameters.GemHeight + (Parameters.ChannelSection?.MoveInZ ?? 0)), frame.XAxis, -frame.ZAxis);
+                // Oriented to a surface, the gem's Z is the surface's normal at its nearest point, its Y still along the rail.
+                Vector3d normal = OrientationNormal(gem.Origin);
+                if (normal.IsValid && !normal.IsZero) gem = new Plane(gem.Origin, Vector3d.CrossProduct(-frame.ZAxis, normal), -frame.ZAxis);
                 if (fill.Flip) gem.Flip();
                 GemPlanes.Add(gem);
             }
             GenerateBridges();
+        }
+
+        /// <summary>The normal of the orientation surface (or mesh) nearest the point, when the gems are oriented to it; Unset otherwise.</summary>
+        protected Vector3d OrientationNormal(Point3d point)
+        {
+            Vector3d normal = Vector3d.Unset;
+            if (!Parameters.UseSurfaceAsProject) return normal;
+            if (orientationSurface != null)
+                orientationSurface.ClosestPoint(point, out _, out _, out _, out _, 0, out normal);
+            else if (orientationMesh != null)
+                orientationMesh.ClosestPoint(point, out _, out normal, 0);
+            return normal;
         }
 
         /// <summary>Bridges between the gems; plain channels have none.</summary>
