@@ -458,6 +458,32 @@ namespace Tests.RhinoGold
             Assert.All(facing, f => Assert.Equal(1, f));
         }
 
+        /// <summary>Along a 20 mm line, gem size 2 and spacing 1 typed: the count box shows the 6 gems laid; the fill button
+        /// clicked enables the count, and 5 typed shows their spacing, 2.5, and bakes 5 gems over the line, end to end.</summary>
+        [Fact]
+        public void Channel_studio_lays_the_typed_gem_count_over_the_channel_and_shows_their_spacing()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            decimal counted = 0, spacing = 0;
+            bool enabled = false;
+            double[] gems = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value = 1;
+                    counted = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "gemCountInput").Value;
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "fillChannelButton").PerformClick();
+                    enabled = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "gemCountInput").Enabled;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "gemCountInput").Value = 5;
+                    spacing = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value;
+                }), tool.Accept, new Action(() => gems = Doc.Objects.Where(o => o.ObjectType == ObjectType.Mesh && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
+            Assert.Equal(6, counted);
+            Assert.True(enabled);
+            Assert.Equal(2.5m, spacing);
+            Assert.Equal(new[] { -9, -4.5, 0, 4.5, 9 }, gems);
+        }
+
         /// <summary>Along a 16 mm line parallel to Y, gem size 2.2 and spacing 0.1: the baked gems all lie the same way about the rail.</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_on_a_straight_rail_all_turned_alike()

@@ -125,8 +125,21 @@ namespace EvroTra.Geometry
 
         public void RefreshChannelBased() => GenerateChannel();
 
-        /// <summary>Distance between the centres of neighbouring gems (0 with fewer than two).</summary>
-        public double GetDistanceBetweenGems() => GemPlanes.Count < 2 ? 0 : GemPlanes[0].Origin.DistanceTo(GemPlanes[1].Origin);
+        /// <summary>The length the gems are laid over: the channel's stretch of the rail less the margin (Border) at each end.</summary>
+        public double GetDistanceBetweenGems()
+        {
+            Curve part = RailPart();
+            return part == null ? 0 : part.GetLength() - 2 * (Parameters.ChannelFinalSurface?.Border ?? 0);
+        }
+
+        /// <summary>The stretch of the rail in settings.Crdomain.</summary>
+        protected Curve RailPart()
+        {
+            Curve rail = crossSectionCurve;
+            if (rail == null) return null;
+            Interval span = settings.Crdomain.IsValid ? settings.Crdomain : new Interval(0, 1);
+            return rail.Trim(rail.Domain.ParameterAt(span.T0), rail.Domain.ParameterAt(span.T1)) ?? rail;
+        }
 
         protected double GemWidth => Parameters.ChannelFinalSurface?.Grids?.XGirdle > 0 ? Parameters.ChannelFinalSurface.Grids.XGirdle : Parameters.GemParameters?.Gem?.XGirdle ?? 1.5;
 
@@ -157,10 +170,8 @@ namespace EvroTra.Geometry
             ChannelBrep = null;
             GemPlanes = new List<Plane>();
             BridgePlanes = new List<Plane>();
-            Curve rail = crossSectionCurve;
-            if (rail == null) return;
-            Interval span = settings.Crdomain.IsValid ? settings.Crdomain : new Interval(0, 1);
-            Curve part = rail.Trim(rail.Domain.ParameterAt(span.T0), rail.Domain.ParameterAt(span.T1)) ?? rail;
+            Curve part = RailPart();
+            if (part == null) return;
             Plane start;
             if (!part.PerpendicularFrameAt(part.Domain.T0, out start)) return;
             start.Rotate(Parameters.RotateChannelGeometryZ, start.ZAxis);
@@ -173,7 +184,8 @@ namespace EvroTra.Geometry
             double step = GemWidth + Math.Max(0.0, fill.Spacing);
             int count = fill.DivideInEqualPartsSelected > 0 ? fill.DivideInEqualPartsSelected : (int)Math.Floor(length / step);
             if (count < 1 || length <= 0) return;
-            double used = (count - 1) * (fill.DivideInEqualPartsSelected > 0 && count > 1 ? length / count : step);
+            // A typed count lays the gems over the whole length, the first and the last at its ends.
+            double used = fill.DivideInEqualPartsSelected > 0 ? (count > 1 ? length - GemWidth : 0) : (count - 1) * step;
             double first = fill.Border + (part.GetLength() - 2 * fill.Border - used) / 2.0;
             double spacing = count > 1 ? used / (count - 1) : 0;
             for (int i = 0; i < count; i++)

@@ -266,6 +266,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 				isInitialized = true;
 				if (sen == fillInput || sen == downMarginInput)
 				{
+                    model.GenerateChannel();
                     gemCountInput.Value = model.GemPositions.Count;
 				}
 				else if (sen == gemCountInput)
@@ -326,7 +327,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 		{
             if (isInitialized || model?.ChannelParameters?.ChannelSection == null || model.GemPositions == null)
 			    return;
-            BuildGem((double)frameWidthInput.Value, false);
+            BuildGem((double)frameWidthInput.Value, true);
             // Check value of user between minimum and maximum.
             decimal groundThickness = (decimal)model.ChannelParameters.ChannelSection.GroundThickness;
             // NumericUpDown throws if Value is set outside Minimum and Maximum. For that reason,

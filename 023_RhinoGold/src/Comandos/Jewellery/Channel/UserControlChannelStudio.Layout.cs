@@ -155,6 +155,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             this.fillInput.DecimalPlaces = 2; this.fillInput.Minimum = -10000; this.fillInput.Maximum = 10000; this.fillInput.Increment = 0.1m;
             this.fillInput.Name = "fillInput";
             layout.Controls.Add(this.fillInput);
+            this.fillChannelButton.AutoCheckOnClick = true;
             this.fillChannelButton.Name = "fillChannelButton";
             layout.Controls.Add(this.fillChannelButton);
             this.downMarginInput.DecimalPlaces = 2; this.downMarginInput.Minimum = -10000; this.downMarginInput.Maximum = 10000; this.downMarginInput.Increment = 0.1m;
