@@ -484,6 +484,27 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -9, -4.5, 0, 4.5, 9 }, gems);
         }
 
+        /// <summary>Along a 20 mm line, ground 1.2 typed, then thickness 1: the ground input keeps 1.2 and the baked channel is
+        /// 1.2 deep under its floor (2.2 high with the cutter's 1 above it).</summary>
+        [Fact]
+        public void Channel_studio_keeps_the_typed_ground_thickness()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var rail = new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0));
+            rail.PerpendicularFrameAt(0, out var frame);
+            decimal shown = 0;
+            double height = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(rail))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "groundThicknessInput").Value = 1.2m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1;
+                    shown = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "groundThicknessInput").Value;
+                }), tool.Accept, new Action(() => height = Math.Abs(Added<ChannelObject>().Single().Geometry.GetBoundingBox(true).Diagonal * frame.YAxis)));
+            Assert.Equal(1.2m, shown);
+            Assert.Equal(2.2, height, 3);
+        }
+
         /// <summary>Along a 16 mm line parallel to Y, gem size 2.2 and spacing 0.1: the baked gems all lie the same way about the rail.</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_on_a_straight_rail_all_turned_alike()

@@ -346,7 +346,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 
                 isInitialized = true;
                 frameWidthInput.Value = (decimal)Math.Round(model.Parameters.GemParameters.Gem.XGirdle, 1);
-                groundThicknessInput.Value = (decimal)model.Parameters.GroundParameters.Thickness;
+                groundThicknessInput.Value = (decimal)model.Parameters.ChannelSection.GroundThickness;
                 isInitialized = false;
             }
 
