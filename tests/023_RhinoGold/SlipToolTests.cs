@@ -546,6 +546,36 @@ namespace Tests.RhinoGold
             Assert.Equal(5, gems);
         }
 
+        /// <summary>Along a 16 mm line: undo and redo start disabled; thickness 1.5 typed enables undo (redo stays off at the newest
+        /// step); undo returns the channel as first shown (thickness 0.6, its first shape) and leaves only redo on.</summary>
+        [Fact]
+        public void Channel_studio_undo_steps_back_to_the_first_channel_shown()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var buttons = new System.Collections.Generic.List<string>();
+            BoundingBox first = BoundingBox.Empty, undone = BoundingBox.Empty;
+            double thickness = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(0, -8, 0), new Point3d(0, 8, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    var model = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model");
+                    Action state = () => buttons.Add(PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "undoButton").Enabled + ":" + PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "redoButton").Enabled);
+                    first = model.ChannelBrep.GetBoundingBox(true);
+                    state();
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m;
+                    state();
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "undoButton").PerformClick();
+                    state();
+                    model = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model");
+                    thickness = model.Parameters.ChannelSection.Thickness;
+                    undone = model.ChannelBrep.GetBoundingBox(true);
+                }), tool.Accept);
+            Assert.Equal(new[] { "False:False", "True:False", "False:True" }, buttons);
+            Assert.Equal(0.6, thickness);
+            Assert.Equal(first.Min, undone.Min);
+            Assert.Equal(first.Max, undone.Max);
+        }
+
         /// <summary>A halo round a selected gem saved as Halo.3dm, then a new document holding an eternity ring: the preset
         /// maker opens the folder's file and writes the halo's preset from it.</summary>
         [Fact]

@@ -163,8 +163,10 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             layout.Controls.Add(this.downMarginInput);
             this.downMarginIcon.Name = "downMarginIcon";
             layout.Controls.Add(this.downMarginIcon);
+            this.redoButton.Enabled = false;
             this.redoButton.Name = "redoButton";
             layout.Controls.Add(this.redoButton);
+            this.undoButton.Enabled = false;
             this.undoButton.Name = "undoButton";
             layout.Controls.Add(this.undoButton);
             this.bridgeSwitch.Name = "bridgeSwitch";

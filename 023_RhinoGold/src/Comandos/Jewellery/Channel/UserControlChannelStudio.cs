@@ -381,6 +381,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 
 			DrawCrossIteration(true);
 			UpdateControlsFromParameters();
+			UserControlCutterOptions_ValueChanged();
 			// Both gumballs are always created together, so checking one of them is enough before
 			// disposing both.
 			if (endGumball != null)
