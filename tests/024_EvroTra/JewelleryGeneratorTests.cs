@@ -171,6 +171,26 @@ namespace Tests.EvroTraJewellery
                 Assert.True(planner.InternalProngPlanes[i].Origin.DistanceTo(Point3d.Origin) < planner.ExternalProngPlanes[i].Origin.DistanceTo(Point3d.Origin));
         }
 
+        /// <summary>A halo's channel round a circle of radius 3 (3 wide, 0.6 deep, its seat 0.5 up), as the halo panel reads it,
+        /// with wall angle 45, an opening of 90 (270 degrees kept) and gem setting thickness 1: its walls rise to 1 and lean out to
+        /// 5.6 from the centre, and it runs round 270 degrees, its gap at the circle's seam (+X).</summary>
+        [Fact]
+        public void Halo_channel_takes_its_wall_angle_opening_and_gem_setting_thickness()
+        {
+            var channel = new EvroTra.Geometry.Halo.HaloChannelParameters
+            {
+                Settings = new EvroTra.Geometry.Halo.ChannelSettings { Width = 3, InnerWidth = 2.5, Depth = 0.6, Base = 0.5, Size = 1.7, Angle = 45 },
+                OpeningAngle = Rhino.RhinoMath.ToRadians(360d - 90),
+                GemSetting = new EvroTra.Geometry.Halo.HaloChannelGemSetting { Thickness = 1 },
+            };
+            var model = new ChannelModel(new Circle(3).ToNurbsCurve(), channel, Vector3d.ZAxis);
+            model.ComputeChannelNoCutter();
+            BoundingBox box = model.CompleteChannel.GetBoundingBox(true);
+            Near(1, box.Max.Z);
+            Assert.InRange(box.Min.X, -5.61, -5.5);
+            Assert.True(box.Max.X < 4.5, box.Max.X.ToString());
+        }
+
         /// <summary>The cluster's small gems ring the main gem (its radius plus the gap plus half a small gem) as many as fit round it, one placing per gem.</summary>
         [Fact]
         public void Cluster_rings_the_main_gem_with_small_gems()

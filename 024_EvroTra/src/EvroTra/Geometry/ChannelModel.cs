@@ -45,7 +45,9 @@ namespace EvroTra.Geometry
 
         /// <summary>
         /// Sweeps the halo channel's section (Width wide, the InnerWidth seat open upwards, Depth below the gems, its floor
-        /// moved by Base) round the rail, and sets gems of the seat's Size round it, Spacing apart, their Z along the normal.
+        /// moved by Base, its walls rising the gem setting's Thickness above the gems and leaning out by Angle degrees) round
+        /// the rail's OpeningAngle (the gap centred on the rail's seam), and sets gems of the seat's Size along it, Spacing
+        /// apart, their Z along the normal.
         /// </summary>
         public void ComputeChannelNoCutter()
         {
@@ -55,6 +57,9 @@ namespace EvroTra.Geometry
             ChannelSettings s = ChannelNoCutter.Settings ?? ChannelSettings.Default;
             Curve rail = crossSectionCurve.DuplicateCurve();
             rail.Translate(Normal * s.Offset);
+            double arc = ChannelNoCutter.OpeningAngle / (2 * Math.PI), whole = rail.GetLength(), t0, t1;
+            if (rail.IsClosed && arc > 0 && arc < 1 && rail.LengthParameter(whole * (1 - arc) / 2, out t0) && rail.LengthParameter(whole * (1 + arc) / 2, out t1))
+                rail = rail.Trim(t0, t1) ?? rail;
             RailGem = rail.ToNurbsCurve();
             Vector3d up = Normal;
             up.Unitize();
@@ -62,10 +67,11 @@ namespace EvroTra.Geometry
             side.Unitize();
             Point3d o = rail.PointAtStart;
             double w = s.Width / 2.0, iw = Math.Min(s.InnerWidth, s.Width) / 2.0, floor = s.Base - s.Depth;
+            double top = ChannelNoCutter.GemSetting?.Thickness ?? 0, lean = Math.Tan(Rhino.RhinoMath.ToRadians(s.Angle)) * (top - floor);
             ProfileCurve = new PolylineCurve(new[]
             {
-                o - side * w + up * floor, o + side * w + up * floor, o + side * w, o + side * iw,
-                o + side * iw + up * s.Base, o - side * iw + up * s.Base, o - side * iw, o - side * w, o - side * w + up * floor,
+                o - side * w + up * floor, o + side * w + up * floor, o + side * (w + lean) + up * top, o + side * iw + up * top,
+                o + side * iw + up * s.Base, o - side * iw + up * s.Base, o - side * iw + up * top, o - side * (w + lean) + up * top, o - side * w + up * floor,
             });
             CompleteChannel = Brep.CreateFromSweep(rail, ProfileCurve, rail.IsClosed, 0.001)?.FirstOrDefault();
             ChannelBrep = CompleteChannel;
