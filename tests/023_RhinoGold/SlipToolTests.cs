@@ -466,6 +466,93 @@ namespace Tests.RhinoGold
             Assert.All(gems, g => Assert.Equal(girdle + cut.Max.Z, g.Vertices.Max(v => new Vector3d(v.X, v.Y, v.Z) * frame.YAxis), 3));
         }
 
+        /// <summary>Along a 20 mm line, cutter width 0.6 and position 0.3 typed: the baked channel's section has the cutter's
+        /// groove, 0.6 wide, 0.3 down into its floor under the gems.</summary>
+        [Fact]
+        public void Channel_studio_cuts_the_cutter_s_groove_at_the_typed_position()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var rail = new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0));
+            rail.PerpendicularFrameAt(0, out var frame);
+            Point3d[] section = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(rail))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "cutterWidthInput").Value = 0.6m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "cutterPositionInput").Value = 0.3m;
+                }), tool.Accept, new Action(() => section = ((PolylineCurve)Added<ChannelObject>().Single().Profile).ToPolyline().ToArray()));
+            var inFrame = section.Select(p => Tuple.Create(Math.Round((p - frame.Origin) * frame.XAxis, 3), Math.Round((p - frame.Origin) * frame.YAxis, 3))).ToArray();
+            Assert.Contains(Tuple.Create(0.3, -0.3), inFrame);
+            Assert.Contains(Tuple.Create(-0.3, -0.3), inFrame);
+        }
+
+        /// <summary>Along a 20 mm line, a surface above it sloping up across it (its normal (0, -1, 2)) picked to orient to and
+        /// the layout recalculated: every gem faces the surface, its Z the surface's normal.</summary>
+        [Fact]
+        public void Channel_studio_turns_its_gems_to_face_the_picked_surface()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var surface = Brep.CreateFromCornerPoints(new Point3d(-12, -5, 2), new Point3d(12, -5, 2), new Point3d(12, 5, 7), new Point3d(-12, 5, 7), 0.001);
+            var normal = new Vector3d(0, -1, 2);
+            normal.Unitize();
+            double[] facing = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2),
+                new Action(() => Doc.Objects.AddBrep(surface)), PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep && !(o is ChannelObject)),
+                tool.Input(c => PanelInput.Click(PanelInput.Find<System.Windows.Forms.Control>(c, "orientationSelector"))), "sel",
+                tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "resetButton").PerformClick()), tool.Input(c =>
+                    facing = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").GemPlanes.Select(g => Math.Round(g.ZAxis * normal, 6)).ToArray()), tool.Accept);
+            Assert.True(facing.Length > 1, facing.Length.ToString());
+            Assert.All(facing, f => Assert.Equal(1, f));
+        }
+
+        /// <summary>Along a 20 mm line, gem size 2 and spacing 1 typed: the count box shows the 6 gems laid; the fill button
+        /// clicked enables the count, and 5 typed shows their spacing, 2.5, and bakes 5 gems over the line, end to end.</summary>
+        [Fact]
+        public void Channel_studio_lays_the_typed_gem_count_over_the_channel_and_shows_their_spacing()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            decimal counted = 0, spacing = 0;
+            bool enabled = false;
+            double[] gems = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value = 1;
+                    counted = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "gemCountInput").Value;
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "fillChannelButton").PerformClick();
+                    enabled = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "gemCountInput").Enabled;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "gemCountInput").Value = 5;
+                    spacing = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value;
+                }), tool.Accept, new Action(() => gems = Doc.Objects.Where(o => o.ObjectType == ObjectType.Mesh && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).OrderBy(x => x).ToArray()));
+            Assert.Equal(6, counted);
+            Assert.True(enabled);
+            Assert.Equal(2.5m, spacing);
+            Assert.Equal(new[] { -9, -4.5, 0, 4.5, 9 }, gems);
+        }
+
+        /// <summary>Along a 20 mm line, ground 1.2 typed, then thickness 1: the ground input keeps 1.2 and the baked channel is
+        /// 1.2 deep under its floor (2.2 high with the cutter's 1 above it).</summary>
+        [Fact]
+        public void Channel_studio_keeps_the_typed_ground_thickness()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var rail = new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0));
+            rail.PerpendicularFrameAt(0, out var frame);
+            decimal shown = 0;
+            double height = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(rail))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "groundThicknessInput").Value = 1.2m;
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1;
+                    shown = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "groundThicknessInput").Value;
+                }), tool.Accept, new Action(() => height = Math.Abs(Added<ChannelObject>().Single().Geometry.GetBoundingBox(true).Diagonal * frame.YAxis)));
+            Assert.Equal(1.2m, shown);
+            Assert.Equal(2.2, height, 3);
+        }
+
         /// <summary>Along a 16 mm line parallel to Y, gem size 2.2 and spacing 0.1: the baked gems all lie the same way about the rail.</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_on_a_straight_rail_all_turned_alike()
@@ -505,6 +592,36 @@ namespace Tests.RhinoGold
                 }), tool.Accept, new Action(() => gems = Doc.Objects.Count(o => o.ObjectType == ObjectType.Mesh && o.Visible)));
             Assert.Equal(new[] { 1, 0.3, 1 }, spacings);
             Assert.Equal(5, gems);
+        }
+
+        /// <summary>Along a 16 mm line: undo and redo start disabled; thickness 1.5 typed enables undo (redo stays off at the newest
+        /// step); undo returns the channel as first shown (thickness 0.6, its first shape) and leaves only redo on.</summary>
+        [Fact]
+        public void Channel_studio_undo_steps_back_to_the_first_channel_shown()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            var buttons = new System.Collections.Generic.List<string>();
+            BoundingBox first = BoundingBox.Empty, undone = BoundingBox.Empty;
+            double thickness = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(0, -8, 0), new Point3d(0, 8, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    var model = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model");
+                    Action state = () => buttons.Add(PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "undoButton").Enabled + ":" + PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "redoButton").Enabled);
+                    first = model.ChannelBrep.GetBoundingBox(true);
+                    state();
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m;
+                    state();
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "undoButton").PerformClick();
+                    state();
+                    model = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model");
+                    thickness = model.Parameters.ChannelSection.Thickness;
+                    undone = model.ChannelBrep.GetBoundingBox(true);
+                }), tool.Accept);
+            Assert.Equal(new[] { "False:False", "True:False", "False:True" }, buttons);
+            Assert.Equal(0.6, thickness);
+            Assert.Equal(first.Min, undone.Min);
+            Assert.Equal(first.Max, undone.Max);
         }
 
         /// <summary>A halo round a selected gem saved as Halo.3dm, then a new document holding an eternity ring: the preset

@@ -45,7 +45,9 @@ namespace EvroTra.Geometry
 
         /// <summary>
         /// Sweeps the halo channel's section (Width wide, the InnerWidth seat open upwards, Depth below the gems, its floor
-        /// moved by Base) round the rail, and sets gems of the seat's Size round it, Spacing apart, their Z along the normal.
+        /// moved by Base, its walls rising the gem setting's Thickness above the gems and leaning out by Angle degrees) round
+        /// the rail's OpeningAngle (the gap centred on the rail's seam), and sets gems of the seat's Size along it, Spacing
+        /// apart, their Z along the normal.
         /// </summary>
         public void ComputeChannelNoCutter()
         {
@@ -55,6 +57,9 @@ namespace EvroTra.Geometry
             ChannelSettings s = ChannelNoCutter.Settings ?? ChannelSettings.Default;
             Curve rail = crossSectionCurve.DuplicateCurve();
             rail.Translate(Normal * s.Offset);
+            double arc = ChannelNoCutter.OpeningAngle / (2 * Math.PI), whole = rail.GetLength(), t0, t1;
+            if (rail.IsClosed && arc > 0 && arc < 1 && rail.LengthParameter(whole * (1 - arc) / 2, out t0) && rail.LengthParameter(whole * (1 + arc) / 2, out t1))
+                rail = rail.Trim(t0, t1) ?? rail;
             RailGem = rail.ToNurbsCurve();
             Vector3d up = Normal;
             up.Unitize();
@@ -62,10 +67,11 @@ namespace EvroTra.Geometry
             side.Unitize();
             Point3d o = rail.PointAtStart;
             double w = s.Width / 2.0, iw = Math.Min(s.InnerWidth, s.Width) / 2.0, floor = s.Base - s.Depth;
+            double top = ChannelNoCutter.GemSetting?.Thickness ?? 0, lean = Math.Tan(Rhino.RhinoMath.ToRadians(s.Angle)) * (top - floor);
             ProfileCurve = new PolylineCurve(new[]
             {
-                o - side * w + up * floor, o + side * w + up * floor, o + side * w, o + side * iw,
-                o + side * iw + up * s.Base, o - side * iw + up * s.Base, o - side * iw, o - side * w, o - side * w + up * floor,
+                o - side * w + up * floor, o + side * w + up * floor, o + side * (w + lean) + up * top, o + side * iw + up * top,
+                o + side * iw + up * s.Base, o - side * iw + up * s.Base, o - side * iw + up * top, o - side * (w + lean) + up * top, o - side * w + up * floor,
             });
             CompleteChannel = Brep.CreateFromSweep(rail, ProfileCurve, rail.IsClosed, 0.001)?.FirstOrDefault();
             ChannelBrep = CompleteChannel;
@@ -125,16 +131,31 @@ namespace EvroTra.Geometry
 
         public void RefreshChannelBased() => GenerateChannel();
 
-        /// <summary>Distance between the centres of neighbouring gems (0 with fewer than two).</summary>
-        public double GetDistanceBetweenGems() => GemPlanes.Count < 2 ? 0 : GemPlanes[0].Origin.DistanceTo(GemPlanes[1].Origin);
+        /// <summary>The length the gems are laid over: the channel's stretch of the rail less the margin (Border) at each end.</summary>
+        public double GetDistanceBetweenGems()
+        {
+            Curve part = RailPart();
+            return part == null ? 0 : part.GetLength() - 2 * (Parameters.ChannelFinalSurface?.Border ?? 0);
+        }
+
+        /// <summary>The stretch of the rail in settings.Crdomain.</summary>
+        protected Curve RailPart()
+        {
+            Curve rail = crossSectionCurve;
+            if (rail == null) return null;
+            Interval span = settings.Crdomain.IsValid ? settings.Crdomain : new Interval(0, 1);
+            return rail.Trim(rail.Domain.ParameterAt(span.T0), rail.Domain.ParameterAt(span.T1)) ?? rail;
+        }
 
         protected double GemWidth => Parameters.ChannelFinalSurface?.Grids?.XGirdle > 0 ? Parameters.ChannelFinalSurface.Grids.XGirdle : Parameters.GemParameters?.Gem?.XGirdle ?? 1.5;
 
-        /// <summary>The section in the frame at the rail's start: a U (or, for a closed section, a box) opening upwards.</summary>
+        /// <summary>The section in the frame at the rail's start: a U (or, for a closed section, a box) opening upwards, the
+        /// cutter's groove (CutterWidth wide) cut CutterPosition down into its floor under the gems.</summary>
         protected virtual Curve BuildSection(Plane frame)
         {
             ChannelSection s = Parameters.ChannelSection ?? new ChannelSection();
             double inner = GemWidth / 2.0, outer = inner + s.Thickness, depth = s.GroundThickness, wall = Parameters.GemHeight + s.CutterHeight;
+            double cut = s.CutterWidth / 2.0;
             double slope = Math.Tan(Rhino.RhinoMath.ToRadians(s.Degrees)) * wall;
             Vector3d x = frame.XAxis, y = frame.YAxis;
             Point3d o = frame.Origin + y * s.MoveInZ;
@@ -142,7 +163,7 @@ namespace EvroTra.Geometry
             {
                 o - x * outer - y * depth, o + x * outer - y * depth,
                 o + x * (outer + slope) + y * wall, o + x * (inner + slope) + y * wall,
-                o + x * inner, o - x * inner,
+                o + x * inner, o + x * cut, o + x * cut - y * s.CutterPosition, o - x * cut - y * s.CutterPosition, o - x * cut, o - x * inner,
                 o - x * (inner + slope) + y * wall, o - x * (outer + slope) + y * wall,
                 o - x * outer - y * depth,
             };
@@ -155,10 +176,8 @@ namespace EvroTra.Geometry
             ChannelBrep = null;
             GemPlanes = new List<Plane>();
             BridgePlanes = new List<Plane>();
-            Curve rail = crossSectionCurve;
-            if (rail == null) return;
-            Interval span = settings.Crdomain.IsValid ? settings.Crdomain : new Interval(0, 1);
-            Curve part = rail.Trim(rail.Domain.ParameterAt(span.T0), rail.Domain.ParameterAt(span.T1)) ?? rail;
+            Curve part = RailPart();
+            if (part == null) return;
             Plane start;
             if (!part.PerpendicularFrameAt(part.Domain.T0, out start)) return;
             start.Rotate(Parameters.RotateChannelGeometryZ, start.ZAxis);
@@ -171,7 +190,8 @@ namespace EvroTra.Geometry
             double step = GemWidth + Math.Max(0.0, fill.Spacing);
             int count = fill.DivideInEqualPartsSelected > 0 ? fill.DivideInEqualPartsSelected : (int)Math.Floor(length / step);
             if (count < 1 || length <= 0) return;
-            double used = (count - 1) * (fill.DivideInEqualPartsSelected > 0 && count > 1 ? length / count : step);
+            // A typed count lays the gems over the whole length, the first and the last at its ends.
+            double used = fill.DivideInEqualPartsSelected > 0 ? (count > 1 ? length - GemWidth : 0) : (count - 1) * step;
             double first = fill.Border + (part.GetLength() - 2 * fill.Border - used) / 2.0;
             double spacing = count > 1 ? used / (count - 1) : 0;
             for (int i = 0; i < count; i++)
@@ -182,10 +202,25 @@ namespace EvroTra.Geometry
                 if (!part.PerpendicularFrameAt(t, out frame)) continue;
                 // The gem's Z is the channel's up (the section's Y), its girdle GemHeight above the floor.
                 var gem = new Plane(frame.Origin + frame.YAxis * (Parameters.GemHeight + (Parameters.ChannelSection?.MoveInZ ?? 0)), frame.XAxis, -frame.ZAxis);
+                // Oriented to a surface, the gem's Z is the surface's normal at its nearest point, its Y still along the rail.
+                Vector3d normal = OrientationNormal(gem.Origin);
+                if (normal.IsValid && !normal.IsZero) gem = new Plane(gem.Origin, Vector3d.CrossProduct(-frame.ZAxis, normal), -frame.ZAxis);
                 if (fill.Flip) gem.Flip();
                 GemPlanes.Add(gem);
             }
             GenerateBridges();
+        }
+
+        /// <summary>The normal of the orientation surface (or mesh) nearest the point, when the gems are oriented to it; Unset otherwise.</summary>
+        protected Vector3d OrientationNormal(Point3d point)
+        {
+            Vector3d normal = Vector3d.Unset;
+            if (!Parameters.UseSurfaceAsProject) return normal;
+            if (orientationSurface != null)
+                orientationSurface.ClosestPoint(point, out _, out _, out _, out _, 0, out normal);
+            else if (orientationMesh != null)
+                orientationMesh.ClosestPoint(point, out _, out normal, 0);
+            return normal;
         }
 
         /// <summary>Bridges between the gems; plain channels have none.</summary>
