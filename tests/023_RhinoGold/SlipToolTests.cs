@@ -584,8 +584,8 @@ namespace Tests.RhinoGold
                     gem.Select(true);
                 }), tool.Open, tool.Input(PanelInput.Advanced), tool.Input(c =>
                 {
-                    // the shank 2.5 wide and 1.8 high, the branches from 30 degrees either side of the top, the culet 1 above
-                    foreach (var input in new[] { ("shankHeightInput", 2.5m), ("shankWidthInput", 1.8m), ("stoneCountInput", 1.5m), ("stoneSizeInput", 1.2m),
+                    // the shank 2.5 wide and 1.8 high (its middle and bottom), the branches from 30 degrees either side of the top, the culet 1 above
+                    foreach (var input in new[] { ("shankHeightInput", 2.5m), ("shankWidthInput", 1.8m), ("prongHeightInput", 2.5m), ("prongWidthInput", 1.8m), ("stoneCountInput", 1.5m), ("stoneSizeInput", 1.2m),
                         ("shankThicknessInput", 30m), ("girdleHeightInput", 15m), ("shankTaperInput", 1m), ("girdleWidthInput", 1m) })
                         PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, input.Item1).Value = input.Item2;
                 }), tool.Accept, Until(() => Added<CathedralObject>().Any()), new Action(() =>
@@ -598,6 +598,63 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -9.45, -1.25, -9.45, 9.45, 1.25 }, new[] { ring.Min.X, ring.Min.Y, ring.Min.Z, ring.Max.X, ring.Max.Y }.Select(v => Math.Round(v, 2)));
             var gem = Assert.Single(gems);
             Assert.Equal(new[] { 4.0, 10.45 }, gem.Select(v => Math.Round(v, 2)));
+        }
+
+        /// <summary>The split shank (the cathedral panel in split-shank mode, as the Split Shank command opens it) round a selected
+        /// 4 mm gem, from its starting values (shank 2.5 wide, 1.8 high, on the finger radius 7.65), then typed: the bottom profile
+        /// 3.2 wide and 2.2 high, the split 1 apart at the sides and 3 at the top, its halves leaning 20 degrees there, the bridge
+        /// (1 high, untrimmed) not split and trimmed by 0.5, then a comfort of 0.6.</summary>
+        [Fact]
+        public void Split_shank_takes_its_bottom_profile_split_bridge_and_comfort()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl>(() => new global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl(true));
+            Func<global::EvroTra.Geometry.CathedralRing.Cathedral> model = () => PanelInput.Field<global::EvroTra.Geometry.CathedralRing.Cathedral>(tool.Control, "cathedral");
+            // the shank's points in the section at the bottom, at the +X side and at the top of the ring
+            Func<Func<Point3d, bool>, Point3d[]> shank = where => model().ShankGeometry.DuplicateVertices().Where(where).ToArray();
+            Func<Point3d, bool> bottom = v => Math.Abs(v.X) < 0.01 && v.Z < 0, side = v => Math.Abs(v.Z) < 0.01 && v.X > 0, top = v => Math.Abs(v.X) < 0.01 && v.Z > 0;
+            // how near the finger (radius 7.65) the shank's section at the bottom comes, and how far off it it lies on average
+            Func<double[]> inside = () => new[] { shank(bottom).Min(v => -v.Z), shank(bottom).Average(v => -v.Z) };
+            Point3d[] sides = null, tops = null;
+            BoundingBox before = BoundingBox.Empty, bridge = BoundingBox.Empty;
+            bool mirror = true;
+            double minZ = 0, width = 0;
+            double[] flat = null, comfort = null;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem("Round", 4));
+                    Doc.Objects.AddRhinoObject(gem);
+                    gem.Select(true);
+                }), tool.Open, tool.Input(PanelInput.Advanced), tool.Input(c =>
+                {
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "arcRadiusInput").Value = 0;
+                    before = model().BridgeGeometryMain.GetBoundingBox(true);
+                    foreach (var input in new[] { ("prongHeightInput", 3.2m), ("prongWidthInput", 2.2m), ("arcWidthInput", 1m), ("arcHeightInput", 3m), ("arcDepthInput", 20m), ("arcRadiusInput", 0.5m) })
+                        PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, input.Item1).Value = input.Item2;
+                    PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "arcEnableSwitch").Value = false;
+                    minZ = model().ShankGeometry.GetBoundingBox(true).Min.Z;
+                    width = shank(bottom).Max(v => v.Y);
+                    sides = shank(side);
+                    tops = shank(top).Where(v => v.Y > 0).ToArray();
+                    mirror = model().BridgeGeometryMirror != null;
+                    bridge = model().BridgeGeometryMain.GetBoundingBox(true);
+                    flat = inside();
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "shankAngleInput").Value = 0.6m;
+                    comfort = inside();
+                }), tool.Accept, Until(() => Added<CathedralObject>().Any()));
+            // the bottom profile: 2.2 below the finger, 3.2 across
+            Assert.Equal(new[] { -9.85, 1.6 }, new[] { minZ, width }.Select(v => Math.Round(v, 2)));
+            // the halves (1.25 wide each) 1 apart at the sides
+            Assert.Equal(new[] { 0.5, 1.75 }, new[] { sides.Min(v => Math.Abs(v.Y)), sides.Max(v => Math.Abs(v.Y)) }.Select(v => Math.Round(v, 2)));
+            // at the top 3 apart (the +Y half's middle at 1.5 + 0.625), its section's long axis (1.8) leaning out 20 degrees
+            var middle = new Point3d(0, 2.125, 7.65 + 0.9);
+            var end = tops.OrderBy(v => v.DistanceTo(middle)).Last() - middle;
+            Assert.Equal(new[] { 2.125, 0.308, 0.846 }, new[] { (tops.Min(v => v.Y) + tops.Max(v => v.Y)) / 2, Math.Abs(end.Y), Math.Abs(end.Z) }.Select(v => Math.Round(v, 3)));
+            // one bridge in the middle, its top trimmed by 0.5, its bottom where it was
+            Assert.False(mirror);
+            Assert.Equal(new[] { 0.0, Math.Round(before.Min.Z, 2), 1, 0.5 }, new[] { bridge.Center.Y, bridge.Min.Z, before.Diagonal.Z, bridge.Diagonal.Z }.Select(v => Math.Round(v, 2)));
+            // the comfort domes the inside: its middle stays on the finger, the rest comes off it
+            Assert.Equal(new[] { 7.65, 7.65 }, new[] { flat[0], comfort[0] }.Select(v => Math.Round(v, 2)));
+            Assert.True(comfort[1] > flat[1] + 0.03, comfort[1] + " " + flat[1]);
         }
     }
 }

@@ -6,8 +6,9 @@ using Rhino.Geometry;
 namespace EvroTra.Geometry.CathedralRing
 {
     /// <summary>
-    /// Builds a cathedral ring in the world XZ plane round the Y axis, its top at +Z: the shank (the middle
-    /// profile swept round the ring), two branches rising from the shank at Angle either side of the top up
+    /// Builds a cathedral ring in the world XZ plane round the Y axis, its top at +Z: the shank (the bottom
+    /// profile at its bottom, the middle one at its sides and top, swept round the ring; split in two halves for a
+    /// split shank), two branches rising from the shank at Angle either side of the top up
     /// to the gem's seat, the bridge joining them under the gem, and the gem itself.
     /// </summary>
     public class Cathedral
@@ -19,15 +20,24 @@ namespace EvroTra.Geometry.CathedralRing
         public Brep BridgeGeometryMirror { get; private set; }
         public Gem Gem { get; private set; }
 
-        private static Curve Section(RGCurve template, double width, double height, Plane plane)
+        /// <summary>The profile (an ellipse without one) scaled to width x height on the plane; with a comfort fit its inside
+        /// (the plane's +Y side) is domed: its middle stays, its edges come off the inside by the comfort.</summary>
+        private static Curve Section(RGCurve template, double width, double height, Plane plane, double comfort = 0)
         {
             Curve t = template?.Curve;
-            if (t == null) return new Ellipse(plane, width / 2.0, height / 2.0).ToNurbsCurve();
-            Curve c = t.DuplicateCurve();
+            Curve c = t == null ? new Ellipse(Plane.WorldXY, width / 2.0, height / 2.0).ToNurbsCurve() : t.DuplicateCurve();
+            if (c == null) return null;
             BoundingBox box = c.GetBoundingBox(true);
             double sx = box.Max.X - box.Min.X, sy = box.Max.Y - box.Min.Y;
             c.Transform(Transform.Translation(Point3d.Origin - box.Center));
             c.Transform(Transform.Scale(Plane.WorldXY, sx > 0 ? width / sx : 1, sy > 0 ? height / sy : 1, 1));
+            if (comfort > 0 && width > 0)
+            {
+                var points = c.DivideByCount(64, true).Select(c.PointAt)
+                    .Select(q => q.Y > 0 ? new Point3d(q.X, Math.Max(0, q.Y - comfort * Math.Pow(2 * q.X / width, 2)), 0) : q).ToList();
+                points.Add(points[0]);
+                c = new PolylineCurve(points);
+            }
             c.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
             return c;
         }
@@ -35,9 +45,11 @@ namespace EvroTra.Geometry.CathedralRing
         /// <summary>The section's plane at a point of a rail in the XZ plane or along X: width across the ring (Y), height across the rail.</summary>
         private static Plane Across(Point3d at, Vector3d tangent) => new Plane(at, Vector3d.YAxis, Vector3d.CrossProduct(tangent, Vector3d.YAxis));
 
-        private static Brep Sweep(Curve rail, Curve section, bool closed)
+        private static Brep Sweep(Curve rail, Curve section, bool closed) => Sweep(rail, new[] { section }, closed);
+
+        private static Brep Sweep(Curve rail, IEnumerable<Curve> sections, bool closed)
         {
-            Brep b = Brep.CreateFromSweep(rail, section, closed, 0.001)?.FirstOrDefault();
+            Brep b = Brep.CreateFromSweep(rail, sections, closed, 0.001)?.FirstOrDefault();
             return b?.CapPlanarHoles(0.001) ?? b;
         }
 
@@ -50,10 +62,33 @@ namespace EvroTra.Geometry.CathedralRing
             BranchesGeometry = new List<Brep>();
             if (p == null || p.Radius <= 0) return false;
 
-            // The shank: the middle profile centred half its height outside the finger circle.
+            // The shank: the bottom profile at the bottom of the ring, the middle profile at its sides and top, each with its
+            // inside on the finger circle (domed by the comfort). A split shank is two halves of half the width, together at
+            // the bottom, SplitShankMidDepth apart at the sides and SplitShankTopDepth apart at the top, where each half leans
+            // out by SplitShankTopAngle.
             double shankRadius = p.Radius + p.ProfileMidHeight / 2.0;
             var ring = new Circle(new Plane(Point3d.Origin, Vector3d.XAxis, Vector3d.ZAxis), shankRadius).ToNurbsCurve();
-            ShankGeometry = Sweep(ring, Section(p.ProfileMid, p.ProfileMidWidth, p.ProfileMidHeight, Across(ring.PointAtStart, ring.TangentAtStart)), true);
+            var halves = new List<Brep>();
+            foreach (int half in p.SplitShankEnable ? new[] { 1, -1 } : new[] { 0 })
+            {
+                double part = half == 0 ? 1.0 : 0.5;
+                Func<RGCurve, double, double, double, double, double, Curve> shape = (profile, width, height, a, gap, lean) =>
+                {
+                    var at = new Point3d(Math.Cos(a) * (p.Radius + height / 2.0), half * (width * part + gap) / 2.0, Math.Sin(a) * (p.Radius + height / 2.0));
+                    Plane plane = Across(at, new Vector3d(-Math.Sin(a), 0, Math.Cos(a)));
+                    plane.Rotate(half * lean, plane.ZAxis);
+                    return Section(profile, width * part, height, plane, p.Comfort);
+                };
+                Brep shank = Sweep(ring, new[]
+                {
+                    shape(p.ProfileMid, p.ProfileMidWidth, p.ProfileMidHeight, 0, p.SplitShankMidDepth, 0),
+                    shape(p.ProfileMid, p.ProfileMidWidth, p.ProfileMidHeight, Math.PI / 2.0, p.SplitShankTopDepth, p.SplitShankTopAngle),
+                    shape(p.ProfileMid, p.ProfileMidWidth, p.ProfileMidHeight, Math.PI, p.SplitShankMidDepth, 0),
+                    shape(p.ProfileBottom, p.ProfileBottomWidth, p.ProfileBottomHeight, -Math.PI / 2.0, 0, 0)
+                }, true);
+                if (shank != null) halves.Add(shank);
+            }
+            ShankGeometry = halves.Count > 1 ? Brep.CreateBooleanUnion(halves, 0.001)?.FirstOrDefault() : halves.FirstOrDefault();
 
             // The gem's seat: above the shank top by the top offset and the culet height.
             double gemZ = p.Radius + p.ProfileMidHeight + p.TopOffsetHeight + p.GemCuletHeight + (p.GemSize?.ZPavillion ?? 0.0);
@@ -75,15 +110,16 @@ namespace EvroTra.Geometry.CathedralRing
                 if (branch != null) BranchesGeometry.Add(branch);
             }
 
-            // The bridge: a bar across under the seat, on the front (main) and back (mirror) side.
+            // The bridge: a bar across under the seat, its top trimmed down by BridgeHeightTrim; split, it is two bars, on the
+            // front (main) and back (mirror) side, else one (main) in the middle.
             if (p.BridgeEnabled)
             {
                 double z = gemZ - (p.GemSize?.ZPavillion ?? 0.0) - p.BridgeDistance;
-                foreach (int side in new[] { 1, -1 })
+                foreach (int side in p.BridgeSplitEnabled ? new[] { 1, -1 } : new[] { 0 })
                 {
-                    var rail = new LineCurve(new Point3d(-seatHalf, side * p.ProfileTopWidth / 2.0, z), new Point3d(seatHalf, side * p.ProfileTopWidth / 2.0, z));
-                    Brep bridge = Sweep(rail, Section(p.ProfileBridge, p.ProfileBridgelWidth, p.ProfileBridgeHeight, Across(rail.PointAtStart, Vector3d.XAxis)), false);
-                    if (side == 1) BridgeGeometryMain = bridge; else BridgeGeometryMirror = bridge;
+                    var rail = new LineCurve(new Point3d(-seatHalf, side * p.ProfileTopWidth / 2.0, z - p.BridgeHeightTrim / 2.0), new Point3d(seatHalf, side * p.ProfileTopWidth / 2.0, z - p.BridgeHeightTrim / 2.0));
+                    Brep bridge = Sweep(rail, Section(p.ProfileBridge, p.ProfileBridgelWidth, p.ProfileBridgeHeight - p.BridgeHeightTrim, Across(rail.PointAtStart, Vector3d.XAxis)), false);
+                    if (side != -1) BridgeGeometryMain = bridge; else BridgeGeometryMirror = bridge;
                 }
             }
             return ShankGeometry != null;
