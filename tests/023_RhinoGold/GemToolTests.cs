@@ -104,6 +104,48 @@ namespace Tests.RhinoGold
             Assert.True(Assert.Single(bezels).Visible);
         }
 
+        /// <summary>One cutter typed: it runs from the gem's centre out through the wall, round in the library's default
+        /// curve; typed not to the centre and a triangle (its point up) picked as its shape, it starts at the wall's inner
+        /// side, a triangle across.</summary>
+        [Fact]
+        public void Bezel_studio_cutter_runs_from_the_centre_or_the_wall_in_the_shape_picked()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio>(() => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio());
+            var cutters = new Brep[2];
+            double inner = 0, outer = 0;
+            Func<Brep> cutter = () =>
+            {
+                var bezel = PanelInput.Field<System.Collections.Generic.List<global::EvroTra.UI.Geometry.BezelUI>>(tool.Control, "bezelUIs")[0].Bezel;
+                var wall = new[] { bezel.Parameters.P1, bezel.Parameters.P2, bezel.Parameters.P3, bezel.Parameters.P4, bezel.Parameters.P5, bezel.Parameters.P6 }.Select(p => p.X * bezel.Gem.GetX()).ToArray();
+                inner = wall.Min();
+                outer = wall.Max();
+                return Assert.Single(bezel.Cutters);
+            };
+            var triangle = new PolylineCurve(new[] { new Point3d(0, -1, 0), new Point3d(0, 1, 0), new Point3d(2, 0, 0), new Point3d(0, -1, 0) });
+            RhinoGoldHost.InHost(Gem(0), tool.Open,
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "prongSizeInput").Value = 1), new Action(() => cutters[0] = cutter()),
+                tool.Input(c =>
+                {
+                    PanelInput.Field<global::RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry>(c, "baseCurveSelector").BaseCurve = new RGCurve(triangle, RGCurve.CurveType.BaseCurve, "Triangle");
+                    PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "uniformSizeSwitch").Value = true;
+                }), new Action(() => cutters[1] = cutter()), tool.Accept);
+            // Its reach from the gem's axis along the gem plane's X (the first cutter's way): from the centre, then from the
+            // inner side, out to the wall's outside.
+            Assert.Equal(new[] { 0, Math.Round(outer, 6), Math.Round(inner, 6), Math.Round(outer, 6) }, cutters.Select(b => b.GetBoundingBox(true))
+                .SelectMany(box => new[] { Math.Min(Math.Abs(box.Min.X), Math.Abs(box.Max.X)), Math.Max(Math.Abs(box.Min.X), Math.Abs(box.Max.X)) }).Select(x => Math.Round(x, 6)));
+            // Across (Y) at its top and bottom: the round one meets both in a point, the triangle its top, its base spans it
+            // (but for the sampling of its corners).
+            var spans = cutters.Select(b =>
+            {
+                var points = Mesh.CreateFromBrep(b)[0].Vertices.Select(v => (Point3d)v).ToArray();
+                var box = new BoundingBox(points);
+                Func<double, double> span = z => points.Where(q => Math.Abs(q.Z - z) < 1e-6).Select(q => q.Y).DefaultIfEmpty().Max() - points.Where(q => Math.Abs(q.Z - z) < 1e-6).Select(q => q.Y).DefaultIfEmpty().Min();
+                return new[] { span(box.Max.Z) / box.Diagonal.Y, span(box.Min.Z) / box.Diagonal.Y };
+            }).ToArray();
+            Assert.All(spans[0].Concat(spans[1].Take(1)), v => Assert.InRange(v, 0, 0.05));
+            Assert.InRange(spans[1][1], 0.9, 1);
+        }
+
         /// <summary>A pave made from three gems on a plate, then edited (gap 0.3): its editor holds the pave's three nodes, and the pave is replaced with its three gems, all shown.</summary>
         [Fact]
         public void Pave_editor_holds_the_paves_nodes_and_replaces_it_with_its_gems_shown()

@@ -54,14 +54,18 @@ namespace EvroTra.Geometry
         public System.Collections.Generic.List<int> BadCutters { get; private set; } = new System.Collections.Generic.List<int>();
 
         /// <summary>
-        /// Each cutter is a box Width wide and Heigth high (gem units) at Position (radius, height), turned by Rotate
-        /// about its own axis, repeated Num times round the gem starting at RotatePos.
+        /// Each cutter is the Shape curve (a box without one) fitted Width wide and Heigth high (gem units) at Position
+        /// (radius, height), turned by Rotate about its own axis, running out through the wall from the gem's centre
+        /// (ToCenter) or from the wall's inner side, repeated Num times round the gem starting at RotatePos.
         /// </summary>
         void ComputeCutters(Plane plane, double scale)
         {
             var c = Parameters.Cutters;
             if (c == null || c.Num <= 0 || c.Width <= 0 || c.Heigth <= 0) return;
             double outer = Math.Max(Math.Max(Parameters.P2.X, Parameters.P3.X), Math.Max(Parameters.P4.X, Parameters.P1.X));
+            double inner = Math.Min(Math.Min(Math.Min(Parameters.P1.X, Parameters.P2.X), Math.Min(Parameters.P3.X, Parameters.P4.X)), Math.Min(Parameters.P5.X, Parameters.P6.X));
+            Curve shape = c.Shape?.GetCentredHorizontalCurve(true);
+            BoundingBox shapeBox = shape?.GetBoundingBox(true) ?? BoundingBox.Empty;
             for (int i = 0; i < c.Num; i++)
             {
                 double a = c.RotatePos + 2 * Math.PI * i / c.Num;
@@ -70,8 +74,19 @@ namespace EvroTra.Geometry
                 var frame = new Plane(centre, direction, Vector3d.ZAxis);
                 frame.Rotate(c.Rotate, direction);
                 double depth = outer * scale;
-                var box = new Box(frame, new Interval(-depth, depth), new Interval(-c.Width * scale / 2, c.Width * scale / 2), new Interval(-c.Heigth * scale / 2, c.Heigth * scale / 2));
-                Brep cutter = box.ToBrep();
+                double start = ((c.ToCenter ? 0 : inner) - c.Position.X) * scale;
+                Brep cutter;
+                if (shape == null || shapeBox.Diagonal.X <= 0 || shapeBox.Diagonal.Y <= 0)
+                    cutter = new Box(frame, new Interval(start, depth), new Interval(-c.Width * scale / 2, c.Width * scale / 2), new Interval(-c.Heigth * scale / 2, c.Heigth * scale / 2)).ToBrep();
+                else
+                {
+                    // The shape's section lies across the cutter as the box's (its X along the frame's Y, its Y along the frame's Z), swept outward.
+                    var section = shape.DuplicateCurve();
+                    section.Transform(Transform.Scale(Plane.WorldXY, c.Width * scale / shapeBox.Diagonal.X, c.Heigth * scale / shapeBox.Diagonal.Y, 1));
+                    section.Transform(Transform.PlaneToPlane(Plane.WorldXY, new Plane(frame.PointAt(start, 0, 0), frame.YAxis, frame.ZAxis)));
+                    var tube = Surface.CreateExtrusion(section, frame.XAxis * (depth - start))?.ToBrep();
+                    cutter = tube?.CapPlanarHoles(0.001) ?? tube;
+                }
                 if (cutter == null) continue;
                 cutter.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
                 if (c.Position.X > outer) BadCutters.Add(Cutters.Count);
