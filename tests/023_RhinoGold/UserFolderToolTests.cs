@@ -70,6 +70,37 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 0, 2.2, 4.4, 6.6, 8.8 }, boxes[2].Select(b => Math.Round(b.Min.X, 3)).OrderBy(x => x));
         }
 
+        /// <summary>A 10 mm line, the grid's rows 1 mm x 2 and 2 mm x 2, intercalated, matched to the start, justified, the gems'
+        /// tops on the line, oriented to a mesh box beside it (its face at y = -1): gems of 1, 2, 1, 2 mm centred at 0, 3, 6 and 9
+        /// (the first on the start, the last reaching the end, 1.5 apart), facing away from the mesh (+Y), their tops at y = 0.</summary>
+        [Fact]
+        public void Gems_by_curve_takes_its_alignments_intercalation_and_a_mesh_to_orient_to()
+        {
+            var tool = new ToolPanel<GemsByCurve>(() => new GemsByCurve());
+            Guid mesh = Guid.Empty;
+            global::EvroTra.Geometry.Gem[] gems = null;
+            RhinoGoldHost.InHost(new Action(() => mesh = Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(-5, -3, -5, 15, -1, 5), 1, 1, 1))),
+                Lines(0), tool.Open, tool.Input(c =>
+                {
+                    var grid = PanelInput.Field<global::RhinoGold.IXVANOR.Controls.GemsGrid.GemsGrid>(c, "_gemsGrid");
+                    PanelInput.Field<Button>(grid, "buttonAdd").PerformClick();
+                    var rows = PanelInput.All(grid).OfType<global::RhinoGold.IXVANOR.Controls.GemsGrid.GemsByCurveItem>().ToArray();
+                    rows[0].quantityNumeric.Value = 2;
+                    rows[1].numericSizeX.Value = 2;
+                    rows[1].quantityNumeric.Value = 2;
+                    PanelInput.Field<DevComponents.DotNetBar.TabControl>(c, "advTabCenter").SelectedTab = PanelInput.Field<DevComponents.DotNetBar.TabItem>(c, "tiParameters");
+                    PanelInput.Field<CheckBox>(c, "checkSwitch").Checked = true;
+                    PanelInput.Field<Button>(c, "btFitInCurve").PerformClick();
+                    PanelInput.Field<RadioButton>(c, "gemTopRadio").Checked = true;
+                }), PanelInput.SelectOnly(o => o.Id == mesh), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "SurfaceToOrient"))), "sel",
+                tool.Input(c => PanelInput.Field<RadioButton>(c, "iconJustJustify").Checked = true), tool.Accept,
+                new Action(() => gems = Doc.Objects.OfType<GemObject>().Select(g => g.Gem).OrderBy(g => g.Plane.Origin.X).ToArray()));
+            Assert.Equal(new[] { 1.0, 2, 1, 2 }, gems.Select(g => Math.Round(g.GemSizes.XGirdle, 3)));
+            Assert.Equal(new[] { 0.0, 3, 6, 9 }, gems.Select(g => Math.Round(g.Plane.Origin.X, 3)));
+            Assert.All(gems, g => Assert.True((g.Plane.ZAxis - Vector3d.YAxis).Length < 1e-6, g.Plane.ZAxis.ToString()));
+            Assert.All(gems, g => Assert.Equal(0, g.GetBoundingBox().Max.Y, 3));
+        }
+
         /// <summary>Gems of 0.05 and 0.15 ct made by Gem Studio (nothing selected) with the default gem material, and the host idle:
         /// the browser panel lists them under that material, one node per size.</summary>
         [Fact]

@@ -15,7 +15,7 @@ namespace EvroTra.Geometry
         public string GemTemplateName { get; set; }
         public double DistanceToStart { get; set; }
         public double DistanceBetween { get; set; } = 0.1;
-        public HorizontalAlign HorizontalAlign { get; set; } = HorizontalAlign.Center;
+        public HorizontalAlign HorizontalAlign { get; set; } = HorizontalAlign.Left;
         public VerticalAlign VerticalAlign { get; set; } = VerticalAlign.Center;
         public bool MatchToStart { get; set; }
         public double MoveInNormalDistance { get; set; }
