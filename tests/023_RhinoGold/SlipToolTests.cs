@@ -237,6 +237,37 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 3.5, 3.5, 5, 5 }, sizes);
             Assert.Equal(new[] { new Point3d(0, 0, 0), new Point3d(10, 0, 0) }, places);
         }
+
+        /// <summary>A 3.5 mm round gem's mesh (its table moved 0.03 mm along X for each mm above the girdle plane when
+        /// sheared) previewed and accepted with one tolerance typed: a table share of 0.9, or a table 1 degree off the middle,
+        /// or a girdle of the facets within 1 degree of square (the sheared girdle leans 1.7) give no gem; an outline whose turns
+        /// under 60 degrees, or whose edges under 5 mean edges, are dropped gives a gem smaller than the 3.5 mm one.</summary>
+        [Theory]
+        [InlineData("_txtMinimumTableAreaPercentage", 0.9, false, false)]
+        [InlineData("_txtToleranceFromMid", 1, true, false)]
+        [InlineData("_txtToleranceAngle", 1, true, false)]
+        [InlineData("_txtToleranceAngleForPolyline", 60, false, true)]
+        [InlineData("_txtToleranceEdgeFactor", 5, false, true)]
+        public void Gem_recognition_takes_its_tolerances(string tolerance, double value, bool sheared, bool made)
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl>(() => new global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl());
+            GemObject[] gems = null;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var mesh = Kernel.LibraryGemTemplates.GetGem(string.Empty, 3.5).GemMesh;
+                    var shear = Transform.Identity;
+                    shear.M02 = 0.03;
+                    if (sheared) mesh.Transform(shear);
+                    Doc.Objects.Select(Doc.Objects.AddMesh(mesh));
+                }), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<global::RhinoGold.Comandos.Gems.GemRecognition.SliderNumeric>(c, tolerance).Value = value;
+                    PanelInput.Field<System.Windows.Forms.Button>(c, "_btnPreview").PerformClick();
+                    PanelInput.Until(() => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker").IsBusy);
+                }), tool.Accept, new Action(() => gems = Added<GemObject>()));
+            Assert.Equal(made ? 1 : 0, gems.Length);
+            if (made) Assert.InRange(gems[0].Gem.GemSizes.XGirdle * gems[0].Gem.GemSizes.YGirdle, 1, 3.5 * 3.5 - 0.5);
+        }
         /// <summary>A selected round gem of 2 mm from the gem library, on the world XY plane.</summary>
         static Action SelectedGem => () =>
         {

@@ -5,6 +5,8 @@ namespace EvroTra.Geometry.Gems.Recognition
     {
         None,
         NoGeometry,
-        NoOutline
+        NoOutline,
+        SmallTable,
+        TableOffMiddle
     }
 }
