@@ -148,6 +148,26 @@ namespace Tests.RhinoGold
             Assert.Equal(0.25, gap);
         }
 
+        /// <summary>A plate picked, the border distance typed 0.5: the panel stays usable (a gem is picked at 2,3), and the pave keeps that border.</summary>
+        [Fact]
+        public void Pave_with_a_typed_border_distance_stays_usable_and_keeps_the_border()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl>(() => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl());
+            bool usable = false;
+            PaveObject pave = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(10, -10, 0), new Point3d(10, 10, 0), new Point3d(-10, 10, 0), 0.001))),
+                tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "geometrySelector"))), "sel",
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "angleInput").Value = 0.5m),
+                tool.Input(c =>
+                {
+                    usable = !PanelInput.Field<Control>(c, "progressBar").Enabled && PanelInput.Field<Button>(c, "previewButton").Enabled && PanelInput.Field<Button>(c, "pickPointButton").Enabled;
+                    PanelInput.Field<Button>(c, "pickPointButton").PerformClick();
+                }), "2,3,0", "", tool.Accept, new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
+            Assert.True(usable);
+            Assert.Equal(new Point3d(2, 3, 0), Assert.Single(pave.Nodes));
+            Assert.Equal(0.5, pave.DistToBord);
+        }
+
         [Fact]
         public void Prongs_in_line_on_three_gems_adds_a_prong_between_each_two_and_at_both_ends()
         {

@@ -82,7 +82,19 @@ namespace EvroTra.Geometry.Pave
 
         public void SetDefaultGemDiameter(double diameter) => Radius = new List<double> { diameter / 2 };
         public void SetSeparationDistance(double gap) => Gap = gap;
-        public void SetDefaultBorderDistance(double distance) => DistToBord = distance;
+        /// <summary>
+        /// Sets the border distance of the pave and of each boundary; when borders are computed, the gems that no longer
+        /// keep it from the open edges give way. The work is then complete, as a generation's is.
+        /// </summary>
+        public void SetDefaultBorderDistance(double distance)
+        {
+            DistToBord = distance;
+            foreach (var b in boundaries) b.DistanceToBord = distance;
+            if (ComputeBorders)
+                Nodes.RemoveAll(n => !n.Fixed && boundaries.Any(b => DistanceToEdge(n.Position, b) < n.StoneRadius + distance - RhinoMath.SqrtEpsilon));
+            WorkerComplet?.Invoke(this, EventArgs.Empty);
+            Changed();
+        }
         public void SetMaxLegthFactor(double factor) => MaxLengthFactor = factor;
 
         /// <summary>One boundary per open edge loop of the mesh, with the default gem size and border distance.</summary>
