@@ -168,6 +168,33 @@ namespace Tests.RhinoGold
             Assert.Equal(0.5, pave.DistToBord);
         }
 
+        /// <summary>
+        /// A plate picked, its inputs typed: no expand steps, 2 collapse steps, union factor 0.5, magnet off, mirrored in X and Y.
+        /// Gems picked at 1,3 and 3.3,3 stay there (no magnet), each mirrored to the four quarters; the preview lays no row and
+        /// closes each open gap twice by half (to 0.2 between the gems at x = 1 and -1, and, the union 0.75 reaching
+        /// 0.7, from 3.3 to 2.96875).
+        /// </summary>
+        [Fact]
+        public void Pave_preview_follows_its_typed_steps_union_factor_magnet_and_mirrors()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl>(() => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl());
+            PaveObject pave = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(10, -10, 0), new Point3d(10, 10, 0), new Point3d(-10, 10, 0), 0.001))),
+                tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "geometrySelector"))), "sel",
+                tool.Input(c =>
+                {
+                    PanelInput.Field<DevComponents.Editors.IntegerInput>(c, "rowCountInput").Value = 0;
+                    PanelInput.Field<DevComponents.Editors.IntegerInput>(c, "collapseStepInput").Value = 2;
+                    PanelInput.Field<DevComponents.Editors.DoubleInput>(c, "maxLengthFactorInput").Value = 0.5;
+                    foreach (var toggle in new[] { "magnetButton", "duplicateButton", "deleteButton" })
+                        PanelInput.Field<Button>(c, toggle).PerformClick();
+                    PanelInput.Field<Button>(c, "pickPointButton").PerformClick();
+                }), "1,3,0", "3.3,3,0", "", tool.Input(c => PanelInput.Field<Button>(c, "previewButton").PerformClick()), tool.Accept,
+                new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
+            var expected = new[] { 0.85, 2.96875 }.SelectMany(x => new[] { new Point3d(x, 3, 0), new Point3d(x, -3, 0), new Point3d(-x, 3, 0), new Point3d(-x, -3, 0) });
+            Assert.Equal(expected.OrderBy(p => p.X).ThenBy(p => p.Y), pave.Nodes.Select(p => new Point3d(Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6))).OrderBy(p => p.X).ThenBy(p => p.Y));
+        }
+
         [Fact]
         public void Prongs_in_line_on_three_gems_adds_a_prong_between_each_two_and_at_both_ends()
         {

@@ -8,10 +8,10 @@ using EvroTra.Objects;
 namespace EvroTra.Geometry.Pave
 {
     /// <summary>
-    /// Lays gems (nodes) over a mesh: starting from a point, the mesh's face centres nearest first, each
-    /// becomes a gem when it is at least two radii plus Gap from every gem already laid and, when borders
-    /// are computed, a radius plus DistToBord from the mesh's open edges. Nodes can then be moved, resized,
-    /// locked or deleted one by one.
+    /// Lays gems (nodes) over a mesh: from the gems laid first (or the face centre nearest to a point) the pave
+    /// expands row by row, each place becoming a gem when it is at least two radii plus Gap from every gem already
+    /// laid and, when borders are computed, a radius plus DistToBord from the mesh's open edges. Nodes can then be
+    /// moved, resized, locked or deleted one by one.
     /// </summary>
     public class AdvancedPave
     {
@@ -46,7 +46,7 @@ namespace EvroTra.Geometry.Pave
         public double MaxLengthFactor { get; private set; } = 1;
         public bool SimX { get; set; }
         public bool SimY { get; set; }
-        public bool MagnetBehave { get; set; }
+        public bool MagnetBehave { get; set; } = true;
         public bool ComputeBorders { get; set; }
         public int CollapseStep { get; set; }
         public int ExpandSteps { get; set; }
@@ -155,7 +155,11 @@ namespace EvroTra.Geometry.Pave
             return true;
         }
 
-        /// <summary>Fills the mesh with gems of the largest size, from the face centres nearest to start outwards.</summary>
+        /// <summary>
+        /// Fills the mesh with gems of the largest size: the gems laid (else one at the face centre nearest to start)
+        /// collapse CollapseStep steps, then the pave expands ExpandSteps rows: round each gem of the last row, six
+        /// places a gem and the Gap away, pulled onto the mesh, each a gem where it fits (see <see cref="Lay"/>).
+        /// </summary>
         public void GenerateInitialTriangulationBgw(Point3d start)
         {
             if (UserMesh == null) return;
@@ -163,11 +167,28 @@ namespace EvroTra.Geometry.Pave
             cancel = false;
             if (ComputeBorders && boundaries.Count == 0) SetBounds();
             double radius = Radius.Max();
-            var centres = Enumerable.Range(0, UserMesh.Faces.Count).Select(i => UserMesh.Faces.GetFaceCenter(i)).OrderBy(c => c.DistanceTo(start));
-            foreach (var c in centres)
+            if (Nodes.Count == 0 && UserMesh.Faces.Count > 0)
+                Lay(Enumerable.Range(0, UserMesh.Faces.Count).Select(i => UserMesh.Faces.GetFaceCenter(i)).OrderBy(c => start.IsValid ? c.DistanceTo(start) : 0).First(), radius, null);
+            Collapse();
+            var row = Nodes.ToList();
+            for (int step = 0; step < ExpandSteps && row.Count > 0 && !cancel; step++)
             {
-                if (cancel) break;
-                if (Fits(c, radius)) Nodes.Add(new PaveNode(radius, c));
+                var next = new List<PaveNode>();
+                foreach (var n in row)
+                {
+                    var normal = NormalAt(n.Position);
+                    var x = plane.XAxis - (plane.XAxis * normal) * normal;
+                    if (!x.Unitize()) x = new Plane(n.Position, normal).XAxis;
+                    for (int k = 0; k < 6; k++)
+                    {
+                        var dir = x;
+                        dir.Rotate(k * Math.PI / 3, normal);
+                        var target = n.Position + dir * (n.StoneRadius + radius + Gap);
+                        var p = UserMesh.ClosestPoint(target);
+                        if (p.DistanceTo(target) <= radius / 2) Lay(p, radius, next);
+                    }
+                }
+                row = next;
             }
             Working = false;
             if (cancel) OnCancel?.Invoke(this, EventArgs.Empty);
@@ -184,21 +205,80 @@ namespace EvroTra.Geometry.Pave
             Changed();
         }
 
-        /// <summary>Adds a gem at a picked point of the mesh when it fits there.</summary>
+        /// <summary>
+        /// Adds a gem at a picked point of the mesh (and its mirror images, see <see cref="Lay"/>) when it fits there; with
+        /// MagnetBehave a gem picked within a union of its nearest gem is drawn against it, the Gap between their rims.
+        /// </summary>
         public void EditAddNode(Point3d point, double radius)
         {
             var p = UserMesh != null ? UserMesh.ClosestPoint(point) : point;
-            if (!Fits(p, radius)) return;
-            Nodes.Add(new PaveNode(radius, p));
+            var near = Nodes.OrderBy(n => n.Position.DistanceTo(p)).FirstOrDefault();
+            if (MagnetBehave && near != null)
+            {
+                var dir = near.Position - p;
+                double open = dir.Length - near.StoneRadius - radius - Gap;
+                if (open > 0 && open <= UnionLength && dir.Unitize())
+                    p = UserMesh != null ? UserMesh.ClosestPoint(p + dir * open) : p + dir * open;
+            }
+            Lay(p, radius, null);
             Changed();
         }
 
-        /// <summary>The nodes touching node i (rims closer than the gap plus the largest gem).</summary>
+        /// <summary>The longest union between the rims of two gems beyond the Gap: MaxLengthFactor times the largest gem.</summary>
+        double UnionLength => MaxLengthFactor * 2 * Radius.Max();
+
+        /// <summary>A gem at the point and, with SimX and SimY, at its mirror images across the plane's X and Y axes, each pulled onto the mesh where it fits.</summary>
+        void Lay(Point3d point, double radius, List<PaveNode> laid)
+        {
+            var points = new List<Point3d> { point };
+            if (SimX) points.AddRange(points.Select(q => q - 2 * ((q - plane.Origin) * plane.YAxis) * plane.YAxis).ToList());
+            if (SimY) points.AddRange(points.Select(q => q - 2 * ((q - plane.Origin) * plane.XAxis) * plane.XAxis).ToList());
+            foreach (var q in points)
+            {
+                var p = UserMesh != null ? UserMesh.ClosestPoint(q) : q;
+                if (!Fits(p, radius)) continue;
+                var node = new PaveNode(radius, p);
+                Nodes.Add(node);
+                laid?.Add(node);
+            }
+        }
+
+        /// <summary>
+        /// CollapseStep steps closing the pave: in each, every free gem whose rim is open (beyond the Gap) to its nearest
+        /// gem's by at most a union moves a quarter of that opening towards it, so two such gems halve it.
+        /// </summary>
+        void Collapse()
+        {
+            for (int step = 0; step < CollapseStep && !cancel; step++)
+            {
+                var moves = new Vector3d[Nodes.Count];
+                for (int i = 0; i < Nodes.Count; i++)
+                {
+                    var n = Nodes[i];
+                    var near = Nodes.Where(m => m != n).OrderBy(m => m.Position.DistanceTo(n.Position) - m.StoneRadius).FirstOrDefault();
+                    if (n.Fixed || near == null) continue;
+                    var dir = near.Position - n.Position;
+                    double open = dir.Length - n.StoneRadius - near.StoneRadius - Gap;
+                    if (open > RhinoMath.SqrtEpsilon && open <= UnionLength && dir.Unitize()) moves[i] = dir * (open / 4);
+                }
+                for (int i = 0; i < Nodes.Count; i++)
+                    if (!moves[i].IsZero) Nodes[i].Position = UserMesh != null ? UserMesh.ClosestPoint(Nodes[i].Position + moves[i]) : Nodes[i].Position + moves[i];
+            }
+        }
+
+        Vector3d NormalAt(Point3d point)
+        {
+            var mp = UserMesh.ClosestMeshPoint(point, 0);
+            if (mp != null && (UserMesh.FaceNormals.Count > mp.FaceIndex || UserMesh.FaceNormals.ComputeFaceNormals())) return UserMesh.FaceNormals[mp.FaceIndex];
+            return plane.ZAxis;
+        }
+
+        /// <summary>The nodes linked to node i (rims no further apart than the gap plus a union).</summary>
         public List<int> SearchNodeNewConection(int i)
         {
             var result = new List<int>();
             if (i < 0 || i >= Nodes.Count) return result;
-            double reach = Gap + 2 * Radius.Max();
+            double reach = Gap + UnionLength;
             for (int j = 0; j < Nodes.Count; j++)
                 if (j != i && Nodes[i].Position.DistanceTo(Nodes[j].Position) - Nodes[i].StoneRadius - Nodes[j].StoneRadius <= reach) result.Add(j);
             return result;
