@@ -262,6 +262,33 @@ namespace Tests.RhinoGold
             Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
             Assert.Equal(prongs.Length, edited);
         }
+        /// <summary>The prong editor on the studio's prongs (cap 0.2), its cap height typed 0.5 and its smooth cap checked: each prong rises
+        /// 0.5 over its table height, rounded to a single tip on its axis.</summary>
+        [Fact]
+        public void Prong_editor_caps_the_prongs_with_the_typed_cap_height_rounded_to_a_tip()
+        {
+            var studio = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl>(() => new global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl());
+            var editor = new ToolPanel<global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl>(() => new global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl());
+            ProngObject[] edited = null;
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "_prongCapHeight").Value = 0.2m), studio.Accept, new Action(() =>
+            {
+                Doc.Objects.UnselectAll();
+                foreach (var prong in Added<ProngObject>()) Doc.Objects.Select(prong.Id);
+            }), editor.Open, editor.Input(c =>
+            {
+                PanelInput.Field<DevComponents.Editors.DoubleInput>(c, "textBoxCapHeight").Value = 0.5;
+                PanelInput.Field<DevComponents.DotNetBar.Controls.CheckBoxX>(c, "checkBoxX2").Checked = true;
+            }), editor.Accept, new Action(() => edited = Added<ProngObject>()));
+            Assert.NotEmpty(edited);
+            Assert.All(edited, o =>
+            {
+                var plane = o.Parameters.PlaneProng;
+                var heights = Mesh.CreateFromBrep(o.BrepGeometry)[0].Vertices.Select(v => new Point3d(v.X, v.Y, v.Z) - plane.Origin).ToArray();
+                double top = heights.Max(h => h * plane.ZAxis);
+                Assert.Equal(o.Parameters.TableHeight + 0.5, top, 4);
+                Assert.All(heights.Where(h => h * plane.ZAxis > top - 1e-4), h => Assert.Equal(0, (h - top * plane.ZAxis).Length, 4));
+            });
+        }
         /// <summary>The prong studio round a selected gem: its link box starts checked, so raising the middle diameter by 0.1
         /// raises the top and bottom ones by as much.</summary>
         [Fact]

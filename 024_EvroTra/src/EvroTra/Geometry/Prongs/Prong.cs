@@ -8,11 +8,13 @@ namespace EvroTra.Geometry.Prongs
     /// <summary>
     /// A prong: its section (the shape curve, or a circle) swept up the prong plane's Z axis through three sizes, the
     /// bottom radius below the plane at the pavilion depth, the middle radius on the plane and the top radius at the
-    /// table height, turned by the orientation; both ends are closed flat.
+    /// table height, turned by the orientation; over the top a cap CapHeight high, straight up at the top radius or, with
+    /// SmoothCap, rounded (a quarter ellipse) to its tip; both ends are closed flat.
     /// </summary>
     public class Prong
     {
         const int Samples = 32;
+        const int CapRings = 4;
         Brep _brep;
 
         public Prong(ProngParameters parameters)
@@ -31,7 +33,14 @@ namespace EvroTra.Geometry.Prongs
             var p = Parameters;
             var section = UnitSection(p.Shape?.Curve);
             var rows = new List<Point3d[]>();
-            foreach (var level in new[] { Tuple.Create(-p.PavillionHeight, p.RadiusBottom), Tuple.Create(0.0, p.RadiusMid), Tuple.Create(p.TableHeight, p.RadiusTop) })
+            var levels = new List<Tuple<double, double>> { Tuple.Create(-p.PavillionHeight, p.RadiusBottom), Tuple.Create(0.0, p.RadiusMid), Tuple.Create(p.TableHeight, p.RadiusTop) };
+            double tip = p.TableHeight + Math.Max(p.CapHeight, 0);
+            if (p.CapHeight > 0 && p.SmoothCap)
+                for (int k = 1; k < CapRings; k++)
+                    levels.Add(Tuple.Create(p.TableHeight + p.CapHeight * Math.Sin(Math.PI / 2 * k / CapRings), p.RadiusTop * Math.Cos(Math.PI / 2 * k / CapRings)));
+            else if (p.CapHeight > 0)
+                levels.Add(Tuple.Create(tip, p.RadiusTop));
+            foreach (var level in levels)
             {
                 var row = section.Select(q =>
                 {
@@ -47,11 +56,12 @@ namespace EvroTra.Geometry.Prongs
                 for (int i = 0; i < n; i++)
                     mesh.Faces.AddFace(r * n + i, r * n + (i + 1) % n, (r + 1) * n + (i + 1) % n, (r + 1) * n + i);
             int bottom = mesh.Vertices.Add(p.PlaneProng.PointAt(0, 0, -p.PavillionHeight));
-            int top = mesh.Vertices.Add(p.PlaneProng.PointAt(0, 0, p.TableHeight));
+            int top = mesh.Vertices.Add(p.PlaneProng.PointAt(0, 0, tip));
+            int last = (rows.Count - 1) * n;
             for (int i = 0; i < n; i++)
             {
                 mesh.Faces.AddFace(bottom, (i + 1) % n, i);
-                mesh.Faces.AddFace(top, 2 * n + i, 2 * n + (i + 1) % n);
+                mesh.Faces.AddFace(top, last + i, last + (i + 1) % n);
             }
             _brep = Rhino.Geometry.Brep.CreateFromMesh(mesh, false);
             return _brep;
