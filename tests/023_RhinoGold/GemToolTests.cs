@@ -171,8 +171,8 @@ namespace Tests.RhinoGold
         /// <summary>
         /// A plate picked, its inputs typed: no expand steps, 2 collapse steps, union factor 0.5, magnet off, mirrored in X and Y.
         /// Gems picked at 1,3 and 3.3,3 stay there (no magnet), each mirrored to the four quarters; the preview lays no row and
-        /// closes each open gap twice by half (to 0.2 between the gems at x = 1 and -1, and, the union 0.75 reaching
-        /// 0.7, from 3.3 to 2.96875).
+        /// collapses twice, each gem moving a quarter of its opening to each linked gem (the union 0.75 reaching the 0.7
+        /// between 1 and 3.3): to 1.05 and 3.0125.
         /// </summary>
         [Fact]
         public void Pave_preview_follows_its_typed_steps_union_factor_magnet_and_mirrors()
@@ -191,7 +191,7 @@ namespace Tests.RhinoGold
                     PanelInput.Field<Button>(c, "pickPointButton").PerformClick();
                 }), "1,3,0", "3.3,3,0", "", tool.Input(c => PanelInput.Field<Button>(c, "previewButton").PerformClick()), tool.Accept,
                 new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
-            var expected = new[] { 0.85, 2.96875 }.SelectMany(x => new[] { new Point3d(x, 3, 0), new Point3d(x, -3, 0), new Point3d(-x, 3, 0), new Point3d(-x, -3, 0) });
+            var expected = new[] { 1.05, 3.0125 }.SelectMany(x => new[] { new Point3d(x, 3, 0), new Point3d(x, -3, 0), new Point3d(-x, 3, 0), new Point3d(-x, -3, 0) });
             Assert.Equal(expected.OrderBy(p => p.X).ThenBy(p => p.Y), pave.Nodes.Select(p => new Point3d(Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6))).OrderBy(p => p.X).ThenBy(p => p.Y));
         }
 

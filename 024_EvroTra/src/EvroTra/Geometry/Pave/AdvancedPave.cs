@@ -156,9 +156,9 @@ namespace EvroTra.Geometry.Pave
         }
 
         /// <summary>
-        /// Fills the mesh with gems of the largest size: the gems laid (else one at the face centre nearest to start)
-        /// collapse CollapseStep steps, then the pave expands ExpandSteps rows: round each gem of the last row, six
-        /// places a gem and the Gap away, pulled onto the mesh, each a gem where it fits (see <see cref="Lay"/>).
+        /// Fills the mesh with gems of the largest size: from the gems laid (else one at the face centre nearest to start)
+        /// the pave expands ExpandSteps rows: round each gem of the last row, six places a gem and the Gap away, pulled
+        /// onto the mesh, each a gem where it fits (see <see cref="Lay"/>); then it collapses CollapseStep steps.
         /// </summary>
         public void GenerateInitialTriangulationBgw(Point3d start)
         {
@@ -169,7 +169,6 @@ namespace EvroTra.Geometry.Pave
             double radius = Radius.Max();
             if (Nodes.Count == 0 && UserMesh.Faces.Count > 0)
                 Lay(Enumerable.Range(0, UserMesh.Faces.Count).Select(i => UserMesh.Faces.GetFaceCenter(i)).OrderBy(c => start.IsValid ? c.DistanceTo(start) : 0).First(), radius, null);
-            Collapse();
             var row = Nodes.ToList();
             for (int step = 0; step < ExpandSteps && row.Count > 0 && !cancel; step++)
             {
@@ -190,6 +189,7 @@ namespace EvroTra.Geometry.Pave
                 }
                 row = next;
             }
+            Collapse();
             Working = false;
             if (cancel) OnCancel?.Invoke(this, EventArgs.Empty);
             else WorkerComplet?.Invoke(this, EventArgs.Empty);
@@ -244,8 +244,8 @@ namespace EvroTra.Geometry.Pave
         }
 
         /// <summary>
-        /// CollapseStep steps closing the pave: in each, every free gem whose rim is open (beyond the Gap) to its nearest
-        /// gem's by at most a union moves a quarter of that opening towards it, so two such gems halve it.
+        /// CollapseStep steps closing the pave: in each, every free gem moves a quarter of the opening (beyond the Gap,
+        /// or the overlap within it) between its rim and each linked gem's towards that gem, or away from it.
         /// </summary>
         void Collapse()
         {
@@ -253,14 +253,12 @@ namespace EvroTra.Geometry.Pave
             {
                 var moves = new Vector3d[Nodes.Count];
                 for (int i = 0; i < Nodes.Count; i++)
-                {
-                    var n = Nodes[i];
-                    var near = Nodes.Where(m => m != n).OrderBy(m => m.Position.DistanceTo(n.Position) - m.StoneRadius).FirstOrDefault();
-                    if (n.Fixed || near == null) continue;
-                    var dir = near.Position - n.Position;
-                    double open = dir.Length - n.StoneRadius - near.StoneRadius - Gap;
-                    if (open > RhinoMath.SqrtEpsilon && open <= UnionLength && dir.Unitize()) moves[i] = dir * (open / 4);
-                }
+                    foreach (int j in Nodes[i].Fixed ? new List<int>() : SearchNodeNewConection(i))
+                    {
+                        var dir = Nodes[j].Position - Nodes[i].Position;
+                        double open = dir.Length - Nodes[i].StoneRadius - Nodes[j].StoneRadius - Gap;
+                        if (Math.Abs(open) > RhinoMath.SqrtEpsilon && dir.Unitize()) moves[i] += dir * (open / 4);
+                    }
                 for (int i = 0; i < Nodes.Count; i++)
                     if (!moves[i].IsZero) Nodes[i].Position = UserMesh != null ? UserMesh.ClosestPoint(Nodes[i].Position + moves[i]) : Nodes[i].Position + moves[i];
             }
