@@ -190,6 +190,53 @@ namespace Tests.RhinoGold
             Assert.Equal(0.25, gap);
         }
 
+        /// <summary>A plate picked, the border distance typed 0.5: the panel stays usable (a gem is picked at 2,3), and the pave keeps that border.</summary>
+        [Fact]
+        public void Pave_with_a_typed_border_distance_stays_usable_and_keeps_the_border()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl>(() => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl());
+            bool usable = false;
+            PaveObject pave = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(10, -10, 0), new Point3d(10, 10, 0), new Point3d(-10, 10, 0), 0.001))),
+                tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "geometrySelector"))), "sel",
+                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "angleInput").Value = 0.5m),
+                tool.Input(c =>
+                {
+                    usable = !PanelInput.Field<Control>(c, "progressBar").Enabled && PanelInput.Field<Button>(c, "previewButton").Enabled && PanelInput.Field<Button>(c, "pickPointButton").Enabled;
+                    PanelInput.Field<Button>(c, "pickPointButton").PerformClick();
+                }), "2,3,0", "", tool.Accept, new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
+            Assert.True(usable);
+            Assert.Equal(new Point3d(2, 3, 0), Assert.Single(pave.Nodes));
+            Assert.Equal(0.5, pave.DistToBord);
+        }
+
+        /// <summary>
+        /// A plate picked, its inputs typed: no expand steps, 2 collapse steps, union factor 0.5, magnet off, mirrored in X and Y.
+        /// Gems picked at 1,3 and 3.3,3 stay there (no magnet), each mirrored to the four quarters; the preview lays no row and
+        /// collapses twice, each gem moving a quarter of its opening to each linked gem (the union 0.75 reaching the 0.7
+        /// between 1 and 3.3): to 1.05 and 3.0125.
+        /// </summary>
+        [Fact]
+        public void Pave_preview_follows_its_typed_steps_union_factor_magnet_and_mirrors()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl>(() => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl());
+            PaveObject pave = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-10, -10, 0), new Point3d(10, -10, 0), new Point3d(10, 10, 0), new Point3d(-10, 10, 0), 0.001))),
+                tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "geometrySelector"))), "sel",
+                tool.Input(c =>
+                {
+                    PanelInput.Field<DevComponents.Editors.IntegerInput>(c, "rowCountInput").Value = 0;
+                    PanelInput.Field<DevComponents.Editors.IntegerInput>(c, "collapseStepInput").Value = 2;
+                    PanelInput.Field<DevComponents.Editors.DoubleInput>(c, "maxLengthFactorInput").Value = 0.5;
+                    foreach (var toggle in new[] { "magnetButton", "duplicateButton", "deleteButton" })
+                        PanelInput.Field<Button>(c, toggle).PerformClick();
+                    PanelInput.Field<Button>(c, "pickPointButton").PerformClick();
+                }), "1,3,0", "3.3,3,0", "", tool.Input(c => PanelInput.Field<Button>(c, "previewButton").PerformClick()), tool.Accept,
+                new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
+            var expected = new[] { 1.05, 3.0125 }.SelectMany(x => new[] { new Point3d(x, 3, 0), new Point3d(x, -3, 0), new Point3d(-x, 3, 0), new Point3d(-x, -3, 0) });
+            Assert.Equal(expected.OrderBy(p => p.X).ThenBy(p => p.Y), pave.Nodes.Select(p => new Point3d(Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6))).OrderBy(p => p.X).ThenBy(p => p.Y));
+        }
+
         [Fact]
         public void Prongs_in_line_on_three_gems_adds_a_prong_between_each_two_and_at_both_ends()
         {
