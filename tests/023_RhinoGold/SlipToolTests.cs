@@ -485,7 +485,8 @@ namespace Tests.RhinoGold
             Assert.True(System.IO.File.Exists(preset));
             Assert.NotNull(new global::EvroTra.Presets.HaloPreset(preset).Parameters);
         }
-        /// <summary>The panel's starting values (ring radius 8.5, shank 2 wide and 1.6 high): one split shank round the finger.</summary>
+        /// <summary>The panel's starting values (ring radius 8.5, shank 2 wide and 1.6 high, branches 1.4 by 1.4 over the top 120 degrees):
+        /// one split shank round the finger, the branches' top 1.4 above it.</summary>
         [Fact]
         public void Split_shank_from_the_panel_s_starting_values_is_added()
         {
@@ -495,7 +496,166 @@ namespace Tests.RhinoGold
                 new Action(() => shanks = Added<SplitShankAdvancedObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
             Assert.Single(shanks);
             var b = shanks[0];
-            Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 10.1 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
+            Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 9.9 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
+        }
+
+        /// <summary>
+        /// The split shank's inputs typed (the branches run over the top 120 degrees of the 8.5 finger, 19.27 long on their rail):
+        /// each case gives the measures of the geometry they change. shapes: the round profile picked for the branches and the
+        /// shank (their sections' corners round off: the reach |y| + height at the top and at the bottom), an intersection height
+        /// of 1 (the top rises 1), a fish tail 3 x 2 of the round base curve (an ellipse, shorter than the 10 of a rectangle);
+        /// symmetry: a side curve leaning 1 sideways, mirrored for the second branch (it leans to -2 at the split's end, not
+        /// to the shank's -1); cathedral: enabled, 3 high, 5 wide, of the round profile (its top, its outside's span above the
+        /// branches: 5 between its feet and the section round it, its rounded reach); segments: where the first branch (and the second) reaches its own height after growing out of the
+        /// shank: at the first profile (1 apart by default, 3 typed, a fifth of the branch by count 5, 2.5 at the least between
+        /// segments, 2 after the first profile), over an adaptation distance of 4, faired over 2, and the second branch turned
+        /// (its profiles counted from the other end: 1.27 left over); bottom: the shank's bottom profile 3 x 2.4 held 6 along the
+        /// rail (its half width, its depth, its half width 2.5 from the bottom); gems: enabled with a wall margin of 0.2 and
+        /// 3 clear at the ends (the largest radius, the room left after the last gem: 3 and less than a gem more), or a 1.2 minimum (the first gem's radius); cutter:
+        /// enabled, 1 high, the bottom 10 per cent in and 20 per cent short of the end, or in distance mode 1 and 2 (its bottom's ends).
+        /// </summary>
+        [Theory]
+        [InlineData("shapes", new[] { 11.49, 10.58, 10.9, 7.93 })]
+        [InlineData("symmetry", new[] { -2.0 })]
+        [InlineData("cathedral", new[] { 12.9, 6.55, 13.49 })]
+        [InlineData("segments", new[] { 1.0, 1.0 })]
+        [InlineData("distance", new[] { 3.0, 3.0 })]
+        [InlineData("count", new[] { 3.85, 3.85 })]
+        [InlineData("between", new[] { 2.5, 2.5 })]
+        [InlineData("initial", new[] { 2.0, 2.0 })]
+        [InlineData("adaptation", new[] { 4.0, 4.0 })]
+        [InlineData("fair", new[] { 3.0, 3.0 })]
+        [InlineData("rotate", new[] { 3.0, 1.27 })]
+        [InlineData("bottom", new[] { 1.5, -10.9, 1.5 })]
+        [InlineData("gems", new[] { 0.5, 3.87 })]
+        [InlineData("gemsmin", new[] { 0.6 })]
+        [InlineData("cutter", new[] { -7.0, 5.25 })]
+        [InlineData("cutterdistance", new[] { -7.75, 6.75 })]
+        public void Split_shank_takes_the_typed_shapes_cathedral_segments_bottom_gems_and_cutter(string inputs, double[] expected)
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2>(() => new global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2());
+            Func<string, System.Windows.Forms.NumericUpDown> input = name => PanelInput.Field<System.Windows.Forms.NumericUpDown>(tool.Control, name);
+            Action<string> on = name => PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(tool.Control, name).Value = true;
+            // A library curve picked in one of the panel's curve selectors (its Profile or BaseCurve).
+            Action<string, string, global::EvroTra.Geometry.RGCurve> pick = (name, kind, curve) =>
+            {
+                var selector = PanelInput.Field<object>(tool.Control, name);
+                selector.GetType().GetProperty(kind).SetValue(selector, curve);
+            };
+            var round = new Func<global::EvroTra.Geometry.RGCurve>(() => global::EvroTra.Libraries.LibraryCurves.GetDefault(global::EvroTra.Geometry.RGCurve.CurveType.Profile));
+            Point3d[] v = null;
+            System.Collections.Generic.KeyValuePair<Plane, double>[] gems = null;
+            Curve[] fishTail = null, hollow = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c =>
+                {
+                    switch (inputs)
+                    {
+                        case "shapes":
+                            pick("curveGeometrySelector", "Profile", round());
+                            pick("sideGeometrySelector", "Profile", round());
+                            input("bandThicknessInput").Value = 1;
+                            on("frontSwitch");
+                            input("bandSegmentsInput").Value = 3;
+                            input("bandTwistInput").Value = 2;
+                            pick("frontGeometrySelector", "BaseCurve", global::EvroTra.Libraries.LibraryCurves.GetDefault(global::EvroTra.Geometry.RGCurve.CurveType.BaseCurve));
+                            break;
+                        case "symmetry":
+                            var editor = PanelInput.Field<global::RhinoGold.Comandos.Jewellery.SplitShankAdvanced.Curve2DControl>(c, "frontCurveEditor");
+                            editor.SetRhinoCurves(new[] { new LineCurve(new Point3d(0, 0, 0), new Point3d(1, 6, 0)).ToNurbsCurve() }, true);
+                            editor.CustomMirrorX = true;
+                            break;
+                        case "cathedral":
+                            on("gemRowSwitch");
+                            input("shankWidthInput").Value = 3;
+                            input("shankHeightInput").Value = 5;
+                            pick("bandGeometrySelector", "Profile", round());
+                            break;
+                        case "distance": input("gemSizeInput").Value = 3; break;
+                        case "count":
+                            PanelInput.Field<System.Windows.Forms.RadioButton>(c, "leftHandRadio").Checked = true;
+                            input("spacingInput").Value = 5;
+                            break;
+                        case "between": input("gemDepthInput").Value = 2.5m; break;
+                        case "initial": input("gemSpacingInput").Value = 2; break;
+                        case "adaptation": input("gemTiltInput").Value = 4; break;
+                        case "fair": input("gemOffsetInput").Value = 2; break;
+                        case "rotate":
+                            input("gemSizeInput").Value = 3;
+                            on("mirrorSwitch");
+                            break;
+                        case "bottom":
+                            input("shankOffsetInput").Value = 3;
+                            input("shankAngleInput").Value = 2.4m;
+                            input("shankDepthInput").Value = 6;
+                            break;
+                        case "gems":
+                            on("sideCurveSwitch");
+                            input("sideWidthInput").Value = 0.2m;
+                            input("sideTaperInput").Value = 3;
+                            break;
+                        case "gemsmin":
+                            on("sideCurveSwitch");
+                            input("sideFilletInput").Value = 1.2m;
+                            break;
+                        case "cutter":
+                        case "cutterdistance":
+                            on("sideSwitch");
+                            input("sideAngleInput").Value = 1;
+                            if (inputs == "cutterdistance") PanelInput.Field<System.Windows.Forms.RadioButton>(c, "frontRadio").Checked = true;
+                            input("sideDepthInput").Value = inputs == "cutter" ? 10 : 1;
+                            input("frontScaleInput").Value = inputs == "cutter" ? 20 : 2;
+                            break;
+                    }
+                }), tool.Accept, Until(() => tool.Control.Parent == null), new Action(() =>
+                {
+                    // With gems the accept stops before the shank is added: its gems' template is looked up by a hidden name.
+                    v = Added<SplitShankAdvancedObject>().Select(o => ((Brep)o.Geometry).DuplicateVertices()).SingleOrDefault();
+                    var piece = PanelInput.Field<global::EvroTra.Geometry.SplitShankAdvanced.SplitShankPiece>(tool.Control, "currentPiece");
+                    gems = piece.GemPositions.ToArray();
+                    fishTail = piece.FishtailCutterCurves.ToArray();
+                    hollow = piece.HollowCutterCurves.ToArray();
+                }));
+            double split = Math.PI / 3, rail = 9.2;
+            Func<Point3d, double> angle = p => Math.Atan2(p.X, p.Z);
+            // Where a branch (y > 0.5 the first, y < -0.5 the second) first reaches its own height (9.9) from its start at -60 degrees:
+            // the row of its sweep after the last one still higher.
+            Func<int, double> grown = side =>
+            {
+                var along = v.Where(p => side * p.Y > 0.5 && p.Z > 0 && angle(p) > 0.01 - split && angle(p) < 0)
+                    .Select(p => Tuple.Create((angle(p) + split) * rail, Math.Sqrt(p.X * p.X + p.Z * p.Z))).ToArray();
+                double higher = along.Where(a => a.Item2 > 9.901).Max(a => a.Item1);
+                return along.Where(a => a.Item1 > higher + 0.01).Min(a => a.Item1);
+            };
+            double[] measures;
+            switch (inputs)
+            {
+                case "shapes":
+                    measures = new[] { v.Where(p => Math.Abs(p.X) < 0.5 && p.Z > 0).Max(p => Math.Abs(p.Y) + p.Z), v.Where(p => p.Z < -9).Max(p => Math.Abs(p.Y) - p.Z),
+                        v.Max(p => p.Z), fishTail.Single().GetLength() };
+                    break;
+                case "symmetry": measures = new[] { v.Where(p => p.X > 7.5 && p.Z > 0).Min(p => p.Y) }; break;
+                case "cathedral":
+                    var arch = v.Where(p => p.Z > 10).ToArray();
+                    measures = new[] { v.Max(p => p.Z), arch.Max(p => p.X) - arch.Min(p => p.X), v.Where(p => Math.Abs(p.X) < 0.3).Max(p => Math.Abs(p.Y) + p.Z) };
+                    break;
+                case "bottom":
+                    measures = new[] { v.Where(p => p.Z < -10).Max(p => Math.Abs(p.Y)), v.Min(p => p.Z), v.Where(p => p.Z < 0 && Math.Abs(Math.Abs(p.X) - 2.5) < 0.3).Max(p => Math.Abs(p.Y)) };
+                    break;
+                case "gems":
+                    var last = gems.OrderBy(g => angle(g.Key.Origin)).Last();
+                    measures = new[] { gems.Max(g => g.Value), (split - angle(last.Key.Origin)) * rail - last.Value };
+                    break;
+                case "gemsmin": measures = new[] { gems.OrderBy(g => angle(g.Key.Origin)).First().Value }; break;
+                case "cutter":
+                case "cutterdistance":
+                    Polyline outline;
+                    Assert.True(hollow.Single().TryGetPolyline(out outline));
+                    var bottom = outline.Where(p => p.Z < outline.Max(q => q.Z) - 1e-6).ToArray();
+                    measures = new[] { bottom.Min(p => p.X), bottom.Max(p => p.X) };
+                    break;
+                default: measures = new[] { grown(1), grown(-1) }; break;
+            }
+            Assert.Equal(expected, measures.Select(m => Math.Round(m, 2)));
         }
 
         /// <summary>Three 2 mm gems in a line, 3 mm apart, selected.</summary>

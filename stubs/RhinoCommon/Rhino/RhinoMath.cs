@@ -15,8 +15,9 @@ namespace Rhino
         public static bool IsValidSingle(float x) => x != UnsetSingle && !float.IsInfinity(x) && !float.IsNaN(x);
         public static double ToRadians(double degrees) => degrees * Math.PI / 180.0;
         public static double ToDegrees(double radians) => radians * 180.0 / Math.PI;
-        public static double Clamp(double value, double min, double max) => value < min ? min : value > max ? max : value;
-        public static int Clamp(int value, int min, int max) => value < min ? min : value > max ? max : value;
+        /// <summary>The value limited to the two bounds, given in either order (as the host's).</summary>
+        public static double Clamp(double value, double bound1, double bound2) => Math.Max(Math.Min(bound1, bound2), Math.Min(Math.Max(bound1, bound2), value));
+        public static int Clamp(int value, int bound1, int bound2) => Math.Max(Math.Min(bound1, bound2), Math.Min(Math.Max(bound1, bound2), value));
         public static bool EpsilonEquals(double x, double y, double epsilon) => Math.Abs(x - y) <= epsilon;
     }
 }

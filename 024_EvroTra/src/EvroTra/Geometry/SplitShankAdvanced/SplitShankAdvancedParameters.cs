@@ -35,8 +35,8 @@ namespace EvroTra.Geometry.SplitShankAdvanced
         public RGCurve ProfileCathedral { get; set; }
 
         public bool CathedralEnabled { get; set; }
-        public double CathedralHeight { get; set; }
-        public double CathedralWidth { get; set; }
+        public double CathedralHeight { get; set; } = 2.0;
+        public double CathedralWidth { get; set; } = 6.0;
 
         public SegmentationMode SegmentationMode { get; set; } = SegmentationMode.Length;
         public double ProfileSegmentsDistance { get; set; } = 1.0;
