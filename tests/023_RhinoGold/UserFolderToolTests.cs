@@ -171,7 +171,7 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -3.0, 3 }, new[] { box.Min.Y, box.Max.Y }.Select(v => Math.Round(v, 2)));
         }
 
-        /// <summary>Diameter 18, height 5 (the band y -2.5 to 2.5), 9 x 1 copies: the row of 2 mm patterns centred on the band.</summary>
+        /// <summary>Diameter 18, height 5 (the band y -2.5 to 2.5), 9 x 1 copies: the row of patterns fills the band.</summary>
         [Fact]
         public void Patterned_ring_sets_its_row_of_patterns_centred_on_the_band()
         {
@@ -185,7 +185,7 @@ namespace Tests.RhinoGold
                     PanelInput.Field<NumericUpDown>(c, "copiesYInput").Value = 1;
                 }), ring.Accept, Until<PatternedRingObject>(),
                 new Action(() => { foreach (var part in PanelInput.Field<EvroTra.Geometry.Basket.Basket>(ring.Control, "basket").Parts.Skip(1)) row.Union(part.GetBoundingBox(true)); }));
-            Assert.Equal(new[] { -1.0, 1 }, new[] { row.Min.Y, row.Max.Y }.Select(v => Math.Round(v, 2)));
+            Assert.Equal(new[] { -2.5, 2.5 }, new[] { row.Min.Y, row.Max.Y }.Select(v => Math.Round(v, 2)));
         }
 
         [Fact]
@@ -212,12 +212,12 @@ namespace Tests.RhinoGold
             Assert.All(parameters, p => Assert.Equal("Pattern", p.GeometryPatternName));
             // the band: the ring size's circle (7.65 mm), 6 mm wide, the 2 x 2 x 1 mm pattern standing 1 mm out of it
             Assert.Equal(new[] { 8.65, -3, 3 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
-            // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out and 1 mm up and down from the band's middle
-            Assert.Equal(new[] { -3.0, -3, -1.5, 3, 3, 0.5 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
+            // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out filling the band
+            Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 0 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
         }
 
         /// <summary>A 5 mm gem, the basket 1 high and 0.5 from the girdle: its band round the girdle's outline, 0.5 to 1.5 below it;
-        /// the 2 mm pattern's row centred on the band, its top at the girdle.</summary>
+        /// the pattern's row fills the band, its top 0.5 below the girdle.</summary>
         [Fact]
         public void Basket_band_lies_its_distance_below_the_girdle()
         {
@@ -239,7 +239,34 @@ namespace Tests.RhinoGold
                     new Action(() => band = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts[0].GetBoundingBox(true)),
                     new Action(() => whole = Doc.Objects.OfType<BasketObject>().Single().Geometry.GetBoundingBox(true)));
             Assert.Equal(new[] { -2.5, -2.5, -1.5, 2.5, 2.5, -0.5 }, new[] { band.Min.X, band.Min.Y, band.Min.Z, band.Max.X, band.Max.Y, band.Max.Z }.Select(v => Math.Round(v, 2)));
-            Assert.Equal(0, Math.Round(whole.Max.Z, 2));
+            Assert.Equal(-0.5, Math.Round(whole.Max.Z, 2));
+        }
+
+        /// <summary>A 4 mm gem (its girdle 2 round), the basket 4 x 2 copies, 2 high, the copies 0.5 apart and the rows 0.2, interpolated,
+        /// 0.5 thick: each copy fills its share of the curve less the gap (37.8 degrees either side of its place) bent along it, and
+        /// its share of the band less the gap between rows (0.9 high), standing 0.5 out.</summary>
+        [Fact]
+        public void Basket_sizes_its_copies_to_its_band_with_their_gaps_thickness_and_offsets()
+        {
+            var basket = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl());
+            BoundingBox[] parts = null;
+            using (new DialogAnswers("OK", "OK", "OK"))
+                RhinoGoldHost.InHost(RoundGem, basket.Open, basket.Input(c =>
+                    {
+                        PanelInput.Field<NumericUpDown>(c, "copiesInUNumeric").Value = 4;
+                        PanelInput.Field<NumericUpDown>(c, "copiesInVNumeric").Value = 2;
+                        PanelInput.Field<NumericUpDown>(c, "heightBox").Value = 2;
+                        PanelInput.Field<NumericUpDown>(c, "distanceInUNumeric").Value = 0.5m;
+                        PanelInput.Field<NumericUpDown>(c, "distanceInVNumeric").Value = 0.2m;
+                        PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "interpolateSwitch").Value = true;
+                        PanelInput.Field<NumericUpDown>(c, "scaleInput").Value = 0.5m;
+                    }), basket.Accept, Until<BasketObject>(),
+                    new Action(() => parts = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts.Select(b => b.GetBoundingBox(true)).ToArray()));
+            Assert.Equal(1 + 4 * 2, parts.Length);
+            // the first copy of the top row, on the girdle's start (+x): 2 to 2.5 out, 2.5 sin 37.8 either side, z 0 to -0.9
+            Assert.Equal(new[] { 1.58, -1.53, -0.9, 2.5, 1.53, 0 }, new[] { parts[1].Min.X, parts[1].Min.Y, parts[1].Min.Z, parts[1].Max.X, parts[1].Max.Y, parts[1].Max.Z }.Select(v => Math.Round(v, 2)));
+            // the first copy of the second row: 0.2 below the first, down to the band's foot
+            Assert.Equal(new[] { -2.0, -1.1 }, new[] { parts[5].Min.Z, parts[5].Max.Z }.Select(v => Math.Round(v, 2)));
         }
 
         /// <summary>A patterned ring of 7 copies round, edited to 9: the editor shows 7; one ring of 9, shown.</summary>

@@ -7,7 +7,8 @@ namespace EvroTra.Geometry.Basket
 {
     /// <summary>
     /// Builds a basket: the band between the main curve and its copy one Height away (the curve plane's
-    /// normal), and the pattern solid set CopiesX times along the curve and CopiesY times across the band.
+    /// normal), and the pattern solid set CopiesX times along the curve and CopiesY times across the band, each copy
+    /// sized to its share of the band.
     /// </summary>
     public class Basket
     {
@@ -28,32 +29,51 @@ namespace EvroTra.Geometry.Basket
             var p = Parameters;
             if (p == null || !p.IsValid(false)) return false;
 
+            var curve = p.MainCurve;
             Plane plane;
-            if (!p.MainCurve.TryGetPlane(out plane)) plane = Plane.WorldXY;
-            var bottom = p.MainCurve.DuplicateCurve();
-            var top = p.MainCurve.DuplicateCurve();
-            top.Translate(plane.ZAxis * -p.Height);
-            var band = Brep.CreateFromLoft(new[] { bottom, top }, Point3d.Unset, Point3d.Unset, LoftType.Normal, false);
+            if (!curve.TryGetPlane(out plane)) plane = Plane.WorldXY;
+            var upper = curve.DuplicateCurve();
+            var lower = curve.DuplicateCurve();
+            lower.Translate(plane.ZAxis * -p.Height);
+            var band = Brep.CreateFromLoft(new[] { upper, lower }, Point3d.Unset, Point3d.Unset, LoftType.Normal, false);
             if (band != null) Parts.AddRange(band.Where(b => b != null));
 
             if (p.Pattern != null)
             {
-                var length = p.MainCurve.GetLength();
-                var stepY = p.Height / p.CopiesY;
-                var ts = p.MainCurve.DivideByCount(Math.Max(1, p.CopiesX), true)?.Take(Math.Max(1, p.CopiesX)).ToArray();
-                if (ts != null)
-                    for (int j = 0; j < p.CopiesY; j++)
-                        foreach (var t in ts)
+                var box = p.Pattern.GetBoundingBox(true);
+                var length = curve.GetLength();
+                var pitch = length / p.CopiesX;
+                // The curve's parameters at 256 even steps of its length, the last at its end.
+                var steps = curve.DivideByCount(256, true).Concat(new[] { curve.Domain.T1 }).Take(257).ToArray();
+                // Each copy fills its share of the curve less the gap between copies, and its share of the band's
+                // height less the gap between rows; it stands out of the band by the thickness (the pattern's own when 0).
+                var width = pitch - p.DistanceBetweenObjectsX;
+                var thick = p.Thickness < double.Epsilon ? p.ThicknessOriginal : p.Thickness;
+                double top = 0, bottom = p.Height;
+                var rowHeight = (bottom - top - (p.CopiesY - 1) * p.DistanceBetweenObjectsY) / p.CopiesY;
+                for (int j = 0; j < p.CopiesY; j++)
+                    for (int i = 0; i < p.CopiesX; i++)
+                    {
+                        var middle = pitch * i;
+                        var rowTop = top + j * (rowHeight + p.DistanceBetweenObjectsY);
+                        var copy = p.Pattern.DuplicateBrep();
+                        // The pattern's x runs along the curve, its y down the band (its top first), its z out of the band.
+                        // Interpolated, each point follows the curve; else the copy lies straight on the curve's tangent
+                        // at its place.
+                        new PlaceMorph(q =>
                         {
-                            Plane frame;
-                            if (!p.MainCurve.PerpendicularFrameAt(t, out frame)) continue;
-                            var copy = p.Pattern.DuplicateBrep();
-                            var moved = frame;
-                            // Each row in the middle of its share of the band (one row on the band's middle).
-                            moved.Origin = frame.Origin + plane.ZAxis * (-stepY * (j + 0.5));
-                            copy.Transform(Transform.PlaneToPlane(Plane.WorldXY, moved));
-                            Parts.Add(copy);
-                        }
+                            var along = ((q.X - box.Min.X) / (box.Max.X - box.Min.X) - 0.5) * width;
+                            var depth = rowTop + (box.Max.Y - q.Y) / (box.Max.Y - box.Min.Y) * rowHeight;
+                            var outward = (q.Z - box.Min.Z) / (box.Max.Z - box.Min.Z) * thick;
+                            var t = At(curve, steps, length, p.InterpolateX ? middle + along : middle);
+                            var tangent = curve.TangentAt(t);
+                            var normal = Vector3d.CrossProduct(tangent, plane.ZAxis);
+                            normal.Unitize();
+                            var point = curve.PointAt(t) + normal * outward - plane.ZAxis * depth;
+                            return p.InterpolateX ? point : point + tangent * along;
+                        }).Morph(copy);
+                        Parts.Add(copy);
+                    }
             }
             // The basket hangs ZDistance below the girdle (the main curve).
             foreach (var part in Parts) part.Translate(plane.ZAxis * -p.ZDistance);
@@ -75,6 +95,22 @@ namespace EvroTra.Geometry.Basket
                 GeometryResult = mesh;
             }
             return true;
+        }
+
+        /// <summary>The curve's parameter at a length from its start (round a closed curve, within an open one), between its steps.</summary>
+        static double At(Curve curve, double[] steps, double length, double s)
+        {
+            var k = (curve.IsClosed ? ((s % length) + length) % length : Math.Max(0, Math.Min(length, s))) / length * (steps.Length - 1);
+            var n = Math.Min((int)k, steps.Length - 2);
+            return steps[n] + (steps[n + 1] - steps[n]) * (k - n);
+        }
+
+        /// <summary>Moves each point of a pattern copy to its place on the band.</summary>
+        class PlaceMorph : Rhino.Geometry.SpaceMorph
+        {
+            readonly Func<Point3d, Point3d> place;
+            public PlaceMorph(Func<Point3d, Point3d> place) { this.place = place; }
+            public override Point3d MorphPoint(Point3d point) => place(point);
         }
     }
 }
