@@ -210,8 +210,9 @@ namespace Tests.RhinoGold
                         boxes = new[] { ringObject.Geometry.GetBoundingBox(true), basketObject.Geometry.GetBoundingBox(true) };
                     }));
             Assert.All(parameters, p => Assert.Equal("Pattern", p.GeometryPatternName));
-            // the band: the ring size's circle (7.65 mm), 6 mm wide, the 2 x 2 x 1 mm pattern standing 1 mm out of it
-            Assert.Equal(new[] { 8.65, -3, 3 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
+            // the band: the ring size's circle (7.65 mm), 6 mm wide, the 1 mm thick pattern standing 1 mm out of it and 0.5 more at
+            // the band's middle (the panel's bulge)
+            Assert.Equal(new[] { 9.15, -3, 3 }, new[] { boxes[0].Max.Z, boxes[0].Min.Y, boxes[0].Max.Y }.Select(v => Math.Round(v, 2)));
             // the basket: the 4 mm gem's girdle, 1 mm down, the pattern 1 mm out filling the band
             Assert.Equal(new[] { -3.0, -3, -1, 3, 3, 0 }, new[] { boxes[1].Min.X, boxes[1].Min.Y, boxes[1].Min.Z, boxes[1].Max.X, boxes[1].Max.Y, boxes[1].Max.Z }.Select(v => Math.Round(v, 2)));
         }
@@ -243,8 +244,9 @@ namespace Tests.RhinoGold
         }
 
         /// <summary>A 4 mm gem (its girdle 2 round), the basket 4 x 2 copies, 2 high, the copies 0.5 apart and the rows 0.2, interpolated,
-        /// 0.5 thick: each copy fills its share of the curve less the gap (37.8 degrees either side of its place) bent along it, and
-        /// its share of the band less the gap between rows (0.9 high), standing 0.5 out.</summary>
+        /// 0.5 thick, smoothed by 0.5 (its curve 2.5 round), 0.1 free at the top and 0.2 at the bottom, bulging 0.3: each copy fills
+        /// its share of the curve less the gap (39.3 degrees either side of its place) bent along it, and its share of the band
+        /// between the offsets less the gap between rows (0.75 high), standing 0.5 out and bulging out to the band's middle.</summary>
         [Fact]
         public void Basket_sizes_its_copies_to_its_band_with_their_gaps_thickness_and_offsets()
         {
@@ -260,13 +262,20 @@ namespace Tests.RhinoGold
                         PanelInput.Field<NumericUpDown>(c, "distanceInVNumeric").Value = 0.2m;
                         PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "interpolateSwitch").Value = true;
                         PanelInput.Field<NumericUpDown>(c, "scaleInput").Value = 0.5m;
+                        PanelInput.Field<NumericUpDown>(c, "gapInput").Value = 0.5m;
+                        PanelInput.Field<NumericUpDown>(c, "spacingInput").Value = 0.1m;
+                        PanelInput.Field<NumericUpDown>(c, "bottomOffsetBox").Value = 0.2m;
+                        PanelInput.Field<NumericUpDown>(c, "bulgeInput").Value = 0.3m;
                     }), basket.Accept, Until<BasketObject>(),
                     new Action(() => parts = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts.Select(b => b.GetBoundingBox(true)).ToArray()));
             Assert.Equal(1 + 4 * 2, parts.Length);
-            // the first copy of the top row, on the girdle's start (+x): 2 to 2.5 out, 2.5 sin 37.8 either side, z 0 to -0.9
-            Assert.Equal(new[] { 1.58, -1.53, -0.9, 2.5, 1.53, 0 }, new[] { parts[1].Min.X, parts[1].Min.Y, parts[1].Min.Z, parts[1].Max.X, parts[1].Max.Y, parts[1].Max.Z }.Select(v => Math.Round(v, 2)));
-            // the first copy of the second row: 0.2 below the first, down to the band's foot
-            Assert.Equal(new[] { -2.0, -1.1 }, new[] { parts[5].Min.Z, parts[5].Max.Z }.Select(v => Math.Round(v, 2)));
+            // the band round the smoothed curve, 0.3 out at its middle
+            Assert.Equal(new[] { 2.8, -2.0 }, new[] { parts[0].Max.X, parts[0].Min.Z }.Select(v => Math.Round(v, 2)));
+            // the first copy of the top row, on the curve's start (+x): from the curve and its bulge 0.1 down at 39.3 degrees (2.557 cos 39.3)
+            // to 2.5 + 0.5 + the bulge 0.85 down (0.3 x 4 x 0.425 x 0.575) out, as far either side, z -0.1 to -0.85
+            Assert.Equal(new[] { 1.98, -2.07, -0.85, 3.29, 2.07, -0.1 }, new[] { parts[1].Min.X, parts[1].Min.Y, parts[1].Min.Z, parts[1].Max.X, parts[1].Max.Y, parts[1].Max.Z }.Select(v => Math.Round(v, 2)));
+            // the first copy of the second row: 0.2 below the first, down to 0.2 above the band's foot
+            Assert.Equal(new[] { -1.8, -1.05 }, new[] { parts[5].Min.Z, parts[5].Max.Z }.Select(v => Math.Round(v, 2)));
         }
 
         /// <summary>A patterned ring of 7 copies round, edited to 9: the editor shows 7; one ring of 9, shown.</summary>

@@ -32,10 +32,15 @@ namespace EvroTra.Geometry.Basket
             var curve = p.MainCurve;
             Plane plane;
             if (!curve.TryGetPlane(out plane)) plane = Plane.WorldXY;
+            // The main curve smoothed by its gap: offset that far out with smooth corners.
+            if (p.SmoothCurve != 0) curve = curve.Offset(plane, p.SmoothCurve, 0.01, CurveOffsetCornerStyle.Smooth)[0];
             var upper = curve.DuplicateCurve();
             var lower = curve.DuplicateCurve();
             lower.Translate(plane.ZAxis * -p.Height);
-            var band = Brep.CreateFromLoft(new[] { upper, lower }, Point3d.Unset, Point3d.Unset, LoftType.Normal, false);
+            // The band bulges out to its middle by the bulge.
+            var middle = p.Bulge != 0 ? curve.Offset(plane, p.Bulge, 0.01, CurveOffsetCornerStyle.Smooth)[0] : null;
+            middle?.Translate(plane.ZAxis * -p.Height / 2);
+            var band = Brep.CreateFromLoft(new[] { upper, middle, lower }.Where(c => c != null), Point3d.Unset, Point3d.Unset, LoftType.Normal, false);
             if (band != null) Parts.AddRange(band.Where(b => b != null));
 
             if (p.Pattern != null)
@@ -46,15 +51,16 @@ namespace EvroTra.Geometry.Basket
                 // The curve's parameters at 256 even steps of its length, the last at its end.
                 var steps = curve.DivideByCount(256, true).Concat(new[] { curve.Domain.T1 }).Take(257).ToArray();
                 // Each copy fills its share of the curve less the gap between copies, and its share of the band's
-                // height less the gap between rows; it stands out of the band by the thickness (the pattern's own when 0).
+                // height (between the top and bottom offsets) less the gap between rows; it stands out of the band by the
+                // thickness (the pattern's own when 0), and by the bulge at the band's middle (none at its sides).
                 var width = pitch - p.DistanceBetweenObjectsX;
                 var thick = p.Thickness < double.Epsilon ? p.ThicknessOriginal : p.Thickness;
-                double top = 0, bottom = p.Height;
+                double top = p.TopOffset, bottom = p.Height - p.BottomOffset;
                 var rowHeight = (bottom - top - (p.CopiesY - 1) * p.DistanceBetweenObjectsY) / p.CopiesY;
                 for (int j = 0; j < p.CopiesY; j++)
                     for (int i = 0; i < p.CopiesX; i++)
                     {
-                        var middle = pitch * i;
+                        var place = pitch * i;
                         var rowTop = top + j * (rowHeight + p.DistanceBetweenObjectsY);
                         var copy = p.Pattern.DuplicateBrep();
                         // The pattern's x runs along the curve, its y down the band (its top first), its z out of the band.
@@ -64,8 +70,8 @@ namespace EvroTra.Geometry.Basket
                         {
                             var along = ((q.X - box.Min.X) / (box.Max.X - box.Min.X) - 0.5) * width;
                             var depth = rowTop + (box.Max.Y - q.Y) / (box.Max.Y - box.Min.Y) * rowHeight;
-                            var outward = (q.Z - box.Min.Z) / (box.Max.Z - box.Min.Z) * thick;
-                            var t = At(curve, steps, length, p.InterpolateX ? middle + along : middle);
+                            var outward = (q.Z - box.Min.Z) / (box.Max.Z - box.Min.Z) * thick + p.Bulge * 4 * depth / p.Height * (1 - depth / p.Height);
+                            var t = At(curve, steps, length, p.InterpolateX ? place + along : place);
                             var tangent = curve.TangentAt(t);
                             var normal = Vector3d.CrossProduct(tangent, plane.ZAxis);
                             normal.Unitize();
