@@ -171,7 +171,8 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -3.0, 3 }, new[] { box.Min.Y, box.Max.Y }.Select(v => Math.Round(v, 2)));
         }
 
-        /// <summary>Diameter 18, height 5 (the band y -2.5 to 2.5), 9 x 1 copies: the row of patterns fills the band.</summary>
+        /// <summary>Diameter 18, height 5 (the band y -2.5 to 2.5), 9 x 1 copies: the row of patterns fills the band between its rims
+        /// (the panel's, 1 high).</summary>
         [Fact]
         public void Patterned_ring_sets_its_row_of_patterns_centred_on_the_band()
         {
@@ -184,8 +185,53 @@ namespace Tests.RhinoGold
                     PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 9;
                     PanelInput.Field<NumericUpDown>(c, "copiesYInput").Value = 1;
                 }), ring.Accept, Until<PatternedRingObject>(),
-                new Action(() => { foreach (var part in PanelInput.Field<EvroTra.Geometry.Basket.Basket>(ring.Control, "basket").Parts.Skip(1)) row.Union(part.GetBoundingBox(true)); }));
-            Assert.Equal(new[] { -2.5, 2.5 }, new[] { row.Min.Y, row.Max.Y }.Select(v => Math.Round(v, 2)));
+                new Action(() => { foreach (var part in PanelInput.Field<EvroTra.Geometry.Basket.Basket>(ring.Control, "basket").Parts.Skip(1).Take(9)) row.Union(part.GetBoundingBox(true)); }));
+            Assert.Equal(new[] { -1.5, 1.5 }, new[] { row.Min.Y, row.Max.Y }.Select(v => Math.Round(v, 2)));
+        }
+
+        /// <summary>Diameter 18 (its circle 9 round, the band y 3 to -3), 4 x 2 copies 0.5 and 0.2 apart, not interpolated, 0.5 thick, bulging
+        /// 0.3, the rims unlinked, the top one off and the bottom one 0.8 high, 0.2 overlapped, turned 90, 1.5 wide, of the circle profile:
+        /// the first copy lies straight on the ring's top, its share of the ring less 0.5 long, from the band's top to the rim's overlap.</summary>
+        [Fact]
+        public void Patterned_ring_sizes_its_copies_and_sweeps_its_rims_as_typed()
+        {
+            var ring = new ToolPanel<global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing>(() => new global::RhinoGold.Comandos.Jewellery.PatternedRing.UserControlPatternedRing());
+            BoundingBox[] parts = null;
+            double rimArea = 0;
+            RhinoGoldHost.InHost(ring.Open, ring.Input(c =>
+                {
+                    PanelInput.Diameter(c, 18);
+                    PanelInput.Field<NumericUpDown>(c, "copiesXInput").Value = 4;
+                    PanelInput.Field<NumericUpDown>(c, "distanceXInput").Value = 0.5m;
+                    PanelInput.Field<NumericUpDown>(c, "distanceYInput").Value = 0.2m;
+                    PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "interpolateSwitch").Value = false;
+                    PanelInput.Field<NumericUpDown>(c, "thicknessInput").Value = 0.5m;
+                    PanelInput.Field<NumericUpDown>(c, "bulgeInput").Value = 0.3m;
+                    // the lock's click (on the rails tab, not shown)
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(PanelInput.Field<Button>(c, "linkEdgesButton"), new object[] { EventArgs.Empty });
+                    PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "leftEdgeEnabled").Value = false;
+                    PanelInput.Field<NumericUpDown>(c, "rightHeightInput").Value = 0.8m;
+                    PanelInput.Field<NumericUpDown>(c, "rightOverlapInput").Value = 0.2m;
+                    PanelInput.Field<NumericUpDown>(c, "rightRotationInput").Value = 90;
+                    PanelInput.Field<NumericUpDown>(c, "rightWidthInput").Value = 1.5m;
+                    Profile(c, "bottomProfileSelector", "Circle");
+                }), ring.Accept, Until<PatternedRingObject>(),
+                new Action(() =>
+                {
+                    var built = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(ring.Control, "basket").Parts;
+                    parts = built.Select(b => b.GetBoundingBox(true)).ToArray();
+                    rimArea = built.Last().GetArea();
+                }));
+            Assert.Equal(1 + 4 * 2 + 1, parts.Length);
+            // the first copy: 9 sin 45 less 0.25 either side of the top, from the band's top 2.6 down ((6 - 0.8 + 0.2 - 0.2) / 2),
+            // 0.5 out and the bulge 2.6 down (0.3 x 4 x 0.433 x 0.567) more
+            Assert.Equal(new[] { -6.819, 0.4, 9, 6.819, 3, 9.795 }, new[] { parts[1].Min.X, parts[1].Min.Y, parts[1].Min.Z, parts[1].Max.X, parts[1].Max.Y, parts[1].Max.Z }.Select(v => Math.Round(v, 3)));
+            // the second row 0.2 below, down to the rim's overlap
+            Assert.Equal(new[] { -2.4, 0.2 }, new[] { parts[5].Min.Y, parts[5].Max.Y }.Select(v => Math.Round(v, 3)));
+            // the bottom rim: its 1.5 x 0.8 section turned upright, 0.35 to 1.15 out, about its middle 0.4 above the band's foot
+            Assert.Equal(new[] { 10.15, -3.35, -1.85 }, new[] { parts[9].Max.Z, parts[9].Min.Y, parts[9].Max.Y }.Select(v => Math.Round(v, 2)));
+            // its circle profile: an elliptic tube, about 3.7 round x 2 pi 9.75 (a rectangular one would be 4.6 x 2 pi 9.75, 282)
+            Assert.InRange(rimArea, 215, 230);
         }
 
         [Fact]
@@ -243,15 +289,25 @@ namespace Tests.RhinoGold
             Assert.Equal(-0.5, Math.Round(whole.Max.Z, 2));
         }
 
+        /// <summary>Picks the installed base curve of that name in a profile selector: the selector takes it and tells its tool.</summary>
+        static void Profile(Control panel, string selector, string name)
+        {
+            var picker = PanelInput.Field<global::RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry>(panel, selector);
+            picker.BaseCurve = EvroTra.Kernel.LibraryBaseCurves.FindByName(name);
+            PanelInput.Field<EventHandler<global::RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>>(picker, "SelectedGeometry").Invoke(picker, null);
+        }
+
         /// <summary>A 4 mm gem (its girdle 2 round), the basket 4 x 2 copies, 2 high, the copies 0.5 apart and the rows 0.2, interpolated,
-        /// 0.5 thick, smoothed by 0.5 (its curve 2.5 round), 0.1 free at the top and 0.2 at the bottom, bulging 0.3: each copy fills
-        /// its share of the curve less the gap (39.3 degrees either side of its place) bent along it, and its share of the band
-        /// between the offsets less the gap between rows (0.75 high), standing 0.5 out and bulging out to the band's middle.</summary>
+        /// 0.5 thick, smoothed by 0.5 (its curve 2.5 round), 0.1 free at the top and 0.2 at the bottom, bulging 0.3, both rims on (the
+        /// top one of the circle profile): each copy fills its share of the curve less the gap (39.3 degrees either side of its place)
+        /// bent along it, and its share of the band between the rims and offsets less the gap between rows, standing 0.5 out and
+        /// bulging out to the band's middle; each rim is swept round the band at its side, sized, turned and moved as typed.</summary>
         [Fact]
-        public void Basket_sizes_its_copies_to_its_band_with_their_gaps_thickness_and_offsets()
+        public void Basket_sizes_its_copies_to_its_band_between_its_rims()
         {
             var basket = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Basket.BasketUserControl());
             BoundingBox[] parts = null;
+            double rimArea = 0;
             using (new DialogAnswers("OK", "OK", "OK"))
                 RhinoGoldHost.InHost(RoundGem, basket.Open, basket.Input(c =>
                     {
@@ -266,16 +322,45 @@ namespace Tests.RhinoGold
                         PanelInput.Field<NumericUpDown>(c, "spacingInput").Value = 0.1m;
                         PanelInput.Field<NumericUpDown>(c, "bottomOffsetBox").Value = 0.2m;
                         PanelInput.Field<NumericUpDown>(c, "bulgeInput").Value = 0.3m;
+                        PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "edgeTopSwitch").Value = true;
+                        PanelInput.Field<NumericUpDown>(c, "edgeTopHeightBox").Value = 0.4m;
+                        PanelInput.Field<NumericUpDown>(c, "edgeTopOverlapBox").Value = 0.1m;
+                        PanelInput.Field<NumericUpDown>(c, "edgeTopRotationBox").Value = 90;
+                        PanelInput.Field<NumericUpDown>(c, "edgeTopWidthInBox").Value = 0.2m;
+                        PanelInput.Field<NumericUpDown>(c, "edgeTopWidthOutBox").Value = 0.3m;
+                        PanelInput.Field<NumericUpDown>(c, "edgeTopOffsetCurveBox").Value = 0.05m;
+                        PanelInput.Field<NumericUpDown>(c, "edgeTopOffsetProfileBox").Value = 0.1m;
+                        Profile(c, "edgeTopProfileSelector", "Circle");
+                        PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "bottomSwitch").Value = true;
+                        PanelInput.Field<NumericUpDown>(c, "bottomHeightInput").Value = 0.3m;
+                        PanelInput.Field<NumericUpDown>(c, "bottomOverlapInput").Value = 0.05m;
+                        PanelInput.Field<NumericUpDown>(c, "bottomRotationInput").Value = 90;
+                        PanelInput.Field<NumericUpDown>(c, "bottomWidthInInput").Value = 0.1m;
+                        PanelInput.Field<NumericUpDown>(c, "bottomWidthOutInput").Value = 0.2m;
+                        PanelInput.Field<NumericUpDown>(c, "bottomCurveInput").Value = 0.1m;
+                        PanelInput.Field<NumericUpDown>(c, "bottomProfileInput").Value = -0.1m;
                     }), basket.Accept, Until<BasketObject>(),
-                    new Action(() => parts = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts.Select(b => b.GetBoundingBox(true)).ToArray()));
-            Assert.Equal(1 + 4 * 2, parts.Length);
+                    new Action(() =>
+                    {
+                        var built = PanelInput.Field<EvroTra.Geometry.Basket.Basket>(basket.Control, "basket").Parts;
+                        parts = built.Select(b => b.GetBoundingBox(true)).ToArray();
+                        rimArea = built[9].GetArea();
+                    }));
+            Assert.Equal(1 + 4 * 2 + 2, parts.Length);
             // the band round the smoothed curve, 0.3 out at its middle
             Assert.Equal(new[] { 2.8, -2.0 }, new[] { parts[0].Max.X, parts[0].Min.Z }.Select(v => Math.Round(v, 2)));
-            // the first copy of the top row, on the curve's start (+x): from the curve and its bulge 0.1 down at 39.3 degrees (2.557 cos 39.3)
-            // to 2.5 + 0.5 + the bulge 0.85 down (0.3 x 4 x 0.425 x 0.575) out, as far either side, z -0.1 to -0.85
-            Assert.Equal(new[] { 1.98, -2.07, -0.85, 3.29, 2.07, -0.1 }, new[] { parts[1].Min.X, parts[1].Min.Y, parts[1].Min.Z, parts[1].Max.X, parts[1].Max.Y, parts[1].Max.Z }.Select(v => Math.Round(v, 2)));
-            // the first copy of the second row: 0.2 below the first, down to 0.2 above the band's foot
-            Assert.Equal(new[] { -1.8, -1.05 }, new[] { parts[5].Min.Z, parts[5].Max.Z }.Select(v => Math.Round(v, 2)));
+            // the first copy of the top row, on the curve's start (+x): from the curve and its bulge 0.4 down at 39.3 degrees
+            // (2.692 cos 39.3) to 2.5 + 0.5 + the bulge 0.875 down (0.3 x 4 x 0.4375 x 0.5625) out, as far either side, z from
+            // 0.1 under the top rim's 0.4 less its 0.1 overlap, 0.475 high (the band between the rims and offsets, less 0.2, halved)
+            Assert.Equal(new[] { 2.087, -2.072, -0.875, 3.288, 2.072, -0.4 }, new[] { parts[1].Min.X, parts[1].Min.Y, parts[1].Min.Z, parts[1].Max.X, parts[1].Max.Y, parts[1].Max.Z }.Select(v => Math.Round(v, 3)));
+            // the first copy of the second row: 0.2 below the first, down to 0.2 above the bottom rim's 0.3 less its 0.05 overlap
+            Assert.Equal(new[] { -1.55, -1.075 }, new[] { parts[5].Min.Z, parts[5].Max.Z }.Select(v => Math.Round(v, 3)));
+            // the top rim: its 1.0 x 0.4 section (0.2 in, 0.3 + 0.5 out) turned upright, 0.1 further out, 0.05 above the band's top
+            Assert.Equal(new[] { 3.1, -0.65, 0.35 }, new[] { parts[9].Max.X, parts[9].Min.Z, parts[9].Max.Z }.Select(v => Math.Round(v, 2)));
+            // its circle profile: an elliptic tube, about 2.3 round x 2 pi 2.9 (a rectangular one would be 2.8 x 2 pi 2.9, 51)
+            Assert.InRange(rimArea, 40, 43);
+            // the bottom rim: its 0.8 x 0.3 section (0.1 in, 0.2 + 0.5 out) turned upright, 0.1 back in, 0.1 below the band's foot
+            Assert.Equal(new[] { 2.85, -2.35, -1.55 }, new[] { parts[10].Max.X, parts[10].Min.Z, parts[10].Max.Z }.Select(v => Math.Round(v, 2)));
         }
 
         /// <summary>A patterned ring of 7 copies round, edited to 9: the editor shows 7; one ring of 9, shown.</summary>

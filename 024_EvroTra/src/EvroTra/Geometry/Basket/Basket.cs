@@ -8,7 +8,7 @@ namespace EvroTra.Geometry.Basket
     /// <summary>
     /// Builds a basket: the band between the main curve and its copy one Height away (the curve plane's
     /// normal), and the pattern solid set CopiesX times along the curve and CopiesY times across the band, each copy
-    /// sized to its share of the band.
+    /// sized to its share of the band, and the rims swept along the band's top and bottom.
     /// </summary>
     public class Basket
     {
@@ -43,6 +43,11 @@ namespace EvroTra.Geometry.Basket
             var band = Brep.CreateFromLoft(new[] { upper, middle, lower }.Where(c => c != null), Point3d.Unset, Point3d.Unset, LoftType.Normal, false);
             if (band != null) Parts.AddRange(band.Where(b => b != null));
 
+            var thick = p.Thickness < double.Epsilon ? p.ThicknessOriginal : p.Thickness;
+            // A rim switched on takes its height at its side of the band, the rows overlapping it by its overlap.
+            double top = p.TopOffset, bottom = p.Height - p.BottomOffset;
+            if (p.EdgeTop.Enabled) top += p.EdgeTop.Height - p.EdgeTop.Overlap;
+            if (p.EdgeBottom.Enabled) bottom -= p.EdgeBottom.Height - p.EdgeBottom.Overlap;
             if (p.Pattern != null)
             {
                 var box = p.Pattern.GetBoundingBox(true);
@@ -51,11 +56,9 @@ namespace EvroTra.Geometry.Basket
                 // The curve's parameters at 256 even steps of its length, the last at its end.
                 var steps = curve.DivideByCount(256, true).Concat(new[] { curve.Domain.T1 }).Take(257).ToArray();
                 // Each copy fills its share of the curve less the gap between copies, and its share of the band's
-                // height (between the top and bottom offsets) less the gap between rows; it stands out of the band by the
+                // height (between the rims and the top and bottom offsets) less the gap between rows; it stands out of the band by the
                 // thickness (the pattern's own when 0), and by the bulge at the band's middle (none at its sides).
                 var width = pitch - p.DistanceBetweenObjectsX;
-                var thick = p.Thickness < double.Epsilon ? p.ThicknessOriginal : p.Thickness;
-                double top = p.TopOffset, bottom = p.Height - p.BottomOffset;
                 var rowHeight = (bottom - top - (p.CopiesY - 1) * p.DistanceBetweenObjectsY) / p.CopiesY;
                 for (int j = 0; j < p.CopiesY; j++)
                     for (int i = 0; i < p.CopiesX; i++)
@@ -80,6 +83,26 @@ namespace EvroTra.Geometry.Basket
                         }).Morph(copy);
                         Parts.Add(copy);
                     }
+            }
+            // Each rim switched on: its profile (a rectangle without one) sized WidthIn inside the curve to the thickness and WidthOut
+            // outside it across and Height high, turned by its rotation and moved OffsetProfile across, swept along the curve at its
+            // side of the band, OffsetCurve further off the band.
+            for (int side = 0; side < 2; side++)
+            {
+                var edge = side == 0 ? p.EdgeTop : p.EdgeBottom;
+                if (!edge.Enabled) continue;
+                var section = edge.Profile?.Curve != null ? edge.Profile.GetCentredHorizontalCurve(true)
+                    : new Rectangle3d(Plane.WorldXY, new Interval(-0.5, 0.5), new Interval(-0.5, 0.5)).ToNurbsCurve();
+                var size = section.GetBoundingBox(true).Diagonal;
+                section.Transform(Transform.Scale(Plane.WorldXY, (edge.WidthIn + edge.WidthOut + thick) / size.X, edge.Height / size.Y, 1));
+                section.Rotate(Rhino.RhinoMath.ToRadians(edge.Rotation), Vector3d.ZAxis, Point3d.Origin);
+                var rail = curve.DuplicateCurve();
+                rail.Translate(plane.ZAxis * -(side == 0 ? edge.Height / 2 - edge.OffsetCurve : p.Height - edge.Height / 2 + edge.OffsetCurve));
+                var normal = Vector3d.CrossProduct(rail.TangentAtStart, plane.ZAxis);
+                normal.Unitize();
+                var across = (thick + edge.WidthOut - edge.WidthIn) / 2 + edge.OffsetProfile;
+                section.Transform(Transform.PlaneToPlane(Plane.WorldXY, new Plane(rail.PointAtStart + normal * across, normal, plane.ZAxis)));
+                Parts.AddRange(Brep.CreateFromSweep(rail, section, rail.IsClosed, 0.01));
             }
             // The basket hangs ZDistance below the girdle (the main curve).
             foreach (var part in Parts) part.Translate(plane.ZAxis * -p.ZDistance);
