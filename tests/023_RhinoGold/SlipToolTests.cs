@@ -349,6 +349,22 @@ namespace Tests.RhinoGold
                 }), "6,4,0.5", tool.Accept, new Action(() => band = Added<DynamicProfileObject>().Single().Geometry.GetBoundingBox(true)));
             Assert.Equal(1.0, band.Max.Z, 2);
         }
+        /// <summary>On a circle of radius 8, a thickness of 0.3 typed and a profile added at a point typed on the band's top a quarter
+        /// turn along it: the band's section there (in the plane x = 0) is a wall 0.3 thick, its inside 0.2 from the rail (the
+        /// profile 1 high less twice 0.3, halved), where a solid one is no nearer than its outline, 0.5.</summary>
+        [Fact]
+        public void Dynamic_profile_walls_a_profile_by_its_thickness()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile>(() => new global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile());
+            double nearest = 0;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new Circle(8).ToNurbsCurve()))), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "numericPositionX").Value = 0.3m;
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "buttonAddProfile").PerformClick();
+                }), "0,8,0.5", tool.Accept, new Action(() => nearest = ((Brep)Added<DynamicProfileObject>().Single().Geometry).DuplicateVertices()
+                    .Where(v => Math.Abs(v.X) < 1e-6 && v.Y > 0).Min(v => v.DistanceTo(new Point3d(0, 8, 0)))));
+            Assert.InRange(nearest, 0.15, 0.25);
+        }
         /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, gem objects, in the document).</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_along_the_selected_curve()

@@ -8,7 +8,8 @@ namespace EvroTra.Objects.DynamicProfile
 {
     /// <summary>
     /// A profile placed on the rail of a dynamic profile: its parameters, the plane it sits on (perpendicular to
-    /// the rail at T, or as its orientation says) and the profile curve fitted to its size on that plane.
+    /// the rail at T, or as its orientation says) and the profile curve fitted to its size on that plane, a wall of its
+    /// thickness.
     /// </summary>
     public class Profile
     {
@@ -64,7 +65,8 @@ namespace EvroTra.Objects.DynamicProfile
 
         Curve Rail => RhinoDoc.ActiveDoc?.Objects.Find(RailId)?.Geometry as Curve;
 
-        /// <summary>Places the profile curve on the rail at T, fitted to the width and height and moved and turned on its plane.</summary>
+        /// <summary>Places the profile curve on the rail at T, fitted to the width and height, walled by the thickness, and moved and
+        /// turned on its plane.</summary>
         public void UpdateGeometry()
         {
             CurveProfile = null;
@@ -93,6 +95,15 @@ namespace EvroTra.Objects.DynamicProfile
             double sx = box.Max.X - box.Min.X, sy = box.Max.Y - box.Min.Y;
             template.Transform(Transform.Translation(-(Vector3d)box.Center));
             template.Transform(Transform.Scale(Plane.WorldXY, sx > 0 ? p.Witdh / sx : 1, sy > 0 ? p.Height / sy : 1, 1));
+            // A thickness under half the profile's size makes it a wall that thick: its outline and the outline drawn that much
+            // inside it, joined into one section (a closed outline through a slit, an open one at its ends).
+            if (p.Thickness > 0 && 2 * p.Thickness < Math.Min(p.Witdh, p.Height))
+            {
+                var outer = template.DivideByCount(64, true).Select(template.PointAt).ToList();
+                if (template.IsClosed) outer.Add(outer[0]);
+                var inner = outer.Select(q => new Point3d(q.X * (p.Witdh - 2 * p.Thickness) / p.Witdh, q.Y * (p.Height - 2 * p.Thickness) / p.Height, 0));
+                template = new PolylineCurve(outer.Concat(inner.Reverse()).Concat(new[] { outer[0] }));
+            }
             template.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
             CurveProfile = template;
         }
