@@ -223,7 +223,8 @@ namespace Tests.RhinoGold
                     rimArea = built.Last().GetArea();
                 }));
             Assert.Equal(1 + 4 * 2 + 1, parts.Length);
-            // the first copy: 9 sin 45 less 0.25 either side of the top, from the band's top 2.6 down ((6 - 0.8 + 0.2 - 0.2) / 2),
+            // the first copy: straight on the ring's top, a quarter of its 56.55 less 0.5 long, from the band's top 2.6 down
+            // ((6 - 0.8 + 0.2 - 0.2) / 2),
             // 0.5 out and the bulge 2.6 down (0.3 x 4 x 0.433 x 0.567) more
             Assert.Equal(new[] { -6.819, 0.4, 9, 6.819, 3, 9.795 }, new[] { parts[1].Min.X, parts[1].Min.Y, parts[1].Min.Z, parts[1].Max.X, parts[1].Max.Y, parts[1].Max.Z }.Select(v => Math.Round(v, 3)));
             // the second row 0.2 below, down to the rim's overlap

@@ -55,9 +55,9 @@ namespace EvroTra.Geometry.Basket
                 var pitch = length / p.CopiesX;
                 // The curve's parameters at 256 even steps of its length, the last at its end.
                 var steps = curve.DivideByCount(256, true).Concat(new[] { curve.Domain.T1 }).Take(257).ToArray();
-                // Each copy fills its share of the curve less the gap between copies, and its share of the band's
-                // height (between the rims and the top and bottom offsets) less the gap between rows; it stands out of the band by the
-                // thickness (the pattern's own when 0), and by the bulge at the band's middle (none at its sides).
+                // Each copy fills its share of the curve less the gap between copies, and its share of the band's height
+                // (between the rims and the top and bottom offsets) less the gap between rows; it stands out of the band by
+                // the thickness (the pattern's own when 0), and by the bulge at the band's middle (none at its sides).
                 var width = pitch - p.DistanceBetweenObjectsX;
                 var rowHeight = (bottom - top - (p.CopiesY - 1) * p.DistanceBetweenObjectsY) / p.CopiesY;
                 for (int j = 0; j < p.CopiesY; j++)
