@@ -93,6 +93,11 @@ namespace Tests.RhinoGold
             Assert.Equal("Love", Assert.IsType<global::EvroTra.Objects.TextRingObject>(ring).Parameters.Word);
             var box = Box(ring);
             Assert.True(box.Min.X < -8 && box.Max.X > 8 && box.Min.Y < -8 && box.Max.Y > 8, box.ToString());
+            // Under the word's middle (the ring's top, +Y) the band's outer radius is below the letters' face (depth 1).
+            var text = (global::EvroTra.Objects.TextRingObject)ring;
+            double band = text.BrepGeometry.DuplicateVertices().Where(v => v.Y > 0 && Math.Abs(v.X) < 1e-6).Max(v => v.Y);
+            double face = text.Parameters.RingRadius + text.Parameters.Comfort + text.Parameters.Height;
+            Assert.True(band < face, band + " " + face);
         }
 
         /// <summary>"II" in DejaVu Serif bold italic, 6 high, 2.5 deep, 3 apart, over 180 degrees: the letters' outer faces,

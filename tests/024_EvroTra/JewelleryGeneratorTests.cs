@@ -51,7 +51,7 @@ namespace Tests.EvroTraJewellery
             Assert.Null(RingWizard.CreateRing(new RingWizardParameters(Plane.WorldXY, 8, 0.5, null)));
         }
 
-        /// <summary>The text ring's band: the lateral profile stands at the sides (X), the bottom one at top and bottom (Y).</summary>
+        /// <summary>The text ring's band: the lateral profile stands at the sides (X) and the top (+Y, under the word), the bottom one at the bottom (-Y).</summary>
         [Fact]
         public void Text_ring_places_lateral_and_bottom_profiles()
         {
@@ -63,7 +63,7 @@ namespace Tests.EvroTraJewellery
             var ring = new ProngObjectPlaceholder { Parameters = parameters };
             Assert.Equal(RebuildResult.Success, ring.UpdatePreview());
             BoundingBox box = ring.PreviewBrep.GetBoundingBox(true);
-            Near(9, box.Max.X); Near(-9, box.Min.X); Near(11, box.Max.Y); Near(-11, box.Min.Y);
+            Near(9, box.Max.X); Near(-9, box.Min.X); Near(9, box.Max.Y); Near(-11, box.Min.Y);
             ring.Parameters.RingRadius = 0;
             Assert.Equal(RebuildResult.Failed, ring.UpdatePreview());
             Assert.Null(ring.PreviewBrep);

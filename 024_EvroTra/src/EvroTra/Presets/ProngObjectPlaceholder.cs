@@ -11,8 +11,8 @@ namespace EvroTra.Presets
 {
     /// <summary>
     /// The model of a text ring: its band, built round the finger circle (radius plus comfort) on world XY from the lateral
-    /// profile (at the sides) and the bottom profile (at the bottom), joined with the word's letters on its top, is the
-    /// preview the panel shows and commits.
+    /// profile (at the sides and on its top, under the word: the panel keeps it lower than the letters' depth) and the
+    /// bottom profile (at the bottom), joined with the word's letters on its top, is the preview the panel shows and commits.
     /// </summary>
     public class ProngObjectPlaceholder
     {
@@ -28,13 +28,11 @@ namespace EvroTra.Presets
             if (Parameters.ProfileLateral != null)
             {
                 profiles[0] = Parameters.ProfileLateral;
+                profiles[9] = Parameters.ProfileLateral;
                 profiles[18] = Parameters.ProfileLateral;
             }
             if (Parameters.ProfileBottom != null)
-            {
-                profiles[9] = Parameters.ProfileBottom;
                 profiles[27] = Parameters.ProfileBottom;
-            }
             PreviewBrep = RingWizard.CreateRing(new RingWizardParameters(Plane.WorldXY, Parameters.RingRadius, Parameters.Comfort, profiles));
             var letters = CreateLetters();
             if (PreviewBrep != null && letters.Count > 0)
