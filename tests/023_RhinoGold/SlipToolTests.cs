@@ -263,7 +263,7 @@ namespace Tests.RhinoGold
         }
 
         /// <summary>A 3.5 mm round gem's mesh (its table moved 0.03 mm along X for each mm above the girdle plane when
-        /// sheared) previewed and accepted with one tolerance typed: a table share of 0.9, or a table 1 degree off the middle,
+        /// sheared) previewed and accepted with one tolerance typed in its box: a table share of 0.9, or a table 1 degree off the middle,
         /// or a girdle of the facets within 1 degree of square (the sheared girdle leans 1.7) give no gem; an outline whose turns
         /// under 60 degrees, or whose edges under 5 mean edges, are dropped gives a gem smaller than the 3.5 mm one.</summary>
         [Theory]
@@ -285,7 +285,7 @@ namespace Tests.RhinoGold
                     Doc.Objects.Select(Doc.Objects.AddMesh(mesh));
                 }), tool.Open, tool.Input(c =>
                 {
-                    PanelInput.Field<global::RhinoGold.Comandos.Gems.GemRecognition.SliderNumeric>(c, tolerance).Value = value;
+                    PanelInput.Field<global::RhinoGold.Comandos.Gems.GemRecognition.SliderNumeric>(c, tolerance).Controls.OfType<System.Windows.Forms.NumericUpDown>().Single().Value = (decimal)value;
                     PanelInput.Field<System.Windows.Forms.Button>(c, "_btnPreview").PerformClick();
                     PanelInput.Until(() => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker").IsBusy);
                 }), tool.Accept, new Action(() => gems = Added<GemObject>()));
@@ -317,15 +317,15 @@ namespace Tests.RhinoGold
             Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
             Assert.Equal(prongs.Length, edited);
         }
-        /// <summary>The prong editor on the studio's prongs (cap 0.2), its cap height typed 0.5 and its smooth cap checked: each prong rises
-        /// 0.5 over its table height, rounded to a single tip on its axis.</summary>
+        /// <summary>The prong editor on the studio's prongs of its start values (cap 0, under the editor's cap box's least 0.01), its cap
+        /// height typed 0.5 and its smooth cap checked: each prong rises 0.5 over its table height, rounded to a single tip on its axis.</summary>
         [Fact]
         public void Prong_editor_caps_the_prongs_with_the_typed_cap_height_rounded_to_a_tip()
         {
             var studio = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl>(() => new global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl());
             var editor = new ToolPanel<global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl>(() => new global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl());
             ProngObject[] edited = null;
-            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "_prongCapHeight").Value = 0.2m), studio.Accept, new Action(() =>
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Accept, new Action(() =>
             {
                 Doc.Objects.UnselectAll();
                 foreach (var prong in Added<ProngObject>()) Doc.Objects.Select(prong.Id);

@@ -1,4 +1,4 @@
-// Stand-in for DevComponents.Editors.DoubleInput (DotNetBar control suite): a numeric box for doubles.
+// Stand-in for DevComponents.Editors.DoubleInput (DotNetBar control suite): a numeric box for doubles; a value set by code is kept within MinValue and MaxValue.
 using System;
 using System.Windows.Forms;
 
@@ -17,7 +17,7 @@ namespace DevComponents.Editors
         public new double Value
         {
             get { return (double)base.Value; }
-            set { base.Value = (decimal)value; }
+            set { base.Value = Math.Max(base.Minimum, Math.Min(base.Maximum, (decimal)value)); }
         }
 
         public new double MinValue

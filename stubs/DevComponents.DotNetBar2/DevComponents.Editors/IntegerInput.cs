@@ -1,4 +1,4 @@
-// Stand-in for DevComponents.Editors.IntegerInput (DotNetBar control suite): a numeric box for whole numbers.
+// Stand-in for DevComponents.Editors.IntegerInput (DotNetBar control suite): a numeric box for whole numbers; a value set by code is kept within MinValue and MaxValue.
 using System;
 using System.Windows.Forms;
 
@@ -16,7 +16,7 @@ namespace DevComponents.Editors
         public new int Value
         {
             get { return (int)base.Value; }
-            set { base.Value = value; }
+            set { base.Value = Math.Max(base.Minimum, Math.Min(base.Maximum, value)); }
         }
 
         public int MinValue

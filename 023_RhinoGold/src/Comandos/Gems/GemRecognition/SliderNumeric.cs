@@ -22,7 +22,8 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
             Controls.Add(number);
             Controls.Add(symbol);
             slider.ValueChanged += (s, e) => { if (!updating) Value = Minimun + (Maximum - Minimun) * slider.Value / slider.Maximum; };
-            number.ValueChanged += (s, e) => { if (!updating) Value = (double)number.Value; };
+            // A typed number is already in the box when Value compares with it, so its change is raised here.
+            number.ValueChanged += (s, e) => { if (!updating) { Value = (double)number.Value; OnChange?.Invoke(this, EventArgs.Empty); } };
         }
 
         public double Minimun
