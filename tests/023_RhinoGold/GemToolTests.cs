@@ -235,6 +235,28 @@ namespace Tests.RhinoGold
                 new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
             var expected = new[] { 1.05, 3.0125 }.SelectMany(x => new[] { new Point3d(x, 3, 0), new Point3d(x, -3, 0), new Point3d(-x, 3, 0), new Point3d(-x, -3, 0) });
             Assert.Equal(expected.OrderBy(p => p.X).ThenBy(p => p.Y), pave.Nodes.Select(p => new Point3d(Math.Round(p.X, 6), Math.Round(p.Y, 6), Math.Round(p.Z, 6))).OrderBy(p => p.X).ThenBy(p => p.Y));
+            // A 14 by 10 plate filled by its default rows from two picks off their lattice, mirrored in Y: collapsed 60 steps, no
+            // two gems come closer than the gap rim to rim, and each gem mirrored as laid (collapse 0) keeps its mirror.
+            Func<int, PaveObject> filled = collapse =>
+            {
+                RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-7, -5, 0), new Point3d(7, -5, 0), new Point3d(7, 5, 0), new Point3d(-7, 5, 0), 0.001))),
+                    tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "geometrySelector"))), "sel",
+                    tool.Input(c =>
+                    {
+                        PanelInput.Field<DevComponents.Editors.IntegerInput>(c, "collapseStepInput").Value = collapse;
+                        PanelInput.Field<Button>(c, "deleteButton").PerformClick();
+                        PanelInput.Field<Button>(c, "pickPointButton").PerformClick();
+                    }), "0.37,0.21,0", "2.9,1.3,0", "", tool.Input(c => PanelInput.Field<Button>(c, "previewButton").PerformClick()), tool.Accept,
+                    new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
+                return pave;
+            };
+            Func<PaveObject, int, bool> mirrored = (f, i) => f.Nodes.Any(q => q.DistanceTo(new Point3d(-f.Nodes[i].X, f.Nodes[i].Y, f.Nodes[i].Z)) < 1e-6);
+            var laid = filled(0);
+            pave = filled(60);
+            Assert.All(Enumerable.Range(0, pave.Nodes.Count).SelectMany(i => Enumerable.Range(0, i).Select(j => pave.Nodes[i].DistanceTo(pave.Nodes[j]) - pave.Radius[i] - pave.Radius[j])),
+                gap => Assert.True(gap >= pave.Gap - 1e-9, gap.ToString()));
+            Assert.Equal(laid.Nodes.Count, pave.Nodes.Count);
+            Assert.All(Enumerable.Range(0, laid.Nodes.Count).Where(i => mirrored(laid, i)), i => Assert.True(mirrored(pave, i), pave.Nodes[i].ToString()));
         }
 
         [Fact]

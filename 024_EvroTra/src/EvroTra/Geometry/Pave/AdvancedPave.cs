@@ -245,10 +245,17 @@ namespace EvroTra.Geometry.Pave
 
         /// <summary>
         /// CollapseStep steps closing the pave: in each, every free gem moves a quarter of the opening (beyond the Gap,
-        /// or the overlap within it) between its rim and each linked gem's towards that gem, or away from it.
+        /// or the overlap within it) between its rim and each linked gem's towards that gem, or away from it. With SimX or
+        /// SimY a gem and its mirror image move as each other's mirror (their moves averaged); each move is then cut short
+        /// (a gem and its mirrors alike) so that it takes no more than half the room beyond the Gap towards any other gem,
+        /// so that no two gems come closer than the Gap.
         /// </summary>
         void Collapse()
         {
+            var mirrors = new List<Func<Vector3d, Vector3d>>();
+            if (SimX) mirrors.Add(v => v - 2 * (v * plane.YAxis) * plane.YAxis);
+            if (SimY) mirrors.Add(v => v - 2 * (v * plane.XAxis) * plane.XAxis);
+            var partners = mirrors.Select(m => Nodes.Select(n => Nodes.FindIndex(o => (plane.Origin + m(n.Position - plane.Origin)).DistanceTo(o.Position) < RhinoMath.SqrtEpsilon)).ToArray()).ToList();
             for (int step = 0; step < CollapseStep && !cancel; step++)
             {
                 var moves = new Vector3d[Nodes.Count];
@@ -259,8 +266,26 @@ namespace EvroTra.Geometry.Pave
                         double open = dir.Length - Nodes[i].StoneRadius - Nodes[j].StoneRadius - Gap;
                         if (Math.Abs(open) > RhinoMath.SqrtEpsilon && dir.Unitize()) moves[i] += dir * (open / 4);
                     }
+                for (int a = 0; a < mirrors.Count; a++)
+                {
+                    var own = moves.ToArray();
+                    for (int i = 0; i < Nodes.Count; i++)
+                        if (partners[a][i] >= 0) moves[i] = (own[i] + mirrors[a](own[partners[a][i]])) / 2;
+                }
+                var scales = moves.Select((m, i) => Nodes[i].Fixed ? 0 : Nodes.Select(o =>
+                {
+                    var dir = o.Position - Nodes[i].Position;
+                    double room = Math.Max(0, dir.Length - Nodes[i].StoneRadius - o.StoneRadius - Gap) / 2;
+                    return o != Nodes[i] && dir.Unitize() && m * dir > room ? room / (m * dir) : 1;
+                }).Min()).ToArray();
+                for (int a = 0; a < mirrors.Count; a++)
+                {
+                    var own = scales.ToArray();
+                    for (int i = 0; i < Nodes.Count; i++)
+                        if (partners[a][i] >= 0) scales[i] = Math.Min(own[i], own[partners[a][i]]);
+                }
                 for (int i = 0; i < Nodes.Count; i++)
-                    if (!moves[i].IsZero) Nodes[i].Position = UserMesh != null ? UserMesh.ClosestPoint(Nodes[i].Position + moves[i]) : Nodes[i].Position + moves[i];
+                    if (!moves[i].IsZero && scales[i] > 0) Nodes[i].Position = UserMesh != null ? UserMesh.ClosestPoint(Nodes[i].Position + moves[i] * scales[i]) : Nodes[i].Position + moves[i] * scales[i];
             }
         }
 
