@@ -968,35 +968,45 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -3.0, -1, 1, 3 }, cutters.Select(b => Math.Round(b.Center.X, 3)));
             Assert.All(cutters, b => Assert.Equal("2.5 1.2 3", string.Join(" ", new[] { b.Diagonal.X, b.Diagonal.Y, b.Diagonal.Z }.Select(v => Math.Round(v, 3)))));
         }
-        /// <summary>A selected 4 mm round gem taken on the Advanced tab, then the shank and branch sizes typed: one cathedral
-        /// round the finger (ring size radius 7.65), the gem on its seat above it.</summary>
+        /// <summary>A selected 4 mm round gem taken on the Advanced tab: at once a cathedral from the panel's start values (its shank
+        /// 2.5 wide and 1.8 high, its branches 1.5 x 1.2); then the bottom profile and the branches typed: one cathedral round the finger
+        /// (ring size radius 7.65), the selected gem on its seat above it, the document's only gem and shown.</summary>
         [Fact]
         public void Cathedral_is_one_ring_round_the_finger_with_the_selected_gem_on_its_seat()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl>(() => new global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl());
+            Func<global::EvroTra.Geometry.CathedralRing.Cathedral> model = () => PanelInput.Field<global::EvroTra.Geometry.CathedralRing.Cathedral>(tool.Control, "cathedral");
             BoundingBox[] rings = null;
-            double[][] gems = null;
+            double[] shown = null;
+            Guid selected = Guid.Empty;
+            (Guid, bool, double, double)[] gems = null;
             RhinoGoldHost.InHost(new Action(() =>
                 {
                     var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem("Round", 4));
                     Doc.Objects.AddRhinoObject(gem);
                     gem.Select(true);
+                    selected = gem.Id;
                 }), tool.Open, tool.Input(PanelInput.Advanced), tool.Input(c =>
                 {
-                    // the shank 2.5 wide and 1.8 high (its middle and bottom), the branches from 30 degrees either side of the top, the culet 1 above
-                    foreach (var input in new[] { ("shankHeightInput", 2.5m), ("shankWidthInput", 1.8m), ("prongHeightInput", 2.5m), ("prongWidthInput", 1.8m), ("stoneCountInput", 1.5m), ("stoneSizeInput", 1.2m),
-                        ("shankThicknessInput", 30m), ("girdleHeightInput", 15m), ("shankTaperInput", 1m), ("girdleWidthInput", 1m) })
+                    // the ring shown at once: the shank's width and height (its middle, round the finger) and its two branches
+                    var shank = model().ShankGeometry?.GetBoundingBox(true);
+                    shown = shank == null ? new double[0] : new[] { shank.Value.Diagonal.Y, shank.Value.Max.Z - 7.65, model().BranchesGeometry.Count };
+                    // the bottom 2.5 wide and 1.8 high, the branches from 30 degrees either side of the top, the culet 1 above
+                    foreach (var input in new[] { ("prongHeightInput", 2.5m), ("prongWidthInput", 1.8m), ("shankThicknessInput", 30m), ("girdleHeightInput", 15m), ("shankTaperInput", 1m), ("girdleWidthInput", 1m) })
                         PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, input.Item1).Value = input.Item2;
                 }), tool.Accept, Until(() => Added<CathedralObject>().Any()), new Action(() =>
                 {
                     rings = Added<CathedralObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray();
-                    // the gem's width and its culet by its measures (the girdle plane less the pavilion)
-                    gems = Added<GemObject>().Where(o => !o.IsHidden).Select(o => new[] { o.Geometry.GetBoundingBox(true).Diagonal.X, o.Gem.Plane.OriginZ - o.Gem.GemSizes.ZPavillion }).ToArray();
+                    // each gem's id, whether it is hidden, its width and its culet by its measures (the girdle plane less the pavilion)
+                    gems = Added<GemObject>().Select(o => (o.Id, o.IsHidden, o.Geometry.GetBoundingBox(true).Diagonal.X, o.Gem.Plane.OriginZ - o.Gem.GemSizes.ZPavillion)).ToArray();
                 }));
+            Assert.Equal(new[] { 2.5, 1.8, 2 }, shown.Select(v => Math.Round(v, 2)));
             var ring = Assert.Single(rings);
-            Assert.Equal(new[] { -9.45, -1.25, -9.45, 9.45, 1.25 }, new[] { ring.Min.X, ring.Min.Y, ring.Min.Z, ring.Max.X, ring.Max.Y }.Select(v => Math.Round(v, 2)));
+            // across the finger the bridges under the seat (2 across, split front and back 0.75 off the middle) reach past the shank
+            Assert.Equal(new[] { -9.45, -1.75, -9.45, 9.45, 1.75 }, new[] { ring.Min.X, ring.Min.Y, ring.Min.Z, ring.Max.X, ring.Max.Y }.Select(v => Math.Round(v, 2)));
+            // the culet 1 above the shank's top (7.65 + 1.8) less the branches' top offset (0.8)
             var gem = Assert.Single(gems);
-            Assert.Equal(new[] { 4.0, 10.45 }, gem.Select(v => Math.Round(v, 2)));
+            Assert.Equal((selected, false, 4.0, 9.65), (gem.Item1, gem.Item2, Math.Round(gem.Item3, 2), Math.Round(gem.Item4, 2)));
         }
 
         /// <summary>The split shank (the cathedral panel in split-shank mode, as the Split Shank command opens it) round a selected

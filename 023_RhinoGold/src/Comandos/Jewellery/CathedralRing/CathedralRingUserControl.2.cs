@@ -292,6 +292,8 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
         {
           if (selectGeometry.Gems.Any() && hasParentSwitch.Value)
           {
+            // The panel hid this gem while it drew the preview; it is shown first, as a replaced object keeps its attributes.
+            Rhino.RhinoDoc.ActiveDoc.Objects.Show(selectGeometry.Gems[0].Id, true);
             if (!Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(selectGeometry.Gems[0].Id), NGem))
             {
               Rhino.RhinoDoc.ActiveDoc.Objects.Delete(selectGeometry.Gems[0].Id, true);

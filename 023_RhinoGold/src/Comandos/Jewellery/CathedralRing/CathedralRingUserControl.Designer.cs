@@ -4,7 +4,8 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
     {
         /// <summary>
         /// The panel's controls: the inputs in one scrolling column on the advanced tab, each wired to its
-        /// handler. (The panel's own designer layout is not in the sources; this one is built from its fields.)
+        /// handler. (The panel's own designer layout is not in the sources; this one is built from its fields.) The inputs start at
+        /// the cathedral's start values, those ResetDefaultValues names, and the gem switch on: a gem selected for a new ring is its gem.
         /// </summary>
         private void InitializeComponent()
         {
@@ -144,26 +145,26 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             var layout = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, FlowDirection = System.Windows.Forms.FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
             this.settingsPanelEx.Name = "settingsPanelEx";
             layout.Controls.Add(this.settingsPanelEx);
-            this.bezelWidthInput.DecimalPlaces = 2; this.bezelWidthInput.Minimum = -10000; this.bezelWidthInput.Maximum = 10000; this.bezelWidthInput.Increment = 0.1m;
+            this.bezelWidthInput.DecimalPlaces = 2; this.bezelWidthInput.Minimum = -10000; this.bezelWidthInput.Maximum = 10000; this.bezelWidthInput.Increment = 0.1m; this.bezelWidthInput.Value = 1;
             this.bezelWidthInput.Name = "bezelWidthInput";
             layout.Controls.Add(this.bezelWidthInput);
-            this.bezelHeightInput.DecimalPlaces = 2; this.bezelHeightInput.Minimum = -10000; this.bezelHeightInput.Maximum = 10000; this.bezelHeightInput.Increment = 0.1m;
+            this.bezelHeightInput.DecimalPlaces = 2; this.bezelHeightInput.Minimum = -10000; this.bezelHeightInput.Maximum = 10000; this.bezelHeightInput.Increment = 0.1m; this.bezelHeightInput.Value = 2;
             this.bezelHeightInput.Name = "bezelHeightInput";
             layout.Controls.Add(this.bezelHeightInput);
             this.bezelPreviewBox.Name = "bezelPreviewBox";
             layout.Controls.Add(this.bezelPreviewBox);
             this.bezelGeometrySelector.Name = "bezelGeometrySelector";
             layout.Controls.Add(this.bezelGeometrySelector);
-            this.bezelEnableSwitch.Name = "bezelEnableSwitch";
+            this.bezelEnableSwitch.Name = "bezelEnableSwitch"; this.bezelEnableSwitch.Value = true;
             layout.Controls.Add(this.bezelEnableSwitch);
             this.ringSelector.Name = "ringSelector";
             layout.Controls.Add(this.ringSelector);
             this.shankGeometrySelector.Name = "shankGeometrySelector";
             layout.Controls.Add(this.shankGeometrySelector);
-            this.shankWidthInput.DecimalPlaces = 2; this.shankWidthInput.Minimum = -10000; this.shankWidthInput.Maximum = 10000; this.shankWidthInput.Increment = 0.1m;
+            this.shankWidthInput.DecimalPlaces = 2; this.shankWidthInput.Minimum = -10000; this.shankWidthInput.Maximum = 10000; this.shankWidthInput.Increment = 0.1m; this.shankWidthInput.Value = 1.8m;
             this.shankWidthInput.Name = "shankWidthInput";
             layout.Controls.Add(this.shankWidthInput);
-            this.shankHeightInput.DecimalPlaces = 2; this.shankHeightInput.Minimum = -10000; this.shankHeightInput.Maximum = 10000; this.shankHeightInput.Increment = 0.1m;
+            this.shankHeightInput.DecimalPlaces = 2; this.shankHeightInput.Minimum = -10000; this.shankHeightInput.Maximum = 10000; this.shankHeightInput.Increment = 0.1m; this.shankHeightInput.Value = 2.5m;
             this.shankHeightInput.Name = "shankHeightInput";
             layout.Controls.Add(this.shankHeightInput);
             this.shankPreviewBox.Name = "shankPreviewBox";
@@ -172,10 +173,10 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             layout.Controls.Add(this.shankProfileBox);
             this.prongGeometrySelector.Name = "prongGeometrySelector";
             layout.Controls.Add(this.prongGeometrySelector);
-            this.prongWidthInput.DecimalPlaces = 2; this.prongWidthInput.Minimum = -10000; this.prongWidthInput.Maximum = 10000; this.prongWidthInput.Increment = 0.1m;
+            this.prongWidthInput.DecimalPlaces = 2; this.prongWidthInput.Minimum = -10000; this.prongWidthInput.Maximum = 10000; this.prongWidthInput.Increment = 0.1m; this.prongWidthInput.Value = 1.5m;
             this.prongWidthInput.Name = "prongWidthInput";
             layout.Controls.Add(this.prongWidthInput);
-            this.prongHeightInput.DecimalPlaces = 2; this.prongHeightInput.Minimum = -10000; this.prongHeightInput.Maximum = 10000; this.prongHeightInput.Increment = 0.1m;
+            this.prongHeightInput.DecimalPlaces = 2; this.prongHeightInput.Minimum = -10000; this.prongHeightInput.Maximum = 10000; this.prongHeightInput.Increment = 0.1m; this.prongHeightInput.Value = 2.5m;
             this.prongHeightInput.Name = "prongHeightInput";
             layout.Controls.Add(this.prongHeightInput);
             this.prongPreviewBox.Name = "prongPreviewBox";
@@ -184,10 +185,10 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             layout.Controls.Add(this.prongProfileBox);
             this.stoneGeometrySelector.Name = "stoneGeometrySelector";
             layout.Controls.Add(this.stoneGeometrySelector);
-            this.stoneSizeInput.DecimalPlaces = 2; this.stoneSizeInput.Minimum = -10000; this.stoneSizeInput.Maximum = 10000; this.stoneSizeInput.Increment = 0.1m;
+            this.stoneSizeInput.DecimalPlaces = 2; this.stoneSizeInput.Minimum = -10000; this.stoneSizeInput.Maximum = 10000; this.stoneSizeInput.Increment = 0.1m; this.stoneSizeInput.Value = 1.2m;
             this.stoneSizeInput.Name = "stoneSizeInput";
             layout.Controls.Add(this.stoneSizeInput);
-            this.stoneCountInput.DecimalPlaces = 2; this.stoneCountInput.Minimum = -10000; this.stoneCountInput.Maximum = 10000; this.stoneCountInput.Increment = 0.1m;
+            this.stoneCountInput.DecimalPlaces = 2; this.stoneCountInput.Minimum = -10000; this.stoneCountInput.Maximum = 10000; this.stoneCountInput.Increment = 0.1m; this.stoneCountInput.Value = 1.5m;
             this.stoneCountInput.Name = "stoneCountInput";
             layout.Controls.Add(this.stoneCountInput);
             this.stonePreviewBox.Name = "stonePreviewBox";
@@ -247,22 +248,22 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             layout.Controls.Add(this.crownPreviewBox);
             this.girdlePreviewBox.Name = "girdlePreviewBox";
             layout.Controls.Add(this.girdlePreviewBox);
-            this.girdleWidthInput.DecimalPlaces = 2; this.girdleWidthInput.Minimum = -10000; this.girdleWidthInput.Maximum = 10000; this.girdleWidthInput.Increment = 0.1m;
+            this.girdleWidthInput.DecimalPlaces = 2; this.girdleWidthInput.Minimum = -10000; this.girdleWidthInput.Maximum = 10000; this.girdleWidthInput.Increment = 0.1m; this.girdleWidthInput.Value = 3;
             this.girdleWidthInput.Name = "girdleWidthInput";
             layout.Controls.Add(this.girdleWidthInput);
             this.girdleWidthLabel.Name = "girdleWidthLabel";
             layout.Controls.Add(this.girdleWidthLabel);
             this.girdleHeightLabel.Name = "girdleHeightLabel";
             layout.Controls.Add(this.girdleHeightLabel);
-            this.girdleHeightInput.DecimalPlaces = 2; this.girdleHeightInput.Minimum = -10000; this.girdleHeightInput.Maximum = 10000; this.girdleHeightInput.Increment = 0.1m;
+            this.girdleHeightInput.DecimalPlaces = 2; this.girdleHeightInput.Minimum = -10000; this.girdleHeightInput.Maximum = 10000; this.girdleHeightInput.Increment = 0.1m; this.girdleHeightInput.Value = 30;
             this.girdleHeightInput.Name = "girdleHeightInput";
             layout.Controls.Add(this.girdleHeightInput);
             this.girdlePictureBox.Name = "girdlePictureBox";
             layout.Controls.Add(this.girdlePictureBox);
-            this.shankTaperInput.DecimalPlaces = 2; this.shankTaperInput.Minimum = -10000; this.shankTaperInput.Maximum = 10000; this.shankTaperInput.Increment = 0.1m;
+            this.shankTaperInput.DecimalPlaces = 2; this.shankTaperInput.Minimum = -10000; this.shankTaperInput.Maximum = 10000; this.shankTaperInput.Increment = 0.1m; this.shankTaperInput.Value = 2;
             this.shankTaperInput.Name = "shankTaperInput";
             layout.Controls.Add(this.shankTaperInput);
-            this.shankThicknessInput.DecimalPlaces = 2; this.shankThicknessInput.Minimum = -10000; this.shankThicknessInput.Maximum = 10000; this.shankThicknessInput.Increment = 0.1m;
+            this.shankThicknessInput.DecimalPlaces = 2; this.shankThicknessInput.Minimum = -10000; this.shankThicknessInput.Maximum = 10000; this.shankThicknessInput.Increment = 0.1m; this.shankThicknessInput.Value = 120;
             this.shankThicknessInput.Name = "shankThicknessInput";
             layout.Controls.Add(this.shankThicknessInput);
             this.shankAnglePreviewBox.Name = "shankAnglePreviewBox";
@@ -274,7 +275,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             layout.Controls.Add(this.shankAngleInput);
             this.selectGeometry.Name = "selectGeometry";
             layout.Controls.Add(this.selectGeometry);
-            this.branchWidthInput.DecimalPlaces = 2; this.branchWidthInput.Minimum = -10000; this.branchWidthInput.Maximum = 10000; this.branchWidthInput.Increment = 0.1m;
+            this.branchWidthInput.DecimalPlaces = 2; this.branchWidthInput.Minimum = -10000; this.branchWidthInput.Maximum = 10000; this.branchWidthInput.Increment = 0.1m; this.branchWidthInput.Value = -0.5m;
             this.branchWidthInput.Name = "branchWidthInput";
             layout.Controls.Add(this.branchWidthInput);
             this.branchPreviewBox.Name = "branchPreviewBox";
@@ -283,29 +284,29 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             layout.Controls.Add(this.branchProfileBox);
             this.branchPictureBox.Name = "branchPictureBox";
             layout.Controls.Add(this.branchPictureBox);
-            this.branchHeightInput.DecimalPlaces = 2; this.branchHeightInput.Minimum = -10000; this.branchHeightInput.Maximum = 10000; this.branchHeightInput.Increment = 0.1m;
+            this.branchHeightInput.DecimalPlaces = 2; this.branchHeightInput.Minimum = -10000; this.branchHeightInput.Maximum = 10000; this.branchHeightInput.Increment = 0.1m; this.branchHeightInput.Value = -0.8m;
             this.branchHeightInput.Name = "branchHeightInput";
             layout.Controls.Add(this.branchHeightInput);
-            this.branchDepthInput.DecimalPlaces = 2; this.branchDepthInput.Minimum = -10000; this.branchDepthInput.Maximum = 10000; this.branchDepthInput.Increment = 0.1m;
+            this.branchDepthInput.DecimalPlaces = 2; this.branchDepthInput.Minimum = -10000; this.branchDepthInput.Maximum = 10000; this.branchDepthInput.Increment = 0.1m; this.branchDepthInput.Value = 0.5m;
             this.branchDepthInput.Name = "branchDepthInput";
             layout.Controls.Add(this.branchDepthInput);
             this.branchLabel.Name = "branchLabel";
             layout.Controls.Add(this.branchLabel);
-            this.arcWidthInput.DecimalPlaces = 2; this.arcWidthInput.Minimum = -10000; this.arcWidthInput.Maximum = 10000; this.arcWidthInput.Increment = 0.1m;
+            this.arcWidthInput.DecimalPlaces = 2; this.arcWidthInput.Minimum = -10000; this.arcWidthInput.Maximum = 10000; this.arcWidthInput.Increment = 0.1m; this.arcWidthInput.Value = 2;
             this.arcWidthInput.Name = "arcWidthInput";
             layout.Controls.Add(this.arcWidthInput);
-            this.arcHeightInput.DecimalPlaces = 2; this.arcHeightInput.Minimum = -10000; this.arcHeightInput.Maximum = 10000; this.arcHeightInput.Increment = 0.1m;
+            this.arcHeightInput.DecimalPlaces = 2; this.arcHeightInput.Minimum = -10000; this.arcHeightInput.Maximum = 10000; this.arcHeightInput.Increment = 0.1m; this.arcHeightInput.Value = 2;
             this.arcHeightInput.Name = "arcHeightInput";
             layout.Controls.Add(this.arcHeightInput);
             this.arcDepthInput.DecimalPlaces = 2; this.arcDepthInput.Minimum = -10000; this.arcDepthInput.Maximum = 10000; this.arcDepthInput.Increment = 0.1m;
             this.arcDepthInput.Name = "arcDepthInput";
             layout.Controls.Add(this.arcDepthInput);
-            this.arcRadiusInput.DecimalPlaces = 2; this.arcRadiusInput.Minimum = -10000; this.arcRadiusInput.Maximum = 10000; this.arcRadiusInput.Increment = 0.1m;
+            this.arcRadiusInput.DecimalPlaces = 2; this.arcRadiusInput.Minimum = -10000; this.arcRadiusInput.Maximum = 10000; this.arcRadiusInput.Increment = 0.1m; this.arcRadiusInput.Value = 0.2m;
             this.arcRadiusInput.Name = "arcRadiusInput";
             layout.Controls.Add(this.arcRadiusInput);
-            this.arcEnableSwitch.Name = "arcEnableSwitch";
+            this.arcEnableSwitch.Name = "arcEnableSwitch"; this.arcEnableSwitch.Value = true;
             layout.Controls.Add(this.arcEnableSwitch);
-            this.arcOffsetInput.DecimalPlaces = 2; this.arcOffsetInput.Minimum = -10000; this.arcOffsetInput.Maximum = 10000; this.arcOffsetInput.Increment = 0.1m;
+            this.arcOffsetInput.DecimalPlaces = 2; this.arcOffsetInput.Minimum = -10000; this.arcOffsetInput.Maximum = 10000; this.arcOffsetInput.Increment = 0.1m; this.arcOffsetInput.Value = 1.8m;
             this.arcOffsetInput.Name = "arcOffsetInput";
             layout.Controls.Add(this.arcOffsetInput);
             this.arcPreviewBox.Name = "arcPreviewBox";
@@ -326,7 +327,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             layout.Controls.Add(this.advancedPictureBox);
             this.progressPictureBox.Name = "progressPictureBox";
             layout.Controls.Add(this.progressPictureBox);
-            this.hasParentSwitch.Name = "hasParentSwitch";
+            this.hasParentSwitch.Name = "hasParentSwitch"; this.hasParentSwitch.Value = true;
             layout.Controls.Add(this.hasParentSwitch);
             this.progressBar.Name = "progressBar";
             layout.Controls.Add(this.progressBar);
