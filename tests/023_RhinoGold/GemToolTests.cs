@@ -104,8 +104,9 @@ namespace Tests.RhinoGold
             Assert.True(Assert.Single(bezels).Visible);
         }
 
-        /// <summary>One cutter typed: it runs from the gem's centre out through the wall, round in the library's default
-        /// curve; typed not to the centre and a triangle (its point up) picked as its shape, it starts at the wall's inner
+        /// <summary>One cutter typed on a 2 mm gem, width 1, height 0.8 and height position -0.5 (mm): it runs from the gem's
+        /// centre out through the wall, round in the library's default curve, 1 across, 0.8 high, its middle 0.5 under the
+        /// girdle; typed not to the centre and a triangle (its point up) picked as its shape, it starts at the wall's inner
         /// side, a triangle across.</summary>
         [Fact]
         public void Bezel_studio_cutter_runs_from_the_centre_or_the_wall_in_the_shape_picked()
@@ -113,6 +114,7 @@ namespace Tests.RhinoGold
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio>(() => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio());
             var cutters = new Brep[2];
             double inner = 0, outer = 0;
+            BoundingBox typed = BoundingBox.Empty;
             Func<Brep> cutter = () =>
             {
                 var bezel = PanelInput.Field<System.Collections.Generic.List<global::EvroTra.UI.Geometry.BezelUI>>(tool.Control, "bezelUIs")[0].Bezel;
@@ -122,8 +124,11 @@ namespace Tests.RhinoGold
                 return Assert.Single(bezel.Cutters);
             };
             var triangle = new PolylineCurve(new[] { new Point3d(0, -1, 0), new Point3d(0, 1, 0), new Point3d(2, 0, 0), new Point3d(0, -1, 0) });
-            RhinoGoldHost.InHost(Gem(0), tool.Open,
-                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "prongSizeInput").Value = 1), new Action(() => cutters[0] = cutter()),
+            RhinoGoldHost.InHost(Gem(0, 2), tool.Open, tool.Input(c =>
+                {
+                    foreach (var input in new[] { ("prongSizeInput", 1m), ("cutterDepthInput", 1m), ("gemSpacingInput", 0.8m), ("bezelHeightInput", -0.5m) })
+                        PanelInput.Field<NumericUpDown>(c, input.Item1).Value = input.Item2;
+                }), new Action(() => typed = (cutters[0] = cutter()).GetBoundingBox(true)),
                 tool.Input(c =>
                 {
                     PanelInput.Field<global::RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry>(c, "baseCurveSelector").BaseCurve = new RGCurve(triangle, RGCurve.CurveType.BaseCurve, "Triangle");
@@ -144,6 +149,8 @@ namespace Tests.RhinoGold
             }).ToArray();
             Assert.All(spans[0].Concat(spans[1].Take(1)), v => Assert.InRange(v, 0, 0.05));
             Assert.InRange(spans[1][1], 0.9, 1);
+            // The typed sizes in mm: across (Y), up (Z) and the height of its middle.
+            Assert.Equal(new[] { 1, 0.8, -0.5 }, new[] { typed.Diagonal.Y, typed.Diagonal.Z, typed.Center.Z }.Select(v => Math.Round(v, 6)));
         }
 
         /// <summary>A pave made from three gems on a plate, then edited (gap 0.3): its editor holds the pave's three nodes, and the pave is replaced with its three gems, all shown.</summary>

@@ -471,24 +471,30 @@ namespace Tests.RhinoGold
                     .Where(v => Math.Abs(v.X) < 1e-6 && v.Y > 0).Min(v => v.DistanceTo(new Point3d(0, 8, 0)))));
             Assert.InRange(nearest, 0.15, 0.25);
         }
-        /// <summary>The channel along a 20 mm line, flipped (which builds its gem), baked with its gems (copies of the gem, gem objects, in the document).</summary>
+        /// <summary>The channel along a 20 mm line, first shown with its 1.5 mm gem (the size its parameters start with: the size
+        /// box shows 1.5, twelve gem places), flipped, baked with its gems (copies of the gem, gem objects, in the document), 1.5 mm.</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_along_the_selected_curve()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
             int gems = 0, channels = 0;
+            double[] first = null, widths = null;
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
                 tool.Open, tool.Input(c =>
                 {
+                    first = new[] { (double)PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value, PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").GemPlanes.Count };
                     PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
                     PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "flipSwitch").Value = true;
                 }), tool.Accept, new Action(() =>
                 {
                     gems = Doc.Objects.Count(o => o is GemObject && o.Visible);
+                    widths = Doc.Objects.Where(o => o is GemObject && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray();
                     channels = Added<ChannelObject>().Length;
                 }));
+            Assert.Equal(new[] { 1.5, 12 }, first);
             Assert.Equal(1, channels);
             Assert.True(gems > 1, gems.ToString());
+            Assert.All(widths, w => Assert.Equal(1.5, w));
         }
 
         /// <summary>The channel along a 20 mm line baked with its 2.5 mm gems, then edited alone, gem size 2 typed: the channel and

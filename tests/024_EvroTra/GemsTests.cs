@@ -52,8 +52,11 @@ namespace Tests.EvroTraKernel
             Assert.True(size.SetSize(3, 4));
             Assert.Equal(new[] { 3, 4, 1.5, 2, 0.6, 1.2 }, new[] { size.XGirdle, size.YGirdle, size.XTable, size.YTable, size.ZCrown, size.ZPavillion }.Select(v => Math.Round(v, 9)));
             Assert.False(size.SetSize(-1));
-            Assert.False(new GemSize().SetSize(2));
             Assert.True(new GemSize().IsUnset());
+            // An unset size takes the size set as a round girdle (as the channel's parameters start at 1.5).
+            var unset = new GemSize();
+            Assert.True(unset.SetSize(2));
+            Assert.Equal(new[] { 2.0, 2 }, new[] { unset.XGirdle, unset.YGirdle });
         }
 
         [Fact]

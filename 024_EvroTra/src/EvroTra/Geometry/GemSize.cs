@@ -22,10 +22,11 @@ namespace EvroTra.Geometry
             return XGirdle <= 0 || YGirdle <= 0;
         }
 
-        /// <summary>Scales every measure so the girdle width along X becomes <paramref name="xGirdle"/>.</summary>
+        /// <summary>Scales every measure so the girdle width along X becomes <paramref name="xGirdle"/>; an unset size takes it as a round girdle.</summary>
         public bool SetSize(double xGirdle)
         {
-            if (xGirdle <= 0 || XGirdle <= 0) return false;
+            if (xGirdle <= 0) return false;
+            if (IsUnset()) XGirdle = YGirdle = xGirdle;
             Scale(xGirdle / XGirdle, xGirdle / XGirdle);
             return true;
         }

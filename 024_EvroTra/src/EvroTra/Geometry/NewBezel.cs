@@ -54,8 +54,8 @@ namespace EvroTra.Geometry
         public System.Collections.Generic.List<int> BadCutters { get; private set; } = new System.Collections.Generic.List<int>();
 
         /// <summary>
-        /// Each cutter is the Shape curve (a box without one) fitted Width wide and Heigth high (gem units) at Position
-        /// (radius, height), turned by Rotate about its own axis, running out through the wall from the gem's centre
+        /// Each cutter is the Shape curve (a box without one) fitted Width wide (across) and Heigth high (up; gem units) at
+        /// Position (radius, height), turned by Rotate about its own axis, running out through the wall from the gem's centre
         /// (ToCenter) or from the wall's inner side, repeated Num times round the gem starting at RotatePos.
         /// </summary>
         void ComputeCutters(Plane plane, double scale)
@@ -77,12 +77,12 @@ namespace EvroTra.Geometry
                 double start = ((c.ToCenter ? 0 : inner) - c.Position.X) * scale;
                 Brep cutter;
                 if (shape == null || shapeBox.Diagonal.X <= 0 || shapeBox.Diagonal.Y <= 0)
-                    cutter = new Box(frame, new Interval(start, depth), new Interval(-c.Width * scale / 2, c.Width * scale / 2), new Interval(-c.Heigth * scale / 2, c.Heigth * scale / 2)).ToBrep();
+                    cutter = new Box(frame, new Interval(start, depth), new Interval(-c.Heigth * scale / 2, c.Heigth * scale / 2), new Interval(-c.Width * scale / 2, c.Width * scale / 2)).ToBrep();
                 else
                 {
-                    // The shape's section lies across the cutter as the box's (its X along the frame's Y, its Y along the frame's Z), swept outward.
+                    // The shape's section lies across the cutter as the box's (its X up the frame's Y, its Y across along its Z), swept outward.
                     var section = shape.DuplicateCurve();
-                    section.Transform(Transform.Scale(Plane.WorldXY, c.Width * scale / shapeBox.Diagonal.X, c.Heigth * scale / shapeBox.Diagonal.Y, 1));
+                    section.Transform(Transform.Scale(Plane.WorldXY, c.Heigth * scale / shapeBox.Diagonal.X, c.Width * scale / shapeBox.Diagonal.Y, 1));
                     section.Transform(Transform.PlaneToPlane(Plane.WorldXY, new Plane(frame.PointAt(start, 0, 0), frame.YAxis, frame.ZAxis)));
                     var tube = Surface.CreateExtrusion(section, frame.XAxis * (depth - start))?.ToBrep();
                     cutter = tube?.CapPlanarHoles(0.001) ?? tube;

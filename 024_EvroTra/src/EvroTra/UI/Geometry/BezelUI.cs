@@ -134,11 +134,13 @@ namespace EvroTra.UI.Geometry
             return enable;
         }
 
-        /// <summary>Takes new cutter settings and rebuilds the cutters.</summary>
+        /// <summary>Takes new cutter settings (sizes in mm) and rebuilds the cutters.</summary>
         public void UIParametersChange(NewCutterParameters cutters)
         {
             if (Empty) return;
             var q = new NewBezelParameters(P) { Cutters = cutters == null ? null : new NewCutterParameters(cutters) };
+            // The panel gives the width, height and height position in mm; the bezel holds them in gem widths.
+            if (q.Cutters != null) { q.Cutters.Width /= GemWidth; q.Cutters.Heigth /= GemWidth; q.Cutters.Position.Y /= GemWidth; }
             Apply(q, BezelModifiedEnd);
         }
 
