@@ -120,6 +120,19 @@ namespace Tests.RhinoGold
             Assert.InRange(letters[0].GetArea(), 0.01, extents[0] * extents[1] / 3);
         }
 
+        /// <summary>An o typed (one high, flat): its counter is cut out of it, as the host cuts a closed outline inside another out
+        /// of that one's face: the middle of the o lies off the letter.</summary>
+        [Fact]
+        public void Text_on_curve_of_an_o_keeps_its_counter_open()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Drawing.TextOnCurve.UserControlTextOnCurve>(() => new global::RhinoGold.Comandos.Drawing.TextOnCurve.UserControlTextOnCurve());
+            Brep letter = null;
+            RhinoGoldHost.InHost(Selected(new LineCurve(new Point3d(0, 0, 0), new Point3d(20, 0, 0))), tool.Open, tool.Input(c => PanelInput.Find<TextBox>(c, "TBText").Text = "o"),
+                tool.Accept, new Action(() => letter = (Brep)Doc.Objects.Single(o => o.ObjectType == ObjectType.Brep).Geometry));
+            var middle = letter.GetBoundingBox(true).Center;
+            Assert.InRange(letter.ClosestPoint(middle).DistanceTo(middle), 0.1, 1);
+        }
+
         [Fact]
         public void Nesting_of_planar_curves_lays_them_flat_in_a_row_from_the_sheet_corner_two_millimetres_apart()
         {

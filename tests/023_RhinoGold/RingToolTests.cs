@@ -51,7 +51,8 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 1), Box(pendant));
         }
 
-        /// <summary>Two circles of radius 10, the thickness typed 2: each outline is a rim 2 wide, its inner wall 8 from its centre.</summary>
+        /// <summary>Two circles of radius 10, the thickness typed 2: each outline is a rim 2 wide, its inner wall 8 from its centre,
+        /// open inside (the pendant, 1 high, holds the two rims' volume).</summary>
         [Fact]
         public void PendantByCurves_of_several_curves_makes_rims_of_the_typed_thickness()
         {
@@ -61,6 +62,7 @@ namespace Tests.RhinoGold
                 tool.Input(c => PanelInput.Field<NumericUpDown>(c, "_numUpDownThicknessPendant").Value = 2), tool.Accept,
                 new Action(() => pendant = (Brep)Doc.Objects.Skip(2).Single().Geometry));
             Assert.Equal(8, pendant.DuplicateVertices().Where(v => v.X < 15).Min(v => Math.Sqrt(v.X * v.X + v.Y * v.Y)), 2);
+            Assert.Equal(2 * Math.PI * (10 * 10 - 8 * 8), VolumeMassProperties.Compute(pendant).Volume, 1.0);
         }
 
         /// <summary>The word typed on the Advanced tab, 20 wide: a plate 20 x 10 (the text size) x 1.5 (its depth).</summary>

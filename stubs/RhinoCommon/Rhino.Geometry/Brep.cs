@@ -54,7 +54,8 @@ namespace Rhino.Geometry
         /// <summary>The faces: one per planar face of the shape (found again when the shape is another mesh).</summary>
         public Collections.BrepFaceList Faces => m_faces != null && m_faces.Shape == Shape ? m_faces : (m_faces = new Collections.BrepFaceList(this));
 
-        /// <summary>A copy with each planar naked loop of the shape filled by a flat face, turned as its neighbours; null when none is planar.</summary>
+        /// <summary>A copy with the planar naked loops of the shape filled by flat faces (a loop inside another in its plane a hole
+        /// of it, see FillNested), turned as their neighbours; null when none is planar.</summary>
         public Brep CapPlanarHoles(double tolerance)
         {
             var capped = DuplicateBrep();
@@ -62,9 +63,15 @@ namespace Rhino.Geometry
             Knit(capped.Shape, tolerance);
             int faces = capped.Shape.Faces.Count;
             Plane plane;
+            var outlines = new List<List<Point3d>>();
+            var planes = new List<Plane>();
             foreach (var loop in capped.Shape.GetNakedEdges() ?? new Polyline[0])
                 if (loop.IsClosed && Point3d.ArePointsCoplanar(loop, tolerance) && Plane.FitPlaneToPoints(loop, out plane) == PlaneFitResult.Success)
-                    capped.Shape.Append(Fill(loop.Take(loop.Count - 1).ToList(), plane));
+                {
+                    outlines.Add(loop.Take(loop.Count - 1).ToList());
+                    planes.Add(plane);
+                }
+            foreach (var fill in FillNested(outlines, planes, tolerance)) capped.Shape.Append(fill);
             if (capped.Shape.Faces.Count == faces) return null;
             Knit(capped.Shape, tolerance);
             return capped;
@@ -300,32 +307,77 @@ namespace Rhino.Geometry
             return count == 0 ? null : new Brep { Shape = mesh };
         }
 
-        /// <summary>A flat face filling each closed planar curve (its corners, or else its sampled outline, cut into triangles; holes are not cut out).</summary>
+        /// <summary>A flat face filling each closed planar curve (its corners, or else its sampled outline, cut into triangles), a
+        /// curve inside another in its plane a hole of it (see FillNested).</summary>
         public static Brep[] CreatePlanarBreps(IEnumerable<Curve> inputLoops)
         {
-            var result = new List<Brep>();
+            var outlines = new List<List<Point3d>>();
+            var planes = new List<Plane>();
             foreach (var loop in inputLoops ?? new Curve[0])
             {
                 Plane plane;
                 if (loop == null || !loop.IsClosed || !loop.TryGetPlane(out plane, 1e-3)) continue;
                 Polyline corners;
-                var mesh = Fill(loop.TryGetPolyline(out corners) ? corners.Take(corners.Count - 1).ToList() : loop.DivideByCount(64, true).Select(loop.PointAt).ToList(), plane);
-                if (mesh.Faces.Count > 0) result.Add(new Brep { Shape = mesh });
+                outlines.Add(loop.TryGetPolyline(out corners) ? corners.Take(corners.Count - 1).ToList() : loop.DivideByCount(64, true).Select(loop.PointAt).ToList());
+                planes.Add(plane);
             }
-            return result.ToArray();
+            return FillNested(outlines, planes, 1e-3).Where(mesh => mesh.Faces.Count > 0).Select(mesh => new Brep { Shape = mesh }).ToArray();
         }
 
-        /// <summary>The flat face inside the closed outline (its points cut into triangles, ears first, turned counter-clockwise in the plane).</summary>
-        static Mesh Fill(List<Point3d> pts, Plane plane)
+        /// <summary>The flat faces of the closed outlines, as the host fills them: an outline inside an odd number of others in
+        /// its plane is a hole of the nearest one around it, one inside an even number a face of its own.</summary>
+        static List<Mesh> FillNested(List<List<Point3d>> outlines, List<Plane> planes, double tolerance)
         {
+            Func<int, int, bool> inside = (i, j) => i != j && Math.Abs(planes[i].ZAxis * planes[j].ZAxis) > 1 - 1e-6 &&
+                Math.Abs(planes[j].DistanceTo(outlines[i][0])) <= tolerance && Encloses(outlines[j], planes[j], outlines[i][0]);
+            var around = outlines.Select((o, i) => Enumerable.Range(0, outlines.Count).Where(j => inside(i, j)).ToList()).ToList();
+            return Enumerable.Range(0, outlines.Count).Where(i => around[i].Count % 2 == 0).Select(i => Fill(new[] { outlines[i] }.Concat(
+                Enumerable.Range(0, outlines.Count).Where(j => around[j].Count == around[i].Count + 1 && around[j].Contains(i)).Select(j => outlines[j])).ToList(), planes[i])).ToList();
+        }
+
+        /// <summary>Whether the point lies inside the closed outline, both seen in the plane (a ray's crossings counted).</summary>
+        static bool Encloses(List<Point3d> outline, Plane plane, Point3d point)
+        {
+            double u, v;
+            plane.ClosestParameter(point, out u, out v);
+            var uv = outline.Select(p => { double s, t; plane.ClosestParameter(p, out s, out t); return new Point2d(s, t); }).ToList();
+            bool inside = false;
+            for (int i = 0, j = uv.Count - 1; i < uv.Count; j = i++)
+                if ((uv[i].Y > v) != (uv[j].Y > v) && u < uv[j].X + (v - uv[j].Y) * (uv[i].X - uv[j].X) / (uv[i].Y - uv[j].Y)) inside = !inside;
+            return inside;
+        }
+
+        /// <summary>The flat face inside the first closed outline less the holes (the others): each hole joined to the outline by
+        /// a bridge from its rightmost point to the nearest point the bridge crosses no edge to, then the points cut into
+        /// triangles, ears first, turned counter-clockwise in the plane.</summary>
+        static Mesh Fill(List<List<Point3d>> loops, Plane plane)
+        {
+            var pts = loops.SelectMany(l => l).ToList();
             var uv = pts.Select(p => { double u, v; plane.ClosestParameter(p, out u, out v); return new Point2d(u, v); }).ToList();
-            double area = 0;
-            for (int i = 0; i < uv.Count; i++) { var a = uv[i]; var b = uv[(i + 1) % uv.Count]; area += a.X * b.Y - b.X * a.Y; }
-            var idx = Enumerable.Range(0, uv.Count).ToList();
-            if (area < 0) idx.Reverse();
+            var rings = new List<List<int>>();
+            foreach (var loop in loops)
+            {
+                var ring = Enumerable.Range(rings.Sum(r => r.Count), loop.Count).ToList();
+                double area = 0;
+                for (int i = 0; i < ring.Count; i++) { var a = uv[ring[i]]; var b = uv[ring[(i + 1) % ring.Count]]; area += a.X * b.Y - b.X * a.Y; }
+                if ((area < 0) == (rings.Count == 0)) ring.Reverse();
+                rings.Add(ring);
+            }
+            var idx = rings[0].ToList();
             var mesh = new Mesh();
             foreach (var p in pts) mesh.Vertices.Add(p);
             Func<Point2d, Point2d, Point2d, double> cross = (a, b, c) => (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
+            foreach (var hole in rings.Skip(1).OrderByDescending(h => h.Max(i => uv[i].X)).ToList())
+            {
+                int m = hole.IndexOf(hole.OrderByDescending(i => uv[i].X).First());
+                var edges = rings.Skip(1).Concat(new[] { idx }).SelectMany(r => r.Select((a, k) => Tuple.Create(a, r[(k + 1) % r.Count]))).ToList();
+                var seen = Enumerable.Range(0, idx.Count).Where(k => edges.All(e => e.Item1 == hole[m] || e.Item2 == hole[m] || e.Item1 == idx[k] || e.Item2 == idx[k] ||
+                    cross(uv[hole[m]], uv[idx[k]], uv[e.Item1]) * cross(uv[hole[m]], uv[idx[k]], uv[e.Item2]) >= 0 ||
+                    cross(uv[e.Item1], uv[e.Item2], uv[hole[m]]) * cross(uv[e.Item1], uv[e.Item2], uv[idx[k]]) >= 0)).ToList();
+                if (seen.Count == 0) continue;
+                int at = seen.OrderBy(k => uv[hole[m]].DistanceTo(uv[idx[k]])).First();
+                idx.InsertRange(at + 1, hole.Skip(m).Concat(hole.Take(m + 1)).Concat(new[] { idx[at] }).ToList());
+            }
             for (int guard = 0; idx.Count > 3 && guard < 10000; guard++)
             {
                 bool clipped = false;
