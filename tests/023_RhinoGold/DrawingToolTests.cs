@@ -98,7 +98,8 @@ namespace Tests.RhinoGold
         }
 
         /// <summary>The default "Text" (one high, flat) along a line, in the font chosen: each letter is as wide along the line as
-        /// that font's letter, and the T is a T, not a block: its face covers under a third of its box.</summary>
+        /// that font's letter, and the T is a T, not a block: its face covers under a third of its box. The line lies in world XY,
+        /// so do the letters.</summary>
         [Theory]
         [InlineData("DejaVu Serif")]
         [InlineData("DejaVu Sans Mono")]
@@ -118,6 +119,7 @@ namespace Tests.RhinoGold
                 Assert.Equal(FontOutline.Box("Text".Substring(i, 1), font, FontStyle.Regular, 1).Width, boxes[i].Max.X - boxes[i].Min.X, 0.04);
             var extents = new[] { boxes[0].Diagonal.X, boxes[0].Diagonal.Y, boxes[0].Diagonal.Z }.OrderByDescending(e => e).ToArray();
             Assert.InRange(letters[0].GetArea(), 0.01, extents[0] * extents[1] / 3);
+            Assert.All(boxes, b => Assert.True(b.Diagonal.Z < 1e-6 && b.Diagonal.Y > 0.5, b.ToString()));
         }
 
         [Fact]

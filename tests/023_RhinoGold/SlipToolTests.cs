@@ -392,14 +392,15 @@ namespace Tests.RhinoGold
             Assert.All(gems.Select(g => g.Gem.Plane), p => Assert.True(new Vector3d(p.Origin).Length > radius && p.ZAxis * new Vector3d(p.Origin) > 0.99 * new Vector3d(p.Origin).Length));
         }
         /// <summary>The cutter typed (0.6 high, 0.4 into the walls, its top 0.3 below theirs): the band's 1 mm walls, round its 2 mm
-        /// channel over the 0.6 ground and 1.8 high, have that groove. A 6 x 1 rectangle then picked as the channel profile: the band
-        /// has that section, 6 across and 1 out from the finger.</summary>
+        /// channel over the 0.6 ground and 1.8 high, have that groove. A trapezoid (6 wide at its base, 4 at its top, 1 high) drawn base
+        /// down in world XY then picked as the channel profile: the band has that section, 6 across and 1 out from the finger, its base
+        /// at the finger.</summary>
         [Fact]
         public void Band_s_walls_have_the_cutter_typed_and_a_profile_picked_is_its_section()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Band.BandUserControl>(() => new global::RhinoGold.Comandos.Jewellery.Band.BandUserControl());
             BandObject[] bands = null;
-            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddCurve(new Rectangle3d(Plane.WorldXY, new Interval(-3, 3), new Interval(0, 1)).ToNurbsCurve())),
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddCurve(new PolylineCurve(new[] { new Point3d(-3, 0, 0), new Point3d(3, 0, 0), new Point3d(2, 1, 0), new Point3d(-2, 1, 0), new Point3d(-3, 0, 0) }))),
                 tool.Open, tool.Input(c =>
                 {
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "cutterHeightNumeric").Value = 0.6m;
@@ -414,6 +415,7 @@ namespace Tests.RhinoGold
             Assert.Equal(1.4, groove.Max(q => q.X), 3);
             Assert.All(groove, q => Assert.InRange(q.Y, 1.499, 2.101));
             Assert.Equal(new[] { 3.0, 0, 1 }, new[] { sections[1].Max(q => q.X), sections[1].Min(q => q.Y), sections[1].Max(q => q.Y) }.Select(d => Math.Round(d, 3)));
+            Assert.Equal(new[] { 3.0, 2 }, new[] { sections[1].Where(q => q.Y < 0.001).Max(q => q.X), sections[1].Where(q => q.Y > 0.999).Max(q => q.X) }.Select(d => Math.Round(d, 2)));
         }
         /// <summary>Two profiles on a ring of radius 8: the band goes round the ring (as wide across Y as across X), not straight between them.</summary>
         [Fact]

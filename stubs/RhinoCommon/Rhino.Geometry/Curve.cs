@@ -251,7 +251,16 @@ namespace Rhino.Geometry
             if (ax.Length <= RhinoMath.ZeroTolerance) return false;
             var b = pts.OrderByDescending(p => Vector3d.CrossProduct(ax, p - o).Length).First();
             var n = Vector3d.CrossProduct(ax, b - o);
-            if (n.Length <= RhinoMath.ZeroTolerance * ax.Length) n = Vector3d.CrossProduct(ax, Math.Abs(ax.Z) < 0.9 * ax.Length ? Vector3d.ZAxis : Vector3d.XAxis);
+            if (n.Length <= RhinoMath.ZeroTolerance * ax.Length)
+            {
+                // As the host: a straight curve lies in the world plane of the axes it runs along (XY, else YZ, else ZX), else in
+                // one through its direction.
+                bool tx = Math.Abs(ax.X) <= tolerance, ty = Math.Abs(ax.Y) <= tolerance, tz = Math.Abs(ax.Z) <= tolerance;
+                var y = new Vector3d(); y.PerpendicularTo(ax);
+                plane = tz ? new Plane(o, Vector3d.XAxis, Vector3d.YAxis) : tx ? new Plane(o, Vector3d.YAxis, Vector3d.ZAxis)
+                    : ty ? new Plane(o, Vector3d.ZAxis, Vector3d.XAxis) : new Plane(o, ax, y);
+                return true;
+            }
             // As the host: a closed curve's plane is the one it runs counter-clockwise about (Newell's normal of the samples).
             var turn = Vector3d.Zero;
             for (int i = 0; IsClosed && i < pts.Length; i++) turn += Vector3d.CrossProduct(pts[i] - o, pts[(i + 1) % pts.Length] - o);

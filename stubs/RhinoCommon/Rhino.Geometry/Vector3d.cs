@@ -77,11 +77,11 @@ namespace Rhino.Geometry
 
         public bool PerpendicularTo(Vector3d other)
         {
-            // Same choice as the host: swap the two largest components.
+            // Same choice as the host: the largest component a and the next b swap, b's place taking a and a's taking -b
+            // (for +Z the X axis (1,0,0)).
             double ax = Math.Abs(other.X), ay = Math.Abs(other.Y), az = Math.Abs(other.Z);
-            if (ay <= ax && ay <= az) this = new Vector3d(-other.Z, 0, other.X);
-            else if (ax <= ay && ax <= az) this = new Vector3d(0, other.Z, -other.Y);
-            else this = new Vector3d(other.Y, -other.X, 0);
+            if (ay > ax) this = az > ay ? new Vector3d(0, other.Z, -other.Y) : az >= ax ? new Vector3d(0, -other.Z, other.Y) : new Vector3d(other.Y, -other.X, 0);
+            else this = az > ax ? new Vector3d(other.Z, 0, -other.X) : az > ay ? new Vector3d(-other.Z, 0, other.X) : new Vector3d(-other.Y, other.X, 0);
             return !IsZero;
         }
 
