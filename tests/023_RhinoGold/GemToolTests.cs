@@ -105,8 +105,9 @@ namespace Tests.RhinoGold
         }
 
         /// <summary>One cutter typed: it runs from the gem's centre out through the wall, round in the library's default
-        /// curve; typed not to the centre and a triangle (its point up) picked as its shape, it starts at the wall's inner
-        /// side, a triangle across.</summary>
+        /// curve; typed not to the centre and a triangle (drawn clockwise, its point at +X) picked as its shape, it starts at
+        /// the wall's inner side, a triangle across, its point down (the triangle's plane, as the host's for a clockwise curve
+        /// in world XY, has the X axis (-1,0,0); the section's X runs up the cutter).</summary>
         [Fact]
         public void Bezel_studio_cutter_runs_from_the_centre_or_the_wall_in_the_shape_picked()
         {
@@ -133,8 +134,8 @@ namespace Tests.RhinoGold
             // inner side, out to the wall's outside.
             Assert.Equal(new[] { 0, Math.Round(outer, 6), Math.Round(inner, 6), Math.Round(outer, 6) }, cutters.Select(b => b.GetBoundingBox(true))
                 .SelectMany(box => new[] { Math.Min(Math.Abs(box.Min.X), Math.Abs(box.Max.X)), Math.Max(Math.Abs(box.Min.X), Math.Abs(box.Max.X)) }).Select(x => Math.Round(x, 6)));
-            // Across (Y) at its top and bottom: the round one meets both in a point, the triangle its top, its base spans it
-            // (but for the sampling of its corners).
+            // Across (Y) at its top and bottom: the round one meets both in a point, the triangle its bottom, its base spans
+            // its top (but for the sampling of its corners).
             var spans = cutters.Select(b =>
             {
                 var points = Mesh.CreateFromBrep(b)[0].Vertices.Select(v => (Point3d)v).ToArray();
@@ -142,8 +143,8 @@ namespace Tests.RhinoGold
                 Func<double, double> span = z => points.Where(q => Math.Abs(q.Z - z) < 1e-6).Select(q => q.Y).DefaultIfEmpty().Max() - points.Where(q => Math.Abs(q.Z - z) < 1e-6).Select(q => q.Y).DefaultIfEmpty().Min();
                 return new[] { span(box.Max.Z) / box.Diagonal.Y, span(box.Min.Z) / box.Diagonal.Y };
             }).ToArray();
-            Assert.All(spans[0].Concat(spans[1].Take(1)), v => Assert.InRange(v, 0, 0.05));
-            Assert.InRange(spans[1][1], 0.9, 1);
+            Assert.All(spans[0].Concat(spans[1].Skip(1)), v => Assert.InRange(v, 0, 0.05));
+            Assert.InRange(spans[1][0], 0.9, 1);
         }
 
         /// <summary>A pave made from three gems on a plate, then edited (gap 0.3): its editor holds the pave's three nodes, and the pave is replaced with its three gems, all shown.</summary>

@@ -31,7 +31,8 @@ namespace Tests.RhinoGold
             Assert.Equal(new Point3d(8, 8, 0), box.Max);
         }
 
-        /// <summary>Bevel takes the curves (a profile of the given thickness for each), the split of unsigned surfaces takes the surfaces (left selected).</summary>
+        /// <summary>Bevel takes the curves (a profile of the given thickness for each, in the curve's plane: world XY for a line in
+        /// it, as the host's), the split of unsigned surfaces takes the surfaces (left selected).</summary>
         [Fact]
         public void Bevel_and_MoldSplitUnsignedSurfaces_act_on_the_curves_and_surfaces_they_pick()
         {
@@ -46,7 +47,7 @@ namespace Tests.RhinoGold
                 "MoldSplitUnsignedSurfaces", "all", new Action(() => selected = Doc.Objects.FindId(surface).IsSelected(false) > 0));
             Assert.Contains("Bevel: Success", output);
             var box = Assert.Single(added).GetBoundingBox(true);
-            Assert.Equal(2, box.Max.Z - box.Min.Z, 6);
+            Assert.Equal(new[] { 2.0, 0 }, new[] { box.Max.Y - box.Min.Y, box.Max.Z - box.Min.Z }.Select(d => Math.Round(d, 6)));
             Assert.Contains("MoldSplitUnsignedSurfaces: Success", output);
             Assert.True(selected);
         }
