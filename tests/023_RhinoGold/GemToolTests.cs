@@ -106,8 +106,8 @@ namespace Tests.RhinoGold
 
         /// <summary>One cutter typed on a 2 mm gem, width 1, height 0.8 and height position -0.5 (mm): it runs from the gem's
         /// centre out through the wall, round in the library's default curve, 1 across, 0.8 high, its middle 0.5 under the
-        /// girdle; typed not to the centre and a triangle (its point up) picked as its shape, it starts at the wall's inner
-        /// side, a triangle across.</summary>
+        /// girdle; typed not to the centre and a triangle drawn in world XY with its point down picked as its shape, it starts
+        /// at the wall's inner side, a triangle across, its point down.</summary>
         [Fact]
         public void Bezel_studio_cutter_runs_from_the_centre_or_the_wall_in_the_shape_picked()
         {
@@ -123,7 +123,7 @@ namespace Tests.RhinoGold
                 outer = wall.Max();
                 return Assert.Single(bezel.Cutters);
             };
-            var triangle = new PolylineCurve(new[] { new Point3d(0, -1, 0), new Point3d(0, 1, 0), new Point3d(2, 0, 0), new Point3d(0, -1, 0) });
+            var triangle = new PolylineCurve(new[] { new Point3d(-1, 0, 0), new Point3d(1, 0, 0), new Point3d(0, -2, 0), new Point3d(-1, 0, 0) });
             RhinoGoldHost.InHost(Gem(0, 2), tool.Open, tool.Input(c =>
                 {
                     foreach (var input in new[] { ("prongSizeInput", 1m), ("cutterDepthInput", 1m), ("gemSpacingInput", 0.8m), ("bezelHeightInput", -0.5m) })
@@ -138,8 +138,8 @@ namespace Tests.RhinoGold
             // inner side, out to the wall's outside.
             Assert.Equal(new[] { 0, Math.Round(outer, 6), Math.Round(inner, 6), Math.Round(outer, 6) }, cutters.Select(b => b.GetBoundingBox(true))
                 .SelectMany(box => new[] { Math.Min(Math.Abs(box.Min.X), Math.Abs(box.Max.X)), Math.Max(Math.Abs(box.Min.X), Math.Abs(box.Max.X)) }).Select(x => Math.Round(x, 6)));
-            // Across (Y) at its top and bottom: the round one meets both in a point, the triangle its top, its base spans it
-            // (but for the sampling of its corners).
+            // Across (Y) at its top and bottom: the round one meets both in a point, the triangle its bottom, its base spans
+            // its top (but for the sampling of its corners).
             var spans = cutters.Select(b =>
             {
                 var points = Mesh.CreateFromBrep(b)[0].Vertices.Select(v => (Point3d)v).ToArray();
@@ -147,8 +147,8 @@ namespace Tests.RhinoGold
                 Func<double, double> span = z => points.Where(q => Math.Abs(q.Z - z) < 1e-6).Select(q => q.Y).DefaultIfEmpty().Max() - points.Where(q => Math.Abs(q.Z - z) < 1e-6).Select(q => q.Y).DefaultIfEmpty().Min();
                 return new[] { span(box.Max.Z) / box.Diagonal.Y, span(box.Min.Z) / box.Diagonal.Y };
             }).ToArray();
-            Assert.All(spans[0].Concat(spans[1].Take(1)), v => Assert.InRange(v, 0, 0.05));
-            Assert.InRange(spans[1][1], 0.9, 1);
+            Assert.All(spans[0].Concat(spans[1].Skip(1)), v => Assert.InRange(v, 0, 0.05));
+            Assert.InRange(spans[1][0], 0.9, 1);
             // The typed sizes in mm: across (Y), up (Z) and the height of its middle.
             Assert.Equal(new[] { 1, 0.8, -0.5 }, new[] { typed.Diagonal.Y, typed.Diagonal.Z, typed.Center.Z }.Select(v => Math.Round(v, 6)));
         }

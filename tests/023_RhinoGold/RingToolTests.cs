@@ -46,7 +46,12 @@ namespace Tests.RhinoGold
         {
             var tool = new ToolPanel<UserControlPendantByCurves>(() => new UserControlPendantByCurves());
             RhinoObject pendant = null;
-            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open, tool.Accept, new Action(() => pendant = Doc.Objects.Skip(1).Single()));
+            Brep copy = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open,
+                tool.Input(c => copy = PanelInput.Field<global::EvroTra.Geometry.Pendant.PendantByCurve>(c, "pendant").BrepTransformed), tool.Accept,
+                new Action(() => pendant = Doc.Objects.Skip(1).Single()));
+            // The circle lies in world XY: the preview shows the pendant alone, no copy moved onto the circle's plane.
+            Assert.Null(copy);
             Assert.IsType<global::EvroTra.Tools.PendantByCurveObject>(pendant);
             Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 1), Box(pendant));
         }

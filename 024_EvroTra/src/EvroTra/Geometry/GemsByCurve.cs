@@ -117,9 +117,14 @@ namespace EvroTra.Geometry
             }
             else
             {
+                // A curve lying in a plane faces its gems as the plane (drawn in world XY: up); another away from its frame's X.
                 Plane frame;
-                Curve.PerpendicularFrameAt(t, out frame);
-                normal = -frame.XAxis;
+                if (Curve.TryGetPlane(out frame)) normal = frame.ZAxis;
+                else
+                {
+                    Curve.PerpendicularFrameAt(t, out frame);
+                    normal = -frame.XAxis;
+                }
             }
             if (p.SurfaceFlip) normal = -normal;
             normal.Unitize();

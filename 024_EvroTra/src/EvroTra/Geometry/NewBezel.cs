@@ -80,10 +80,10 @@ namespace EvroTra.Geometry
                     cutter = new Box(frame, new Interval(start, depth), new Interval(-c.Heigth * scale / 2, c.Heigth * scale / 2), new Interval(-c.Width * scale / 2, c.Width * scale / 2)).ToBrep();
                 else
                 {
-                    // The shape's section lies across the cutter as the box's (its X up the frame's Y, its Y across along its Z), swept outward.
+                    // The shape's section lies across the cutter as the box's (its X across along the frame's Z, its Y up its Y), swept outward.
                     var section = shape.DuplicateCurve();
-                    section.Transform(Transform.Scale(Plane.WorldXY, c.Heigth * scale / shapeBox.Diagonal.X, c.Width * scale / shapeBox.Diagonal.Y, 1));
-                    section.Transform(Transform.PlaneToPlane(Plane.WorldXY, new Plane(frame.PointAt(start, 0, 0), frame.YAxis, frame.ZAxis)));
+                    section.Transform(Transform.Scale(Plane.WorldXY, c.Width * scale / shapeBox.Diagonal.X, c.Heigth * scale / shapeBox.Diagonal.Y, 1));
+                    section.Transform(Transform.PlaneToPlane(Plane.WorldXY, new Plane(frame.PointAt(start, 0, 0), frame.ZAxis, frame.YAxis)));
                     var tube = Surface.CreateExtrusion(section, frame.XAxis * (depth - start))?.ToBrep();
                     cutter = tube?.CapPlanarHoles(0.001) ?? tube;
                 }

@@ -46,6 +46,8 @@ namespace EvroTra.Geometry.Pendant
 
             Plane plane;
             if (!p.Curves[0].TryGetPlane(out plane)) return;
+            // Curves lying in world XY are built where they lie, whichever point their plane starts at.
+            if (plane.ZAxis.IsParallelTo(Vector3d.ZAxis) != 0 && Math.Abs(plane.OriginZ) <= Rhino.RhinoMath.ZeroTolerance) plane = Plane.WorldXY;
             var toXy = Transform.PlaneToPlane(plane, Plane.WorldXY);
             var loops = p.Curves.Concat(p.Holes ?? new List<Curve>()).Concat(BailCurves.Select(b => b.Item2))
                 .Select(c => { var d = c.DuplicateCurve(); d.Transform(toXy); return d; }).ToList();

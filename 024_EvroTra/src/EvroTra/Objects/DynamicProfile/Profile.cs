@@ -74,8 +74,9 @@ namespace EvroTra.Objects.DynamicProfile
             if (rail == null) return;
             var p = Parameters;
             var origin = rail.PointAt(p.T);
-            var tangent = rail.TangentAt(p.T);
-            var plane = new Plane(origin, tangent);
+            // The rail's frame turns least along it, so the section keeps its way up round the rail.
+            Plane plane;
+            rail.PerpendicularFrameAt(p.T, out plane);
             switch (p.Orientation)
             {
                 case Orientation.World_XY: plane = new Plane(origin, Vector3d.ZAxis); break;
