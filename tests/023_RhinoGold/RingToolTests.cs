@@ -48,7 +48,7 @@ namespace Tests.RhinoGold
             RhinoObject pendant = null;
             Brep copy = null;
             RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open,
-                tool.Input(c => copy = PanelInput.Field<global::EvroTra.Geometry.Pendant.PendantByCurve>(c, "pendant").BrepTransformed), tool.Accept,
+                tool.Input(c => copy = PanelInput.Field<global::EvroTra.Geometry.Pendant.PendantByCurve>(c, "_pendantByCurves").BrepTransformed), tool.Accept,
                 new Action(() => pendant = Doc.Objects.Skip(1).Single()));
             // The circle lies in world XY: the preview shows the pendant alone, no copy moved onto the circle's plane.
             Assert.Null(copy);
