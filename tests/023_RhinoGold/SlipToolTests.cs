@@ -725,14 +725,27 @@ namespace Tests.RhinoGold
             Assert.NotNull(new global::EvroTra.Presets.HaloPreset(preset).Parameters);
         }
         /// <summary>The panel's starting values (ring radius 8.5, shank 2 wide and 1.6 high, branches 1.4 by 1.4 over the top 120 degrees):
-        /// one split shank round the finger, the branches' top 1.4 above it.</summary>
+        /// one split shank round the finger, the branches' top 1.4 above it. Its two choices (segmentation by count or by length, the
+        /// cutter by distance or by proportion) start as the data says (by length, by proportion) and each is chosen apart from the
+        /// other: count, distance, then back to length and proportion.</summary>
         [Fact]
         public void Split_shank_from_the_panel_s_starting_values_is_added()
         {
             var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2>(() => new global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2());
             BoundingBox[] shanks = null;
-            RhinoGoldHost.InHost(tool.Open, tool.Accept, Until(() => tool.Control.Parent == null),
+            var checks = new System.Collections.Generic.List<string>();
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c =>
+                {
+                    // count, length, distance, proportion: 1 checked
+                    var radios = new[] { "leftHandRadio", "rightHandRadio", "frontRadio", "sideRadio" }.Select(n => PanelInput.Field<System.Windows.Forms.RadioButton>(c, n)).ToArray();
+                    foreach (int chosen in new[] { -1, 0, 2, 1, 3 })
+                    {
+                        if (chosen >= 0) radios[chosen].Checked = true;
+                        checks.Add(string.Concat(radios.Select(r => r.Checked ? 1 : 0)));
+                    }
+                }), tool.Accept, Until(() => tool.Control.Parent == null),
                 new Action(() => shanks = Added<SplitShankAdvancedObject>().Select(o => o.Geometry.GetBoundingBox(true)).ToArray()));
+            Assert.Equal(new[] { "0101", "1001", "1010", "0110", "0101" }, checks);
             Assert.Single(shanks);
             var b = shanks[0];
             Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 9.9 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
@@ -741,7 +754,8 @@ namespace Tests.RhinoGold
         /// <summary>
         /// The split shank's inputs typed (the branches run over the top 120 degrees of the 8.5 finger, 19.27 long on their rail):
         /// each case gives the measures of the geometry they change. shapes: the round profile picked for the branches and the
-        /// shank (their sections' corners round off: the reach |y| + height at the top and at the bottom), an intersection height
+        /// shank (in their selectors, from the user folder's profiles; their sections' corners round off: the reach |y| + height at the
+        /// top and at the bottom), an intersection height
         /// of 1 (the top rises 1), a fish tail 3 x 2 of the round base curve (an ellipse, shorter than the 10 of a rectangle);
         /// symmetry: a side curve leaning 1 sideways, mirrored for the second branch (it leans to -2 at the split's end, not
         /// to the shank's -1); cathedral: enabled, 3 high, 5 wide, of the round profile (its top, its outside's span above the
@@ -790,8 +804,10 @@ namespace Tests.RhinoGold
                     switch (inputs)
                     {
                         case "shapes":
-                            pick("curveGeometrySelector", "Profile", round());
-                            pick("sideGeometrySelector", "Profile", round());
+                            // each chosen as a user does: a click on its selector, Round picked from the user folder's profiles
+                            using (new DialogAnswers("Round", "Round"))
+                                foreach (var selector in new[] { "curveGeometrySelector", "sideGeometrySelector" })
+                                    PanelInput.Click(PanelInput.Field<System.Windows.Forms.Control>(c, selector));
                             input("bandThicknessInput").Value = 1;
                             on("frontSwitch");
                             input("bandSegmentsInput").Value = 3;

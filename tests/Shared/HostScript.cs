@@ -35,7 +35,7 @@ namespace Tests
 
     /// <summary>
     /// Answers the windows the commands open, in order: a file dialog gets the next answer as its file name, a
-    /// message box the button with that text.
+    /// message box the button with that text, a list the item with that text.
     /// </summary>
     sealed class DialogAnswers : IDisposable
     {
@@ -67,6 +67,15 @@ namespace Tests
             }
             else
                 button = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+            // A library picker's list: its item with that text is selected and taken with Enter.
+            var item = controls.OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).FirstOrDefault(i => i.Text == answer);
+            if (button == null && item != null)
+            {
+                answers.Dequeue();
+                item.Selected = true;
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(item.ListView, new object[] { new KeyEventArgs(Keys.Return) });
+                return;
+            }
             if (button == null)
                 return;
             answers.Dequeue();

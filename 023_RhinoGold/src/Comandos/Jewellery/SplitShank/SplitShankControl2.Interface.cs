@@ -8,6 +8,7 @@ using DevComponents.DotNetBar.Controls;
 using Rhino;
 using Rhino.DocObjects;
 using Rhino.Geometry;
+using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using RhinoGold.UI.Controls;
 using EvroTra.Geometry.SplitShankAdvanced;
 using EvroTra.Presets;
@@ -25,7 +26,9 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 
         #region Interface
 
-        /// <summary>Creates the panel's controls (every control and tab field of this class) and places the inputs on the advanced tab.</summary>
+        /// <summary>Creates the panel's controls (every control and tab field of this class) and places the inputs on the advanced tab:
+        /// each pair of radio buttons (segmentation, cutter mode) in a box of its own, so the two choices are apart; the profile
+        /// selectors pick profiles and the fish tail's a base curve, the kinds the panel reads them as.</summary>
         private void Interface_Control()
         {
             components = new Container();
@@ -34,14 +37,19 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 if (field.GetValue(this) == null && (typeof(Component).IsAssignableFrom(field.FieldType) || field.FieldType == typeof(DevComponents.DotNetBar.TabItem)) && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
                     field.SetValue(this, Activator.CreateInstance(field.FieldType));
             }
+            curveGeometrySelector.GeometryType = sideGeometrySelector.GeometryType = bandGeometrySelector.GeometryType = GeometryType.Profile;
+            frontGeometrySelector.GeometryType = GeometryType.BaseCurve;
+            // Their curves come from the panel's data (SetParamets; none is the plain section): no library default is loaded over them.
+            curveGeometrySelector.LoadDefaultElement = sideGeometrySelector.LoadDefaultElement = bandGeometrySelector.LoadDefaultElement = frontGeometrySelector.LoadDefaultElement = false;
             var layout = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
             layout.Controls.AddRange(new Control[] { ringSelector, frontCurveSelector, frontCurveEditor, sideCurveSelector, rearCurveEditor,
                 bandFilletInput, bandTaperInput, bandOffsetInput, shankOffsetInput, shankAngleInput, bandRadiusInput, bandWidthInput, bandThicknessInput,
-                curveGeometrySelector, sideGeometrySelector, gemCountInput, gemTiltInput, leftHandRadio, rightHandRadio, spacingInput, gemSizeInput,
+                curveGeometrySelector, sideGeometrySelector, gemCountInput, gemTiltInput,
+                new FlowLayoutPanel { AutoSize = true, Controls = { leftHandRadio, rightHandRadio } }, spacingInput, gemSizeInput,
                 gemDepthInput, gemSpacingInput, shankDepthInput, gemOffsetInput, mirrorSwitch, gemRowSwitch, shankWidthInput, shankHeightInput, bandGeometrySelector,
                 frontSwitch, bandTwistInput, bandSegmentsInput, frontGeometrySelector, useDefaultSwitch, prongCountInput,
                 sideCurveSwitch, sideSegmentsInput, sideTaperInput, sideWidthInput, sideTwistInput, sideFilletInput, sideHeightInput, sideSpacingInput,
-                sideSwitch, frontRadio, sideRadio, sideOffsetInput, sideAngleInput, sideDepthInput, frontScaleInput,
+                sideSwitch, new FlowLayoutPanel { AutoSize = true, Controls = { frontRadio, sideRadio } }, sideOffsetInput, sideAngleInput, sideDepthInput, frontScaleInput,
                 gemColumnSwitch, gemPatternSwitch, gemAlignSwitch, progressBar });
             tabControlPanelAdvanced.Controls.Add(layout);
             SetToollTips();

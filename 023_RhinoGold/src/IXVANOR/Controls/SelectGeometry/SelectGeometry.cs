@@ -230,9 +230,20 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
 
         static RGCurve DefaultCurve(RGCurve.CurveType kind) => EvroTra.Libraries.LibraryCurves.GetDefault(kind);
 
-        /// <summary>A click on a selector of the Texture kind picks from the texture library with its picker.</summary>
+        /// <summary>A click on a selector of the Texture kind picks from the texture library with its picker, one of the Profile
+        /// kind from the profile library (the user folder's profiles) with its picker.</summary>
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
         {
+            if (GeometryType == GeometryType.Profile)
+            {
+                using (var picker = new RhinoGold.Display.SelectorDialogs.SelectorProfileDlg(Profile))
+                {
+                    picker.ShowDialog();
+                    Profile = picker.ProfileSelected();
+                }
+                SelectedGeometry?.Invoke(this, null);
+                return;
+            }
             if (GeometryType != GeometryType.Texture)
             {
                 base.OnMouseUp(e);
