@@ -105,6 +105,15 @@ namespace Tests.RhinoGold
             double band = text.BrepGeometry.DuplicateVertices().Where(v => v.Y > 0 && Math.Abs(v.X) < 1e-6).Max(v => v.Y);
             double face = text.Parameters.RingRadius + text.Parameters.Comfort + text.Parameters.Height;
             Assert.True(band < face, band + " " + face);
+            // Round between its key profiles (the letters stand on it): at every angle its inner side on the finger circle, and
+            // over the lateral profiles' half its outer side at their height.
+            double finger = text.Parameters.RingRadius + text.Parameters.Comfort, side = finger + text.Parameters.ProfileLateral.Height;
+            for (int a = 0; a < 360; a += 5)
+                foreach (double r in a <= 180 ? new[] { finger, side } : new[] { finger })
+                {
+                    var p = new Point3d(r * Math.Cos(a * Math.PI / 180), r * Math.Sin(a * Math.PI / 180), 0);
+                    Assert.True(text.BrepGeometry.ClosestPoint(p).DistanceTo(p) < 0.01 * r, a + " " + r);
+                }
         }
 
         /// <summary>"II" in DejaVu Serif bold italic, 6 high, 2.5 deep, 3 apart, over 180 degrees: the letters' outer faces,

@@ -63,7 +63,7 @@ namespace Tests.EvroTraJewellery
             var ring = new ProngObjectPlaceholder { Parameters = parameters };
             Assert.Equal(RebuildResult.Success, ring.UpdatePreview());
             BoundingBox box = ring.PreviewBrep.GetBoundingBox(true);
-            Near(9, box.Max.X); Near(-9, box.Min.X); Near(9, box.Max.Y); Near(-11, box.Min.Y);
+            Near(9, ring.PreviewBrep.DuplicateVertices().Where(v => System.Math.Abs(v.Y) < 1e-6).Max(v => System.Math.Abs(v.X))); Near(9, box.Max.Y); Near(-11, box.Min.Y);
             ring.Parameters.RingRadius = 0;
             Assert.Equal(RebuildResult.Failed, ring.UpdatePreview());
             Assert.Null(ring.PreviewBrep);

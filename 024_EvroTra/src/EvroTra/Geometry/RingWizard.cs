@@ -51,13 +51,16 @@ namespace EvroTra.Geometry
             List<int> keys = parameters.Profiles.Keys.Where(k => k >= 0 && k < Positions && parameters.Profiles[k] != null).OrderBy(k => k).ToList();
             if (keys.Count == 0) return null;
             var sections = new List<Curve>();
-            foreach (int key in keys)
-                sections.Add(Section(parameters.Profiles[key], planes[key]));
-            if (keys.Count == 1)
+            for (int i = 0; i < Positions; i++)
             {
-                // One profile only: the same profile all round the ring.
-                sections.Clear();
-                for (int i = 0; i < Positions; i += 3) sections.Add(Section(parameters.Profiles[keys[0]], planes[i]));
+                // Between two keys (one key only: the same profile all round) the profile goes from the one to the other: both
+                // stand on the position's plane and their points are blended by how far the position is from the first key.
+                int from = keys.Where(k => k <= i).DefaultIfEmpty(keys.Last()).Last(), to = keys.Where(k => k > i).DefaultIfEmpty(keys[0]).First();
+                double t = (double)((i - from + Positions) % Positions) / ((to - from + Positions - 1) % Positions + 1);
+                Curve a = Section(parameters.Profiles[from], planes[i]), b = Section(parameters.Profiles[to], planes[i]);
+                List<Point3d> points = a.DivideByCount(64, true).Select(a.PointAt).Zip(b.DivideByCount(64, true).Select(b.PointAt), (p, q) => p + (q - p) * t).ToList();
+                if (a.IsClosed) points.Add(points[0]);
+                sections.Add(t == 0 ? a : new PolylineCurve(points));
             }
             Brep[] loft = Brep.CreateFromLoft(sections, Point3d.Unset, Point3d.Unset, LoftType.Normal, true);
             return loft != null && loft.Length > 0 ? loft[0] : null;
