@@ -473,6 +473,20 @@ namespace Tests.RhinoGold
                     .Where(v => Math.Abs(v.X) < 1e-6 && v.Y > 0).Min(v => v.DistanceTo(new Point3d(0, 8, 0)))));
             Assert.InRange(nearest, 0.15, 0.25);
         }
+        /// <summary>Rails lying in world XY selected together (one along X, one along Y, a line along Y): each profile of their
+        /// bands has its Y, the way up it is drawn, along world Z (it stood on its side or upside down where the rail ran along Y).</summary>
+        [Fact]
+        public void Dynamic_profile_keeps_its_sections_up_on_any_rail_in_world_XY()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile>(() => new global::RhinoGold.Comandos.Jewellery.Dynamic_Profile.UserControlDynamicProfile());
+            var rails = new Curve[] { Curve.CreateInterpolatedCurve(new[] { new Point3d(-9, 0, 0), new Point3d(-3, 1, 0), new Point3d(3, -1, 0), new Point3d(9, 0, 0) }, 3),
+                Curve.CreateInterpolatedCurve(new[] { new Point3d(0, -9, 0), new Point3d(1, -3, 0), new Point3d(-1, 3, 0), new Point3d(0, 9, 0) }, 3), new LineCurve(new Point3d(0, -8, 0), new Point3d(0, 8, 0)) };
+            double[] ups = null;
+            RhinoGoldHost.InHost(new Action(() => { foreach (var rail in rails) Doc.Objects.Select(Doc.Objects.AddCurve(rail)); }), tool.Open, tool.Accept,
+                new Action(() => ups = Added<DynamicProfileObject>().SelectMany(o => o.DynamicProfile.Profiles).Select(p => Math.Round(p.Plane.YAxis.Z, 6)).ToArray()));
+            Assert.Equal(6, ups.Length);
+            Assert.All(ups, z => Assert.Equal(1, z));
+        }
         /// <summary>The channel along a 20 mm line, first shown with its 1.5 mm gem (the size its parameters start with: the size
         /// box shows 1.5, twelve gem places), flipped, baked with its gems (copies of the gem, gem objects, in the document), 1.5 mm.</summary>
         [Fact]

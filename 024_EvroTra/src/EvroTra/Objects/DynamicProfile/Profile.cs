@@ -74,9 +74,12 @@ namespace EvroTra.Objects.DynamicProfile
             if (rail == null) return;
             var p = Parameters;
             var origin = rail.PointAt(p.T);
-            // The rail's frame turns least along it, so the section keeps its way up round the rail.
-            Plane plane;
+            // The rail's frame turns least along it, so the section keeps its way up round the rail; turned about the rail as
+            // much as the start's frame needs to have its Y (the way up the profile is drawn) nearest world Z.
+            Plane plane, start;
             rail.PerpendicularFrameAt(p.T, out plane);
+            rail.PerpendicularFrameAt(rail.Domain.T0, out start);
+            plane.Rotate(Math.Atan2(-start.XAxis.Z, start.YAxis.Z), plane.ZAxis);
             switch (p.Orientation)
             {
                 case Orientation.World_XY: plane = new Plane(origin, Vector3d.ZAxis); break;
