@@ -101,6 +101,32 @@ namespace Tests.RhinoGold
             Assert.All(gems, g => Assert.Equal(0, g.GetBoundingBox().Max.Y, 3));
         }
 
+        /// <summary>An arc in world XY (centre (1, -2), radius 6, 30 to 150 degrees) run counter-clockwise: the gems face up; run
+        /// clockwise with rotations H 30 and V 15 typed: their X axis turns 30 degrees off the arc's tangent, their Z 15 from up.</summary>
+        [Fact]
+        public void Gems_by_curve_face_up_on_an_arc_in_world_XY_either_way_and_turn_by_the_degrees_typed()
+        {
+            var ccw = new ToolPanel<GemsByCurve>(() => new GemsByCurve());
+            var cw = new ToolPanel<GemsByCurve>(() => new GemsByCurve());
+            var arc = new ArcCurve(new Arc(new Circle(new Point3d(1, -2, 0), 6), new Interval(Math.PI / 6, Math.PI * 5 / 6)));
+            var reversed = (ArcCurve)arc.Duplicate();
+            reversed.Reverse();
+            Action Select(Curve curve) => () => { Doc.Objects.UnselectAll(); Doc.Objects.Select(Doc.Objects.AddCurve(curve)); };
+            Plane[] up = null, turned = null;
+            RhinoGoldHost.InHost(Select(arc), ccw.Open, ccw.Accept, new Action(() => up = Doc.Objects.OfType<GemObject>().Select(g => g.Gem.Plane).ToArray()),
+                Select(reversed), cw.Open, cw.Input(c =>
+                {
+                    PanelInput.Field<NumericUpDown>(c, "rotationHInput").Value = 30;
+                    PanelInput.Field<NumericUpDown>(c, "rotationVInput").Value = 15;
+                }), cw.Accept, new Action(() => turned = Doc.Objects.OfType<GemObject>().Select(g => g.Gem.Plane).Skip(up.Length).ToArray()));
+            Assert.NotEmpty(up);
+            Assert.All(up, g => Assert.True((g.ZAxis - Vector3d.ZAxis).Length < 1e-6, g.ZAxis.ToString()));
+            Assert.NotEmpty(turned);
+            double t;
+            Assert.All(turned, g => Assert.Equal(30, RhinoMath.ToDegrees(Vector3d.VectorAngle(g.XAxis, reversed.ClosestPoint(g.Origin, out t) ? reversed.TangentAt(t) : Vector3d.Unset)), 3));
+            Assert.All(turned, g => Assert.Equal(15, RhinoMath.ToDegrees(Vector3d.VectorAngle(g.ZAxis, Vector3d.ZAxis)), 3));
+        }
+
         /// <summary>Gems of 0.05 and 0.15 ct made by Gem Studio (nothing selected) with the default gem material, and the host idle:
         /// the browser panel lists them under that material, one node per size.</summary>
         [Fact]

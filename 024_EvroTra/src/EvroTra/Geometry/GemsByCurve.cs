@@ -117,9 +117,9 @@ namespace EvroTra.Geometry
             }
             else
             {
-                // A curve lying in a plane faces its gems as the plane (drawn in world XY: up); another away from its frame's X.
+                // A curve lying in a plane faces its gems to the plane's up side (drawn in world XY: up, whichever way it runs); another away from its frame's X.
                 Plane frame;
-                if (Curve.TryGetPlane(out frame)) normal = frame.ZAxis;
+                if (Curve.TryGetPlane(out frame)) normal = frame.ZAxis.Z < 0 ? -frame.ZAxis : frame.ZAxis;
                 else
                 {
                     Curve.PerpendicularFrameAt(t, out frame);
@@ -129,8 +129,8 @@ namespace EvroTra.Geometry
             if (p.SurfaceFlip) normal = -normal;
             normal.Unitize();
             var plane = new Plane(point + normal * p.MoveInNormalDistance, tangent, Vector3d.CrossProduct(normal, tangent));
-            if (Math.Abs(p.RotationH) > 0) plane.Rotate(p.RotationH, plane.ZAxis);
-            if (Math.Abs(p.RotationV) > 0) plane.Rotate(p.RotationV, plane.XAxis);
+            if (Math.Abs(p.RotationH) > 0) plane.Rotate(RhinoMath.ToRadians(p.RotationH), plane.ZAxis);
+            if (Math.Abs(p.RotationV) > 0) plane.Rotate(RhinoMath.ToRadians(p.RotationV), plane.XAxis);
             return plane;
         }
     }
