@@ -474,7 +474,7 @@ namespace Tests.RhinoGold
             Assert.InRange(nearest, 0.15, 0.25);
         }
         /// <summary>The channel along a 20 mm line, first shown with its 1.5 mm gem (the size its parameters start with: the size
-        /// box shows 1.5, twelve gem places), flipped, baked with its gems (copies of the gem, gem objects, in the document), 1.5 mm.</summary>
+        /// box shows 1.5, twelve gem places, the gem drawn 1.5), flipped, baked with its gems (copies of the gem, gem objects, in the document), 1.5 mm.</summary>
         [Fact]
         public void Channel_studio_bakes_its_gems_along_the_selected_curve()
         {
@@ -484,7 +484,8 @@ namespace Tests.RhinoGold
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
                 tool.Open, tool.Input(c =>
                 {
-                    first = new[] { (double)PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value, PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").GemPlanes.Count };
+                    first = new[] { (double)PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value, PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model").GemPlanes.Count,
+                        Math.Round(PanelInput.Field<GemObject>(c, "gemObject")?.Gem.GemSizes.XGirdle ?? 0, 3) };
                     PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = true;
                     PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "flipSwitch").Value = true;
                 }), tool.Accept, new Action(() =>
@@ -493,10 +494,30 @@ namespace Tests.RhinoGold
                     widths = Doc.Objects.Where(o => o is GemObject && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray();
                     channels = Added<ChannelObject>().Length;
                 }));
-            Assert.Equal(new[] { 1.5, 12 }, first);
+            Assert.Equal(new[] { 1.5, 12, 1.5 }, first);
             Assert.Equal(1, channels);
             Assert.True(gems > 1, gems.ToString());
             Assert.All(widths, w => Assert.Equal(1.5, w));
+        }
+
+        /// <summary>Along a 20 mm line: OK at once bakes the twelve 1.5 mm gems first shown; then gem size 2.2 typed and Cancel, and
+        /// the gems switch turned off and OK, leave no hidden gem behind.</summary>
+        [Fact]
+        public void Channel_studio_bakes_its_first_gems_at_once_and_leaves_no_hidden_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            double[] widths = null;
+            var hidden = new System.Collections.Generic.List<int>();
+            Action curve = PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Curve), count = () => hidden.Add(Doc.Objects.Count(o => o is GemObject && !o.Visible));
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Accept, new Action(() => widths = Doc.Objects.Where(o => o is GemObject && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Diagonal.X, 3)).ToArray()), count,
+                curve, tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.2m;
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "cancelButton").PerformClick();
+                }), count, curve, tool.Open, tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "rotateSwitch").Value = false), tool.Accept, count);
+            Assert.Equal(Enumerable.Repeat(1.5, 12), widths);
+            Assert.Equal(new[] { 0, 0, 0 }, hidden);
         }
 
         /// <summary>The channel along a 20 mm line baked with its 2.5 mm gems, then edited alone, gem size 2 typed: the channel and
@@ -676,8 +697,8 @@ namespace Tests.RhinoGold
             Assert.Equal(5, gems);
         }
 
-        /// <summary>Along a 16 mm line: undo and redo start disabled; thickness 1.5 typed enables undo (redo stays off at the newest
-        /// step); undo returns the channel as first shown (thickness 0.6, its first shape) and leaves only redo on.</summary>
+        /// <summary>Along a 16 mm line: undo and redo start disabled; gem size 2.2 and thickness 1.5 typed enable undo (redo stays off at
+        /// the newest step); undo returns the channel as first shown (thickness 0.6, its first shape, its ten 1.5 mm gems baked) and leaves only redo on.</summary>
         [Fact]
         public void Channel_studio_undo_steps_back_to_the_first_channel_shown()
         {
@@ -685,6 +706,7 @@ namespace Tests.RhinoGold
             var buttons = new System.Collections.Generic.List<string>();
             BoundingBox first = BoundingBox.Empty, undone = BoundingBox.Empty;
             double thickness = 0;
+            double[] widths = null;
             RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(0, -8, 0), new Point3d(0, 8, 0))))),
                 tool.Open, tool.Input(c =>
                 {
@@ -692,6 +714,7 @@ namespace Tests.RhinoGold
                     Action state = () => buttons.Add(PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "undoButton").Enabled + ":" + PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "redoButton").Enabled);
                     first = model.ChannelBrep.GetBoundingBox(true);
                     state();
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2.2m;
                     PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "thicknessInput").Value = 1.5m;
                     state();
                     PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "undoButton").PerformClick();
@@ -699,8 +722,9 @@ namespace Tests.RhinoGold
                     model = PanelInput.Field<global::EvroTra.Geometry.ChannelModel>(c, "model");
                     thickness = model.Parameters.ChannelSection.Thickness;
                     undone = model.ChannelBrep.GetBoundingBox(true);
-                }), tool.Accept);
+                }), tool.Accept, new Action(() => widths = Doc.Objects.OfType<GemObject>().Where(o => o.Visible).Select(o => Math.Round(o.Gem.GemSizes.XGirdle, 3)).ToArray()));
             Assert.Equal(new[] { "False:False", "True:False", "False:True" }, buttons);
+            Assert.Equal(Enumerable.Repeat(1.5, 10), widths);
             Assert.Equal(0.6, thickness);
             Assert.Equal(first.Min, undone.Min);
             Assert.Equal(first.Max, undone.Max);

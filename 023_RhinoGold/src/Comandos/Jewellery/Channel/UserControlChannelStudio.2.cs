@@ -172,6 +172,10 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             if (startGumball != null)
                 startGumball.Dispose();
 
+            // The hidden gem the bake copies goes with the preview (the bake deletes it only with the gems on).
+            if (gemObject != null)
+                RhinoDoc.ActiveDoc.Objects.Delete(gemObject, true);
+
             RhinoDoc.ActiveDoc.Views.Redraw();
 
             base.KillControl(addToDoc);
@@ -338,11 +342,11 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 
         private void GenerateChannel(bool addUndoStep = true)
         {
-            // The first generation builds the gem and copies its girdle width and the ground
-            // thickness into the inputs under the guard.
-            if (gemObject == null)
+            // The first generation, or one whose gem size is not the built gem's (an undo), builds the gem
+            // and copies its girdle width and the ground thickness into the inputs under the guard.
+            if (gemObject == null || gemObject.Gem.GemSizes.XGirdle != model.Parameters.GemParameters.Gem.XGirdle)
             {
-                BuildGem((double)frameWidthInput.Value, false);
+                BuildGem(model.Parameters.GemParameters.Gem.XGirdle, false);
 
                 isInitialized = true;
                 frameWidthInput.Value = (decimal)Math.Round(model.Parameters.GemParameters.Gem.XGirdle, 1);

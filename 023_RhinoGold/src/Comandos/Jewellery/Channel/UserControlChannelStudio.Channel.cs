@@ -43,7 +43,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
         }
 
         /// <summary>Lays the channel out again from its parameters through the panel's own generation (which builds the gem
-        /// where there is none yet); with addToHistory the panel's step recorder keeps the state for undo.</summary>
+        /// where there is none yet or its size is not the channel's); with addToHistory the panel's step recorder keeps the state for undo.</summary>
         private void RefreshChannel(bool addToHistory)
         {
             if (model == null) return;
@@ -55,7 +55,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
         private void DrawCrossIteration(bool redraw)
         {
             if (model == null) return;
-            model.GenerateChannel();
+            GenerateChannel(false);
             if (redraw) RhinoDoc.ActiveDoc.Views.Redraw();
         }
 
