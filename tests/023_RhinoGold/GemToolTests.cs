@@ -266,6 +266,31 @@ namespace Tests.RhinoGold
             Assert.All(Enumerable.Range(0, laid.Nodes.Count).Where(i => mirrored(laid, i)), i => Assert.True(mirrored(pave, i), pave.Nodes[i].ToString()));
         }
 
+        /// <summary>
+        /// A 14 by 10 trough of radius 9 (concave, then convex), filled by the default rows from three scattered picks: no two
+        /// gems come closer than the gap rim to rim, and it takes about as many gems as the flat plate of the same size.
+        /// </summary>
+        [Fact]
+        public void Pave_on_a_trough_fills_it_as_a_flat_plate()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl>(() => new global::RhinoGold.Comandos.Gems.PaveAutomatic.AdvancedPaveUserControl());
+            PaveObject pave = null;
+            var paves = new[] { 0, 9, -9 }.Select(r =>
+            {
+                var mesh = Mesh.CreateFromPlane(Plane.WorldXY, new Interval(-7, 7), new Interval(-5, 5), 28, 20);
+                for (int i = 0; i < mesh.Vertices.Count && r != 0; i++)
+                    mesh.Vertices.SetVertex(i, new Point3d(mesh.Vertices[i].X, r * Math.Sin(mesh.Vertices[i].Y / r), r * (1 - Math.Cos(mesh.Vertices[i].Y / r))));
+                RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddMesh(mesh)), tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Mesh),
+                    tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "geometrySelector"))), "sel",
+                    tool.Input(c => PanelInput.Field<Button>(c, "pickPointButton").PerformClick()), "0.37,0.21,0", "2.9,1.3,0", "-3.6,-2.2,0", "",
+                    tool.Input(c => PanelInput.Field<Button>(c, "previewButton").PerformClick()), tool.Accept, new Action(() => pave = Doc.Objects.OfType<PaveObject>().Single()));
+                return pave;
+            }).ToArray();
+            Assert.All(paves, f => Assert.All(Enumerable.Range(0, f.Nodes.Count).SelectMany(i => Enumerable.Range(0, i).Select(j => f.Nodes[i].DistanceTo(f.Nodes[j]) - f.Radius[i] - f.Radius[j])),
+                gap => Assert.True(gap >= f.Gap - 1e-6, gap.ToString())));
+            Assert.All(paves.Skip(1), f => Assert.InRange(f.Nodes.Count, paves[0].Nodes.Count * 0.9, paves[0].Nodes.Count * 1.1));
+        }
+
         [Fact]
         public void Prongs_in_line_on_three_gems_adds_a_prong_between_each_two_and_at_both_ends()
         {

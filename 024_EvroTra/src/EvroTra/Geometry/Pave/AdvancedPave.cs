@@ -158,7 +158,8 @@ namespace EvroTra.Geometry.Pave
         /// <summary>
         /// Fills the mesh with gems of the largest size: from the gems laid (else one at the face centre nearest to start)
         /// the pave expands ExpandSteps rows: round each gem of the last row, six places a gem and the Gap away, pulled
-        /// onto the mesh, each a gem where it fits (see <see cref="Lay"/>); then it collapses CollapseStep steps.
+        /// onto the mesh and pushed back out along it to that distance, each a gem where it fits (see <see cref="Lay"/>);
+        /// then it collapses CollapseStep steps.
         /// </summary>
         public void GenerateInitialTriangulationBgw(Point3d start)
         {
@@ -184,6 +185,15 @@ namespace EvroTra.Geometry.Pave
                         dir.Rotate(k * Math.PI / 3, normal);
                         var target = n.Position + dir * (n.StoneRadius + radius + Gap);
                         var p = UserMesh.ClosestPoint(target);
+                        // On a curved mesh the pull brings the place nearer its gem, and the rows bending, nearer the gems round it:
+                        // from each gem it lies too near by no more than the pull took off, it is pushed back out along the mesh.
+                        double pulled = n.StoneRadius + radius + Gap - p.DistanceTo(n.Position);
+                        for (int i = 0; i < 20 && p.DistanceTo(target) <= radius / 2; i++)
+                        {
+                            var near = Nodes.FirstOrDefault(o => o.StoneRadius + radius + Gap - o.Position.DistanceTo(p) is var s && s > RhinoMath.SqrtEpsilon / 2 && s <= pulled);
+                            if (near == null) break;
+                            p = UserMesh.ClosestPoint(near.Position + (p - near.Position) * ((near.StoneRadius + radius + Gap) / near.Position.DistanceTo(p)));
+                        }
                         if (p.DistanceTo(target) <= radius / 2) Lay(p, radius, next);
                     }
                 }
