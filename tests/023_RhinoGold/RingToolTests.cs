@@ -57,17 +57,26 @@ namespace Tests.RhinoGold
         }
 
         /// <summary>Two circles of radius 10, the thickness typed 2: each outline is a rim 2 wide, its inner wall 8 from its centre,
-        /// open inside (the pendant, 1 high, holds the two rims' volume).</summary>
+        /// open inside (the pendant, 1 high, holds the two rims' volume). An ellipse 8 x 5 and a circle of radius 6, 1 thick: a
+        /// closed solid of its rims' volume (38.24 and 34.47, as the weights panel reads it).</summary>
         [Fact]
         public void PendantByCurves_of_several_curves_makes_rims_of_the_typed_thickness()
         {
-            var tool = new ToolPanel<UserControlPendantByCurves>(() => new UserControlPendantByCurves());
-            Brep pendant = null;
-            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve(), new Circle(new Point3d(30, 0, 0), 10).ToNurbsCurve()), tool.Open,
-                tool.Input(c => PanelInput.Field<NumericUpDown>(c, "_numUpDownThicknessPendant").Value = 2), tool.Accept,
-                new Action(() => pendant = (Brep)Doc.Objects.Skip(2).Single().Geometry));
+            Func<decimal, Curve[], Brep> pendantOf = (thickness, curves) =>
+            {
+                var tool = new ToolPanel<UserControlPendantByCurves>(() => new UserControlPendantByCurves());
+                Brep made = null;
+                RhinoGoldHost.InHost(PanelInput.Selected(curves), tool.Open,
+                    tool.Input(c => PanelInput.Field<NumericUpDown>(c, "_numUpDownThicknessPendant").Value = thickness), tool.Accept,
+                    new Action(() => made = (Brep)Doc.Objects.Skip(2).Single().Geometry));
+                return made;
+            };
+            var pendant = pendantOf(2, new Curve[] { new Circle(10).ToNurbsCurve(), new Circle(new Point3d(30, 0, 0), 10).ToNurbsCurve() });
             Assert.Equal(8, pendant.DuplicateVertices().Where(v => v.X < 15).Min(v => Math.Sqrt(v.X * v.X + v.Y * v.Y)), 2);
             Assert.Equal(2 * Math.PI * (10 * 10 - 8 * 8), VolumeMassProperties.Compute(pendant).Volume, 1.0);
+            var rims = pendantOf(1, new Curve[] { new Ellipse(Plane.WorldXY, 8, 5).ToNurbsCurve(), new Circle(new Point3d(20, 0, 0), 6).ToNurbsCurve() });
+            Assert.True(rims.IsSolid);
+            Assert.Equal(72.8, Math.Abs(VolumeMassProperties.Compute(rims).Volume), 0.5);
         }
 
         /// <summary>The word typed on the Advanced tab, 20 wide: a plate 20 x 10 (the text size) x 1.5 (its depth).</summary>

@@ -12,11 +12,13 @@ namespace Rhino.Geometry
 
         public virtual Brep ToBrep() => new Brep();
     
-        /// <summary>The curve swept along the direction: the net of its points (a closed curve's closed round) and their copies moved.</summary>
+        /// <summary>The curve swept along the direction: the net of its points (a polyline's corners, as CreatePlanarBreps takes
+        /// them; a closed curve's closed round) and their copies moved.</summary>
         public static Surface CreateExtrusion(Curve profile, Vector3d direction)
         {
             if (profile == null) return null;
-            var row = profile.DivideByCount(64, true).Select(profile.PointAt).ToList();
+            Polyline corners;
+            var row = profile.TryGetPolyline(out corners) ? corners.Take(corners.Count - (profile.IsClosed ? 1 : 0)).ToList() : profile.DivideByCount(64, true).Select(profile.PointAt).ToList();
             if (profile.IsClosed) row.Add(row[0]);
             return NurbsSurface.CreateFromPoints(row.Concat(row.Select(p => p + direction)), 2, row.Count, 1, 1);
         }
