@@ -41,19 +41,33 @@ namespace Tests.RhinoGold
             Assert.All(links, p => Assert.Equal(10, p.DistanceTo(Point3d.Origin), 3));
         }
 
+        /// <summary>A circle selected before the tool opens, "Gold 18K" picked in its metal selector: a pendant 1 thick filling the
+        /// circle, of that material.</summary>
         [Fact]
         public void PendantByCurves_makes_a_one_millimetre_pendant_filling_the_circle()
         {
             var tool = new ToolPanel<UserControlPendantByCurves>(() => new UserControlPendantByCurves());
             RhinoObject pendant = null;
             Brep copy = null;
+            global::EvroTra.Materials.RhinoGoldMaterial metal = null;
             RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open,
-                tool.Input(c => copy = PanelInput.Field<global::EvroTra.Geometry.Pendant.PendantByCurve>(c, "_pendantByCurves").BrepTransformed), tool.Accept,
-                new Action(() => pendant = Doc.Objects.Skip(1).Single()));
+                tool.Input(c =>
+                {
+                    copy = PanelInput.Field<global::EvroTra.Geometry.Pendant.PendantByCurve>(c, "_pendantByCurves").BrepTransformed;
+                    // its metal chosen as a user does: a click on its selector, "Gold 18K" picked from the user folder's materials
+                    using (new DialogAnswers("Gold 18K"))
+                        PanelInput.Click(PanelInput.Field<System.Windows.Forms.Control>(c, "_displayPendantMaterial"));
+                }), tool.Accept,
+                new Action(() =>
+                {
+                    pendant = Doc.Objects.Skip(1).Single();
+                    global::EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(new Guid(Doc.Materials[pendant.Attributes.MaterialIndex].Name), out metal);
+                }));
             // The circle lies in world XY: the preview shows the pendant alone, no copy moved onto the circle's plane.
             Assert.Null(copy);
             Assert.IsType<global::EvroTra.Tools.PendantByCurveObject>(pendant);
             Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 1), Box(pendant));
+            Assert.Equal("Gold 18K", metal.Name);
         }
 
         /// <summary>Two circles of radius 10, the thickness typed 2: each outline is a rim 2 wide, its inner wall 8 from its centre,

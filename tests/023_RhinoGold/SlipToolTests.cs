@@ -393,7 +393,7 @@ namespace Tests.RhinoGold
         }
         /// <summary>The cutter typed (0.6 high, 0.4 into the walls, its top 0.3 below theirs): the band's 1 mm walls, round its 2 mm
         /// channel over the 0.6 ground and 1.8 high, have that groove. A trapezoid (6 wide at its base, 4 at its top, 1 high) drawn base
-        /// down in world XY then picked as the channel profile: the band has that section, 6 across and 1 out from the finger, its base
+        /// down in world XY then picked as the channel profile (its library picker closed without a pick): the band has that section, 6 across and 1 out from the finger, its base
         /// at the finger.</summary>
         [Fact]
         public void Band_s_walls_have_the_cutter_typed_and_a_profile_picked_is_its_section()
@@ -406,7 +406,12 @@ namespace Tests.RhinoGold
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "cutterHeightNumeric").Value = 0.6m;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "cutterWidthNumeric").Value = 0.4m;
                     PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "cutterPositionNumeric").Value = 0.3m;
-                }), tool.Accept, tool.Open, PanelInput.SelectOnly(o => o is CurveObject), tool.Input(c => PanelInput.Click(PanelInput.Field<System.Windows.Forms.Control>(c, "_curveSelector"))), "sel",
+                }), tool.Accept, tool.Open, PanelInput.SelectOnly(o => o is CurveObject), tool.Input(c =>
+                {
+                    // its picker of the library's channel profiles closed without a pick: the curve is picked in the document
+                    using (new DialogAnswers((string)null))
+                        PanelInput.Click(PanelInput.Field<System.Windows.Forms.Control>(c, "_curveSelector"));
+                }), "sel",
                 tool.Accept, new Action(() => bands = Added<BandObject>()));
             // Each band's points as (across, out from the finger).
             var sections = bands.Select(b => Mesh.CreateFromBrep((Brep)b.Geometry).SelectMany(m => m.Vertices.ToPoint3dArray())
@@ -802,7 +807,7 @@ namespace Tests.RhinoGold
         /// each case gives the measures of the geometry they change. shapes: the round profile picked for the branches and the
         /// shank (in their selectors, from the user folder's profiles; their sections' corners round off: the reach |y| + height at the
         /// top and at the bottom), an intersection height
-        /// of 1 (the top rises 1), a fish tail 3 x 2 of the round base curve (an ellipse, shorter than the 10 of a rectangle);
+        /// of 1 (the top rises 1), a fish tail 3 x 2 of the Circle picked in its selector from the base curves (an ellipse, shorter than the 10 of a rectangle);
         /// symmetry: a side curve leaning 1 sideways, mirrored for the second branch (it leans to -2 at the split's end, not
         /// to the shank's -1); cathedral: enabled, 3 high, 5 wide, of the round profile (its top, its outside's span above the
         /// branches: 5 between its feet and the section round it, its rounded reach); segments: where the first branch (and the second) reaches its own height after growing out of the
@@ -858,7 +863,8 @@ namespace Tests.RhinoGold
                             on("frontSwitch");
                             input("bandSegmentsInput").Value = 3;
                             input("bandTwistInput").Value = 2;
-                            pick("frontGeometrySelector", "BaseCurve", global::EvroTra.Libraries.LibraryCurves.GetDefault(global::EvroTra.Geometry.RGCurve.CurveType.BaseCurve));
+                            using (new DialogAnswers("Circle"))
+                                PanelInput.Click(PanelInput.Field<System.Windows.Forms.Control>(c, "frontGeometrySelector"));
                             break;
                         case "symmetry":
                             var editor = PanelInput.Field<global::RhinoGold.Comandos.Jewellery.SplitShankAdvanced.Curve2DControl>(c, "frontCurveEditor");

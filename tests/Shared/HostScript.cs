@@ -35,7 +35,7 @@ namespace Tests
 
     /// <summary>
     /// Answers the windows the commands open, in order: a file dialog gets the next answer as its file name, a
-    /// message box the button with that text, a list the item with that text.
+    /// message box the button with that text, a list the item with that text; a null answer closes the window.
     /// </summary>
     sealed class DialogAnswers : IDisposable
     {
@@ -59,6 +59,13 @@ namespace Tests
             var controls = All(form).ToList();
             var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             string answer = answers.Peek();
+            // A null answer closes the window without a pick.
+            if (answer == null)
+            {
+                answers.Dequeue();
+                form.Close();
+                return;
+            }
             Button button;
             if (name != null)
             {

@@ -85,6 +85,69 @@ namespace RhinoGold.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to RhinoGoldGeometryE CurveType Curves.
+        /// </summary>
+        public static string RhinoGoldGeometryE_CurveType_Curves {
+            get {
+                return ResourceManager.GetString("RhinoGoldGeometryE_CurveType_Curves", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to RhinoGoldGeometryE CurveType Rings.
+        /// </summary>
+        public static string RhinoGoldGeometryE_CurveType_Rings {
+            get {
+                return ResourceManager.GetString("RhinoGoldGeometryE_CurveType_Rings", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to RhinoGoldGeometryE CurveType Triangle.
+        /// </summary>
+        public static string RhinoGoldGeometryE_CurveType_Triangle {
+            get {
+                return ResourceManager.GetString("RhinoGoldGeometryE_CurveType_Triangle", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to RhinoGoldGeometryE CurveType Half Triangle.
+        /// </summary>
+        public static string RhinoGoldGeometryE_CurveType_Half_Triangle {
+            get {
+                return ResourceManager.GetString("RhinoGoldGeometryE_CurveType_Half_Triangle", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to RhinoGoldGeometryE CurveType Right Triangle.
+        /// </summary>
+        public static string RhinoGoldGeometryE_CurveType_Right_Triangle {
+            get {
+                return ResourceManager.GetString("RhinoGoldGeometryE_CurveType_Right_Triangle", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to RhinoGoldGeometryE CurveType Equilateral Triangle.
+        /// </summary>
+        public static string RhinoGoldGeometryE_CurveType_Equilateral_Triangle {
+            get {
+                return ResourceManager.GetString("RhinoGoldGeometryE_CurveType_Equilateral_Triangle", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to RhinoGoldGeometryE CurveType SBail Curves.
+        /// </summary>
+        public static string RhinoGoldGeometryE_CurveType_SBail_Curves {
+            get {
+                return ResourceManager.GetString("RhinoGoldGeometryE_CurveType_SBail_Curves", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to TOOLTIP GUMBALLDIAMETER.
         /// </summary>
         public static string TOOLTIP_GUMBALLDIAMETER {

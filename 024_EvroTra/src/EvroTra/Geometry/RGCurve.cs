@@ -29,7 +29,15 @@ namespace EvroTra.Geometry
             SecondRingShank,
             Arm_Top,
             Arm_Bottom,
-            Other
+            Other,
+            // The kinds SelectorRGCurveDlg names (of these, only Bail and SecondRing have a library)
+            Curve,
+            Ring,
+            Triangle,
+            HalfTriangle,
+            RightTriangle,
+            EquilateralTriangle,
+            SecondRing
         }
 
         public RGCurve()

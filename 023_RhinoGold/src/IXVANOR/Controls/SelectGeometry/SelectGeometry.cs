@@ -230,10 +230,12 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
 
         static RGCurve DefaultCurve(RGCurve.CurveType kind) => EvroTra.Libraries.LibraryCurves.GetDefault(kind);
 
-        /// <summary>A click on a selector of the Texture kind picks from the texture library with its picker, one of the Profile
-        /// kind from the profile library (the user folder's profiles) with its picker.</summary>
+        /// <summary>A click on a selector of a library kind picks from its library (PickFromLibrary); one of the Texture kind from the
+        /// texture library with its picker, one of the Profile kind from the profile library (the user folder's profiles) with its picker.</summary>
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
         {
+            if (PickFromLibrary())
+                return;
             if (GeometryType == GeometryType.Profile)
             {
                 using (var picker = new RhinoGold.Display.SelectorDialogs.SelectorProfileDlg(Profile))
@@ -257,6 +259,65 @@ namespace RhinoGold.IXVANOR.Controls.SelectGeometry
                 Texture = new RhinoGoldTexture { Image = library.GetTexture(library.FindPathByName(picker.TextureSelected())) };
             }
             SelectedGeometry?.Invoke(this, null);
+        }
+
+        /// <summary>
+        /// A click on a selector of another library kind (metal or gem material, gem cut, base curve, channel profile, bail or
+        /// second ring curve) picks from its library with its picker; a picker closed without a pick leaves the item as it was.
+        /// False for the other kinds, and for a channel profile picker closed without a pick: a curve of the document is picked.
+        /// </summary>
+        bool PickFromLibrary()
+        {
+            switch (GeometryType)
+            {
+                case GeometryType.MaterialMetal:
+                case GeometryType.MaterialGem:
+                    // The metals are of many families (Gold, Silver...): the metal picker lists every material.
+                    using (var picker = new RhinoGold.Display.SelectorDialogs.SelectorMaterialsDlg(GeometryType == GeometryType.MaterialGem ? "Gems" : "[ALL]", false))
+                    {
+                        picker.ShowDialog();
+                        Material = picker.Material.FirstOrDefault() ?? Material;
+                    }
+                    break;
+                case GeometryType.GemTemplate:
+                    using (var picker = new RhinoGold.UI.SelectorDialogs.SelectorGemTemplateDlg())
+                        if (picker.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            GemTemplate = picker.GemTemplate;
+                    break;
+                case GeometryType.BaseCurve:
+                    using (var picker = new RhinoGold.Display.SelectorDialogs.SelectorBaseCurvesDlg(BaseCurve))
+                    {
+                        picker.ShowDialog();
+                        BaseCurve = picker.BaseCurveSelected();
+                    }
+                    break;
+                case GeometryType.ChannelProfile:
+                    using (var picker = new RhinoGold.Display.SelectorDialogs.SelectorChannelProfileDlg(ChannelProfile))
+                    {
+                        if (picker.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                            return false;
+                        ChannelProfile = picker.ProfileSelected();
+                    }
+                    break;
+                case GeometryType.BailCurve:
+                    using (var picker = new RhinoGold.UI.SelectorDialogs.SelectorRGCurveDlg(RGCurve.CurveType.Bail))
+                    {
+                        picker.ShowDialog();
+                        BailCurve = picker.CurveSelected ?? BailCurve;
+                    }
+                    break;
+                case GeometryType.SecondRing:
+                    using (var picker = new RhinoGold.UI.SelectorDialogs.SelectorRGCurveDlg(RGCurve.CurveType.SecondRing))
+                    {
+                        picker.ShowDialog();
+                        SecondRing = picker.CurveSelected ?? SecondRing;
+                    }
+                    break;
+                default:
+                    return false;
+            }
+            SelectedGeometry?.Invoke(this, null);
+            return true;
         }
 
         public void SetGemIDs(List<Guid> gemIDs)
