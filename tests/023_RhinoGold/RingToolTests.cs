@@ -72,7 +72,9 @@ namespace Tests.RhinoGold
 
         /// <summary>Two circles of radius 10, the thickness typed 2: each outline is a rim 2 wide, its inner wall 8 from its centre,
         /// open inside (the pendant, 1 high, holds the two rims' volume). An ellipse 8 x 5 and a circle of radius 6, 1 thick: a
-        /// closed solid of its rims' volume (38.24 and 34.47, as the weights panel reads it).</summary>
+        /// closed solid of its rims' volume (38.24 and 34.47, as the weights panel reads it). A half disc of radius 5 and a hexagon of
+        /// radius 5: their rims, sharp at the corners, are the half disc less the disc of radius 4 above its cut 1 up (39.27 - 17.22),
+        /// and 64.95 less 38.41 (the hexagon 1 nearer its centre).</summary>
         [Fact]
         public void PendantByCurves_of_several_curves_makes_rims_of_the_typed_thickness()
         {
@@ -91,6 +93,11 @@ namespace Tests.RhinoGold
             var rims = pendantOf(1, new Curve[] { new Ellipse(Plane.WorldXY, 8, 5).ToNurbsCurve(), new Circle(new Point3d(20, 0, 0), 6).ToNurbsCurve() });
             Assert.True(rims.IsSolid);
             Assert.Equal(72.8, Math.Abs(VolumeMassProperties.Compute(rims).Volume), 0.5);
+            var hexagon = new Polyline(Enumerable.Range(0, 7).Select(i => new Point3d(20 + 5 * Math.Cos(Math.PI * i / 3), 5 * Math.Sin(Math.PI * i / 3), 0)));
+            var halfDisc = Curve.JoinCurves(new Curve[] { new ArcCurve(new Arc(new Point3d(5, 0, 0), new Point3d(0, 5, 0), new Point3d(-5, 0, 0))), new LineCurve(new Point3d(-5, 0, 0), new Point3d(5, 0, 0)) })[0];
+            var corners = pendantOf(1, new Curve[] { halfDisc, hexagon.ToNurbsCurve() });
+            Assert.True(corners.IsSolid);
+            Assert.Equal(22.05 + 26.54, Math.Abs(VolumeMassProperties.Compute(corners).Volume), 0.5);
         }
 
         /// <summary>The word typed on the Advanced tab, 20 wide: a plate 20 x 10 (the text size) x 1.5 (its depth).</summary>

@@ -155,21 +155,27 @@ namespace Tests.EvroTraJewellery
             parameters.SetMainCurve(null);
             Assert.False(basket.Compute());
         }
-        /// <summary>The halo's prongs: one inner and one outer prong between every two touching gems of the closed row (the last and first too), the inner ones nearer the row's centre.</summary>
+        /// <summary>The halo's prongs: one inner and one outer prong between every two touching gems of the closed row (the last and first too), the inner ones nearer the row's centre,
+        /// each reaching into both gems by the inset, 10 percent of the gem's radius (its centre 2.5 - 0.25 + 0.3 from theirs).</summary>
         [Fact]
         public void Halo_prongs_stand_between_the_gems_inside_and_out()
         {
-            var planner = new EvroTra.Geometry.Prongs.ProngPlanner { GemSize = 5, ProngRadiusInner = 0.3, ProngRadiusOuter = 0.3 };
+            var planner = new EvroTra.Geometry.Prongs.ProngPlanner { GemSize = 5, ProngRadiusInner = 0.3, ProngRadiusOuter = 0.3, GemInsideInner = 10, GemInsideOutter = 10 };
+            System.Func<int, Point3d> gem = i => new Point3d(5 * System.Math.Cos(System.Math.PI * i / 3), 5 * System.Math.Sin(System.Math.PI * i / 3), 0);
             for (int i = 0; i < 6; i++)
-            {
-                double a = System.Math.PI * i / 3;
-                planner.MultiPlanes.Add(new MultiPlane { CentralPlane = new Plane(new Point3d(5 * System.Math.Cos(a), 5 * System.Math.Sin(a), 0), Vector3d.ZAxis) });
-            }
+                planner.MultiPlanes.Add(new MultiPlane { CentralPlane = new Plane(gem(i), Vector3d.ZAxis) });
             planner.CalculateProngsPlanesHalo(EvroTra.Geometry.Prongs.ProngConfiguration.FourX);
             Assert.Equal(6, planner.InternalProngPlanes.Count);
             Assert.Equal(6, planner.ExternalProngPlanes.Count);
             for (int i = 0; i < 6; i++)
+            {
                 Assert.True(planner.InternalProngPlanes[i].Origin.DistanceTo(Point3d.Origin) < planner.ExternalProngPlanes[i].Origin.DistanceTo(Point3d.Origin));
+                foreach (var prong in new[] { planner.InternalProngPlanes[i].Origin, planner.ExternalProngPlanes[i].Origin })
+                {
+                    Near(2.55, prong.DistanceTo(gem(i)));
+                    Near(2.55, prong.DistanceTo(gem(i + 1)));
+                }
+            }
         }
 
         /// <summary>A halo's channel round a circle of radius 3 (3 wide, 0.6 deep, its seat 0.5 up), as the halo panel reads it,

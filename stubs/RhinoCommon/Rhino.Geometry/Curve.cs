@@ -521,20 +521,72 @@ namespace Rhino.Geometry
         public static Curve CreateControlPointCurve(IEnumerable<Point3d> points) => CreateControlPointCurve(points, 3);
 
         /// <summary>
-        /// Offsets by moving sampled points sideways in the plane (the host's offset trims and joins exactly; the
-        /// stand-in gives the sampled polyline and ignores the corner style).
+        /// Offsets a polyline's corners, or 128 sampled points and the kinks between them, sideways in the plane. Where the
+        /// offset pieces meet at a corner they are joined sharp (their lines' meeting point); on a corner's outer side Round and
+        /// Smooth fill the gap with an arc about the corner and Chamfer with a line. Pieces that cross are trimmed.
         /// </summary>
         public Curve[] Offset(Plane plane, double distance, double tolerance, CurveOffsetCornerStyle cornerStyle)
         {
-            var ts = DivideByCount(128, true);
-            if (ts == null) return null;
-            var pts = ts.Select(t =>
+            // each corner: its point and the directions before and after it
+            var corners = new List<Tuple<Point3d, Vector3d, Vector3d>>();
+            bool closed = IsClosed;
+            Polyline polyline;
+            if (TryGetPolyline(out polyline))
             {
-                var side = Vector3d.CrossProduct(TangentAt(t), plane.Normal);
-                side.Unitize();
-                return PointAt(t) + side * distance;
-            }).ToList();
-            if (IsClosed) pts[pts.Count - 1] = pts[0];
+                int n = polyline.Count - (closed ? 1 : 0);
+                for (int i = 0; i < n; i++)
+                {
+                    var after = i + 1 < polyline.Count ? polyline[i + 1] - polyline[i] : polyline[i] - polyline[i - 1];
+                    var before = i > 0 ? polyline[i] - polyline[i - 1] : closed ? polyline[n] - polyline[n - 1] : after;
+                    corners.Add(Tuple.Create(polyline[i], before, after));
+                }
+            }
+            else
+            {
+                var ts = DivideByCount(128, true)?.ToList();
+                if (ts == null) return null;
+                double kink, from = Domain.Min, eps = Domain.Length * 1e-6;
+                while (GetNextDiscontinuity(Continuity.G1_continuous, from, Domain.Max, out kink)) ts.Add(from = kink);
+                ts.Sort();
+                if (closed) ts.RemoveAt(ts.Count - 1);
+                foreach (var t in ts)
+                {
+                    var before = TangentAt(t > Domain.Min ? t - eps : closed ? Domain.Max - eps : t);
+                    corners.Add(Tuple.Create(PointAt(t), before, TangentAt(t < Domain.Max ? t + eps : t)));
+                }
+            }
+            var pts = new List<Point3d>();
+            foreach (var c in corners)
+            {
+                Vector3d n1 = Vector3d.CrossProduct(c.Item2, plane.Normal), n2 = Vector3d.CrossProduct(c.Item3, plane.Normal);
+                n1.Unitize();
+                n2.Unitize();
+                double angle = Vector3d.VectorAngle(n1, n2);
+                bool outer = angle > 1e-3 && distance * ((n2 - n1) * c.Item2) > 0;
+                if (outer && (cornerStyle == CurveOffsetCornerStyle.Round || cornerStyle == CurveOffsetCornerStyle.Smooth))
+                {
+                    for (int k = 0; k <= 8; k++)
+                        pts.Add(c.Item1 + (n1 * Math.Sin((1 - k / 8.0) * angle) + n2 * Math.Sin(k / 8.0 * angle)) * (distance / Math.Sin(angle)));
+                }
+                else if (outer && cornerStyle == CurveOffsetCornerStyle.Chamfer) pts.AddRange(new[] { c.Item1 + n1 * distance, c.Item1 + n2 * distance });
+                else pts.Add(c.Item1 + (n1 + n2) * (distance / (1 + n1 * n2)));
+            }
+            if (closed) pts.Add(pts[0]);
+            // Where two pieces cross (the loop at an inner corner or a bend tighter than the distance) the part between is cut away.
+            for (int i = 0; i < pts.Count - 1; i++)
+                for (int j = i + 2; j < pts.Count - 1; j++)
+                {
+                    double a, b;
+                    if (closed && i == 0 && j == pts.Count - 2 || !Intersect.Intersection.LineLine(new Line(pts[i], pts[i + 1]), new Line(pts[j], pts[j + 1]), out a, out b, 1e-9, true)) continue;
+                    var x = pts[i] + (pts[i + 1] - pts[i]) * a;
+                    var loop = pts.GetRange(i + 1, j - i);
+                    pts.RemoveRange(i + 1, j - i);
+                    pts.Insert(i + 1, x);
+                    // of a closed curve the larger part stays
+                    if (closed && 2 * loop.Count > pts.Count) pts = new[] { x }.Concat(loop).Concat(new[] { x }).ToList();
+                    i = -1;
+                    break;
+                }
             return new Curve[] { new Polyline(pts).ToNurbsCurve() };
         }
 

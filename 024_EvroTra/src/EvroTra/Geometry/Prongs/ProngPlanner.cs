@@ -8,7 +8,7 @@ namespace EvroTra.Geometry.Prongs
     /// <summary>
     /// Places the prongs of a row of round gems (MultiPlanes, one per gem, Z along the gem's axis). Halo prongs
     /// stand between each two neighbouring gems, one on the inner and one on the outer side of the row, each far
-    /// enough out to hold both gems by its GemInside.
+    /// enough out to reach into both gems by its GemInside, a percent of the gem's radius (as GemProngs takes it).
     /// </summary>
     public class ProngPlanner
     {
@@ -49,10 +49,10 @@ namespace EvroTra.Geometry.Prongs
             }
         }
 
-        /// <summary>How far from the line between two gem centres a prong of this radius stands to reach into both gems by inside.</summary>
+        /// <summary>How far from the line between two gem centres a prong of this radius stands to reach into both gems by inside percent.</summary>
         double Reach(double half, double radius, double inside)
         {
-            double r = GemSize / 2.0 + radius - inside;
+            double r = GemSize / 2.0 * (1 - inside / 100.0) + radius;
             return Math.Sqrt(Math.Max(0.0, r * r - half * half));
         }
     }
