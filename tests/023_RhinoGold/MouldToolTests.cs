@@ -68,14 +68,22 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(0, 0, 0, 15, 15, 15), Box(Assert.Single(objects)));
         }
 
+        /// <summary>Shells (height 5, wall 1, roof 1) on a circle of radius 10 and a 10 x 6 rectangle: closed solids of the outline's area times 5
+        /// less the inner outline's times 4.</summary>
         [Fact]
         public void CurveShell_makes_a_shell_5_deep_on_the_circle()
         {
             var tool = new ToolPanel<UserControlCurveShell>(() => new UserControlCurveShell());
-            RhinoObject shell = null;
-            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve()), tool.Open, tool.Accept, new Action(() => shell = Doc.Objects.Skip(1).Single()));
-            Assert.IsType<global::EvroTra.Objects.ShellCurveObject>(shell);
-            Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 5), Box(shell));
+            RhinoObject[] shells = null;
+            var rectangle = new Rectangle3d(Plane.WorldXY, new Point3d(20, 0, 0), new Point3d(30, 6, 0)).ToNurbsCurve();
+            RhinoGoldHost.InHost(PanelInput.Selected(new Circle(10).ToNurbsCurve(), rectangle), tool.Open, tool.Accept, new Action(() => shells = Doc.Objects.Skip(2).ToArray()));
+            Assert.Equal(2, shells.Length);
+            Assert.IsType<global::EvroTra.Objects.ShellCurveObject>(shells[0]);
+            Assert.Equal(new BoundingBox(-10, -10, 0, 10, 10, 5), Box(shells[0]));
+            Brep circleShell = (Brep)shells[0].Geometry, rectangleShell = (Brep)shells[1].Geometry;
+            Assert.True(circleShell.IsSolid && rectangleShell.IsSolid);
+            Assert.InRange(circleShell.GetVolume(), 100 * Math.PI * 5 * 0.99 - 81 * Math.PI * 4, 100 * Math.PI * 5 - 81 * Math.PI * 4 * 0.99);
+            Assert.Equal(60 * 5 - 32 * 4, rectangleShell.GetVolume(), 6);
         }
 
         /// <summary>The draft direction saved (the gumball's, up): an arrow from the model's centre, half its diagonal long.</summary>

@@ -156,7 +156,7 @@ namespace Tests.EvroTraJewellery
             Assert.False(basket.Compute());
         }
         /// <summary>The halo's prongs: one inner and one outer prong between every two touching gems of the closed row (the last and first too), the inner ones nearer the row's centre,
-        /// each reaching into both gems by the inset, 10 percent of the gem's radius (its centre 2.5 - 0.25 + 0.3 from theirs).</summary>
+        /// each reaching into both gems by the inset, 10 percent of the gem's radius (its centre 2.5 - 0.25 + 0.3 from theirs); an open row has no pair between its ends.</summary>
         [Fact]
         public void Halo_prongs_stand_between_the_gems_inside_and_out()
         {
@@ -176,6 +176,14 @@ namespace Tests.EvroTraJewellery
                     Near(2.55, prong.DistanceTo(gem(i + 1)));
                 }
             }
+            // A halo with an opening of 90 degrees leaves its row open: no prong pair in the gap.
+            var halo = new EvroTra.Geometry.Halo.Halo(new EvroTra.Geometry.Halo.HaloParametersChannel
+            {
+                Rail = new Circle(5).ToNurbsCurve(), ProngsEnabled = true, Channel = { OpeningAngle = Rhino.RhinoMath.ToRadians(270) },
+            });
+            halo.Compute();
+            Assert.Equal(halo.GemPlanes.Count - 1, halo.ProngsInternal.Count);
+            Assert.Equal(halo.GemPlanes.Count - 1, halo.ProngsExternal.Count);
         }
 
         /// <summary>A halo's channel round a circle of radius 3 (3 wide, 0.6 deep, its seat 0.5 up), as the halo panel reads it,

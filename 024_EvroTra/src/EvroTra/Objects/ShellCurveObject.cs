@@ -98,15 +98,13 @@ namespace EvroTra.Objects
             outerTop.Transform(Transform.Translation(up));
             Curve innerRoof = inner.DuplicateCurve();
             innerRoof.Transform(Transform.Translation(plane.Normal * (_parameters.Height - _parameters.ThicknessRoof)));
-            Curve innerBottom = inner.DuplicateCurve();
 
+            // The outer wall up to the top and the inner wall up to the roof; the bottom ring between them, the top and the roof close the solid.
             var parts = new List<Brep>();
-            Brep[] loft = Brep.CreateFromLoft(new[] { outer, outerTop, innerRoof, innerBottom }, Point3d.Unset, Point3d.Unset, LoftType.Straight, true);
-            if (loft != null) parts.AddRange(loft);
-            Brep[] top = Brep.CreatePlanarBreps(outerTop, tol);
-            if (top != null) parts.AddRange(top);
-            Brep[] roof = Brep.CreatePlanarBreps(innerRoof, tol);
-            if (roof != null) parts.AddRange(roof);
+            foreach (Surface wall in new[] { Surface.CreateExtrusion(outer, up), Surface.CreateExtrusion(inner, plane.Normal * (_parameters.Height - _parameters.ThicknessRoof)) })
+                if (wall != null) parts.Add(wall.ToBrep());
+            foreach (Brep[] flat in new[] { Brep.CreatePlanarBreps(new[] { outer, inner }), Brep.CreatePlanarBreps(outerTop, tol), Brep.CreatePlanarBreps(innerRoof, tol) })
+                if (flat != null) parts.AddRange(flat);
             Brep[] joined = Brep.JoinBreps(parts, tol);
             Brep = joined != null && joined.Length > 0 ? joined[0] : null;
         }

@@ -160,6 +160,7 @@ namespace EvroTra.Geometry.Halo
             // not changed by prong planning.
             _prongsCalculator.MultiPlanes = GetPlanesClone();
             _prongsCalculator.GemSize = Parameters.GemParameters.Gem.XGirdle;
+            _prongsCalculator.Closed = RailGem?.IsClosed ?? true;
             _prongsCalculator.GemInsideInner = Parameters.ProngsIn.GemInside;
 
 

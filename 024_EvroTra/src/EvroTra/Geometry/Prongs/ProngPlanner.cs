@@ -18,6 +18,8 @@ namespace EvroTra.Geometry.Prongs
         public double GemInsideOutter { get; set; }
         public double ProngRadiusInner { get; set; }
         public double ProngRadiusOuter { get; set; }
+        /// <summary>Whether the row closes on itself (a halo with no opening).</summary>
+        public bool Closed { get; set; } = true;
         public List<Plane> InternalProngPlanes { get; private set; }
         public List<Plane> ExternalProngPlanes { get; private set; }
 
@@ -31,7 +33,7 @@ namespace EvroTra.Geometry.Prongs
             InternalProngPlanes = new List<Plane>();
             ExternalProngPlanes = new List<Plane>();
             // A closed row (three or more gems) also has a prong pair between its last and first gem.
-            int pairs = planes.Count > 2 ? planes.Count : 1;
+            int pairs = Closed && planes.Count > 2 ? planes.Count : planes.Count - 1;
             for (int i = 0; i < pairs; i++)
             {
                 Plane a = planes[i], b = planes[(i + 1) % planes.Count];
