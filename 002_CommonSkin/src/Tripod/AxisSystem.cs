@@ -140,8 +140,8 @@ namespace CommonSkin.Tripod
         {
             ScaledMeshes = new List<Mesh>();
 
-            // Uses MeshOriginal, which is read here before the Tripod.Meshes null check.
-            var meshsBbox = MeshOriginal.GetBoundingBox(true);
+            // Uses the tripod bounding box cached in the constructor.
+            var meshsBbox = _boundingBox;
 
             if (Tripod.Meshes == null)
                 return;
