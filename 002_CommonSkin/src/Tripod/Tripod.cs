@@ -74,7 +74,7 @@ namespace CommonSkin.Tripod
 
         protected override void CalculateBoundingBox(CalculateBoundingBoxEventArgs e)
         {
-            if (!Enabled)
+            if (!Enabled || TripodGeometry == null)
                 return;
 
             // Built lazily because it needs a DisplayPipeline, which exists only during drawing.
@@ -103,7 +103,7 @@ namespace CommonSkin.Tripod
             //Do not show on Rendered or Raytraced viewports, since the tripod is not STD
             if (!RhinoGoldSettings.Settings.ShowTripod ||
                 (RhinoApp.Version.Major == 6 && (e.Display.DisplayPipelineAttributes.EnglishName == "Rendered" || e.Display.DisplayPipelineAttributes.EnglishName == "Raytraced")) ||
-                e.Display.IsPrinting || e.Viewport.Name == TECH_REPORT)
+                e.Display.IsPrinting || e.Viewport.Name == TECH_REPORT || TripodGeometry == null)
                 return;
 
             if (_nAxes == null)
