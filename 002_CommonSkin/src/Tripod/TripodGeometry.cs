@@ -62,14 +62,14 @@ namespace CommonSkin.Tripod
                     switch (obj.Attributes.MaterialSource)
                     {
                         case ObjectMaterialSource.MaterialFromLayer:
-                            // Index 0 falls back to a default material instead of reading the
+                            // A negative index falls back to a default material instead of reading the
                             // layer color.
-                            material = obj.Attributes.LayerIndex > 0
+                            material = obj.Attributes.LayerIndex >= 0
                                 ? new DisplayMaterial(tripod.Layers[obj.Attributes.LayerIndex].Color)
                                 : new DisplayMaterial();
                             break;
                         case ObjectMaterialSource.MaterialFromObject:
-                            if (obj.Attributes.MaterialIndex > 0)
+                            if (obj.Attributes.MaterialIndex >= 0)
                             {
                                 var m = tripod.Materials[obj.Attributes.MaterialIndex];
 
