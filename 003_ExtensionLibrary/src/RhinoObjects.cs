@@ -1091,13 +1091,6 @@ namespace Extension_Library
                 return null;
             }
 
-            foreach (var mesh in allValidMesh)
-            {
-                // Every sub-mesh is also added to the active document as a visible object before
-                // the union.
-                mesh.AddToDoc();
-            }
-
             var unionMeshes = Mesh.CreateBooleanUnion(allValidMesh);
             var joinedMesh = new Mesh();
 
@@ -1222,8 +1215,9 @@ namespace Extension_Library
                     // Trying to avoid any collisions ugh
                     var subDiv = (int)((currentCurvature + 1) * 5);
 
-                    // The trim spans one parameter unit past t, not one unit of length.
-                    var lineSample = crv.Trim(t, t + 1);
+                    // The trim spans up to one parameter unit past t, not one unit of length,
+                    // and stops at the domain end.
+                    var lineSample = crv.Trim(t, Math.Min(t + 1, crv.Domain.Max));
 
                     var segmentDivisions = lineSample.DivideByCount(subDiv, true);
 
