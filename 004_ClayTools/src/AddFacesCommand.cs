@@ -103,7 +103,10 @@ namespace ClayTools
 						{
 							VertexSnapPicker fpt = new VertexSnapPicker(SelectionMode2.Nothing);
 							if (!fpt.PickVertexWithSource(out int vertexId, out SubdivisionMeshObject passMesh))
+							{
+								GumballManager.GetInstance().SetEnabled(true);
 								return Result.Nothing;
+							}
 
 							List<int> connected = CollectVertexLoop(passMesh, vertexId);
 							// A face needs at least three vertices. With two or fewer, clayMesh
@@ -127,9 +130,9 @@ namespace ClayTools
 								passMesh.GetSymmetry(), true );
 								bool ok = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(passMesh.Id), newMeshGeometry);
 							}
-
-							GumballManager.GetInstance().SetEnabled(true);
 						}
+
+						GumballManager.GetInstance().SetEnabled(true);
 					}
 					break;
 				case ClayKernel.SelectionMode.Face:
