@@ -253,10 +253,11 @@ namespace ClayTools
             Vector3d v2 = StartPoint - WorkPlane.Origin;
             Plane p = XYPlane;
             snapAngle = Vector3d.VectorAngle(v2, v, p);
-            int c1 = (int)(snapAngle / ApplicationSettings.ModelAidSettings.OrthoAngle);
-            if (snapAngle % ApplicationSettings.ModelAidSettings.OrthoAngle > ApplicationSettings.ModelAidSettings.OrthoAngle / 2)
+            double orthoRadians = RhinoMath.ToRadians(ApplicationSettings.ModelAidSettings.OrthoAngle);
+            int c1 = (int)(snapAngle / orthoRadians);
+            if (snapAngle % orthoRadians > orthoRadians / 2)
                 c1++;
-            double xième = ApplicationSettings.ModelAidSettings.OrthoAngle * c1;
+            double xième = orthoRadians * c1;
             // A snapped result of zero leaves rotationAngle as it was and raises no Changed event.
             if (xième != 0)
             {
