@@ -382,9 +382,9 @@ namespace ClayTools
             MemoryStream stream = new MemoryStream(bitmapBytes);
 
             Bitmap image = (Bitmap)Bitmap.FromStream(stream);
-            // The bitmap is written back into the same stream it was decoded from, after the bytes
-            // it was read from.
-            image.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+            // The bitmap is written to a separate stream, so the stream it was decoded from stays
+            // as it is.
+            image.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Bmp);
             return image;
         }
 
