@@ -332,7 +332,7 @@ namespace ClayTools
 
                         // Bridging along a curve needs at least 3 divisions. The slider and the
                         // bridge are both raised, so they stay equal.
-                        if ((int)udSlider.Value < 2)
+                        if ((int)udSlider.Value < 3)
                         {
                             udSlider.Value = 3;
                             bridge.Divisions = 3;
