@@ -143,6 +143,11 @@ namespace ClayTools
                 inputmesh1.GetSelection().Item2, inputmesh1.ClayGeometry.GetTag());
             var edgeconnec =
                 new EdgeConnectivity(inputmesh1.ClayGeometry, loopindex[0]);
+            if (edgeconnec.SortedEdgesGroups.Count == 0)
+            {
+               RhinoApp.WriteLine(Localization.Localize.sSelection_must_be_loop);
+               return false;
+            }
             // The first group's edges are replaced by their sorted order.
             loopindex[0] = edgeconnec.SortedEdgesGroups[0];
 
@@ -155,6 +160,11 @@ namespace ClayTools
                // The second mesh's groups are appended, so index 1 is the first group on that
                // mesh.
                loopindex.AddRange(loop);
+               if (loopindex.Count < 2)
+               {
+                  RhinoApp.WriteLine(Localization.Localize.sSelect_2_groups);
+                  return false;
+               }
 
                edgeconnec =
                    new EdgeConnectivity(inputmesh2.ClayGeometry, loopindex[1]);
@@ -171,6 +181,11 @@ namespace ClayTools
             else
             {
                // On one mesh, the two loops are the first two face groups of that mesh.
+               if (loopindex.Count < 2)
+               {
+                  RhinoApp.WriteLine(Localization.Localize.sSelect_2_groups);
+                  return false;
+               }
                edgeconnec =
                     new EdgeConnectivity(inputmesh1.ClayGeometry, loopindex[1]);
 
@@ -206,6 +221,11 @@ namespace ClayTools
                   loopindex.Add(new List<int>());
             }
 
+            if (loopindex.Count < 2)
+            {
+               RhinoApp.WriteLine(Localization.Localize.sSelect_2_groups);
+               return false;
+            }
             singlecheck = new EdgeConnectivity(inputmesh2.ClayGeometry, loopindex[1]);
 
             if (singlecheck.SortedEdgesGroups.Count == 0)
