@@ -901,6 +901,7 @@ namespace ClayTools
                             c.Transform(Transform.Translation(curveMidDir));
                             a = new Point3f((float)pts[i].X, (float)pts[i].Y, (float)pts[i].Z);
                             a.Transform(Transform.Translation(Wd * extra * j));
+                            b = a;
                         }
 
                         coords[index] = a;
