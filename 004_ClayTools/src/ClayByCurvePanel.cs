@@ -181,8 +181,7 @@ namespace ClayTools
 
     #region Dialog
     /// <summary>
-    /// This attaches or detaches the cap and checkbox handlers only. The slider ValueChanged
-    /// handlers stay attached.
+    /// This attaches or detaches the cap, checkbox and slider ValueChanged handlers.
     /// </summary>
     void SafeEvents(bool setup)
     {
@@ -192,6 +191,9 @@ namespace ClayTools
         symmetryBox.CheckedChanged += HandleSettingChanged;
         creaseEnd.CheckedChanged += HandleSettingChanged;
         creaseStart.CheckedChanged += HandleSettingChanged;
+        loftDegree.ValueChanged += HandleCommonSettingChanged;
+        divisions.ValueChanged += HandleCommonSettingChanged;
+        distance.ValueChanged += HandleCommonSettingChanged;
       }
       else
       {
@@ -199,6 +201,9 @@ namespace ClayTools
         symmetryBox.CheckedChanged -= HandleSettingChanged;
         creaseEnd.CheckedChanged -= HandleSettingChanged;
         creaseStart.CheckedChanged -= HandleSettingChanged;
+        loftDegree.ValueChanged -= HandleCommonSettingChanged;
+        divisions.ValueChanged -= HandleCommonSettingChanged;
+        distance.ValueChanged -= HandleCommonSettingChanged;
       }
     }
     void ExecuteClayo()
