@@ -60,16 +60,16 @@ namespace ClayTools {
             this.heightSlider.Value = settings.Height;
          }
          // Values above Max are clamped to Max (100 for both sliders); values up to Max are
-         // rounded to whole units by Convert.ToInt32, so a depth of 5.6 shows as 6.
+         // kept as they are, so a depth of 5.6 shows as 5.6.
          if (settings.Depth > this.radiusSlider.Max) {
             this.radiusSlider.Value = this.radiusSlider.Max;
          } else {
-            this.radiusSlider.Value = Convert.ToInt32(settings.Depth);
+            this.radiusSlider.Value = settings.Depth;
          }
          if (settings.Height > this.heightSlider.Max) {
             this.heightSlider.Value = this.heightSlider.Max;
          } else {
-            this.heightSlider.Value = Convert.ToInt32(settings.Height);
+            this.heightSlider.Value = settings.Height;
          }
          // Columns range from 2 to 25 and rows from 1 to 25, as set on the sliders.
          columnsSlider.Value = settings.Columns;
