@@ -129,9 +129,13 @@ namespace ClayTools {
 				}
 
 
-				// The ring is filled only when its first edge already has more than one adjacent
+				// The ring is filled only when each of its edges already has more than one adjacent
 				// face. This skips vertices that lie on an open border.
-				if(clay.Edges[borders[0]].FacesAdj > 1) {
+				bool ringClosed = true;
+				foreach(int borderId in borders) {
+					if(clay.Edges[borderId].FacesAdj <= 1) ringClosed = false;
+				}
+				if(ringClosed) {
 					// Puts the ring edges into connected order so they can form a single new face.
 					List<int> cEdges = Connectivity.SortConnectedEdges( clay, borders, true, clay.GetTag() );
 					clay = Add.AddFaces( clay, new List<List<List<int>>>() { new List<List<int>>() { cEdges } }, tag );
