@@ -113,7 +113,7 @@ namespace ClayTools
 
                 // This can only be true if ClayPanelHost was non-null during an earlier "off" run,
                 // since that is the only place the flag is set.
-                if (aabbEnabled)
+                if (aabbEnabled && ClayooPlugIn.Session.ClayPanelHost != null)
                 {
                     ClayooPlugIn.Session.ClayPanelHost.UpdateBoundingBox();
                 }
