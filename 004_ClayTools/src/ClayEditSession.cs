@@ -68,8 +68,9 @@ namespace ClayTools
                         Point3f p0 = WorkingObject.ClayGeometry.Vertices[WorkingObject.ClayGeometry.Edges[selectedEdgeIdx].I].Location;
                         Point3f p1 = WorkingObject.ClayGeometry.Vertices[WorkingObject.ClayGeometry.Edges[selectedEdgeIdx].J].Location;
                         
-                        // If an endpoint position has no exact match, its index stays 0.
-                        int vertIndex = 0, vertJIndex = 0;
+                        // If an endpoint position has no exact match, its index stays -1 and the
+                        // edge is skipped.
+                        int vertIndex = -1, vertJIndex = -1;
                         for (int i = 0; i < clay.Vertices.Length; i++)
                         {
                             if (p0 == clay.Vertices[i].Location)
@@ -77,6 +78,8 @@ namespace ClayTools
                             else if (p1 == clay.Vertices[i].Location)
                                 vertJIndex = i;
                         }
+                        if (vertIndex < 0 || vertJIndex < 0)
+                            continue;
                         List<int> vertIEdges = new List<int>();
                         List<int> vertJEdges = new List<int>();
 
@@ -165,11 +168,11 @@ namespace ClayTools
 
         internal void TransformEdges(Transform transform)
         {
-            // Every edge group is extruded from the source geometry with the same transform, using
-            // the full selection.
-            for (int i = 0; i < _edgeExtrusions.Count; i++)
+            // The full selection is extruded once from the source geometry, using the first
+            // group's slot, and moved with the transform.
+            if (_edgeExtrusions.Count > 0)
             {
-                TransformEdges(SourceObject.ClayGeometry, transform, i, _selection);
+                TransformEdges(SourceObject.ClayGeometry, transform, 0, _selection);
             }
             WorkingObject.Rebuild(false);
             UpdateSelection();
