@@ -92,9 +92,8 @@ namespace ClayTools
                 bool b = _doc.EndUndoRecord(undoSN);
 
             }
-            // Runs on Cancel as well as OK, so with Delete Input checked the first input is
-            // deleted even when nothing was created.
-            if (_settings.DeleteInput)
+            // Only on OK is the first input deleted; on Cancel it is shown again.
+            if (OKpushed && _settings.DeleteInput)
             {
                 // The first input was hidden while Delete Input was checked, so it is shown again
                 // before being deleted.
