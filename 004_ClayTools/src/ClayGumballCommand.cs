@@ -45,7 +45,8 @@ namespace ClayTools
             int idx1 = go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Scale, LocalizationGlobal.Localization.Localize.Scale)); 
             int idx2 = go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Rotate, LocalizationGlobal.Localization.Localize.Rotate)); 
             int idx3 = go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.None, LocalizationGlobal.Localization.Localize.sNone)); 
-            go.Get();
+            if (go.Get() != GetResult.Option)
+                return go.CommandResult();
             int opt = go.OptionIndex();
 
             var gumball = GumballManager.GetInstance();
@@ -69,8 +70,8 @@ namespace ClayTools
             }
 
 
-            // Success is returned whatever the prompt returned, because a mode has always been
-            // applied by this point.
+            // Success is returned because a mode has been applied from the chosen option by this
+            // point.
             return Result.Success;
         }
 
