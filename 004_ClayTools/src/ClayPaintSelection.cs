@@ -56,10 +56,14 @@ namespace ClayTools
             }
 
             // The selection list survives between runs of this command and is only created when
-            // missing, so here it may still hold the previous run's picks.
+            // missing, so it is emptied here to drop the previous run's picks.
             if (m_faceIdx == null)
             {
                 m_faceIdx = new List<Tuple<List<int>, BitArray>>();
+            }
+            else
+            {
+                m_faceIdx.Clear();
             }
             m_clays = new List<SubdivisionMeshObject>(0);
             m_clays = ObjectSelector.GetObjects<SubdivisionMeshObject>(false);
