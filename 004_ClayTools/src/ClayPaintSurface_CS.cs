@@ -82,7 +82,7 @@ public  System.Collections.Generic.List<uint> GetHitIndices() { return hitIndice
             if (hitIndices.Count == 0 && lastFaceIndex != -1)
             {
                 int[] quadIndices = context.host.curves.GetQuadIndices();
-                positionIndex = lastFaceIndex * 3;
+                positionIndex = lastFaceIndex * 4;
                 vertexTags[quadIndices[positionIndex]] = tag;
                 vertexTags[quadIndices[positionIndex + 1]] = tag;
                 vertexTags[quadIndices[positionIndex + 2]] = tag;
