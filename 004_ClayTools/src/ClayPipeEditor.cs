@@ -106,8 +106,17 @@ namespace ClayTools
             CreateRotationGumballs();
 
             // Set after the handles are created. SelectCurve compares against it, so curve 0 is
-            // treated as already selected on the first call.
+            // given its selected look here and treated as already selected on the first call.
             selectedIndex = 0;
+
+            curveHandles[selectedIndex].Item1.Color = Rhino.ApplicationSettings.AppearanceSettings.SelectedObjectColor;
+            curveHandles[selectedIndex].Item2.Color = Rhino.ApplicationSettings.AppearanceSettings.SelectedObjectColor;
+
+            rotationGumballs[selectedIndex].Item1.SetDrawPhase(true);
+            rotationGumballs[selectedIndex].Item2.SetDrawPhase(true);
+
+            radiusHandles[selectedIndex].Item1.EnableDrawing(true);
+            radiusHandles[selectedIndex].Item2.EnableDrawing(true);
         }
 
         /// <summary>
