@@ -91,7 +91,7 @@ namespace ClayTools
             SettingToSlider();
             _doc.Views.Redraw();
             plane_Peak_X_Control.Value = (int) _setting.CellSize;
-            plane_Solt_Y_Control.Value = (int) _setting.GridSpacing;
+            plane_Peak_Y_Control.Value = (int) _setting.GridSpacing;
             plane_Solt_X_Control.Value = _setting.Rows;
             plane_Solt_Y_Control.Value = _setting.Columns;
         }
