@@ -105,7 +105,7 @@ namespace ClayTools
             sldDu.Value = region.MirrorCount;
             sldDv.Value = region.Segments;
             sldDu.Enabled = !region.MirrorX;
-            sldRadius.Value = (int)region.Angle;
+            sldRadius.Value = region.Angle;
 
             preRadius = DEFAULT_RADIUS;
         }
