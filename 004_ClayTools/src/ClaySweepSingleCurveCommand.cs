@@ -87,9 +87,9 @@ namespace ClayTools
 
                 // Cancelling any profile prompt aborts the selection; an empty pick, which the
                 // prompt accepts, ends the loop.
-                if (rc != Result.Success)
+                if (rc != Result.Success && rc != Result.Nothing)
                     return false;
-                if (clayRef == null)
+                if (rc == Result.Nothing || clayRef == null)
                 {
                     done = true;
                 }
