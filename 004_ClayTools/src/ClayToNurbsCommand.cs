@@ -99,7 +99,7 @@ namespace ClayTools
                 // so it is never offered for deletion.
                 if (!form.IsCancelled)
                 {
-                    if (form.ConvertedBreps != null)
+                    if (form.ConvertedBreps != null && form.ConvertedBreps.Any())
                     {
                         foreach (Brep brep in form.ConvertedBreps)
                         {
