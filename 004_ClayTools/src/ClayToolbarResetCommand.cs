@@ -24,7 +24,7 @@ namespace ClayTools
             // because an open toolbar file is still in use.
             List<string> pathes = new List<string>();
 
-            for (int i = 0; i < RhinoApp.ToolbarFiles.Count; i++)
+            for (int i = RhinoApp.ToolbarFiles.Count - 1; i >= 0; i--)
             {
                 var toolbar = RhinoApp.ToolbarFiles[i];
                 if (toolbar == null)
