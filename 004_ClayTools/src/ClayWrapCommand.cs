@@ -104,9 +104,16 @@ namespace ClayTools
       GetOption getOption = CreateOptionGetter(modeToggle, autoCenterToggle, autoSizeToggle, copyToggle, iterationsOption);
       // The getter is rebuilt after each option click, because which options appear depends on the
       // current toggle values.
-      while (getOption.Get() == GetResult.Option)
+      GetResult optionResult;
+      while ((optionResult = getOption.Get()) == GetResult.Option)
       {
         getOption = CreateOptionGetter(modeToggle, autoCenterToggle, autoSizeToggle, copyToggle, iterationsOption);
+      }
+      if (optionResult == GetResult.Cancel)
+      {
+        DisplayPipeline.DrawOverlay -= this.OnDrawOverlay;
+        RhinoDoc.ActiveDoc.Objects.Show(wrapperRef, true);
+        return Result.Cancel;
       }
       // The choices are stored on the command instance, so the next run starts from them.
       this.autoCenter = autoCenterToggle.CurrentValue;
