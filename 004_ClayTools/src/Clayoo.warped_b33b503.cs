@@ -195,7 +195,7 @@ namespace ClayTools
       
       if (mesh.IsValid)
       {
-        if (mesh.GetUserString(StringResolver.ReadString(14938)) != string.Empty)
+        if (!string.IsNullOrEmpty(mesh.GetUserString(StringResolver.ReadString(14938))))
           result = LoadFromDataContract(mesh);
         else if (mesh.GetUserString(StringResolver.ReadString(251)) == StringResolver.ReadString(913) || mesh.GetUserString(StringResolver.ReadString(251)) == StringResolver.ReadString(14953))
           result = LoadFromUserData(mesh);
