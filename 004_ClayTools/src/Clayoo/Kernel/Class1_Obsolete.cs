@@ -60,8 +60,8 @@ namespace Clayoo.Kernel
 
         /// <summary>
         /// The new face's index is its position at the end of the list. That index is recorded for
-        /// each of its edges and vertices, with no duplicates. RemoveFace does not update these
-        /// maps, so their indices can go stale after a removal.
+        /// each of its edges and vertices, with no duplicates. RemoveFace drops the removed index
+        /// from these maps and moves later indices down by one.
         /// </summary>
         public void AddFace(Face face, List<int> edgesIndex)
         {
@@ -167,6 +167,18 @@ namespace Clayoo.Kernel
         public void RemoveFace(int id)
         {
             m_Faces.RemoveAt(id);
+            ShiftFaceIndices(edgeFaces, id);
+            ShiftFaceIndices(m_Vertices.vertexFaces, id);
+        }
+
+        private static void ShiftFaceIndices(Dictionary<int, List<int>> map, int id)
+        {
+            foreach (List<int> faces in map.Values)
+            {
+                faces.RemoveAll(f => f == id);
+                for (int i = 0; i < faces.Count; i++)
+                    if (faces[i] > id) faces[i]--;
+            }
         }
 
         public Mesh CreateMesh(int id)
