@@ -135,8 +135,8 @@ namespace Clayoo.Kernel
 		/// <summary>
 		/// The key is normalised to (min,max), so building it from EndVertex then StartVertex finds
 		/// the same entry. After List.RemoveAt shifts later edges down, every stored edge index
-		/// above the removed one is lowered by one so that the directory and vertexEdges stay
-		/// aligned with m_Edges.
+		/// above the removed one is lowered by one so that the directory, vertexEdges and the
+		/// crease list stay aligned with m_Edges.
 		/// </summary>
 		internal bool RemoveEdge(int index)
 		{
@@ -181,6 +181,17 @@ namespace Clayoo.Kernel
 				var_newVertexEdges.Add(var_vertexKey, var_newVertexValue);
 			}
 			this.vertexEdges = var_newVertexEdges;
+			if (this.m_CreaseEdges != null)
+			{
+				this.m_CreaseEdges.RemoveAll(c => c == index);
+				for (int var_c = 0; var_c < this.m_CreaseEdges.Count; var_c++)
+				{
+					if (this.m_CreaseEdges[var_c] > index)
+					{
+						this.m_CreaseEdges[var_c]--;
+					}
+				}
+			}
 			return true;
 		}
 		/// <summary>
@@ -351,8 +362,9 @@ namespace Clayoo.Kernel
 			}
 		}
 		/// <summary>
-		/// Every vertex index at or above vecIndex is lowered by one in the edges and in
-		/// vertexEdges keys. Directory keys touching vecIndex are dropped, and the others are
+		/// Every vertex index at or above vecIndex is lowered by one in the edges, and vertexEdges
+		/// keys above it are lowered likewise while the key vecIndex itself is dropped. Directory
+		/// keys touching vecIndex are dropped, and the others are
 		/// rebuilt shifted, so removing vertex 3 turns key (4,7) into (3,6). Edge indices are not
 		/// changed.
 		/// </summary>
@@ -373,7 +385,7 @@ namespace Clayoo.Kernel
 			foreach (var var_pair in this.vertexEdges)
 			{
 				int var_key = -1;
-				if (var_pair.Key >= vecIndex)
+				if (var_pair.Key > vecIndex)
 				{
 					var_key = var_pair.Key - 1;
 				}
