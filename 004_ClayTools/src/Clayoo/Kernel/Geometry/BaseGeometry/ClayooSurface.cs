@@ -93,11 +93,12 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
         /// <param name="copy"></param>
         public ClayooSurface(ClayooSurface copy)
         {
-            // The three containers are copied on their own, so the copied Edges and Faces keep
-            // their references to the source surface's vertex container, not to _mVertexs here.
-            _mEdges = new Edges(copy.Edges);
-            _mFaces = new Faces(copy._mFaces);
-            _mVertexs = new Vertexs(copy._mVertexs);
+            // The three containers are taken from one deep copy, so the copied Edges and Faces
+            // refer to _mVertexs here and not to the source surface's vertex container.
+            var clone = copy.DeepCopy();
+            _mVertexs = clone._mVertexs;
+            _mEdges = clone._mEdges;
+            _mFaces = clone._mFaces;
         }
 
 
@@ -178,7 +179,7 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
                 using (Stream stream = new MemoryStream())
                 {
                     // Serializing and reading back the whole object graph gives containers that
-                    // share nothing with this surface, unlike the copy constructor.
+                    // share nothing with this surface.
                     formatter.Serialize(stream, this);
                     stream.Seek(0, SeekOrigin.Begin);
                     return (ClayooSurface)formatter.Deserialize(stream);
