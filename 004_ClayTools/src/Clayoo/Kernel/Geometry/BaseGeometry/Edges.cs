@@ -44,14 +44,14 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
 
 
         /// <summary>
-        /// The edge list and both dictionaries are shallow copies: the Edge objects and the
-        /// per-vertex lists are shared with the source.
+        /// The edge list and the edge directory are shallow copies: the Edge objects are shared
+        /// with the source, while the per-vertex lists are copied.
         /// </summary>
         public Edges(Edges otherEdges)
         {
             _mEdges = new List<Edge>(otherEdges._mEdges);
             EdgeDirectory = new Dictionary<EdgeKey, int>(otherEdges.EdgeDirectory);
-            VertexEdges = new Dictionary<int, List<int>>(otherEdges.VertexEdges);
+            VertexEdges = otherEdges.VertexEdges.ToDictionary(kv => kv.Key, kv => new List<int>(kv.Value));
             _mVertexs = new Vertexs(otherEdges._mVertexs);
             // Throws if the source never had its crease list assigned, since the field starts as
             // null.
@@ -220,6 +220,19 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
                 newVertInd.Add(listIndex, newList);
             }
             VertexEdges = newVertInd;
+
+            // Shift Crease Indexes
+            if (_mCreaseEdges != null)
+            {
+                _mCreaseEdges.RemoveAll(c => c == edgeIndex);
+                for (var c = 0; c < _mCreaseEdges.Count; c++)
+                {
+                    if (_mCreaseEdges[c] > edgeIndex)
+                    {
+                        _mCreaseEdges[c] = _mCreaseEdges[c] - 1;
+                    }
+                }
+            }
         }
 
         Edge GetEdge(int edgeIndex)
