@@ -27,14 +27,18 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
         }
 
         /// <summary>
-        /// Copies the vertex and edge tables, so a copied Faces no longer shares them with the
-        /// source, while the Face objects and per-edge lists stay shared.
+        /// Copies the vertex and edge tables and the connectivity lists, so a copied Faces no longer
+        /// shares them with the source, while the Face objects stay shared.
         /// </summary>
         public Faces(Faces otherFaces)
         {
             _mFaces = new List<Face>(otherFaces._mFaces);
-            EdgeFaces = new Dictionary<int, List<int>>(otherFaces.EdgeFaces);
+            EdgeFaces = otherFaces.EdgeFaces.ToDictionary(kv => kv.Key, kv => new List<int>(kv.Value));
             _mVertices = new Vertexs(otherFaces._mVertices);
+            foreach (var key in _mVertices.VertexFaces.Keys.ToList())
+            {
+                _mVertices.VertexFaces[key] = new List<int>(_mVertices.VertexFaces[key]);
+            }
             _mEdges = new Edges(otherFaces._mEdges);
         }
 
@@ -155,12 +159,18 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
         }
 
         /// <summary>
-        /// Only the face list changes; EdgeFaces and the vertex face lists still hold the old
-        /// indexes, and later faces shift down by one.
+        /// Later faces shift down by one; EdgeFaces and the vertex face lists drop the removed
+        /// index and follow that shift.
         /// </summary>
         public void RemoveFace(int faceIdx)
         {
             _mFaces.RemoveAt(faceIdx);
+            foreach (var faces in EdgeFaces.Values.Concat(_mVertices.VertexFaces.Values))
+            {
+                faces.RemoveAll(f => f == faceIdx);
+                for (var i = 0; i < faces.Count; i++)
+                    if (faces[i] > faceIdx) faces[i]--;
+            }
         }
 
         /// <summary>
