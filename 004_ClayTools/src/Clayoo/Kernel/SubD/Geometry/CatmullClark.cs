@@ -63,9 +63,9 @@ namespace Clayoo.Kernel.SubD.Geometry
 
                 _mCreaseVertex = new List<int>();
 
-                // Holds the caller's crease list itself rather than a copy. Dispose clears it,
-                // which empties that list for the caller as well.
-                _mBasicCreaseEdges = mesh.Edges.CreaseEdges ?? new List<int>();
+                // Holds a copy of the caller's crease list, so clearing it in Dispose leaves the
+                // caller's list intact.
+                _mBasicCreaseEdges = new List<int>(mesh.Edges.CreaseEdges ?? new List<int>());
 
                 _numThreads = Environment.ProcessorCount;
             }
@@ -116,21 +116,21 @@ namespace Clayoo.Kernel.SubD.Geometry
         /// </summary>
         public void Dispose()
         {
-            _mCurrentSurface.Dispose();
+            _mCurrentSurface?.Dispose();
 
-            _mCreaseEdges.Clear();
+            _mCreaseEdges?.Clear();
 
-            _mCreaseVertex.Clear();
+            _mCreaseVertex?.Clear();
 
-            _mBasicCreaseEdges.Clear();
+            _mBasicCreaseEdges?.Clear();
 
-            _mFaceDictionary.Clear();
+            _mFaceDictionary?.Clear();
 
-            _mCreaseEdgeDictionary.Clear();
+            _mCreaseEdgeDictionary?.Clear();
 
-            _mEdgeDictionary.Clear();
+            _mEdgeDictionary?.Clear();
 
-            _mBasicEdges.Clear();
+            _mBasicEdges?.Clear();
         }
 
         /// <summary>
@@ -803,6 +803,9 @@ namespace Clayoo.Kernel.SubD.Geometry
             // keys to it.
             _mCreaseEdges = new List<int>(_mClayooSurface.Edges.CreaseEdges);
 
+            _mBasicCreaseEdges.Clear();
+            _mBasicCreaseEdges.AddRange(_mCreaseEdges);
+
 
             _mEdgeDictionary.Clear();
 
@@ -835,6 +838,9 @@ namespace Clayoo.Kernel.SubD.Geometry
             _mBasicEdges = new SortedList<int, int>();
 
             _mCreaseEdges = new List<int>(_mClayooSurface.Edges.CreaseEdges);
+
+            _mBasicCreaseEdges.Clear();
+            _mBasicCreaseEdges.AddRange(_mCreaseEdges);
 
 
             _mEdgeDictionary.Clear();
