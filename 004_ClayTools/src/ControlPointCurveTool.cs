@@ -127,6 +127,7 @@ namespace ClayTools
                             if (controlPoints.Count > 0)
                             {
                                 controlPoints.RemoveAt(controlPoints.Count - 1);
+                                selectedIndex = -1;
                             }
 
                         }
@@ -268,12 +269,16 @@ namespace ClayTools
         }
 
         /// <summary>
-        /// Rebuilds the preview from the open point list only; the closing point is not appended
-        /// here, so a drag previews an open curve even when closed is on.
+        /// Rebuilds the preview from the point list, appending the closing point when closed is
+        /// on.
         /// </summary>
         private void RebuildCurve()
         {
             List<Point3d> newP = new List<Point3d>(controlPoints);
+            if (isClosed)
+            {
+                newP.Add(controlPoints[0]);
+            }
 
             Curve cur = Curve.CreateControlPointCurve(newP);
             if (cur != null)
