@@ -106,14 +106,20 @@ namespace ClayTools
             creaseStartCheckBox.Enabled = capStartPanel.CapCheckBox.Checked;
             if (!creaseStartCheckBox.Enabled)
                 if (creaseStartCheckBox.Checked)
-                    creaseStartCheckBox.Checked = true;
+                {
+                    creaseStartCheckBox.Checked = false;
+                    settings.IsSolid = false;
+                }
 
-            if (!creaseEndCheckBox.Enabled)
+            if (!capEndPanel.CapCheckBox.Checked)
                 if (creaseEndCheckBox.Checked)
-                    creaseEndCheckBox.Checked = true;
+                {
+                    creaseEndCheckBox.Checked = false;
+                    settings.IsClosed = false;
+                }
 
-            // The end crease box is enabled only after the check above, so that check sees the
-            // state from the previous call.
+            // The end crease box is enabled only after the check above, which reads the end cap
+            // state directly.
             creaseEndCheckBox.Enabled = capEndPanel.CapCheckBox.Checked;
 
             heightSlider.Enabled = variableHeightCheckBox.Checked;
