@@ -203,7 +203,7 @@ namespace ClayTools
             // 
             this.sidesSlider.UseDecimalFormat = false;
             this.sidesSlider.Dock = System.Windows.Forms.DockStyle.Top;
-            this.sidesSlider.Caption = "Height";
+            this.sidesSlider.Caption = "Sides";
             this.sidesSlider.Location = new System.Drawing.Point(5, 63);
             this.sidesSlider.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
             this.sidesSlider.Max = 25D;
@@ -219,7 +219,7 @@ namespace ClayTools
             // 
             this.curveDivisionSlider.UseDecimalFormat = false;
             this.curveDivisionSlider.Dock = System.Windows.Forms.DockStyle.Top;
-            this.curveDivisionSlider.Caption = "Height";
+            this.curveDivisionSlider.Caption = "Curve Divisions";
             this.curveDivisionSlider.Location = new System.Drawing.Point(5, 5);
             this.curveDivisionSlider.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
             this.curveDivisionSlider.Max = 25D;
