@@ -67,6 +67,7 @@ namespace ClayTools
 
         public void Deform(DeformableMesh source, GeometryHelper helper)
         {
+            CopyVertices(source.model);
             ProjectToNormals(helper);
         }
 
