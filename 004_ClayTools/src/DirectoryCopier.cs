@@ -52,13 +52,12 @@ namespace ClayTools
 
         private static void CopyToDesktopDir(DirectoryInfo source, DirectoryInfo target, bool keepExisting)
         {
-            // Without keepExisting the desktop folder is removed first; the parameterless Delete
-            // only succeeds on an empty folder.
+            // Without keepExisting the desktop folder is removed first, together with its contents.
             if (!keepExisting)
             {
                 if (target.Exists)
                 {
-                    target.Delete();
+                    target.Delete(true);
                 }
             }
 
@@ -110,9 +109,8 @@ namespace ClayTools
 
             foreach (FileInfo file in source.GetFiles())
             {
-                // CopyTo without an overwrite flag throws IOException when the file already exists
-                // in the target.
-                file.CopyTo(Path.Combine(target.FullName, file.Name));
+                // CopyTo with the overwrite flag replaces a file that already exists in the target.
+                file.CopyTo(Path.Combine(target.FullName, file.Name), true);
             }
 
 
