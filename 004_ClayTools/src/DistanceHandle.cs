@@ -130,7 +130,7 @@ namespace ClayTools
             // 5 and moves the tip to origin plus 5 along the normal.
             set
             {
-                if (value != planePointDistance)
+                if ((mode == DistanceMode.Symmetric ? value / 2 : value) != planePointDistance)
                 {
                     double newDistance = value;
                     if (mode == DistanceMode.Symmetric)
