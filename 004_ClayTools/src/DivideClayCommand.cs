@@ -490,7 +490,7 @@ namespace ClayTools
         {
             var expectedNeighbours = selection.Item1.Count < 3 ? 1 : 2;
 
-            int requiredFaces = selection.Item1.Count - 2;
+            int requiredFaces = selection.Item1.Count < 3 ? selection.Item1.Count : selection.Item1.Count - 2;
             int matchingFaces = 0;
             foreach (var faceIndex in selection.Item1)
             {
