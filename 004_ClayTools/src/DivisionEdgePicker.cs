@@ -195,8 +195,8 @@ namespace ClayTools
         /// </summary>
         private void Initialize()
         {
-            // Clays whose Rhino mesh is null get no mesh entry, so meshes can be shorter than
-            // clays.
+            // Clays whose Rhino mesh is null get a null mesh entry, so meshes stays in clay
+            // order.
             this.meshes = new List<Mesh>();
             for (int i = 0; i < this.clays.Count; i++)
             {
@@ -205,6 +205,10 @@ namespace ClayTools
                 if (m != null)
                 {
                     this.meshes.Add(m);
+                }
+                else
+                {
+                    this.meshes.Add(null);
                 }
             }
             // With no clay chosen, there is one curve list per clay and curve position equals edge
@@ -418,6 +422,7 @@ namespace ClayTools
                 for (int k = 0; k < this.meshes.Count; k++)
                 {
                     int[] numArray;
+                    if (this.meshes[k] == null) continue;
                     Point3d[] pt = Intersection.MeshLine(this.meshes[k], line, out numArray);
                     foreach (Point3d point3d3 in pt)
                     {
