@@ -111,7 +111,7 @@ namespace ClayTools
             SetProgramEnv();
 
             // Use the display's model transform only for a custom transform
-            modelTransformMatrix = CustomTransform ? display.ModelTransform.ToFloatArray(true) : Transform.Identity.ToFloatArray(true);
+            modelTransformMatrix = CustomTransform ? display.ModelTransform.ToFloatArray(false) : Transform.Identity.ToFloatArray(false);
 
             // Set transformations
             Gl.glGetFloatv(Gl.GL_PROJECTION_MATRIX, projectMatrix);
@@ -130,23 +130,23 @@ namespace ClayTools
 
             // 明るめの色に変換
             float[] edgecolor;
-            // Color channels here are raw 0 to 255 bytes, unlike the normalized crease and
+            // Color channels here are normalized to 0 to 1, like the crease and
             // boundary colours.
             if (!display.ModelTransformIsIdentity)
             {
                 edgecolor = new float[]{
-                    EdgeColor.R + 0.25f,
-                    EdgeColor.G + 0.25f,
-                    EdgeColor.B + 0.25f,
-                    EdgeColor.A + 0.25f, };
+                    EdgeColor.R / 255.0f + 0.25f,
+                    EdgeColor.G / 255.0f + 0.25f,
+                    EdgeColor.B / 255.0f + 0.25f,
+                    EdgeColor.A / 255.0f + 0.25f, };
             }
             else
             {
                 edgecolor = new float[]{
-                    EdgeColor.R,
-                    EdgeColor.G,
-                    EdgeColor.B,
-                    EdgeColor.A, };
+                    EdgeColor.R / 255.0f,
+                    EdgeColor.G / 255.0f,
+                    EdgeColor.B / 255.0f,
+                    EdgeColor.A / 255.0f, };
             }
 
             // Interior lines use this colour; crease and boundary lists each overwrite the uniform
