@@ -129,6 +129,10 @@ namespace ClayTools
         /// </summary>
         private void OnQuadCheckedChanged(object sender, EventArgs e)
         {
+            if (!updatesEnabled)
+            {
+                return;
+            }
             double previous = alternateDivisions;
             alternateDivisions = divisionsXInput.Value;
             divisionsXInput.Value = previous;
@@ -201,8 +205,8 @@ namespace ClayTools
             radiusZInput.Value = settings.Hardness;
             divisionsXInput.Value = Convert.ToInt32(settings.Steps);
             divisionsYInput.Value = Convert.ToInt32(settings.Subdivisions);
-            // Setting Checked can raise OnQuadCheckedChanged, which does not check updatesEnabled
-            // and swaps the X divisions value.
+            // Setting Checked can raise OnQuadCheckedChanged, which returns early while
+            // updatesEnabled is cleared, so the X divisions value is not swapped.
             quadCheckBox.Checked = settings.Enabled;
             divisionsYInput.Enabled = !settings.Enabled;
             UpdateHandleDistances();
