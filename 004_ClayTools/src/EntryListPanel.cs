@@ -46,7 +46,10 @@ namespace ClayTools
       }
       // The controls carry positional indices, so the whole list is rebuilt rather than patched
       // whenever an entry is added or removed.
+      Control[] oldControls = this.Controls.Cast<Control>().ToArray();
       this.Controls.Clear();
+      foreach (Control oldControl in oldControls)
+        oldControl.Dispose();
       for (int index = 0; index < SelectionSets.Sets.CountEntries(); ++index)
       {
         CgSelectSetControl control = new CgSelectSetControl(index);
