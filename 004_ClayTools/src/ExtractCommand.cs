@@ -94,6 +94,9 @@ namespace ClayTools
 			// Yes keeps the source meshes intact. No removes the extracted faces from them further
 			// down.
 			rc = RhinoGet.GetBool(Localize.sCopy, true, Localize.sNO, Localize.sYes, ref switchToComponentSelection);
+			// Enter accepts the default (acceptNothing), so only a cancel or failure aborts.
+			if (rc != Result.Success && rc != Result.Nothing)
+				return rc;
 
 			// Kept parallel to rhinoObjs by index; the deletion loop pairs rhino_selected_faces[i]
 			// with rhinoObjs[i].
@@ -145,6 +148,9 @@ namespace ClayTools
 						doc.Objects.AddRhinoObject(newMeshGeometry, newMeshGeometry.MeshGeometry);
 						extractedMeshes.Add(newMeshGeometry);
 					}
+
+					if (ClayooPlugIn.Session.Options.CurrentSelectionMode == ClayKernel.SelectionMode.Object)
+						break;
 				}
 			}
 
@@ -155,9 +161,9 @@ namespace ClayTools
 
 			GumballManager.GetInstance().SetEnabled(true);
 
-			List<int> selection = new List<int>();
 			foreach (SubdivisionMeshObject mesh in extractedMeshes)
 			{
+				List<int> selection = new List<int>();
 				// The extracted objects become the active selection.
 				bool clickedNextMesh = Rhino.RhinoDoc.ActiveDoc.Objects.Select(mesh.Id);
 
