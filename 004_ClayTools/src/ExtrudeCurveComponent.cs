@@ -47,7 +47,13 @@ namespace ClayTools
         {
             // The gumball is created in Load rather than the constructor; handlers that touch
             // _curveTarget assume Load has already run.
+            var distance = _clayExtrudeCurveObj.Distance;
+            var divisionsY = _clayExtrudeCurveObj.DivisionsY;
+            var divisionsX = _clayExtrudeCurveObj.DivisionsX;
             _curveTarget = new DistanceGumball(_clayExtrudeCurveObj.Target.PointAtStart, _clayExtrudeCurveObj.Dir) { Distance = _clayExtrudeCurveObj.Distance, Enabled = true };
+            uiClayoo_ExtrudeCurveForm_DivisionY.Value = divisionsY;
+            uiClayoo_ExtrudeCurveForm_DivisionHeight.Value = divisionsX;
+            uiClayoo_ExtrudeCurveForm_Distance.Value = distance;
             _curveTarget.DistanceChanged += _curveReferenceTracking_Enabled;
             ParaClayNoticeInputChange();
         }
