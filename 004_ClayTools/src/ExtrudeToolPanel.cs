@@ -646,14 +646,14 @@ namespace ClayTools
             this.gumball.MoveOrigin(point, false);
             Vector3d projection = new Vector3d(movement);
             bool unitized = projection.Unitize();
-            // A component-wise product with the direction, not a dot product. The sign comes from
-            // comparing this vector with zero.
+            // A component-wise product with the direction. The sign comes from the sum of its
+            // components, which is the dot product.
             projection.X = projection.X * this.direction.X;
             projection.Y = projection.Y * this.direction.Y;
             projection.Z = projection.Z * this.direction.Z;
             // Sign convention changing
             Vector3d zero = new Vector3d(0.0, 0.0, 0.0);
-            if (projection < zero)
+            if (projection.X + projection.Y + projection.Z < zero.X)
             {
                 this.distance = -movement.Length;
                 // Setting the slider re-enters DistanceSlider_ValueChanged, which moves the handle
