@@ -52,7 +52,7 @@ namespace ClayTools
 		{
 			for (int i = 0; i < items.Count; i++)
 			{
-				for (int j = i + 1; j < items.Count - 1; j++)
+				for (int j = i + 1; j < items.Count; j++)
 				{
 					// Compares object identity rather than Equals, so two distinct nodes with
 					// equal contents both stay.
@@ -226,18 +226,18 @@ namespace ClayTools
 			double num = point[0];
 			double num2 = point[1];
 			double num3 = point[2];
-			// Row-vector convention: the point is (x, y, z, 1) times xform. The M?3 column gives
-			// the homogeneous w, and M3? holds the translation.
-			double num4 = xform.M03 * num + xform.M13 * num2 + xform.M23 * num3 + xform.M33;
+			// Column-vector convention: the point is xform times (x, y, z, 1). The M3? row gives
+			// the homogeneous w, and M?3 holds the translation.
+			double num4 = xform.M30 * num + xform.M31 * num2 + xform.M32 * num3 + xform.M33;
 			// A zero w is replaced by 1 so the divide cannot produce infinity. The point is then
 			// returned unprojected, not rejected.
 			if (num4 == 0.0)
 			{
 				num4 = 1.0;
 			}
-			result[0] = (xform.M00 * num + xform.M10 * num2 + xform.M20 * num3 + xform.M30) / num4;
-			result[1] = (xform.M01 * num + xform.M11 * num2 + xform.M21 * num3 + xform.M31) / num4;
-			result[2] = (xform.M02 * num + xform.M12 * num2 + xform.M22 * num3 + xform.M32) / num4;
+			result[0] = (xform.M00 * num + xform.M01 * num2 + xform.M02 * num3 + xform.M03) / num4;
+			result[1] = (xform.M10 * num + xform.M11 * num2 + xform.M12 * num3 + xform.M13) / num4;
+			result[2] = (xform.M20 * num + xform.M21 * num2 + xform.M22 * num3 + xform.M23) / num4;
 			return result;
 		}
 
@@ -381,7 +381,7 @@ namespace ClayTools
 					continue;
 				}
 				// A 0 value ends the backward walk even when previous still equals current.
-				if (previous == 0)
+				if (previous == 0 || num2 == 0)
 				{
 					flag = false;
 					continue;
@@ -440,7 +440,7 @@ namespace ClayTools
 				else
 				{
 					i--;
-					previous = values[i];
+					previous = ((values[i] - 1 < 0) ? 0 : (values[i] - 1));
 				}
 			}
 			flag = true;
