@@ -158,9 +158,9 @@ namespace ClayTools
             pickContext.PickLine = pickLine;
             pickContext.PickStyle = PickStyle.PointPick;
             pickContext.PickMode = PickMode.Shaded;
-            // Takes the view from the active document and not from e.View, so picking can use a
-            // different viewport than the one under the mouse.
-            pickContext.View = RhinoDoc.ActiveDoc.Views.ActiveView;
+            // Takes the view from e.View, so picking uses the same viewport as the one under the
+            // mouse.
+            pickContext.View = e.View;
 
             Transform pick_xf = pickContext.View.ActiveViewport.GetPickTransform(e.ViewportPoint);
             pickContext.SetPickTransform(pick_xf);
