@@ -187,7 +187,7 @@ namespace ClayTools
                 }
                 Plane plane;
                 // In object mode one handle sits at the centroid of all vertices, on a world-Z
-                // plane. The session here wraps the object itself, not a copy.
+                // plane. The session here wraps the copy made above.
                 if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Object)
                 {
                     var numverts = ((ClayBase)kmObject.ClayGeometry).Vertices.Length;
@@ -200,7 +200,7 @@ namespace ClayTools
                     var gumball = GreateGumball(plane);
                     SubscribeEvents(gumball);
                     gumballListinObj.Add(gumball);
-                    undoGumballMapping.Add(new Tuple<ClayEditSession, List<GizmoBase>>(new ClayEditSession(kmObject, GumballManager.Mode == DisplayMode2.Compact), gumballListinObj));
+                    undoGumballMapping.Add(new Tuple<ClayEditSession, List<GizmoBase>>(wrapper, gumballListinObj));
                 }
                 else
                 {
