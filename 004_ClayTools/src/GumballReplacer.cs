@@ -97,11 +97,12 @@ namespace ClayTools
             for (var i = 0; i < _GumballGroup.Count; i++)
             {
                 var oneItem = _GumballGroup[i];
-                // Sessions are only appended, never removed. If the selection grew, new sessions
-                // are made for the extra objects; if it shrank, the surplus sessions stay in the
-                // list.
+                // If the selection grew, new sessions are made for the extra objects; if it
+                // shrank, the surplus sessions are removed from the list.
                 for (var objIndex = _GumballGroup[i].Item2.Count;objIndex < claySelObjs.Count;objIndex++)
                     oneItem.Item2.Add(new ClayEditSession(claySelObjs[objIndex], Mode == DisplayMode2.Compact));
+                if (oneItem.Item2.Count > claySelObjs.Count)
+                    oneItem.Item2.RemoveRange(claySelObjs.Count, oneItem.Item2.Count - claySelObjs.Count);
 
                 for (var linkedObjIndex = 0; linkedObjIndex < _GumballGroup[i].Item2.Count; linkedObjIndex++)
                 {
