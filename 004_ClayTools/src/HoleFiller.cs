@@ -52,6 +52,8 @@ namespace ClayTools
                 }
             }
 
+            lines.RemoveRange(lastLinesCount, lines.Count - lastLinesCount);
+
             // The chain ran out of matching edges before getting back to index0, so no closed loop
             // is returned.
             if (end != index0)
