@@ -373,8 +373,7 @@ namespace ClayTools
     private void WriteCommands(Dictionary<Tuple<Keys, Keys>, List<StringPair>> dictionary, XmlWriter writer)
     {
       // Each command in a key's list is written as its own element that repeats the key. On load,
-      // keyed entries are added with Add, so a key shared by two commands in one section makes the
-      // load fail.
+      // entries that repeat a key in one section are gathered back into that key's list.
       foreach (var entry in dictionary)
       {
         foreach (var command in entry.Value)
@@ -407,6 +406,20 @@ namespace ClayTools
           writer.WriteElementString(StringResolver.ReadString(16310), command.Second);
           writer.WriteEndElement();
         }
+      }
+    }
+
+    private static void AddEntry(Dictionary<Tuple<Keys, Keys>, List<StringPair>> dictionary, Tuple<Keys, Keys> key, StringPair pair)
+    {
+      List<StringPair> list;
+
+      if (dictionary.TryGetValue(key, out list))
+      {
+        list.Add(pair);
+      }
+      else
+      {
+        dictionary.Add(key, new List<StringPair> { pair });
       }
     }
 
@@ -461,9 +474,8 @@ namespace ClayTools
                 bool isControl = Convert.ToBoolean(controlElement.Value);
                 var scriptElement = entry.Element(StringResolver.ReadString(16310));
 
-                // Keyed entries go in with Add, so a second entry with the same key and modifiers
-                // in one section throws. The catch then turns the whole load into a failure, and
-                // the defaults are used.
+                // A second entry with the same key and modifiers in one section is appended to
+                // that key's list.
                 if (key != Keys.None)
                 {
                   // Rebuilds the modifier mask from the two flags, mirroring how WriteCommands
@@ -484,19 +496,19 @@ namespace ClayTools
 
                   if (sectionName == StringResolver.ReadString(16113))
                   {
-                    this.HotkeysOffDictionary.Add(Tuple.Create(key, modKeys), new List<StringPair> { new StringPair(command, scriptElement.Value) });
+                    AddEntry(this.HotkeysOffDictionary, Tuple.Create(key, modKeys), new StringPair(command, scriptElement.Value));
                   }
                   else if (sectionName == StringResolver.ReadString(16136))
                   {
-                    this.HotkeysSubdDictionary.Add(Tuple.Create(key, modKeys), new List<StringPair> { new StringPair(command, scriptElement.Value) });
+                    AddEntry(this.HotkeysSubdDictionary, Tuple.Create(key, modKeys), new StringPair(command, scriptElement.Value));
                   }
                   else if (sectionName == StringResolver.ReadString(16161))
                   {
-                    this.HotkeysSculptDictionary.Add(Tuple.Create(key, modKeys), new List<StringPair> { new StringPair(command, scriptElement.Value) });
+                    AddEntry(this.HotkeysSculptDictionary, Tuple.Create(key, modKeys), new StringPair(command, scriptElement.Value));
                   }
                   else if (sectionName == StringResolver.ReadString(16190))
                   {
-                    this.HotkeysEmbossDictionary.Add(Tuple.Create(key, modKeys), new List<StringPair> { new StringPair(command, scriptElement.Value) });
+                    AddEntry(this.HotkeysEmbossDictionary, Tuple.Create(key, modKeys), new StringPair(command, scriptElement.Value));
                   }
                 }
                 else
