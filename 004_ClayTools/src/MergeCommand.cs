@@ -58,8 +58,8 @@ namespace ClayTools
             }
 
             Merge merge = new Merge(clayList);
-            // If the merge does not return OK, nothing is deleted or replaced, yet the command
-            // still reports success.
+            // If the merge does not return OK, nothing is deleted or replaced, and the command
+            // fails.
             if (merge.MergeSurfaces(true) == Merge.MergeResult.Succes)
             {
                 ClayKernel.Clay clay = merge.Result;
@@ -78,6 +78,10 @@ namespace ClayTools
 
                 var ok = doc.Objects.Replace(new Rhino.DocObjects.ObjRef(clayoosList[0].Id), fusionClayoo);
                 int opok = fusionClayoo.Select(false);
+            }
+            else
+            {
+                return Rhino.Commands.Result.Failure;
             }
 
             return Rhino.Commands.Result.Success;
