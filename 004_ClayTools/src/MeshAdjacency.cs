@@ -404,10 +404,10 @@ namespace ClayTools
             int rings, GeometryHelper helper)
         {
             GeometryHelper shared = helper;
-            // Bumping the helper's mask gives this call a value no earlier call has written into
-            // marks.
-            var mark =
-                shared.Mask = (shared.Mask + 1u);
+            // Bumping the shared visit counter gives this call a value no earlier call has written
+            // into marks. The helper's own mask is bumped too, so its values keep rising.
+            var mark = ++visitCounter;
+            shared.Mask = shared.Mask + 1u;
             var count = seeds.Count;
             var adjacency = GetAdjacencyRanges();
             var neighbors = GetNeighborList();
@@ -450,9 +450,8 @@ namespace ClayTools
                     var last = 0;
                     if (lookup != null && lookup.Length > 0)
                     {
-                        neighbors = lookup[vertex];
-                        first = 0;
-                        last = neighbors.Length;
+                        first = (int)adjacency[vertex * 2];
+                        last = first + (int)adjacency[vertex * 2 + 1];
                     }
                     else
                     {
