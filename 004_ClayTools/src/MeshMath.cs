@@ -63,9 +63,9 @@ namespace ClayTools
             float area1 = helper.Length(helper.Cross(h, d, f));
             float area2 = helper.Length(helper.Cross(h, e, g));
             float area3 = helper.Length(helper.Cross(h, f, g));
-            // A tolerance of 1e-20 is near exact equality, so floating-point rounding can report
-            // points on or inside the triangle as outside.
-            return (Math.Abs(areaAbc - (area1 + area2 + area3)) < 1e-20);
+            // The tolerance is relative to the triangle's area, so floating-point rounding does not
+            // report points on or inside the triangle as outside.
+            return (Math.Abs(areaAbc - (area1 + area2 + area3)) <= helper.Epsilon * areaAbc);
         }
 
         /// <summary>
