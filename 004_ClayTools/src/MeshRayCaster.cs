@@ -534,6 +534,7 @@ namespace ClayTools {
             double wv = w * v; //w,v
 
             double  denominator = uv * uv - uu * vv;
+            if (denominator == 0) { return false; }
 
             // s and r are the parametric coordinates of the hit point along edges u = b - a and v
             // = c - a. The point is inside the triangle when s >= 0, r >= 0 and s + r <= 1.
