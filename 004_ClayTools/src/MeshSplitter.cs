@@ -73,8 +73,7 @@ namespace ClayTools
                     }
                     // The summed normal is scaled down by its largest component only when a
                     // component exceeds 1, so its direction stays the same. For example, (2, 1, 0)
-                    // becomes (1, 0.5, 0). Smaller sums are kept as they are, and their length is
-                    // not 1.
+                    // becomes (1, 0.5, 0). The result is then scaled to unit length.
                     if (Math.Abs(vec.X) > 1.0 || Math.Abs(vec.Y) > 1.0 || Math.Abs(vec.Z) > 1.0)
                     {
                         double mx = Math.Abs(vec.X);
@@ -93,6 +92,7 @@ namespace ClayTools
                             vec /= mz;
                         }
                     }
+                    vec.Unitize();
                     vector3fs.Add(new Vector3f((float)vec.X, (float)vec.Y, (float)vec.Z));
                 }
                 normals.Add(vector3fs);
@@ -219,8 +219,8 @@ namespace ClayTools
 
             numberGetter.SetCommandPrompt(LocalizationGlobal.Localization.Localize.sSet_the_offset_distance);
 
-            // Pressing Enter (Nothing) ends the loop. Typing the same value as the current
-            // distance ends it too and marks the result as accepted.
+            // Pressing Enter (Nothing) or typing the same value as the current distance ends
+            // the loop and marks the result as accepted.
             while (getDistanceResult != GetResult.Nothing)
             {
                 double oldPreviewDistance = this.oldDistance;
@@ -234,6 +234,10 @@ namespace ClayTools
                 {
                     outClays.Clear();
                     break;
+                }
+                else if (getDistanceResult == GetResult.Nothing)
+                {
+                    getDistanceFlag = true;
                 }
                 else if (getDistanceResult == GetResult.CustomMessage)
                 {
