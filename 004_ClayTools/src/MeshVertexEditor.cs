@@ -449,7 +449,14 @@ namespace ClayTools
 
             // The new point goes right after the lower of the two edge endpoint positions. For
             // face A,B,C,D with nearest edge B–C at positions 1 and 2, the result is A,B,P,C,D.
-            if (startIndex < endIndex)
+            // On the closing edge D–A the point is appended after the last corner instead.
+            int lastCorner = _mCurrentMeshSurface.Faces[Vertexselected_index].Points.Count - 1;
+            if (lastCorner > 1 && Math.Min(startIndex, endIndex) == 0 && Math.Max(startIndex, endIndex) == lastCorner)
+            {
+                newFacepoints.AddRange(_mCurrentMeshSurface.Faces[Vertexselected_index].Points);
+                newFacepoints.Add(_mCurrentPoint);
+            }
+            else if (startIndex < endIndex)
             {
                 for (int i = 0; i <= startIndex; i++)
                 {
