@@ -181,6 +181,9 @@ namespace ClayTools
             else
                 scaleRatio = heigthSideOld / heigthSideNew;
 
+            if (double.IsNaN(scaleRatio) || double.IsInfinity(scaleRatio))
+                return true;
+
             Rhino.Geometry.Transform BBxScaling = Rhino.Geometry.Transform.Scale(BBx.Center, scaleRatio);
 
             for (int i = 0; i < oldPoints.Length; i++)
@@ -324,6 +327,8 @@ namespace ClayTools
                 {
                     double closestDist;
                     Rhino.Geometry.Point3d closest = ClosestPoint(objects, points[i], out closestDist);
+                    if (!closest.IsValid)
+                        break;
                     Rhino.Geometry.Vector3d dir = closest - points[i];
                         bool res = dir.Unitize();
                     double divider = closestDist / j;
@@ -403,7 +408,7 @@ namespace ClayTools
                     double factor = 1 + CCData.Distance / radius;
 
                     bool test = refCurve.Transform(Rhino.Geometry.Transform.Scale(pln, factor, factor, factor));
-                    offset[0] = refCurve;
+                    offset = new Rhino.Geometry.Curve[] { refCurve };
                 }
             }
             refCurve = offset[0];
