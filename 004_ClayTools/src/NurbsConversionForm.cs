@@ -85,6 +85,7 @@ namespace ClayTools
         /// </summary>
         private void OnWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            App.MeshSubdivision.ClayNurbsConverter.Progress -= new EventHandler(OnConversionProgress);
             this.Close();
         }
 
