@@ -297,6 +297,10 @@ namespace ClayTools
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				this.HookDocumentEvents(false);
+			}
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
