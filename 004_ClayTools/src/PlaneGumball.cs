@@ -564,19 +564,19 @@ namespace ClayTools
 
             if (XAxisDragging)
             {
-                freeTargetPoint = new Point3d(XHandle);
+                xTargetPoint = new Point3d(XHandle);
                 // Zero factors on the other two axes flatten the target onto this axis of the work
                 // plane before it is scaled by the distance.
                 xTargetPoint.Transform(Transform.Scale(WorkPlane, PopupWindow.Distance, 0, 0));
             }
             else if (YAxisDragging)
             {
-                freeTargetPoint = new Point3d(YHandle);
+                yTargetPoint = new Point3d(YHandle);
                 yTargetPoint.Transform(Transform.Scale(WorkPlane, 0, PopupWindow.Distance, 0));
             }
             else if (ZAxisDragging)
             {
-                freeTargetPoint = new Point3d(ZHandle);
+                zTargetPoint = new Point3d(ZHandle);
                 zTargetPoint.Transform(Transform.Scale(WorkPlane, 0, 0, PopupWindow.Distance));
             }
             else if (XAxisPicked)
