@@ -80,6 +80,10 @@ namespace ClayTools
                                 // meshing path serves them all.
                                 AppendMesh(surface.ToBrep(), ref mesh);
                             }
+                            else
+                            {
+                                AppendMesh(geometry as Brep, ref mesh);
+                            }
                             continue;
                         }
                         case Rhino.DocObjects.ObjectType.Brep:
