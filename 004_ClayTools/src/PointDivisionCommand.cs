@@ -77,6 +77,14 @@ namespace ClayTools
         private int _mouse_move_edge_index;
 
         /// <summary>
+        /// mouse move surface index
+        /// </summary>
+        private int _mouse_move_surface_index;
+
+        /// <summary>Polyline to edge dictionaries, one per mesh with selected edges</summary>
+        private List<Dictionary<int, int>> _polylinesToEdgesByMesh;
+
+        /// <summary>
         /// Cursor point
         /// </summary>
         private Point3d _cursor_point;
@@ -99,8 +107,10 @@ namespace ClayTools
         {
             // -1 matches no edge, so the first hover always builds the ring.
             _mouse_move_edge_index = -1;
+            _mouse_move_surface_index = -1;
 
             _rhinoMeshes = new List<Mesh>();
+            _polylinesToEdgesByMesh = new List<Dictionary<int, int>>();
             _edgesPieces = new List<List<PolylineCurve>>();
 
             for (var i = 0; i < _meshes.Count; i++)
@@ -109,8 +119,8 @@ namespace ClayTools
 
                 var m = _meshes[i].GetRhinoMesh(out t);
 
-                if (m != null)
-                    _rhinoMeshes.Add(m);
+                // A piece without a mesh gets an empty one, so indices stay aligned with _meshes.
+                _rhinoMeshes.Add(m ?? new Mesh());
 
                 // The edge lists in edges are matched to meshes by position.
                 if (edges == null)
@@ -159,8 +169,9 @@ namespace ClayTools
         /// <returns>List of polyline-edges</returns>
         private List<PolylineCurve> SelectedEdgesToPolylines(ClayBase mesh, List<int> edges)
         {
-            // Recreated on each call, so it holds the mapping of the last mesh converted.
+            // Recreated on each call. Each mesh's mapping is also kept in _polylinesToEdgesByMesh.
             _polylinesToEdges = new Dictionary<int, int>();
+            _polylinesToEdgesByMesh.Add(_polylinesToEdges);
 
             var lines = new List<PolylineCurve>();
 
@@ -321,7 +332,7 @@ namespace ClayTools
                             SurfaceIndex = i;
                             // ClosestPoints returns an index into the polyline list. Map it back
                             // to a mesh edge when only selected edges are shown.
-                            EdgeIndex = _polylinesToEdges == null ? edgeIndex : _polylinesToEdges[edgeIndex];
+                            EdgeIndex = _polylinesToEdges == null ? edgeIndex : _polylinesToEdgesByMesh[i][edgeIndex];
                             VertexPoint3d = p2;
                         }
                     }
@@ -382,7 +393,7 @@ namespace ClayTools
                             {
                                 l = d;                //set the length
                                 SurfaceIndex = index; 
-                                EdgeIndex = _polylinesToEdges == null ? i : _polylinesToEdges[i];
+                                EdgeIndex = _polylinesToEdges == null ? i : _polylinesToEdgesByMesh[index][i];
                                 VertexPoint3d = cp;      //sign the cp as the 3d point
                             }
                         }
@@ -450,7 +461,7 @@ namespace ClayTools
                         {
                             l = distance;
                             SurfaceIndex = i;
-                            EdgeIndex = _polylinesToEdges == null ? edgeIndex : _polylinesToEdges[edgeIndex];
+                            EdgeIndex = _polylinesToEdges == null ? edgeIndex : _polylinesToEdgesByMesh[i][edgeIndex];
                             VertexPoint3d = p2;
                         }
                     }
@@ -458,6 +469,9 @@ namespace ClayTools
             }
             else
             {
+                if (_polylinesToEdges != null)
+                    _polylinesToEdges = _polylinesToEdgesByMesh[SurfaceIndex];
+
                 CalculateDividedEdges();
             }
         }
@@ -492,14 +506,15 @@ namespace ClayTools
             // For example, t = 0.3 on a domain of 0 to 1 stays 0.3.
             d = d / _edgesPieces[SurfaceIndex][i_mouse].Domain.Max;
 
-            // Recompute the ring and the vertex walk only when the hovered edge changes. Moving
+            // Recompute the ring and the vertex walk only when the hovered edge or mesh changes. Moving
             // along the same edge reuses the cached dictionaries, and only the break points below
             // are refreshed with the new d.
-            if (_mouse_move_edge_index != EdgeIndex)
+            if (_mouse_move_edge_index != EdgeIndex || _mouse_move_surface_index != SurfaceIndex)
             {
                 _facesAndEdges = FacesAndEdges();
                 _verticesAndEdges = PointsAndEdges(d);
                 _mouse_move_edge_index = EdgeIndex;
+                _mouse_move_surface_index = SurfaceIndex;
             }
 
             _connectablePoints = new List<PolylineCurve>();
