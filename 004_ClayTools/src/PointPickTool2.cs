@@ -108,9 +108,9 @@ namespace ClayTools
             // zero.
             if (e.Viewport.GetWorldToScreenScale(WorkPlane.Origin, out temp) && temp > RhinoMath.SqrtEpsilon)
             {
-                // 20 world units are divided by the pixels-per-unit scale; at 2 pixels per unit
-                // SizeOf60Pixels becomes 10.
-                SizeOf60Pixels = 20.0 / temp;
+                // 60 pixels are divided by the pixels-per-unit scale; at 2 pixels per unit
+                // SizeOf60Pixels becomes 30.
+                SizeOf60Pixels = 60.0 / temp;
                 return true;
             }
             return false;
