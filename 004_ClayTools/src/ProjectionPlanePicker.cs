@@ -131,7 +131,7 @@ namespace ClayTools
                     }
                     if (iIndex == m_pAll)
                     {
-                        m_tempP = Rhino.RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane();
+                        m_tempP = oldPlane;
                         bFlag = false;
                     }
 
