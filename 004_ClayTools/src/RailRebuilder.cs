@@ -206,9 +206,9 @@ namespace ClayTools
 
 		private void RebuildRail(int count)
 		{
-			// Compares against the current rail's point count less one; when they match, the
-			// untouched original is restored instead of being rebuilt.
-			if (rail.ToNurbsCurve().Points.Count - 1 == count)
+			// Compares against the original rail's point count, counted as in the constructor; when
+			// they match, the untouched original is restored instead of being rebuilt.
+			if ((originalRail.IsClosed ? (originalRail.ToNurbsCurve().Points.Count - 1) : originalRail.ToNurbsCurve().Points.Count) == count)
 			{
 				rail = originalRail.DuplicateCurve();
 				return;
