@@ -73,10 +73,9 @@ namespace ClayTools
             // 1.0.
             double num = (domain.Max - domain.Min) / ((double)this.u);
             double num2 = (interval2.Max - interval2.Min) / ((double)this.v);
-            // One more row than segments is looped, so the last row starts at the domain maximum
-            // and its cells end there as well.
-            int num3 = this.u + 1;
-            int num4 = this.v + 1;
+            // One row is looped per segment, so the last row ends at the domain maximum.
+            int num3 = this.u;
+            int num4 = this.v;
             Mesh mesh = new Mesh();
             for (int i = 0; i < num3; i++)
             {
@@ -86,7 +85,7 @@ namespace ClayTools
                 // domain end only on the last row.
                 double num7 = num6 + num;
                 //如果计算的值等于 u  则解蛋的边界值
-                if (i == this.u)
+                if (i == this.u - 1)
                 {
                     num7 = domain.Max;
                 }
@@ -94,7 +93,7 @@ namespace ClayTools
                 {
                     double num9 = interval2.Min + (num2 * j);
                     double num10 = num9 + num2;
-                    if (j == this.v)
+                    if (j == this.v - 1)
                     {
                         num10 = interval2.Max;
                     }
