@@ -69,6 +69,7 @@ namespace ClayTools
             else
             {
                 this.keyboardHook.Unhook();
+                this.keyboardHook.Hook();
             }
 
             // Keys are added for the new state without clearing the previous ones, so keys of the
