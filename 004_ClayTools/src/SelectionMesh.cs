@@ -100,7 +100,7 @@ namespace ClayTools
                 selectionMaterial = ClayooPlugIn.Session.UserSettings.SelectedMaterial;
                 // Black is swapped for light grey, presumably so the shaded mesh stays visible
                 // against edges drawn in the layer colour.
-                defaultMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black ? Color.LightGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color);
+                defaultMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb() ? Color.LightGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color);
                 selectedIndices = new List<int>();
                 highlightedIndices = new List<int>();
                 boundaryEdges = new List<int>();
