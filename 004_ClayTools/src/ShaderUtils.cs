@@ -90,9 +90,8 @@ namespace ClayTools
         internal static int LoadTexture(Bitmap bitmap)
         {
             Rectangle area = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-            // The lock uses the bitmap's own pixel format, but the upload below treats the bytes
-            // as tightly packed RGB.
-            BitmapData bitmapData = bitmap.LockBits(area, ImageLockMode.ReadOnly, bitmap.PixelFormat);
+            // The lock converts to 32-bit ARGB, which is stored as BGRA bytes and uploaded as such.
+            BitmapData bitmapData = bitmap.LockBits(area, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             IntPtr scan0 = bitmapData.Scan0;
             // Stride can be negative for bottom-up bitmaps, hence Abs; stride includes row
             // padding, e.g. width 10 at 3 bytes per pixel gives stride 32, not 30.
@@ -107,7 +106,7 @@ namespace ClayTools
             // sampled without mipmaps.
             Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_BASE_LEVEL, 0);
             Gl.glTexParameteri(Gl.GL_TEXTURE_2D, Gl.GL_TEXTURE_MAX_LEVEL, 0);
-            Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGB, bitmap.Width, bitmap.Height, 0, Gl.GL_RGB, Gl.GL_UNSIGNED_BYTE, pixels);
+            Gl.glTexImage2D(Gl.GL_TEXTURE_2D, 0, Gl.GL_RGB, bitmap.Width, bitmap.Height, 0, Gl.GL_BGRA, Gl.GL_UNSIGNED_BYTE, pixels);
             GlErrorReporter.GetGlErrorMessage();
             return textures[0];
         }

@@ -15,6 +15,7 @@ namespace Tao.OpenGl
         public const int GL_UNSIGNED_INT = 0x1405;
         public const int GL_FLOAT = 0x1406;
         public const int GL_RGB = 0x1907;
+        public const int GL_BGRA = 0x80E1;
         public const int GL_MODELVIEW_MATRIX = 0x0BA6;
         public const int GL_PROJECTION_MATRIX = 0x0BA7;
         public const int GL_TEXTURE_BASE_LEVEL = 0x813C;
