@@ -124,6 +124,7 @@ namespace ClayTools
 
             if (shellOperation.Result == null)
             {
+                doc.Objects.Show(clayObject.Id, true);
                 return Result.Nothing;
             }
 
