@@ -32,6 +32,7 @@ namespace ClayTools
             {
                 return false;
             }
+            mesh = null;
             Rhino.Geometry.Brep[] breps;
             // The single-curve overload is used when there is one profile; both overloads return
             // an empty or null array on failure.
@@ -43,8 +44,8 @@ namespace ClayTools
             {
                 breps = Rhino.Geometry.Brep.CreateFromSweep(settings.rail, settings.curves, settings.HasClosedCurves, Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
             }
-            // This call throws if CreateFromSweep returned null rather than an empty array.
-            if (System.Linq.Enumerable.Any(breps))
+            // CreateFromSweep may return null rather than an empty array.
+            if (breps != null && System.Linq.Enumerable.Any(breps))
             {
                 Rhino.Geometry.NurbsSurface surface = breps[0].Faces[0].ToNurbsSurface();
                 if ((object)surface != null)
@@ -52,8 +53,8 @@ namespace ClayTools
                     SurfaceBuilder.ConvertSurfaceToMesh(surface, settings.widthDivisions, settings.heightDivisions, out mesh);
                 }
             }
-            // Returns true even when the sweep produced no brep, in which case Mesh stays null.
-            return true;
+            // Returns true only when a mesh was built.
+            return (object)mesh != null;
         }
     }
 }
