@@ -345,7 +345,7 @@ namespace ClayTools
 
         protected override void OnTransform(Transform transform)
         {
-            _symmetricClay.Transform(transform);
+            _clay.Transform(transform);
             Rebuild(false);
             // A mirroring transform flips face orientation, so normals are recomputed after the
             // rebuild.
@@ -386,7 +386,7 @@ namespace ClayTools
                         (meshColor.G + 25) % 255, (meshColor.B + 25) % 255);
                     // Pure black would give a barely visible tint, so white minus 25 per channel
                     // is used instead, giving 230,230,230.
-                    if (meshColor == Color.Black)
+                    if (meshColor.ToArgb() == Color.Black.ToArgb())
                     {
                         meshColor = Color.FromArgb(255, 255, 255, 255);
                         darkDiffused = Color.FromArgb(meshColor.A, meshColor.R - 25, meshColor.G - 25, meshColor.B - 25);
