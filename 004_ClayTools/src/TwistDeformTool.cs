@@ -84,15 +84,15 @@ namespace ClayTools
 
             //check angle direction
             var absAngle = Math.Abs(angle);
-            // Any sweep above 0.5 radians is replaced by its complement to 2π with the same sign,
-            // so a jump across the ±π seam of Atan2, such as 6.1, becomes about 0.18.
-            if (absAngle > 0.5)
+            // Any sweep above π radians is replaced by its complement to 2π with the opposite sign,
+            // so a jump across the ±π seam of Atan2, such as 6.1, becomes about -0.18.
+            if (absAngle > Math.PI)
             {
                 var newAbsAngle = Math.PI*2 - absAngle;
                 if (angle < 0)
-                    angle = -newAbsAngle;
-                else
                     angle = newAbsAngle;
+                else
+                    angle = -newAbsAngle;
             }
 
             if (reverse)
