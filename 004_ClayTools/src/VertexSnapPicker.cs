@@ -192,9 +192,9 @@ namespace ClayTools
             {
                 int[] ind;
                 Mesh msh = listClay[i].GetRhinoMesh(out ind);
-                // Pieces without a mesh are skipped, so listMeshes can be shorter than listClay
-                // and its indices then shift against listClay and pcList.
-                if (msh!=null)
+                // Pieces without a mesh get an empty mesh, so listMeshes indices stay aligned
+                // with listClay and pcList.
+                if (msh==null) msh = new Mesh();
                 listMeshes.Add(msh);
             }
 
@@ -256,17 +256,20 @@ namespace ClayTools
             // Cleared on each move so a vertex found earlier is not kept once the cursor leaves
             // snap range.
             this.isVertex = false;
+            this.surfaceIndex = -1;
+            double nearest = double.MaxValue;
 
-            // Every mesh is tested and the last one hit wins, not the nearest one along the ray.
+            // Every mesh is tested and the nearest one hit along the ray wins.
             for (int i = 0; i < listMeshes.Count; i++)
             {
                 var num = Intersection.MeshRay(listMeshes[i] , ray);
 
                 // The ray parameter is positive only when the ray hits the mesh in front of its
                 // origin.
-                if (num > 0.0)
+                if (num > 0.0 && num < nearest)
                 {
                     //point was on this (surface) mesh
+                    nearest = num;
                     surfaceIndex = i;
                     VertexPoint3D = ray.PointAt(num);
                 }
