@@ -39,6 +39,7 @@ namespace Utils
                     _first = _last = newNode;
                     _first.First = true;
                     _first.Last = true;
+                    _first.Next = _first;
                     _actual = _first;
                 }
                 else
@@ -125,12 +126,12 @@ namespace Utils
 
             _actual = _first;
 
-            do
+            while (!_actual.Last)
             {
                 list.Add(_actual.Value);
 
                 _actual = _actual.Next;
-            } while (!_actual.Last);
+            }
 
             list.Add(_actual.Value);
 
