@@ -232,7 +232,7 @@ namespace Utils {
             List<List<int>> newTriangles = new List<List<int>>();
 
             // clip each previously defined ear
-            while (mLastTriangleIndices.Count > 0) {
+            while (mLastTriangleIndices.Count > 0 && mVerticesToProcess.Count > 3) {
                 int earId = mLastTriangleIndices.First();
                 mLastTriangleIndices.Remove(earId);
 
