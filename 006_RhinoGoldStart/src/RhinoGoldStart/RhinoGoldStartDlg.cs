@@ -340,8 +340,8 @@ namespace RhinoGoldStart
           }
           // Trims fixed character counts from both ends of the linkP markup in the same way as the
           // title.
-          news.Link = news.Link.Remove(0, 6);
-          news.Link = news.Link.Remove(news.Link.Length - 7, 7);
+          news.Link = news.Link.Remove(0, 7);
+          news.Link = news.Link.Remove(news.Link.Length - 8, 8);
 
           // The tags are stripped textually before parsing. If the date does not parse, the
           // current time is shown instead.
