@@ -42,7 +42,7 @@ public class Vector3DArray : Collection, IDisposable, System.Collections.ICollec
   public override void Dispose() {
     lock(this) {
       // Only wrappers built with cMemoryOwn true free the native list; borrowed views such as
-      // those from clone or getData never do.
+      // those from getData never do.
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         swigCMemOwn = false;
         csharpprintheadlessPINVOKE.delete_Vector3DArray(swigCPtr);
@@ -183,9 +183,8 @@ public class Vector3DArray : Collection, IDisposable, System.Collections.ICollec
 
   public Vector3DArray clone() {
     IntPtr cPtr = csharpprintheadlessPINVOKE.Vector3DArray_clone(swigCPtr);
-    // The clone wrapper is created with cMemoryOwn false, so disposing it never frees the native
-    // copy.
-    Vector3DArray ret = (cPtr == IntPtr.Zero) ? null : new Vector3DArray(cPtr, false);
+    // The clone wrapper is created with cMemoryOwn true, so disposing it frees the native copy.
+    Vector3DArray ret = (cPtr == IntPtr.Zero) ? null : new Vector3DArray(cPtr, true);
     if (csharpprintheadlessPINVOKE.SWIGPendingException.Pending) throw csharpprintheadlessPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
