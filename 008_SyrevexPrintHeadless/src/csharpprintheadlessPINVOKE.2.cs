@@ -34,9 +34,9 @@ partial class csharpprintheadlessPINVOKE {
       // flag and the following grab call together when editing any converter, because together
       // they decide how the native object's lifetime is handled by the managed side.
       CurveSet o = (cPtr == global::System.IntPtr.Zero) ? null : new CurveSet(cPtr, true);
-      // grab is called on every wrapper before it is returned from both _getDO and _getDS. Callers
+      // grab is called on every non-null wrapper before it is returned from both _getDO and _getDS. Callers
       // therefore receive a wrapper that has already been grabbed.
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     /// <summary>
@@ -49,7 +49,7 @@ partial class csharpprintheadlessPINVOKE {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       CurveSet o = (cPtr == global::System.IntPtr.Zero) ? null : new CurveSet(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     /// <summary>
@@ -79,14 +79,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GriddedPoints o = (cPtr == global::System.IntPtr.Zero) ? null : new GriddedPoints(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GriddedPoints o = (cPtr == global::System.IntPtr.Zero) ? null : new GriddedPoints(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -109,14 +109,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GeoAttribute o = (cPtr == global::System.IntPtr.Zero) ? null : new GeoAttribute(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GeoAttribute o = (cPtr == global::System.IntPtr.Zero) ? null : new GeoAttribute(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -140,14 +140,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Mesh o = (cPtr == global::System.IntPtr.Zero) ? null : new Mesh(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Mesh o = (cPtr == global::System.IntPtr.Zero) ? null : new Mesh(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -170,14 +170,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       MeshInstance o = (cPtr == global::System.IntPtr.Zero) ? null : new MeshInstance(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       MeshInstance o = (cPtr == global::System.IntPtr.Zero) ? null : new MeshInstance(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -199,14 +199,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Points o = (cPtr == global::System.IntPtr.Zero) ? null : new Points(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Points o = (cPtr == global::System.IntPtr.Zero) ? null : new Points(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -228,14 +228,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       RegionSet o = (cPtr == global::System.IntPtr.Zero) ? null : new RegionSet(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       RegionSet o = (cPtr == global::System.IntPtr.Zero) ? null : new RegionSet(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -258,14 +258,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       OpaqueData o = (cPtr == global::System.IntPtr.Zero) ? null : new OpaqueData(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       OpaqueData o = (cPtr == global::System.IntPtr.Zero) ? null : new OpaqueData(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -287,14 +287,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Printer o = (cPtr == global::System.IntPtr.Zero) ? null : new Printer(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Printer o = (cPtr == global::System.IntPtr.Zero) ? null : new Printer(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -316,14 +316,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       AutoOrientationInitialInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new AutoOrientationInitialInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       AutoOrientationInitialInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new AutoOrientationInitialInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -345,14 +345,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       QualityCheckResult o = (cPtr == global::System.IntPtr.Zero) ? null : new QualityCheckResult(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       QualityCheckResult o = (cPtr == global::System.IntPtr.Zero) ? null : new QualityCheckResult(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -376,14 +376,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonData o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonData(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonData o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonData(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -402,14 +402,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonPlatform o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonPlatform(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonPlatform o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonPlatform(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -431,14 +431,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Dimension o = (cPtr == global::System.IntPtr.Zero) ? null : new Dimension(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       Dimension o = (cPtr == global::System.IntPtr.Zero) ? null : new Dimension(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -460,14 +460,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       VentDrainHoleInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new VentDrainHoleInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       VentDrainHoleInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new VentDrainHoleInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -489,14 +489,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       SLAPrintStyleInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new SLAPrintStyleInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       SLAPrintStyleInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new SLAPrintStyleInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -518,14 +518,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonFontInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonFontInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonFontInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonFontInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -547,14 +547,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       MaterialInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new MaterialInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       MaterialInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new MaterialInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -576,14 +576,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonMaterialEstParameters o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonMaterialEstParameters(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       WatsonMaterialEstParameters o = (cPtr == global::System.IntPtr.Zero) ? null : new WatsonMaterialEstParameters(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -607,14 +607,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GetPrinterPropertiesInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new GetPrinterPropertiesInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GetPrinterPropertiesInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new GetPrinterPropertiesInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -633,14 +633,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       EvaluateMeshPrintabilityInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new EvaluateMeshPrintabilityInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       EvaluateMeshPrintabilityInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new EvaluateMeshPrintabilityInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -659,14 +659,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       EvaluateOptimalPrintDirectionInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new EvaluateOptimalPrintDirectionInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       EvaluateOptimalPrintDirectionInfo o = (cPtr == global::System.IntPtr.Zero) ? null : new EvaluateOptimalPrintDirectionInfo(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -689,14 +689,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPSLARegionManager o = (cPtr == global::System.IntPtr.Zero) ? null : new GPSLARegionManager(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPSLARegionManager o = (cPtr == global::System.IntPtr.Zero) ? null : new GPSLARegionManager(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -718,14 +718,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPSLASupportParam o = (cPtr == global::System.IntPtr.Zero) ? null : new GPSLASupportParam(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPSLASupportParam o = (cPtr == global::System.IntPtr.Zero) ? null : new GPSLASupportParam(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -748,14 +748,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPAnchorPositionAcquisitionParams o = (cPtr == global::System.IntPtr.Zero) ? null : new GPAnchorPositionAcquisitionParams(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPAnchorPositionAcquisitionParams o = (cPtr == global::System.IntPtr.Zero) ? null : new GPAnchorPositionAcquisitionParams(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -778,14 +778,14 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPGridTypeSLASupportParams o = (cPtr == global::System.IntPtr.Zero) ? null : new GPGridTypeSLASupportParams(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getDS(DataEventSource dataSource) {
       DataObject dataObject = dataSource.toDataObject();
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPGridTypeSLASupportParams o = (cPtr == global::System.IntPtr.Zero) ? null : new GPGridTypeSLASupportParams(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
     public static Object _getProperty(Property p) {
@@ -813,7 +813,7 @@ partial class csharpprintheadlessPINVOKE {
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
       GPBridgeTypeSLASupportParams o = (cPtr == global::System.IntPtr.Zero) ? null : new GPBridgeTypeSLASupportParams(cPtr, true);
-      o.grab();
+      if (o != null) o.grab();
       return o;
     }
   }
