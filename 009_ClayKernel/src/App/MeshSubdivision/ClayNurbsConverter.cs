@@ -321,7 +321,7 @@ namespace App.MeshSubdivision
                         List<int> nodeOrder = PatchSet.rings[index].NodeOrder;
                         List<Point3d> controlPoints = InterpolateControlPoints(nodeOrder, 4, basis, basisTransposed);
                         controlPoints = ResampleControlPoints(controlPoints, 4, resampleBasis, resampleBasisTransposed);
-                        NurbsSurface nurbsSurface = NurbsSurface.CreateFromPoints(controlPoints, 4, 4, 5, 5);
+                        NurbsSurface nurbsSurface = NurbsSurface.CreateFromPoints(controlPoints, 4, 4, 4, 4);
                         patchBreps.Add(nurbsSurface.ToBrep());
                     }
                     joined = patchBreps[0];
@@ -344,6 +344,7 @@ namespace App.MeshSubdivision
                         pending = new List<Brep>(remaining);
                     }
                     breps.Add(joined);
+                    breps.AddRange(pending);
                     segmentStart += sideCount * (int)Math.Pow(4.0, level - 1);
                     faceIndex++;
                 }
