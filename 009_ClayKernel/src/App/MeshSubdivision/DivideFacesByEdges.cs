@@ -166,11 +166,11 @@ namespace App.MeshSubdivision
                             faceProcessed.Add(_source.Edges[v2].Faces[i]);
                     }
                     
-                    // The face to cut is the marked face that contains v1. It has to be unique
-                    // across everything marked so far, so a marked face from an earlier cut that
-                    // also touches v1 makes this cut fail.
-                    foreach (int i in faceProcessed)
+                    // The face to cut is the face beside edge v2 that contains v1. It has to be
+                    // unique among the faces beside that edge.
+                    for (int k = 0; k < _source.Edges[v2].FacesAdj; k++)
                     {
+                        int i = _source.Edges[v2].Faces[k];
                         if (_source.Faces[i].Vertices.ToList().Contains(v1))
                         {
                             if (fi != -1 && fi != i)
