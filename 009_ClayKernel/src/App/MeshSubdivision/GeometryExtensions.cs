@@ -66,7 +66,12 @@ namespace App.MeshSubdivision
                 normal.Z += faceNormal.Z;
             }
 
-            // An empty face list divides zero by zero and gives NaN, and Unitize cannot fix that.
+            // An empty face list would divide zero by zero, so it returns Unset like the centroid.
+            if (faces.Count == 0)
+            {
+                return Vector3d.Unset;
+            }
+
             normal.X /= faces.Count;
             normal.Y /= faces.Count;
             normal.Z /= faces.Count;
