@@ -237,14 +237,6 @@ namespace App.MeshSubdivision
             // Step fraction along each rail: with divisions 4, the points sit at 0.25, 0.5 and
             // 0.75 of the way from the target vertex to the selected vertex.
             double f = 1.0 / divisions;
-            // Room is reserved for divisions-1 new vertices per rail, e.g. 4 sides and 3 divisions
-            // gives 8 extra vertices; more matched targets than groupcount would write past that
-            // space.
-            resultClay = new Clay(clay, 0, 0, groupcount * (divisions - 1));
-
-            // The copy constructor does not carry tags here, so face tags are copied by hand
-            // before new faces are appended.
-            for (int i = 0; i < clay.Faces.Length; i++) { resultClay.Faces[i].Tag = clay.Faces[i].Tag; };
 
             int count = 0;
             int count1 = 0;
@@ -287,6 +279,19 @@ namespace App.MeshSubdivision
                 EdgeConnectivity aa = new EdgeConnectivity(clay, selections);
                 ban = aa.SortedVerticesGroups;
             }
+
+            // Room is reserved for divisions-1 new vertices per rail, e.g. 4 sides and 3 divisions
+            // gives 8 extra vertices; every vertex of every group may start a rail.
+            int railSlots = 0;
+            foreach (var b in ban)
+            {
+                railSlots += b.Count;
+            }
+            resultClay = new Clay(clay, 0, 0, Math.Max(groupcount, railSlots) * (divisions - 1));
+
+            // The copy constructor does not carry tags here, so face tags are copied by hand
+            // before new faces are appended.
+            for (int i = 0; i < clay.Faces.Length; i++) { resultClay.Faces[i].Tag = clay.Faces[i].Tag; };
 
             int count3 = 0;
             for (int g = 0; g < ban.Count; g++)
@@ -351,6 +356,10 @@ namespace App.MeshSubdivision
                             }
 
                             z[eg] = g0;
+                            while (vbgroup.Count <= eg + count3)
+                            {
+                                vbgroup.Add(new List<int>());
+                            }
                             vbgroup[eg + count3] = g0;
                             group[eg] = -1;
 
@@ -365,7 +374,7 @@ namespace App.MeshSubdivision
                 }
 
                 // Advancing by the group length places the next group's rails after this one in
-                // vbgroup, which was sized for groupcount rails in total.
+                // vbgroup, which grows when the rails need more than groupcount slots.
                 count3 += group.Count;
                 faces.Add(BuildFaces(z, groupcount));
             }
