@@ -64,12 +64,13 @@ namespace App.MeshSubdivision
         internal void AddMeshFace(Mesh mesh, Dictionary<Point3d, int> indexByPoint, int faceIndex)
         {
             var face = mesh.Faces[faceIndex];
-            // Mesh quads and triangles both go through here; a triangle has C equal to D, so its
-            // last edge (C,D) becomes a zero-length key like (5,5) and lands in edges as a
-            // self-loop.
-            int[] indices = { indexByPoint[mesh.Vertices[face.A]], indexByPoint[mesh.Vertices[face.B]], indexByPoint[mesh.Vertices[face.C]], indexByPoint[mesh.Vertices[face.D]] };
+            // Mesh quads and triangles both go through here; a triangle has C equal to D, so it
+            // keeps only its three corners and three edges.
+            int[] indices = face.IsTriangle
+                ? new[] { indexByPoint[mesh.Vertices[face.A]], indexByPoint[mesh.Vertices[face.B]], indexByPoint[mesh.Vertices[face.C]] }
+                : new[] { indexByPoint[mesh.Vertices[face.A]], indexByPoint[mesh.Vertices[face.B]], indexByPoint[mesh.Vertices[face.C]], indexByPoint[mesh.Vertices[face.D]] };
             var newFace = new Face2(indices);
-            foreach (var edgeKey in GetQuadEdges(indices))
+            foreach (var edgeKey in GetFaceEdges(indices, indices.Length))
             {
                 if (edges.ContainsKey(edgeKey))
                 {
