@@ -88,7 +88,7 @@ namespace App.MeshSubdivision {
             // Without clamping nothing was deleted, so the edges and faces on the planes are
             // recorded as removed for the map before merging.
             if (!info.Clamp) {
-                var removed = new Tuple<List<int>, List<int>, List<int>>(new List<int>(), selectedEdges, SelectedFaces);
+                var removed = new Tuple<List<int>, List<int>, List<int>>(SelectedFaces, selectedEdges, new List<int>());
                 ReAssignDeleteInfo(removed);
             }
             merge = new Merge(claysToMerge.ToArray());
