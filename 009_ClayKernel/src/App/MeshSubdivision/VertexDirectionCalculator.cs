@@ -215,7 +215,7 @@ namespace App.MeshSubdivision
                     if (list.Count > 2)
                     {
                         Plane plane = new Plane(_clay.Vertices[vertex].Location, list[0], list[1]);
-                        if (Math.Abs(plane.DistanceTo(_clay.Vertices[_clay.Edges[edge].I].Location)) > Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
+                        if (Math.Abs(plane.DistanceTo(_clay.Vertices[vertex == start ? end : start].Location)) > Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
                         {
                             return new Vector3d(0.0, 0.0, 0.0);
                         }
