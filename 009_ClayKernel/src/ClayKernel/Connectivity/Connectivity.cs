@@ -93,6 +93,7 @@ namespace ClayKernel.Connectivity
                             points.Add(lineStart);
                             end = lineStart;
                         }
+                        else continue;
 
                         //Push the adjacent Edges into stack
                             stack.Push(line);             
@@ -327,12 +328,12 @@ namespace ClayKernel.Connectivity
                 for (int i = 0; i < clayStructure.Faces[faceID].Vertices.Length;i++)
                 {
                     int indA = clayStructure.Faces[faceID].Vertices[i];
-                    if ( indA == A)
+                    if ( indA == A && clayStructure.Faces[faceID].Vertices[(i + 1) % clayStructure.Faces[faceID].Vertices.Length] == B)
                     {
                         direction = false;
                         break;
                     }
-                    else if (indA == B)
+                    else if (indA == B && clayStructure.Faces[faceID].Vertices[(i + 1) % clayStructure.Faces[faceID].Vertices.Length] == A)
                     {
                         break;
                     }
@@ -632,6 +633,7 @@ namespace ClayKernel.Connectivity
             else
             {
                 var queue = new List<int>(selection.Item1);
+                int openCount = 0;
 
                 while (queue.Count != 0)
                 {
@@ -645,18 +647,20 @@ namespace ClayKernel.Connectivity
                         if (selection.Item2[nb]) count++;
                     }
 
-                    // Each face needs exactly two selected neighbours for a closed loop; the first
-                    // face with one returns an open loop at once.
+                    // Each face needs exactly two selected neighbours for a closed loop; faces
+                    // with one are counted as ends, and an open loop needs exactly two.
                     if (count != 2)
                     {
-                        if (count == 1) return LoopAnalysis.OpenLoop;
-                        return LoopAnalysis.None;
+                        if (count != 1) return LoopAnalysis.None;
+                        openCount++;
                     }
 
                     queue.RemoveAt(0);
                     
                 }
                 
+                if (openCount == 2) return LoopAnalysis.OpenLoop;
+                if (openCount != 0) return LoopAnalysis.None;
                 return LoopAnalysis.ClosedLoop;
             }
            
