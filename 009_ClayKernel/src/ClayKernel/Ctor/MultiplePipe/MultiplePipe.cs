@@ -270,7 +270,6 @@ namespace ClayKernel.Ctor.MultiplePipe
             if (dist1 < 0.0 || dist1 > curveLength)
             {
                 dist1 = curveLength - curveLength * 0.01;
-                return;
             }
 
             if (dist0 < 0.0)
@@ -489,8 +488,17 @@ namespace ClayKernel.Ctor.MultiplePipe
                 ? inputCurves[items[1].Item1].InCurve.Domain.Min
                 : inputCurves[items[1].Item1].InCurve.Domain.Max);
 
-            // The middle ring lies in the plane through the joint normal to the mean tangent;
+            // Both tangents are turned to run from the first curve into the second, so the
+            // middle ring lies in the plane through the joint normal to their mean;
             // opposite tangents would give a zero normal here.
+            if (items[0].Item2 == CurveEnd.Start)
+            {
+                dir00 = -dir00;
+            }
+            if (items[1].Item2 == CurveEnd.End)
+            {
+                dir01 = -dir01;
+            }
             var startPlane = new Plane(joint, (dir00 + dir01) / 2.0);
 
             var pStart00 = (items[0].Item2 == CurveEnd.Start
@@ -1055,9 +1063,9 @@ namespace ClayKernel.Ctor.MultiplePipe
         {
             //get copy of the quad from high order list
             var tempListQuad = new List<int>(_quadsListHighOrder[quadHightOrderIdentifier]);
-            // Matching needs a one-to-one pairing, so a loop whose length differs from the end
+            // Every end-ring corner needs its own loop entry, so a loop shorter than the end
             // ring is left untouched and is not cleared.
-            if (tempListQuad.Count != pointIdentifierArray.Length)
+            if (tempListQuad.Count < pointIdentifierArray.Length)
             {
                 return;
             }
@@ -1339,9 +1347,8 @@ namespace ClayKernel.Ctor.MultiplePipe
                     return x.Y > y.Y ? -1 : 1;
                 }
 
-                // With both X negative and not within tolerance, this returns 1 whatever the
-                // order, so which of the two comes first depends on how they are compared.
-                return 1;
+                // With both X negative and not within tolerance, order follows X.
+                return x.X > y.X ? 1 : -1;
             }
         }
         
