@@ -244,6 +244,8 @@ namespace ClayKernel.Operations
             {
                 var sortedEdges = Connectivity.Connectivity.SortConnectedEdges(clay, eachListOfEdges, false, uint.MaxValue);
                 var verticesIndices = Connectivity.Connectivity.OrderEdgeVertices(clay, sortedEdges);
+                if (verticesIndices == null)
+                    continue;
                 verticesOfFaces.Add(new List<List<int>> { verticesIndices });
             }
             return AddFaces(clay, verticesOfFaces, uint.MaxValue);
