@@ -49,8 +49,17 @@ namespace ClayKernel.Operations.Division
                 }
 
                // Each face needs at least two such edges; only the first two are used, and with
-               // fewer than two the indexing below throws.
+               // fewer than two the face is kept whole, taking the midpoint of any split edge.
                List<int> arrange = _source.Faces[item].Vertices.ToList();
+                if ( edges.Count < 2 )
+                {
+                    foreach ( var edge in edges )
+                    {
+                        arrange = InsertEdgeVertex(arrange, edge);
+                    }
+                    faces.Add(new List<List<int>>() { arrange });
+                    continue;
+                }
                 arrange = InsertEdgeVertex(arrange, edges[0]);
                 arrange = InsertEdgeVertex(arrange, edges[1]);
 
