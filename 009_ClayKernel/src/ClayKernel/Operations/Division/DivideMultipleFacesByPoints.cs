@@ -170,7 +170,8 @@ namespace ClayKernel.Operations.Division
                     if(!f_faceprocessed.Contains(fi))
                         f_faceprocessed.Add(fi);
 
-                    f_facesToDivide.Add(fi, new List<Tuple<int, int>>());
+                    if (!f_facesToDivide.ContainsKey(fi))
+                        f_facesToDivide.Add(fi, new List<Tuple<int, int>>());
                     f_facesToDivide[fi].Add(new Tuple<int,int>(vert1, vert2));
                     f_facetype[fi] = SplitKind.VertexChord;
                 }
@@ -221,7 +222,8 @@ namespace ClayKernel.Operations.Division
                         return;
                     }
                     
-                    f_facesToDivide.Add(fi, new List<Tuple<int, int>>());
+                    if (!f_facesToDivide.ContainsKey(fi))
+                        f_facesToDivide.Add(fi, new List<Tuple<int, int>>());
                     // add edge
                     if (!f_edgeCheck[v2])
                     {
