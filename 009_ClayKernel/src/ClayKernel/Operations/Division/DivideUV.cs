@@ -149,6 +149,21 @@ namespace ClayKernel.Operations.Division
                     }
                     listsToTriangulate.Add(splitVerts);
                 }
+                else
+                {
+                    // No cut requested: the face is re-emitted as is, with any midpoints added on
+                    // its edges by other splits.
+                    var keptFace = _source.Faces[divParam.FaceIndex];
+                    var keptVerts = new List<Int32>(keptFace.Vertices);
+                    for (int j = 0; j < keptFace.CurrentEdges; j++)
+                    {
+                        if (_edgeToVert[keptFace.Edges[j]] != 0)
+                        {
+                            keptVerts = InsertEdgeVertex(keptVerts, keptFace.Edges[j]);
+                        }
+                    }
+                    listsToTriangulate.Add(new List<List<int>> { keptVerts });
+                }
             }
             // Entries past the selected faces are neighbours pulled in by FillBits; they are not
             // cut, only re-emitted with any midpoints added on their edges.
