@@ -86,8 +86,8 @@ namespace ClayKernel.Operations.Division
                     }
                 }
             }
-            // Each face beside a line edge gets its own list, so a face that two selected edges
-            // share makes Add throw on the duplicate key.
+            // Each face beside a line edge gets its own list, and a face that two selected edges
+            // share is listed once.
             edgesFaceGroup = new Dictionary<int, List<int>>();
             foreach (List<int> file in edgesOfEachLines)
             {
@@ -95,6 +95,8 @@ namespace ClayKernel.Operations.Division
                 {
                     for (int columna = 0; columna < _surface.Edges[fila].FacesAdj; columna++)
                     {
+                        if (edgesFaceGroup.ContainsKey(_surface.Edges[fila].Faces[columna]))
+                            continue;
                         edgesFaceGroup.Add(_surface.Edges[fila].Faces[columna], new List<int>());
                         // Faces not flagged as connected keep an empty edge list.
                         if (_connectedFaces[_surface.Edges[fila].Faces[columna]])
