@@ -616,7 +616,7 @@ namespace ClayKernel.Operations.Isolate
                     // section keeps the first section's edge lengths. Otherwise the section's own
                     // length is increased by the end difference divided by _div. For example, end
                     // lengths of 3 and 1 with _div=4 add 0.5.
-                    if (sectionP[j] - sectionN[j] < Tolerance)
+                    if (System.Math.Abs(sectionP[j] - sectionN[j]) < Tolerance)
                         //straigth lines
                         _distances[i-1].Add(_result.Vertices[_cSections[0][j]].Location.DistanceTo(_result.Vertices[_cSections[0][second]].Location));
                     else
