@@ -201,7 +201,9 @@ namespace ClayKernel.Operations.Isolate
         {
             if (byCurve)
             {
-                Direction = Direction * distance;
+                Vector3d unitDirection = Direction;
+                unitDirection.Unitize();
+                Direction = unitDirection * distance;
                 param.Distance = distance;
 
                 calculate();
