@@ -103,6 +103,13 @@ namespace ClayKernel.Operations
 			// 当前处理过了
 			isFaceFlipped[faceIndex] = true;
 
+			// Faces still to be processed; each one is marked as soon as it is reached.
+			Stack<int> pendingFaces = new Stack<int>();
+			pendingFaces.Push(faceIndex);
+			while (pendingFaces.Count > 0)
+			{
+			faceIndex = pendingFaces.Pop();
+
 
 			// 当前面的顶点个数
 			int faceNumberOfVertices = surface.Faces[faceIndex].Vertices.Length;
@@ -197,11 +204,13 @@ namespace ClayKernel.Operations
 								}
 							}
 						}
-						// The recursion goes one level deeper for each face along the walk, so
-						// very large meshes use deep stacks.
-						UnifyNormalsRecursively(ref surface, isFaceFlipped, isMatched, match_face_index);
+						// Each reached face waits in a heap-held list, so the call stack does not
+						// grow with the size of the mesh.
+						isFaceFlipped[match_face_index] = true;
+						pendingFaces.Push(match_face_index);
 					}
 				}
+			}
 			}
 		}
 
