@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
+using Rhino;
 using Rhino.Geometry;
 
 namespace ClayKernel.Selection
@@ -154,10 +155,10 @@ namespace ClayKernel.Selection
 
             while (k < surface.Faces.Length)
             {
-                // A face passes only if its normal equals the clicked face's normal exactly and
-                // all its vertices lie on the reference plane; parallel faces on other planes fail
-                // the vertex test.
-                if (Normal == surface.GetFaceNormal(k, sTag, false))
+                // A face passes only if its normal is parallel to the clicked face's normal within
+                // the default angle tolerance and all its vertices lie on the reference plane;
+                // parallel faces on other planes fail the vertex test.
+                if (((Vector3d)Normal).IsParallelTo(surface.GetFaceNormal(k, sTag, false)) == 1)
                 {
                     //Make sure vertices are on the plane
                     bool valid = true;
@@ -171,9 +172,9 @@ namespace ClayKernel.Selection
                         bool hit = pl.ClosestParameter((Point3d)pt, out plParam0, out plParam1);
                         Point3d proj = pl.PointAt(plParam0, plParam1);
 
-                        // The check is exact Point3d equality with no tolerance, so a vertex that
-                        // projects back even slightly off the plane rejects the face.
-                        if ((Point3d)pt != proj)
+                        // A vertex whose projection lies farther than the model's absolute
+                        // tolerance from it rejects the face.
+                        if (((Point3d)pt).DistanceTo(proj) > RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
                         {
                             valid = false;
                             break;
