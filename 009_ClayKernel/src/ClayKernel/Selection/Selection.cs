@@ -308,7 +308,7 @@ namespace ClayKernel.Selection
             switch (next)
             {
                 case SelectionMode.Object:
-                    if (selected.Count > 0)
+                    if (selected.Cast<bool>().Any(b => b))
                     {
                         selectionCheck[0] = true;
                     }
@@ -442,6 +442,7 @@ namespace ClayKernel.Selection
                             if (surface.Vertices[v].Tag < tag)
                             {
                                 surface.Vertices[v].Tag = tag;
+                                hasNeighbour = false;
 
                                 int[] edges = surface.Vertices[v].Edges;
                                 for (int i = 0; i < surface.Vertices[v].CurrentEdges; i++)
@@ -466,11 +467,15 @@ namespace ClayKernel.Selection
                                     }
                                 }
 
-                                // The flag is not reset between vertices in this case, so once any
-                                // face is found, no later vertex is added as single.
+                                // The flag is reset for each vertex, so a vertex that completes
+                                // no face is added as single for now.
                                 if (!hasNeighbour) singleVertex.Add(v);
 
                             }
+
+                        foreach (int f in selectedGeo)
+                            foreach (int fv in surface.Faces[f].Vertices)
+                                singleVertex.Remove(fv);
                         break;
                     }
                 case SelectionMode.Edge:
@@ -550,10 +555,10 @@ namespace ClayKernel.Selection
                 case SelectionMode.Object:
                     if (selection.Count > 0)
                     {
-                        // In object mode, index 1 is added here, whereas SelectAll uses index 0
+                        // In object mode, index 0 is added here, as SelectAll uses index 0
                         // for the object.
-                        items.Add(1);
-                        selectionCheck = new BitArray(1);
+                        items.Add(0);
+                        selectionCheck = new BitArray(1, true);
                     }
                     break;
 
@@ -703,8 +708,8 @@ namespace ClayKernel.Selection
                 case SelectionMode.Object:
                     if (selection.Count > 0)
                     {
-                        items.Add(1);
-                        selectionCheck = new BitArray(1);
+                        items.Add(0);
+                        selectionCheck = new BitArray(1, true);
                     }
                     break;
 
@@ -1162,18 +1167,17 @@ namespace ClayKernel.Selection
                 Point3f startV = surface.Vertices[e.I].Location;
                 Point3f endV = surface.Vertices[e.J].Location;
 
-                // The absolute coordinates are compared, not the signed ones, so an edge crossing
-                // an axis plane symmetrically reads as flat. For example, a Z change from -1 to 1
-                // gives 0.
-                float z = Math.Abs(Math.Abs(startV.Z) - Math.Abs(endV.Z));
+                // The signed coordinates are compared, so an edge crossing an axis plane reads
+                // its full change. For example, a Z change from -1 to 1 gives 2.
+                float z = Math.Abs(startV.Z - endV.Z);
                 sumZ += z;
                 zfc.Add(z);
 
-                float x = Math.Abs(Math.Abs(startV.X) - Math.Abs(endV.X));
+                float x = Math.Abs(startV.X - endV.X);
                 sumX += x;
                 xfc.Add(x);
 
-                float y = Math.Abs(Math.Abs(startV.Y) - Math.Abs(endV.Y));
+                float y = Math.Abs(startV.Y - endV.Y);
                 sumY += y;
                 yfc.Add(y);
 
@@ -1208,7 +1212,7 @@ namespace ClayKernel.Selection
 
                 id += 2;
                 if (id > 3)
-                    id = 0;
+                    id -= 4;
                 faceIds.Remove(surface.Faces[i].Edges[id]);
                 return faceIds;
             }
