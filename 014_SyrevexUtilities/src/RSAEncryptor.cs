@@ -95,7 +95,11 @@ namespace Syrevex.Utilities
 				using( var cs = new CryptoStream( ms, transform, CryptoStreamMode.Read) ) { 
 					// Decrypted data cannot be larger than encrypted data.
 					byte[] data = new byte[ EncryptedData.Length];
-					int actual_length = cs.Read( data, 0, data.Length );
+					int actual_length = 0;
+					int read;
+					while( actual_length < data.Length && ( read = cs.Read( data, actual_length, data.Length - actual_length ) ) > 0 ) {
+						actual_length += read;
+					}
 
 					// Copy data into new array of correct size.
 					byte[] ret = new byte[actual_length];
