@@ -70,24 +70,34 @@ namespace Syrevex.Utilities
                 // re-arming the accept.
                 if (_Listener == null) return;
 
-                TcpClient C = _Listener.EndAcceptTcpClient(ar);
-                // Over the limit the client gets a short busy message and is closed instead of
-                // being tracked.
-                if (_Connections.Count >= _MaxConnections)
+                try
                 {
-                    String str = "SE001: Server busy";
-                    C.Client.Send(Encoding.UTF8.GetBytes(str), 0, str.Length, SocketFlags.None);
-                    C.Client.Shutdown(SocketShutdown.Both);
-                    C.Close();
+                    TcpClient C = _Listener.EndAcceptTcpClient(ar);
+                    // Over the limit the client gets a short busy message and is closed instead of
+                    // being tracked.
+                    if (_Connections.Count >= _MaxConnections)
+                    {
+                        try
+                        {
+                            String str = "SE001: Server busy";
+                            C.Client.Send(Encoding.UTF8.GetBytes(str), 0, str.Length, SocketFlags.None);
+                            C.Client.Shutdown(SocketShutdown.Both);
+                        }
+                        finally
+                        {
+                            C.Close();
+                        }
+                    }
+                    else
+                    {
+                        // Each client gets its own provider clone, so providers may keep per-client
+                        // fields.
+                        TcpConnectionState state = new TcpConnectionState(C, this, (TcpServiceProvider)_Provider.Clone(), new byte[4]);
+                        _Connections.Add(state);
+                        ThreadPool.QueueUserWorkItem(_AcceptConnection, state);
+                    }
                 }
-                else
-                {
-                    // Each client gets its own provider clone, so providers may keep per-client
-                    // fields.
-                    TcpConnectionState state = new TcpConnectionState(C, this, (TcpServiceProvider)_Provider.Clone(), new byte[4]);
-                    _Connections.Add(state);
-                    ThreadPool.QueueUserWorkItem(_AcceptConnection, state);
-                }
+                catch (SocketException) { }
                 // Re-arms the accept so the next client is picked up; without this only one client
                 // is ever served.
                 _Listener.BeginAcceptTcpClient(_ConnectionReady, null);
