@@ -43,6 +43,19 @@ namespace IXVANORServiceUtility
 		
 		private void CreateServiceClient()
 		{		
+			// Close lets a call still in flight (an awaited update check) finish; Abort only what cannot close.
+			if(_serviceClient != null && _serviceClient.State != System.ServiceModel.CommunicationState.Closed)
+			{
+				try
+				{
+					_serviceClient.Close();
+				}
+				catch(Exception)
+				{
+					_serviceClient.Abort();
+				}
+			}
+			
 			WSHttpBinding myBinding = new WSHttpBinding();
 			
 			EndpointAddress myEndpoint= new EndpointAddress("http://localhost:8000/IxvanorService/service");
