@@ -257,11 +257,10 @@ namespace RhinoGoldStart
           // call throws, and the outer catch then stops the whole loop, keeping only the items
           // already added.
           _new.Title = e.Element("tittle").ToString();
-          // Removes the "<tittle>" start tag (7 characters) and, on the next line, the "</tittle>"
-          // end tag plus one more character (8 of 9), so the title keeps the first letter of the
-          // closing tag; changing the element name breaks these counts.
-          _new.Title = _new.Title.Remove(0, 7);
-          _new.Title = _new.Title.Remove(_new.Title.Length - 8, 8);
+          // Removes the "<tittle>" start tag (8 characters) and, on the next line, the "</tittle>"
+          // end tag (9 characters); changing the element name breaks these counts.
+          _new.Title = _new.Title.Remove(0, 8);
+          _new.Title = _new.Title.Remove(_new.Title.Length - 9, 9);
 
 
           _new.Link = e.Element("link").ToString();
