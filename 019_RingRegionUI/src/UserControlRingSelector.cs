@@ -293,7 +293,7 @@ namespace RingRegionUI
                     break;
 
                 //value doesn't exist, get the next better value
-                else if (value > selectedDiameter && selectedDiameter < sizeBefore)
+                else if (value > selectedDiameter && selectedDiameter > sizeBefore)
                     break;
 
                 sizeBefore = value;//this is the before
@@ -302,7 +302,7 @@ namespace RingRegionUI
                 n++; //increment the index
             }
 
-            comboBoxEx2.SelectedIndex = n; //set selected index
+            comboBoxEx2.SelectedIndex = Math.Min(n, comboBoxEx2.Items.Count - 1); //set selected index
         }
 
         private void pictureBox2_Click(object sender, EventArgs e)
