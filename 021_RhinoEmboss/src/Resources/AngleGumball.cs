@@ -149,8 +149,9 @@ namespace Resources
         }
         protected override void OnMouseUp(MouseCallbackEventArgs e)
         {
+            bool wasDragging = m_dragging;
             m_dragging = false;
-            if (DragEnded != null)
+            if (wasDragging && DragEnded != null)
                 DragEnded(this, null);
             base.OnMouseUp(e);
         }
