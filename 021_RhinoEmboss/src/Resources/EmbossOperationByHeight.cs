@@ -48,14 +48,14 @@ namespace Resources {
         #endregion Properties
 
         /// <summary>
-        /// The bitmap is deep-copied, but the CurvesID list is shared with the original.
+        /// The bitmap and the CurvesID list are copied from the original.
         /// </summary>
         public override EmbossOperation Duplicate() {
             var ret = new EmbossOperationByHeight {
                 Color = Color,
                 Enable = Enable,
                 Height = Height,
-                CurvesID = CurvesID,
+                CurvesID = CurvesID != null ? new List<Guid>(CurvesID) : null,
                 NeedToBeCalculate = NeedToBeCalculate,
                 Position = Position,
                 DeleteInsideNestedCurves = DeleteInsideNestedCurves,
@@ -141,6 +141,7 @@ namespace Resources {
                 gfx.SetClip(path);
                 gfx.DrawImage(tmpBitmap, point.X, point.Y);
             }
+            tmpBitmap.Dispose();
             // Copying into a new bitmap before disposing the drawing surface returns an image that
             // does not depend on the disposed one.
             var bmpRet = new Bitmap(bmp);
