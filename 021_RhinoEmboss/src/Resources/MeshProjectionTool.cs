@@ -17,7 +17,7 @@ namespace Resources
     /// </summary>
     class MeshProjectionTool : Rhino.UI.MouseCallback, IDisposable
     {
-        private bool _inBound;
+        private bool _inBound = true;
         private Point3d _mousePosOnLayerPlane;
         private bool _isDrawing;
         private Point3d _prevPos;
