@@ -57,7 +57,7 @@ namespace Resources
 
 		public List<Brep> GetGeometry()
 		{
-			if (Geometry == null)
+			if (Geometry == null || !Geometry.Any())
 			{
 				BuildGeometry();
 			}
@@ -110,7 +110,13 @@ namespace Resources
 
 				// The axis runs from start to end of the curve, so a full turn of 2π gives a
 				// closed solid of revolution without capping.
-				var brep = RevSurface.Create(crv, new Line(crv.PointAtStart, crv.PointAtEnd), 0, Math.PI*2).ToBrep();
+				var revSrf = RevSurface.Create(crv, new Line(crv.PointAtStart, crv.PointAtEnd), 0, Math.PI*2);
+				if (revSrf == null)
+				{
+					continue;
+				}
+
+				var brep = revSrf.ToBrep();
 				var meshs = Mesh.CreateFromBrep(brep, MeshingParameters.Smooth);
 				if (meshs == null)
 				{
