@@ -144,14 +144,14 @@ namespace Resources
 
 		private void GetListPolyLines()
 		{
-			// With no meshes even after a rebuild, _polyLines is left as it was, which can be
-			// null.
+			// With no meshes even after a rebuild, _polyLines is reset to null.
 			if (_meshes == null || !_meshes.Any())
 			{
 				BuildMeshes();
 
 				if (_meshes == null || !_meshes.Any())
 				{
+					_polyLines = null;
 					return;
 				}
 			}
@@ -183,10 +183,12 @@ namespace Resources
 			{
 				Color = Color,
 				Enable = Enable,
-				CurvesID = CurvesID,
+				CurvesID = new List<Guid>(CurvesID),
 				NeedToBeCalculate = NeedToBeCalculate,
 				Position = Position,
-				OperationType = OperationType
+				OperationType = OperationType,
+				_side = _side,
+				_sourceCurveIds = new List<Guid>(_sourceCurveIds)
 			};
 
 			return dup;
