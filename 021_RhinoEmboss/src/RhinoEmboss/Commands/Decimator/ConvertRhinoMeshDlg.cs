@@ -15,9 +15,12 @@ namespace RhinoEmboss.Commands.Decimator
         private vtkPolyData m_polydata;
         public ConvertRhinoMeshDlg(Mesh mesh)
         {
-            if (mesh == null)
-                CloseForm();
             InitializeComponent();
+            if (mesh == null)
+            {
+                Load += (sender, e) => CloseForm();
+                return;
+            }
                
             m_bwProgress = new BackgroundWorker
             {
