@@ -720,6 +720,7 @@ namespace RhinoEmboss.Commands.Decimator
                                 // turns it on and sets the target reduction to 1, so the maximum
                                 // error, not the face count, is what limits the result.
                                 m_decimator.AccumulateErrorOff();
+                                m_decimator.SetMaximumError(double.MaxValue);
                                 double currentPercentage = m_decimator.GetTargetReduction();
                                 // The target is set only when it actually changes, so the filter
                                 // is not marked as modified without need and the pipeline does not
