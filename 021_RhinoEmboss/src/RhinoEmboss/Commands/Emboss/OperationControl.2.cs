@@ -239,6 +239,11 @@ namespace RhinoEmboss.Commands.Emboss
 			}
 			// The dialog gets the operation by ref, so it is rebuilt after every kind change;
 			// otherwise it would edit the old, discarded operation object.
+			if(settingsDialog != null)
+			{
+				settingsDialog.OnSettingsDialogChange -= OnSettingsChanged2;
+				settingsDialog.Close();
+			}
 			settingsDialog = new OperationSettingsDlg(ref currentOperation);
 			settingsDialog.OnSettingsDialogChange += new EventHandler<SetingsChangedArgs>(OnSettingsChanged2);
 			if(operationChanging != null)
