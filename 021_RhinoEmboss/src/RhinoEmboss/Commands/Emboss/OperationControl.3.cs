@@ -276,6 +276,7 @@ namespace RhinoEmboss.Commands.Emboss
          DisplayPipeline.DrawOverlay -= DrawPreview;
          DisplayPipeline.CalculateBoundingBox -= OnPreviewBoundingBoxRecalculated;
          DisplayPipeline.CalculateBoundingBoxZoomExtents -= OnPreviewBoundingBoxCalculated;
+         base.Dispose();
       }
 
       public bool RefreshSubMenu()
@@ -354,10 +355,10 @@ namespace RhinoEmboss.Commands.Emboss
             if (currentOperation is EmbossOperationHeightField)
             {
                EmbossOperationHeightField heightFieldOperation = currentOperation as EmbossOperationHeightField;
-               heightFieldOperation.RebuildMesh(true, true);
                // After the transform the operation's bounds are rebuilt from the moved gumball
                // corners.
-               heightFieldOperation.BoundingBox = new BoundingBox(boxGumball.P1, boxGumball.P2);
+               heightFieldOperation.BoundingBox = new BoundingBox(new Point3d[] { boxGumball.P1, boxGumball.P2 });
+               heightFieldOperation.RebuildMesh(true, true);
             }
          }
          if (angleGumball != null)
