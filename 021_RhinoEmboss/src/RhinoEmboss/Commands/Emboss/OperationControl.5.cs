@@ -211,8 +211,8 @@ namespace RhinoEmboss.Commands.Emboss
                 return;
             }
 
-            // Revolve outlines accept only open curves. Geometry is rebuilt right after filtering,
-            // before the new IDs are set below.
+            // Revolve outlines accept only open curves. Geometry is rebuilt once the new IDs are
+            // set below.
             if (currentOperation is RevolveOutlineOperation)
             {
                 foreach (var objectRef in objRef)
@@ -225,7 +225,6 @@ namespace RhinoEmboss.Commands.Emboss
                                 guids.Add(objectRef.ObjectId);
                     }
                 }
-                (currentOperation as RevolveOutlineOperation).BuildGeometry();
             }
             else if (currentOperation is EmbossOperationHeightField)
             {
@@ -309,6 +308,8 @@ namespace RhinoEmboss.Commands.Emboss
             if (guids.Count > 0)
             {
                 currentOperation.SetCurvesID(guids);
+                if (currentOperation is RevolveOutlineOperation)
+                    (currentOperation as RevolveOutlineOperation).BuildGeometry();
 
                 // Turning the gumballs off and back on rebuilds them for the new curves.
                 SetShowGumballs(false);
