@@ -341,7 +341,7 @@ namespace RhinoEmboss.Commands.Emboss
         #region destructor
         ~OperationControl()
         {
-            Dispose();
+            Dispose(false);
         }
         #endregion
 
