@@ -722,7 +722,7 @@ namespace RhinoEmboss.Commands.Emboss
 
                     if (operationMouse is EmbossOperationCarbonBrush)
                     {
-                        (operationMouse as EmbossOperationCarbonBrush).Acumulate = acum.Checked;
+                        acum.Checked = (operationMouse as EmbossOperationCarbonBrush).Acumulate;
                     }
 
                 }
