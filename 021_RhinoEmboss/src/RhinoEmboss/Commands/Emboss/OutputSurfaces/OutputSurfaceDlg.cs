@@ -55,8 +55,11 @@ namespace RhinoEmboss.Commands.Emboss.OutputSurfaces {
                 var divX = dlg.DivisionsX;
                 var divY = dlg.DivisionsY;
                 // mBrep is assigned only when the user accepts the export dialog; on cancel it
-                // stays null, and the worker still starts and reads mBrep.Length.
+                // stays null, and the form closes without starting the worker.
                 mBrep = SessionState.Instance.Project.GenerateBrep(divX, divY);
+            } else {
+                Close();
+                return;
             }
             // Snapshot of the polysurfaces that exist before any pieces are added; the idle
             // handler compares against it to find the polysurface created by the join.
