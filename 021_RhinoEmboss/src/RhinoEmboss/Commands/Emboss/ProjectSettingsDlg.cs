@@ -679,11 +679,8 @@ namespace RhinoEmboss.Commands.Emboss
             // - Enter key pressed
             if (e.KeyChar == (char)Keys.Enter)
             {
-                // Enter stores the settings and sets up the panel, the same steps as accepting a
-                // new project, and then closes.
-                SaveCache();
-                ApplyThickness(X, Y, BitmapSize.Width, BitmapSize.Height, _alignProject, _deleteBase, bttCapSurface.Checked);
-                Close();
+                // Enter takes the same steps as accepting the dialog, and then closes.
+                DataAccepted(sender, e);
             }
         }
 
