@@ -53,8 +53,8 @@ namespace RhinoEmboss.Commands.Emboss
                     SessionState.Instance.Project.PlaceImageBitmapOriginal = new Bitmap(bitmap);
                     bitmap.Dispose();
                     SetPlaceImageState(true);
-                    // Returns before NeedToSave is set, so loading a new image alone does not mark
-                    // the project as changed; only clearing or cancelling does.
+                    // Loading a new image also marks the project as changed before returning.
+                    SessionState.Instance.Project.NeedToSave = true;
                     return;
                 }
                 else
