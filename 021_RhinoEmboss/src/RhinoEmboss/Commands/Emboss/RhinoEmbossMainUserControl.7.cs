@@ -396,7 +396,7 @@ namespace RhinoEmboss.Commands.Emboss
          if (Shader != null) Shader.SetZlights(_topZ);
 
          SessionState.Instance.Project.Operations = _Operations;
-         SessionState.Instance.Project.FlipU = _Flip_U; SessionState.Instance.Project.FlipU = _Flip_V; SessionState.Instance.Project.FlipU = _Flip_R;
+         SessionState.Instance.Project.FlipU = _Flip_U; SessionState.Instance.Project.FlipV = _Flip_V; SessionState.Instance.Project.FlipW = _Flip_R;
          if (_BitmapForStamp != null)
          {
             SessionState.Instance.Project.PlaceImageBitmapOriginal = _BitmapForStamp;
