@@ -346,19 +346,13 @@ namespace RhinoEmboss.Commands.Emboss
             if (sf.ShowDialog(RhinoApp.MainApplicationWindow) != DialogResult.OK)
                 return;
 
-            // if the HeightsDataForShader is not yet calculated or the project is not saved
-            if (SessionState.Instance.Project.HeightsDataForShader == null || SessionState.Instance.Project.NeedToSave)
+            // if the HeightsDataForShader is not yet calculated there is nothing to write
+            if (SessionState.Instance.Project.HeightsDataForShader == null)
             {
-                if (SessionState.Instance.Project.HeightsDataForShader == null)
-                {
-                    var d = MessageBox.Show(Localize.sPleaseClickRefreshButton, Localize.sRhinoEmboss);
-                }
-                // Only reached when the heightfield data is missing or the project has unsaved
-                // changes, and it runs even after the warning box. When the data is present and
-                // saved, nothing is written after the file is chosen.
-                SessionState.Instance.Project.GetBitmapGrayScale(sf.FileName, null, null);
+                var d = MessageBox.Show(Localize.sPleaseClickRefreshButton, Localize.sRhinoEmboss);
                 return;
             }
+            SessionState.Instance.Project.GetBitmapGrayScale(sf.FileName, null, null);
         }
 
         /// <summary>
@@ -366,7 +360,7 @@ namespace RhinoEmboss.Commands.Emboss
         /// </summary>
         private void HandleSaveProjectClick(object sender, EventArgs e)
         {
-            if (SessionState.Instance.Project == null)
+            if (SessionState.Instance.Project != null)
             {
                 var d = MessageBox.Show(SaveProject());
             }
