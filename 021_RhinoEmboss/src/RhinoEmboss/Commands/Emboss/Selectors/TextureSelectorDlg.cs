@@ -113,6 +113,8 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
             List<String> rejectedFiles = new List<String>();
 
             String[] files = (String[])e.Data.GetData(DataFormats.FileDrop, false);
+            if (files == null)
+                return;
 
             // Every dropped file is counted. A file whose base name is already in the library, or
             // which AddNewTexture refuses, goes to the rejected list.
@@ -188,6 +190,11 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
             }
         }
 
+        private void cancelBtn_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void helpButtonX_Click(object sender, EventArgs e)
         {
             HelpLauncher.OpenHelpPage("Select_texture_dialog");
@@ -256,6 +263,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
             this.okBtn.Size = new System.Drawing.Size(22, 26);
             this.okBtn.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.okBtn.TabIndex = 55;
+            this.okBtn.Click += new System.EventHandler(this.OKBtn_Click);
             // 
             // helpButtonX
             // 
@@ -283,6 +291,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
             this.cancelBtn.Size = new System.Drawing.Size(22, 26);
             this.cancelBtn.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cancelBtn.TabIndex = 56;
+            this.cancelBtn.Click += new System.EventHandler(this.cancelBtn_Click);
             // 
             // buttonDelete
             // 
