@@ -118,7 +118,10 @@ namespace RhinoEmboss.Commands.Raster2Vector
                 // load bitmap from file
                 try
                 {
-                    Bitmap = new Bitmap(value);
+                    var previous = _bitmap;
+                    using (var imgLoad = new Bitmap(value))
+                        Bitmap = new Bitmap(imgLoad);
+                    previous?.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -190,7 +193,10 @@ namespace RhinoEmboss.Commands.Raster2Vector
             RasterTracer.OPTIMIZE_CURVE = _optimize;
 
             // Reassigning Bitmap also writes a new temp PNG and rebuilds the mesh before tracing.
-            Bitmap = new Bitmap(_image_file);
+            var previousBitmap = _bitmap;
+            using (var imgLoad = new Bitmap(_image_file))
+                Bitmap = new Bitmap(imgLoad);
+            previousBitmap?.Dispose();
             _bitmapValues = RasterTracer.ProcessImage(Bitmap, _smooth_factor);
 
             if (RasterTracer.CANCEL_VTRACE == true)
@@ -388,6 +394,7 @@ namespace RhinoEmboss.Commands.Raster2Vector
             Point3d p2 = new Point3d(imgLoad.Width, 0, 0);
             Point3d p3 = new Point3d(0, imgLoad.Height, 0);
             Point3d p4 = new Point3d(imgLoad.Width, imgLoad.Height, 0);
+            imgLoad.Dispose();
             NurbsSurface nsrf = NurbsSurface.CreateFromCorners(p1, p2, p4, p3);
             // Centres the surface on the origin, e.g. a 400x200 image spans -200..200 by
             // -100..100.
