@@ -225,6 +225,7 @@ namespace RhinoEmboss.Commands.Raster2Vector
 				// A file the tracer cannot load is reported and the picker is cleared so no broken
 				// path stays selected.
 				var result = MessageBox.Show(err.Message, Localize.sLoading_problem);
+				_myTempImage = null;
 				SelectGeometry1.ResetControl();
 			}
 		}
