@@ -219,17 +219,19 @@ namespace RhinoEmboss.Commands.ResourcesManager
         }
 
         /// <summary>
-        /// Accepts every drag as a copy without checking the data format; the drop handler casts
-        /// the data to a string array of file paths.
+        /// Accepts only file drops, as a copy; the drop handler casts the data to a string array
+        /// of file paths.
         /// </summary>
         private void lvTextures_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         private void lvBrushes_DragDrop(object sender, DragEventArgs e)
         {
             string[] files = (string[]) e.Data.GetData(DataFormats.FileDrop, false);
+            if (files == null)
+                return;
 
             int totalfiles = 0;
             int totalfilesOK = 0;
