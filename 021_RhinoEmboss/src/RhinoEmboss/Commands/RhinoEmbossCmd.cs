@@ -203,7 +203,8 @@ namespace RhinoEmboss.Commands
 				RhinoEmbossControl rControl = RhinoEmbossControl.GetCurrentControl();
 				if (rControl == null)
 				{
-					return Result.Failure;
+					OpenProjectSettingsDlg();
+					return Result.Success;
 				}
 
 				RhinoEmbossUserControl rextControl = null;
