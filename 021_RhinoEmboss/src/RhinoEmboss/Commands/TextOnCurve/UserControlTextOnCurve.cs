@@ -307,6 +307,11 @@ namespace RhinoEmboss.Commands.TextOnCurve
       // When both markers sit on the same parameter the trimmed piece would be empty, so the end
       // moves to just inside the domain end. Example: on a domain of 0 to 10 the end becomes
       // 9.999.
+      if (upperTrim < guideline.Domain.Min || upperTrim > guideline.Domain.Max)
+        upperTrim = guideline.Domain.Min;
+      if (lowerTrim < guideline.Domain.Min || lowerTrim > guideline.Domain.Max)
+        lowerTrim = guideline.Domain.Max;
+
       if (Math.Abs (lowerTrim - upperTrim) < double.Epsilon)
       {
         lowerTrim = guideline.Domain.Max - TOLERANCE;
@@ -316,6 +321,8 @@ namespace RhinoEmboss.Commands.TextOnCurve
       // otherwise only the part between the two markers is, with upperTrim as the start and
       // lowerTrim as the end parameter.
       Curve curve = curveInterval.IsSingleton ? guideline.DuplicateCurve () : guideline.Trim (upperTrim, lowerTrim);
+      if (curve == null)
+        return;
 
       // Zero depth previews flat outlines into curves; any other depth, including negative values
       // down to the spin box minimum of -100, builds solids into shapes.
@@ -515,6 +522,8 @@ namespace RhinoEmboss.Commands.TextOnCurve
       // Starts from the whole domain, which is not a singleton, so the trim parameters decide the
       // piece of curve.
       curveInterval         = selectGeometry.Curves[0].Domain;
+      upperTrim             = curveInterval.T0;
+      lowerTrim             = curveInterval.T1;
 
       SubCurveIntervalCreate ();
       CurveStartCreate ();
