@@ -284,7 +284,8 @@ namespace RhinoEmboss.Commands.TextureCreator
                     }
                 }
 
-                if (!string.IsNullOrEmpty(_fileNameTiff))
+                if (!string.IsNullOrEmpty(_fileNameTiff)
+                    && !string.IsNullOrEmpty(dlg.SelectedName))
                 {
                     //  Save texture in user texture folder
                     var filePath = Path.Combine(Path.GetTempPath(), dlg.SelectedName);
@@ -493,7 +494,7 @@ namespace RhinoEmboss.Commands.TextureCreator
                 return;
             }
             _Invalid = false;
-            if (_reservedInterpolation)
+            if (_reservedInterpolation && _ratioHW > 0)
             {
                 _width = (int)_numWidth.Value;
                 _height = Convert.ToInt32(_width / _ratioHW);
