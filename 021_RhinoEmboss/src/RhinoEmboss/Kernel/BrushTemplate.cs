@@ -45,7 +45,7 @@ namespace RhinoEmboss.Kernel
             //Transform to the XY plane
             g::Vector3d normal = plane.Normal;
             normal.Unitize();
-            if (normal.X > double.Epsilon || normal.Y > double.Epsilon)
+            if (Math.Abs(normal.X) > double.Epsilon || Math.Abs(normal.Y) > double.Epsilon)
             {
                 g::Transform t = g::Transform.PlaneToPlane(plane, g::Plane.WorldXY);
                 Curve.Transform(t);
