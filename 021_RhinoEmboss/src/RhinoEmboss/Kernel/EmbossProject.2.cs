@@ -153,6 +153,10 @@ namespace RhinoEmboss.Kernel
 				{
 					for (var yIndex = gridYmin; yIndex < gridYmax; yIndex++)
 					{
+						if (xIndex < 0 || yIndex < 0 || xIndex >= _bitmapX || yIndex >= _bitmapY)
+						{
+							continue;
+						}
 						var index = Get1DPositionFrom2D(xIndex, yIndex);
 						if (index >= operation.HeightsDataForShaderAlone.Length)
 						{
@@ -498,7 +502,7 @@ namespace RhinoEmboss.Kernel
 					// in X and Y by 1/pixel size into grid units. Z is left unchanged.
 					if (scaled)
 					{
-						curve.Translate(_translation);
+						curve.Translate(-_translation.X, -_translation.Y, -_translation.Z);
 						var result = curve.Transform(Transform.Scale(Plane.WorldXY, inverseScale, inverseScale, 1));
 					}
 					curves.Add(curve);
