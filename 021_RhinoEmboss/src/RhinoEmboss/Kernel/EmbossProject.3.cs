@@ -512,10 +512,10 @@ namespace RhinoEmboss.Kernel
                     if (xMax >= _bitmapX)
                         xMax = _bitmapX;
 
-                    // The tile's first height is the reference for the flatness test. If it is
-                    // NaN, every comparison is false and the tile is never treated as flat.
+                    // The tile's first height is the reference for the flatness test. A NaN height
+                    // is read as zero, the same as for the other pixels.
                     int indexMin = Get1DPositionFrom2D(xMin, yMin);
-                    float zBase = HeightsDataForShader[indexMin];
+                    float zBase = float.IsNaN(HeightsDataForShader[indexMin]) ? 0f : HeightsDataForShader[indexMin];
 
                     for (int y = yMin; y < yMax; y++)
                     {
@@ -659,6 +659,7 @@ namespace RhinoEmboss.Kernel
                 // get intersections
                 // intersections will be indicated in two lists, one with the intersection points and other with the mesh faces referenced
                 Point3d[] intersections = Intersection.MeshPolyline(meshCopy, polyLine, out faceIndices);
+                faceIndices = faceIndices.Distinct().ToArray();
 
                 // Only faces the polyline crosses are checked. Faces that lie entirely inside or
                 // entirely outside the curve are never visited here.
