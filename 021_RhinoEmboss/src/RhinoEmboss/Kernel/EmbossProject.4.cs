@@ -287,6 +287,7 @@ namespace RhinoEmboss.Kernel
                         // A running computation is aborted and a fresh thread is created, because
                         // a Thread object that has been started cannot be started again.
                         _workerThread.Abort();
+                        _workerThread.Join();
                         _workerThread = new Thread(Compute); // Ev. we need to reinitialize after abort.
                         _workerThread.Start();
                     }
@@ -421,7 +422,7 @@ namespace RhinoEmboss.Kernel
             float m = 0;
             
             // One cell is kept per pixel in the box. It holds the distance to the point for pixels
-            // inside the radius and -1 for pixels outside.
+            // inside the radius and on the bitmap, and -1 for all other pixels.
             float[,] values = new float[sX - xModTrans, sY - yModTrans];
 
             int p1 = 0;
@@ -433,7 +434,7 @@ namespace RhinoEmboss.Kernel
                 {
                     Point3d actualPoint = new Point3d((x * _pixelSizeMm) + SessionState.Instance.Project.Translation.X, (y * _pixelSizeMm) + SessionState.Instance.Project.Translation.Y, 0);
                     float distance = (float)arcPoint.DistanceTo(actualPoint);
-                    if (distance <= radiant)
+                    if (distance <= radiant && x >= 0 && x < _bitmapX && y >= 0 && y < _bitmapY)
                     {
                         values[p1, p2] = distance;
                         int oneDPos = Get1DPositionFrom2D(x, y);
@@ -727,7 +728,7 @@ namespace RhinoEmboss.Kernel
                         {
                             int xP = curvePoint.X + x;
                             int yP = curvePoint.Y + y;
-                            if (xP > this._bitmapX || xP < 0 || yP > this._bitmapY || yP < 0)
+                            if (xP >= this._bitmapX || xP < 0 || yP >= this._bitmapY || yP < 0)
                             {
                                 continue;
                             }
@@ -754,11 +755,11 @@ namespace RhinoEmboss.Kernel
         /// <returns></returns>
         private Point3d GetPoint3dFromIndex(int oneD)
         {
-            // The pixel indices are divided by _pixelSizeMm, and Z is the raw stored height at
-            // that index.
+            // The pixel indices are scaled by _pixelSizeMm and offset by the project translation,
+            // and Z is the raw stored height at that index.
             System.Drawing.Point twoD = Get2DPositionFrom1D(oneD);
-            double x = (double)twoD.X / _pixelSizeMm;
-            double y = (double)twoD.Y / _pixelSizeMm;
+            double x = (double)twoD.X * _pixelSizeMm + SessionState.Instance.Project.Translation.X;
+            double y = (double)twoD.Y * _pixelSizeMm + SessionState.Instance.Project.Translation.Y;
             double z = (double)_heightsDataForShader[oneD];
             return new Point3d(x, y, z);
         }
@@ -836,10 +837,10 @@ namespace RhinoEmboss.Kernel
             }
             catch(Exception e)
             {
-                // Any exception makes the method return 0, which callers then write as a height.
+                // Any exception makes the method return NaN, which callers skip when writing.
                 string prevXd = e.ToString();
             }
-            return 0;
+            return float.NaN;
         }
 
         #endregion
