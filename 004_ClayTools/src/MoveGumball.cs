@@ -505,10 +505,11 @@ namespace ClayTools
             // Rounds to the nearest multiple of the ortho angle. With OrthoAngle = 15° (0.2618
             // rad) and angle = 0.4 rad, 0.4 / 0.2618 truncates to 1 and the remainder 0.138
             // exceeds half a step (0.131), so result becomes 2 and the snap is 30°.
-            int result = (int)(angle / ApplicationSettings.ModelAidSettings.OrthoAngle);
-            if (angle % ApplicationSettings.ModelAidSettings.OrthoAngle > (ApplicationSettings.ModelAidSettings.OrthoAngle) / 2.0)
+            double orthoRadians = RhinoMath.ToRadians(ApplicationSettings.ModelAidSettings.OrthoAngle);
+            int result = (int)(angle / orthoRadians);
+            if (angle % orthoRadians > orthoRadians / 2.0)
                 result++;
-            double resultAngle = ApplicationSettings.ModelAidSettings.OrthoAngle * result;
+            double resultAngle = orthoRadians * result;
 
             // A full turn is folded back to zero, so 360° and 0° count as the same snapped angle.
             if (resultAngle >= 2 * Math.PI)
