@@ -47,10 +47,10 @@ namespace  Clayoo.Kernel.Geometry.BaseGeometry
         public Vertexs(Vertexs copy)
         {
             _mVertexs = new List<Vertex>(copy._mVertexs);
-            // The dictionaries are copied, but the List<int> values are shared with the source, so
-            // editing one container's lists also changes the other's.
-            VertexFaces = new Dictionary<int, List<int>>(copy.VertexFaces);
-            ConnectedVertexs = new Dictionary<int, List<int>>(copy.ConnectedVertexs);
+            // The dictionaries and their List<int> values are copied, so editing one container's
+            // lists leaves the other's unchanged.
+            VertexFaces = copy.VertexFaces.ToDictionary(kv => kv.Key, kv => new List<int>(kv.Value));
+            ConnectedVertexs = copy.ConnectedVertexs.ToDictionary(kv => kv.Key, kv => new List<int>(kv.Value));
         }
 
 
