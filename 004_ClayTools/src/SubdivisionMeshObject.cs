@@ -401,7 +401,7 @@ namespace ClayTools
                 Color surfaceColor = this.Attributes.DrawColor(e.RhinoDoc, MaterialId);
                 // A black draw colour is replaced with white, so the shaded surface never comes
                 // out black.
-                if (surfaceColor == Color.Black) surfaceColor = Color.White;
+                if (surfaceColor.ToArgb() == Color.Black.ToArgb()) surfaceColor = Color.White;
                 DisplayMaterial material;
 
                 // The Ghosted display mode gets its own base colour; the diffuse colour is then

@@ -269,7 +269,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
              DisplayPipeline.CalculateBoundingBoxZoomExtents += OnCalculateBoundingBoxZoomExtents;
 
              // Set the white material for the shaded pipeline
-             _whiteMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black ? 
+             _whiteMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb() ? 
                  Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color)
              {
                  IsTwoSided = true

@@ -667,7 +667,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
             // A black layer would give an invisible black preview, so dark gray is used instead.
             // Two-sided shading shows the back faces too.
             _dm = new DisplayMaterial(
-                    RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black
+                    RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb()
                         ? Color.DarkGray
                         : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color)
             {

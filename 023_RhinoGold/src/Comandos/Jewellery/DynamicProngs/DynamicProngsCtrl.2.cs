@@ -189,7 +189,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
                 : 
                     Kernel.LibraryMaterial.GetFirstMetalMaterial();
             // IsTwoSided lets the preview show from both sides.
-            this._previewGeometryMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color)
+            this._previewGeometryMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb() ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color)
             {
                 IsTwoSided = true
             };

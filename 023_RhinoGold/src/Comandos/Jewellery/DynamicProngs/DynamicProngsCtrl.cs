@@ -268,7 +268,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 	        _material = RhinoGoldSettings.Settings.DefaultMetalMaterial ?? Kernel.LibraryMaterial.GetFirstMetalMaterial();
 	        // A black layer is swapped for dark grey in the preview. Two-sided shading keeps the
 	        // back faces visible.
-	        _dynamicProngMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color) { IsTwoSided = true };
+	        _dynamicProngMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb() ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color) { IsTwoSided = true };
 
             
 			DisplayPipeline.PreDrawObjects += EvtGemDisplayPreDrawObjects;

@@ -187,7 +187,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
 
             // A layer colour of black would make the shaded preview hard to see, so dark grey is
             // used in its place.
-            Color colorcode = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black
+            Color colorcode = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb()
                                   ? Color.DarkGray
                                   : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
             matBrepFace = new DisplayMaterial(colorcode);

@@ -149,7 +149,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       displayMaterial3.BackSpecular = displayMaterial3.Specular;
       displayMaterial3.BackTransparency = displayMaterial3.Transparency;
       // A black layer colour is replaced with dark gray for the shaded preview.
-      var diffColor = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
+      var diffColor = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb() ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
 
       displayMaterialBrep = new DisplayMaterial(diffColor);
       displayMaterialBrep.BackAmbient = displayMaterialBrep.Ambient;

@@ -189,7 +189,7 @@ namespace RhinoGold.Comandos.Modelling.Cap
         {
             // A black layer colour is replaced with dark gray, since a black shaded preview would
             // be hard to tell apart from its outline.
-            var color = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == System.Drawing.Color.Black ? System.Drawing.Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
+            var color = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == System.Drawing.Color.Black.ToArgb() ? System.Drawing.Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
             _myMaterial = new DisplayMaterial(color);
         }
 

@@ -224,7 +224,7 @@ namespace RhinoGold.Comandos.Modelling.Cap
         }
         private void BasicPreviewMaterial()
         {
-            var clr = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color == Color.Black ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
+            var clr = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color.ToArgb() == Color.Black.ToArgb() ? Color.DarkGray : RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
             _previewMaterial = new DisplayMaterial(clr);
         }
         private void ManagerOnHeightModified(object sender, EventArgs e)
