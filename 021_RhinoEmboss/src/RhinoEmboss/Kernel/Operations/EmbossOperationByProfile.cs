@@ -123,7 +123,7 @@ namespace RhinoEmboss.Kernel.Operations {
                 ShowGumballs = ShowGumballs,
                 Height = Height,
                 _brush = _brush,
-                CurvesID = CurvesID,
+                CurvesID = CurvesID != null ? new List<Guid>(CurvesID) : null,
                 Offset = _offset,
                 NeedToBeCalculate = NeedToBeCalculate,
                 Position = Position

@@ -76,7 +76,7 @@ namespace RhinoEmboss.Kernel.Operations
         Color = Color,
         Enable = Enable,
         Height = Height,
-        CurvesID = CurvesID,
+        CurvesID = CurvesID != null ? new List<Guid>(CurvesID) : null,
         NeedToBeCalculate = NeedToBeCalculate,
         Position = Position,
         DeleteInsideNestedCurves = DeleteInsideNestedCurves,

@@ -44,7 +44,7 @@ namespace RhinoEmboss.Kernel.Operations
         Enable = Enable,
         ShowGumballs = ShowGumballs,
         Height = Height,
-        CurvesID = CurvesID,
+        CurvesID = CurvesID != null ? new List<Guid>(CurvesID) : null,
         NeedToBeCalculate = NeedToBeCalculate,
         Position = Position,
       };

@@ -447,15 +447,15 @@ namespace RhinoEmboss.Kernel.Operations
     public override EmbossOperation Duplicate()
     {
 
-      // The copy shares the bitmap, display material and curve id list with the original;
-      // disposing one affects the other.
+      // The copy shares the bitmap and display material with the original; disposing one
+      // affects the other. The curve id list is copied.
       return new EmbossOperationHeightField()
       {
         Color = Color,
         Enable = Enable,
         ShowGumballs = ShowGumballs,
         Height = Height,
-        CurvesID = CurvesID,
+        CurvesID = CurvesID != null ? new List<Guid>(CurvesID) : null,
         NeedToBeCalculate = NeedToBeCalculate,
         Position = Position,
         Bitmap = Bitmap,

@@ -83,7 +83,7 @@ namespace RhinoEmboss.Kernel.Operations
 			}
 
 			dup.Color = Color;
-			dup.CurvesID = CurvesID;
+			dup.CurvesID = CurvesID != null ? new System.Collections.Generic.List<System.Guid>(CurvesID) : null;
 			dup.Height = Height;
 
 			return dup;
