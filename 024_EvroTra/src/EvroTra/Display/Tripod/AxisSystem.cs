@@ -213,8 +213,8 @@ namespace EvroTra.Display.Tripod
         public void ComputeCircles(double radius)
         {
             ScaledMeshes = new List<Mesh>();
-            // MeshOriginal must be set before this call, otherwise GetBoundingBox throws.
-            BoundingBox mOBbox = MeshOriginal.GetBoundingBox(true);
+            // Uses the tripod bounding box kept by the constructor.
+            BoundingBox mOBbox = tripodBBox_;
             if (Tripod.Meshes == null)
             {
                 return;
