@@ -89,7 +89,8 @@ namespace Tests.Skins
                 Assert.Equal(3, tripod.Count());
                 Assert.Equal(Color.Red.ToArgb(), tripod.Materials[0].Diffuse.ToArgb());
                 Assert.Equal(Color.Blue.ToArgb(), tripod.Materials[1].Diffuse.ToArgb());
-                Assert.Equal(new DisplayMaterial().Diffuse, tripod.Materials[2].Diffuse);
+                // Its layer is not in the file, so it is saved on layer 0, the default layer (black).
+                Assert.Equal(Color.Black.ToArgb(), tripod.Materials[2].Diffuse.ToArgb());
                 var box = tripod.GetBoundingBox();
                 Assert.True(box.Center.EpsilonEquals(Point3d.Origin, 1e-5));
                 Assert.Equal(new Vector3d(4, 3, 5), box.Diagonal);

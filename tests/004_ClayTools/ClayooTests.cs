@@ -119,6 +119,62 @@ namespace Tests.Clayoo
             });
         }
 
+        /// <summary>On opening a model, the plug-in turns its own stored meshes back into clay objects; a plain mesh stays one.</summary>
+        [Fact]
+        public void Opening_a_model_with_a_plain_mesh_keeps_it_a_plain_mesh()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".3dm");
+            try
+            {
+                InHost(() =>
+                {
+                    var mesh = new Rhino.Geometry.Mesh();
+                    mesh.Vertices.Add(0, 0, 0);
+                    mesh.Vertices.Add(1, 0, 0);
+                    mesh.Vertices.Add(1, 1, 0);
+                    mesh.Vertices.Add(0, 1, 0);
+                    mesh.Faces.AddFace(0, 1, 2, 3);
+                    using (var model = new Rhino.FileIO.File3dm())
+                    {
+                        model.Objects.AddMesh(mesh, null);
+                        Assert.True(model.Write(path, null));
+                    }
+                    Assert.True(RhinoDoc.OpenFile(path));
+                    var opened = Assert.Single(RhinoDoc.ActiveDoc.Objects.GetObjectList(typeof(Rhino.DocObjects.MeshObject)));
+                    Assert.IsNotAssignableFrom<SubdivisionMeshObject>(opened);
+                });
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>Dragging the gumball on two separate edge groups extrudes them and moves the new edges by each drag step once.</summary>
+        [Fact]
+        public void Each_gumball_drag_step_moves_the_edges_extruded_from_two_groups_once()
+        {
+            InHost(() =>
+            {
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Edge;
+                var clay = new GridClayBuilder(new GridSettings { Rows = 2, Columns = 2 }).GetClay();
+                var plane = ClayConverter.CreateClayObject(clay, EnabledState.Disabled, 1, null, true);
+                RhinoDoc.ActiveDoc.Objects.AddRhinoObject(plane, plane.MeshGeometry);
+                // The border edges of the two opposite sides along X: two groups that share no vertex.
+                var xs = clay.Vertices.Select(v => v.Location.X).ToList();
+                var sides = Enumerable.Range(0, clay.Edges.Length).Where(e => clay.Edges[e].FacesAdj == 1
+                    && clay.Vertices[clay.Edges[e].I].Location.X == clay.Vertices[clay.Edges[e].J].Location.X
+                    && (clay.Vertices[clay.Edges[e].I].Location.X == xs.Min() || clay.Vertices[clay.Edges[e].I].Location.X == xs.Max())).ToList();
+                Assert.Equal(4, sides.Count);
+                plane.SetSelection(sides, false);
+                var session = new ClayEditSession(plane, false);
+                var step = Rhino.Geometry.Transform.Translation(0, 0, 1);
+                session.TransformEdges(step);
+                session.TransformEdges(step);
+                Assert.Equal(2, session.WorkingObject.ClayGeometry.Vertices.Max(v => v.Location.Z), 5);
+            });
+        }
+
         [Fact]
         public void The_smooth_view_shows_each_clay_object_subdivided_at_the_smooth_level()
         {
@@ -151,6 +207,56 @@ namespace Tests.Clayoo
             });
         }
 
+        /// <summary>
+        /// Two selected faces that do not touch are no strip: they go to the division of single faces instead of the strip
+        /// division, which would read a break edge they do not have.
+        /// </summary>
+        [Fact]
+        public void Dividing_two_faces_that_do_not_touch_is_no_strip_division()
+        {
+            InHost(() =>
+            {
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Vertex;
+                var box = Clay.AddBox(EnabledState.Disabled);
+                var clay = box.ClayGeometry;
+                var far = Enumerable.Range(1, clay.Faces.Length - 1)
+                    .First(f => !ClayKernel.Connectivity.Connectivity.GetAdjacentFaces(clay, 0).Contains(f));
+                box.Select(true);
+                box.SetSelection(new List<int> { 0, far }, false);
+                var divide = typeof(DivideClayCommand).GetMethod("DivideSelectedFaces", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(Rhino.Commands.Result.Success, divide.Invoke(new DivideClayCommand(), new object[] { RhinoDoc.ActiveDoc, Rhino.Commands.RunMode.Interactive }));
+                Assert.Single(Clay.ClayObjects());
+            });
+        }
+
+        /// <summary>
+        /// The offset command's splitter, as the command runs it once its check has passed: the selected faces are copied and
+        /// moved out by the typed distance (2, then Enter). Two faces of one tilted side of a box stay one flat side, 2 away.
+        /// </summary>
+        [Fact]
+        public void The_offset_moves_the_copied_faces_out_by_the_typed_distance()
+        {
+            InHost(() =>
+            {
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Face;
+                var clay = new BoxClayBuilder(new BoxSettings { Columns = 2, Rows = 1, Layers = 1 }).GetClay();
+                var normal = new Rhino.Geometry.Vector3d(1, 1, 1) / Math.Sqrt(3);
+                clay.Transform(Rhino.Geometry.Transform.Rotation(Rhino.Geometry.Vector3d.ZAxis, normal, Rhino.Geometry.Point3d.Origin));
+                var side = Enumerable.Range(0, clay.Faces.Length).Where(f => ((Rhino.Geometry.Vector3d)clay.GetFaceNormal(f, clay.GetTag(), true) - normal).Length < 1e-3).ToList();
+                Assert.Equal(2, side.Count);
+                var box = ClayConverter.CreateClayObject(clay, EnabledState.Enabled, 1, null, true);
+                RhinoDoc.ActiveDoc.Objects.AddRhinoObject(box, box.MeshGeometry);
+                box.SetSelection(side, false);
+                var plane = new Rhino.Geometry.Plane(clay.GetFaceCenter(side[0], clay.GetTag()), normal);
+                RhinoApp.SendKeystrokes("2", true);
+                RhinoApp.SendKeystrokes("", true);
+                List<SubdivisionMeshObject> offset;
+                Assert.True(new MeshSplitter(new List<SubdivisionMeshObject> { box }).GetOffsetDistance(out offset));
+                var copy = Assert.Single(offset).ClayGeometry;
+                Assert.All(side, f => Assert.Equal(2, plane.DistanceTo(copy.GetFaceCenter(f, copy.GetTag())), 4));
+            });
+        }
+
         [Fact]
         public void The_symmetry_panel_reads_and_replaces_the_symmetry_of_a_clay_object()
         {
@@ -163,6 +269,21 @@ namespace Tests.Clayoo
                 panel.ApplySymmetryToObject();
                 var replaced = Assert.Single(Clay.ClayObjects());
                 Assert.Equal(SymmetryAxis.Y, replaced.GetSymmetry().Axis);
+            });
+        }
+
+        /// <summary>A moved clay object with symmetry settings is drawn where it was moved to, not back at its old place.</summary>
+        [Fact]
+        public void A_moved_symmetric_clay_object_stays_where_it_was_moved()
+        {
+            InHost(() =>
+            {
+                var box = Clay.AddBox(EnabledState.Disabled, new SymmetryInfo { Axis = SymmetryAxis.X, Threshold = 0.01 });
+                var before = box.MeshGeometry.GetBoundingBox(true).Center;
+                RhinoDoc.ActiveDoc.Objects.Transform(box.Id, Rhino.Geometry.Transform.Translation(0, 0, 10), true);
+                var moved = Assert.Single(Clay.ClayObjects());
+                Assert.Equal(before.Z + 10, moved.MeshGeometry.GetBoundingBox(true).Center.Z, 5);
+                Assert.Equal(before.Z + 10, new Rhino.Geometry.BoundingBox(moved.ClayGeometry.Vertices.Select(v => (Rhino.Geometry.Point3d)v.Location)).Center.Z, 5);
             });
         }
 

@@ -57,6 +57,16 @@ namespace Tests.SmallUtils
             Assert.Equal(new[] { 1, 2, 3 }, list.ToList());
             Assert.Empty(new CircularList<int>(new int[0]).ToList());
         }
+
+        [Fact]
+        public void ALoneValue_ListsOnceAndAMissingValueIsRefused()
+        {
+            var list = new CircularList<int>(new[] { 7 });
+
+            Assert.Equal(new[] { 7 }, list.ToList());
+            Assert.False(list.SetFirst(8));
+            Assert.True(list.SetFirst(7));
+        }
     }
 
     public class PolygonTriangulationTests

@@ -340,6 +340,24 @@ namespace Tests.ClayKernelParts
             var grown = Selection.SetGrowSelection(clay, Tuple.Create(new List<int> { ends[0] }, (BitArray)null), out bits, SelectionMode.Face);
             Assert.Equal(2, grown.Count);
         }
+
+        [Fact]
+        public void CoplanarAndRingSelections_OnTurnedGrids()
+        {
+            // A tilted plane: its vertices project back onto it only within rounding.
+            var tilted = Shapes.Grid(4, 3);
+            tilted.TransformVerts(Transform.Rotation(0.7, new Vector3d(1, 2, 3), Point3d.Origin), Enumerable.Range(0, tilted.Vertices.Length).ToList());
+            BitArray bits;
+            var coplanar = SelectCoplanar.Select(tilted, Tuple.Create(new List<int> { 0 }, new BitArray(tilted.Faces.Length)), SelectionMode.Face, out bits);
+            Assert.Equal(Enumerable.Range(0, 6), coplanar.OrderBy(f => f));
+
+            // A strip standing across z = 0: the ring through its middle face runs along the strip.
+            var standing = Shapes.Grid(4, 2);
+            standing.TransformVerts(Transform.Rotation(Math.PI / 2, Vector3d.XAxis, new Point3d(0, 0.5, 0)), Enumerable.Range(0, standing.Vertices.Length).ToList());
+            int middle = Array.FindIndex(standing.Faces, f => f.Vertices.All(v => standing.Vertices[v].Location.X > 0.5 && standing.Vertices[v].Location.X < 2.5));
+            var ring = Selection.SelectEdgeRingEdges(standing, Tuple.Create(new List<int> { middle }, new BitArray(standing.Faces.Length)), out bits, SelectionMode.Face);
+            Assert.Equal(3, ring.Count);
+        }
     }
 
     public class SymmetryTests

@@ -86,6 +86,41 @@ namespace Tests.Emboss
         }
 
         [Fact]
+        public void A_relief_without_base_exports_surfaces_of_finite_height()
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            var outline = new PolylineCurve(new[] { new Point3d(-4, -4, 0), new Point3d(4, -4, 0), new Point3d(4, 4, 0), new Point3d(-4, 4, 0), new Point3d(-4, -4, 0) });
+            var curveId = doc.Objects.AddCurve(outline);
+            // The base is deleted, so the cells outside the curve (the first pixel among them) have no height.
+            var project = new EmbossProject(10, 10, 40, 40, ProjectPosition.Centered, ProjectCapType.Surface) { DeleteBase = true };
+            SessionState.Instance.Project = project;
+            project.PlaceImageBitmap = Square(40, 10, 30);
+            project.PlaceImageMesh = Mesh.CreateFromPlane(Plane.WorldXY, new Interval(-5, 5), new Interval(-5, 5), 1, 1);
+            project.AddOperation(new EmbossOperationByHeight { CurvesID = new List<Guid> { curveId }, Height = 1 });
+            project.Compute();
+
+            var breps = project.GenerateBrep(2, 2);
+            Assert.NotEmpty(breps);
+            Assert.All(breps, b => Assert.True(b.GetBoundingBox(true).IsValid));
+        }
+
+        [Fact]
+        public void A_duplicated_operation_keeps_its_own_curves_and_sources()
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            var first = doc.Objects.AddCurve(new Circle(Point3d.Origin, 2).ToNurbsCurve());
+            var second = doc.Objects.AddCurve(new Circle(Point3d.Origin, 3).ToNurbsCurve());
+            var original = new EmbossOperationByHeight { CurvesID = new List<Guid> { first } };
+            // What the operation panel does when the user picks other curves for the copy.
+            original.Duplicate().SetCurvesID(new List<Guid> { second });
+            Assert.Equal(new[] { first }, original.CurvesID);
+
+            var meshId = doc.Objects.AddMesh(Mesh.CreateFromSphere(new Sphere(Point3d.Origin, 2), 8, 8));
+            var union = new UnionHighestOperation { SourceCurveIds = new List<Guid> { meshId } };
+            Assert.NotEmpty(((UnionHighestOperation)union.Duplicate()).GetGeometryMesh());
+        }
+
+        [Fact]
         public void Text_on_a_curve_makes_letter_outlines_along_it()
         {
             var rail = new LineCurve(new Point3d(0, 0, 0), new Point3d(40, 0, 0));
@@ -120,6 +155,15 @@ namespace Tests.Emboss
             Assert.True(From3DtoBitmap.CreateBitmap(file, new Size(20, 20), mesh, mesh.GetBoundingBox(true), true));
             Assert.True(File.Exists(file));
             Assert.Equal(20, Graphical.GetTiffData(file).GetLength(0));
+        }
+
+        [Fact]
+        public void A_brush_from_a_profile_drawn_in_the_front_view_spans_the_unit_square()
+        {
+            var profile = new Polyline { new Point3d(0, 0, 0), new Point3d(5, 0, 3), new Point3d(10, 0, 0) }.ToNurbsCurve();
+            var box = new BrushTemplate(profile, "front").Curve.GetBoundingBox(true);
+            Assert.Equal(1, box.Max.X - box.Min.X, 6);
+            Assert.Equal(1, box.Max.Y - box.Min.Y, 6);
         }
 
         [Fact]
