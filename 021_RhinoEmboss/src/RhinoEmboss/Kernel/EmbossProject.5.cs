@@ -24,6 +24,8 @@ namespace RhinoEmboss.Kernel
     /// </summary>
     public partial class EmbossProject : IDisposable
     {
+        private bool _operationsComputeFailed;
+
         #region Methods
 
         /// <summary>
@@ -84,6 +86,7 @@ namespace RhinoEmboss.Kernel
                             //  this pixel is out of object resolution
                             if (x < filter.GetLength(0) && y < filter.GetLength(1))
                                 newIntensity += intensity * filter[x, y];
+                            continue;
                         }
 
                         var pixpos = Get1DPositionFrom2D(initX, initY);
@@ -160,6 +163,7 @@ namespace RhinoEmboss.Kernel
                             //  this pixel is out of object resolution
                             if (x < filter.GetLength(0) && y < filter.GetLength(1))
                                 newIntensity += intensity * filter[x, y];
+                            continue;
                         }
 
                         var pos = Get1DPositionFrom2D(initX, initY);
@@ -281,6 +285,7 @@ namespace RhinoEmboss.Kernel
                     // Triangle indices refer to positions in the outline, so they are valid only
                     // for this outline's point order.
                     var mfs = outline.TriangulateClosedPolyline();
+                    var capFaces = new List<MeshFace>();
                     foreach (var mf in mfs)
                     {
                         MeshFace facenew = new MeshFace();
@@ -318,10 +323,12 @@ namespace RhinoEmboss.Kernel
                             var indextop = pMesh.Vertices.Add(topc);
                             facenew.C = indextop;
                         }
+                        facenew.D = facenew.C;
+                        capFaces.Add(facenew);
                     }
 
-                    // The faces are added with the triangulation's outline indices as they are.
-                    int[] newFaces = pMesh.Faces.AddFaces(mfs);
+                    // The faces are added with the outline indices mapped to mesh vertex indices.
+                    int[] newFaces = pMesh.Faces.AddFaces(capFaces);
                 }
             }
         }
@@ -407,11 +414,12 @@ namespace RhinoEmboss.Kernel
             RaiseProjectInfoText(MeshCreateSuccessfulMessage);
             RaiseProjectProgress(0, null);
 
-            // Marks enabled operations as up to date, so the skip check in ComputeOperations
-            // passes them over next time.
-            foreach (EmbossOperation op in _operations)
-                if (op.Enable)
-                    op.NeedToBeCalculate = false;
+            // When all operations computed without error, marks enabled operations as up to date,
+            // so the skip check in ComputeOperations passes them over next time.
+            if (!_operationsComputeFailed)
+                foreach (EmbossOperation op in _operations)
+                    if (op.Enable)
+                        op.NeedToBeCalculate = false;
 
             // set modification value into boundingBox max z value for
             var max = _boundingBox.Max;
@@ -436,6 +444,7 @@ namespace RhinoEmboss.Kernel
         private void ComputeOperations()
         {
             //  compute operations
+            _operationsComputeFailed = false;
             try
             {
                 // Reports the total first, then each index as it is processed.
@@ -498,6 +507,7 @@ namespace RhinoEmboss.Kernel
             {
                 // One exception ends the loop, so later operations stay uncomputed and are shown
                 // in a message box.
+                _operationsComputeFailed = true;
                 var msgResult = MessageBox.Show(ex.ToString());
             }
         }
