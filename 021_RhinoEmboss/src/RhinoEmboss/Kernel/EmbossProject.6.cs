@@ -301,7 +301,7 @@ namespace RhinoEmboss.Kernel
                     Point maxPoint = GetPointOnBitmapFromPoint3D(area.Max);
                     if (operation.HeightsDataForShaderAlone != null && operation.HeightsDataForShaderAlone.Any())
                     {
-                        foreach (int nakedIndex in Tools.Geometry.GetNakedVertices(operation.HeightsDataForShaderAlone, minPoint.X, maxPoint.X, minPoint.Y, minPoint.Y))
+                        foreach (int nakedIndex in Tools.Geometry.GetNakedVertices(operation.HeightsDataForShaderAlone, minPoint.X, maxPoint.X, minPoint.Y, maxPoint.Y))
                         {
                             operation.HeightsDataForShaderAlone[nakedIndex] = 0f;
                         }
