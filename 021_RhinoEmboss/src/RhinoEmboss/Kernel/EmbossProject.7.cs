@@ -77,10 +77,12 @@ namespace RhinoEmboss.Kernel
 					}
 				bb.Union(obb);
 				}
-			// Geometry-based steps stop here after the bitmap has been locked, so UnlockBits is
-			// never reached for them.
+			// Geometry-based steps stop here, after the bitmap has been unlocked again.
 			if (step is IGeometricBased)
+				{
+				locBitmap.UnlockBits();
 				return;
+				}
 			if (step is EmbossOperationByHeight)
 				{
 				// A by-height step with no curves covers the whole project extent.
