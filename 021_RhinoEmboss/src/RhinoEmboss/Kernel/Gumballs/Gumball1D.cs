@@ -158,9 +158,8 @@ namespace RhinoEmboss.Kernel.Gumballs
         // passes and rewrites it.
         if (Math.Abs(value - m_distance) > double.Epsilon) {
           double dist = value;
-          // Only LengthFromMiddle is halved here, so in Diameter mode setting 10 stores 10 and
-          // then reads back as 20.
-          if (GumballMode == Gumball1DMode.LengthFromMiddle)
+          // LengthFromMiddle and Diameter are halved here to match the internal half value.
+          if (GumballMode == Gumball1DMode.LengthFromMiddle || GumballMode == Gumball1DMode.Diameter)
             dist /= 2;
           Vector3d vec = m_planeDirection;
           vec.Unitize();
@@ -363,10 +362,9 @@ namespace RhinoEmboss.Kernel.Gumballs
         m_distance /= 2;
 
       UpdateTarget();
-      // When a drag listener exists, only OnDragging fires for a typed value and OnChange is not
-      // raised.
+      // A typed value raises OnDragging and then OnChange, as at the end of a drag.
       if (OnDragging != null) OnDragging(this, null);
-      else if (OnChange != null) OnChange(this, null);
+      if (OnChange != null) OnChange(this, null);
     }
 
     /// <summary>
