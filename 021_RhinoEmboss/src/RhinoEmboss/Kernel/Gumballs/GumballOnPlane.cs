@@ -134,8 +134,11 @@ namespace RhinoEmboss.Kernel.Gumballs
                 // moves, the plane keeps its orientation during the drag.
                 double p = 0;
                 bool ok = Intersection.LinePlane(frustum, m_PlaneOnOrigin, out p);
-                Point3d pt = frustum.PointAt(p);
-                m_PlaneOnOrigin.Origin = pt;
+                if(ok)
+                {
+                    Point3d pt = frustum.PointAt(p);
+                    m_PlaneOnOrigin.Origin = pt;
+                }
 
                 if(onDragging != null)
                 {
