@@ -62,6 +62,9 @@ namespace RhinoEmboss.Kernel.Gumballs
             m_startingOffsetPoint = stretchPoints.Key;
             m_startingHeightPoint = stretchPoints.Value;
 
+            //place the profile using the found points
+            findRectangle();
+
             // This pulls m_offsetDistance and m_height back from the placed profile, so they match
             // its real extents rather than the starting 1.0 values.
             bool isOffsetFinding = updateOffsetFromGumball();
@@ -218,8 +221,8 @@ namespace RhinoEmboss.Kernel.Gumballs
             double height = Math.Abs(bbox.Min.Y - bbox.Max.Y);
 
             //scale factors for width and height
-            double normalizedWidth = width / normalizedHeight;
-            double normalizedHeightScale = height / normalizedHeight;
+            double normalizedWidth = normalizedHeight / width;
+            double normalizedHeightScale = normalizedHeight / height;
 
             crvTemp.Transform(Transform.Scale(xyPlane, normalizedWidth, normalizedHeightScale, 1.0f));
 
@@ -246,7 +249,7 @@ namespace RhinoEmboss.Kernel.Gumballs
                 Vector3d m_planeZaxisAdjusted = m_planeZaxis * m_offsetDistance;
 
                 return new KeyValuePair<Point3d,Point3d>
-                    (location, new Point3d(m_planeZaxisAdjusted.X, m_planeZaxisAdjusted.Y, m_planeZaxisAdjusted.Z));
+                    (location, location + m_planeZaxisAdjusted);
             }
             
             //else
@@ -305,7 +308,12 @@ namespace RhinoEmboss.Kernel.Gumballs
                     }
                 }
                 // last domain
-                domains.Add(new Interval(tMinBoolean, tMaxBoolean));
+                if (tMinBoolean != -1 && tMaxBoolean != -1)
+                {
+                    domains.Add(new Interval(tMinBoolean, tMaxBoolean));
+                }
+                tMinBoolean = -1;
+                tMaxBoolean = -1;
             }
 
             double finalDistance = 0.0d;
@@ -340,8 +348,10 @@ namespace RhinoEmboss.Kernel.Gumballs
                 //if equals = 1, it means that the z plane is facing the opposite direction than what we need
                 if (ZintersectionPoints.Count < 1)
                 {
-                    tempTangetPlane.ZAxis.Reverse();
+                    Vector3d reversedZAxis = tempTangetPlane.ZAxis;
+                    reversedZAxis.Reverse();
                     tempTangetPlane = new Plane(crvPointOnTanget, ZTangent, Plane.WorldXY.ZAxis);
+                    extendCurve = new Line(crvPointOnTanget, reversedZAxis * 800).ToNurbsCurve();
                     ZintersectionPoints = Intersection.CurveCurve(extendCurve, curve, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                 }
@@ -363,9 +373,9 @@ namespace RhinoEmboss.Kernel.Gumballs
                         zCounter++;
                     }
 
-                    // A hit at distance 0 is the probe's own start on the curve. It is dropped so
+                    // A hit within tolerance of the start is the probe's own start on the curve. It is dropped so
                     // the nearest opposite side is measured.
-                    if (distanceList.Min() == 0)
+                    if (distanceList.Min() <= RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
                     {
                         int indexMinDist = distanceList.IndexOf(distanceList.Min());
                         distanceList.RemoveAt(indexMinDist);
@@ -380,6 +390,7 @@ namespace RhinoEmboss.Kernel.Gumballs
                             //divide the distance by 2d
                             stretchPoints =
                             new KeyValuePair<Point3d, Point3d> ((zPointList[distanceList.IndexOf(distanceList.Min())] + crvPointOnTanget) / 2d, crvPointOnTanget);
+                            finalDistance = distanceList.Min();
                         }                        
                     }
                 }
@@ -540,6 +551,20 @@ namespace RhinoEmboss.Kernel.Gumballs
 
             // get the view port direction line
             bool foundFrustun = e.View.ActiveViewport.GetFrustumLine(pt.X, pt.Y, out ray);
+
+            //move the grabbed arrow tip along its axis
+            if (m_leftMouseButtonDown)
+            {
+                double rayParameter, axisParameter;
+                Line axisLine = new Line(m_plane.Origin, m_mouseOverOffsetArrow ? m_plane.XAxis : m_plane.YAxis);
+                if (Intersection.LineLine(ray, axisLine, out rayParameter, out axisParameter))
+                {
+                    if (m_mouseOverOffsetArrow)
+                        m_offsetPoint = axisLine.PointAt(axisParameter);
+                    else if (m_mouseOverHeightArrow)
+                        m_heightPoint = axisLine.PointAt(axisParameter);
+                }
+            }
 
             //take closest points on arrow to view port to find when it is hovering
             Point3d closesPointOnXaxis = ray.ClosestPoint(m_offsetPoint, false);
