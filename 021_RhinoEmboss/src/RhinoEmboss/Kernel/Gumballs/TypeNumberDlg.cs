@@ -34,7 +34,10 @@ namespace RhinoEmboss.Kernel.Gumballs
 
         private void form_Load(object sender, EventArgs e)
         {
-            numericUpDown.Value = (decimal)Num;
+            decimal num = (decimal)Num;
+            numericUpDown.Minimum = Math.Min(numericUpDown.Minimum, num);
+            numericUpDown.Maximum = Math.Max(numericUpDown.Maximum, num);
+            numericUpDown.Value = num;
             // Selects the whole displayed text so typing replaces it. The extra 3 covers the
             // digits that DecimalPlaces = 2 adds past the value's own text, e.g. "5" shown as
             // "5.00".
