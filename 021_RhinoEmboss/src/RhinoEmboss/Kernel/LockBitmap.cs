@@ -67,7 +67,9 @@ namespace RhinoEmboss.Kernel
                 this.Pixels = new byte[cPixels * bytesPerPixel];
 
                 _scan0 = _bitmapData.Scan0;
-                Marshal.Copy(_scan0, this.Pixels, 0, this.Pixels.Length);
+                int rowBytes = this.Width * bytesPerPixel;
+                for (int row = 0; row < this.Height; row++)
+                    Marshal.Copy(IntPtr.Add(_scan0, row * _bitmapData.Stride), this.Pixels, row * rowBytes, rowBytes);
             }
             catch (Exception exc)
             {
@@ -80,7 +82,9 @@ namespace RhinoEmboss.Kernel
         {
             try
             {
-                Marshal.Copy(this.Pixels, 0, _scan0, this.Pixels.Length);
+                int rowBytes = this.Width * (Depth / 8);
+                for (int row = 0; row < this.Height; row++)
+                    Marshal.Copy(this.Pixels, row * rowBytes, IntPtr.Add(_scan0, row * _bitmapData.Stride), rowBytes);
                 _source.UnlockBits(_bitmapData);
             }
             catch (Exception exc)
