@@ -218,6 +218,8 @@ namespace RhinoEmboss.Kernel.Operations
         graphics.DrawImage(heigMapBitmap, pointToBitmap.X, pointToBitmap.Y);
       }
 
+      heigMapBitmap.Dispose();
+
 
       // The result is copied into a fresh bitmap before the drawing bitmap is disposed.
       Bitmap brushBitmapFin = new Bitmap(brushBitmap);
