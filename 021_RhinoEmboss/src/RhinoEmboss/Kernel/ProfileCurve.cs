@@ -73,7 +73,7 @@ namespace RhinoEmboss.Kernel
                 Point3dList p = curve.ToNurbsCurve().GrevillePoints();
                 if (p != null)
                 {
-                    if (p.Count > 2)
+                    if (p.Count >= 2)
                     {
                         ProfilePointsList.Add(new ProfilePoint(new System.Drawing.PointF((float)p[0].X, (float)(1 - p[0].Y)), false));
                         for (int i = 1; i < p.Count - 1; i++)
