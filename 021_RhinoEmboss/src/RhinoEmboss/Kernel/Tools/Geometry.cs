@@ -329,8 +329,9 @@ namespace RhinoEmboss.Kernel.Tools
             foreach (Brep item in myBreps)
             {
                 // rotate all objects around the rotation line (x axis @ base point)
-                item.Rotate(RhinoMath.ToRadians(rotationAngle), Vector3d.XAxis, rotationPoint);
-                breps.Add(item.DuplicateBrep());
+                Brep itemMod = item.DuplicateBrep();
+                itemMod.Rotate(RhinoMath.ToRadians(rotationAngle), Vector3d.XAxis, rotationPoint);
+                breps.Add(itemMod);
             }
 
             // redistribute curve control points in suitable way to hopefully preserve shape
@@ -618,6 +619,8 @@ namespace RhinoEmboss.Kernel.Tools
         {
             // Tests against the infinite line y = slope*x + constant in XY, not the segment, and
             // compares the Y gap with model tolerance.
+            if (linePointB.X == linePointA.X)
+                return Math.Abs(point.X - linePointA.X) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
             double slope = (linePointB.Y - linePointA.Y) / (linePointB.X - linePointA.X);
             double constant = linePointA.Y - (slope * linePointA.X);
             return Math.Abs(point.Y - ((slope * point.X) + constant)) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
@@ -957,6 +960,14 @@ namespace RhinoEmboss.Kernel.Tools
             if (type == ProjectCapType.Thickness)
             {
                 Mesh offMesh = mesh.Offset(capDistance, true);
+                if (null != offMesh)
+                {
+                    mesh.Faces.Clear();
+                    mesh.FaceNormals.Clear();
+                    mesh.Normals.Clear();
+                    mesh.Vertices.Clear();
+                    mesh.Append(offMesh);
+                }
                 return;
             }
             if (type == ProjectCapType.Mirror)
