@@ -256,7 +256,10 @@ namespace RhinoEmboss.Kernel.Tools
             Bitmap bm;
             using (var ms = new MemoryStream(ba))
             {
-                bm = new Bitmap(ms);
+                using (var src = new Bitmap(ms))
+                {
+                    bm = new Bitmap(src);
+                }
                 ms.Close();
             }
             return bm;
@@ -369,12 +372,14 @@ namespace RhinoEmboss.Kernel.Tools
                 for (var mX = 0; mX < dl0; mX++)
                 {
                     // NaN never passes these comparisons, so NaN does not affect min or max.
+                    if (float.IsInfinity(data[mX, mY])) continue;
                     if (data[mX, mY] > max) max = data[mX, mY];
                     if (data[mX, mY] < min) min = data[mX, mY];
                 }                
             }
             using (var img = Tiff.Open(fileName, "w"))
             {
+                if (img == null) return false;
                 img.SetField(TiffTag.IMAGEWIDTH, new object[] { dl0 });
                 img.SetField(TiffTag.IMAGELENGTH, new object[] { dl1 });
                 img.SetField(TiffTag.SAMPLESPERPIXEL, new object[] { 1 });
@@ -445,6 +450,7 @@ namespace RhinoEmboss.Kernel.Tools
             if (SessionState.Instance.Project == null)return false;
             using (var img = Tiff.Open(fileName, "w"))
             {
+                if (img == null) return false;
                 img.SetField(TiffTag.IMAGEWIDTH, new object[] { SessionState.Instance.Project.BitmapX });
                 img.SetField(TiffTag.IMAGELENGTH, new object[] { SessionState.Instance.Project.BitmapY });
                 img.SetField(TiffTag.SAMPLESPERPIXEL, new object[] { 1 });
@@ -510,6 +516,7 @@ namespace RhinoEmboss.Kernel.Tools
             var dl1 = data.GetLength(1);
             using (var img = Tiff.Open(fileName, "w"))
             {
+                if (img == null) return false;
                 img.SetField(TiffTag.IMAGEWIDTH, new object[] { dl0 });
                 img.SetField(TiffTag.IMAGELENGTH, new object[] { dl1 });
                 img.SetField(TiffTag.SAMPLESPERPIXEL, new object[] { 1 });
