@@ -35,7 +35,7 @@ namespace RhinoEmboss.Kernel.Tools
         {
             if (String.IsNullOrEmpty(value)) return false;
             if (!CheckSubKeyLm()) return false;
-            var registryKey = Registry.CurrentUser.OpenSubKey(@"Software\IXVANOR Solutions\RhinoEmboss\2.0", true);
+            var registryKey = Registry.CurrentUser.CreateSubKey(@"Software\IXVANOR Solutions\RhinoEmboss\2.0");
             if (registryKey != null)
             {
                 registryKey.SetValue(key, value);
