@@ -421,6 +421,10 @@ namespace RhinoEmboss.Kernel.Tools
                     }
                 }
                 var capBreps = Brep.CreatePlanarBreps(resultCrvs);
+                if (capBreps == null || capBreps.Length == 0)
+                {
+                    return;
+                }
                 var capBrepTop = capBreps[0].DuplicateBrep();
                 var capBrepBottom = capBreps[0].DuplicateBrep();
                 // One cap stays at Z = 0 and its copy is moved to Z = depth. Together with the
