@@ -73,7 +73,7 @@ namespace RhinoEmboss.UI.Controls
 					ProfileCurve = new ProfileCurve();
 				}
 				// The curve's point list is rebuilt from Points on every read, so the brush always
-				// reflects the current drawing; an empty drawing gets the diagonal (1, 1) to (0,
+				// reflects the current drawing; an empty drawing gets the diagonal (0, 1) to (1,
 				// 0).
 				ProfileCurve.ProfilePointsList = new List<ProfilePoint>();
 				
@@ -83,8 +83,8 @@ namespace RhinoEmboss.UI.Controls
 				}
 				if (!Points.Any())
 				{
-					Points.Add(new ProfilePoint(new SD.PointF(1, 1), false));
-					Points.Add(new ProfilePoint(new SD.PointF(0, 0), false));
+					Points.Add(new ProfilePoint(new SD.PointF(0, 1), false));
+					Points.Add(new ProfilePoint(new SD.PointF(1, 0), false));
 				}
 				
 				ProfileCurve.ProfilePointsList.AddRange(Points);
@@ -138,8 +138,8 @@ namespace RhinoEmboss.UI.Controls
 			{
 				Points = new List<ProfilePoint>
 				         	{
-				         		new ProfilePoint(new Point (1, 1), false),
-				         		new ProfilePoint(new Point (0, 0), false)
+				         		new ProfilePoint(new Point (0, 1), false),
+				         		new ProfilePoint(new Point (1, 0), false)
 				         	};
 			}
 
@@ -314,6 +314,8 @@ namespace RhinoEmboss.UI.Controls
 				{
 					ProfilePoint pp = new ProfilePoint(pf, Points[selectedIndex].IsBreak);
 					Points[selectedIndex] = pp;
+					SortPoints();
+					selectedIndex = Points.IndexOf(pp);
 					Refresh();
 				}
 			}
