@@ -97,7 +97,10 @@ namespace RhinoEmboss.UI.Controls
                 // builds a new Bitmap from disk on every call.
                 if (ObjectsId.Any()) return true;
                 if (_texture != null) return true;
-                if (Image != null) return true;
+                using (var image = Image)
+                {
+                    if (image != null) return true;
+                }
                 return false;
             }
         }
@@ -369,11 +372,7 @@ namespace RhinoEmboss.UI.Controls
         #region Dispose
         public void Dispose()
         {
-            BackgroundImageChanged -= Control_BackgroundImageChanged;
-            // This stops the instance from receiving Using from other controls. Using is static,
-            // so an instance that never unsubscribes stays reachable through it.
-            Using -= Other_GeometrySelector_Using;
-            ElementsApp.RhinoDoc.AddRhinoObject -= RhinoDoc_AddRhinoObject;
+            base.Dispose();
         }
         #endregion
 
@@ -384,9 +383,7 @@ namespace RhinoEmboss.UI.Controls
         /// </summary>
         ~SelectGeometry()
         {
-            // The finalizer touches Rhino document objects from the finalizer thread.
-            UnlockObjects();
-            ElementsApp.RhinoDoc.AddRhinoObject -= RhinoDoc_AddRhinoObject;
+            // Rhino document objects are released in Dispose, not on the finalizer thread.
         }
 
         #endregion
@@ -1246,9 +1243,8 @@ namespace RhinoEmboss.UI.Controls
             SurfacesId = new List<Guid>();
 
             ImagePath = null;
-            // This assignment has no effect, because the Texture setter ignores null. The old
-            // _texture stays in place and HasElements can still be true.
-            Texture = null;
+            // The field is cleared directly, because the Texture setter ignores null.
+            _texture = null;
             TextureName = string.Empty;
             BackgroundImage = ImageResources2.Background_quadrats;
 
@@ -1633,6 +1629,15 @@ namespace RhinoEmboss.UI.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                BackgroundImageChanged -= Control_BackgroundImageChanged;
+                // This stops the instance from receiving Using from other controls. Using is static,
+                // so an instance that never unsubscribes stays reachable through it.
+                Using -= Other_GeometrySelector_Using;
+                ElementsApp.RhinoDoc.AddRhinoObject -= RhinoDoc_AddRhinoObject;
+                UnlockObjects();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
