@@ -156,7 +156,11 @@ namespace RhinoEmboss.UI.Dialogs
         public void SetProgresIncrement()
         {
             // Once a close is requested, increments are dropped without being marshaled.
-            if (this.isClosing) return;
+            if (this.isClosing)
+            {
+                if (!this.InvokeRequired) SetSendingStatus(false);
+                return;
+            }
             if (this.InvokeRequired)
             {
                 this.isSendingStatus = true;
