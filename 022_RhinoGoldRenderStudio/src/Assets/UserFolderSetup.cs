@@ -52,6 +52,12 @@ namespace Assets {
 				// AllDirectories already lists every level.
 				dNewOldPaths = Directory.GetDirectories( RhinoGoldRenderStudioPlugIn.ThePlugIn.PathUserFolder, "*", SearchOption.AllDirectories )
 										.ToDictionary( sDirectory => sDirectory, CopyToTempFolder );
+
+				var lNotPreserved = dNewOldPaths.Where( kvPair => kvPair.Value == null ).Select( kvPair => Path.GetFileName( kvPair.Key ) ).ToList( );
+				if ( lNotPreserved.Any( ) ) {
+					sError = String.Format( Localize.sThe_following_folders_were_not_copied_0_, lNotPreserved.Aggregate( String.Empty, ( sAll, sFolder ) => sAll + Environment.NewLine + sFolder ) );
+					return false;
+				}
 			}
 
 			if ( Directory.Exists( RhinoGoldRenderStudioPlugIn.ThePlugIn.PathUserFolder ) ) {
@@ -103,8 +109,8 @@ namespace Assets {
 						}
 					}
 
-					// The value can be null when the temp copy failed. That makes GetFiles throw
-					// and ends the whole install with an exception.
+					// The value is never null here, because a failed temp copy stops the install
+					// before the user folder is deleted.
 					var aOldFiles = Directory.GetFiles( sOldDirectory );
 
 					if ( aOldFiles.Any( ) ) {
@@ -181,7 +187,7 @@ namespace Assets {
 
 		/// <summary>
 		/// Copies only the top-level files of one folder into a new GUID-named temp folder and
-		/// returns null on failure. A file that fails to copy is skipped without notice.
+		/// returns null on failure, including when any single file fails to copy.
 		/// </summary>
 		private static String CopyToTempFolder(String sDirectory) {
 			if ( !Directory.Exists( sDirectory ) ) {
@@ -210,6 +216,7 @@ namespace Assets {
 					File.Copy( sFileToMove, sNewPath );
 				}
 				catch {
+					return null;
 				}
 			}
 
