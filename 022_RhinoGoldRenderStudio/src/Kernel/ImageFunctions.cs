@@ -62,9 +62,9 @@ namespace RhinoGoldRenderStudio.Kernel
 					num = Convert.ToInt32(num / num4);
 					num2 = Convert.ToInt32(num2 / num4);
 					num3 = Convert.ToInt32(num3 / num4);
-					for (int k = i; k < i + blurSize && k < image.Width && k < rectangle.Width; k++)
+					for (int k = i; k < i + blurSize && k < image.Width && k < rectangle.X + rectangle.Width; k++)
 					{
-						for (int l = j; l < j + blurSize && l < image.Height && l < rectangle.Height; l++)
+						for (int l = j; l < j + blurSize && l < image.Height && l < rectangle.Y + rectangle.Height; l++)
 						{
 							bitmap.SetPixel(k, l, Color.FromArgb(num, num2, num3));
 						}
@@ -180,7 +180,7 @@ namespace RhinoGoldRenderStudio.Kernel
 
 		public static Bitmap Pixelate(Bitmap bm, int squaresize)
 		{
-			BitmapData bitmapData = bm.LockBits(new Rectangle(0, 0, bm.Width, bm.Height), ImageLockMode.ReadOnly, bm.PixelFormat);
+			BitmapData bitmapData = bm.LockBits(new Rectangle(0, 0, bm.Width, bm.Height), ImageLockMode.ReadWrite, bm.PixelFormat);
 			// squaresize must be at least 1, or neither loop advances.
 			for (int i = 0; i <= bitmapData.Height - 1; i += squaresize)
 			{
