@@ -334,7 +334,7 @@ namespace RhinoGoldRenderStudio.Kernel.Materials
         {
             var files =
                 Directory.GetFiles(Path.Combine(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathPlugIn, "Materials"),
-                    "*.mat", SearchOption.AllDirectories);
+                    "*.*", SearchOption.AllDirectories);
             searchedPattern = searchedPattern.ToLower();
             foreach (var file in files)
             {
