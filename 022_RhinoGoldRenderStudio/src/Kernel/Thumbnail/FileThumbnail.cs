@@ -47,6 +47,12 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
             int cbSizeFileInfo,
             SHGFIFLAGS uFlags);
 
+        [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
+        static extern bool DeleteObject(IntPtr hObject);
+
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        static extern bool DestroyIcon(IntPtr hIcon);
+
         #endregion
 
         #endregion
@@ -208,7 +214,10 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
                 if (iExtrascHbit == IntPtr.Zero)
                     wu = GetFromIconExtractor(qq, pidl, strFileName, width, cacheThumbNail, SHGFIFLAGS.SHGFI_ICON);
                 else
+                {
                     wu = Image.FromHbitmap(iExtrascHbit);
+                    DeleteObject(iExtrascHbit);
+                }
             }
             // Releases the cloned item ID from GetIShellFolder.
             ILFree(pidl);
@@ -229,10 +238,14 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
             // Width goes in both 16-bit halves: for 75, 75 + 65536 * 75 = 4915275 (0x004B004B).
             // Widths from 65536 upward no longer fit.
             ww.Extract(path.ToString(), iconIndex, ref largeIcon, ref smallIcon, width + 65536 * width);
+            if (smallIcon != IntPtr.Zero)
+                DestroyIcon(smallIcon);
             if (largeIcon == IntPtr.Zero)
                 return GetFromShellFile(strFileName, fallbackFlags);
             // Only the large icon is used.
-            return Icon.FromHandle(largeIcon).ToBitmap();
+            Bitmap largeBitmap = Icon.FromHandle(largeIcon).ToBitmap();
+            DestroyIcon(largeIcon);
+            return largeBitmap;
         }
 
         private Bitmap GetFromShellFile(string strFileName, SHGFIFLAGS flags)
@@ -240,7 +253,9 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
             ShellFileInfo info = new ShellFileInfo(); //out file info
             // The struct size tells the API how many bytes it may write into info.
             SHGetFileInfoW(strFileName, 0, ref info, Marshal.SizeOf(info), flags);
-            return Icon.FromHandle(info.hIcon).ToBitmap(); //extract the system icon as bitmap
+            Bitmap iconBitmap = Icon.FromHandle(info.hIcon).ToBitmap(); //extract the system icon as bitmap
+            DestroyIcon(info.hIcon);
+            return iconBitmap;
         }
     }
 }
