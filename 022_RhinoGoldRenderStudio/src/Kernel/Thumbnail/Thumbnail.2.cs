@@ -65,6 +65,12 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
 
 		[DllImport("shell32.dll", EntryPoint = "SHGetFileInfoW", CharSet = CharSet.Unicode)]
 		private static extern int SHGetFileInfo(string lpFileName, int dwFileAttributes, ref SHFILEINFO lpFileInfo, int inFlags, SHGFIFLAGS uFlags);
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
+
+		[DllImport("gdi32.dll")]
+		private static extern bool DeleteObject(IntPtr hObject);
 		#endregion
 
 		/// <summary>
@@ -232,6 +238,7 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
 					else
 					{
 						bmp = System.Drawing.Icon.FromHandle(bufferBitmap).ToBitmap();
+						DestroyIcon(bufferBitmap);
 					}
 				}
 				else
@@ -291,6 +298,7 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
 						else
 						{
 							bmp = System.Drawing.Icon.FromHandle(bufferBitmap).ToBitmap();
+							DestroyIcon(bufferBitmap);
 						}
 					}
 					else
@@ -302,11 +310,21 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
 				}
 				else
 				{
-					// Image.FromHbitmap copies the pixels, and the HBITMAP itself is not released
+					// Image.FromHbitmap copies the pixels, so the HBITMAP itself is released
 					// here.
 					bmp = Image.FromHbitmap(bufferBitmap);
+					DeleteObject(bufferBitmap);
 				}
 				#endregion
+			}
+
+			if (ptrHIcon != IntPtr.Zero)
+			{
+				DestroyIcon(ptrHIcon);
+			}
+			if (info.hIcon != IntPtr.Zero)
+			{
+				DestroyIcon(info.hIcon);
 			}
 
 			// We Also Need To Clean Up The PIDL
