@@ -87,36 +87,36 @@ namespace RhinoGoldRenderStudio.PresetEasy
 				if(!success) continue;
 
 				imgList_resolutions.Images.Add(item.Thumbnail);
-                var itemView = listV_resolutions.Items.Add(new ListViewItem(item.Name, i) { Tag = item });
+                var itemView = listV_resolutions.Items.Add(new ListViewItem(item.Name, imgList_resolutions.Images.Count - 1) { Tag = item });
 				// The name stored on the current user is matched against each file so the last
 				// choice is preselected.
 				if (selRes == item.Name)
 				{
 					if (selRes == item.Name)
 					{
-						listV_resolutions.Items[i].Selected = true;
-						listV_resolutions.Items[i].BackColor = _color;
+						itemView.Selected = true;
+						itemView.BackColor = _color;
 						_selected_resolution = item;
 					}
 				}
-				// This runs inside the loop, so item 0 is picked and saved as soon as it is added.
-				// A later item that matches the saved name still replaces it.
-				if (_selected_resolution == null)
-				{
-					if (listV_resolutions.Items.Count > 0)
-					{
-						listV_resolutions.Items[0].Selected = true;
-						listV_resolutions.Items[0].BackColor = _color;
-						_selected_resolution = listV_resolutions.Items[0].Tag as Resolution;
-						if (_selected_resolution != null)
-						{
-							var register = Register.SaveOnCU(AppCommon.RG_SelectedResolution, _selected_resolution.Name);
-						}
-					}
-				}
-				UpdateResolution();
 				
 			}
+			// This runs after the loop, so item 0 is picked and saved only when no file matched
+			// the saved name.
+			if (_selected_resolution == null)
+			{
+				if (listV_resolutions.Items.Count > 0)
+				{
+					listV_resolutions.Items[0].Selected = true;
+					listV_resolutions.Items[0].BackColor = _color;
+					_selected_resolution = listV_resolutions.Items[0].Tag as Resolution;
+					if (_selected_resolution != null)
+					{
+						var register = Register.SaveOnCU(AppCommon.RG_SelectedResolution, _selected_resolution.Name);
+					}
+				}
+			}
+			UpdateResolution();
 
 		}
 
@@ -143,9 +143,10 @@ namespace RhinoGoldRenderStudio.PresetEasy
 			if (dlg.DialogResult == DialogResult.OK)
 			{
 				var name = dlg.MaterialName;
+				if (_materials.ContainsKey(name)) return;
 				imgList_materials.Images.Add(name, dlg.MaterialIcon);
 				listV_materials.Items.Add(name, name, name);
-				// A name that is already in the dictionary throws ArgumentException here.
+				// A name that is already in the dictionary was skipped above.
 				_materials.Add(name, dlg.FullPath);
 			}
 		}
@@ -172,6 +173,7 @@ namespace RhinoGoldRenderStudio.PresetEasy
 		private void btnStart_Click(object sender, EventArgs e)
 		{
 			var path = RhinoDoc.ActiveDoc.Path;
+			if (string.IsNullOrEmpty(path) && _materials.Count > 0) return;
 			if (_ar == null)
 			{
 				var message = MessageBox.Show(Localize.sThere_is_a_problem_with_arion,Common.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
