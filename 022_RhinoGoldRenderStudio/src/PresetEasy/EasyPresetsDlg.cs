@@ -68,14 +68,14 @@ namespace RhinoGoldRenderStudio.PresetEasy
             string pathOrig = RhinoDoc.ActiveDoc.Path;
             foreach (var pair in _materials){
                 // A document at ...\prove.3dm with material key Gold gives ...\temporalGold.3dm.
-                string temporalPath = pathOrig.Replace(@"\prove.3dm",string.Empty);
+                string temporalPath = Path.GetDirectoryName(pathOrig);
                 temporalPath = temporalPath + "\\temporal" + pair.Key + ".3dm";
                 // Order matters: set the material, build the preview scene, then save, so each
                 // copy holds only its own material.
                 bool rc = MaterialTools.SetMaterial(pair.Value,
                     _objGuids.ToArray());
                 bool rrc= RhinoApp.RunScript("_SetNewRenderPreviewScene", true);
-                string scriptsave = string.Format("_-SaveAs Overwite=Yes {0} ", temporalPath);
+                string scriptsave = string.Format("_-SaveAs Overwite=Yes \"{0}\" ", temporalPath);
                 bool rco = RhinoApp.RunScript(scriptsave, true);
             }
             bool rrrco = RhinoApp.RunScript("_-open -editMode  ", true);
@@ -190,16 +190,16 @@ namespace RhinoGoldRenderStudio.PresetEasy
                         _lastSelRes = preset;
                     }
                 }
-                // This falls back to the first listed preset and writes its name to the registry.
-                if (_lastSelRes == null && resolutions_listview.Items.Count > 0)
-                {
-                    resolutions_listview.Items[0].Selected = true;
-                    resolutions_listview.Items[0].BackColor = _rhinoGoldColor;
-                    _lastSelRes = resolutions_listview.Items[0].Tag as Resolution;
-                    if (_lastSelRes != null) Register.SaveOnCu(_shellRegKeyBase, "easyPresets", _lastSelRes.Name);
-                }
-                RefreshPreview();
             }
+            // This falls back to the first listed preset and writes its name to the registry.
+            if (_lastSelRes == null && resolutions_listview.Items.Count > 0)
+            {
+                resolutions_listview.Items[0].Selected = true;
+                resolutions_listview.Items[0].BackColor = _rhinoGoldColor;
+                _lastSelRes = resolutions_listview.Items[0].Tag as Resolution;
+                if (_lastSelRes != null) Register.SaveOnCu(_shellRegKeyBase, "easyPresets", _lastSelRes.Name);
+            }
+            RefreshPreview();
         }
 
         private void RefreshPreview()
