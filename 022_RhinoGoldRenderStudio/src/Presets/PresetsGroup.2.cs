@@ -368,7 +368,16 @@ namespace RhinoGoldRenderStudio.Presets
                 MessageBox.Show(RGLocalization.Localize.sCouldn_t_get_RhinoScript);
             }
             if (arion == null)
+            {
+                foreach (RhinoView v in views)
+                {
+                    bool ok = v.Close();
+                }
+                IsRendering = false;
+                if (OnCancel != null)
+                    OnCancel(this, null);
                 return;
+            }
             // Store Actual View
             RhinoView originalView = RhinoDoc.ActiveDoc.Views.ActiveView;
 
