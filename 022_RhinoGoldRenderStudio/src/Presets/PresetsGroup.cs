@@ -11,6 +11,8 @@ using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using System.Xml;
+using System.Reflection;
+using System.Runtime.Serialization;
 
 namespace RhinoGoldRenderStudio.Presets
 {
@@ -177,6 +179,7 @@ namespace RhinoGoldRenderStudio.Presets
             if (byteArray == null) return;
             MemoryStream memStream = new MemoryStream(byteArray);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binForm = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            binForm.Binder = new PresetsBinder();
             object rtnObj = binForm.Deserialize(memStream);
             List<PresetsElement> v = (List<PresetsElement>)rtnObj;
             if (_presetsElements == null) _presetsElements = new List<PresetsElement>();
@@ -552,6 +555,31 @@ namespace RhinoGoldRenderStudio.Presets
         private bool IsUniqueName(string name)
         {
             return _presetsElements.All(e => e.Name != name);
+        }
+
+        private sealed class PresetsBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName,
+                    an => AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == an.Name),
+                    null, false);
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException("Type not permitted: " + typeName);
+                return type;
+            }
+
+            private static bool IsAllowed(Type t)
+            {
+                if (t.IsArray)
+                    return IsAllowed(t.GetElementType());
+                if (t.IsGenericType)
+                    return t.GetGenericTypeDefinition() == typeof(List<>) && t.GetGenericArguments().All(IsAllowed);
+                if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(Guid) || t == typeof(TimeSpan))
+                    return true;
+                Assembly asm = t.Assembly;
+                return asm == typeof(PresetsGroup).Assembly || asm == typeof(PresetsElement).Assembly || asm == typeof(LayerInfo).Assembly;
+            }
         }
     }
 }
