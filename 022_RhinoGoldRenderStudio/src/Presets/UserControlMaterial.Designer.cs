@@ -202,14 +202,20 @@ namespace RhinoGoldRenderStudio.Presets {
         }
         
         private void cb_layers_MouseEnter(object sender, System.EventArgs e) {
-            int index = this.cb_layers.SelectedIndex;
+            string selected = this.cb_layers.SelectedItem as string;
+            this.cb_layers.SelectedIndexChanged -= new System.EventHandler(this.OnSelectionChanged);
             this.cb_layers.Items.Clear();
             List<string> layers = this.GetLayerList();
             foreach (string layer in layers) {
                 int idx = this.cb_layers.Items.Add(layer);
             }
-            if (index < layers.Count) {
+            int index = (selected == null) ? -1 : layers.IndexOf(selected);
+            if (index >= 0) {
                 this.cb_layers.SelectedIndex = index;
+            }
+            this.cb_layers.SelectedIndexChanged += new System.EventHandler(this.OnSelectionChanged);
+            if (index < 0 && selected != null) {
+                this.OnSelectionChanged(this, System.EventArgs.Empty);
             }
         }
         
