@@ -183,7 +183,7 @@ namespace RhinoGoldRenderStudio.Presets
 
         private void comboBox1_MouseEnter(object sender, System.EventArgs e)
         {
-            var index = comboBox1.SelectedIndex;
+            var selected = comboBox1.SelectedItem as string;
             // The layer list is refreshed on every mouse enter so layers added or deleted since
             // construction show up before the drop-down opens.
             comboBox1.Items.Clear();
@@ -191,10 +191,9 @@ namespace RhinoGoldRenderStudio.Presets
             {
                 comboBox1.Items.Add(item);
             }
-            // Rebuilding the list drops the selection, so the old index is restored by position,
-            // not by name; a deleted or reordered layer can shift it onto a different name, and an
-            // index beyond the new count becomes -1.
-            comboBox1.SelectedIndex = index < comboBox1.Items.Count ? index : -1;
+            // Rebuilding the list drops the selection, so the old layer is restored by name;
+            // a layer that no longer exists leaves the selection at -1.
+            comboBox1.SelectedIndex = selected != null ? comboBox1.Items.IndexOf(selected) : -1;
         }
 
         protected override void Dispose(bool disposing)
