@@ -250,7 +250,7 @@ namespace RhinoGoldRenderStudio
                 break;
             }
 
-            return hasAName ? name.Substring(firstPosition, lastPosition - firstPosition + 1) : name;
+            return hasAName ? name.Remove(firstPosition, lastPosition - firstPosition + 1).Trim() : name;
         }
 
         /// <summary>
