@@ -260,7 +260,7 @@ namespace RhinoGoldRenderStudio.UI
 
                     case DialogResult.Yes:
                         SaveRenderImage();
-                        if (!keepOpen)
+                        if (!keepOpen && hasChanged)
                             Close();
                         return;
 
@@ -310,22 +310,22 @@ namespace RhinoGoldRenderStudio.UI
                     // included.
                     if (_newRenderBitmap == null)
                     {
-                        // The format follows the file's ending. The check is case-sensitive, and a
+                        // The format follows the file's ending. The check ignores case, and a
                         // name with another ending is not written.
-                        if (path.EndsWith(".jpg"))
+                        if (path.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase))
                             _renderImageBitmap.Save(path, ImageFormat.Jpeg);
-                        if (path.EndsWith(".bmp"))
+                        if (path.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase))
                             _renderImageBitmap.Save(path, ImageFormat.Bmp);
-                        if (path.EndsWith(".png"))
+                        if (path.EndsWith(".png", StringComparison.OrdinalIgnoreCase))
                             _renderImageBitmap.Save(path, ImageFormat.Png);
                     }
                     else
                     {
-                        if (path.EndsWith(".jpg"))
+                        if (path.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase))
                             _newRenderBitmap.Save(path, ImageFormat.Jpeg);
-                        if (path.EndsWith(".bmp"))
+                        if (path.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase))
                             _newRenderBitmap.Save(path, ImageFormat.Bmp);
-                        if (path.EndsWith(".png"))
+                        if (path.EndsWith(".png", StringComparison.OrdinalIgnoreCase))
                             _newRenderBitmap.Save(path, ImageFormat.Png);
                     }
 
@@ -380,6 +380,7 @@ namespace RhinoGoldRenderStudio.UI
 
             // _newRenderBitmap holds the composed picture with frame and logo. Save and share use
             // it, while _renderImageBitmap holds only the filtered picture that undo tracks.
+            var previousRender = _newRenderBitmap;
             _newRenderBitmap = newImage;
             switch (drawingStyle)
             {
@@ -414,6 +415,8 @@ namespace RhinoGoldRenderStudio.UI
                         break;
                     }
             }
+            if (previousRender != null && previousRender != newImage)
+                previousRender.Dispose();
             // Panning by drag in renderImage_MouseMove is only active when the box is larger than
             // the panel in either direction.
             _scrollBarIsVisible = ImageBox.Width > ImageScrollPanel.Width || ImageBox.Height > ImageScrollPanel.Height;
