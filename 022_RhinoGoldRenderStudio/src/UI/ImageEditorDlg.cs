@@ -227,7 +227,7 @@ namespace RhinoGoldRenderStudio.UI
                     case DialogResult.Yes:
                         SaveDialog();
 
-                        if (!dispose)
+                        if (!dispose && _isModified)
                             Close();
                         break;
                     case DialogResult.No:
@@ -344,6 +344,7 @@ namespace RhinoGoldRenderStudio.UI
 
             // _preview is the composite with frame and logo. Saving and posting use it rather than
             // _imgActual.
+            var oldPreview = _preview;
             _preview = result;
 
             if (_viewMode == ViewMode.Actual)
@@ -377,6 +378,9 @@ namespace RhinoGoldRenderStudio.UI
 
                 previewBox.BackgroundImage = result;
             }
+
+            if (oldPreview != null && oldPreview != result)
+                oldPreview.Dispose();
 
             // Panning is only possible when the box is larger than the panel. In fit mode the box
             // is sized to the panel, so this is false there.
