@@ -26,6 +26,11 @@ namespace RhinoGoldRenderStudio.UI
 		// This way we can identify when the mouse is hovering over the ListView
 		static ListViewCollapse LVref;
 
+		// Set by a left or right press and consumed by the next mouse position decode
+		bool mNoItemPending;
+		// True while ExpandCollapseGroup sends its synthetic press
+		bool mExpanding;
+
 		#region Public Properties
 		bool mCollapsible = false;
 
@@ -81,7 +86,12 @@ namespace RhinoGoldRenderStudio.UI
 			IntPtr ptr = PointToLParam( pt );
 			// Sends a synthetic left press with wParam 1, which the WndProc override turns into a
 			// header double click that toggles the group.
-			int retval = NativeMethods.SendMessage4( Handle, NativeMethods.WmLButtonDown, 1, ptr );
+			mExpanding = true;
+			try {
+				int retval = NativeMethods.SendMessage4( Handle, NativeMethods.WmLButtonDown, 1, ptr );
+			} finally {
+				mExpanding = false;
+			}
 		}
 
 		/// <summary>
@@ -111,6 +121,7 @@ namespace RhinoGoldRenderStudio.UI
 		}
 
 		protected override void WndProc(ref Message m) {
+			LVref = this;
 			switch ( m.Msg ) {
 				case NativeMethods.LvmSetGroupInfo:
 					if (Collapsible) {
@@ -141,6 +152,7 @@ namespace RhinoGoldRenderStudio.UI
 					break;
 
 				case NativeMethods.WmLButtonDown: // Left Mouse Button Pressed
+					mNoItemPending = !mExpanding;
 					if ( GroupHitTestIndex( PointToLParam( m.LParam ), NativeMethods.HitTestFlags.GroupHeader ) != -1 ) {
 						// A single press on a group header is turned into a double click, which
 						// the control treats as a fold or unfold.
@@ -155,6 +167,7 @@ namespace RhinoGoldRenderStudio.UI
 				case NativeMethods.WmLButtonDblClk: // Left Mouse Button Double Click
 				case NativeMethods.WmRButtonDown: // Right Mouse Button Pressed
 				case NativeMethods.WmRButtonDblClk: // Right Mouse Button Double Click
+					mNoItemPending = m.Msg == NativeMethods.WmRButtonDown;
 					if ( HitTest( PointToLParam( m.LParam ) ).Item != null )
 						base.WndProc( ref m );
 					break;
@@ -178,25 +191,27 @@ namespace RhinoGoldRenderStudio.UI
 		static Point PointToLParam(IntPtr lParam) {
 			// We want to know if the user didn't click over an applicable item, then we call OnMouseClickNoItem
 			bool overItem = false;
-			// LVref is static and holds the most recently built instance, so with two of these
-			// lists the check runs against the last one created.
+			// LVref is static and is set to the instance whose window procedure is running, so
+			// the check runs against the list that received the message.
 			if ( LVref != null ) {
 				// We copy client mouse position
 				Point mPos = LVref.PointToClient( Control.MousePosition );
 
 				foreach ( ListViewItem item in LVref.Items ) {
-					// Item bounds come from LargeImageList's image size, so this assumes a large
-					// image list is set.
-					Rectangle itemRect = new Rectangle( item.Position, LVref.LargeImageList.ImageSize );
+					// Item bounds come from LargeImageList's image size when one is set, else from
+					// the item's own bounds.
+					Rectangle itemRect = LVref.LargeImageList != null ? new Rectangle( item.Position, LVref.LargeImageList.ImageSize ) : item.Bounds;
 					if ( itemRect.Contains( mPos ) ) {
 						overItem = true;
 						break;
 					}
 				}
 			}
-			// Every message decoded through this overload can raise OnMouseClickNoItem, with null
-			// event args, so one click may raise it several times.
-			if ( !overItem ) if ( LVref != null && LVref.OnMouseClickNoItem != null ) LVref.OnMouseClickNoItem( LVref, null );
+			// Only the first decode after a user left or right press can raise OnMouseClickNoItem,
+			// with null event args, so one click raises it at most once.
+			bool pending = LVref != null && LVref.mNoItemPending;
+			if ( LVref != null ) LVref.mNoItemPending = false;
+			if ( !overItem ) if ( pending && LVref.OnMouseClickNoItem != null ) LVref.OnMouseClickNoItem( LVref, null );
 			// Low 16 bits are x, high bits are y; a point packed as (5, 3) becomes 5 | 3 << 16 =
 			// 0x30005.
 			return new Point( lParam.ToInt32() & 0xFFFF, lParam.ToInt32() >> 16 );
