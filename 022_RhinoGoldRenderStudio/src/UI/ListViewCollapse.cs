@@ -15,12 +15,14 @@ namespace RhinoGoldRenderStudio.UI
 
         public event EventHandler OnMouseClickNoItem;
         public bool Collapsible { get; set; }
+        private bool raiseNoItem;
+        private bool sendingGroupPress;
 
 
         public ListViewCollapse()
         {
-            // Every constructor overwrites this static, so pt2p always inspects the most recently
-            // created list, not necessarily the one handling the message.
+            // Every constructor overwrites this static; WndProc sets it again so pt2p inspects
+            // the list handling the message.
             ListViewCollapseInstance = this;
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer | ControlStyles.OptimizedDoubleBuffer, true);
             UpdateStyles();
@@ -32,18 +34,31 @@ namespace RhinoGoldRenderStudio.UI
             var gid = GetGroupID(grp);
             if (!gid.HasValue) return;
 
-            // Scans down the left edge in 10-pixel steps for the header; if none matches, the
-            // press goes to the last point scanned.
+            // Scans down the left edge in 10-pixel steps for the header; if none matches, no
+            // press is sent.
             Point p = new Point(1, 0);
+            bool found = false;
             for (int i = 0; i < this.ClientSize.Height; i += 10)
             {
                 p.Y = i;
                 if (GetGroupIndexFromPoint(p, NativeMethods.HitTestFlags.GroupHeader) == gid.Value)
+                {
+                    found = true;
                     break;
+                }
             }
+            if (!found) return;
             IntPtr lParam = Pt2IntPtr(p);
             // wParam 1 marks the left button as held; WndProc turns this press into the toggle.
-            var sendRes = NativeMethods.SendRawMessage(this.Handle, NativeMethods.WmLButtonDown, 1, lParam);
+            sendingGroupPress = true;
+            try
+            {
+                var sendRes = NativeMethods.SendRawMessage(this.Handle, NativeMethods.WmLButtonDown, 1, lParam);
+            }
+            finally
+            {
+                sendingGroupPress = false;
+            }
         }
 
         public bool IsExpandedGroup(ListViewGroup grp)
@@ -64,6 +79,7 @@ namespace RhinoGoldRenderStudio.UI
 
         protected override void WndProc(ref Message m)
         {
+            ListViewCollapseInstance = this;
             switch (m.Msg)
             {
                 case NativeMethods.SetGroupInfoMessage:
@@ -92,6 +108,7 @@ namespace RhinoGoldRenderStudio.UI
                     base.WndProc(ref m);
                     break;
                 case NativeMethods.WmLButtonDown:
+                    raiseNoItem = !sendingGroupPress;
                     // A press on a group header is passed on as a double-click, which is what
                     // toggles the group.
                     if (GetGroupIndexFromPoint(pt2p(m.LParam), NativeMethods.HitTestFlags.GroupHeader) != -1)
@@ -108,6 +125,7 @@ namespace RhinoGoldRenderStudio.UI
                 case NativeMethods.WmLButtonDoubleClick:
                 case NativeMethods.WmRButtonDown:
                 case NativeMethods.WmRButtonUp:
+                    raiseNoItem = m.Msg == NativeMethods.WmRButtonDown;
                     ListViewHitTestInfo hli2 = HitTest(pt2p(m.LParam));
                     if (hli2.Item != null)
                         base.WndProc(ref m);
@@ -143,8 +161,8 @@ namespace RhinoGoldRenderStudio.UI
                 foreach (ListViewItem i in ListViewCollapseInstance.Items)
                 {
                     Point pos = i.Position;
-                    // Needs LargeImageList to be set whenever the list has items.
-                    Rectangle itemRect = new Rectangle(pos, ListViewCollapseInstance.LargeImageList.ImageSize);
+                    // Falls back to the item bounds when LargeImageList is not set.
+                    Rectangle itemRect = new Rectangle(pos, ListViewCollapseInstance.LargeImageList != null ? ListViewCollapseInstance.LargeImageList.ImageSize : i.Bounds.Size);
                     if (itemRect.Contains(ptCurserPosition))
                     {
                         f = true;
@@ -153,9 +171,11 @@ namespace RhinoGoldRenderStudio.UI
                 }
             }
 
-            // Raised from inside the conversion, so it fires on every mouse message that pt2p
-            // decodes.
-            if (!f && ListViewCollapseInstance != null && ListViewCollapseInstance.OnMouseClickNoItem != null)
+            // Raised from inside the conversion, once for a real left or right press that WndProc
+            // marks.
+            bool raise = !f && ListViewCollapseInstance != null && ListViewCollapseInstance.raiseNoItem;
+            if (ListViewCollapseInstance != null) ListViewCollapseInstance.raiseNoItem = false;
+            if (raise && ListViewCollapseInstance.OnMouseClickNoItem != null)
             {
                 ListViewCollapseInstance.OnMouseClickNoItem(ListViewCollapseInstance, null);
             }
