@@ -156,14 +156,15 @@ namespace RhinoGoldRenderStudio.UI
                     ok = false;
                 }
             }
-            // If the dialog is cancelled, ok stays true and newPath stays empty, so an item is
-            // still added for an empty path.
+            // If the dialog is cancelled, ok stays true and newPath stays empty, so no item is
+            // added.
             if (!ok)
             {
                 DialogResult dr = MessageBox.Show(RGLocalization.Localize.sAny_material_has_NOT_been_added_to_Render_Studio,
                     RGLocalization.Localize.sRhinoGoldRenderStudio, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            if (string.IsNullOrEmpty(newPath)) return;
             AddMaterialItem(new MaterialFileInfo(newPath));
         }
         private void RunLibraryScript(object sender, EventArgs e)
@@ -243,7 +244,7 @@ namespace RhinoGoldRenderStudio.UI
         }
         private static List<Guid> CreateGroundPlaneMeshes()
         {
-            BoundingBox bounds = new BoundingBox();
+            BoundingBox bounds = BoundingBox.Empty;
             foreach (RhinoObject obj in Rhino.RhinoDoc.ActiveDoc.Objects.GetObjectList(Rhino.DocObjects.ObjectType.AnyObject).ToList())
             {
                 if (obj.ObjectType != Rhino.DocObjects.ObjectType.Curve)
