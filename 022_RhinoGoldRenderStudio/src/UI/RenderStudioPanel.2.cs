@@ -519,6 +519,8 @@ namespace RhinoGoldRenderStudio.UI
                             }
                             catch (Exception) { continue; }
                         }
+                        else
+                            continue;
                         string imageExtension = Path.GetExtension(dest);
                         if (imageExtension.IsNullOrEmpty())
                             continue;
@@ -532,8 +534,8 @@ namespace RhinoGoldRenderStudio.UI
                         // old image. Uncached files are loaded in AddMaterialItem.
                         if (thumbnailCache.ContainsKey(lc[i].FilePath))
                         {
-                            Bitmap bmp = new Bitmap(new Bitmap(lc[i].FilePath), largeImageList.ImageSize);
-                            thumbnailCache[lc[i].FilePath] = bmp;
+                            using (Bitmap source = new Bitmap(lc[i].FilePath))
+                                thumbnailCache[lc[i].FilePath] = new Bitmap(source, largeImageList.ImageSize);
                         }
                     }
                 }
@@ -596,7 +598,8 @@ namespace RhinoGoldRenderStudio.UI
                 else
                 {
                     // Scaled to the image list size so all thumbnails match.
-                    bmp = new Bitmap(new Bitmap(materialData.FilePath), largeImageList.ImageSize);
+                    using (Bitmap source = new Bitmap(materialData.FilePath))
+                        bmp = new Bitmap(source, largeImageList.ImageSize);
 
                     int ascendingCount = 0;
                     // TryAdd returns false when the key already exists, and the retries stop after
