@@ -182,9 +182,8 @@ namespace RhinoGoldRenderStudio.UI
 					arionRender.SetPasses(passesRadioLeft.Checked, (int)passesNumeric.Value);
 					arionRender.SetRenderTime(timeRadioLeft.Checked, 0, (int)minutesNumeric.Value);
 				}
-				// arionRender is used here without the null check above, so a null renderer throws
-				// at this point.
-				arionRender.SetAlphaMode(AlphaMode.Transparent, alphaModeCheck.Checked);
+				// The alpha mode is applied only when a renderer instance is set.
+				arionRender?.SetAlphaMode(AlphaMode.Transparent, alphaModeCheck.Checked);
 				if (!motionBlurCheckBox.Checked)
 				{
 					// An environment from the list is used only when exactly one is selected and
@@ -207,7 +206,7 @@ namespace RhinoGoldRenderStudio.UI
 						}
 					}
 				}
-				arionRender.SetMateFloorEnabled(autoRenderCheckBox.Checked);
+				arionRender?.SetMateFloorEnabled(autoRenderCheckBox.Checked);
 				string directoryName = Path.GetDirectoryName(text);
 				string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(text);
 				string text2 = Path.Combine(directoryName, fileNameWithoutExtension);
@@ -519,6 +518,10 @@ namespace RhinoGoldRenderStudio.UI
 								continue;
 							}
 						}
+						else
+						{
+							continue;
+						}
 						string text2 = Path.GetExtension(text);
 						if (Extension_Library.Primitives.IsNullOrEmpty(text2))
 						{
@@ -528,8 +531,10 @@ namespace RhinoGoldRenderStudio.UI
 						list[i].FileExtension = text2;
 						if (bitmapCache.ContainsKey(list[i].FilePath))
 						{
-							Bitmap value = new Bitmap(new Bitmap(list[i].FilePath), largeImageList.ImageSize);
-							bitmapCache[list[i].FilePath] = value;
+							using (Bitmap source = new Bitmap(list[i].FilePath))
+							{
+								bitmapCache[list[i].FilePath] = new Bitmap(source, largeImageList.ImageSize);
+							}
 						}
 					}
 				}
