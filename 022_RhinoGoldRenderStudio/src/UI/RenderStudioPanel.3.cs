@@ -243,21 +243,21 @@ namespace RhinoGoldRenderStudio.UI
 
         // Both lists get the same Resolution instance, so DeleteResolutions can find it in each
         // view.
-        ListViewItem newitem = ResolutionsSmallList.Items.Add(new ListViewItem(r.Name, i)
+        ListViewItem newitem = ResolutionsSmallList.Items.Add(new ListViewItem(r.Name, ResolutionImages.Images.Count - 1)
         {
           Tag = r
         });
-        ListViewItem newItem = ResolutionsLargeList.Items.Add(new ListViewItem(r.Name, i)
+        ListViewItem newItem = ResolutionsLargeList.Items.Add(new ListViewItem(r.Name, ResolutionImages.Images.Count - 1)
         {
           Tag = r
         });
         // Only the item whose name matches the stored one is selected and made current.
         if (resolution != r.Name)
           continue;
-        ResolutionsLargeList.Items[i].Selected = true;
-        ResolutionsLargeList.Items[i].BackColor = SelectionColor;
-        ResolutionsSmallList.Items[i].Selected = true;
-        ResolutionsSmallList.Items[i].BackColor = SelectionColor;
+        newItem.Selected = true;
+        newItem.BackColor = SelectionColor;
+        newitem.Selected = true;
+        newitem.BackColor = SelectionColor;
         currentResolution = r;
       }
         // When nothing matches the stored name, the first item is selected and its name is saved,
@@ -338,11 +338,11 @@ namespace RhinoGoldRenderStudio.UI
         EnvironmentImages.Images.Add(img);
         // One loader instance is shared by the large and small list items.
         var loader = new EnvironmentLoader(file);
-        var item = EnvironmentsLargeList.Items.Add(new ListViewItem(name, i)
+        var item = EnvironmentsLargeList.Items.Add(new ListViewItem(name, EnvironmentImages.Images.Count - 1)
         {
           Tag = loader
         });
-        ListViewItem item2 = EnvironmentsSmallList.Items.Add(new ListViewItem(name, i)
+        ListViewItem item2 = EnvironmentsSmallList.Items.Add(new ListViewItem(name, EnvironmentImages.Images.Count - 1)
         {
           Tag = loader
         });
