@@ -89,22 +89,23 @@ namespace RhinoGoldRenderStudio.UI
                 if (!Resolution.Load(files[i], out materialLibrary)) continue;
 
                 resolutionImages.Images.Add(materialLibrary.Thumbnail);
+                var imageIndex = resolutionImages.Images.Count - 1;
 
-                // Both lists get the item with image index i taken from the file index, so the
-                // indices stay aligned with resolutionImages only when no file before it fails to
+                // Both lists get the item with the index of the thumbnail just added, so the
+                // indices stay aligned with resolutionImages even when an earlier file fails to
                 // load.
-                var lvi = largeResolutionList.Items.Add(new ListViewItem(materialLibrary.Name, i) { Tag = materialLibrary });
-                var lviY = materialsList.Items.Add(new ListViewItem(materialLibrary.Name, i) { Tag = materialLibrary });
+                var lvi = largeResolutionList.Items.Add(new ListViewItem(materialLibrary.Name, imageIndex) { Tag = materialLibrary });
+                var lviY = materialsList.Items.Add(new ListViewItem(materialLibrary.Name, imageIndex) { Tag = materialLibrary });
 
                 if (selected == materialLibrary.Name)
                 {
-                    // Items are addressed by the file index i, which matches the item position
-                    // only while every earlier file loaded; a skipped file shifts the positions.
-                    materialsList.Items[i].Selected = true;
-                    materialsList.Items[i].BackColor = accentColor;
+                    // Items are addressed through the items just added, so skipped files do not
+                    // shift the selection.
+                    lviY.Selected = true;
+                    lviY.BackColor = accentColor;
 
-                    largeResolutionList.Items[i].Selected = true;
-                    largeResolutionList.Items[i].BackColor = accentColor;
+                    lvi.Selected = true;
+                    lvi.BackColor = accentColor;
 
                     selectedResolution = materialLibrary;
                 }
