@@ -40,6 +40,8 @@ namespace RhinoGoldRenderStudio.UI
         private ButtonX _acceptButton;
         private ButtonX _cancelButton;
         private IContainer components = null;
+        private int _originalWidth;
+        private int _originalHeight;
 
         /// <summary> Gets or sets the resolution. </summary>
         /// <value> The resolution. </value>
@@ -58,6 +60,8 @@ namespace RhinoGoldRenderStudio.UI
 
             // Default resolution
             Resolution = resolution ?? new Resolution(_widthSpinBox.Value, _heightSpinBox.Value);
+            _originalWidth = (int)Resolution.Width;
+            _originalHeight = (int)Resolution.Height;
             
             // A passed-in resolution is shown in the boxes; otherwise the 400 × 400 designer
             // defaults become the resolution.
@@ -73,7 +77,7 @@ namespace RhinoGoldRenderStudio.UI
         private void ValueChanged(object sender, EventArgs e)
         {      
             // Runs on every edit, so Resolution already holds the typed values when Cancel closes
-            // the dialog.
+            // the dialog; Cancel puts the original size back.
             UpdateResolutionValues();
         }
 
@@ -93,8 +97,10 @@ namespace RhinoGoldRenderStudio.UI
             // Assigning Value raises ValueChanged, so each line writes back into Resolution. After
             // the width line it briefly pairs the new width with the height box's earlier value.
             // Values outside 1–1920 or 1–1080 throw ArgumentOutOfRangeException.
-            _widthSpinBox.Value = Resolution.Width;
-            _heightSpinBox.Value = Resolution.Height;
+            var width = Resolution.Width;
+            var height = Resolution.Height;
+            _widthSpinBox.Value = width;
+            _heightSpinBox.Value = height;
         }
 
         private void AcceptButton_Click(object sender, EventArgs e)
@@ -105,6 +111,7 @@ namespace RhinoGoldRenderStudio.UI
 
         private void CancelButton_Click(object sender, EventArgs e)
         {
+            Resolution.SetResolution(_originalWidth, _originalHeight);
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
             Close();
         }
