@@ -87,7 +87,7 @@ namespace RhinoGoldRenderStudio.UI
             {
                 return;
             }
-            var num = Math.Exp(lastMouseLocation.X - e.X) + Math.Exp(lastMouseLocation.Y - e.Y);
+            var num = Math.Pow(lastMouseLocation.X - e.X, 2) + Math.Pow(lastMouseLocation.Y - e.Y, 2);
 
             if (num < 64.0||MaterialsList.SelectedItems.Count==0)
             {
@@ -288,6 +288,10 @@ namespace RhinoGoldRenderStudio.UI
                 {
                     isFileAdded = false;
                 }
+            }
+            else
+            {
+                return;
             }
             if (!isFileAdded)
             {
