@@ -94,13 +94,14 @@ namespace RhinoGoldRenderStudio.UI
         void OnDeleteResolutionClicked(object sender, EventArgs e)
         {
             // Items are removed from the large and small lists at the same index, so both must
-            // hold the environments in the same order. The Tag is read as the environment's file
-            // path.
-            foreach (int index in EnvironmentsLargeList.SelectedIndices)
+            // hold the environments in the same order. The Tag holds the environment's loader,
+            // whose FilePath is the file deleted.
+            foreach (int index in EnvironmentsLargeList.SelectedIndices.Cast<int>().OrderByDescending(i => i).ToList())
             {
                 try
                 {
-                    string environmentFile = EnvironmentsLargeList.Items[index].Tag as string;
+                    object tag = EnvironmentsLargeList.Items[index].Tag;
+                    string environmentFile = tag is EnvironmentLoader ? ((EnvironmentLoader)tag).FilePath : tag as string;
                     // Entries whose file does not exist are skipped and stay listed. Any exception
                     // from the delete or the removal is swallowed, and the loop moves on.
                     if (!Primitives.IsValidPathAndExists(environmentFile))
