@@ -14,6 +14,8 @@ namespace RhinoGoldRenderStudio.UI
     public class ResolutionDlg : Form
     {
         private Resolution resolution;
+        private int originalWidth;
+        private int originalHeight;
         private IContainer components;
         private GroupPanel groupPanel1;
         private LabelX labelH;
@@ -45,6 +47,8 @@ namespace RhinoGoldRenderStudio.UI
             // Runs after InitializeComponent, so a missing resolution starts from the designer
             // defaults of 400 by 400.
             Resolution = resolution ?? new Resolution(numW.Value, numH.Value);
+            originalWidth = Resolution.Width;
+            originalHeight = Resolution.Height;
 
             // A passed-in resolution pushes its size into the spinners; setting them fires
             // ValueChanged, which writes the clamped values back into that same object.
@@ -68,13 +72,15 @@ namespace RhinoGoldRenderStudio.UI
 
         private void SetFromResolution()
         {
-            numW.Value = Resolution.Width;
-            numH.Value = Resolution.Height;
+            var width = Resolution.Width;
+            var height = Resolution.Height;
+            numW.Value = width;
+            numH.Value = height;
         }
 
         /// <summary>
-        /// The caller's resolution is already changed by this point, so Cancel does not undo edits
-        /// made while the dialog was open.
+        /// The caller's resolution is already changed by this point; Cancel puts its original size
+        /// back.
         /// </summary>
         private void okBtnClick(object sender, EventArgs e)
         {
@@ -84,6 +90,7 @@ namespace RhinoGoldRenderStudio.UI
 
         private void cancelBtnClick(object sender, EventArgs e)
         {
+            Resolution.SetResolution(originalWidth, originalHeight);
             DialogResult = DialogResult.Cancel;
             Close();
         }
