@@ -90,7 +90,7 @@ namespace RhinoGoldRenderStudio.UI
                 // In Rhino script syntax "!" cancels any running command, "_" takes the English
                 // command name and "-" the command-line form; false keeps the script out of the
                 // command history.
-                RhinoApp.RunScript("!_-SetViewport", false);
+                RhinoApp.RunScript("!_-SetViewport " + w + " " + h, false);
                 RhinoDoc.ActiveDoc.Views.Redraw();
             }
         }
