@@ -69,6 +69,8 @@ namespace RhinoGold.Comandos.Analyse.WeightArea
             if (_SG_Geometry.Objects.Count == 0)
                 return;
 
+            _Meshes = new List<GeometryBase>();
+
             foreach (var mesh in _SG_Geometry.Meshes)
                 _Meshes.Add(mesh);
 
