@@ -111,7 +111,7 @@ namespace RhinoGold.Comandos.Analyse.WeightArea
 
 #pragma warning disable IDE1006 // Naming Styles
         /// <summary>
-        /// Appends the picked geometry to the list, makes sure a metal is set, then computes the
+        /// Replaces the list with the picked geometry, makes sure a metal is set, then computes the
         /// weight.
         /// </summary>
         private void SelectGeometryOnSelectedGeometry(object sender, System.EventArgs e)
@@ -125,6 +125,7 @@ namespace RhinoGold.Comandos.Analyse.WeightArea
             }
 
             // Add the geometry
+            this._objGeometry.Clear();
             foreach (Mesh mesh in this.selectGeometry1.Meshes)
             {
                 this._objGeometry.Add(mesh);
