@@ -54,7 +54,7 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
             // Set gold type name
             this._goldTypeName = material.Name;
             // Set gold
-            this._weight = EvroTra.RhinoGoldSettings.Settings.WeightUnit == EvroTra.RhinoGoldSettings.WeightUnits.TroyOunces ? weight * 0.64301 : weight;
+            this._weight = EvroTra.RhinoGoldSettings.Settings.WeightUnit == EvroTra.RhinoGoldSettings.WeightUnits.TroyOunces ? weight / 31.1034768 : weight;
             // Set weight unit name
             this._weightUnit = EvroTra.RhinoGoldSettings.Settings.WeightUnit == EvroTra.RhinoGoldSettings.WeightUnits.TroyOunces ? RGLocalization.Localize.sTroyounce : RGLocalization.Localize.sGrams;
         }
@@ -78,7 +78,7 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
             // Set gold type name
             this._goldTypeName = material.Name;
             // Set gold
-            this._weight = EvroTra.RhinoGoldSettings.Settings.WeightUnit == EvroTra.RhinoGoldSettings.WeightUnits.TroyOunces ? weight * 0.64301 : weight;
+            this._weight = EvroTra.RhinoGoldSettings.Settings.WeightUnit == EvroTra.RhinoGoldSettings.WeightUnits.TroyOunces ? weight / 31.1034768 : weight;
             // Set weight unit name
             this._weightUnit = EvroTra.RhinoGoldSettings.Settings.WeightUnit == EvroTra.RhinoGoldSettings.WeightUnits.TroyOunces ? RGLocalization.Localize.sTroyounce : RGLocalization.Localize.sGrams;
         }
