@@ -132,12 +132,14 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
                     //Obtiene el material de la biblioteca actual según el index de
                     //material al que esta asociado el objeto
                     string matId;
-                    // The success flag is ignored; a null id would make the Guid constructor
-                    // throw.
+                    // An id that is not found or is not a valid Guid skips the object.
                     bool result = Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(matIndex, out matId);
+                    Guid matGuid;
+                    if (!result || !Guid.TryParse(matId, out matGuid))
+                        continue;
 
                     RhinoGoldMaterial material;
-                    Kernel.LibraryMaterial.GetMaterialFromId(new Guid(matId), out material);        //Obtiene el material 
+                    Kernel.LibraryMaterial.GetMaterialFromId(matGuid, out material);        //Obtiene el material 
 
                     // A material id that is not in the library skips the object without any
                     // warning.
@@ -176,9 +178,12 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
                     //material al que esta asociado el objeto
                     string matId;
                     bool result = Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(matIndex, out matId);
+                    Guid matGuid;
+                    if (!result || !Guid.TryParse(matId, out matGuid))
+                        continue;
 
                     RhinoGoldMaterial material;
-                    result = Kernel.LibraryMaterial.GetMaterialFromId(new Guid(matId), out material);        //Obtiene el material 
+                    result = Kernel.LibraryMaterial.GetMaterialFromId(matGuid, out material);        //Obtiene el material 
 
                     if (material == null)
                         continue;
@@ -213,9 +218,12 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
                         //material al que esta asociado el objeto
                         string matId;
                         bool result = Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(matIndex, out matId);
+                        Guid matGuid;
+                        if (!result || !Guid.TryParse(matId, out matGuid))
+                            continue;
 
                         RhinoGoldMaterial material;
-                        Kernel.LibraryMaterial.GetMaterialFromId(new Guid(matId), out material);
+                        Kernel.LibraryMaterial.GetMaterialFromId(matGuid, out material);
 
                         //Crea un nuevo objeto de peso
                         if (material != null)
