@@ -152,7 +152,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 			sValue = Document.ActiveDoc.Strings.SetString(sPrefix, ResourceStrings.StringTable2.ReadString(300127), lastObjectId.ToString());
 
 			sValue = Document.ActiveDoc.Strings.SetString(
-				sPrefix, "TargetPoint", $"[{focusPoint.X}, {focusPoint.Y}, {focusPoint.Z}]");
+				sPrefix, "TargetPoint", string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", focusPoint.X, focusPoint.Y, focusPoint.Z));
 
 			sValue = Document.ActiveDoc.Strings.SetString(sPrefix, "RenderAnimation", isRecording.ToString(CultureInfo.InvariantCulture));
 
@@ -163,7 +163,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 				foreach (Camera rec in cameras)
 				{
 					var point = rec.Location;
-					var sValueKey = Document.ActiveDoc.Strings.SetString(sPrefix, $"FreeStepsRecords_Index_{index}", $"[{point.X}, {point.Y}, {point.Z}]");
+					var sValueKey = Document.ActiveDoc.Strings.SetString(sPrefix, $"FreeStepsRecords_Index_{index}", string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", point.X, point.Y, point.Z));
 					index++;
 				}
 			}
@@ -183,10 +183,10 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 					var cameraTargetKeyString = $"_{i}_CameraTarget";
 					var cameraLensAngleKeyString = $"_{i}_CameraLensAngle";
 
-					var sValueKey = Document.ActiveDoc.Strings.SetString(sPrefix, cameraLensAngleKeyString, $"[{cameraLensAngle.X}, {cameraLensAngle.Y}, {cameraLensAngle.Z}]");
-					var sValueKeyaa = Document.ActiveDoc.Strings.SetString(sPrefix, cameraLocationKeyString, $"[{cameraRec.Location.X}, {cameraRec.Location.Y}, {cameraRec.Location.Z}]");
-					var sValueKey2 = Document.ActiveDoc.Strings.SetString(sPrefix, cameraUpKeyString, $"[{cameraRec.Up.X}, {cameraRec.Up.Y}, {cameraRec.Up.Z}]");
-					var sValueKey3 = Document.ActiveDoc.Strings.SetString(sPrefix, cameraTargetKeyString, $"[{cameraRec.Target.X}, {cameraRec.Target.Y}, {cameraRec.Target.Z}]");
+					var sValueKey = Document.ActiveDoc.Strings.SetString(sPrefix, cameraLensAngleKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraLensAngle.X, cameraLensAngle.Y, cameraLensAngle.Z));
+					var sValueKeyaa = Document.ActiveDoc.Strings.SetString(sPrefix, cameraLocationKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Location.X, cameraRec.Location.Y, cameraRec.Location.Z));
+					var sValueKey2 = Document.ActiveDoc.Strings.SetString(sPrefix, cameraUpKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Up.X, cameraRec.Up.Y, cameraRec.Up.Z));
+					var sValueKey3 = Document.ActiveDoc.Strings.SetString(sPrefix, cameraTargetKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Target.X, cameraRec.Target.Y, cameraRec.Target.Z));
 				}
 			}
 		}
