@@ -224,10 +224,10 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 //Check if user set the option of reversing the direction.
                 if (isReverseDirection)
                 {
-                    // Reversing only the camera parameters still leaves _ixdexCount counting up
-                    // from zero, so the target path keeps its forward order while the camera runs
-                    // backwards.
+                    // The target parameters are reversed with the camera parameters, so
+                    // _ixdexCount counting up from zero keeps both paths in step.
                     _divideBylenghtList.Reverse();
+                    if (_targetpath != null) _targetpath.Reverse();
                 }
 
                 //Setting loops for the List.
