@@ -29,7 +29,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         {
             var values = sPoint3d.Split(',');
             // Exactly three comma-separated parts are required. Each part is parsed with the
-            // current culture.
+            // invariant culture.
             if (values.Count() == 3)
             {
                 var sx = values[0];
@@ -40,13 +40,13 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 var z = Point3d.Unset.Z;
                 var good = true;
                 if (!string.IsNullOrEmpty(sx))
-                    if (!double.TryParse(sx, out x))
+                    if (!double.TryParse(sx, NumberStyles.Float, CultureInfo.InvariantCulture, out x))
                         good = false;
                 if (!string.IsNullOrEmpty(sy))
-                    if (!double.TryParse(sy, out y))
+                    if (!double.TryParse(sy, NumberStyles.Float, CultureInfo.InvariantCulture, out y))
                         good = false;
                 if (!string.IsNullOrEmpty(sz))
-                    if (!double.TryParse(sz, out z))
+                    if (!double.TryParse(sz, NumberStyles.Float, CultureInfo.InvariantCulture, out z))
                         good = false;
                 // An empty part keeps the Unset coordinate and fails this check, so the point is
                 // returned only when all three coordinates were given and parsed.
