@@ -29,8 +29,10 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
             if (MessageBox.Show(RGLocalization.Localize.sAre_you_sure_to_delete_them_, RGLocalization.Common.AplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 // Clear-all resets the counter, cameras, both polylines, thumbnails and list items
-                // together to keep them in step; markers already in the document are not deleted
-                // here.
+                // together to keep them in step; markers already in the document are deleted and
+                // no longer tracked.
+                RemoveDotsAndCreateLine();
+                c2c13b59cdcbd023659fb0b2cc8055420 = new Dictionary<Guid, Point3d>();
                 cab97285f14b8e322a4d727180677f138 = -2;
                 c7cb1a75c317812bf8bcfd88ee8d17496.Clear();
                 c822dc3cdc695ff836bf3b6806f8b434b.Clear();
