@@ -466,7 +466,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
          // Get the number of frames to record
          if (animationMode == Mode.SAVED)
          {
-            if (pathCurve == null || cameraBackup == null || cameraBackup.Count < 2)
+            if (cameraBackup == null || cameraBackup.Count < 2)
             {
                if (animationBuilder != null) animationBuilder.SetEnabled(false);
                EvroTra.RhinoGoldSettings.Settings.ShowTripod = showTripodVal;
@@ -483,7 +483,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
             // that is 150 segments. Export only walks the forward pass.
             int framesToDraw = (isBusy ? durationMilliseconds / 2 : durationMilliseconds) / 1000;
             int numberOfFrames = framesToDraw * framesPerSecond;
-            double[] divParameters = pathCurve.DivideByCount(numberOfFrames, true);
+            double[] divParameters = pathCurve == null ? null : pathCurve.DivideByCount(numberOfFrames, true);
             if (divParameters == null)
             {
                animationBuilder.SetEnabled(false);
@@ -533,9 +533,9 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                   if (parameters == null) continue;
                   double par = parameters[currentFrame];
                   Point3d target;
-                  // Target parameters are used only below the last index. The remaining frames aim
-                  // at focusPoint.
-                  if (targetMode == TargetMode.FOLLOW_PATH && currentFrame < targetParameters.Count - 1)
+                  // Target parameters are used while one exists for the frame. Any remaining frames
+                  // aim at focusPoint.
+                  if (targetMode == TargetMode.FOLLOW_PATH && currentFrame < targetParameters.Count)
                   {
                      target = targetCurve.PointAt(targetParameters[currentFrame]);
                   }
@@ -570,13 +570,13 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                }
                else
                {
-                  RhinoApp.InvokeOnUiThread(new ResizeDelegate(() =>
+                  RhinoApp.InvokeAndWait(() =>
                   {
                      using (Bitmap bitmap = cameraView.CaptureToBitmap())
                      {
                         if (bitmap != null) bitmap.Save(frameFileName, System.Drawing.Imaging.ImageFormat.Png);
                      }
-                  }));
+                  });
                   RhinoDoc.ActiveDoc.Views.Redraw();
                }
 
