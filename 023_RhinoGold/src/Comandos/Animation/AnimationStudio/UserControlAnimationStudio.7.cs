@@ -459,9 +459,12 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
                 CheckAndCloseSearchWindow();
                 closeTexatureEditor();
+                listCamera.Clear();
+                pointsOnCurve.Clear();
+                pointsOnCurveLookDirection.Clear();
                 curve = GetCurve(m_animationMode);
-                // Thumbnails and list items are cleared here, but listCamera, pointsOnCurve and
-                // pointsOnCurveLookDirection are left as they are.
+                // Thumbnails and list items are cleared here, together with listCamera,
+                // pointsOnCurve and pointsOnCurveLookDirection above.
                 listViewEx1.LargeImageList.Images.Clear();
                 listViewEx1.Items.Clear();
             }
