@@ -64,7 +64,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
             if (!restore)
             {
-                // On a restore the folder is not created, because the saved path is used instead.
+                // On a restore the folder is not created here; the saved path is used when one is found.
                 var newFolder = Directory.CreateDirectory(capturesFolder);
             }
 
@@ -136,6 +136,8 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     // starts again from the first frame.
                     var parsed = int.TryParse(File.ReadAllText(saveNumberPath), out actualCounter);
                 }
+
+                if (!Directory.Exists(capturesFolder)) Directory.CreateDirectory(capturesFolder);
 
                 Invoke(new Action<string>(UpdateNewInformation),
                     string.Format(Localize.sRestorePath + ": {0}", oldAnimationPath));
@@ -427,7 +429,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
             {
                 _panel.Visible = false;
             }
-            if (!e.Cancelled)
+            if (!e.Cancelled && e.Error == null)
             {
                 var result = e.Result as Dictionary<string, string>;
                 // A null result comes from an early return in the worker, and nothing is encoded
