@@ -208,7 +208,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
             string resul7 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, Animation.CurvePathId, TargetCurveId.ToString());
 
-            string resul8 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, Animation.TargetCurve, string.Format("{0},{1},{2}", TargetPoint.X, TargetPoint.Y, TargetPoint.Z));
+            string resul8 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, Animation.TargetCurve, string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", TargetPoint.X, TargetPoint.Y, TargetPoint.Z));
             string resul9 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, Animation.TargetPass, RenderAnimation.ToString(CultureInfo.InvariantCulture));
 
             // Guardadno los steps de movimiento libre
@@ -221,7 +221,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     for (int i = 0; i < FreeStepsRecords.Count; i++)
                     {
                         Point3d p = FreeStepsRecords[i].Location;
-                        string resul10 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.FreeStepsLocation, i), string.Format("{0},{1},{2}", p.X, p.Y, p.Z));
+                        string resul10 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.FreeStepsLocation, i), string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", p.X, p.Y, p.Z));
 
                     }
                 }
@@ -240,10 +240,10 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                         Vector3d u = camera.Up;
                         Point3d t = camera.Target;
 
-                        string resul10 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.direction, i), string.Format("{0},{1},{2}", v.X, v.Y, v.Z));
-                        string resul11 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.location, i), string.Format("{0},{1},{2}", l.X, l.Y, l.Z));
-                        string resul12 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.up, i), string.Format("{0},{1},{2}", u.X, u.Y, u.Z));
-                        string resul13 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.target, i), string.Format("{0},{1},{2}", t.X, t.Y, t.Z));
+                        string resul10 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.direction, i), string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", v.X, v.Y, v.Z));
+                        string resul11 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.location, i), string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", l.X, l.Y, l.Z));
+                        string resul12 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.up, i), string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", u.X, u.Y, u.Z));
+                        string resul13 = RhinoDoc.ActiveDoc.Strings.SetString(Animation.name, string.Format(Animation.target, i), string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", t.X, t.Y, t.Z));
                     }
                 }
             }
