@@ -398,8 +398,11 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
                 // The null-conditional chain avoids a throw when no image list is assigned. The
                 // cameras list itself is left as is.
-                listViewShots?.LargeImageList?.Images?.Clear();
-                listViewShots?.Items?.Clear();
+                if (cameras == null || cameras.Count == 0)
+                {
+                    listViewShots?.LargeImageList?.Images?.Clear();
+                    listViewShots?.Items?.Clear();
+                }
             }
         }
 
