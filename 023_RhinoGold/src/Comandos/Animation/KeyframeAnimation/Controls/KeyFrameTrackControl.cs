@@ -336,6 +336,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 				{
 					keyFrameStates.States.Sort();
 				}
+				this.FramesCameraSorted.Sort();
 				if (this.OnStopFramesDragging != null)
 				{
 					this.OnStopFramesDragging(this, null);
@@ -979,9 +980,9 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 					for (int i = 1; i < states.Count; i++)
 					{
 						KeyFrameState keyFrameState = states[i];
-						// The hit x uses the whole Width without the side margins used in drawing,
-						// so the hit area drifts from the drawn marker toward the track ends.
-						double num = (double)this.Width * keyFrameState.Position;
+						// The hit x uses the same side margins as drawing, so the hit area stays
+						// on the drawn marker.
+						double num = (double)(this.Width - this.max_pos_x * 2) * keyFrameState.Position + (double)this.max_pos_x;
 						if (e.Y < this.track_bounds_y && e.Y > this.track_bounds_y - this.keyframe_image.Height)
 						{
 							if (Math.Abs(num - (double)e.X) < (double)this.keyframe_image.Width / 2.0)
