@@ -367,8 +367,8 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                 object o = Invoke(d, new object[] { sender, e });
                 return;
             }
-            // Nothing is registered while the panel does not hold focus.
-            if (!Focused)
+            // Nothing is registered while the panel itself holds focus.
+            if (Focused)
                 return;
             // This add completes a replace. Cached camera curves are refreshed from the new
             // geometry, and the object is not registered again.
@@ -1667,7 +1667,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                 }
             }
             // At the end, playback rests on the last position its mode reaches.
-            cfg_KeyFrame.SetPosition(EvroTra.KeyFrame.KeyFrameSettings.AnimationMode == EvroTra.KeyFrame.AnimationMode.BackwardAndReset ? 0d : 1d);
+            cfg_KeyFrame.SetPosition(EvroTra.KeyFrame.KeyFrameSettings.AnimationMode == EvroTra.KeyFrame.AnimationMode.BackwardAndReset || EvroTra.KeyFrame.KeyFrameSettings.AnimationMode == EvroTra.KeyFrame.AnimationMode.PlayAndBack ? 0d : 1d);
             ReDrawForm();
             DrawObjectsFrameStep();
             frameWatch.Stop();
@@ -1974,7 +1974,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
             // orientation comes from the last camera keyframe.
             if (KeyFrameSettings.CameraCustomCurve != null)
             {
-                if (cameraPlane == Plane.Unset && cfg_KeyFrame.FramesCameraSorted != null && cfg_KeyFrame.FramesCameraSorted.Count > 1)
+                if (cameraPlane == Plane.Unset && cfg_KeyFrame.FramesCameraSorted != null && cfg_KeyFrame.FramesCameraSorted.Count > 0)
                 {
                     cameraPlane = new Plane(cfg_KeyFrame.FramesCameraSorted.Last().Plane);
                 }
@@ -2103,9 +2103,8 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
         /// </summary>
         private void cfg_KeyFrame_RegisterSelectedObjects()
         {
-            // Registration is flipped, not set, so its value after this call depends on its value
-            // before it.
-            RegisterObjects = !RegisterObjects;
+            // Registration is switched on, so objects added after this call are recorded.
+            RegisterObjects = true;
             if (!KeyFrameSettings.AutomaticMode)
             {
                 List<RhinoObject> selectedObjects =
