@@ -177,12 +177,12 @@ namespace RhinoGold.Comandos.Animation.Web3D
         }
 
         /// <summary>
-        /// The collection name depends on the transparency switch, not on the renderer switch, even
-        /// though it is called when the renderer changes.
+        /// The collection name depends on the renderer switch and is refreshed when the renderer
+        /// changes.
         /// </summary>
         private void RenderSelectedChanged()
         {
-            _collectionName = switchTransparent.Value
+            _collectionName = switchRenderOnlyWithRhinoGold.Value
                 ? Rhino.Render.Utilities.DefaultRenderPlugInId.ToString()
                 : Localize.sAnyAvaliableRenderer;
         }
