@@ -58,9 +58,8 @@ namespace RhinoGold.Comandos.Animation.Web3D
                         }
 
                         string selectedFolder = chooser.SelectedPath;
-                        // The count shown to the user covers subfolders, but the animation loop
-                        // reads only the top level of the folder and takes every file there, not
-                        // only .3dm files.
+                        // The count shown to the user covers subfolders, and the animation loop
+                        // reads the same .3dm files.
                         var filesWithFolders = Directory.GetFiles(selectedFolder, "*.3dm", SearchOption.AllDirectories);
 
                         if (!filesWithFolders.Any())
@@ -169,7 +168,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
             // Raised around the scripted import so the panel stays open while the script runs,
             // then lowered again. An exception from the import skips the reset.
             RhinoGoldPlugIn.KeepRGUserControlOpen = true;
-            bool pr = RhinoApp.RunScript(string.Format("_-Import {0} _Enter", folder), false);
+            bool pr = RhinoApp.RunScript(string.Format("_-Import \"{0}\" _Enter", folder), false);
             int isho = RhinoDoc.ActiveDoc.Objects.UnselectAll();
 
             RhinoGoldPlugIn.KeepRGUserControlOpen = false;                        
@@ -185,7 +184,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
 
                 if (chkFolders.Value) // multi
                 {
-                    var allDirectoriesPath = Directory.GetFiles(foldersToAnimatePath);
+                    var allDirectoriesPath = Directory.GetFiles(foldersToAnimatePath, "*.3dm", SearchOption.AllDirectories);
                     for (int i = 0; i < allDirectoriesPath.Length; i++)
                     {
                         var currentFilePath = allDirectoriesPath[i];
@@ -199,11 +198,11 @@ namespace RhinoGold.Comandos.Animation.Web3D
                         var filename = Path.GetFileNameWithoutExtension(currentFilePath);
                         var rootFolder = Path.Combine(directory, filename);
                         // Each model gets an output folder named after its file, next to it. The
-                        // same path is passed to the import as the file to load.
+                        // model file itself is passed to the import as the file to load.
                         var folder = Directory.CreateDirectory(rootFolder);
 
                         // replacin current model for current 3dm
-                        AnimationChanging(rootFolder);
+                        AnimationChanging(currentFilePath);
 
                         var path = SaveSetings(rootFolder, false, out hasError);
                         // The second, doubled animation is saved only when the first save
