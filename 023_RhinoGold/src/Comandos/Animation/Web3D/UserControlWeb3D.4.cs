@@ -150,7 +150,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 var animateInParallel = false;
                 if (folderSwitch.Value)
                 {
-                    var files = Directory.GetFiles(selectedFolder);
+                    var files = Directory.GetFiles(selectedFolder, @"*.3dm", SearchOption.AllDirectories);
                     for (var i = 0; i < files.Length; i++)
                     {
                         var file = files[i];
@@ -163,7 +163,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                         // Output goes into a folder named after the file, beside it; an existing
                         // folder is reused.
                         var folderInfo = Directory.CreateDirectory(folderPath);
-                        ImportModelFile(folderPath);
+                        ImportModelFile(file);
                         RenderWebAnimation(folderPath, false, out animateInParallel);
                         // Caption pass runs only when the first render finished in line and the
                         // switch is on.
