@@ -190,9 +190,10 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 try
                 {
                     // A missing or unreadable logo file only clears the bitmap; the rest of the
-                    // settings still load. The Bitmap keeps its source file open while it is
-                    // alive.
-                    bitmap = new Bitmap(myStr[23]);
+                    // settings still load. The logo is copied so its source file is not kept
+                    // open.
+                    using (var fileBitmap = new Bitmap(myStr[23]))
+                        bitmap = new Bitmap(fileBitmap);
                 }
                 catch
                 {
@@ -309,6 +310,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 targetLoc = targetLoc = new RMA.OpenNURBS.On3dPoint(targetPosition.X, targetPosition.Y, targetPosition.Z);
                 var la = new Rhino.Geometry.Point3d(targetPosition);
                 la.Z = camPosition.Z;
+                plane.Origin = la;
                 circle = new Circle(plane, la.DistanceTo(camPosition));
             }
             else
@@ -319,6 +321,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 // radius of 10.
                 var tgt = new Rhino.Geometry.Point3d(targetLoc.x, targetLoc.y, 0);
                 tgt.Z = camPosition.Z;
+                plane.Origin = tgt;
                 circle = new Circle(plane, tgt.DistanceTo(camPosition));
             }
                
@@ -335,7 +338,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
             var yy = nurb.ChangeClosedCurveSeam(t);
             // The seam is moved to the point closest to the camera, and the curve is then shifted
             // so that it starts exactly at the camera. The orbit therefore begins where the view
-            // currently is. The circle's centre was built at the plane origin, not at the target.
+            // currently is. The circle's centre was built at the target, at the camera's height.
             var gg = nurb.Translate(camPosition - nurb.PointAtStart);
 
             // DivideByCount with true includes both ends. On a closed curve the last parameter
