@@ -23,6 +23,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
     public class Web3DCmd : Command
     {
         static Web3DCmd _instance;
+        static bool _inRun;
 
         public Web3DCmd()
         {
@@ -44,7 +45,14 @@ namespace RhinoGold.Comandos.Animation.Web3D
         }
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            bool a = RhinoApp.RunScript(RGLocalization.Common.comWeb3D, false);
+            if (_inRun)
+            {
+                return Result.Nothing;
+            }
+            _inRun = true;
+            bool a;
+            try { a = RhinoApp.RunScript(RGLocalization.Common.comWeb3D, false); }
+            finally { _inRun = false; }
             // A new panel control is built on every run, and a failure to open it reports Cancel
             // instead of Success.
             if (!RhinoGoldSystem.Content.CommandManager.RunCommand<UserControlWeb3D>(new UserControlWeb3D(), EnglishName))
