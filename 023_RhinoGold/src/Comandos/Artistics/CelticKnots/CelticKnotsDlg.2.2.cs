@@ -23,6 +23,8 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
 			var constrainToCPlane= gp.ConstrainToConstructionPlane(false);
 			Visible = false;
 			var rc = gp.Get();
+			if (rc != GetResult.Point)
+				return false;
 			var ptPos = gp.Point();
 			var xform = Transform.Translation(ptPos.X, ptPos.Y, ptPos.Z);
 
