@@ -267,8 +267,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
                     {
                         var letter = Icones[i];
                         // Each test is independent and runs in order, so when one letter has two
-                        // lines the later one wins; q is tested here and again further down, and
-                        // the later image is the one shown.
+                        // lines the later one wins.
                         if (letter == lettersNames.q) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("l10");
                         if (letter == lettersNames.w) bx.Image = (Image) c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("q");
                         if (letter == lettersNames.e) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("B");
@@ -296,7 +295,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
                         if (letter == lettersNames.m) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("3");
                         if (letter == lettersNames.l8) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("4");
                         if (letter == lettersNames.i) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("5");
-                        if (letter == lettersNames.q) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("6");
+                        if (letter == lettersNames.k) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("6");
                         if (letter == lettersNames.coma) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("7");
                         if (letter == lettersNames.l9) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("8");
                         if (letter == lettersNames.o) bx.Image = (Image)c10f4ec4c5e7354d9f7d5b9816b7942e4.GetObject("9");
