@@ -201,7 +201,8 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         {
             ucoolbuttonUncheckAll();
             c25011f4e51348c8e272f8ca6c6ff5561.Checked = true;
-            
+
+            this.cd483e0c039891a8a84098e77f3549a0a = ca6b9e412bbb920ae88bbebd0f2499ff8[0];
         }
 
         private void ucoolbuttonUncheckAll()
