@@ -28,13 +28,14 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         {
             GetPoint gp = new GetPoint();
             gp.SetCommandPrompt(RGLocalization.Localize.sCenterpoint);
-            // The user may press Enter without picking. The result code is not checked, and the
-            // point is read straight from gp.
+            // The user may press Enter without picking. The result code is checked, and the
+            // point is read from gp only after a pick.
             gp.AcceptNothing(true);
             bool constrained = gp.ConstrainToConstructionPlane(false);
             // The dialog is hidden so the viewport is free for picking the centre point.
             this.Visible = false;
             GetResult res = gp.Get();
+            if (res != GetResult.Point) return false;
             Point3d pt;
             pt = gp.Point();
             Transform move = Transform.Translation(pt.X, pt.Y, pt.Z);
@@ -161,8 +162,8 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             }
 
             RhinoDoc.ActiveDoc.Views.Redraw();
-            // Closes the record opened at the start. The method has no earlier return, so it
-            // always reaches this line unless an exception is thrown.
+            // Closes the record opened at the start. The only earlier return comes before the
+            // record is opened, so it always reaches this line unless an exception is thrown.
             RhinoDoc.ActiveDoc.EndUndoRecord(sn);
            
             return true;
