@@ -11,6 +11,7 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
 
 		private Bitmap							_loadedBitmap;
 		private List<Rhino.DocObjects.ObjectAttributes>	_objectsAtt;
+		private List<Guid>						_objectsIds;
 		private System.ComponentModel.IContainer	components	=	null;
 		private RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry	selectGeometryBitmap;
 		private RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry	selectGeometryObjects;
@@ -60,10 +61,18 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
 
 		void	SelectGeometryObjectsSelectedGeometry( object sender, IXVANOR.Controls.SelectGeometry.GeometryArgs e )
 		{
-			_objectsAtt	=	new List<Rhino.DocObjects.ObjectAttributes>();
+			if ( _objectsAtt == null )
+			{
+				_objectsAtt	=	new List<Rhino.DocObjects.ObjectAttributes>();
+				_objectsIds	=	new List<Guid>();
+			}
 
 			foreach ( var ro in selectGeometryObjects.RhinoObjects )
+			{
+				if ( _objectsIds.Contains( ro.Id ) ) continue;
+				_objectsIds.Add( ro.Id );
 				_objectsAtt.Add( ro.Attributes.Duplicate() );
+			}
 
 			ProgressBarColor.Value	=	0;
 			ComputeColors();
@@ -97,14 +106,14 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
 		{
 			ScreenTools.ReleaseAll();
 
-			if ( !addToDoc )
+			if ( !addToDoc && _objectsIds != null )
 			{
-				for ( int i = 0; i < selectGeometryObjects.RhinoObjects.Count; i++ )
+				for ( int i = 0; i < _objectsIds.Count; i++ )
 				{
-					var	rhinoObject	=	selectGeometryObjects.RhinoObjects[ i ];
+					var	objectId	=	_objectsIds[ i ];
 					var	atts		=	_objectsAtt[ i ];
 
-					var	success	=	Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes( rhinoObject, atts, true );
+					var	success	=	Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes( objectId, atts, true );
 				}
 			}
 			base.KillControl( addToDoc );
