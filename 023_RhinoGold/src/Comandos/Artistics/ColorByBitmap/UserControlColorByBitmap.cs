@@ -27,7 +27,8 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
     /// </summary>
     public class UserControlColorByBitmap : MainRhinoGoldUserControl
     {
-        List<ObjectAttributes> objectAttributesListFromSelectedObjects;
+        List<ObjectAttributes> objectAttributesListFromSelectedObjects = new List<ObjectAttributes>();
+        private readonly List<Guid> objectIdsFromSelectedObjects = new List<Guid>();
         Bitmap bmp;
         private SelectGeometry _SelectGeometryMaster;
         private SelectGeometry _SelectGeometryBand;
@@ -85,11 +86,12 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
 
         private void _SelectGeometryMaster_SelectedGeometry(object sender, GeometryArgs e)
         {
-            // The copied attributes follow the order of RhinoObjects, because KillControl pairs
-            // them by index.
-            objectAttributesListFromSelectedObjects = new List<ObjectAttributes>();
+            // The copied attributes follow the order of objectIdsFromSelectedObjects, because
+            // KillControl pairs them by index. Each object keeps the attributes it had when first picked.
             foreach (RhinoObject obj in _SelectGeometryBand.RhinoObjects)
             {
+                if (objectIdsFromSelectedObjects.Contains(obj.Id)) continue;
+                objectIdsFromSelectedObjects.Add(obj.Id);
                 objectAttributesListFromSelectedObjects.Add(obj.Attributes.Duplicate());
             }
 
@@ -109,13 +111,12 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
             ScreenTools.ReleaseAll();
             if (!addToDoc)
             {
-                // Assumes RhinoObjects still has the same count and order as when the attributes
-                // were copied.
-                for (int i = 0; i < _SelectGeometryBand.RhinoObjects.Count; i++)
+                // Restores every object that was ever picked, paired by index with its saved
+                // attributes.
+                for (int i = 0; i < objectIdsFromSelectedObjects.Count; i++)
                 {
-                    RhinoObject rhObj = _SelectGeometryBand.RhinoObjects[i];
                     ObjectAttributes objAtt = objectAttributesListFromSelectedObjects[i];
-                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(rhObj, objAtt, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(objectIdsFromSelectedObjects[i], objAtt, true);
                 }
             }
             base.KillControl(addToDoc);
@@ -160,7 +161,7 @@ namespace RhinoGold.Comandos.Artistics.ColorByBitmap
             var breps = Brep.CreateEdgeSurface(c);
 
             // Anything other than a single face leaves every colour unchanged.
-            if (breps.Faces.Count != 1) return;
+            if (breps == null || breps.Faces.Count != 1) return;
             BrepFace srf = breps.Faces[0];
 
             // Null and skipped objects never step the bar, so it can stop short of full.
