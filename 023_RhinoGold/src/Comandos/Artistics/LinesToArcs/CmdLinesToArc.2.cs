@@ -160,12 +160,11 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
             OptionToggle odDel = new OptionToggle(DeleteOriginal, Localize.vbNo, Localize.vbYes);
             go.AddOptionToggle(Localize.sDelete_Original, ref odDel);
 
-            // The options were built from the previous values, but the fields are reset here, so
-            // until an option is changed the preview and result use distance 1, angle 0 and no
-            // hiding.
-            Distance = 1;
-            Angle = 0;
-            DeleteOriginal = false;
+            // The options were built from the previous values, and the fields take them here, so
+            // the preview and result match the values shown.
+            Distance = odDis.CurrentValue;
+            Angle = odAng.CurrentValue;
+            DeleteOriginal = odDel.CurrentValue;
 
             // The first preview is drawn before the prompt so the arcs show without any option
             // being touched.
@@ -181,8 +180,16 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
                     Preview();
                     continue;
                 }
-                else if (res == GetResult.Nothing || res== GetResult.Cancel)
+                else if (res == GetResult.Nothing)
                     break;
+                else if (res == GetResult.Cancel)
+                {
+                    CurvesToAdd.Clear();
+                    Arc.Clear();
+                    RhinoDoc.ActiveDoc.Objects.Show(m_SelectedRef, true);
+                    RhinoDoc.ActiveDoc.Views.Redraw();
+                    return false;
+                }
             }
             return true;
         }
@@ -234,7 +241,7 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
                 // Three points on one line give no valid arc, so a zero Distance gives no usable
                 // arc for that segment.
                 Arc arc = new Arc(pl[c], PosiAux, pl[c + 1]);
-                NurbsCurve nur = new NurbsCurve(arc.ToNurbsCurve());
+                NurbsCurve nur = arc.IsValid ? new NurbsCurve(arc.ToNurbsCurve()) : l.ToNurbsCurve();
                 bool Trans = nur.Transform(rot);
                 CurvesToAdd.Add(nur.DuplicateCurve());
                 Arc.Add(nur.DuplicateCurve());
