@@ -69,9 +69,9 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
             var ops3 = new OptionToggle(DeleteOriginal, RGLocalization.Localize.vbNo, RGLocalization.Localize.vbYes);
             var opIndex3 = gp.AddOptionToggle(RGLocalization.Localize.sDelete_Original, ref ops3);
 
-            Distance = 1;
-            Angle = 0;
-            DeleteOriginal = false;
+            Distance = ops1.CurrentValue;
+            Angle = ops2.CurrentValue;
+            DeleteOriginal = ops3.CurrentValue;
 
             bool re = Preview();
 
@@ -87,7 +87,11 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
 
                     var aa = Preview();
                 }
-                else if (r == GetResult.Cancel || r == GetResult.Nothing)
+                else if (r == GetResult.Cancel)
+                {
+                    return false;
+                }
+                else if (r == GetResult.Nothing)
                 {
                     break;
                 }
@@ -144,7 +148,7 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
                 pr.Transform(xformP);
 
                 Arc arc = new Arc(plines[i], pr, plines[i + 1]);
-                NurbsCurve ncarc = new NurbsCurve(arc.ToNurbsCurve());
+                NurbsCurve ncarc = arc.IsValid ? new NurbsCurve(arc.ToNurbsCurve()) : line.ToNurbsCurve();
                 ncarc.Transform(xformR);
 
              
@@ -200,7 +204,14 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
             DisplayPipeline.CalculateBoundingBox += new EventHandler<CalculateBoundingBoxEventArgs>(ConduitCalculateBoundingBox);
             DisplayPipeline.PostDrawObjects += ConduitDraw;
 
-            Opcions();
+            if (!Opcions())
+            {
+                DisplayPipeline.CalculateBoundingBox -= ConduitCalculateBoundingBox;
+                DisplayPipeline.PostDrawObjects -= ConduitDraw;
+                RhinoDoc.ActiveDoc.Objects.Show(Original, true);
+                RhinoDoc.ActiveDoc.Views.Redraw();
+                return Result.Cancel;
+            }
 
             // Joins the arcs end to end into as few curves as possible. A null result adds
             // nothing.
