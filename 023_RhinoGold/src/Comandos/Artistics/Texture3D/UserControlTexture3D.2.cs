@@ -462,6 +462,9 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
                     {
                         // Returns with the panel still open so the user can run a preview first.
                         MessageBox.Show(Localize.sPlease_click_to_preview_, Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        RhinoDoc.ActiveDoc.EndUndoRecord(id);
+                        RhinoDoc.ActiveDoc.Objects.Hide(m_guid, true);
+                        m_killing = false;
                         return;
                     }
                 }
@@ -561,6 +564,9 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
                     m_texture3D.Reset();
                 }
             }
+
+            if (backgroundWorker1.CancellationPending)
+                e.Cancel = true;
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
