@@ -237,6 +237,9 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
                     else
                     {
                         var dr = MessageBox.Show(RGLocalization.Localize.sPlease_click_to_preview_, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        RhinoDoc.ActiveDoc.EndUndoRecord(num);
+                        _IsDisposed = false;
+                        RhinoDoc.ActiveDoc.Objects.Hide(_ObjIDBase, true);
                         return;
                     }
                 }
@@ -287,6 +290,9 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
                     miTexture3D.Reset();
                 }
             }
+
+            if (backgroundWorker.CancellationPending)
+                e.Cancel = true;
         }
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
