@@ -30,6 +30,8 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
 
         private bool updating;
 
+        private bool pendingRender;
+
         private Plane custPlane;
 
         private bool keepRatio = true;
@@ -164,6 +166,12 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
                 return;
             }
 
+            if (this.backgroundWorker1.IsBusy)
+            {
+                this.pendingRender = true;
+                return;
+            }
+
             var imageSize = this.myImageSize;
             // A new render is built on every request, using the rectangle's current box and the
             // size read from the spinners.
@@ -175,8 +183,7 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
             }
 
             this.render.OnChange += this.Render_OnChange;
-            // If a render is already running, no new one starts. The new render still replaces the
-            // field that the running worker reads.
+            // A request made while a render is running is held and started when that render ends.
             if (!this.backgroundWorker1.IsBusy)
             {
                 this.backgroundWorker1.RunWorkerAsync();
@@ -305,6 +312,11 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
             }
 
             this.progressBarX1.Value = 0;
+            if (this.pendingRender)
+            {
+                this.pendingRender = false;
+                this.Precalculate();
+            }
         }
 
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -346,7 +358,8 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
                 // width 512 to 556.
                 int val = (int)this.NumericUpDownH.Value - this.valorAnterior;
                 this.valorAnterior = (int)this.NumericUpDownH.Value;
-                this.NumericUpDownW.Value = this.NumericUpDownW.Value + val;
+                this.NumericUpDownW.Value = Math.Max(this.NumericUpDownW.Minimum, Math.Min(this.NumericUpDownW.Maximum, this.NumericUpDownW.Value + val));
+                this.valorAnterior2 = (int)this.NumericUpDownW.Value;
             }
             else
             {
@@ -380,7 +393,8 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
                 // height 256 to 200.
                 int val = (int)this.NumericUpDownW.Value - this.valorAnterior2;
                 this.valorAnterior2 = (int)this.NumericUpDownW.Value;
-                this.NumericUpDownH.Value = this.NumericUpDownH.Value + val;
+                this.NumericUpDownH.Value = Math.Max(this.NumericUpDownH.Minimum, Math.Min(this.NumericUpDownH.Maximum, this.NumericUpDownH.Value + val));
+                this.valorAnterior = (int)this.NumericUpDownH.Value;
             }
             else
             {
