@@ -242,7 +242,7 @@ namespace RhinoGold.Comandos.Belronix
                         RhinoGoldMaterial rgM;
                         EvroTra.Kernel.LibraryMaterial.GetMaterialFromName(material, out rgM);
 
-                        var result = belronix.ConvertToBelronixMaterial(rgM.IxvanorId, out quality);
+                        var result = rgM != null && belronix.ConvertToBelronixMaterial(rgM.IxvanorId, out quality);
 
                         if (result)
                             castJobMetals.Add(new KeyValuePair<string, CamJobMetalCastType>(rgM.IxvanorId, castingMode));
