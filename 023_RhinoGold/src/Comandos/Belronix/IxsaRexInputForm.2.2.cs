@@ -252,8 +252,10 @@ namespace RhinoGold.Comandos.Belronix
                         foreach (Guid currentItem in ((contentPanelItem as RhinoGold.UI.Controls.BelronixMetalControl).RhinoObjects))
                         {
                             // Find looks up each Guid in the active document. An object deleted
-                            // from the model since it was picked is not handled here.
+                            // from the model since it was picked is skipped.
                             Rhino.DocObjects.RhinoObject rhinoObjectToCompare = Rhino.RhinoDoc.ActiveDoc.Objects.Find(currentItem);
+                            if (rhinoObjectToCompare == null)
+                                continue;
                             // Mesh objects turn on the diamonds options and Brep objects the cameo
                             // options. One control holding both types turns on both panels.
                             if (rhinoObjectToCompare.ObjectType == Rhino.DocObjects.ObjectType.Mesh)
@@ -498,7 +500,7 @@ namespace RhinoGold.Comandos.Belronix
             // match the model on screen.
             if (Rhino.RhinoDoc.ActiveDoc.Modified)
             {
-                Rhino.RhinoApp.RunScript(string.Format("_-Save {0} Enter ", Rhino.RhinoDoc.ActiveDoc.Path), false);
+                Rhino.RhinoApp.RunScript(string.Format("_-Save \"{0}\" Enter ", Rhino.RhinoDoc.ActiveDoc.Path), false);
             }
 
             resultMessageByFormType= string.Empty;
