@@ -394,7 +394,7 @@ namespace RhinoGold.Comandos.Belronix
       // disk matches the model.
       if (Rhino.RhinoDoc.ActiveDoc.Modified)
       {
-        var execute = Rhino.RhinoApp.RunScript("-_Save " + Rhino.RhinoDoc.ActiveDoc.Path, false);
+        var execute = Rhino.RhinoApp.RunScript("-_Save \"" + Rhino.RhinoDoc.ActiveDoc.Path + "\"", false);
       }
       additionalInstructions = string.Empty;
       string errorFile;
