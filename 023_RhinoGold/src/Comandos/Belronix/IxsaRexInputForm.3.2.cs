@@ -146,6 +146,11 @@ namespace RhinoGold.Comandos.Belronix
                     errorMsg = RGLocalization.Localize.sThe_Cam_Id_format_must_be_all_numbers_step_2_;
                     return false;
                 }
+                catch (OverflowException)
+                {
+                    errorMsg = RGLocalization.Localize.sThe_Cam_Id_format_must_be_all_numbers_step_2_;
+                    return false;
+                }
 
             }
             if (cmbLogo.SelectedItem != null)
@@ -268,8 +273,8 @@ namespace RhinoGold.Comandos.Belronix
             uiOrderParams.EngagementRingUnderstand = checkEngagementRing.Checked;
             uiOrderParams.Quantity = numQuantity.Value;
             uiOrderParams.StoneSettingIsAllMetal = radioStoneAllMetalSetting.Checked;
-            uiOrderParams.StoneSettingIWillSet = radioBelronixToSetStone.Checked;
-            uiOrderParams.StoneSettingBelronixToSet = radioIWillSetStone.Checked;
+            uiOrderParams.StoneSettingIWillSet = radioIWillSetStone.Checked;
+            uiOrderParams.StoneSettingBelronixToSet = radioBelronixToSetStone.Checked;
             // Combos with no selection leave the previous value in uiOrderParams rather than
             // clearing it.
             if (cmbLogo.SelectedItem != null)
