@@ -33,9 +33,11 @@ namespace RhinoGold.Comandos.Belronix
         private void backgroundFinishWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             string message;
-            // Runs on a worker thread; the result and message are discarded, so a failed finish
-            // goes unreported here.
+            // Runs on a worker thread; a failed finish is raised as the worker's error so the
+            // completion handler receives it.
             var ok = IxsaRexApi.OrderFinish(MyIxvanorUser.GetMyIxvanorSession(), cb386b6f7eb3c49d6102e977cbec579ca, out message);
+            if (!ok)
+                throw new System.InvalidOperationException(message);
         }
 
         /// <summary>
