@@ -36,6 +36,7 @@ namespace RhinoGold.Comandos.Belronix
 
         private bool _useIxvanorTopasCredentials;
         private bool _userSelectChangeAccount;
+        private bool _inputFormShown;
 
         /// <summary>
         /// The caller's user is kept so that the worker can build the service client and so that
@@ -118,6 +119,7 @@ namespace RhinoGold.Comandos.Belronix
             {
                 var inputForm = new IxsaRexInputForm(BelronixInterface, CustomerInformation);
                 inputForm.Show(RhinoApp.MainApplicationWindow);
+                _inputFormShown = true;
                 DialogResult = DialogResult.OK;
                 return;
             }
@@ -129,14 +131,14 @@ namespace RhinoGold.Comandos.Belronix
             {
                 if (!_creatingNewAccount)
                 {
-                    var result = MessageBox.Show(response.Message, Localize.AplicationTitle + "", MessageBoxButtons.OK);
+                    var result = MessageBox.Show(response != null ? response.Message : Localize.sConnection_error_please_check_your_internet_connection_and_try_again_If_the_error_persist_please_contact_support, Localize.AplicationTitle + "", MessageBoxButtons.OK);
                     _textBoxPassword.Text = string.Empty;
                 }
             }
             else
             {
                 var result = ShowDialog(RhinoApp.MainApplicationWindow);
-                if (_userSelectChangeAccount && result == DialogResult.OK)
+                if (_userSelectChangeAccount && result == DialogResult.OK && !_inputFormShown)
                 {
                     var inputForm = new IxsaRexInputForm(BelronixInterface, CustomerInformation);
                     inputForm.Show(RhinoApp.MainApplicationWindow);
