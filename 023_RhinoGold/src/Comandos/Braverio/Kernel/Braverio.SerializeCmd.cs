@@ -72,9 +72,15 @@ namespace RhinoGold.Comandos.Braverio.Kernel
                 // run again.
                 if (!System.IO.File.Exists(wfileName))
                 {
-                    // The file is opened through a script, and its breps are read from whatever
-                    // document is active afterward.
+                    // The file is opened through a script, and its breps are read from the document
+                    // active afterward; a file that did not open leaves another document active and is
+                    // skipped.
                     bool value = Rhino.RhinoApp.RunScript(string.Format("-_Open \"{0}\" -Save -Enter", fileItem), true);
+                    if (!string.Equals(RhinoDoc.ActiveDoc.Path, fileItem, StringComparison.OrdinalIgnoreCase))
+                    {
+                        MessageBox.Show(string.Format(RGLocalization.Localize.sError_on__, fileItem));
+                        continue;
+                    }
                     IEnumerable<RhinoObject> swList = RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Brep);
                     if (swList == null)
                     {
