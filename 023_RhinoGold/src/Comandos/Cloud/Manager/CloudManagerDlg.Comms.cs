@@ -405,6 +405,10 @@ namespace RhinoGold.Comandos.Cloud.Manager
             CloudModel model = m_models[index];
             if (model == null)
                 return;
+            // Clicking the item that is already checked keeps the current state.
+            var clicked = sender as ToolStripMenuItem;
+            if (clicked != null && clicked.Checked)
+                return;
             // Active holds localized "true"/"false" strings, and this toggles between them.
             if (model.Active == Localize.sTrue)
                 model.Active = Localize.sFalse;
@@ -703,10 +707,9 @@ namespace RhinoGold.Comandos.Cloud.Manager
 
         private void CategoriesDownloadAllRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if( e.Result == null)
+            if( e.Error != null || e.Result == null)
                 return;
-            // e.Result is null when DoWork threw. In that case the completion returns early and no
-            // error is shown.
+            // When DoWork threw, the completion returns early and no error is shown.
             var download = (KeyValuePair<bool, string>) e.Result;
             if (download.Key)
                 CategoriesResult(download.Value);
@@ -777,8 +780,14 @@ namespace RhinoGold.Comandos.Cloud.Manager
         {
             if (e.Cancelled)
                 return;
-            // Reached only when not cancelled, so e.Result was set by CatalogOnDoWork. An
-            // exception in DoWork would make this cast throw.
+            if (e.Error != null)
+            {
+                MessageBox.Show(Localize.sThe_server_doesn_t_response_please_try_again_later, Localize.AplicationTitle,
+                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            // Reached only when not cancelled and without error, so e.Result was set by
+            // CatalogOnDoWork.
             var download = (KeyValuePair<bool, string>) e.Result;
             if (!download.Key)
             {
