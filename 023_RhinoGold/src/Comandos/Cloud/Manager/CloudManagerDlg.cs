@@ -243,9 +243,10 @@ namespace RhinoGold.Comandos.Cloud.Manager
             {
                 var url = worker_params.Urls[i];
                 var category = worker_params.Categories[i];
-                // GetTempFileName creates an empty file on disk. ChangeExtension only renames the
-                // path string, so the download goes to a second file beside it.
+                // GetTempFileName creates an empty file on disk, deleted at once. ChangeExtension
+                // only renames the path string, so the download goes to a second file beside it.
                 var img_path = Path.GetTempFileName();
+                System.IO.File.Delete(img_path);
                 img_path = Path.ChangeExtension(img_path, Localize.sImg_ext);
 
                 // Cancel if is needed
@@ -262,16 +263,19 @@ namespace RhinoGold.Comandos.Cloud.Manager
                     // form may have been closed meanwhile.
                     if (m_load_favorite_images.CancellationPending)
                     {
+                        System.IO.File.Delete(img_path);
                         e.Cancel = true;
                         return;
                     }
                     ImageWorkerResult model_result = new ImageWorkerResult();
-                    // Image.FromFile keeps the file locked for as long as the image lives.
-                    model_result.ImageDownloaded = Image.FromFile(img_path);
+                    // Image.FromFile keeps the file locked for as long as the image lives, so a copy is kept.
+                    using (var loaded = Image.FromFile(img_path))
+                        model_result.ImageDownloaded = new Bitmap(loaded);
                     model_result.ViewType = worker_params.ViewType;
                     model_result.Category = category;
                     if (m_model_image_loaded != null) m_model_image_loaded(this, model_result);
                 }
+                System.IO.File.Delete(img_path);
             }
         }
         private void LoadFavoriteImagesRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -294,6 +298,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 var url = worker_params.Urls[i];
                 var model = worker_params.Models[i];
                 var img_path = Path.GetTempFileName();
+                System.IO.File.Delete(img_path);
                 img_path = Path.ChangeExtension(img_path, Localize.sImg_ext);
 
                 // Cancel if is needed
@@ -307,11 +312,13 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 if (WebManager.Client_DownloadFile(url, img_path))
                 {
                     ImageWorkerResult model_result = new ImageWorkerResult();
-                    model_result.ImageDownloaded = Image.FromFile(img_path);
+                    using (var loaded = Image.FromFile(img_path))
+                        model_result.ImageDownloaded = new Bitmap(loaded);
                     model_result.ViewType = worker_params.ViewType;
                     model_result.Model = model;
                     if (m_catalog_image_loaded != null) m_catalog_image_loaded(this, model_result);
                 }
+                System.IO.File.Delete(img_path);
             }
         }
         private void ModelsDownloadAllRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
