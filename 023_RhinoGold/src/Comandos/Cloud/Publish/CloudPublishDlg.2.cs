@@ -224,7 +224,7 @@ namespace RhinoGold.Comandos.Cloud.Publish
             this.m_CategoriesInfo = new List<CloudCategory>(categoriesInfo);
             foreach (CloudCategory category in m_CategoriesInfo)
             {
-                ListViewItem item = new ListViewItem(category.Name);
+                ListViewItem item = new ListViewItem(category.Name) { Name = category.Name };
                 this.ComboBoxEx_Category.Items.Add(item);
             }
             this.m_ModelPreparationWorker = new BackgroundWorker();
@@ -1204,14 +1204,6 @@ namespace RhinoGold.Comandos.Cloud.Publish
                 // The document selection is rebuilt to exactly the component objects.
                 // WriteSelectedObjectsOnly below exports whatever is selected, so any stray
                 // selection would end up in the file.
-                int j1 = RhinoDoc.ActiveDoc.Objects.UnselectAll();
-                foreach (CloudComponentControl compo in m_CloudComponentControls)
-                {
-                    foreach (ObjRef obj in compo.RhinoObjectsSelected)
-                    {
-                        RhinoDoc.ActiveDoc.Objects.Select(obj, true);
-                    }
-                }
                 // GetTempFileName creates a zero-byte .tmp file. Only the changed name, ending in
                 // .3dm, is written and later deleted, so the .tmp file is left behind. The same
                 // holds for the preview PNG below.
@@ -1225,7 +1217,21 @@ namespace RhinoGold.Comandos.Cloud.Publish
                 opt.WriteGeometryOnly = false;
                 opt.WriteSelectedObjectsOnly = true;
                 opt.WriteUserData = true;
-                if (!RhinoDoc.ActiveDoc.WriteFile(path3dm, opt))
+                bool written = false;
+                string target3dm = path3dm;
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    int j1 = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+                    foreach (CloudComponentControl compo in m_CloudComponentControls)
+                    {
+                        foreach (ObjRef obj in compo.RhinoObjectsSelected)
+                        {
+                            RhinoDoc.ActiveDoc.Objects.Select(obj, true);
+                        }
+                    }
+                    written = RhinoDoc.ActiveDoc.WriteFile(target3dm, opt);
+                }));
+                if (!written)
                 {
                     return null;
                 }
