@@ -49,7 +49,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
 
         readonly Guid m_ObjectId = Guid.Empty;
         private Curve m_OpenResCurve;
-        private Curve[] m_aResult;
+        private Curve[] m_aResult = new Curve[0];
         private List<AdvancedRingCurvePreset> m_aParams;
         private int m_presetPosition;
         private bool m_LoadingExternalParams;
@@ -289,8 +289,10 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
                 }
             }
 
-            // This needs at least one projected curve. If every projection came back empty,
-            // indexing element 0 throws.
+            // This needs at least one projected curve, so the update stops if every projection
+            // came back empty.
+            if (arTransformCurves.Count < 1)
+                return;
             Point3d vertex1 = arTransformCurves[0].PointAtEnd;
             // vertex2 becomes the endpoint with the largest positive X among all curves. If no
             // endpoint has X > 0 it stays at (radius, 0, 0).
@@ -315,15 +317,15 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
             // (0, 0, -radius), to vertex2, and is projected onto the mirrored sweep to close the
             // loop.
             Curve[] arClosingCrv = Curve.ProjectToBrep(Curve.CreateControlPointCurve(new[] {vertex1, new Point3d(0, 0, -radius), vertex2}), sweepResult, Vector3d.ZAxis,RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
-            // If the projection gives nothing, m_OpenResCurve keeps its value from the previous
-            // update, and on the first run it is still null.
+            // If the projection gives nothing, no closing curve is joined.
             if (arClosingCrv.Length > 0)
             {
                 m_OpenResCurve = arClosingCrv[0];
             }
             List<Curve> arTotalCurves = new List<Curve>();
             arTotalCurves.AddRange(arTransformCurves);
-            arTotalCurves.Add(m_OpenResCurve.ToNurbsCurve());
+            if (arClosingCrv.Length > 0)
+                arTotalCurves.Add(m_OpenResCurve.ToNurbsCurve());
             // Joining merges the design pieces, their mirrored copies and the closing curve.
             // Pieces that do not touch stay as separate results.
             Curve[] arJoinCurves = Curve.JoinCurves(arTotalCurves);
