@@ -200,7 +200,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
                     Plane = plane
                 };
                 var originalObject = RhinoDoc.ActiveDoc.Objects.Find(_referenceObjectid);
-                foreach (var cur in this._curves)
+                foreach (var cur in this._curves ?? new Curve[0])
                 {
                     var curObj = new AdvancedRingCurveObject(param, cur);
                     if (this._curves.Count() == 1)
@@ -221,7 +221,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
                 }
                 // With several resulting curves they are all added as new objects, and the edited
                 // original is deleted.
-                if (originalObject != null && this._curves.Count() > 1)
+                if (originalObject != null && this._curves?.Length > 1)
                 {
                     RhinoDoc.ActiveDoc.Objects.Delete(_referenceObjectid, true);
                 }
@@ -312,8 +312,9 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
             }
 
             // ptEnd becomes the curve endpoint with the largest X. If no endpoint has X above 0 it
-            // stays at (radius, 0, 0). This throws if no design curve projected, because
+            // stays at (radius, 0, 0). Nothing is rebuilt if no design curve projected, because
             // listCurves is then empty.
+            if (listCurves.Count == 0) return;
             var ptStart = listCurves[0].PointAtEnd;
             var ptEnd = new Point3d(radius, 0, 0);
             double dist = 0;
