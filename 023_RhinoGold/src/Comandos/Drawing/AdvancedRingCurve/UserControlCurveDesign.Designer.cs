@@ -514,8 +514,8 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
                 {
                     for (int j = 0; j < curr.Count - 1; j++)
                     {
-                        if (curr[j] <= Points.Count &&
-                            curr[j + 1] <= Points.Count)
+                        if (curr[j] < Points.Count &&
+                            curr[j + 1] < Points.Count)
                         {
                             #region Sequencial Points
                             var strPoint = Points[curr[j]];
