@@ -173,7 +173,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
 
                 if (brepcap == null)
                 {
-                    var id = RhinoDoc.ActiveDoc.Objects.AddBrep(brep);
+                    return null;
                 }
 
 
