@@ -167,7 +167,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
             Brep capped = brep.CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
             if(capped == null)
             {
-                RhinoDoc.ActiveDoc.Objects.AddBrep(brep);
+                return null;
             }
             
 
