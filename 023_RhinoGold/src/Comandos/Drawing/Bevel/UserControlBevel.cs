@@ -131,8 +131,8 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                 _bevelSet.Clear();
             }
 
-            // Uses the stored start and end values, not the current spinner values.
-            _bevelSet = new BevelSet(curves, _startThickness, _endThickness);
+            // Uses the current spinner values, so the new set matches what is shown.
+            _bevelSet = new BevelSet(curves, (double)this.m_thicknessStart.Value, (double)this.m_thicknessEnd.Value);
             _bevelSet.OnChangeStartValue += _bevelSet_OnChangeStartValue;
             _bevelSet.OnChangeEndValue += _bevelSet_OnChangeEndValue;
 
