@@ -49,7 +49,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
                 // The scale prefix is the Name of the selected DotNetBar item. It stays empty when
                 // nothing is selected or the item is of another type.
                 string detailScale = string.Empty;
-                if (itemsCount > 0 && selectedIndex < itemsCount)
+                if (itemsCount > 0 && selectedIndex >= 0 && selectedIndex < itemsCount)
                 {
                     DevComponents.DotNetBar.ComboBoxItem obj = items[selectedIndex] as DevComponents.DotNetBar.ComboBoxItem;
 
