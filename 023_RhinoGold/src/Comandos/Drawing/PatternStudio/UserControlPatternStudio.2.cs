@@ -171,9 +171,9 @@ namespace RhinoGold.Comandos.Drawing.PatternStudio
             if (m_pattern == null)
                 return;
 
-            // The preview takes the color of the layer at index ActiveCount, read again on every
+            // The preview takes the color of the current layer, read again on every
             // redraw.
-            var sColor = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount].Color;
+            var sColor = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex].Color;
 
             foreach (var sCurve in m_pattern.Curves)
             {
@@ -222,9 +222,7 @@ namespace RhinoGold.Comandos.Drawing.PatternStudio
                         var sVerticalPadding = Convert.ToDouble(nudUpDistance.Value);
                         var sRotationX = Convert.ToDouble(nudRotationHorizontal.Value);
                         var sRotationY = Convert.ToDouble(nudRotationVertical.Value);
-                        // The mirrored option always starts off here and is not read from
-                        // switchBothSides, so it only applies after that switch is toggled.
-                        m_pattern = new Pattern(sCurve, sRows, sColumn, sHorizontalPadding, sVerticalPadding, sRotationX, sRotationY, false);
+                        m_pattern = new Pattern(sCurve, sRows, sColumn, sHorizontalPadding, sVerticalPadding, sRotationX, sRotationY, switchBothSides.Value);
                     }
                 }
             }
