@@ -273,7 +273,7 @@ namespace RhinoGold.Comandos.Drawing.PatternStudio
                     double yRot = Convert.ToDouble(nudYRotation.Value);
 
 
-                    _pattern = new Pattern(curve, rows, colums, rightPadding, topPadding,xRot,yRot,false);
+                    _pattern = new Pattern(curve, rows, colums, rightPadding, topPadding,xRot,yRot,cbxBothSides.Value);
                 }
 
             }
