@@ -368,7 +368,10 @@ namespace RhinoGold.Comandos.Drawing.SmartCurve
                 }
 
                 if (_modPoints.Count < 1)
+                {
+                    _curves.Clear();
                     return false;
+                }
                 // The start node is forced to be a corner and added again at the end, which closes
                 // the loop.
                 ControlNode last = _modPoints[0];
