@@ -206,9 +206,10 @@ namespace RhinoGold.Comandos.Drawing.TextOnCurve
             string strTextPreview = textBoxTextPreview.Text;
             if (string.IsNullOrEmpty(strTextPreview)) return;
 
-            // A fresh list is built on each update so the conduits never draw glyphs left over
+            // Fresh output is started on each update so the conduits never draw glyphs left over
             // from earlier text.
             _curves = new List<Curve>();
+            _breps = null;
 
             _strFontName = comboBoxFontFamily.Text;
 
@@ -237,6 +238,7 @@ namespace RhinoGold.Comandos.Drawing.TextOnCurve
             // copied. Otherwise only the part between the two gumball parameters is used, which
             // keeps the document curve itself unchanged.
             Curve curveToUse = !_curvesTInterval.IsSingleton ? cr.Trim(_dblCurveMoveT0, _dblCurveMoveT1) : cr.DuplicateCurve();
+            if (curveToUse == null) return;
 
             // A zero angle builds flat outline curves into _curves. Any other angle builds Breps
             // into _breps using that angle and the solid flag, so the angle box also chooses
