@@ -125,7 +125,7 @@ namespace RhinoGold.Comandos.Elements
                             StartInfo = new ProcessStartInfo
                             {
                                 FileName = rhinoGoldPath,
-                                Arguments = newName, /* Path to file */
+                                Arguments = "\"" + newName + "\"", /* Path to file */
                                 UseShellExecute = false,
                                 RedirectStandardOutput = true,
                                 CreateNoWindow = true
