@@ -178,6 +178,7 @@ namespace RhinoGold.Comandos.Elements
                 var trm = Rhino.Geometry.Transform.Rotation(Rhino.RhinoMath.ToRadians(-90), Rhino.Geometry.Vector3d.ZAxis,
                     Rhino.Geometry.Point3d.Origin);
                 var mvr = Rhino.RhinoDoc.ActiveDoc.Objects.Transform(_mainGem.Id, trm, true);
+                _mainGem = Rhino.RhinoDoc.ActiveDoc.Objects.Find(_mainGem.Id) as GemObject;
             }
 
             var cathObj = new CathedralObject(_mainGem.Id, cp,result,_region.Name, _ringSize);
@@ -222,6 +223,8 @@ namespace RhinoGold.Comandos.Elements
             {
                 int groupIndex;
                 var ids = GetGroupSurfaceBrep(dynBand, null, false, out groupIndex);
+                if (bandObj != null)
+                    _objectsInserted.Add(AddRhinoObjectMetal(bandObj));
                 bandObj = new BandObject(paramBand.Duplicate(), ids, dynBand.GeometryBack);
             }
 
