@@ -472,7 +472,7 @@ namespace RhinoGold.Comandos.Elements
 					{
 						continue;
 					}
-					lastUpdate = updateDates[model.CategoryGuid];
+					updateDates.TryGetValue(model.CategoryGuid, out lastUpdate);
 					if (Convert.ToDateTime(model.Updated) > lastUpdate)
 					{
 						isNew = true;
@@ -816,11 +816,7 @@ namespace RhinoGold.Comandos.Elements
 						var zipPath = Path.GetTempFileName();
 						zipPath = Path.ChangeExtension(zipPath, StringTable.Get(69486));
 						NetUtils.OnProgressChanged += NetUtils_OnProgressChanged;
-						NetUtils.OnError += (errorSender, errorArgs) =>
-						{
-							status.Error = ResponseStatus.ErrorType.Error;
-							status.Succes = false;
-						};
+						NetUtils.OnError += NetUtils_OnError;
 						NetUtils.OnDownloadCompleted += NetUtils_OnDownloadCompleted;
 						SetProgressVisible(true);
 						NetUtils.DownloadFile(url, zipPath);
@@ -860,8 +856,22 @@ namespace RhinoGold.Comandos.Elements
 			ShowErrorAndClose(totalResponse);
 		}
 
+		private void NetUtils_OnError(object sender, DownloadingErrorEventArgs e)
+		{
+			NetUtils.OnProgressChanged -= NetUtils_OnProgressChanged;
+			NetUtils.OnError -= NetUtils_OnError;
+			NetUtils.OnDownloadCompleted -= NetUtils_OnDownloadCompleted;
+			SetControlVisible(circularProgress, false);
+			SetControlVisible(statusLabel, false);
+			SetInfoText(string.Format(Localize.s_0_Models_Ready_To_Customize, 0));
+			SetControlVisible(itemPanel, true);
+		}
+
 		private void NetUtils_OnDownloadCompleted(object sender, DownloadCompletedEventArgs e)
 		{
+			NetUtils.OnProgressChanged -= NetUtils_OnProgressChanged;
+			NetUtils.OnError -= NetUtils_OnError;
+			NetUtils.OnDownloadCompleted -= NetUtils_OnDownloadCompleted;
 			var responseStatus = new ResponseStatus();
 			if (!System.IO.File.Exists(e.FilePath))
 			{
@@ -888,6 +898,7 @@ namespace RhinoGold.Comandos.Elements
 		private void ZipArchive_OnFinish(object sender, ZipOnFinishEventArgs e)
 		{
 			ZipArchive.OnProgressChanged -= ZipArchive_OnProgressChanged;
+			ZipArchive.OnFinish -= ZipArchive_OnFinish;
 			var status = e.Status;
 			if (e.FilePath != null)
 			{
@@ -1224,6 +1235,14 @@ namespace RhinoGold.Comandos.Elements
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				NetUtils.OnProgressChanged -= NetUtils_OnProgressChanged;
+				NetUtils.OnError -= NetUtils_OnError;
+				NetUtils.OnDownloadCompleted -= NetUtils_OnDownloadCompleted;
+				ZipArchive.OnProgressChanged -= ZipArchive_OnProgressChanged;
+				ZipArchive.OnFinish -= ZipArchive_OnFinish;
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
