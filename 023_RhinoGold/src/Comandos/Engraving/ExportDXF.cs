@@ -78,7 +78,7 @@ namespace RhinoGold.Comandos.Engraving
             // The leading dash runs the script form of Export with no dialog, and the underscore
             // keeps the English command name under any language. Export acts on the objects picked
             // above.
-            string cmd = string.Format("-_Export {0}",_path);
+            string cmd = string.Format("-_Export \"{0}\"",_path);
             RhinoApp.RunScript(cmd, true);
             return Result.Success;
         }
