@@ -107,7 +107,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             // Searches every subfolder, so the count and the conversion include files at any depth
             // below the chosen folder.
             SearchOption searchOption = SearchOption.AllDirectories;
-            string[] files = Directory.GetFiles(selectedFolder, "*.*", searchOption);
+            string[] files = GetFilesSkippingInaccessible(selectedFolder, searchOption).ToArray();
 
             // EndsWith is case-sensitive and only the all-lower and all-upper spellings are
             // listed, so a mixed-case extension such as ".Gs2" is not picked up.
@@ -163,12 +163,31 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             labelInformationGSFiles.Text = string.Format(RGLocalization.Localize.sYou_have_mb__0C_files_of_GS_, gs_files.Count());
         }
 
+        private static List<string> GetFilesSkippingInaccessible(string folder, SearchOption searchOption)
+        {
+            List<string> result = new List<string>();
+            try
+            {
+                result.AddRange(Directory.GetFiles(folder, "*.*"));
+                if (searchOption == SearchOption.AllDirectories)
+                {
+                    foreach (string sub in Directory.GetDirectories(folder))
+                        result.AddRange(GetFilesSkippingInaccessible(sub, searchOption));
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+            return result;
+        }
+
         private void Convert_Click(object sender, EventArgs e)
         {
             // The button is disabled for the whole run so a second click cannot start a nested
             // conversion over the same list.
             buttonConvert.Text = RGLocalization.Localize.sConverting___;
             buttonConvert.Enabled = false;
+            cancel = false;
             progressBarGS.Value = 0;
             progressBarGS.Text = string.Empty;
             // Maximum equals the file count, so processed never goes past it and Value stays in
@@ -206,40 +225,40 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
                 if (file.Contains(".gs2") || file.Contains(".GS2"))
                     MigrateSingleFile_GS2(file);
 
-                if (file.Contains(".gs4"))
+                if (file.Contains(".gs4") || file.Contains(".GS4"))
                     MigrateSingleFile_GS12(file);
 
-                if (file.Contains(".gs3"))
+                if (file.Contains(".gs3") || file.Contains(".GS3"))
                     MigrateSingleFile_GS3(file);
 
-                if (file.Contains(".gs10"))
+                if (file.Contains(".gs10") || file.Contains(".GS10"))
                     MigrateSingleFile_GS10(file);
 
-                if (file.Contains(".ALUMINUM"))
+                if (file.Contains(".ALUMINUM") || file.Contains(".aluminum"))
                     MigrateSingleFile_ALUMINUM(file);
 
-                if (file.Contains(".BRONZE"))
+                if (file.Contains(".BRONZE") || file.Contains(".bronze"))
                     MigrateSingleFile_BRONZE(file);
 
-                if (file.Contains(".COPPER"))
+                if (file.Contains(".COPPER") || file.Contains(".copper"))
                     MigrateSingleFile_COPPER(file);
 
-                if (file.Contains(".GSR"))
+                if (file.Contains(".GSR") || file.Contains(".gsr"))
                     MigrateSingleFile_GSR(file);
 
-                if (file.Contains(".SILVER"))
+                if (file.Contains(".SILVER") || file.Contains(".silver"))
                     MigrateSingleFile_SILVER(file);
 
-                if (file.Contains(".STAINLESS"))
+                if (file.Contains(".STAINLESS") || file.Contains(".stainless"))
                     MigrateSingleFile_STAINLESS(file);
 
-                if (file.Contains(".STEEL"))
+                if (file.Contains(".STEEL") || file.Contains(".steel"))
                     MigrateSingleFile_STEEL(file);
 
-                if (file.Contains(".TITANIUM"))
+                if (file.Contains(".TITANIUM") || file.Contains(".titanium"))
                     MigrateSingleFile_TITANIUM(file);
 
-                if (file.Contains(".ZINC"))
+                if (file.Contains(".ZINC") || file.Contains(".zinc"))
                     MigrateSingleFile_ZINC(file);
             }
 
@@ -265,9 +284,8 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             // Replace changes every occurrence in the full path, not just the extension; for
             // example "C:\rings\band.BRONZE" becomes "C:\rings\band_U.3dm".
             string destFile = sourceFile.Replace(".BRONZE", "_U.3dm");
-            // Repeats the same replacement, so it finds nothing left to change and the result is
-            // the same.
-            destFile = destFile.Replace(".BRONZE", "_U.3dm");
+            // The second replacement covers the lower-case spelling.
+            destFile = destFile.Replace(".bronze", "_U.3dm");
 
             // The target path is quoted for the same reason; it ends in "_U.3dm", so saving never
             // overwrites the source file.
@@ -306,7 +324,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".TITANIUM", "_U.3dm");
-            destFile = destFile.Replace(".TITANIUM", "_U.3dm");
+            destFile = destFile.Replace(".titanium", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -334,7 +352,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".STEEL", "_U.3dm");
-            destFile = destFile.Replace(".STEEL", "_U.3dm");
+            destFile = destFile.Replace(".steel", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -362,7 +380,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".ZINC", "_U.3dm");
-            destFile = destFile.Replace(".ZINC", "_U.3dm");
+            destFile = destFile.Replace(".zinc", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -416,7 +434,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".gs10", "_U.3dm");
-            destFile = destFile.Replace(".gs10", "_U.3dm");
+            destFile = destFile.Replace(".GS10", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -442,7 +460,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".ALUMINUM", "_U.3dm");
-            destFile = destFile.Replace(".ALUMINUM", "_U.3dm");
+            destFile = destFile.Replace(".aluminum", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -469,7 +487,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".STAINLESS", "_U.3dm");
-            destFile = destFile.Replace(".STAINLESS", "_U.3dm");
+            destFile = destFile.Replace(".stainless", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -496,7 +514,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".SILVER", "_U.3dm");
-            destFile = destFile.Replace(".SILVER", "_U.3dm");
+            destFile = destFile.Replace(".silver", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -523,7 +541,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".COPPER", "_U.3dm");
-            destFile = destFile.Replace(".COPPER", "_U.3dm");
+            destFile = destFile.Replace(".copper", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -549,7 +567,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".gs3", "_U.3dm");
-            destFile = destFile.Replace(".gs3", "_U.3dm");
+            destFile = destFile.Replace(".GS3", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -577,7 +595,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".GSR", "_U.3dm");
-            destFile = destFile.Replace(".GSR", "_U.3dm");
+            destFile = destFile.Replace(".gsr", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
@@ -603,7 +621,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             string path = string.Format("_ImportGS \"{0}\"", sourceFile);
 
             string destFile = sourceFile.Replace(".gs4", "_U.3dm");
-            destFile = destFile.Replace(".gs4", "_U.3dm");
+            destFile = destFile.Replace(".GS4", "_U.3dm");
 
             string command = string.Format("_SaveAs \"{0}\"", destFile);
 
