@@ -113,6 +113,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
                 return;
             btnConvert.Text = RGLocalization.Localize.sConverting___;
             btnConvert.Enabled = false;
+            _isCancel = false;
             progressBar.Value = 0;
             progressBar.Text = string.Empty;
             // Value is set after the increment, so it runs from 1 up to Count. With 3 files the
@@ -128,6 +129,8 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
                 {
                     progressBar.Text = RGLocalization.Localize.sCancelled;
                     progressBar.Value = 0;
+                    btnConvert.Text = RGLocalization.Localize.sConvert;
+                    btnConvert.Enabled = true;
                     return;
                 }
                 i++;
@@ -181,7 +184,7 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             SearchOption searchOption = SearchOption.AllDirectories;
             // GetFiles walks every subfolder before filtering. EndsWith here is case-sensitive, so
             // "RING.3DM" is not listed.
-            var fileNames = Directory.GetFiles(_folderPath, "*.*", searchOption).Where(
+            var fileNames = GetAccessibleFiles(_folderPath).Where(
                 s => s.EndsWith(".gfs")
                      || s.EndsWith(".rtlm")
                      || s.EndsWith(".rfr3")
@@ -205,6 +208,27 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             // The count is formatted with the invariant culture, so its digits do not depend on
             // the user's locale.
             lblCantFiles.Text = String.Format(StringTable2.ReadString(280191), _fileNames.Count.ToString(CultureInfo.InvariantCulture));
+        }
+
+        private static List<string> GetAccessibleFiles(string folder)
+        {
+            var result = new List<string>();
+            var pending = new Queue<string>();
+            pending.Enqueue(folder);
+            while (pending.Count > 0)
+            {
+                string current = pending.Dequeue();
+                try
+                {
+                    result.AddRange(Directory.GetFiles(current, "*.*"));
+                    foreach (string sub in Directory.GetDirectories(current))
+                        pending.Enqueue(sub);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
+            }
+            return result;
         }
 
         /// <summary>
