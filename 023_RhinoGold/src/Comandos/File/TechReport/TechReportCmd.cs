@@ -282,9 +282,9 @@ namespace RhinoGold.Comandos.File.TechReport
             var x = bbox.Max.X - bbox.Min.X;
             var y = bbox.Max.Y - bbox.Min.Y;
 
-            // The longer side of the map sets the scale: width goes to 100, or height goes to 50.
+            // The side that reaches its limit first sets the scale: width goes to 100, or height goes to 50.
             // A 20 × 8 box gets escala 5 and becomes 100 × 40.
-            if (x >= y)
+            if (x >= 2 * y)
                 escala = 100 / (bbox.Max.X - bbox.Min.X);
             else
                 escala = 50 / (bbox.Max.Y - bbox.Min.Y);
@@ -297,9 +297,9 @@ namespace RhinoGold.Comandos.File.TechReport
 
             guids.ForEach(guid => RhinoDoc.ActiveDoc.Objects.Transform(guid, t2, true));
 
-            var centroidgem = x < y ?
-                               new Point3d((mapPlane.OriginX + 50) - (x * 0.50), mapPlane.OriginY, 0)
-                               : new Point3d(mapPlane.OriginX, (mapPlane.OriginY + 25) - (y * 0.50), 0);
+            var centroidgem = x < 2 * y ?
+                               new Point3d((mapPlane.OriginX + 50) - (x * escala * 0.50), mapPlane.OriginY, 0)
+                               : new Point3d(mapPlane.OriginX, (mapPlane.OriginY + 25) - (y * escala * 0.50), 0);
 
             var t = Transform.Translation(centroidgem - bbox.Min);
             guids.ForEach(guid => RhinoDoc.ActiveDoc.Objects.Transform(guid, t, true));
