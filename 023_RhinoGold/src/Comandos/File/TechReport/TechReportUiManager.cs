@@ -233,7 +233,7 @@ namespace RhinoGold.Comandos.File.TechReport
             // Buttons draw only on the page's own viewport, never inside one of its details.
             var shouldAvoidDrawing = !Enabled || pageView == null || detailViewObjects == null
                                      ||
-                                     pageView.ActiveViewport.Id != e.Viewport.Id
+                                     pageView.MainViewport.Id != e.Viewport.Id
                                      ||
                                      detailViewObjects.Any(consideredDetail => consideredDetail.Id == e.Viewport.Id);
 
