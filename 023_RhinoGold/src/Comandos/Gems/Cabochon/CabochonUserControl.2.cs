@@ -405,16 +405,16 @@ namespace RhinoGold.Comandos.Gems.Cabochon
          decimal value;
 
          // A missing or unparsable stored value leaves the control unchanged.
-         if (Decimal.TryParse(xvalue, out value))
+         if (Decimal.TryParse(xvalue, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
          {
              lengthNumeric.Value = value;
          }
 
-         if (Decimal.TryParse(yvalue, out value))
+         if (Decimal.TryParse(yvalue, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
          {
              widthNumeric.Value = value;
          }
-         if (Decimal.TryParse(zvalue, out value))
+         if (Decimal.TryParse(zvalue, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
          {
              heightNumeric.Value = value;
          }
@@ -424,7 +424,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
      private void SaveLastAddValues()
      {
          // Invariant culture keeps the stored text parseable in any locale. Decimal.TryParse in
-         // LoadLastAddValues uses the current culture.
+         // LoadLastAddValues uses the invariant culture too.
          Register.SaveOnCu(AE.A.c0ad905cb6ed3477db90d57e5134d9c3f(35554), lengthNumeric.Value.ToString(CultureInfo.InvariantCulture));
          Register.SaveOnCu(AE.A.c0ad905cb6ed3477db90d57e5134d9c3f(35598), widthNumeric.Value.ToString(CultureInfo.InvariantCulture));
          Register.SaveOnCu(AE.A.c0ad905cb6ed3477db90d57e5134d9c3f(35631), heightNumeric.Value.ToString(CultureInfo.InvariantCulture));
@@ -465,7 +465,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
 
              // Depending on the pipeline required, draw what's necessary
              if (e.Display.Viewport.DisplayMode.WireframePipelineRequired)
-                 e.Display.DrawBrepWires(_objCabochon.Brep, RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount].Color, 1);
+                 e.Display.DrawBrepWires(_objCabochon.Brep, RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color, 1);
              if (e.Display.Viewport.DisplayMode.ShadedPipelineRequired)
                  e.Display.DrawBrepShaded(_objCabochon.Brep, maxColor);
          }
@@ -529,8 +529,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
 
      private void SetBottomControlEnable(bool c)
      {
-         // The label disabled here is the length label.
-         lengthLabelX.Enabled = c;
+         widthLabelX.Enabled = c;
          widthNumeric.Enabled = c;
      }
 
@@ -1003,8 +1002,12 @@ namespace RhinoGold.Comandos.Gems.Cabochon
          {
              foreach (var surface in pointsSurfacesOnCurve)
              {
-                 var geo = surface.Geometry() as Brep;
+                 var geo = surface.Brep();
+                 if (geo == null)
+                     continue;
                  var meshes = Rhino.Geometry.Mesh.CreateFromBrep(geo);
+                 if (meshes == null)
+                     continue;
                  foreach (var msh in meshes)
                      mesh.Append(msh);
              }
@@ -1016,6 +1019,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
          // A maximum distance of 0 means no distance limit, so the point is projected onto the
          // nearest face of the selected breps. The plane normal is the mesh normal there.
          var index = mesh.ClosestPoint(point, out closestPoint, out vec, 0f);
+         if (index < 0) return;
          _objCabochon.Parameters.Plane = new Plane(closestPoint, vec);
          _objCabochon.Compute();
          RhinoDoc.ActiveDoc.Views.Redraw();
