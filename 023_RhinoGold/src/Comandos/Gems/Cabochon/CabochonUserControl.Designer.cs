@@ -233,8 +233,8 @@ namespace RhinoGold.Comandos.Gems.Cabochon
             this.parametersTableLayoutPanel.Controls.Add(this.girdleHeightNumeric, 2, 3);
             this.parametersTableLayoutPanel.Controls.Add(this.heightBottomNumeric, 2, 4);
             this.parametersTableLayoutPanel.Controls.Add(this.angleBottomNumeric, 2, 5);
-            this.parametersTableLayoutPanel.Controls.Add(this.widthLabelX, 1, 0);
-            this.parametersTableLayoutPanel.Controls.Add(this.lengthLabelX, 1, 1);
+            this.parametersTableLayoutPanel.Controls.Add(this.widthLabelX, 1, 1);
+            this.parametersTableLayoutPanel.Controls.Add(this.lengthLabelX, 1, 0);
             this.parametersTableLayoutPanel.Controls.Add(this.heightLabelX, 1, 2);
             this.parametersTableLayoutPanel.Controls.Add(this.girdleHeightLabelX, 1, 3);
             this.parametersTableLayoutPanel.Controls.Add(this.topHeightLabelX, 1, 4);
