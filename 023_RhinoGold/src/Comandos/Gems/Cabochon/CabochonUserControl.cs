@@ -547,7 +547,12 @@ namespace RhinoGold.Comandos.Gems.Cabochon
             {
                 foreach (var or in array)
                 {
-                    var meshes = Mesh.CreateFromBrep(or.Geometry() as Brep);
+                    var b = or.Brep();
+                    if (b == null)
+                        continue;
+                    var meshes = Mesh.CreateFromBrep(b);
+                    if (meshes == null)
+                        continue;
                     foreach (var m in meshes)
                         mesh.Append(m);
                 }
@@ -557,7 +562,8 @@ namespace RhinoGold.Comandos.Gems.Cabochon
             Vector3d normal;
             // A maximum distance of 0 puts no limit on the search, so the nearest surface point
             // and its normal are used however far the picked point is.
-            mesh.ClosestPoint(p1, out p, out normal, 0);
+            if (mesh.ClosestPoint(p1, out p, out normal, 0) < 0 || !p.IsValid)
+                return;
 
             _myCabochon.Parameters.Plane = new Plane(p, normal);
             _myCabochon.Compute();
