@@ -308,6 +308,8 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
         /// <param name="e"></param>
         private void btnPreview_Click(object sender, EventArgs e)
         {
+            if (_workGems.IsBusy) return;
+
             ScreenTools.StopButtonFlash(btnPreview);
             // While a computation runs, the progress bar shows "Cancel", because clicking the bar
             // is wired to buttonCancel_Click.
@@ -325,9 +327,9 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
             btnPreview.Enabled = false;
             ctrlDistanceBetweenGems.Enabled = false;
 
-            // A BackgroundWorker cannot be started again while it is busy. If the previous run is
-            // still going or is waiting to cancel, a fresh worker is created and the same handlers
-            // are wired to it. The old run keeps going on its own thread.
+            // A BackgroundWorker cannot be started again while it is busy. If the worker still
+            // reports a pending cancel, a fresh worker is created and the same handlers are wired
+            // to it.
             if (_workGems.CancellationPending || _workGems.IsBusy)
             {
                 _workGems.Dispose();
