@@ -139,8 +139,8 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
 
         /// <summary>
         /// The progress bar doubles as the cancel control during a preview, since
-        /// buttonPreview_Click sets its text to the cancel label. Inputs come back at once, before
-        /// the worker has finished.
+        /// buttonPreview_Click sets its text to the cancel label. Other inputs come back at once;
+        /// preview comes back when the worker has finished.
         /// </summary>
         private void progressBarX1_Click(object sender, EventArgs e)
         {
@@ -151,7 +151,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
                 progressBar.Text = Localize.Canceled_by_user;
                 progressBar.Value = 0;
             }
-            if (buttonPreview != null) buttonPreview.Enabled = true;
+            if (buttonPreview != null) buttonPreview.Enabled = backgroundWorker1 == null || !backgroundWorker1.IsBusy;
             if (DistanceUpDown != null) DistanceUpDown.Enabled = true;
             if (buttonCancel != null) buttonCancel.Enabled = true;
             if (buttonOk != null) buttonOk.Enabled = true;
@@ -455,7 +455,8 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
                         BackColor = Color.White
                     };
                     var r = comboBoxMaterial.Items.Add(item);
-                    if (rgMaterial.Name == RhinoGoldSettings.Settings.DefaultGemMaterial.Name)
+                    if (RhinoGoldSettings.Settings.DefaultGemMaterial != null &&
+                        rgMaterial.Name == RhinoGoldSettings.Settings.DefaultGemMaterial.Name)
                         comboBoxMaterial.SelectedIndex = i;
                     i++;
                 }
