@@ -36,8 +36,8 @@ namespace RhinoGold.Comandos.Gems.GemCreator
       Extension_Library.Controls.EnsureInterval(crownSlider, (int)(pavilionHeightInput.Value * 10));
       // Angle sliders updated
       Extension_Library.Controls.EnsureInterval(culetAngleSlider, (int)culetAngleInput.Value);
-      Extension_Library.Controls.EnsureInterval(culetLengthSlider, (int)culetLengthInput.Value * 10);
-      Extension_Library.Controls.EnsureInterval(culetOffsetSlider, (int)culetOffsetInput.Value * 10);
+      Extension_Library.Controls.EnsureInterval(culetLengthSlider, (int)(culetLengthInput.Value * 10));
+      Extension_Library.Controls.EnsureInterval(culetOffsetSlider, (int)(culetOffsetInput.Value * 10));
       // Count and angle sliders use whole units with no scaling, so any fractional part of the box
       // value is dropped.
       Extension_Library.Controls.EnsureInterval(pavilionDivisionsSlider, (int)pavilionDivisionsInput.Value);
