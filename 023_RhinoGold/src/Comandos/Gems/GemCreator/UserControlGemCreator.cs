@@ -168,20 +168,22 @@ namespace RhinoGold.Comandos.Gems.GemCreator
       SetConfig();
 
       _customGemObject = new List<CustomGemObject>();
-      CalcGem(-1);
+      _plane = EvroTra.Geometry.GemCreator.GetCurvePlane(_selectedCurves[0]);
 
       gpDetails.Enabled = true;
 
       var rec = _selectedCurves[0].GetBoundingBox(_plane);
 
-      // The size is set without triggering a rebuild, because CalcGem has already run with the
-      // original parameters.
+      // The size is set without triggering a rebuild; CalcGem runs once below with the original
+      // parameters.
       dblSize.ValueChanged -= ChangeSizeValue;
 
       _teoricoSize = Math.Abs(rec.Max.X - rec.Min.X);
       if (Math.Abs(rec.Max.Y - rec.Min.Y) > _teoricoSize)
         _teoricoSize = Math.Abs(rec.Max.Y - rec.Min.Y);
       dblSize.Value = _teoricoSize;
+      _selSizeToPavillion = _teoricoSize;
+      CalcGem(-1);
 
       dblSize.ValueChanged += ChangeSizeValue;
 
@@ -193,7 +195,7 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 
     private void SetFactors(CustomGemParameters gem)
     {
-      // This forces percentage mode before loading stored fractions. The checkboxes are disabled
+      // This forces percentage mode before loading stored percentages. The checkboxes are disabled
       // around the switch.
       if (chbxKeepProportions.Checked)
       {
@@ -204,11 +206,11 @@ namespace RhinoGold.Comandos.Gems.GemCreator
         chbxKeepProportions.Enabled = true;
         chbxSizeIsPercent.Enabled = true;
       }
-      // Stored proportions are fractions, so a stored 0.56 shows as 56.
-      dblTop.Value = _tableFactor = gem.Table * 100;
-      dblCrown.Value = _crownFactor = gem.Crown * 100;
-      dblGirdle.Value = _girdleFactor = gem.Girdle * 100;
-      dblPavillion.Value = _dblPavillion = gem.Pavillion * 100;
+      // Stored proportions are percentages, so a stored 56 shows as 56.
+      dblTop.Value = _tableFactor = gem.Table;
+      dblCrown.Value = _crownFactor = gem.Crown;
+      dblGirdle.Value = _girdleFactor = gem.Girdle;
+      dblPavillion.Value = _dblPavillion = gem.Pavillion;
     }
 
     private void AddPlaneSurfaceAndEdgesToCustomGem(IEnumerable<CustomGemObject> customGemObjs)
