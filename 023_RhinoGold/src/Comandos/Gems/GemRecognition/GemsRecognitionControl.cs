@@ -156,7 +156,8 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
             _selectGeometry.RhinoObjects.ForEach(rhinoObject => RhinoDoc.ActiveDoc.Objects.Show(rhinoObject, true));
 
             // All replacements go into one undo record, so a single undo restores every mesh.
-            if (_recognizedGems != null && _recognizedGems.Any())
+            if (addToDoc && _recognizedGems != null && _recognizedGems.Any())
+            lock (_recognizedGems)
             {
                 var undo = RhinoDoc.ActiveDoc.BeginUndoRecord("Replace by Gem Object");
 
@@ -192,6 +193,7 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
         {
             var index = 0;
 
+            lock (_recognizedGems)
             foreach (var kp in _recognizedGems)
             {
                 if (_backgroundWorker.CancellationPending)
@@ -484,6 +486,10 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
         /// </summary>
         private void SelectGeometry_SelectedGeometry(object sender, GeometryArgs e)
         {
+            if (_backgroundWorker.IsBusy) _backgroundWorker.CancelAsync();
+
+            lock (_recognizedGems)
+            {
             _recognizedGems.Clear();
 
             foreach (var rhinoObject in _selectGeometry.RhinoObjects)
@@ -493,6 +499,7 @@ namespace RhinoGold.Comandos.Gems.GemRecognition
                 _recognizedGems.Add(rhinoObject.Id,
                     new EvroTra.Geometry.Gems.Recognition.GemRecognition(rhinoObject.Geometry, GetParameters()));
                 RhinoDoc.ActiveDoc.Objects.Hide(rhinoObject, true);
+            }
             }
 
             if (_recognizedGems.Any())
