@@ -257,14 +257,17 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 if (ce037ccd59833f9ce357f0d966047edf0.Result() != GetResult.Point) break;
 
 
-                // The plane comes from the curve helper's last mouse move; this loop adds the gem
-                // without first checking for Plane.Unset.
-                Gem GemObject = new Gem(c0a58747c8eed97ee60f20aeb7c135fea)
+                // The plane comes from the curve helper's last mouse move; a click before any
+                // valid hover, or with no current template, places nothing.
+                if (o1c.Plane != Plane.Unset && c0a58747c8eed97ee60f20aeb7c135fea != null)
                 {
-                    Plane = o1c.Plane
-                };
+                    Gem GemObject = new Gem(c0a58747c8eed97ee60f20aeb7c135fea)
+                    {
+                        Plane = o1c.Plane
+                    };
 
-                AddGemToDocument(GemObject, true);
+                    AddGemToDocument(GemObject, true);
+                }
             }
 
             if (ce037ccd59833f9ce357f0d966047edf0 != null)
@@ -364,12 +367,12 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             {
                 foreach (ObjRef objPo in srfObjectToProject)
                 {
-                    // This assumes each selected object yields a mesh array; a null from
-                    // CreateFromBrep would throw here.
+                    // A selected object for which CreateFromBrep returns null is skipped.
                     Mesh[] TempMesh = Mesh.CreateFromBrep(objPo.Geometry() as Brep);
 
-                    foreach (Mesh Me in TempMesh)
-                        MeshBoundary.Append(Me);
+                    if (TempMesh != null)
+                        foreach (Mesh Me in TempMesh)
+                            MeshBoundary.Append(Me);
                 }
             }
 
@@ -381,6 +384,9 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 // the mesh normal there becomes the gem's up direction; a maximum distance of 0
                 // means no distance limit.
                 int Index = MeshBoundary.ClosestPoint(ptc, out Point3d MeshPoint, out Vector3d MeshNormal, 0);
+
+                if (Index < 0)
+                    continue;
 
 
                 Plane GemPlace = new Plane(MeshPoint, MeshNormal);
@@ -661,6 +667,11 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             if (!Directory.Exists(RhinoGoldSettings.Settings.FolderGemTemplates))
             {
                 DirectoryInfo DInfo = Directory.CreateDirectory(RhinoGoldSettings.Settings.FolderGemTemplates);
+            }
+
+            if (!Directory.Exists(RhinoGoldSettings.Settings.FolderPresetsCustomGems))
+            {
+                DirectoryInfo PInfo = Directory.CreateDirectory(RhinoGoldSettings.Settings.FolderPresetsCustomGems);
             }
 
             string ipn = c0a58747c8eed97ee60f20aeb7c135fea.GemTemplate.Name;
