@@ -220,6 +220,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 pointPicker.Get();
                 if (pointPicker != null && pointPicker.Result() == GetResult.Point)
                 {
+                    if (context.WorkPlane == Plane.Unset || gem == null) continue;
                     var actualGem = new Gem(gem)
                     {
                         Plane = context.WorkPlane
@@ -311,6 +312,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 foreach (var i in objrefs1)
                 {
                     var actualMeshes = Mesh.CreateFromBrep(i.Geometry() as Brep, meshingParameters);
+                    if (actualMeshes == null) continue;
                     foreach (var m in actualMeshes)
                     {
                         placeMesh.Append(m);
@@ -323,6 +325,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 // Each point is projected onto the joined surface mesh, and the gem stands on the
                 // mesh normal found there.
                 var result = placeMesh.ClosestPoint(p, out var closestPoint, out var normal, 0);
+                if (result < 0) continue;
 
                 var actualPlane = new Plane(closestPoint, normal);
 
@@ -542,9 +545,9 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
             if (gem == null) return;
 
-            if (!Directory.Exists(Settings.FolderGemTemplates))
+            if (!Directory.Exists(Settings.FolderPresetsCustomGems))
             {
-                var info = Directory.CreateDirectory(Settings.FolderGemTemplates);
+                var info = Directory.CreateDirectory(Settings.FolderPresetsCustomGems);
             }
 
             var name = gem.GemTemplate.Name;
