@@ -141,9 +141,9 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             {
                 isCancelled = true;
 
-                if (gemSelection != null)
+                if (gemSelection != null || createdGemObjects != null)
                 {
-                    if (gemSelection.Items != null && gemSelection.Items.Any())
+                    if (gemSelection?.Items != null && gemSelection.Items.Any())
                     {
                         var historyList = new List<Guid>(gemSelection.Items.Count);
                         foreach (var rGold in gemSelection.Items)
@@ -236,7 +236,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
         public void Close(bool addToDoc = false)
         {
-            KillControl();
+            KillControl(addToDoc);
         }
         private void LoadGemTemplates()
         {
@@ -285,6 +285,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                     KillControl(false);
                     return false;
                 }
+                materials = Kernel.LibraryMaterial.RhinoGoldMaterials;
             }
 
             foreach (var material in materials)
@@ -463,9 +464,11 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             }
 
             if (gemSelection != null)
+            {
                 value = Convert.ToDecimal(thisGem.GetWeightInQt(gemSelection.Material));
-            if (value > WeightNumeric.Minimum && value < WeightNumeric.Maximum)
-                WeightNumeric.Value = value;
+                if (value > WeightNumeric.Minimum && value < WeightNumeric.Maximum)
+                    WeightNumeric.Value = value;
+            }
 
             isUpdating = false;
 
