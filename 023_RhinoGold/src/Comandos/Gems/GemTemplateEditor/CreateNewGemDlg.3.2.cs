@@ -174,12 +174,20 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                     int D = f.D;
                     if (A == c2)
                         A = c1;
+                    else if (A == c1)
+                        A = c2;
                     if (B == c2)
                         B = c1;
+                    else if (B == c1)
+                        B = c2;
                     if (C == c2)
                         C = c1;
+                    else if (C == c1)
+                        C = c2;
                     if (D == c2)
                         D = c1;
+                    else if (D == c1)
+                        D = c2;
                     bool FModification = m.Faces.SetFace(i, A, B, C, D);
                 }
                 else if (f.IsTriangle)
@@ -189,14 +197,20 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                     C = f.C;
                     if (A == c2)
                         A = c1;
+                    else if (A == c1)
+                        A = c2;
                     if (B == c2)
                         B = c1;
+                    else if (B == c1)
+                        B = c2;
                     if (C == c2)
                         C = c1;
+                    else if (C == c1)
+                        C = c2;
                     bool FModification = m.Faces.SetFace(i, A, B, C);
                 }
             }
-            foreach (int i in fc2)
+            foreach (int i in fc2.Except(fc1))
             {
                 MeshFace f = m.Faces[i];
                 int A;
