@@ -112,7 +112,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
         /// <param name="e"></param>
         private void btFacetTypeSelect_Click(object sender, EventArgs e)
         {
-            if (_meshShow == null)
+            if (_meshShow == null || _gem == null)
             {
                 MessageBox.Show(Localize.sLoad_or_select_a_gem_before_to_edit);
                 return;
