@@ -178,7 +178,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 curveTypeComboBox.SelectedIndex = 2;
 
             //Control Points
-            double? ctrlPointNumber = gemTemplate.CurveBase?.ToNurbsCurve()?.Points?.ControlPolygonLength;
+            double? ctrlPointNumber = gemTemplate.CurveBase?.ToNurbsCurve()?.Points?.Count;
             // The localized string is shown when there is no base curve or it gives no NURBS
             // control points.
             baseCurveVerticesCountLabel.Text = ctrlPointNumber == null ? ResourceStrings.StringTable2.ReadString(2187) : ctrlPointNumber.Value.ToString(CultureInfo.InvariantCulture);
@@ -218,10 +218,10 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                     p4 = mf.B;
                     p5 = mf.C;
                     var p6 = mf.D;
-                    if (p3 == x2) p3 = x1;
-                    if (p4 == x2) p4 = x1;
-                    if (p5 == x2) p5 = x1;
-                    if (p6 == x2) p6 = x1;
+                    if (p3 == x2) p3 = x1; else if (p3 == x1) p3 = x2;
+                    if (p4 == x2) p4 = x1; else if (p4 == x1) p4 = x2;
+                    if (p5 == x2) p5 = x1; else if (p5 == x1) p5 = x2;
+                    if (p6 == x2) p6 = x1; else if (p6 == x1) p6 = x2;
                     // Faces are rewritten in place, so face indices keep their order and the
                     // template's face-index lists need no change.
                     meshtorin.Faces.SetFace(a, p3, p4, p5, p6);
@@ -231,9 +231,9 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                     p3 = mf.A;
                     p4 = mf.B;
                     p5 = mf.C;
-                    if (p3 == x2) p3 = x1;
-                    if (p4 == x2) p4 = x1;
-                    if (p5 == x2) p5 = x1;
+                    if (p3 == x2) p3 = x1; else if (p3 == x1) p3 = x2;
+                    if (p4 == x2) p4 = x1; else if (p4 == x1) p4 = x2;
+                    if (p5 == x2) p5 = x1; else if (p5 == x1) p5 = x2;
                     meshtorin.Faces.SetFace(a, p3, p4, p5);
                 }
             }
@@ -241,6 +241,8 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             // Faces that used x1 now point at x2, which holds x1's old position.
             foreach (var a in facex1)
             {
+                // Faces that used both vertices were already swapped in the loop above.
+                if (facex2.Contains(a)) continue;
                 MeshFace mf = meshtorin.Faces[a];
                 int p3;
                 int p4;
