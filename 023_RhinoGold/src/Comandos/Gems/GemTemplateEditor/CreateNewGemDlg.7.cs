@@ -355,7 +355,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 
         private void BtnSwapVertices_OnClick(object sender, EventArgs e)
         {
-            if (_gem == null)
+            if (_gem == null || _mesh == null)
             {
                 DialogResult d = new DialogResult();
                 d = MessageBox.Show(Localize.sLoad_or_select_a_gem_before_to_edit);
