@@ -70,14 +70,13 @@ namespace RhinoGold.Comandos.Gems
                     var geo = obj.Geometry;
                     if (geo is Rhino.Geometry.Curve)
                     {
-                        // Dictionary.Add throws if two curves carry the same template name, which
-                        // aborts the command before anything is saved.
-                        curvelist.Add(gt, geo as Rhino.Geometry.Curve);
+                        // A later curve with the same template name replaces an earlier one.
+                        curvelist[gt] = geo as Rhino.Geometry.Curve;
                     }
                     else if (geo is Rhino.Geometry.Mesh)
                     {
-                        // Likewise, a second mesh with the same name throws here.
-                        shanklist.Add(gt, geo as Mesh);
+                        // Likewise, a later mesh with the same name replaces an earlier one.
+                        shanklist[gt] = geo as Mesh;
                     }
                 }
             }
