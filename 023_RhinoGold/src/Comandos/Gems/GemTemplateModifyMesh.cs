@@ -62,13 +62,13 @@ namespace RhinoGold.Comandos.Gems
                     GeometryBase geo = obj.Geometry;
                     if (geo is Curve)
                     {
-                        // Add throws if two curves resolve to the same template, and the command
-                        // stops there.
-                        dict_gt.Add(gt, geo as Curve);
+                        // If two curves resolve to the same template, the later one replaces the
+                        // earlier.
+                        dict_gt[gt] = geo as Curve;
                     }
                     else if (geo is Mesh)
                     {
-                        dict_gm.Add(gt, geo as Mesh);
+                        dict_gm[gt] = geo as Mesh;
                     }
                 }
             }
