@@ -162,10 +162,13 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
       LocalizeStringPair text4 = new LocalizeStringPair(AlignPositions.Bottom.ToString(), RGLocalization.Localize.sBottom);
       int oiPositionId = go.AddOptionList(new LocalizeStringPair(RGLocalization.Common.sPosition, RGLocalization.Localize.sPosition), new LocalizeStringPair[] { text2, text3, text4 }, (int)AlignPositions.Top);
 
-      // The loop runs until the prompt returns Cancel. Option clicks only update the chosen
-      // position, so a Cancel result still goes on to move the gems.
-      for (GetResult res = go.Get(); res != GetResult.Cancel; res = go.Get())
+      // The loop runs until Enter accepts the position. Option clicks only update the chosen
+      // position, and a Cancel result ends the command without moving the gems.
+      go.AcceptNothing(true);
+      for (GetResult res = go.Get(); res != GetResult.Nothing; res = go.Get())
       {
+        if (res == GetResult.Cancel)
+          return Result.Cancel;
         if (res == GetResult.Option)
         {
           CommandLineOption opt = go.Option();
@@ -189,6 +192,8 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
           // ProjectToSurface always overwrites this value before it is read.
           Transform tProject = Transform.Zero;
           ProjectToSurface(p, obj.Geometry.DuplicateShallow(), meshGeo, out tProject);
+          if (tProject.Equals(Transform.Zero))
+            continue;
 
           switch (alignPosition)
           {
@@ -221,7 +226,7 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
     /// Builds a translation that carries the plane origin to the first hit of a ray cast along the
     /// plane normal. The ray starts 100 units behind the origin, so targets lying slightly behind
     /// the gem are still found. Targets more than 100 units behind are not found. The returned
-    /// transform is the identity when either input is null.
+    /// transform is the identity when either input is null, and zero when the ray misses.
     /// </summary>
     private static void ProjectToSurface(Plane p, GeometryBase geometryToTransform, Mesh meshGeo, out Transform resT)
     {
@@ -235,8 +240,12 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
       Ray3d rayAux = new Ray3d(pAux, p.Normal);
       double distAux = Intersection.MeshRay(meshGeo, rayAux);
 
-      // When the ray misses, the returned distance is negative, and the point is taken on the ray
-      // at that negative distance.
+      // When the ray misses, the returned distance is negative, and the gem is left where it is.
+      if (distAux < 0)
+      {
+        resT = Transform.Zero;
+        return;
+      }
       Point3d intersectionP = rayAux.PointAt(distAux);
 
       resT = Transform.Translation(new Vector3d(intersectionP - p.Origin));
