@@ -150,10 +150,11 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 			// index is cast straight to the enum.
 			var iPos = optGet.AddOptionList( new LocalizeStringPair( RGLocalization.Common.sPosition, RGLocalization.Localize.sPosition ), new List<LocalizeStringPair> { endOption1, endOption2, endOption3 }, (int)pos );
 
+			optGet.AcceptNothing( true );
 			var resGet = optGet.Get();
-			// Only Cancel leaves this loop and goes on to move the gems; every other result
-			// prompts again.
-			while( resGet != GetResult.Cancel )
+			// Picking an option prompts again; Enter goes on to move the gems and Cancel ends
+			// the command.
+			while( resGet == GetResult.Option )
 			{
 				if( resGet == GetResult.Option )
 				{
@@ -163,6 +164,7 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 
 				resGet = optGet.Get();
 			}
+			if( resGet == GetResult.Cancel ) return Result.Cancel;
 
 			foreach( var objRef in objGems )
 			{
@@ -174,6 +176,8 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 
 					Transform transformationInit;
 					moveGemToTarget( gemPlane, rhinoObject.Geometry.DuplicateShallow(), mshTargets, out transformationInit );
+					// A gem whose ray misses every target is left where it is.
+					if( transformationInit.Equals( Transform.ZeroTransformation ) ) continue;
 
 					// Girdle adds no offset, so the gem origin sits on the hit point. Top moves
 					// along the normal by pavilion plus half girdle: pavilion 2 and girdle 0.2
@@ -201,7 +205,7 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 		/// <summary>
 		/// The ray starts 100 units behind the gem origin along its normal, so targets up to 100
 		/// behind the gem are still found. Origin at z=0 with normal +Z starts the ray at z=-100,
-		/// and a hit at parameter 97 gives a move of (0,0,-3).
+		/// and a hit at parameter 97 gives a move of (0,0,-3). A miss gives Transform.ZeroTransformation.
 		/// </summary>
 		static void moveGemToTarget( Plane gemPlane, GeometryBase geometry, Mesh mshTargets, out Transform transformationInit )
 		{
@@ -213,6 +217,11 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 			cpBreadPoint.Transform( Transform.Translation( gemPlane.Normal * -100 ) );
 			var rayPoint = new Ray3d( cpBreadPoint, gemPlane.Normal );
 			var intPoint = Intersection.MeshRay( mshTargets, rayPoint );
+			if( intPoint < 0 )
+			{
+				transformationInit = Transform.ZeroTransformation;
+				return;
+			}
 			var pointTarget = rayPoint.PointAt( intPoint );
 			transformationInit = Transform.Translation( new Vector3d( pointTarget - gemPlane.Origin ) );
 		}
