@@ -60,7 +60,8 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 			RhinoGet.GetMultipleObjects( RGLocalization.Localize.sSelect_gems, false, ObjectType.AnyObject, out objGems );
 			if( objGems == null ) return Result.Failure;
 
-			RhinoGet.GetNumber( RGLocalization.Localize.sDistance, false, ref distance );
+			var rcDistance = RhinoGet.GetNumber( RGLocalization.Localize.sDistance, false, ref distance );
+			if( rcDistance != Result.Success ) return rcDistance;
 
 			// Gems move against their own plane normal; other objects move against the active
 			// construction-plane normal.
