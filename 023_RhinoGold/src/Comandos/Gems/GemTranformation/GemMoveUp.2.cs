@@ -64,9 +64,10 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
       if (refGems == null)
         return Result.Failure;
 
-      // The result of the number prompt is not checked. When the user cancels, the default
-      // distance is still applied.
+      // When the user cancels the number prompt, nothing is moved.
       rc = RhinoGet.GetNumber(RGLocalization.Localize.sDistance, false, ref _translateValue);
+      if (rc != Result.Success)
+        return rc;
 
       foreach (ObjRef r in refGems)
       {
