@@ -62,6 +62,7 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 			if( objGems == null ) return Result.Failure;
 
 			var resGet = RhinoGet.GetNumber( RGLocalization.Localize.sDistance, false, ref distance );
+			if( resGet != Result.Success ) return resGet;
 			// Gems move along their own plane normal; other objects move along the active
 			// construction-plane normal.
 			foreach( var objRef in objGems )
