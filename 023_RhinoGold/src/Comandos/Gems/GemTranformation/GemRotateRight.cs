@@ -61,6 +61,7 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
 						if( objGems == null ) return Result.Failure;
 
 						var resGet = RhinoGet.GetNumber( RGLocalization.Localize.Angle_to_rotate, false, ref angle );
+						if( resGet != Result.Success ) return resGet;
 
 						foreach( var objRef in objGems )
 						{
