@@ -175,7 +175,7 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
             // hooks are released afterwards.
             if (addToDoc)
             {
-                if (_create)
+                if (_geoSelected.Any())
                 {
                     EditGems();
                 }
