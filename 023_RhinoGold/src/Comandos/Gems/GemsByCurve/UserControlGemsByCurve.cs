@@ -185,7 +185,7 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
             // visible before AddGemsToDocument replaces or deletes them. _objectsToDelete is
             // created in the Load handler; a control refused before it loads has none.
             _objectsToDelete?.ForEach(id => RhinoDoc.ActiveDoc.Objects.Show(id, true));
-            if (addToDoc)
+            if (addToDoc && _horizontalPositionGumball != null)
                 AddGemsToDocument();
             // Drag handlers are detached before the gumballs are disposed so no drag can recompute
             // during teardown.
@@ -260,7 +260,7 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
             {
                 _decimalPlacesDistance = distanceBetweenInput.Value;
             }
-            else if (ctl != null && !ctl.Checked && ctl == iconJustJustify)
+            else if (ctl != null && !ctl.Checked && ctl == iconJustJustify && _decimalPlacesDistance != -1)
             {
                 // The restore runs under the guard so ValueChanged does not recompute.
                 // UpdateCurves below still runs once.
