@@ -98,13 +98,17 @@ namespace RhinoGold.Comandos.Gems.GemsRecovery
             foreach (var gemInfo in gems)
             {
                 var objectRef = new ObjRef(gemInfo.Key);
+                var sourceObj = Rhino.RhinoDoc.ActiveDoc.Objects.Find(gemInfo.Key);
+                var gemAttributes = sourceObj != null ? sourceObj.Attributes.Duplicate() : new ObjectAttributes();
+                gemAttributes.MaterialSource = oa.MaterialSource;
+                gemAttributes.MaterialIndex = oa.MaterialIndex;
                 // The gem object carries a duplicate of the mesh, so it does not share the mesh
                 // stored in the Gem.
                 var gemObj = new GemObject(gemInfo.Value, gemInfo.Value.GemMesh.DuplicateMesh());
                 // Replacing in place keeps the original object id. The attributes are then applied
                 // to the new gem object.
                 bool replaced = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(objectRef, gemObj);
-                Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObj, oa, true);
+                Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObj, gemAttributes, true);
             }
             // Reports recovered gems against closed meshes tried. Numbers use invariant culture.
             RhinoApp.WriteLine(RGLocalization.Localize.s_gems_of__are_recovered, gems.Count.ToString(CultureInfo.InvariantCulture), closedMeshes.Count.ToString(CultureInfo.InvariantCulture));
