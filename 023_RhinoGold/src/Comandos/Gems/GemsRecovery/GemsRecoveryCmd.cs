@@ -112,6 +112,17 @@ namespace RhinoGold.Comandos.Gems.GemsRecovery
                 ObjRef objRef = new ObjRef(kvp.Key);
                 GemObject gemObj = new GemObject(kvp.Value);
                 bool replace = RhinoDoc.ActiveDoc.Objects.Replace(objRef, gemObj);
+                if (replace)
+                {
+                    RhinoObject replaced = RhinoDoc.ActiveDoc.Objects.Find(kvp.Key);
+                    if (replaced != null)
+                    {
+                        ObjectAttributes gemAttributes = replaced.Attributes.Duplicate();
+                        gemAttributes.MaterialSource = attributes.MaterialSource;
+                        gemAttributes.MaterialIndex = attributes.MaterialIndex;
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(replaced, gemAttributes, true);
+                    }
+                }
             }
 
             // Reports how many of the candidates became gems, not how many objects were selected.
