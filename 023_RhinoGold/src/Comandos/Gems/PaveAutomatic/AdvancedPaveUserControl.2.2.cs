@@ -262,8 +262,11 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                     {
                         //no pave try old mesh
                         paveTool.Reset();
-                        checkStartfromBorders.Checked = false;
-                        btnPreview_Click(this, null);
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            checkStartfromBorders.Checked = false;
+                            btnPreview_Click(this, null);
+                        });
                         return;
                     }
                 }
@@ -409,7 +412,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             // Saved values that cannot be parsed are ignored. A parsed value is clamped into the
             // control's range, so a saved value that is out of range cannot throw when it is
             // assigned.
-            if (Decimal.TryParse(stoneRadiusStr, out iValor))
+            if (Decimal.TryParse(stoneRadiusStr, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out iValor))
             {
                 if (iValor > labelStoneTolerance.Maximum)
                     iValor = labelStoneTolerance.Maximum;
@@ -418,7 +421,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 labelStoneTolerance.Value = iValor;
             }
 
-            if (Decimal.TryParse(minDistStr, out iValor))
+            if (Decimal.TryParse(minDistStr, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out iValor))
             {
 
                 if (iValor > labelMinDistance.Maximum)
