@@ -633,6 +633,10 @@ EvroTra.Tools.Objects.DeleteGroupItems(editedPave.RailsGroupName);
 
 private void OnComputeBordersCheckedChanged(object sender, EventArgs e)
 {
+if (paveBuilder == null)
+{
+return;
+}
 paveBuilder.ComputeBorders = computeBordersCheckBox.Checked;
 paveBuilder.SetBounds();
 }
