@@ -276,7 +276,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic {
                         e.Display.DrawMeshShaded(geo, material);
                     } else {
                         Color col = (selected) ? this.renderPaveobj.GemSelected : (nodeParams.Bad) ? this.renderPaveobj.GemBad : (nodeParams.Fixed) ? this.renderPaveobj.GemLock : this.renderPaveobj.Gem;
-                        e.Display.DrawMeshShaded(geo, this.renderPaveobj.ProngMaterial);
+                        e.Display.DrawMeshShaded(geo, new DisplayMaterial(col));
                     }
                 }
                 DrawPaveNodeDimension(e, nodeParams, plane, (selected || this.showNodeSizes));
@@ -481,12 +481,11 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic {
             // The size list is pushed to the pave object from the draw pass, not from the value
             // events, so many quick edits lead to one rebuild per frame. The flag is cleared only
             // after SetSizesList runs.
-            if ( this.resetGemSize ) {
+            if ( this.resetGemSize && this.paveobj != null ) {
                 if (this.byRange.Checked) {
                     this.setListOfGemSizes();
                 }
-                // This relies on paveobj being set whenever resetGemSize is true. Unlike the other
-                // handlers, this one has no null check.
+                // Without a pave object the flag stays set until one exists.
                 this.paveobj.SetSizesList(this.sizesList);
                 this.resetGemSize = false;
             }
