@@ -388,7 +388,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
         private static void RunBackgroundWork()
         {
             var worker = new BackgroundWorker();
-            worker.DoWork += (sender, e) => RhinoDoc.ActiveDoc.Objects.HiddenObjectsByInterface(new[] { StringTable2.GetInterfaceName(), InterfaceTable.GetInterfaceName() }, true);
+            worker.DoWork += (sender, e) => RhinoApp.InvokeOnUiThread(new Action(() => { RhinoDoc.ActiveDoc.Objects.HiddenObjectsByInterface(new[] { StringTable2.GetInterfaceName(), InterfaceTable.GetInterfaceName() }, true); }));
             worker.RunWorkerAsync();
         }
 
