@@ -106,7 +106,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             string gem_unity_txt = Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, StringTable2.ReadString(251948));
 
             decimal result;
-            if (decimal.TryParse(gem_size_text, out result))
+            if (decimal.TryParse(gem_size_text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
             {
 
                 // Assigning a NumericUpDown value outside Minimum..Maximum throws
@@ -116,7 +116,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 this.prongSizeInput.Value = result;
             }
 
-            if (decimal.TryParse(gem_unity_txt, out result))
+            if (decimal.TryParse(gem_unity_txt, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
             {
                 if (result > this.girdleDiameterInput.Maximum) result = this.girdleDiameterInput.Maximum;
                 if (result < this.girdleDiameterInput.Minimum) result = this.girdleDiameterInput.Minimum;
