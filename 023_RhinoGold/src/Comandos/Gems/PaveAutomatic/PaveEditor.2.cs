@@ -115,8 +115,13 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
         {
             if (b)
             {
-                // Every call with true adds the handlers again without checking, so repeated calls
-                // make the frame draw once per subscription.
+                // Each call with true removes the handlers before adding them, so repeated calls
+                // leave a single subscription.
+                DisplayPipeline.DrawForeground -= PaveEditorSubRhinoView_DrawForeground;
+                DisplayPipeline.CalculateBoundingBox -=
+                    SubRhinoDetailView_CalculateBoundingBox;
+                DisplayPipeline.CalculateBoundingBoxZoomExtents -=
+                    SubRhinoDetailView_CalculateBoundingBox;
                 DisplayPipeline.DrawForeground += PaveEditorSubRhinoView_DrawForeground;
                 DisplayPipeline.CalculateBoundingBox +=
                     SubRhinoDetailView_CalculateBoundingBox;
@@ -200,7 +205,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                     //Find the Nearest Node
 
 
-                    _mousePosition = Point3d.Unset;
+                    _mousePosition = p;
                     PointCloud nodes = new PointCloud(_nodes);
                     int index = nodes.ClosestPoint(p);
                     // The hover radius is 2 model units, measured from the mesh hit point, not in
@@ -225,7 +230,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 if (MouseOver != null)
                 {
                     // This seeds the first drag delta; the hover branch sets _mousePosition to
-                    // Unset, so Initial may be Unset on the first MoveNodes event.
+                    // the last mesh hit, so Initial is that point on the first MoveNodes event.
                     _lastMove = _mousePosition;
                     // ModifierKeys is compared exactly, so Shift+Ctrl and other combined modifiers
                     // fall to the default case and replace the selection.
@@ -303,7 +308,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 Line bottomleft = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ClientToWorld(_p0);
 
                 bool b = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetFrustumTopPlane(out _plane);
-                _plane = new Plane(Point3d.Origin, _plane.Normal);
+                _plane = new Plane(Point3d.Origin, RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraDirection);
                 _frame = new Polyline();
                 double type;
                 bool ok = Intersection.LinePlane(topleft, _plane, out type);
@@ -353,19 +358,20 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             for (int i = 0; i < _nodes.Count; i++)
             {
 
-                // Nodes that are already selected are not checked for, so a shift box selection
-                // can add the same index twice.
-                if (DoesPointIntersectWithSelectionRectangle(_nodes[i], selectionRectangle))
+                // Nodes that are already selected are skipped, so a shift box selection
+                // adds each index once.
+                if (!Selected.Contains(i) && DoesPointIntersectWithSelectionRectangle(_nodes[i], selectionRectangle))
                     Selected.Add(i);
             }
         }
 
         private bool DoesPointIntersectWithSelectionRectangle(Point3d point3D, Rectangle selectionRectangle)
         {
-            // This uses the viewport from the last draw, so the projection matches the frame the
-            // user saw.
-            Point2d point2D = _drawEvent.Viewport.WorldToClient(point3D);
-            Point point = _drawEvent.Viewport.ClientToScreen(point2D);
+            // This uses the active viewport, the same one the frame is built from, so the
+            // projection matches the frame the user saw.
+            RhinoViewport viewport = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport;
+            Point2d point2D = viewport.WorldToClient(point3D);
+            Point point = viewport.ClientToScreen(point2D);
 
             return selectionRectangle.Contains(point);
         }
