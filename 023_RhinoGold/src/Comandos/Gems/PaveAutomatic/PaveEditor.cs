@@ -100,6 +100,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             Selected = new List<int>();
 
             Enabled = b;
+            addOrRemove(false);
             addOrRemove(b);
         }
 
@@ -187,7 +188,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 }
                 else
                 {
-                    m_current_pos = Point3d.Unset;
+                    m_current_pos = pp;
                     var pc = new PointCloud(m_nodes);
                     int i = pc.ClosestPoint(pp);
                     double d = pc[i].Location.DistanceTo(pp);
@@ -259,7 +260,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             //Select in rectangle
             if (e.Button == MouseButtons.Left && !MouseOver.HasValue)
             {
-                if (Control.ModifierKeys != Keys.ShiftKey)
+                if (Control.ModifierKeys != Keys.Shift)
                     Selected.Clear();
                 e.Cancel = true;
                 m_begin = e.ViewportPoint;
@@ -274,7 +275,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
 
         private void forDrawForeground(object sender, DrawEventArgs e)
         {
-            // Kept so the end of the box selection can project nodes with the last drawn viewport.
+            // Kept so the end of the box selection knows that a frame has been drawn.
             m_e = e;
             if (m_rectangle)
             {
@@ -290,11 +291,11 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 Line d = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ClientToWorld(m_fourth);
 
                 RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetFrustumTopPlane(out m_calc_plane);
-                // The box is projected onto a plane through the world origin that faces the same
-                // way as the frustum top plane.
+                // The box is projected onto a plane through the world origin that faces the
+                // camera direction.
                 m_calc_plane = new Plane(
                     Point3d.Origin,
-                    m_calc_plane.Normal);
+                    RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraDirection);
 
                 m_p_rect = new Polyline();
 
@@ -358,17 +359,18 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             Rectangle rec = new Rectangle(ss.X, Math.Min(ss.Y, ee.Y), ee.X - ss.X, Math.Abs(ee.Y - ss.Y));
 
             // Nodes are tested in screen pixels, matching the box built from screen points.
+            // Nodes already selected are skipped, so a shift box selection adds each index once.
             for (int i = 0; i < m_nodes.Count; i++)
             {
-                if (isInside(m_nodes[i], rec))
+                if (!Selected.Contains(i) && isInside(m_nodes[i], rec))
                     Selected.Add(i);
             }
         }
 
         private bool isInside(Point3d p, Rectangle r)
         {
-            Point2d xx = m_e.Viewport.WorldToClient(p);
-            Point ss = m_e.Viewport.ClientToScreen(xx);
+            Point2d xx = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.WorldToClient(p);
+            Point ss = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ClientToScreen(xx);
             return r.Contains(ss);
         }
     }
