@@ -157,13 +157,13 @@ namespace RhinoGold.Comandos.Gems.PaveUV
                 // Rows are cleared only after their gems have been copied into the document.
                 paveUv.Clear();
                 paveUv.OnChange -= OnChange;
-
-                DisplayPipeline.DrawOverlay -= DisplayPipeline_DrawOverlay;
-                DisplayPipeline.PostDrawObjects -= DisplayPipeline_PostDrawObjects;
-
-                DisplayPipeline.CalculateBoundingBox -= DisplayPipeline_CalculateBoundingBox;
-                DisplayPipeline.CalculateBoundingBoxZoomExtents -= DisplayPipeline_CalculateBoundingBox;
             }
+
+            DisplayPipeline.DrawOverlay -= DisplayPipeline_DrawOverlay;
+            DisplayPipeline.PostDrawObjects -= DisplayPipeline_PostDrawObjects;
+
+            DisplayPipeline.CalculateBoundingBox -= DisplayPipeline_CalculateBoundingBox;
+            DisplayPipeline.CalculateBoundingBoxZoomExtents -= DisplayPipeline_CalculateBoundingBox;
 
             // Runs even when nothing was paved, so cancel also releases the lock.
             if (geometryId != Guid.Empty)
@@ -197,7 +197,7 @@ namespace RhinoGold.Comandos.Gems.PaveUV
             var buttonX = sender as DevComponents.DotNetBar.ButtonX;
             if (buttonX == null) return;
             var toolTip = buttonX.Tag as string;
-            var addOption = !string.IsNullOrEmpty(toolTip) && toolTip.ToLower() == "addOption";
+            var addOption = !string.IsNullOrEmpty(toolTip) && string.Equals(toolTip, "addOption", StringComparison.OrdinalIgnoreCase);
 
             if (paveUv == null)
             {
@@ -1257,9 +1257,9 @@ namespace RhinoGold.Comandos.Gems.PaveUV
             tableLayoutPanelCensusSizes.Controls.Add(pictureBoxMaxSizeOfGem, 0, 0);
             tableLayoutPanelCensusSizes.Controls.Add(pictureBoxMinSizeOfGem, 0, 1);
             tableLayoutPanelCensusSizes.Controls.Add(pictureBoxDistanceBetweenRows, 0, 2);
-            tableLayoutPanelCensusSizes.Controls.Add(numericUpDownMinSizeGem, 1, 0);
-            tableLayoutPanelCensusSizes.Controls.Add(numericUpDownMaxSizeGem, 1, 2);
-            tableLayoutPanelCensusSizes.Controls.Add(numericUpDownDistanceBetweenRows, 1, 1);
+            tableLayoutPanelCensusSizes.Controls.Add(numericUpDownMinSizeGem, 1, 1);
+            tableLayoutPanelCensusSizes.Controls.Add(numericUpDownMaxSizeGem, 1, 0);
+            tableLayoutPanelCensusSizes.Controls.Add(numericUpDownDistanceBetweenRows, 1, 2);
             tableLayoutPanelCensusSizes.Dock = DockStyle.Fill;
             tableLayoutPanelCensusSizes.Location = new System.Drawing.Point(3, 3);
             tableLayoutPanelCensusSizes.Name = StringTable2.ReadString(47368);
