@@ -454,7 +454,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 
 		private void InitializeDisplayMaterials()
 		{
-			this.layerColor = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount].Color;
+			this.layerColor = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
 			this.metalMaterial = ((EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial != null) ? EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial : LibraryMaterial.GetFirstMetalMaterial());
 			int renderMaterialIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayer.RenderMaterialIndex;
 			if (renderMaterialIndex >= 0)

@@ -364,7 +364,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
 
         private void InitializeMaterials()
         {
-            highlightColor = Rhino.RhinoDoc.ActiveDoc.Layers[Rhino.RhinoDoc.ActiveDoc.Layers.ActiveCount].Color;
+            highlightColor = Rhino.RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
             // The settings' default metal is used when one is set, otherwise the first metal in
             // the library. With neither, the preview falls back to a plain display material.
             goldMaterial = EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial == null ? EvroTra.Kernel.LibraryMaterial.GetFirstMetalMaterial() : EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial;

@@ -618,7 +618,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
         /// </summary>
         public void CheckColors()
         {
-            _ColorLayer = Rhino.RhinoDoc.ActiveDoc.Layers[Rhino.RhinoDoc.ActiveDoc.Layers.ActiveCount].Color;
+            _ColorLayer = Rhino.RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
             _Material = EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial ?? EvroTra.Kernel.LibraryMaterial.GetFirstMetalMaterial();
 
             _DisplayMaterial = new Rhino.Display.DisplayMaterial();

@@ -378,7 +378,7 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
         private void ChangeColors()
         {
             // ---- Color
-            this.m_layerColor = RhinoDoc.ActiveDoc.Layers[RhinoDoc.ActiveDoc.Layers.ActiveCount].Color;
+            this.m_layerColor = RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color;
 
             //Materials
             this.m_currentMaterial = EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial ??
