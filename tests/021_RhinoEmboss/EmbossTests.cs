@@ -181,6 +181,27 @@ namespace Tests.Emboss
             library.Refresh();
             Assert.Equal(new[] { "mine", "ours" }, library.Textures.Select(t => t.Name).OrderBy(n => n));
         }
+
+        [Fact]
+        public void A_thickness_cap_gives_the_decimated_mesh_its_thickness()
+        {
+            var mesh = Mesh.CreateFromPlane(Plane.WorldXY, new Interval(0, 4), new Interval(0, 4), 2, 2);
+            Geometry.CapMesh(mesh, ProjectCapType.Thickness, 2);
+            var box = mesh.GetBoundingBox(true);
+            Assert.Equal(2, box.Max.Z - box.Min.Z, 6);
+        }
+
+        [Fact]
+        public void Straight_brush_profiles_read_back_from_the_profile_control_as_set()
+        {
+            foreach (var highLeft in new[] { true, false })
+            {
+                var line = new LineCurve(new Point3d(0, highLeft ? 1 : 0, 0), new Point3d(1, highLeft ? 0 : 1, 0));
+                var curve = new RhinoEmboss.UI.Controls.ProfileControl { Brush = new BrushTemplate(line) }.Brush.Curve;
+                var left = curve.PointAtStart.X < curve.PointAtEnd.X ? curve.PointAtStart : curve.PointAtEnd;
+                Assert.Equal(highLeft ? 1 : 0, left.Y, 6);
+            }
+        }
     }
 
     /// <summary>The plug-in is the .rhp file beside the tests (the host loads it by that name); kept apart from the tests'

@@ -9,6 +9,7 @@ using Rhino.Geometry;
 using Rhino.UI;
 using RhinoGoldRenderStudio;
 using RhinoGoldRenderStudio.Kernel;
+using RhinoGoldRenderStudio.Kernel.Materials;
 using RhinoGoldRenderStudio.Presets;
 using RhinoGoldRenderStudio.UI;
 using Xunit;
@@ -161,6 +162,71 @@ namespace Tests.RenderStudio
                 foreach (var child in All(c))
                     yield return child;
             }
+        }
+
+        /// <summary>The ground button lays its tiles at the bottom of a model that sits away from the origin, around that model.</summary>
+        [Fact]
+        public void The_ground_is_laid_at_the_bottom_of_a_model_away_from_the_origin()
+        {
+            var ground = BoundingBox.Empty;
+            using (new DialogAnswers("OK"))
+                InHost(new Action(() =>
+                {
+                    if (Directory.Exists(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot))
+                        Directory.Delete(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, true);
+                    var doc = RhinoDoc.ActiveDoc;
+                    var model = doc.Objects.Add(Mesh.CreateFromBox(new BoundingBox(new Point3d(5000, 5000, 20), new Point3d(5010, 5010, 30)), 1, 1, 1));
+                    Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
+                    ((Button)All(RenderStudioPanel.Instance).First(c => c.Name == "btnMaterialNew")).PerformClick();
+                    ((Button)All(RenderStudioPanel.Instance).First(c => c.Name == "addgroundButton")).PerformClick();
+                    foreach (var tile in doc.Objects.Where(o => o.Id != model))
+                        ground.Union(tile.Geometry.GetBoundingBox(true));
+                }));
+            Assert.Equal(20, ground.Min.Z, 6);
+            Assert.InRange(ground.Min.X, 4000, 5000);
+            Assert.InRange(ground.Min.Y, 4000, 5000);
+        }
+
+        /// <summary>Closing the image editor with unsaved edits, answering Yes to save and then cancelling the file dialog keeps the editor open.</summary>
+        [Fact]
+        public void Cancelling_the_save_on_closing_the_image_editor_keeps_it_open()
+        {
+            var image = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (var bitmap = new Bitmap(40, 30))
+                bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            InHost(new Action(() =>
+            {
+                using (var editor = new ImageEditorDlg(image))
+                {
+                    editor.Show();
+                    using (new DialogAnswers("Yes", null))
+                        ((Button)All(editor).First(c => c.Name == "CloseButton")).PerformClick();
+                    Assert.False(editor.IsDisposed);
+                    Assert.True(editor.Visible);
+                }
+            }));
+            File.Delete(image);
+        }
+
+        /// <summary>A material file missing from the user folder is restored from the plug-in's own Materials folder and given to the object.</summary>
+        [Fact]
+        public void A_material_missing_from_the_user_folder_is_restored_from_the_installed_copy()
+        {
+            string installed = null;
+            InHost(new Action(() =>
+            {
+                installed = Path.Combine(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathPlugIn, "Materials");
+                Directory.CreateDirectory(Path.Combine(installed, "Metals"));
+                File.WriteAllText(Path.Combine(installed, "Metals", "Rhodium.rgmat"), string.Empty);
+                var metals = Path.Combine(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, "Metals");
+                Directory.CreateDirectory(metals);
+                File.Delete(Path.Combine(metals, "Rhodium.rgmat"));
+                var ring = RhinoDoc.ActiveDoc.Objects.Add(Mesh.CreateFromPlane(Plane.WorldXY, new Interval(0, 1), new Interval(0, 1), 1, 1));
+
+                Assert.True(MaterialTools.SetMaterial(Path.Combine(metals, "Rhodium"), new[] { ring }));
+                Assert.Equal("Rhodium", RhinoDoc.ActiveDoc.Objects.Find(ring).RenderMaterial?.Name);
+            }));
+            Directory.Delete(installed, true);
         }
     }
 }

@@ -190,5 +190,36 @@ namespace Tests.RhinoGold
             }
             Assert.Contains("RhinoGoldBraverioSer: Failure", output);
         }
+
+        /// <summary>RhinoGoldBraverioSer over a folder holding a model and a file that does not open: the model's breps are
+        /// written beside it, and nothing under the other file's name.</summary>
+        [Fact]
+        public void Braverio_serialize_writes_nothing_for_a_file_that_does_not_open()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(dir, "models")).FullName;
+            File.WriteAllText(Path.Combine(folder, "broken.3dm"), "not a model");
+            using (var answers = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                answers.Tick += (s, e) =>
+                {
+                    var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (form?.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) is System.Windows.Forms.FolderBrowserDialog dialog)
+                    {
+                        dialog.SelectedPath = folder;
+                        form.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                    else if (form?.GetType().Name == "MessageBoxForm")
+                        form.Close();
+                };
+                answers.Start();
+                RhinoGoldHost.InHost(new Action(() =>
+                {
+                    RhinoDoc.ActiveDoc.Objects.AddBrep(new BoundingBox(0, 0, 0, 10, 10, 10).ToBrep());
+                    RhinoDoc.ActiveDoc.WriteFile(Path.Combine(folder, "model.3dm"), null);
+                }), "RhinoGoldBraverioSer");
+            }
+            Assert.True(File.Exists(Path.Combine(folder, "model.sdm.cs")));
+            Assert.False(File.Exists(Path.Combine(folder, "broken.sdm.cs")));
+        }
     }
 }

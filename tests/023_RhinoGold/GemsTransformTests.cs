@@ -168,5 +168,27 @@ namespace Tests.RhinoGold
             Assert.Equal(names.Length, output.Split('\n').Count(l => l.StartsWith("Thereisaproblemoflicense")));
             Assert.Equal(0, selected);
         }
+
+        /// <summary>Two curves named after one template (a copied template curve): the template is saved, with the later curve.</summary>
+        [Fact]
+        public void Gem_template_modify_get_saves_a_template_named_by_two_curves()
+        {
+            string saved = null;
+            try
+            {
+                var output = RhinoGoldHost.InHost(AddCut, new Action(() =>
+                {
+                    saved = Path.Combine(RhinoGoldSettings.Settings.FolderGemTemplates, "TestCut");
+                    foreach (var radius in new[] { 0.5, 0.6 })
+                        Doc.Objects.AddCurve(new Circle(radius).ToNurbsCurve(), new ObjectAttributes { Name = "TestCut" });
+                }), "GemTemplateModifyGet");
+                Assert.Contains("GemTemplateModifyGet: Success", output);
+                Assert.Equal(1.2, GemTemplate.Load(saved).CurveBase.GetBoundingBox(true).Diagonal.X, 3);
+            }
+            finally
+            {
+                if (saved != null) File.Delete(saved);
+            }
+        }
     }
 }

@@ -304,5 +304,20 @@ namespace Tests.RhinoGold
             Assert.True(ring.IsSolid);
             Assert.Equal(new[] { -7.65, 10.65, 10 }, new[] { box.Min.Z, box.Max.Z, box.Diagonal.Y }.Select(v => Math.Round(v, 3)));
         }
+
+        /// <summary>A gem made on a 6 mm circle, then edited and accepted unchanged: the same gem, 6 mm wide and 60 % of that high.</summary>
+        [Fact]
+        public void Gem_creator_editor_keeps_the_gem_s_size_and_proportions()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator>(() => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator());
+            BoundingBox[] gems = null;
+            RhinoGoldHost.InHost(AddSelected(new Circle(3).ToNurbsCurve()), tool.Open, tool.Accept,
+                PanelInput.SelectOnly(o => o is global::EvroTra.Objects.CustomGemObject),
+                tool.EditSelected(ids => new global::RhinoGold.Comandos.Gems.GemCreator.UserControlGemCreator(ids)), tool.Accept,
+                new Action(() => gems = Added(ObjectType.Brep)));
+            var gem = Assert.Single(gems);
+            Assert.Equal(6, gem.Diagonal.X, 3);
+            Assert.Equal(0.6 * 6, gem.Diagonal.Z, 3);
+        }
     }
 }

@@ -36,5 +36,18 @@ namespace Tests.RhinoGold
             Assert.Contains("RGLoadPreset: Failure", output);
             Assert.DoesNotContain("Added", output);
         }
+
+        /// <summary>A band preset on both sides becomes two band objects, the front one and the back one.</summary>
+        [Fact]
+        public void A_band_preset_on_both_sides_adds_the_front_and_the_back_band()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "Tests.LoadPreset");
+            var preset = new BandPreset("BandBoth", folder, null, new BandParameters { Channel = ChannelParameters.Default, Side = BandSide.Both });
+            Assert.True(preset.Save());
+            BandObject[] bands = null;
+            RhinoGoldHost.InHost("RGLoadPreset", preset.FilePath, "", "", "Europe", "50", "",
+                new Action(() => bands = Rhino.RhinoDoc.ActiveDoc.Objects.OfType<BandObject>().ToArray()));
+            Assert.Equal(2, bands.Length);
+        }
     }
 }

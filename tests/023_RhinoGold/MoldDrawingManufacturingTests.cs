@@ -108,5 +108,25 @@ namespace Tests.RhinoGold
             Assert.Equal(3.1, new ObjectWeight(Brep.CreateFromBox(box.GetCorners()), gold).Weight, 6);
             Assert.Equal(3.1, new ObjectWeight(inward, gold).Weight, 6);
         }
+
+        /// <summary>With the weight unit set to troy ounces, the grams are given in troy ounces (31.1034768 g each).</summary>
+        [Fact]
+        public void An_object_weighs_its_grams_over_31_1_in_troy_ounces()
+        {
+            var settings = global::EvroTra.RhinoGoldSettings.Settings;
+            var unit = settings.WeightUnit;
+            settings.WeightUnit = global::EvroTra.RhinoGoldSettings.WeightUnits.TroyOunces;
+            try
+            {
+                var gold = new RhinoGoldMaterial { Name = "Gold 18k", Density = 15.5 };
+                var box = new BoundingBox(0, 0, 0, 10, 10, 2);
+                Assert.Equal(3.1 / 31.1034768, new ObjectWeight(Brep.CreateFromBox(box.GetCorners()), gold).Weight, 6);
+                Assert.Equal(3.1 / 31.1034768, new ObjectWeight(Mesh.CreateFromBox(box, 1, 1, 1), gold).Weight, 6);
+            }
+            finally
+            {
+                settings.WeightUnit = unit;
+            }
+        }
     }
 }

@@ -1133,5 +1133,25 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 7.65, 7.65 }, new[] { flat[0], comfort[0] }.Select(v => Math.Round(v, 2)));
             Assert.True(comfort[1] > flat[1] + 0.03, comfort[1] + " " + flat[1]);
         }
+
+        /// <summary>A round gem's mesh previewed, then the tool cancelled: the mesh stays, shown, and no gem is made.</summary>
+        [Fact]
+        public void Gem_recognition_cancelled_after_a_preview_keeps_the_mesh()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl>(() => new global::RhinoGold.Comandos.Gems.GemRecognition.GemsRecognitionControl());
+            Guid id = Guid.Empty;
+            RhinoObject kept = null;
+            int gems = -1;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(id = Doc.Objects.AddMesh(Kernel.LibraryGemTemplates.GetGem(string.Empty, 3.5).GemMesh))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<System.Windows.Forms.Button>(c, "_btnPreview").PerformClick();
+                    PanelInput.Until(() => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker").IsBusy);
+                    c.KillControl(false);
+                }), new Action(() => { kept = Doc.Objects.Find(id); gems = Added<GemObject>().Length; }));
+            Assert.Equal(ObjectType.Mesh, kept.ObjectType);
+            Assert.True(kept.Visible);
+            Assert.Equal(0, gems);
+        }
     }
 }

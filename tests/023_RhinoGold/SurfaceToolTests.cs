@@ -255,5 +255,31 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(new Point3d(0, 0, 0), new Point3d(10, 10, 0)), removed);
             Assert.Equal(5, kept);
         }
+
+        /// <summary>Colour by bitmap cancelled after the objects were picked again gives them back the colours they had before
+        /// the tool coloured them.</summary>
+        [Fact]
+        public void Color_by_bitmap_cancelled_after_a_second_pick_gives_back_the_first_colours()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Artistics.ColorByBitmap.UserControlColorByBitmap>(
+                () => new global::RhinoGold.Comandos.Artistics.ColorByBitmap.UserControlColorByBitmap());
+            var image = Path.Combine(Path.GetTempPath(), "red.png");
+            using (var bitmap = new Bitmap(1, 1))
+            {
+                bitmap.SetPixel(0, 0, Color.Red);
+                bitmap.Save(image);
+            }
+            var box = Guid.NewGuid();
+            Color colour = Color.Empty;
+            using (new DialogAnswers(image))
+                RhinoGoldHost.InHost(
+                    new Action(() => SelectOnly(RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 2, 2, 1), new Rhino.DocObjects.ObjectAttributes
+                        { ObjectId = box, ObjectColor = Color.Green, ColorSource = Rhino.DocObjects.ObjectColorSource.ColorFromObject }))),
+                    tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometryBitmap"))),
+                    tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometryObjects"))), box.ToString(),
+                    tool.Input(c => c.KillControl(false)),
+                    new Action(() => colour = RhinoDoc.ActiveDoc.Objects.FindId(box).Attributes.ObjectColor));
+            Assert.Equal(Color.Green.ToArgb(), colour.ToArgb());
+        }
     }
 }

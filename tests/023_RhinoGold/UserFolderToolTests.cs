@@ -439,6 +439,38 @@ namespace Tests.RhinoGold
             Assert.Equal(7, shown);
             Assert.Equal(new[] { "PatternedRingObject:True:9" }, rings);
         }
+
+        /// <summary>Gems by curve accepted before any curve is picked: it closes and adds nothing.</summary>
+        [Fact]
+        public void Gems_by_curve_accepted_without_a_curve_adds_nothing()
+        {
+            var tool = new ToolPanel<GemsByCurve>(() => new GemsByCurve());
+            int count = -1;
+            RhinoGoldHost.InHost(Lines(), tool.Open, tool.Accept, new Action(() => count = Doc.Objects.Count()));
+            Assert.Equal(0, count);
+        }
+
+        /// <summary>A justified row of two gems, edited and set to Left: the distance between its gems stays the justified one.</summary>
+        [Fact]
+        public void Gems_by_curve_edited_from_justify_to_left_keeps_the_distance()
+        {
+            var tool = new ToolPanel<GemsByCurve>(() => new GemsByCurve());
+            var edit = new ToolPanel<GemsByCurve>(() => new GemsByCurve());
+            decimal justified = -1, left = -1;
+            RhinoGoldHost.InHost(Lines(0), tool.Open, tool.Input(c =>
+                {
+                    var grid = PanelInput.Field<global::RhinoGold.IXVANOR.Controls.GemsGrid.GemsGrid>(c, "_gemsGrid");
+                    PanelInput.All(grid).OfType<global::RhinoGold.IXVANOR.Controls.GemsGrid.GemsByCurveItem>().Single().quantityNumeric.Value = 2;
+                    PanelInput.Field<RadioButton>(c, "iconJustJustify").Checked = true;
+                }), tool.Accept, PanelInput.SelectOnly(o => o is GemsByCurveObject), edit.Open, edit.Input(c =>
+                {
+                    justified = PanelInput.Field<NumericUpDown>(c, "distanceBetweenInput").Value;
+                    PanelInput.Field<RadioButton>(c, "iconJustLeft").Checked = true;
+                    left = PanelInput.Field<NumericUpDown>(c, "distanceBetweenInput").Value;
+                }), edit.Accept);
+            Assert.Equal(8, justified);
+            Assert.Equal(justified, left);
+        }
     }
 
     /// <summary>The 3D printing tools, with the installed user folder's printer.</summary>
