@@ -141,6 +141,10 @@ namespace RhinoGold.Comandos.Cloud.Manager
             CloudCategory category = m_categories[index-1];
             if( category == null)
                 return;
+            // Clicking the item that is already checked keeps the current state.
+            var clicked = sender as ToolStripMenuItem;
+            if (clicked != null && clicked.Checked)
+                return;
             category.Private = !category.Private;
             UpdateCategory(category);
         }
