@@ -1185,43 +1185,48 @@ namespace RhinoGold.Comandos.Cloud.Publish
           bool bTransformed = compo.Item2.Transform(_trMatrix);
         }
 
-        //Un select all the objects
-        int nUnselect = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
-
-        //Select components        
-        foreach (CloudComponentControl comp in _lcuComponents)
+        // The selection and the write change the document, so they run on the UI thread.
+        bool bWritten = false;
+        object _o = this.Invoke(new MethodInvoker(() =>
         {
-          foreach (ObjRef objr in comp.RhinoObjectsSelected)
+          //Un select all the objects
+          int nUnselect = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
+
+          //Select components        
+          foreach (CloudComponentControl comp in _lcuComponents)
           {
-            // Each object is selected so that WriteSelectedObjectsOnly writes exactly the
-            // component objects. A null or deleted reference aborts the whole publish.
-            if (objr == null || objr.Object().IsDeleted || !Rhino.RhinoDoc.ActiveDoc.Objects.Select(objr, true))
+            foreach (ObjRef objr in comp.RhinoObjectsSelected)
             {
-              MessageBox.Show(Localize.sError_creating_the_model__A, Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-              return null;
+              // Each object is selected so that WriteSelectedObjectsOnly writes exactly the
+              // component objects. A null or deleted reference aborts the whole publish.
+              if (objr == null || objr.Object().IsDeleted || !Rhino.RhinoDoc.ActiveDoc.Objects.Select(objr, true))
+              {
+                MessageBox.Show(Localize.sError_creating_the_model__A, Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+              }
             }
           }
-        }
 
-        string sObjPath = Path.GetTempFileName();
-        // The 3dm path reuses the unique temporary name with the database extension.
-        sPath3dm = Path.ChangeExtension(sObjPath, Localize.sDatabaseExtension);
+          string sObjPath = Path.GetTempFileName();
+          // The 3dm path reuses the unique temporary name with the database extension.
+          sPath3dm = Path.ChangeExtension(sObjPath, Localize.sDatabaseExtension);
 
-        // Only the selected objects are written, keeping the bitmap table and user data but
-        // leaving out history, the preview image and render meshes. Dialogs are suppressed because
-        // this runs on the worker thread.
-        FileWriteOptions options = new FileWriteOptions();
-        options.IncludeBitmapTable = true;
-        options.IncludeHistory = false;
-        options.IncludePreviewImage = false;
-        options.IncludeRenderMeshes = false;
-        options.SuppressDialogBoxes = true;
-        options.WriteGeometryOnly = false;
-        options.WriteSelectedObjectsOnly = true;
-        options.WriteUserData = true;
+          // Only the selected objects are written, keeping the bitmap table and user data but
+          // leaving out history, the preview image and render meshes. Dialogs are suppressed.
+          FileWriteOptions options = new FileWriteOptions();
+          options.IncludeBitmapTable = true;
+          options.IncludeHistory = false;
+          options.IncludePreviewImage = false;
+          options.IncludeRenderMeshes = false;
+          options.SuppressDialogBoxes = true;
+          options.WriteGeometryOnly = false;
+          options.WriteSelectedObjectsOnly = true;
+          options.WriteUserData = true;
 
 
-        if (!RhinoDoc.ActiveDoc.WriteFile(sPath3dm, options))
+          bWritten = RhinoDoc.ActiveDoc.WriteFile(sPath3dm, options);
+        }));
+        if (!bWritten)
           return null;
 
         // _lsPath receives the Obj file paths created from the rotated meshes.
