@@ -357,7 +357,11 @@ namespace RhinoGold.Comandos.Drawing.SmartCurve
                     }
 
                 }
-                if (_mCurvePoints.Count < 1) return false;
+                if (_mCurvePoints.Count < 1)
+                {
+                    _endCurves.Clear();
+                    return false;
+                }
                 var tempPoint = _mCurvePoints[0];
                 // OncurvePt is a struct, so the changed copy has to be written back; the first
                 // point becomes a corner and is appended again to close the loop.
