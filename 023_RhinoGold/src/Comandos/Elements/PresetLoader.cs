@@ -817,7 +817,7 @@ namespace RhinoGold.Comandos.Elements
             BandObject bandObject = null;
 
             // With BandSide.All, front and back are each built only if that geometry exists; when
-            // both exist the back BandObject replaces the front one, and only the last is added.
+            // both exist each is added.
             if(parameters.Side == BandSide.Front || (parameters.Side == BandSide.Both && bandBuilder.GeometryFront != null))
             {
                 int grFront;
@@ -831,6 +831,8 @@ namespace RhinoGold.Comandos.Elements
             {
                 int grback;
                 List<Guid> backGems = GetGemsOnBand(bandBuilder, null, false, out grback);
+                if (bandObject != null)
+                    _objectsInserted.Add(AddRhinoObjectMetal(bandObject, _metalMaterial));
                 bandObject = new BandObject(parameters.Duplicate(), backGems, bandBuilder.GeometryBack);
             }
 
