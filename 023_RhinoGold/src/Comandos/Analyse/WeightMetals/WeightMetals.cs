@@ -293,8 +293,13 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
                                 // The document material is mapped to a library material. If none
                                 // is found, the object is skipped and gets no label.
                                 bool cm = EvroTra.Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(attMtr, out id);
+                                Guid idGuid;
+                                if (!cm || !Guid.TryParse(id, out idGuid))
+                                {
+                                    continue;
+                                }
                                 RhinoGoldMaterial material;
-                                bool resultMaterial = EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(new Guid(id), out material);
+                                bool resultMaterial = EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(idGuid, out material);
                                 if (material == null)
                                 {
                                     continue;
@@ -332,9 +337,14 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
                             else
                             {
                                 string id;
-                                EvroTra.Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(exv, out id);
+                                bool cm = EvroTra.Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(exv, out id);
+                                Guid idGuid;
+                                if (!cm || !Guid.TryParse(id, out idGuid))
+                                {
+                                    continue;
+                                }
                                 RhinoGoldMaterial material;
-                                EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(new Guid(id), out material);
+                                EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(idGuid, out material);
                                 if (material == null)
                                 {
                                     continue;
@@ -375,8 +385,13 @@ namespace RhinoGold.Comandos.Analyse.WeightMetals
                             {
                                 string id;
                                 bool cm = EvroTra.Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(valMtr, out id);
+                                Guid idGuid;
+                                if (!cm || !Guid.TryParse(id, out idGuid))
+                                {
+                                    continue;
+                                }
                                 RhinoGoldMaterial material;
-                                EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(new Guid(id), out material);
+                                EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(idGuid, out material);
                                 if (material == null)
                                 {
                                     continue;
