@@ -12,6 +12,7 @@ namespace RhinoGold.Comandos.Animation.SetFrameResolution
         public class SetFrame1080 : Command
     {
         static SetFrame1080 _instance;
+        static bool _inRun;
 
         public SetFrame1080()
         {
@@ -44,9 +45,14 @@ namespace RhinoGold.Comandos.Animation.SetFrameResolution
                 return Result.Cancel;
             }
             RhinoGoldPlugIn.ThePlugin.AnalyticsAddCommand(EnglishName);
+            // The script names this command itself, so the run it starts returns at once.
+            if (_inRun) return Result.Nothing;
+            _inRun = true;
             // The script's result is not checked, so the command reports Success once the licence
             // passes.
-            bool a = RhinoApp.RunScript(RGLocalization.Common.comSetFrame1080, false);
+            bool a;
+            try { a = RhinoApp.RunScript(RGLocalization.Common.comSetFrame1080, false); }
+            finally { _inRun = false; }
             return Result.Success;
         }
     }

@@ -15,6 +15,7 @@ namespace RhinoGold.Comandos.Animation.SetFrameResolution
     public class SetFrame720 : Command
     {
         static SetFrame720 _instance;
+        static bool _inRun;
 
         public SetFrame720()
         {
@@ -43,9 +44,14 @@ namespace RhinoGold.Comandos.Animation.SetFrameResolution
                 return Result.Cancel;
             }
             RhinoGoldPlugIn.ThePlugin.AnalyticsAddCommand(EnglishName);
+            // The script names this command itself, so the run it starts returns at once.
+            if (_inRun) return Result.Nothing;
+            _inRun = true;
             // The script's result is not checked, so the command reports Success once the licence
             // passes.
-            bool a = RhinoApp.RunScript(RGLocalization.Common.comSetFrame720, false);
+            bool a;
+            try { a = RhinoApp.RunScript(RGLocalization.Common.comSetFrame720, false); }
+            finally { _inRun = false; }
             return Result.Success;
         }
     }
