@@ -282,11 +282,12 @@ namespace RhinoEmboss.Kernel.Operations
 
       graphical.SetClip(gp);
 
-      // Rotation is applied about the bitmap centre, not the box centre; the computed
+      // Rotation is applied about the box centre, as in the preview; the computed
       // rotationCenter is shifted above but not used here.
-      graphical.TranslateTransform((heigMapBitmap.Size.Width / 2f), (heigMapBitmap.Size.Height / 2f));
+      Point boxCenterInBitmap = SessionState.Instance.Project.GetPointOnBitmapFromPoint3D(new Point3d(m_BoundingBox.Center));
+      graphical.TranslateTransform((float)boxCenterInBitmap.X, (float)boxCenterInBitmap.Y);
       graphical.RotateTransform((float)Angle);
-      graphical.TranslateTransform(-(float)heigMapBitmap.Size.Width / 2f, -(float)heigMapBitmap.Size.Height / 2f);
+      graphical.TranslateTransform(-(float)boxCenterInBitmap.X, -(float)boxCenterInBitmap.Y);
 
       for (int x = topLeftInBitmap.X; x < sizeX; x = x + sizecurveX)
       {
@@ -447,8 +448,8 @@ namespace RhinoEmboss.Kernel.Operations
     public override EmbossOperation Duplicate()
     {
 
-      // The copy shares the bitmap and display material with the original; disposing one
-      // affects the other. The curve id list is copied.
+      // The copy shares the bitmap with the original and gets its own copy of the display
+      // material, so disposing one leaves the other. The curve id list is copied.
       return new EmbossOperationHeightField()
       {
         Color = Color,
@@ -462,7 +463,7 @@ namespace RhinoEmboss.Kernel.Operations
         m_DistanceBboxX = m_DistanceBboxX,
         m_DistanceBboxY = m_DistanceBboxY,
         Angle = m_Angle,
-        DisplayMaterial = DisplayMaterial,
+        DisplayMaterial = DisplayMaterial == null ? null : new DisplayMaterial(DisplayMaterial),
         Plane = Plane,
         IntervalX = IntervalX,
         IntervalY = IntervalY,
