@@ -65,9 +65,10 @@ namespace RhinoGold.Comandos.Gems.GemTranformation
       if (refGems == null)
         return Result.Failure;
 
-      // The result of the angle prompt is not checked. When the user cancels, the default angle is
-      // still applied.
+      // When the user cancels the angle prompt, nothing is rotated.
       rc = RhinoGet.GetNumber(RGLocalization.Localize.Angle_to_rotate, false, ref _angleToRotate);
+      if (rc != Result.Success)
+        return rc;
 
       foreach (ObjRef r in refGems)
       {
