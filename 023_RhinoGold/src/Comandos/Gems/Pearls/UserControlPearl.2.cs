@@ -54,6 +54,8 @@ namespace RhinoGold.Comandos.Gems.Pearls
         /// </summary>
         private int _pearlWireMaterialIndex = -1;
         private int _pearlCalotteMaterialIndex = -1;
+        private List<Guid> _hiddenObjectIds = new List<Guid>();
+        private EvroTra.Geometry.Pearl.PearlParameters _pearlSelectedParameters;
 
         #endregion
 
@@ -167,6 +169,11 @@ namespace RhinoGold.Comandos.Gems.Pearls
             DisplayPipeline.CalculateBoundingBoxZoomExtents -= DisplayPipeline_CalculateBoundingBox;
             DisplayPipeline.PostDrawObjects -= DisplayPipeline_PostDrawObjects;
 
+            foreach (var hiddenId in _hiddenObjectIds)
+            {
+                RhinoDoc.ActiveDoc.Objects.Show(hiddenId, true);
+            }
+
             // Load hid the selected pearl and its parts. They are shown again on both accept and
             // cancel. On accept they are deleted further down anyway.
             if (_pearlSelected != null)
@@ -193,8 +200,14 @@ namespace RhinoGold.Comandos.Gems.Pearls
                 }
             }
 
-            // Everything from here on runs only on accept. Cancel just restores visibility and
-            // closes.
+            if (!addToDoc && _pearlSelectedParameters != null)
+            {
+                CopyParameters(_pearlSelectedParameters, _pearl.Parameters);
+                _pearl.Compute();
+            }
+
+            // Everything from here on runs only on accept. Cancel just restores visibility and the
+            // edited pearl's parameters, and closes.
             if (addToDoc)
             {
                 //Se busca el material de la perla.
@@ -266,11 +279,11 @@ namespace RhinoGold.Comandos.Gems.Pearls
                         //Se eliminan los componentes que ya forman de la pearls para crear los objetos nuevos
                         if (_pearlSelected.WireId != Guid.Empty)
                         {
-                            // The old part is deleted and the current brep is added as a new
-                            // object, so the part gets a new id that is stored back on the pearl
-                            // object.
+                            // The old part is deleted and the current brep, if any, is added as a
+                            // new object, so the part gets a new id that is stored back on the
+                            // pearl object.
                             var ok = RhinoDoc.ActiveDoc.Objects.Delete(_pearlSelected.WireId, true);
-                            po.WireId = RhinoDoc.ActiveDoc.Objects.AddBrep(_pearl.BrepWire);
+                            po.WireId = _pearl.BrepWire != null ? RhinoDoc.ActiveDoc.Objects.AddBrep(_pearl.BrepWire) : Guid.Empty;
                             po.Pearl.BrepWire = _pearl.BrepWire;
                             wireId = po.WireId;
                         }
@@ -284,7 +297,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
                         if (_pearlSelected.CalotteId != Guid.Empty)
                         {
                             var ok = RhinoDoc.ActiveDoc.Objects.Delete(_pearlSelected.CalotteId, true);
-                            po.CalotteId = RhinoDoc.ActiveDoc.Objects.AddBrep(_pearl.BrepCalotte);
+                            po.CalotteId = _pearl.BrepCalotte != null ? RhinoDoc.ActiveDoc.Objects.AddBrep(_pearl.BrepCalotte) : Guid.Empty;
                             po.Pearl.BrepCalotte = _pearl.BrepCalotte;
                             calotteId = po.CalotteId;
                         }
@@ -409,13 +422,14 @@ namespace RhinoGold.Comandos.Gems.Pearls
             // selected, the last one found is the one edited.
             var selectedObjects = new List<RhinoObject>(
                         RhinoDoc.ActiveDoc.Objects.GetSelectedObjects(false, false));
-            var selectedObjectsIds= new List<Guid>();
+            var selectedObjectsIds= _hiddenObjectIds;
 
             foreach (var selectedObject in selectedObjects)
             {
                 if (selectedObject is PearlObject)
                 {
                     _pearlSelected = selectedObject as PearlObject;
+                    selectedObjectsIds.Add(selectedObject.Id);
                     RhinoDoc.ActiveDoc.Objects.Hide(_pearlSelected.Id, true);
                 }
                 else
@@ -434,16 +448,15 @@ namespace RhinoGold.Comandos.Gems.Pearls
                 _displayWireMaterial = new DisplayMaterial(material);
                 _pearlWireMaterialIndex = material.MaterialIndex;
 
-                if (_pearlSelected.CalotteId != Guid.Empty)
+                if (_pearlSelected.CalotteId != Guid.Empty && RhinoDoc.ActiveDoc.Objects.Find(_pearlSelected.CalotteId) != null)
                 {
-                    // Find is called without a null check, so the stored part id must refer to an
-                    // existing object here.
+                    // A part whose stored id no longer refers to an existing object is skipped.
                     Material materialCalotte = RhinoDoc.ActiveDoc.Objects.Find(_pearlSelected.CalotteId).GetMaterial(true);
                     _displayCalotteMaterial = new DisplayMaterial(materialCalotte);
                     _pearlCalotteMaterialIndex = materialCalotte.MaterialIndex;
                 }
 
-                if (_pearlSelected.WireId != Guid.Empty)
+                if (_pearlSelected.WireId != Guid.Empty && RhinoDoc.ActiveDoc.Objects.Find(_pearlSelected.WireId) != null)
                 {
                     Material materialWire = RhinoDoc.ActiveDoc.Objects.Find(_pearlSelected.WireId).GetMaterial(true);
                     _displayCalotteMaterial = new DisplayMaterial(materialWire);
@@ -451,6 +464,11 @@ namespace RhinoGold.Comandos.Gems.Pearls
                 }
 
                 _pearl = _pearlSelected.Pearl;
+                if (_pearl.Parameters != null)
+                {
+                    _pearlSelectedParameters = new EvroTra.Geometry.Pearl.PearlParameters();
+                    CopyParameters(_pearl.Parameters, _pearlSelectedParameters);
+                }
                 // The geometry is rebuilt from the stored parameters before anything reads or
                 // draws it.
                 _pearl.Compute();
@@ -1034,6 +1052,10 @@ namespace RhinoGold.Comandos.Gems.Pearls
             Rhino.DocObjects.ObjRef[] objRefs;
             var goSelect = Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_surfaces, false, ObjectType.Brep, out objRefs);
             DisplayPipeline.PostDrawObjects -= hpostdraw;
+            if (objRefs == null || objRefs.Length == 0)
+            {
+                return;
+            }
 
             var mesh = new Mesh();
 
@@ -1041,7 +1063,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
             if (objRefs != null)
                 foreach (var rhinoObject in objRefs)
                 {
-                    var brep = rhinoObject.Geometry() as Brep;
+                    var brep = rhinoObject.Brep();
                     var meshes = Mesh.CreateFromBrep(brep);
 
                     foreach (var m in meshes)
@@ -1206,6 +1228,18 @@ namespace RhinoGold.Comandos.Gems.Pearls
             {
                 numericUpDown5_ValueChanged(sender, null);
             }
+        }
+
+        private static void CopyParameters(EvroTra.Geometry.Pearl.PearlParameters from, EvroTra.Geometry.Pearl.PearlParameters to)
+        {
+            to.Plane = from.Plane;
+            to.PearlDiameter = from.PearlDiameter;
+            to.EnableWire = from.EnableWire;
+            to.WireDiameter = from.WireDiameter;
+            to.WireLength = from.WireLength;
+            to.EnableCalotte = from.EnableCalotte;
+            to.CalotteThickness = from.CalotteThickness;
+            to.CalotteAngle = from.CalotteAngle;
         }
         #endregion
     }
