@@ -663,7 +663,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
 			{
 				foreach (var objRef in surfaceMesh)
 				{
-					foreach (Mesh mesh in Mesh.CreateFromBrep(objRef.Geometry() as Brep))
+					foreach (Mesh mesh in Mesh.CreateFromBrep(objRef.Brep()))
 						surface.Append(mesh);
 				}
 			}
@@ -671,6 +671,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
 			// The picked point is projected onto the union of the chosen breps, and the mesh
 			// normal there becomes the pearl's axis.
 			int closestPoint = surface.ClosestPoint(point, out Point3d planeOrigin, out Vector3d normalPlane, 0);
+			if (closestPoint < 0) return;
 
 			this.pearl.Parameters.Plane = new Plane(planeOrigin, normalPlane);
 
