@@ -136,12 +136,16 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
             m_ctrlSelectProngForEdit.UnlockObjects();
             m_ctrlSelectProngForEdit.ResetControl();
 
-            // When nothing was picked, there are no hidden prongs to restore and no handlers to
-            // remove, other than disposing any preview.
+            // When nothing was picked, there are no hidden prongs to restore; any preview is
+            // disposed and the handlers attached on Load are removed.
             if (m_prongsIDs == null)
             {
                 if (m_prongMaker != null)
                     m_prongMaker.Dispose();
+                Comandos.Jewellery.ProngEditor.ProngMaker.OnProngChanged -= ProngMaker_OnProngChanged;
+                this.m_ctrlBase.FinishSelecting -= new EventHandler(m_showFitting_FinishSelecting);
+                this.m_ctrlBase.StartSelecting -= new EventHandler(m_showFitting_StartSelecting);
+                this.m_ctrlSelectProngForEdit.StartSelecting -= new EventHandler(ctrlSelectProngForEdit_StartSelecting);
                 base.KillControl(addToDoc);
                 return;
             }
@@ -305,7 +309,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 
             // With no base object the maker is built unfitted. Otherwise the first mesh is
             // preferred over a brep, and a brep over a surface. If the base object is none of
-            // these, m_prongMaker stays null and the next line throws.
+            // these, the maker is built unfitted.
             if (m_ctrlBase.RhinoObjects.Count == 0)
             {
                 m_prongMaker = new Comandos.Jewellery.ProngEditor.ProngMaker(prongList, true);
@@ -318,12 +322,14 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
                     m_prongMaker = new Comandos.Jewellery.ProngEditor.ProngMaker(prongList, m_ctrlBase.Breps[0], true);
                 else if (m_ctrlBase.Surfaces.Count > 0)
                     m_prongMaker = new Comandos.Jewellery.ProngEditor.ProngMaker(prongList, m_ctrlBase.Surfaces[0], true);
+                else
+                    m_prongMaker = new Comandos.Jewellery.ProngEditor.ProngMaker(prongList, true);
             }
 
             m_prongMaker.DrawSelectedProngFitting(true);
 
-            // Controls are filled from the first prong only when more than one prong is selected.
-            if (prongList.Count > 1)
+            // Controls are filled from the first selected prong.
+            if (prongList.Count > 0)
                 SetControlValues(prongList[0].Parameters);
 
             //Hide Items
@@ -469,7 +475,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 
             Mesh totalMesh = new Mesh();
             // Breps and surfaces are meshed coarsely into one combined mesh. If any are present,
-            // selected meshes are ignored. Only the Breps list is iterated here.
+            // selected meshes are ignored. Both the Breps and Surfaces lists are meshed here.
             if (m_ctrlBase.Breps.Any() || m_ctrlBase.Surfaces.Any())
             {
                 foreach (Brep b in m_ctrlBase.Breps)
@@ -482,6 +488,18 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
                             foreach (var mesh in m)
                                 totalMesh.Append(mesh);
                         }
+                    }
+                }
+                foreach (Surface s in m_ctrlBase.Surfaces)
+                {
+                    Brep sb = s.ToBrep();
+                    if (sb == null)
+                        continue;
+                    Mesh[] m = Mesh.CreateFromBrep(sb, Rhino.Geometry.MeshingParameters.Coarse);
+                    if (m != null)
+                    {
+                        foreach (var mesh in m)
+                            totalMesh.Append(mesh);
                     }
                 }
             }
