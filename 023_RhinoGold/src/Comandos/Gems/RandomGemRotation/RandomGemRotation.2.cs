@@ -61,9 +61,10 @@ namespace RhinoGold.Comandos.Gems.RandomGemRotation
 
             Result rc2 = RhinoGet.GetNumber(RGLocalization.Localize.sType_the_max_angle, false, ref this.angleRotation);
 
-            // A cancelled selection ends here with Nothing. The result of the number prompt is not
-            // checked.
+            // A cancelled selection ends here with Nothing. A cancelled number prompt ends with its
+            // own result.
             if (ors == null) return Result.Nothing;
+            if (rc2 != Result.Success) return rc2;
             
             Random r = new Random();
 
