@@ -43,6 +43,8 @@ namespace RhinoGold.Comandos.Gems.RandomGemRotation
             RhinoGet.GetMultipleObjects(Localize.sSelect_gems, true, ObjectType.Mesh, out objRefs);
 
             Result result = RhinoGet.GetNumber(Localize.sType_the_max_angle, false, ref maxAngle);
+            if (result != Result.Success)
+                return result;
 
             if (objRefs == null)
                 return Result.Nothing;
