@@ -107,6 +107,7 @@ namespace RhinoGold.Comandos.General.Tutorial.TutrialCommands
             // An empty list means every step was consumed, so no form is shown.
             if (tutosInfoList.Count == 0)
             {
+                unsubscribeAll();
                 return;
             }
 
