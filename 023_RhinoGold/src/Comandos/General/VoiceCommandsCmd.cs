@@ -49,8 +49,8 @@ namespace RhinoGold.Comandos.General
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            // The worker is created once and reused. RunWorkerAsync throws
-            // InvalidOperationException if it is called while the previous run is still busy.
+            // The worker is created once and reused. While the previous run is still busy, it is
+            // not started again.
             if (worker == null)
             {
                 worker = new BackgroundWorker();
@@ -65,7 +65,7 @@ namespace RhinoGold.Comandos.General
             // so PlaySync does not block the command.
             if (IsVoiceRecognitionRunning())
                 SetVoiceCommands(false);
-            else
+            else if (!worker.IsBusy)
                 worker.RunWorkerAsync();
             return Result.Success;
         }
