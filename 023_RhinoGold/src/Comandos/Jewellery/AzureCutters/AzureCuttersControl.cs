@@ -201,7 +201,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 _sDirectory = string.Empty;
                 m_Cutters = null;
@@ -437,7 +437,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
 
                             // Only the first surface of the brep is tested, and only the first
                             // intersection event must be an overlap.
-                            var curveIntersections = Intersection.CurveSurface(t, ((Brep)m_Surface).Surfaces[0], RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, RhinoDoc.ActiveDoc.ModelAngleToleranceRadians);
+                            var curveIntersections = Intersection.CurveSurface(t, m_Surface as Surface ?? ((Brep)m_Surface).Surfaces[0], RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, RhinoDoc.ActiveDoc.ModelAngleToleranceRadians);
 
                             if (curveIntersections.Count > 0 && curveIntersections[0].IsOverlap)
                             {
@@ -749,10 +749,11 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
                     //boundary and surface may not overlap anymore
                     foreach (var c in m_BoundaryCurves)
                     {
-                        var curveIntersections = Intersection.CurveSurface(c, ((Brep)m_Surface).Surfaces[0], RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, RhinoDoc.ActiveDoc.ModelAngleToleranceRadians);
+                        var curveIntersections = Intersection.CurveSurface(c, m_Surface as Surface ?? ((Brep)m_Surface).Surfaces[0], RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, RhinoDoc.ActiveDoc.ModelAngleToleranceRadians);
                         if (curveIntersections.Count == 0 || !curveIntersections[0].IsOverlap)
                         {
                             m_BoundaryCurves = null;
+                            m_AzureVororoi.BoundaryCurves = null;
                             selectGeometry_Boundary.ResetControl();
                         }
                     }
@@ -1083,7 +1084,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
             this.ButtonXCancel.Size = new System.Drawing.Size(34, 33);
             this.ButtonXCancel.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.ButtonXCancel.TabIndex = 19;
-            this.ButtonXCancel.Click += new System.EventHandler(this.BTNOKClick);
+            this.ButtonXCancel.Click += new System.EventHandler(this.BTNCancelClick);
             // 
             // ButtonXOk
             // 
@@ -1097,7 +1098,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
             this.ButtonXOk.Size = new System.Drawing.Size(34, 33);
             this.ButtonXOk.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.ButtonXOk.TabIndex = 0;
-            this.ButtonXOk.Click += new System.EventHandler(this.BTNCancelClick);
+            this.ButtonXOk.Click += new System.EventHandler(this.BTNOKClick);
             // 
             // ButtonXHelp
             // 
