@@ -784,7 +784,7 @@ namespace RhinoGold.Comandos.Jewellery.Bail
 
         void ButtonSaveClick(object sender, EventArgs e)
         {
-            if (_oBailDynamic == null) return;
+            if (_oBailDynamic == null || _oBailDynamic.MainBrep == null) return;
 
             BailParameters model = new BailParameters(_oBailDynamic.Parameters);
 
