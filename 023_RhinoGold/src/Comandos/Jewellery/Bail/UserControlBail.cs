@@ -400,7 +400,7 @@ namespace RhinoGold.Comandos.Jewellery.Bail
             if (widthGumball != null)
                 widthGumball.Enabled = enabled;
             if (positionGumball != null)
-                positionGumball.Enabled = true;
+                positionGumball.Enabled = enabled;
         }
         private void RoundGumballsEnabled(bool enabled)
         {
@@ -622,7 +622,7 @@ namespace RhinoGold.Comandos.Jewellery.Bail
 
         internal override void RefreshClick()
         {
-            if (bailGeometry == null)
+            if (bailGeometry == null || bailGeometry.MainBrep == null)
                 return;
             // The parameters are captured before the dialog opens, so the preset holds the state
             // at the moment of the click.
