@@ -357,6 +357,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
             // so the count is disabled and the distance is enabled instead.
             _gemCountSelector.Enabled = !_fillChannelButton.Checked;
             _gemDistanceSelector.Enabled = _fillChannelButton.Checked;
+            NeedUpdate();
         }
 
         private  void HelpOnClick(object sender, EventArgs eventArgs)
@@ -499,7 +500,10 @@ namespace RhinoGold.Comandos.Jewellery.Band
             if (_bandObject != null)
             {
                 objAttributes = _bandObject.Attributes;
-                RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(_bandObject), objectToAdd);
+                if (first || _rhythmGeneratorBand.Parameters.Side != BandSide.Both ||
+                    _rhythmGeneratorBand.GeometryFront == null)
+                    RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(_bandObject), objectToAdd);
+                else RhinoDoc.ActiveDoc.Objects.AddRhinoObject(objectToAdd);
             }
 
             else RhinoDoc.ActiveDoc.Objects.AddRhinoObject(objectToAdd);
@@ -560,7 +564,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
         private void UpdateFromPreview()
         {
             if (_rhythmGeneratorBand == null ||
-                _rhythmGeneratorBand.GeometryFront == null && _rhythmGeneratorBand.GemPlanesBack == null) return;
+                _rhythmGeneratorBand.GeometryFront == null && _rhythmGeneratorBand.GeometryBack == null) return;
 
             BandBuilder.BandBuildResult result = _rhythmGeneratorBand.UpdateBand(false);
 
@@ -740,6 +744,12 @@ namespace RhinoGold.Comandos.Jewellery.Band
             _gemWidthSelector.Value = Convert.ToDecimal(parameters.ChannelBands.Slope.XGirdle);
             _gemDistanceSelector.Value = Convert.ToDecimal(parameters.ChannelBands.Height);
             _gemOffsetSelector.Value = Convert.ToDecimal(parameters.ChannelBands.Offset);
+
+            _fillChannelButton.Checked = parameters.ChannelBands.Width < 0;
+            if (!_fillChannelButton.Checked)
+                _gemCountSelector.Value = Convert.ToDecimal(parameters.ChannelBands.Width);
+            _gemCountSelector.Enabled = !_fillChannelButton.Checked;
+            _gemDistanceSelector.Enabled = _fillChannelButton.Checked;
         }
 
         /// <summary>
