@@ -418,6 +418,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
         /// </summary>
         private void OnPatternSelected(object sender, GeometryArgs e)
         {
+            if (basket == null || isKilled) return;
             basket.Parameters.SetPattern(patternSelector.SolidPattern, patternSelector.SolidPatternName);
             FinishEditing();
             ComputePreviewGeometry();
