@@ -165,6 +165,8 @@ namespace RhinoGold.Comandos.Jewellery.Basket
         {
             var name = Localize.comBasket;
             DialogResult dialogResult = InputBox.InputBoxTool(Localize.sSave, Localize.sSelect_a_Name, ref name);
+            if (dialogResult == DialogResult.Cancel)
+                return;
             // An empty name or a missing basket ends the save without writing anything.
             if (string.IsNullOrEmpty(name) || this.basket == null)
                 return;
