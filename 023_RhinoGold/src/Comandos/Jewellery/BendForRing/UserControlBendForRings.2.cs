@@ -64,6 +64,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
             DisplayPipeline.PostDrawObjects -= this.DisplayPipelinePostDrawObjects;
             DisplayPipeline.CalculateBoundingBox -= this.DisplayPipelineCalculateBoundingBox;
             DisplayPipeline.CalculateBoundingBoxZoomExtents -= this.DisplayPipelineCalculateBoundingBox;
+            if (this.myProgressThread != null) this.myProgressThread.RunWorkerCompleted -= this.MyProgressThreadRunWorkerCompleted;
             // When discarding, objects hidden by a preview are shown again so the document looks
             // as before.
             if (!addToDoc)
@@ -151,7 +152,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
         {
             // Runs on the UI thread once the worker finishes; a missing or wrongly typed result
             // leaves the document untouched.
-            var newObjets =
+            var newObjets = e.Error != null || e.Cancelled ? null :
                  e.Result as Dictionary<Guid, RhinoObject>;
 
             if (newObjets == null)
