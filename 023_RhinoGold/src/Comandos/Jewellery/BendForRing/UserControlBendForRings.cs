@@ -71,6 +71,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
             Rhino.Display.DisplayPipeline.PostDrawObjects -= OnPostDrawObjects;
             Rhino.Display.DisplayPipeline.CalculateBoundingBox -= OnCalculateBoundingBox;
             Rhino.Display.DisplayPipeline.CalculateBoundingBoxZoomExtents -= OnCalculateBoundingBox;
+            if (backgroundWorker != null) backgroundWorker.RunWorkerCompleted -= backgroundWorker_RunWorkerCompleted;
             #endregion
 
             #region Recovery the original elements
@@ -194,6 +195,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
         /// <param name="e">BackgroundWorker.RunWorkerCompletedEventArgs.</param>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) return;
             BendResult bendedObjects = e.Result as BendResult;
             if (bendedObjects == null) return;
             Dictionary<Guid, Brep> bendedObjectsDictionary = bendedObjects.Breps;
