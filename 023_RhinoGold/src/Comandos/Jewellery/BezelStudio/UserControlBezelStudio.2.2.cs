@@ -163,7 +163,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     // A bezel with an empty history gets no entries, because there is no last
                     // entry to compare against.
                     if (configs[i].Count == 0) continue;
-                    if (configs[_BezelUIIndex].Count > 0)
+                    if (configs[i].Count > 0)
                     {
                         if (nbp != configs[i][configs[i].Count - 1])
                         {
@@ -212,6 +212,15 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                 m_IsGeneratedPreview = false;
 
                 _EnableAdvancedOperations(false);
+                if (_BezelUIs != null)
+                {
+                    foreach (BezelUI bui in _BezelUIs)
+                    {
+                        bui.Dispose();
+                    }
+                }
+                m_BezelUIsMaterials.Clear();
+                configs = new List<List<NewBezelParameters>>();
                 _BezelUIs = new List<BezelUI>();
             }
         }
@@ -487,7 +496,8 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     }
 
                     
-                    m_BezelUIsMaterials.Add(_BezelUIs.Last(), RhinoGoldSettings.Settings.DefaultMetalMaterial.GetDisplayMaterial());
+                    if (_BezelUIs.Any() && !m_BezelUIsMaterials.ContainsKey(_BezelUIs.Last()))
+                        m_BezelUIsMaterials.Add(_BezelUIs.Last(), RhinoGoldSettings.Settings.DefaultMetalMaterial.GetDisplayMaterial());
                 }
 
                 if (_BezelUIs != null)
