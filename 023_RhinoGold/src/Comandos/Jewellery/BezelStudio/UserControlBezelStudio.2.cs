@@ -283,19 +283,19 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 			{
 				for (int i = 0; i < bezelUIs.Count; i++)
 				{
-					NewBezelParameters curBezelParameters = new NewBezelParameters(e.Parameters);
+					NewBezelParameters curBezelParameters = new NewBezelParameters(bezelUIs[i].Empty ? e.Parameters : bezelUIs[i].Bezel.Parameters);
 
-					// A history list that undo has emptied is skipped here, so that bezel records
-					// no further steps.
+					// A history list that undo has emptied starts again with this entry.
 					if (bezelParameterHistory[i].Count == 0)
 					{
+						bezelParameterHistory[i].Add(curBezelParameters);
 						continue;
 					}
 
-					if (bezelParameterHistory[currentBezelIndex].Count > 0)
+					if (bezelParameterHistory[i].Count > 0)
 					{
-						// In all-bezels mode every bezel receives the dragged bezel's parameters,
-						// matching what the end of the drag applies to them.
+						// In all-bezels mode every bezel records its own parameters from before
+						// the drag, so undo returns each one to its own values.
 						if (curBezelParameters != bezelParameterHistory[i][bezelParameterHistory[i].Count - 1])
 						{
 							bezelParameterHistory[i].Add(curBezelParameters);
@@ -313,7 +313,9 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 			{
 				NewBezelParameters curBezelParameters = new NewBezelParameters(e.Parameters);
 
-				if (bezelParameterHistory[currentBezelIndex].Count > 0)
+				if (bezelParameterHistory[currentBezelIndex].Count == 0)
+					bezelParameterHistory[currentBezelIndex].Add(curBezelParameters);
+				else
 				{
 					if (curBezelParameters != bezelParameterHistory[currentBezelIndex][bezelParameterHistory[currentBezelIndex].Count - 1])
 					{
