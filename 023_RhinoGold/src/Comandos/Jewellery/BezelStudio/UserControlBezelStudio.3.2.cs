@@ -166,6 +166,8 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 				
 				var name = Commands.BezelStudioHelp;
 				var result = InputBox.InputBoxTool(Localize.sSave_Bezel_Preset, Localize.sSelect_a_Name, ref name);
+				if (result != DialogResult.OK)
+					return;
 
 				var parameters = new NewBezelParameters(cc0b860581984fd31fd29e6012c3dc0a5[c5e96e7e5d1adafdbcf0662b5027d091c].Bezel.Parameters);
 				MainGemInformation gemInformation = null;
@@ -295,55 +297,55 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 
 			try
 			{
-				// Each value is written to its control only when it lies strictly between Minimum
-				// and Maximum. A value equal to either bound is skipped too, so that control keeps
-				// its old value.
+				// Each value is written to its control only when it lies between Minimum and
+				// Maximum, bounds included. A value outside that range is skipped, so that control
+				// keeps its old value.
 				var value = (decimal)(e.Parameters.Cutters.Position.Y * e.XFactor);
-				if (value > c4c200044917d5b897b848eb2c2ffe4cb.Minimum && value < c4c200044917d5b897b848eb2c2ffe4cb.Maximum)
+				if (value >= c4c200044917d5b897b848eb2c2ffe4cb.Minimum && value <= c4c200044917d5b897b848eb2c2ffe4cb.Maximum)
 					c4c200044917d5b897b848eb2c2ffe4cb.Value = value;
 
 				value = (decimal)(e.Parameters.Cutters.Heigth * e.XFactor);
-				if (value > c73cc098b065280b6b4544fc224fe026a.Minimum && value < c73cc098b065280b6b4544fc224fe026a.Maximum)
+				if (value >= c73cc098b065280b6b4544fc224fe026a.Minimum && value <= c73cc098b065280b6b4544fc224fe026a.Maximum)
 					c73cc098b065280b6b4544fc224fe026a.Value = value;
 
 				value = (decimal)RhinoMath.ToDegrees(e.Parameters.Cutters.RotatePos);
-				if (value > c0e79c89ac8798bbaec13d69a0f0e32de.Minimum && value < c0e79c89ac8798bbaec13d69a0f0e32de.Maximum)
+				if (value >= c0e79c89ac8798bbaec13d69a0f0e32de.Minimum && value <= c0e79c89ac8798bbaec13d69a0f0e32de.Maximum)
 				    c0e79c89ac8798bbaec13d69a0f0e32de.Value = value;
 
 				value = e.Parameters.Cutters.Num;
-				if (value > c1a1de6f787ba4502044e91b3d6b62277.Minimum && value < c1a1de6f787ba4502044e91b3d6b62277.Maximum)
+				if (value >= c1a1de6f787ba4502044e91b3d6b62277.Minimum && value <= c1a1de6f787ba4502044e91b3d6b62277.Maximum)
 					c1a1de6f787ba4502044e91b3d6b62277.Value = value;
 
 				value = (decimal)RhinoMath.ToDegrees(e.Parameters.Cutters.Rotate);
-				if (value > cfa796f09b7374de077c043fa4142d63b.Minimum && value < cfa796f09b7374de077c043fa4142d63b.Maximum)
+				if (value >= cfa796f09b7374de077c043fa4142d63b.Minimum && value <= cfa796f09b7374de077c043fa4142d63b.Maximum)
 					cfa796f09b7374de077c043fa4142d63b.Value = value;
 
 				value = (decimal)(e.Parameters.Cutters.Width * e.XFactor);
-				if (value > cb6f2183462902ee604fd5ae0d7249ef4.Minimum && value < cb6f2183462902ee604fd5ae0d7249ef4.Maximum)
+				if (value >= cb6f2183462902ee604fd5ae0d7249ef4.Minimum && value <= cb6f2183462902ee604fd5ae0d7249ef4.Maximum)
 					cb6f2183462902ee604fd5ae0d7249ef4.Value = value;
 
 				// Profile sizes are read as differences between profile points and then scaled by
 				// XFactor. For example, P1.Y = 0.8, P6.Y = 0.2 and XFactor = 2 give 1.2.
 				value = (decimal)((e.Parameters.P1.Y - e.Parameters.P6.Y) * e.XFactor);
-				if (value > cac5257c9ed76a09ad9d1a79f2b03ec89.Minimum && value < cac5257c9ed76a09ad9d1a79f2b03ec89.Maximum)
+				if (value >= cac5257c9ed76a09ad9d1a79f2b03ec89.Minimum && value <= cac5257c9ed76a09ad9d1a79f2b03ec89.Maximum)
 					cac5257c9ed76a09ad9d1a79f2b03ec89.Value = value;
 
 				value = (decimal)((e.Parameters.P2.Y - e.Parameters.P1.Y) * e.XFactor);
-				if (value > cd58fb0784f6e0dbae07926041cf7d309.Minimum && value < cd58fb0784f6e0dbae07926041cf7d309.Maximum)
+				if (value >= cd58fb0784f6e0dbae07926041cf7d309.Minimum && value <= cd58fb0784f6e0dbae07926041cf7d309.Maximum)
 					cd58fb0784f6e0dbae07926041cf7d309.Value = value;
 
 				// This adds the higher of P2.Y and P3.Y to the magnitude of the lower of P4.Y and
 				// P5.Y. For example, 0.5 and |-0.3| give 0.8 before scaling.
 				value = (decimal)((Math.Max(e.Parameters.P2.Y, e.Parameters.P3.Y) + Math.Abs(Math.Min(e.Parameters.P4.Y, e.Parameters.P5.Y))) * e.XFactor);
-				if (value > cfb6e1f394f3cbb615b490f4cda80948b.Minimum && value < cfb6e1f394f3cbb615b490f4cda80948b.Maximum)
+				if (value >= cfb6e1f394f3cbb615b490f4cda80948b.Minimum && value <= cfb6e1f394f3cbb615b490f4cda80948b.Maximum)
 					cfb6e1f394f3cbb615b490f4cda80948b.Value = value;
 
 				value = (decimal)((e.Parameters.P4.X - e.Parameters.P5.X) * e.XFactor);
-				if (value > c24632ef5f2ce3e5e7b9591e63d9b5d06.Minimum && value < c24632ef5f2ce3e5e7b9591e63d9b5d06.Maximum)
+				if (value >= c24632ef5f2ce3e5e7b9591e63d9b5d06.Minimum && value <= c24632ef5f2ce3e5e7b9591e63d9b5d06.Maximum)
 					c24632ef5f2ce3e5e7b9591e63d9b5d06.Value = value;
 
 				value = (decimal)((e.Parameters.P3.X - e.Parameters.P2.X) * e.XFactor);
-				if (value > c6043d0d8d022d9e62c093c09041cbbed.Minimum && value < c6043d0d8d022d9e62c093c09041cbbed.Maximum)
+				if (value >= c6043d0d8d022d9e62c093c09041cbbed.Minimum && value <= c6043d0d8d022d9e62c093c09041cbbed.Maximum)
 					c6043d0d8d022d9e62c093c09041cbbed.Value = value;
 
 
