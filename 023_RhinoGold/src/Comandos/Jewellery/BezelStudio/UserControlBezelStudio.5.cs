@@ -152,6 +152,9 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             DisplayPipeline.PostDrawObjects -= DisplayPipeline_PostDrawObjects;
             DisplayPipeline.CalculateBoundingBox -= DisplayPipeline_CalculateBoundingBox;
             DisplayPipeline.DrawForeground -= DisplayPipeline_DrawForeground;
+            BezelUI.BezelModified -= BezelUI_BezelModified;
+            BezelUI.BezelModifiedEnd -= BezelUI_BezelModifiedEnd;
+            BezelUI.BezelModifiedStart -= BezelUI_BezelModifiedStart;
 
             ShowHideBezel(false);
 
@@ -197,8 +200,8 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                         {
                             if (bezelUI.Bezel.Geometry != null)
                             {
-                                // _gemIDs only grows through AddGemsToDocument, so _gemIDs[index]
-                                // is taken to be the gem of this bezel.
+                                // AddGemsToDocument rebuilds _gemIDs from _gems, so _gemIDs[index]
+                                // is the gem of this bezel.
                                 var bezelObject = new BezelObject(_gemIDs[index], bezelUI.Bezel.Parameters, bezelUI.Bezel.Geometry);
 
                                 var bezelExists = false;
@@ -264,8 +267,8 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                 }
                 else
                 {
-                    // When the panel is cancelled after it took the gems from the selection, the
-                    // gem objects in _gems are deleted from the document.
+                    // When the panel is cancelled after a preset created its own gem, the gem
+                    // objects in _gems are deleted from the document.
                     if(_gems_IsAllSelected)
                     {
                         foreach (var gem in _gems)
@@ -358,12 +361,10 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             var preset = new BezelPreset(_presetPath);
             var parameters = preset.Parameters;
             
-            // When the combo is empty or was last filled from the selection, it is filled again
-            // from the gems that are selected now, and the panel stays in that mode.
+            // When the combo is empty or holds the gem a preset created, it is filled again from
+            // the gems that are selected now.
             if (!comboBoxGems.IGems.Any() || _gems_IsAllSelected)
             {
-                _gems_IsAllSelected = true;
-
                 var selectedGemObjects = RhinoDoc.ActiveDoc.Objects.GetSelectedObjects(false, false).ToList();
 
                 var ids = new List<Guid>();
@@ -383,10 +384,12 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 
             if (!selectedGems.Any())
             {
+                _gems_IsAllSelected = true;
                 CreatePreview(parameters, preset);
             }
             else
             {
+                _gems_IsAllSelected = false;
                 CreatePreview(parameters, selectedGems);
             }
 
@@ -437,11 +440,13 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 
         /// <summary>
         /// Only gems whose id is Guid.Empty are added, each on the current layer with the gem
-        /// material. Gems already in the document keep their attributes. Every gem's id is appended
-        /// to _gemIDs, so a second call over the same list adds its ids again.
+        /// material. Gems already in the document keep their attributes. _gemIDs is rebuilt from
+        /// the given list, so it holds one id per gem in the same order.
         /// </summary>
         private void AddGemsToDocument(List<IGem> _gems)
         {
+            _gemIDs.Clear();
+
             foreach (var gem in _gems)
             {
                 if (gem.GetId() == Guid.Empty)
@@ -563,8 +568,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 
         /// <summary>
         /// The drawing hooks and bezel edit events are attached only once the control is shown.
-        /// KillControl detaches the display hooks. The BezelUI events are static, so these handlers
-        /// stay attached beyond this control.
+        /// KillControl detaches the display hooks and the static BezelUI event handlers.
         /// </summary>
         private void UserControlBezelStudio_Shown(object sender, EventArgs e)
         {
