@@ -136,6 +136,9 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             DisplayPipeline.PostDrawObjects -= DrawBezels;
             DisplayPipeline.CalculateBoundingBox -= OnCalculateBoundingBox;
             DisplayPipeline.DrawForeground -= DrawOverlays;
+            BezelUI.BezelModified -= OnBezelModified;
+            BezelUI.BezelModifiedEnd -= OnBezelModifiedEnd;
+            BezelUI.BezelModifiedStart -= OnBezelModifiedStart;
             SetBezelsDrawState(false);
             if (bezelUIs != null)
             {
@@ -302,11 +305,10 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             BezelPreset preset = new BezelPreset(PresetPath);
             NewBezelParameters newParams = preset.Parameters;
             // When the selector holds no gems, or the gems came from a preset, they are re-read
-            // from the current document selection. Once set, the flag stays true, so later clicks
-            // also read the selection.
+            // from the current document selection. The flag is set only when the preset creates
+            // the gem itself.
             if (!geometrySelector.IGems.Any() || gemsCreatedByPreset)
             {
-                gemsCreatedByPreset = true;
                 List<Guid> gemsInSelectGeo = new List<Guid>();
                 List<RhinoObject> info = RhinoDoc.ActiveDoc.Objects.GetSelectedObjects(false, false).ToList<RhinoObject>();
                 foreach (RhinoObject rhinoObject in info)
@@ -319,8 +321,9 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             }
 
             var gs = geometrySelector.IGems;
-            // With no gem available, the previous default gem is deleted and a fresh one is built.
-            // A DocumentCollectedException here is ignored.
+            // With no gem available, the previous default gem is deleted and a fresh one is built,
+            // and gemIds then holds only the fresh gem's id. A DocumentCollectedException here is
+            // ignored.
             if (!gs.Any())
             {
                 try
@@ -335,10 +338,13 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                 }
 
                 mainGemObject = null;
+                gemIds.Clear();
+                gemsCreatedByPreset = true;
                 CreateMainGemBezel(newParams, preset);
             }
             else
             {
+                gemsCreatedByPreset = false;
                 CreateBezelsFromGems(newParams, gs);
             }
 
