@@ -129,7 +129,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                         }
                     }
 
-                    if (bezelUIs.Any())
+                    if (bezelUIs.Any() && !bezelMaterials.ContainsKey(bezelUIs.Last()))
                     {
                         bezelMaterials.Add(bezelUIs.Last(), EvroTra.RhinoGoldSettings.Settings.DefaultMetalMaterial.GetDisplayMaterial());
                     }
@@ -400,68 +400,68 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             try
             {
                 Decimal val = (Decimal)(args.Parameters.Cutters.Position.Y * args.XFactor);
-                if (val > bezelHeightInput.Minimum && val < bezelHeightInput.Maximum)
+                if (val >= bezelHeightInput.Minimum && val <= bezelHeightInput.Maximum)
                 {
                     bezelHeightInput.Value = val;
                 }
 
                 val = (Decimal)(args.Parameters.Cutters.Heigth * args.XFactor);
-                if (val > gemSpacingInput.Minimum && val < gemSpacingInput.Maximum)
+                if (val >= gemSpacingInput.Minimum && val <= gemSpacingInput.Maximum)
                 {
                     gemSpacingInput.Value = val;
                 }
 
                 val = (Decimal)Rhino.RhinoMath.ToDegrees(args.Parameters.Cutters.RotatePos);
-                if (val > bezelWidthInput.Minimum && val < bezelWidthInput.Maximum)
+                if (val >= bezelWidthInput.Minimum && val <= bezelWidthInput.Maximum)
                 {
                     bezelWidthInput.Value = val;
                 }
 
                 val = (Decimal)args.Parameters.Cutters.Num;
-                if (val >= prongSizeInput.Minimum && val < prongSizeInput.Maximum)
+                if (val >= prongSizeInput.Minimum && val <= prongSizeInput.Maximum)
                 {
                     prongSizeInput.Value = val;
                 }
 
                 val = (Decimal)Rhino.RhinoMath.ToDegrees(args.Parameters.Cutters.Rotate);
-                if (val > prongCountInput.Minimum && val < prongCountInput.Maximum)
+                if (val >= prongCountInput.Minimum && val <= prongCountInput.Maximum)
                 {
                     prongCountInput.Value = val;
                 }
 
                 val = (Decimal)(args.Parameters.Cutters.Width * args.XFactor);
-                if (val > cutterDepthInput.Minimum && val < cutterDepthInput.Maximum)
+                if (val >= cutterDepthInput.Minimum && val <= cutterDepthInput.Maximum)
                 {
                     cutterDepthInput.Value = val;
                 }
 
                 val = (Decimal)((args.Parameters.P1.Y - args.Parameters.P6.Y) * args.XFactor);
-                if (val > BottomMiddleHeightNumeric.Minimum && val < BottomMiddleHeightNumeric.Maximum)
+                if (val >= BottomMiddleHeightNumeric.Minimum && val <= BottomMiddleHeightNumeric.Maximum)
                 {
                     BottomMiddleHeightNumeric.Value = val;
                 }
 
                 val = (Decimal)((args.Parameters.P2.Y - args.Parameters.P1.Y) * args.XFactor);
-                if (val > TopMiddleHeightNumeric.Minimum && val < TopMiddleHeightNumeric.Maximum)
+                if (val >= TopMiddleHeightNumeric.Minimum && val <= TopMiddleHeightNumeric.Maximum)
                 {
                     TopMiddleHeightNumeric.Value = val;
                 }
 
                 Double total = Math.Max(args.Parameters.P2.Y, args.Parameters.P3.Y) + Math.Abs(Math.Min(args.Parameters.P4.Y, args.Parameters.P5.Y));
                 val = (Decimal)(total * args.XFactor);
-                if (val > HeightNumeric.Minimum && val < HeightNumeric.Maximum)
+                if (val >= HeightNumeric.Minimum && val <= HeightNumeric.Maximum)
                 {
                     HeightNumeric.Value = val;
                 }
 
                 val = (Decimal)((args.Parameters.P4.X - args.Parameters.P5.X) * args.XFactor);
-                if (val > bottomWidthNumeric.Minimum && val < bottomWidthNumeric.Maximum)
+                if (val >= bottomWidthNumeric.Minimum && val <= bottomWidthNumeric.Maximum)
                 {
                     bottomWidthNumeric.Value = val;
                 }
 
                 val = (Decimal)((args.Parameters.P3.X - args.Parameters.P2.X) * args.XFactor);
-                if (val > offsetInput.Minimum && val < offsetInput.Maximum)
+                if (val >= offsetInput.Minimum && val <= offsetInput.Maximum)
                 {
                     offsetInput.Value = val;
                 }
