@@ -394,7 +394,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
                 CapHeight = Convert.ToDouble(_gemCapHeight.Value),
 
                 CathedralEnabled = _cathedralRing.Value,
-                SplitShankEnable = _splitShankCheckBox,
+                SplitShankEnable = _splitShankCheckBox.Value,
                 SplitShankTopDepth = Convert.ToDouble(_splitShankTopDepth.Value),
                 SplitShankMidDepth = Convert.ToDouble(_splitShankMidDepth.Value),
                 SplitShankTopAngle = RhinoMath.ToRadians(Convert.ToDouble(_splitShankTopAngle.Value)),
