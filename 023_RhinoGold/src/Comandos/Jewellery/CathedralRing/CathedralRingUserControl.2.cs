@@ -281,6 +281,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
           else
           {
             var Flag = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(To.GetMotherID(), true);
+            AddObjectToDocument(NGem, RhinoGoldSettings.Settings.DefaultGemMaterial);
           }
 
           if (To.OtherObjectIds != null)
