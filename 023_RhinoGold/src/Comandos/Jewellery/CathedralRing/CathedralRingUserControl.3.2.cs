@@ -306,8 +306,9 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
 				Localize.sSelect_a_Name,
 				ref name);
 
-			// The preset is built from the current parameters even if the name dialog is
-			// dismissed, because the dialog result is not checked.
+			if (result == DialogResult.Cancel) return;
+
+			// The preset is built from the current parameters once a name has been accepted.
 			EvroTra.Geometry.CathedralRing.CathedralParameters parameters = cathedral.Parameters;
 			string folderPath = splitShank ? EvroTra.RhinoGoldSettings.Settings.FolderPresetsSplitShank : EvroTra.RhinoGoldSettings.Settings.FolderPresetsCathedral;
 
