@@ -210,7 +210,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
         /// </summary>
         protected override void OnUndoClick()
         {
-            if (undoRedoStack.Index < 0) return;
+            if (undoRedoStack.Index <= 0) return;
 
             // Undo parameters
             undoRedoStack.MovePrevious();
