@@ -226,7 +226,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             }
 
             var result = false;
-            if (channelObject != null)
+            if (channelObject != null && channelObject.Channel != null)
             {
                 result = PreviewChannelObject(channelObject);
             }
@@ -361,8 +361,8 @@ namespace RhinoGold.Comandos.Jewellery.Channel
                         {
                             if (Kernel.LibraryMaterial.RhinoGoldMaterials.Count > 0)
                             {
-                                Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(go.Attributes.MaterialIndex, out string materialId);
-                                Kernel.LibraryMaterial.GetMaterialFromId(new Guid(materialId), out defaultGemMaterial);
+                                if (Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(go.Attributes.MaterialIndex, out string materialId))
+                                    Kernel.LibraryMaterial.GetMaterialFromId(new Guid(materialId), out defaultGemMaterial);
                             }
                         }
                     }
