@@ -98,7 +98,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 
         private void _panelGemSelect_OnMaterialAssign(object sender, GeometryArgs e)
         {
-            gemMaterial = bridgeSelector.Material;
+            gemMaterial = gemSelector.Material;
             ApplyMaterial();
         }
 
