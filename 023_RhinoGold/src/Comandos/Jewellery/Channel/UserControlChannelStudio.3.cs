@@ -112,6 +112,8 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 			// A DivideInEqualPartsSelected value of -1 means the channel is filled. Any other
 			// value is a fixed gem count.
 			fillChannelButton.Checked = p.ChannelFinalSurface.DivideInEqualPartsSelected == -1;
+			if (p.ChannelFinalSurface.DivideInEqualPartsSelected != -1)
+				Extension_Library.Controls.EnsureValue(gemCountInput, Convert.ToDecimal(p.ChannelFinalSurface.DivideInEqualPartsSelected));
             Extension_Library.Controls.EnsureValue(frameWidthInput, Convert.ToDecimal(p.ChannelFinalSurface.Grids.XGirdle));
             Extension_Library.Controls.EnsureValue(fillInput, Convert.ToDecimal(p.ChannelFinalSurface.Spacing));
             Extension_Library.Controls.EnsureValue(downMarginInput, Convert.ToDecimal(p.ChannelFinalSurface.Border));
@@ -335,6 +337,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             if (groundThickness < groundThicknessInput.Minimum || groundThickness > groundThicknessInput.Maximum)
                 return;
             isInitialized = true;
+            groundThicknessInput.Value = groundThickness;
             gemCountInput.Value = model.GemPositions.Count;
 		    isInitialized = false;
 		    model.RefreshChannelBased();
