@@ -356,7 +356,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
                 // stays hidden between updates.
                 RhinoDoc.ActiveDoc.Objects.Show(ms_displayGem, true);
                 RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(ms_displayGem.Id), gemObj);
-                RhinoDoc.ActiveDoc.Objects.Hide(ms_displayGem, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(gemObj, true);
             }
 
             // Keep the new object as the preview so the next call replaces it instead of adding
