@@ -59,7 +59,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             stepyPreset.Save();
 
             // Compare both steps.
-            if (ReferenceEquals(stepxPreset, stepyPreset))
+            if (Equals(stepxPreset.PresetString, stepyPreset.PresetString))
             {
                 // The orientation object and gem template are checked only after the parameter
                 // check passes; any difference in either makes the steps unequal.
