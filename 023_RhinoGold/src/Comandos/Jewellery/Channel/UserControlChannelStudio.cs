@@ -234,7 +234,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 
 			// True only when an existing channel was found and loaded for editing.
 			bool CreateNewChannel = false;
-			if (obj3d != null)
+			if (obj3d != null && obj3d.Channel != null)
 				CreateNewChannel = LoadChannel(obj3d);
 
 			if (!CreateNewChannel)   //Reset the values in case of fail trying to find the object, to load something and indicate that it a new channel.
@@ -335,7 +335,8 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 				{
 					string matID;
 					var hasMatID = Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(obj3D.Attributes.MaterialIndex, out matID);
-					Kernel.LibraryMaterial.GetMaterialFromId(new Guid(matID), out gemMaterial);
+					if (hasMatID)
+						Kernel.LibraryMaterial.GetMaterialFromId(new Guid(matID), out gemMaterial);
 				}
 			}
 			if (bridgeIds != null && bridgeIds.Any())
