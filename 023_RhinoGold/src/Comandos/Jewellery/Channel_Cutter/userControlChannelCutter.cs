@@ -417,7 +417,15 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
         private void LoadProngsInLine(List<ProngInLineParams> pilsp)
         {
             //Elimino los prongs anteriores
-            _prongInLineSet?.Dispose();
+            if (_prongInLineSet != null)
+            {
+                _prongInLineSet.Dispose();
+                _prongInLineSet.OnChangeOneOfThemDiameters -= ProngsInLine_OnChangeOneOfThemDiameters;
+                _prongInLineSet.OnChangeOneOfThemHeight -= ProngsInLine_OnChangeOneOfThemHeight;
+                _prongInLineSet.OnChangeOneOfThemHeightUnderGirdle -= ProngsInLine_OnChangeOneOfThemHeightUnderGirdle;
+                _prongInLineSet.OnChange -= _prongInLine_OnChange;
+                _prongInLineSet = null;
+            }
 
             // A prong set needs at least three gems.
             if (pilsp.Count > 2)
