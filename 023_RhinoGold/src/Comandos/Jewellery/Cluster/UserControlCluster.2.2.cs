@@ -89,6 +89,9 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                             while (nextvalue >= ringProperties.Count)
                                 nextvalue--;
 
+                            if (nextvalue < 0)
+                                break;
+
                             HeadRingParameters headRing = ringProperties[nextvalue];
                             // Position is shifted on the snapshot object itself before it is
                             // copied, so each extra ring steps further out. With
@@ -442,7 +445,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 
                 // The hidden original is deleted only when the edited version is added. On cancel
                 // it is simply shown again.
-                if (addToDoc)
+                if (addToDoc && kernelCluster != null)
                 {
                     // En cualquier caso ya borramos la banda original que habíamos ocultado - para que NO nos quedemos con un backup
                     RhinoDoc.ActiveDoc.Objects.Delete(objectToEdit.Id, true);
