@@ -324,7 +324,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 
 			// The orientation is read before the prong properties are replaced, then written back
 			// onto the new properties.
-			var orientationCopy = cluster.Parameters.InternalProngProperties.Orientation;
+			var orientationCopy = cluster.Parameters.ExternalProngProperties.Orientation;
 
 			//Prongs
 			if (e.ProngNumber == 3)
