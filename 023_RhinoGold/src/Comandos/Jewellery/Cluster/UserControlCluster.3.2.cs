@@ -530,11 +530,11 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             // The box starts empty and is grown by each non-null part, matching the parts used by
             // the conduit's bounding box.
             BoundingBox clusterbB = BoundingBox.Empty;
-            if (_cluster.MainRailGeometry != null)
+            if (_cluster != null && _cluster.MainRailGeometry != null)
                 clusterbB.Union(_cluster.MainRailGeometry.GetBoundingBox(false));
-            if (_cluster.InternalProngGeometry != null)
+            if (_cluster != null && _cluster.InternalProngGeometry != null)
                 clusterbB.Union(_cluster.InternalProngGeometry.GetBoundingBox(false));
-            if (_cluster.ExternalProngsGeometry != null)
+            if (_cluster != null && _cluster.ExternalProngsGeometry != null)
             {
                 foreach (Brep externalProngBrep in _cluster.ExternalProngsGeometry)
                 {
@@ -542,7 +542,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                         clusterbB.Union(externalProngBrep.GetBoundingBox(false));
                 }
             }
-            if (_cluster.GemsRingsGeometry != null)
+            if (_cluster != null && _cluster.GemsRingsGeometry != null)
             {
                 foreach (Brep gemRingBrep in _cluster.GemsRingsGeometry)
                 {
@@ -550,7 +550,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                         clusterbB.Union(gemRingBrep.GetBoundingBox(false));
                 }
             }
-            if (_cluster.MainGemProngs != null)
+            if (_cluster != null && _cluster.MainGemProngs != null)
             {
                 foreach (Brep mainGemProngBrep in _cluster.MainGemProngs)
                 {
