@@ -97,6 +97,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                             break;
                     }
                     var result = MessageBox.Show(errorMessage);
+                    RhinoDoc.SelectObjects += OnRhinoObjectsSelected;
                     return;
                 }
             }
