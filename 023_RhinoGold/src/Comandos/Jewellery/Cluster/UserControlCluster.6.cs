@@ -229,14 +229,17 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 
                     // The gumball is built with the scaled diameter, so values read back from it
                     // must be divided by girdleFactor again before they go to the cluster.
-                    ringParams.RailDiameter *= girdleFactor;
+                    var scaledDiameter = ringParams.RailDiameter * girdleFactor;
 
                     if (cluster.Parameters.MainGemRingParameters.Shape == null)
                     {
                         ringParams.Shape = Kernel.LibraryBaseCurves.GetDefault();
                     }
 
-                    mainRingGumball = new GumballRingModifier(ringParams);
+                    mainRingGumball = new GumballRingModifier(ringParams.GemPlane, ringParams.Position,
+                        scaledDiameter / 2,
+                        ringParams.Shape.Curve, ringParams.XProfileSizeFactor,
+                        ringParams.YProfileSizeFactor, ringParams.ProfileOrientation);
                 }
             }
 
@@ -505,7 +508,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             }
 
             // Keep orientation
-            double orientation = cluster.Parameters.InternalProngProperties.Orientation;
+            double orientation = cluster.Parameters.ExternalProngProperties.Orientation;
 
             // The control's prong number maps onto a configuration: 3 gives Prongs5, 4 gives
             // Prongs3, and anything else gives Prongs7.
