@@ -269,8 +269,8 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
             if (this.cluster?.MainRail != null)
             {
                 // HeadRingParameters is a reference type, so this is the stored main-ring object
-                // itself. The gem plane, the scaled diameter and the default shape written below
-                // also change the cluster parameters.
+                // itself. The gem plane and the default shape written below also change the cluster
+                // parameters; the diameter is scaled only while the gumball is built.
                 HeadRingParameters ringParameters = this.cluster.Parameters.MainGemRingParameters;
                 ringParameters.GemPlane = this.cluster.MainGem.GetPlane();
                 // Works on a duplicate so that centring it on the gem does not move the cluster's
@@ -283,6 +283,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
                 // radius. For example, RailDiameter 4 gives a radius of 2; if the closest point is
                 // 2.2 from the origin, the scale is 1.1 and the gumball gets 4.4.
                 this.mainRailScale = curRailRing.PointAt(t).DistanceTo(ringParameters.GemPlane.Origin) / (ringParameters.RailDiameter / 2);
+                double storedRailDiameter = ringParameters.RailDiameter;
                 ringParameters.RailDiameter *= this.mainRailScale;
 
                 if (this.cluster.Parameters.MainGemRingParameters.Shape == null) {
@@ -290,6 +291,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
                 }
 
                 this.ringGumball = new GumballRingModifier(ringParameters);
+                ringParameters.RailDiameter = storedRailDiameter;
             }
 
             if (this.ringGumball != null && this.cluster != null) {
