@@ -343,7 +343,6 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                         }
                     }
 
-                    bool ended = RhinoDoc.ActiveDoc.EndUndoRecord(sn);
                 }
                 else
                     if (_cutterObjects.Count > 0)
@@ -354,6 +353,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                         }
                     }
 
+                bool ended = RhinoDoc.ActiveDoc.EndUndoRecord(sn);
             }
             else
             {
@@ -897,11 +897,12 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             {
                 for (int i = 0; i < _gEmsList.Count; i++)
                 {
-                    // Every loaded gem must be a key here, meaning the mother of a selected
-                    // cutter. The indexer throws otherwise.
-                    int idx = tempTranslateIndex[_cutTempObjsId[i]];
-                    CutterParameters p = _cuttersList[i].Parameter;
-                    _gumbalPlanes[idx].SetValues(p.OffsetXBottomPoint, p.OffsetYBottomPoint);
+                    // Only mothers of selected cutters are keys here. Other loaded gems keep their
+                    // gumball as it is.
+                    int idx;
+                    if (!tempTranslateIndex.TryGetValue(_cutTempObjsId[i], out idx)) continue;
+                    CutterParameters p = _cutterObjects[idx].Cutter.Parameter;
+                    _gumbalPlanes[i].SetValues(p.OffsetXBottomPoint, p.OffsetYBottomPoint);
                 }
             }
 
