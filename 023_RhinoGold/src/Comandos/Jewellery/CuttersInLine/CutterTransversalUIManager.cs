@@ -253,6 +253,10 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                 p.Width = width;
                 p.ReComputeCurve();
             }
+            foreach (Gumball1D g in m_widthGumball)
+            {
+                g.Distance = width;
+            }
             Geometry = CutterInLineTransversal.CreateGeometry(m_cutters, m_closedCurve);
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -263,6 +267,10 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             {
                 p.Height = height;
                 p.ReComputeCurve();
+            }
+            foreach (Gumball1D g in m_heightGumball)
+            {
+                g.Distance = height;
             }
 
             Geometry = CutterInLineTransversal.CreateGeometry(m_cutters, m_closedCurve);
