@@ -199,7 +199,11 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
         public CuttersInLineMaganer(CutterInLineTransversalParameters param, IEnumerable<IGem> gems)
         {
             e_ParametersTransversal = param;
+            backgroundWorker = new BackgroundWorker();
             e_Gems = gems;
+
+            backgroundWorker.DoWork += BackgroundWorkerOnDoWork;
+            backgroundWorker.RunWorkerCompleted += BackgroundWorkerOnRunWorkerCompleted;
 
             ChangeType(TypeCutters.All);
             SetEvents(true);
