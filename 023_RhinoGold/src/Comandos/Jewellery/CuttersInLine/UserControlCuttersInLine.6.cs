@@ -207,12 +207,13 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             }
             else
             {
-                // Discard path. The gems hidden while editing are made visible again. m_gems must
-                // hold them here, because it is iterated without a check.
-                foreach (var g in m_gems)
-                {
-                    RhinoDoc.ActiveDoc.Objects.Show(g, true);
-                }
+                // Discard path. The gems hidden while editing are made visible again. m_gems is
+                // unset if editing never started, and then there is nothing to show.
+                if (m_gems != null)
+                    foreach (var g in m_gems)
+                    {
+                        RhinoDoc.ActiveDoc.Objects.Show(g, true);
+                    }
             }
             // The manager is only present once editing has started. A panel closed before that
             // skips disposal and unsubscribing.
