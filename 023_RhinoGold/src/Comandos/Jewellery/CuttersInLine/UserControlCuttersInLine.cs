@@ -190,7 +190,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 			isUpdating = false;
 			cuttersManager?.ResetCutterTransversal();
 			// Pushed after the reset, so the undo entry holds the state that includes this change.
-			PushRestoreSet( cuttersManager.GetRestoreParam() );
+			if ( cuttersManager != null ) PushRestoreSet( cuttersManager.GetRestoreParam() );
 		}
 
 		private IEnumerable<Plane> BuildStraightPlanes( out List<double> positions )
@@ -236,7 +236,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 			// than the first-to-last distance, less the model tolerance. For gems around a ring
 			// with 2 mm neighbour gaps and first and last 2 mm apart, this closes the loop. For a
 			// straight row at 0, 2 and 4 mm the largest gap is 2 against 4, so nothing is added.
-			if ( distPoints - totalSize > - Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance )
+			if ( gems.Count > 2 && distPoints - totalSize > - Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance )
 			{
 				var pointA = gems.First();
 				var pointB = gems.Last();
@@ -268,6 +268,8 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 					// Uses a degree 3 curve through the gem origins. If it cannot be built, no
 					// curve cutters are placed and both outputs stay empty.
 					mainCurve = Curve.CreateInterpolatedCurve( points, 3 );
+					if ( mainCurve == null )
+						return newPositions;
 				}
 				catch
 				{
