@@ -229,10 +229,10 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
             // twice.
             if (drawEventArgs.Display.Viewport.DisplayMode.WireframePipelineRequired)
             {
-                // Every prong is drawn, including null entries, which the KillControl loop skips.
+                // Every prong is drawn; null entries are skipped, as in the KillControl loop.
                 foreach (var p in _prongs)
                 {
-                    Brep brep = p.Brep();
+                    Brep brep = p != null ? p.Brep() : null;
                     if (brep != null)
                     {
                         drawEventArgs.Display.DrawBrepWires(brep, RhinoDoc.ActiveDoc.Layers.CurrentLayer.Color);
@@ -244,7 +244,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
             {
                 foreach (var p in _prongs)
                 {
-                    Brep brep = p.Brep();
+                    Brep brep = p != null ? p.Brep() : null;
                     // Draw the brep
                     if (brep != null)
                         drawEventArgs.Display.DrawBrepShaded(brep, displayMaterial);
