@@ -366,7 +366,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 			var depthCfg = global::IXVANOR.Register.LoadOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Depth");
 			var heightCfg = global::IXVANOR.Register.LoadOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Height");
 
-			if (decimal.TryParse(diamCfg, out temp))
+			if (decimal.TryParse(diamCfg, NumberStyles.Number, CultureInfo.InvariantCulture, out temp))
 			{
 				// Stored values of 2 or more are ignored and the designer defaults are kept.
 				if (temp < 2)
@@ -375,13 +375,13 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 
 			// The height is loaded before the depth because its change handler sets the depth's
 			// Maximum. A depth above that maximum would be rejected by the spinner.
-			if (decimal.TryParse(depthCfg, out temp))
+			if (decimal.TryParse(depthCfg, NumberStyles.Number, CultureInfo.InvariantCulture, out temp))
 			{
 				if (temp < 2)
 					_targetRadiusValue.Value = temp;
 			}
 
-			if (decimal.TryParse(heightCfg, out temp))
+			if (decimal.TryParse(heightCfg, NumberStyles.Number, CultureInfo.InvariantCulture, out temp))
 			{
 				if (temp < 2)
 					_fromRadiusValue.Value = temp;
