@@ -199,6 +199,18 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
                     profile.OnProfileUnSelected -= DynamicProfileOnOnProfileUnSelected;
                     profile.OnAllProfilesUnSelected -= DynamicProfileOnOnAllProfilesUnSelected;
                     profile.Enable(false);
+                    if (c35b28f8e084e047ae7cc281c95e93b7a.ContainsKey(profile))
+                    {
+                        c35b28f8e084e047ae7cc281c95e93b7a[profile].Enable(false);
+                        c35b28f8e084e047ae7cc281c95e93b7a[profile].Dispose();
+                        c35b28f8e084e047ae7cc281c95e93b7a.Remove(profile);
+                    }
+                    if (c0aba6aded7a144c369f8272e7cef0974.ContainsKey(profile))
+                    {
+                        c0aba6aded7a144c369f8272e7cef0974[profile].Enable(false);
+                        c0aba6aded7a144c369f8272e7cef0974[profile].Dispose();
+                        c0aba6aded7a144c369f8272e7cef0974.Remove(profile);
+                    }
                 }
 
                 cb969320b676007b8d178199ea9dcb089.Clear();
@@ -509,14 +521,14 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
                     // tapas
                     if (c35b28f8e084e047ae7cc281c95e93b7a.ContainsKey(dynamicProfile))
                     {
-                        c35b28f8e084e047ae7cc281c95e93b7a[dynamicProfile].TheCurve = dynamicProfile.GetLastProfile().CurveProfile;
+                        c35b28f8e084e047ae7cc281c95e93b7a[dynamicProfile].TheCurve = dynamicProfile.GetFirstProfile().CurveProfile;
                         c35b28f8e084e047ae7cc281c95e93b7a[dynamicProfile].SetHeight(Convert.ToDouble(cd02630d1cdacbe6a54a318787a2f4931.Value));
 
                         dynamicProfile.StartRoundedCapBrep = c35b28f8e084e047ae7cc281c95e93b7a[dynamicProfile].CapGeometry;
                     }
                     if (c0aba6aded7a144c369f8272e7cef0974.ContainsKey(dynamicProfile))
                     {
-                        c0aba6aded7a144c369f8272e7cef0974[dynamicProfile].TheCurve = dynamicProfile.GetFirstProfile().CurveProfile;
+                        c0aba6aded7a144c369f8272e7cef0974[dynamicProfile].TheCurve = dynamicProfile.GetLastProfile().CurveProfile;
                         c0aba6aded7a144c369f8272e7cef0974[dynamicProfile].SetHeight(Convert.ToDouble(cd02630d1cdacbe6a54a318787a2f4931.Value));
                         dynamicProfile.EndRoundedCapBrep = c0aba6aded7a144c369f8272e7cef0974[dynamicProfile].CapGeometry;
                     }
