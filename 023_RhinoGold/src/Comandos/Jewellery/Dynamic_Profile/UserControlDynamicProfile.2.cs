@@ -365,6 +365,12 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
             }
             getPoint.DynamicDraw -= drawHandler;
 
+            if (selectedDynamicProfile == null)
+            {
+                isPickingCapPoint = false;
+                return;
+            }
+
             // 4th step. Change geometry and add the new profile.
             selectedDynamicProfile.RailCurve.ClosestPoint(getPoint.Point(), out var t);
             // The final point is projected onto the rail again, so the added profile sits at the
