@@ -120,14 +120,14 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
                     profile.ApplyParameters(parameters, true);
                     if (startCapManagers.ContainsKey(profile))
                     {
-                        startCapManagers[profile].TheCurve = profile.GetLastProfile().CurveProfile;
+                        startCapManagers[profile].TheCurve = profile.GetFirstProfile().CurveProfile;
                         startCapManagers[profile].SetHeight(Convert.ToDouble(capHeightInput.Value));
                         profile.StartRoundedCapBrep = startCapManagers[profile].CapGeometry;
                     }
 
                     if (endCapManagers.ContainsKey(profile))
                     {
-                        endCapManagers[profile].TheCurve = profile.GetFirstProfile().CurveProfile;
+                        endCapManagers[profile].TheCurve = profile.GetLastProfile().CurveProfile;
                         endCapManagers[profile].SetHeight(Convert.ToDouble(capHeightInput.Value));
                         profile.EndRoundedCapBrep = endCapManagers[profile].CapGeometry;
                     }
@@ -166,6 +166,18 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
                     dynamicProfileLocal.OnAllProfilesUnSelected -= OnAllProfilesUnselected;
 
                     dynamicProfileLocal.Enable(false);
+                    if (startCapManagers.ContainsKey(dynamicProfileLocal))
+                    {
+                        startCapManagers[dynamicProfileLocal].Enable(false);
+                        startCapManagers[dynamicProfileLocal].Dispose();
+                        startCapManagers.Remove(dynamicProfileLocal);
+                    }
+                    if (endCapManagers.ContainsKey(dynamicProfileLocal))
+                    {
+                        endCapManagers[dynamicProfileLocal].Enable(false);
+                        endCapManagers[dynamicProfileLocal].Dispose();
+                        endCapManagers.Remove(dynamicProfileLocal);
+                    }
                 }
                 
 
