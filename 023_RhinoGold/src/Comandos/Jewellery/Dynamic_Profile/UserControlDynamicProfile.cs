@@ -403,17 +403,32 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
             // told apart from user input on the box. NumericUpDown.Value throws if c.Height lies
             // outside the box's Minimum..Maximum range.
             isCapUpdateSuppressed = true;
-            capHeightInput.Value = Convert.ToDecimal(c.Height);
-            isCapUpdateSuppressed = false;
+            try
+            {
+                capHeightInput.Value = Convert.ToDecimal(c.Height);
+            }
+            finally
+            {
+                isCapUpdateSuppressed = false;
+            }
 
             DynamicProfile dynProfile = null;
-            // Only the start cap managers are searched here. A sender held only in endCapManagers
-            // returns after the box value has been set.
+            // The start cap managers are searched first, then the end cap managers.
             foreach (var item in startCapManagers)
             {
                 if (item.Value != c) continue;
                 dynProfile = item.Key;
                 break;
+            }
+
+            if (dynProfile == null)
+            {
+                foreach (var item in endCapManagers)
+                {
+                    if (item.Value != c) continue;
+                    dynProfile = item.Key;
+                    break;
+                }
             }
 
             if (dynProfile == null) return;
