@@ -399,8 +399,8 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
 
             c6f5597c601fbf6255a259cef0106167e.SetParametersView(oParams);
             // Prongs are only rebuilt here for Mixed and Degree90; Left and Right wait for
-            // preview. This line uses the ring without a null check.
-            if (oParams.ProngParameters.ModeProng == EternityRingProngParameters.ProngMode.Mixed || oParams.ProngParameters.ModeProng == EternityRingProngParameters.ProngMode.Degree90)
+            // preview. Nothing is rebuilt while no ring exists.
+            if (cdf447a0568519e33652194f9019c3fb9 != null && (oParams.ProngParameters.ModeProng == EternityRingProngParameters.ProngMode.Mixed || oParams.ProngParameters.ModeProng == EternityRingProngParameters.ProngMode.Degree90))
                 cdf447a0568519e33652194f9019c3fb9.GenerateEternityRingProngs(c6f5597c601fbf6255a259cef0106167e.CreateCrvTemple(), c6f5597c601fbf6255a259cef0106167e.CreateReferenceCurveTemple(), oParams);
 
             RhinoDoc.ActiveDoc.Views.Redraw();
