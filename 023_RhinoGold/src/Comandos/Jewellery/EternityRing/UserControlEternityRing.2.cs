@@ -117,7 +117,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                     // rebuild the model or push history for each value.
                     isUpdating = true;
                     SetRingParameters(eternityObject.Parameters);
-                    isUpdating = true;
+                    isUpdating = false;
                     string materialId;
                     if (EvroTra.Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(((Rhino.DocObjects.RhinoObject)eternityObject).Attributes.MaterialIndex, out materialId))
                     {
@@ -244,6 +244,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                 material = EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(EvroTra.Materials.RhinoGoldMaterialType.Gem, null);
             }
             EvroTra.Materials.RhinoGoldMaterial gemMaterial = material;
+            uint undoRecord = Rhino.RhinoDoc.ActiveDoc.BeginUndoRecord(RGLocalization.Localize.comEternityRing);
             foreach (EvroTra.Geometry.Gem gem in gems)
             {
                 EvroTra.Objects.GemObject gemObject = new EvroTra.Objects.GemObject(gem);
@@ -280,7 +281,6 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             int groupIndex = Rhino.RhinoDoc.ActiveDoc.Groups.Add(gemObjectIds);
             Rhino.Geometry.Brep brep = ringModel.GetBrep();
             Icons.EternityObject ringObject = new Icons.EternityObject(brep, ringModel.Parameters, gemObjectIds, ringSelector.GetRegion().Name, ringSelector.GetSize());
-            uint undoRecord = Rhino.RhinoDoc.ActiveDoc.BeginUndoRecord(RGLocalization.Localize.comEternityRing);
             // Replacing keeps the edited ring's id. If that ring is gone, or none was loaded, a
             // new object is added instead.
             if ((object)Rhino.RhinoDoc.ActiveDoc.Objects.Find(presetGuid) != null)
