@@ -52,6 +52,8 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             // 0.
             if (preset.GemParameters.GemsRotation > 0)
                 cbGemsRotation.Value = true;
+            else
+                cbGemsRotation.Value = false;
 
 
 
