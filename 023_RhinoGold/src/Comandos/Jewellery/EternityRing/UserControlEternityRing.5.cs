@@ -151,6 +151,11 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
         {
             // An empty id leaves the control without an object to edit, and _TakenToEdit stays
             // false.
+            InitializeComponent();
+            SetLocalizedTexts();
+            LocalizeControls();
+            FillTemplates(Utilities.GetValueOrSomethingElse(251977));
+
             if (id != Guid.Empty)
             {
                 _ToEdit = RhinoDoc.ActiveDoc.Objects.Find(id) as EternityRingObject;
@@ -166,12 +171,8 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                     // tienes que cambiar estos parámetros, tienes que llevarte el 
                     // material.
                     _TakenToEdit = true;
-                    // Setup happens only after the object is found, so the controls exist before
-                    // the stored materials are written into them.
-                    InitializeComponent();
-                    SetLocalizedTexts();
-                    LocalizeControls();
-                    FillTemplates(Utilities.GetValueOrSomethingElse(251977));
+                    // Setup has already run, so the controls exist before the stored materials
+                    // are written into them.
 
                     //cargando el material del anillo
                     string MaterialId;
@@ -358,9 +359,12 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             {
                 // The existing gems are hidden together with the ring so the regenerated preview
                 // does not overlap them.
-                foreach (var item in _ToEdit.GemsId)
+                if (_ToEdit.GemsId != null)
                 {
-                    RhinoDoc.ActiveDoc.Objects.Hide(item, true);
+                    foreach (var item in _ToEdit.GemsId)
+                    {
+                        RhinoDoc.ActiveDoc.Objects.Hide(item, true);
+                    }
                 }
                 //ocultamos el anillo para que no estorbe
                 bool space = RhinoDoc.ActiveDoc.Objects.Hide(_ToEdit.Id, true);
