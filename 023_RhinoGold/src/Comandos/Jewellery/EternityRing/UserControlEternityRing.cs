@@ -370,6 +370,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             if (this.isUpdating) { return; }
 
             Gem gem2 = EvroTra.Kernel.LibraryGemTemplates.GetGem(GetSelectedGemTemplate(), Convert.ToDouble(girdleBox.Value));
+            if (gem2 == null) { return; }
 
             double weight = materialSelector.Material.GetWeight(gem2.GemMesh, true);
 
@@ -393,7 +394,9 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             // resulting X and Y girdle sizes are written back to the girdle boxes.
             Gem gem = EvroTra.Kernel.LibraryGemTemplates.GetGem(GetSelectedGemTemplate(), 1.0);
 
+            if (gem == null) { return; }
             bool r = gem.SetSizesByWeight(Carats, materialSelector.Material);
+            if (!r) { return; }
             isUpdating = true;
             girdleBox.Value = Math.Round(Convert.ToDecimal(gem.GemSizes.XGirdle), girdleBox.DecimalPlaces);
             girdleYBox.Value = Math.Round(Convert.ToDecimal(gem.GemSizes.YGirdle), girdleYBox.DecimalPlaces);
