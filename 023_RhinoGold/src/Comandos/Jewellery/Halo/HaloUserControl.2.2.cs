@@ -156,6 +156,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                     else if (obj.Geometry is Curve)
                     {
                         c2cebc3dc2b65d6f5f7ed74bd11d31d2f = (obj.Geometry as Curve).DuplicateCurve();
+                        ce7170fbf077fe81114ce3dc85f0886f6 = null;
                         // Flip reverses the duplicate only, which changes the direction the halo
                         // runs along the curve.
                         if (c80162dc4af527bb6f6f28c1861f1627c.Flip)
@@ -177,8 +178,8 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                         // below work on that instance.
                         if (p != null)
                         {
-                            // A gem that was chosen earlier is not cleared for a plain curve, so
-                            // its normal is still applied here.
+                            // A gem is cleared when a plain curve is chosen, so only a selected
+                            // gem's normal is applied here.
                             if (ce7170fbf077fe81114ce3dc85f0886f6 != null)
                                 p.Normal = ce7170fbf077fe81114ce3dc85f0886f6.GetPlane().Normal;
                             ccb9c28756adb84fb5306186e4f82b81e = new EvroTra.Geometry.Halo.Halo(p);
