@@ -232,6 +232,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                 }
                 else if (obj.Geometry is Rhino.Geometry.Curve)
                 {
+                    mainGem = null;
                     RailCurve = (obj.Geometry as Rhino.Geometry.Curve).DuplicateCurve();
                     // Flip reverses the rail direction.
                     if (geometrySelector.Flip)
