@@ -169,14 +169,11 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             {
                 if (_halo.Channel != null)
                 {
-                    // Runs on every face of an inward-oriented channel before it is stored in the
-                    // halo object.
+                    // An inward-oriented channel is flipped before it is stored in the halo
+                    // object.
                     if (_halo.Channel.SolidOrientation == BrepSolidOrientation.Inward)
                     {
-                        foreach (var face in _halo.Channel.Faces)
-                        {
-                            var newsurface = face.Reverse(0, true);
-                        }
+                        _halo.Channel.Flip();
                     }
 
                     // get id of part for Data
