@@ -208,17 +208,22 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                             newParameters.Normal = PreviewMesh.Gem.GetPlane().Normal;
                     }
 
-                    RailCurve = PreviewMesh.GetCurve();
-
-                    // The rail must run counter-clockwise in the gem plane, so a clockwise curve
-                    // is reversed; this rail replaces the one assigned above.
-                    if (RailCurve.ClosedCurveOrientation(PreviewMesh.GetPlane()) ==
-                        CurveOrientation.Clockwise)
+                    if (PreviewMesh != null)
                     {
-                        RailCurve.Reverse();
-                    }
+                        RailCurve = PreviewMesh.GetCurve();
 
-                    newParameters.Rail = RailCurve;
+                        // The rail must run counter-clockwise in the gem plane, so a clockwise curve
+                        // is reversed; this rail replaces the one assigned above.
+                        if (RailCurve.ClosedCurveOrientation(PreviewMesh.GetPlane()) ==
+                            CurveOrientation.Clockwise)
+                        {
+                            RailCurve.Reverse();
+                        }
+
+                        newParameters.Rail = RailCurve;
+                    }
+                    else
+                        RailCurve = newParameters.Rail;
                 }
 
 
