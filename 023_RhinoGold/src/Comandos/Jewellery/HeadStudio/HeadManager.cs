@@ -524,17 +524,13 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
     /// </summary>
     private void HandleRingsUpdate(HeadRingsProngs head)
     {
-      HeadObjectParamsRG5 parameters = head.GetObjectParamsRG5(false);
+      HeadObjectParamsRG5 parameters = head.GetObjectParamsRG5(true);
       foreach (HeadRingsProngs ho in _heads)
       {
         if (ho == head) // this is our reference head
           continue;
         else
         {
-          foreach (RingObjParamsRG5 ring in parameters.Rings)
-          {
-            ring.Radius *= 2;
-          }
           ho.ComputeParameters(parameters);
         }
       }
