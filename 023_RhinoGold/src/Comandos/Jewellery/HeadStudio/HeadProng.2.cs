@@ -102,7 +102,8 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
         private void GumballPositionOnChangeEnd(object sender, EventArgs gumballParameters)
         {
-            EndGumballModification(this, null);
+            if (null != EndGumballModification)
+                EndGumballModification(this, null);
         }
 
         /// <summary>
@@ -168,7 +169,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 id = 1;
             }
 
-            var param = GetGumballsParameters();
+            var param = GetGumballsParameters(true);
             // A zero increment means this handle left the value alone, so the other handles keep
             // theirs. A non-zero value is copied to all three handles, which keeps radius and
             // orientation in step across the prong.
@@ -207,7 +208,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
         {
             if (null!=EndGumballModification)
             {
-                var param = GetGumballsParameters(true);
+                var param = GetGumballsParameters();
                 for (var i = 0; i < param.Count; i += 1)
                     param[i] = param[i] - _tempParams[i];
                 _tempParams = new List<HeadProngGumballParameters>(param);
