@@ -174,7 +174,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
             // This is the baseline for the per-drag differences reported in
             // GumballProng_OnChanged.
-            _clearGemHelperParam = GetAllProngParameters(false);
+            _clearGemHelperParam = GetAllProngParameters(true);
 
             GumballChanging?.Invoke(this, null);
 
