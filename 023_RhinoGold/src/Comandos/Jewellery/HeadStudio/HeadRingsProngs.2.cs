@@ -501,8 +501,11 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
         public Guid GetGemId()
         {
-            // Unlike GetGemX, this has no null check on gem.
-            return this.gem.GetId();
+            // Like GetGemX, this returns a sentinel, Guid.Empty, when gem is null.
+            if (this.gem != null)
+                return this.gem.GetId();
+            else
+                return Guid.Empty;
         }
 
         /// <summary>
