@@ -27,9 +27,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					double value2 = this.positionInput.Value;
 					double value3 = this.prongHeightInput.Value;
 					double value4 = this.prongAngleInput.Value;
-					// The offset is read in degrees and passed as a fraction of a full turn, so 90
-					// becomes 0.25. Unlike the other values, it is not turned into a delta.
-					double x = this.gemOffsetInput.Value / 360.0;
+					// The offset is read in degrees and passed in radians, matching ShowRingInfo.
+					// Unlike the other values, it is not turned into a delta.
+					double x = Rhino.RhinoMath.ToRadians(this.gemOffsetInput.Value);
 					double num = this.headHeightInput.Value / 2.0;
 					List<HeadRingsProngs> heads = this.headEditor.GetHeads();
 					List<HeadRingsProngs> selectedHeads = this.headEditor.GetSelectedHeads();
@@ -273,8 +273,8 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 				// Starting values are scaled from the gem's size. For example, an X of 6.5 gives
 				// 0.65, and a pavilion Z of 2.0 gives 1.92.
 				this.girdleDiameterInput.Value = (this.lastGirdleDiameter = gem.GetX() * 0.10000000000000001);
-				this.belloGemInput.Value = (this.lastPavilionDiameter = gem.GetPavillionZ() * 0.95999999999999996);
-				this.totalHeightInput.Value = (this.lastTableDiameter = gem.GetCrownZ() * 0.10000000000000001);
+				this.pavilionDiameterInput.Value = (this.lastPavilionDiameter = gem.GetPavillionZ() * 0.95999999999999996);
+				this.tableDiameterInput.Value = (this.lastTableDiameter = gem.GetCrownZ() * 0.10000000000000001);
 				this.isBusy = false;
 			}
 		}
