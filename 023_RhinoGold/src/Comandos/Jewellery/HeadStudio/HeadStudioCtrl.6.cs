@@ -417,9 +417,12 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 }
 
                 string defName = RGLocalization.Localize.sHead;
-                // The dialog result is not checked, so cancelling still saves a preset under the
-                // default or blank name.
+                // Cancelling the dialog saves no preset; a blank name falls back to a default name.
                 DialogResult res = EvroTra.UI.Dialogs.InputBox.InputBoxTool(RGLocalization.Localize.sSave_head_Preset, RGLocalization.Localize.sSelect_a_Name, ref defName);
+                if (res == DialogResult.Cancel)
+                {
+                    return null;
+                }
 
                 HeadObjectParamsRG5 parameters = objs[0].Parameters.Duplicate();
                 if (parameters == null)
