@@ -303,6 +303,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
             UpdateProngsAndRails();
 
+            DisplayPipeline.DrawForeground -= DrawEditingCurves;
             DisplayPipeline.DrawForeground += DrawEditingCurves;
             RhinoDoc.ActiveDoc.Views.Redraw();
             }
@@ -469,6 +470,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 // holds.
                 SelectGeometry1SelectedGeometry(null, null);
                 }
+            DisplayPipeline.DrawForeground -= DrawEditingCurves;
             DisplayPipeline.DrawForeground += DrawEditingCurves;
             }
 
@@ -534,6 +536,8 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 String name = RGLocalization.Localize.sHead;
 
                 DialogResult rr = InputBox.InputBoxTool(Localize.sSave_head_Preset, Localize.sSelect_a_Name, ref name);
+                if (rr != DialogResult.OK)
+                    return null;
                 // The saved parameters are a duplicate taken from the first head, so later edits
                 // do not change the preset.
                 HeadObjectParamsRG5 hPar = objs[0].Parameters.Duplicate();
