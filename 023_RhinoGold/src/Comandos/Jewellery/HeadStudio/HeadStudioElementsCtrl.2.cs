@@ -118,9 +118,12 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                     attr = Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(RhinoDoc.ActiveDoc, RhinoGoldMaterialType.Metal);
                     // The head must be re-parented to the gem's new document id before it is
                     // added; the gem only receives an id once AddRhinoObject has run.
-                    _head[0].NewMother(_gem[0].GetId(), false);
-                    RhinoDoc.ActiveDoc.Objects.AddRhinoObject((CustomBrepObject)_head[0]);
-                    bool res2 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(_head[0], attr, true);
+                    if (_head.Count > 0)
+                    {
+                        _head[0].NewMother(_gem[0].GetId(), false);
+                        RhinoDoc.ActiveDoc.Objects.AddRhinoObject((CustomBrepObject)_head[0]);
+                        bool res2 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(_head[0], attr, true);
+                    }
                     #endregion
                 }
                 else
@@ -179,6 +182,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             if ((tabControlMain.SelectedTabIndex == 0) || (tabControlMain.SelectedTabIndex == 1))
             {
                 _headStudioCtrl.EnableEvent(false);
+                RhinoDoc.SelectObjects -= new EventHandler<RhinoObjectSelectionEventArgs>(RhinoApp_SelectObjects);
                 RhinoDoc.SelectObjects += new EventHandler<RhinoObjectSelectionEventArgs>(RhinoApp_SelectObjects);
                 // Coming back from the advanced tab takes its gems and preset so the preview shows
                 // what was edited there.
@@ -233,9 +237,8 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
         {
             if (e.Selected)
             {
-                // Only selections that touch a gem known to the advanced control trigger a rebuild
-                // of the preview.
-                if (e.RhinoObjects.Any(r => _headStudioCtrl.MainIGem.IGemsID.Contains(r.Id)))
+                // Only selections that touch a gem trigger a rebuild of the preview.
+                if (e.RhinoObjects.Any(r => r is IGem))
                 {
                     SelectionChange();
                 }
@@ -347,7 +350,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                     {
                         if (_gem[0].GetId()== Guid.Empty)
                         {
-                            Draw.DrawObject((_gem[0] as RhinoObject).Geometry, e, RhinoGoldSettings.Settings.DefaultGemMaterial.GetDisplayMaterial());
+                            Draw.DrawObject((_gem[0] as RhinoObject).Geometry, e, (RhinoGoldSettings.Settings.DefaultGemMaterial ?? Kernel.LibraryMaterial.GetFirstGemMaterial()).GetDisplayMaterial());
                             return;
                         }
                     }
@@ -364,7 +367,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                         // Gems with an empty id exist only in memory and must be drawn here; gems
                         // already in the document draw themselves.
                         if (tmpGem.GetId() == Guid.Empty)
-                            Draw.DrawObject((tmpGem as RhinoObject).Geometry, e, RhinoGoldSettings.Settings.DefaultGemMaterial.GetDisplayMaterial());
+                            Draw.DrawObject((tmpGem as RhinoObject).Geometry, e, (RhinoGoldSettings.Settings.DefaultGemMaterial ?? Kernel.LibraryMaterial.GetFirstGemMaterial()).GetDisplayMaterial());
                     }
                 }
             }
@@ -491,7 +494,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             // 
             // tabControlMain
             // 
-            this.tabControlMain.SelectedTabIndex = 2;
+            this.tabControlMain.SelectedTabIndex = 0;
             this.tabControlMain.Size = new System.Drawing.Size(1108, 625);
             this.tabControlMain.SelectedTabChanged += new DevComponents.DotNetBar.TabStrip.SelectedTabChangedEventHandler(this.tabControlMain_SelectedTabChanged);
             this.tabControlMain.Controls.SetChildIndex(this.tabControlPanelPresets, 0);
