@@ -121,9 +121,12 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 								bool rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(m_gems[0].GetId(), gemAttr, true);
 
 								ObjectAttributes headAttr = EvroTra.Kernel.LibraryMaterial.GetDefaultMaterialObjectAttributes(Rhino.RhinoDoc.ActiveDoc, RhinoGoldMaterialType.Metal);
-								m_heads[0].NewMother(m_gems[0].GetId());
-								Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(m_heads[0]);
-								rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(m_heads[0], headAttr, true);
+								if (m_heads.Count > 0)
+								{
+									m_heads[0].NewMother(m_gems[0].GetId());
+									Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(m_heads[0]);
+									rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(m_heads[0], headAttr, true);
+								}
 
 							}else
 							{
@@ -346,7 +349,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 						// A gem with an empty id is not in the document, so the pipeline would not
 						// draw it. It is drawn here with the default gem display material.
 						if (m_gems != null && m_gems.Count == 1 && m_gems[0].GetId() == Guid.Empty)
-							GeometryDrawer.DrawObjects((m_gems[0] as RhinoObject).Geometry, e, EvroTra.RhinoGoldSettings.Settings.DefaultGemMaterial.GetDisplayMaterial());
+							GeometryDrawer.DrawObjects((m_gems[0] as RhinoObject).Geometry, e, (EvroTra.RhinoGoldSettings.Settings.DefaultGemMaterial ?? EvroTra.Kernel.LibraryMaterial.GetFirstGemMaterial()).GetDisplayMaterial());
 						return;
 					}
 
@@ -360,7 +363,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 						foreach (IGem gem in m_gems)
 						{
 							if (gem.GetId() == Guid.Empty)//Display alone gem
-								GeometryDrawer.DrawObjects((gem as RhinoObject).Geometry, e, EvroTra.RhinoGoldSettings.Settings.DefaultGemMaterial.GetDisplayMaterial());
+								GeometryDrawer.DrawObjects((gem as RhinoObject).Geometry, e, (EvroTra.RhinoGoldSettings.Settings.DefaultGemMaterial ?? EvroTra.Kernel.LibraryMaterial.GetFirstGemMaterial()).GetDisplayMaterial());
 						}
 					}
 				}
@@ -379,9 +382,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 				{
 					if(e.Selected)
 					{
-						// Only a selection that touches a gem already in the main gem set rebuilds
-						// the heads. Deselection is ignored.
-						if(e.RhinoObjects.Any(o => headStudioControl.MainIGem.IGemsID.Contains(o.Id)))
+						// Only a selection that touches a gem rebuilds the heads. Deselection is
+						// ignored.
+						if(e.RhinoObjects.Any(o => o is IGem))
 							UpdateHead();		
 					}
 				}
@@ -507,7 +510,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					// 
 					// tabControl
 					// 
-					tabControl.SelectedTabIndex = 2;
+					tabControl.SelectedTabIndex = 0;
 					tabControl.Size = new System.Drawing.Size(1212, 518);
 					tabControl.SelectedTabChanged += new DevComponents.DotNetBar.TabStrip.SelectedTabChangedEventHandler(tabControlElements_SelectedTabChanged);
 					tabControl.Controls.SetChildIndex(tabControlPanelPresets, 0);
