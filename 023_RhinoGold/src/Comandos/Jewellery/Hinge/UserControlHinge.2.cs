@@ -122,14 +122,14 @@ namespace RhinoGold.Comandos.Jewellery.Hinge
 
     private void GumballExternal_Changed(object sender, EventArgs e)
     {
-      this._circleBail2 = new Circle(this._gumball.CurrentPlane, this._gumball2.Distance / 2.0);
-      this.numericExternalDiameter.Value = (decimal)this._gumball2.Distance;
+      this._circleBail2 = new Circle(this._gumball.CurrentPlane, this._gumball2.Distance);
+      this.numericExternalDiameter.Value = (decimal)(this._gumball2.Distance * 2.0);
     }
 
     private void GumballInternal_Changed(object sender, EventArgs e)
     {
-      this._circle = new Circle(this._gumball.CurrentPlane, this._gumball1.Distance / 2.0);
-      this.numericInternalDiameter.Value = (decimal)this._gumball1.Distance;
+      this._circle = new Circle(this._gumball.CurrentPlane, this._gumball1.Distance);
+      this.numericInternalDiameter.Value = (decimal)(this._gumball1.Distance * 2.0);
     }
 
     private void ButtonAccept_Click(object sender, EventArgs e)
@@ -351,8 +351,10 @@ namespace RhinoGold.Comandos.Jewellery.Hinge
               }
               if (!flag2)
               {
+                RhinoDoc.ActiveDoc.Objects.Delete(this.selectGeometry.BrepsID[0], true);
                 this._existingHingeIds.Clear();
                 flag = true;
+                continue;
               }
               if (customBrepObject2.Parameters.Equals(this.GetParameters()))
               {
@@ -395,10 +397,14 @@ namespace RhinoGold.Comandos.Jewellery.Hinge
     /// The slider maps linearly to 0 to 90 degrees per half. The halves rotate in opposite
     /// directions about the gumball plane normal, so the total opening is twice _angle. For
     /// example, a slider at half of Maximum gives pi/4 per half, which is 90 degrees of opening.
-    /// The direction switch also routes here and flips the sign. _gumball must already exist.
+    /// The direction switch also routes here and flips the sign. Nothing happens until _gumball exists.
     /// </summary>
     private void SliderAngle_ValueChanged(object sender, EventArgs e)
     {
+      if (this._gumball == null)
+      {
+        return;
+      }
       this._angle = (double)((1.0 * this.sliderAngle.Value / this.sliderAngle.Maximum) * 3.141592653589793 / 2.0);
       if (this.switchButtonDirection.Value)
       {
