@@ -424,6 +424,11 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
             // selected-face material as the wall zone.
             curveRight = curveRight.Trim(gumballSpawningEnd2.T, gumballDecorative.T);
 
+            if (curveRight == null)
+            {
+                return;
+            }
+
             cutter3 = Surface.CreateExtrusionToPoint(curveRight, Point3d.Origin).ToBrep();
         }
 
@@ -846,8 +851,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         /// <param name="e">Objeto que indica el evento.</param>
         private void tdmgetDevice_SelectedGeometry(object sender, GeometryArgs e)
         {
-            // WorkClose blocks re-entry while the pick prompt is active; if the pick is cancelled
-            // it stays true, so later selection events are ignored.
+            // WorkClose blocks re-entry while the pick prompt is active.
             if (WorkClose)
             {
                 return;
@@ -859,6 +863,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
 
             if (ids.Count == 0)
             {
+                WorkClose = false;
                 return;
             }
 
@@ -888,17 +893,16 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
 
                 Circle = new Circle(Plane.WorldZX, radius);
 
-                double param;
-
                 // Crear curva base.
-                bool work = Circle.ClosestParameter(new Point3d(0, 0, -radius), out param);
-
                 crvDrag = Circle.ToNurbsCurve();
 
                 // The curve is reversed and its seam moved to the bottom, so that parameter 0 sits
                 // at the bottom of the ring. The handles then sit at 0.15/0.35 on one side and
                 // 0.65/0.85 on the other.
                 bool workNow = crvDrag.Reverse();
+
+                double param;
+                bool work = crvDrag.ClosestPoint(new Point3d(0, 0, -radius), out param);
 
                 crvDrag.ChangeClosedCurveSeam(param);
 
@@ -1014,9 +1018,9 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
 
             if (gumballDecorative.T < crvDrag.Domain.ParameterAt(0.5))
             {
-                // A decorative handle dragged below the half-way point is set to 1, which assumes
-                // a domain ending at 1.
-                gumballDecorative.T = 1;
+                // A decorative handle dragged below the half-way point is set to the end of the
+                // curve domain.
+                gumballDecorative.T = crvDrag.Domain.Max;
             }
 
             if (gumballDecorative.T > gumballSpecial.T)
