@@ -374,9 +374,9 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         return;
       isSelecting = true;
       guidList1 = Getparameters();
+      isSelecting = false;
       if (guidList1.Count == 0)
         return;
-      isSelecting = false;
 
       selectGeometry1.SetPreview(guidList1);
 
@@ -501,11 +501,11 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         double y2 = y / 1.5;
         c = new Circle(Plane.WorldZX, y2);
 
-        double t1;
-        c.ClosestParameter(new Point3d(0, 0, -y2), out t1);
-
         nc = c.ToNurbsCurve();
         bool bfg = nc.Reverse();
+
+        double t1;
+        nc.ClosestPoint(new Point3d(0, 0, -y2), out t1);
         bool rev = nc.ChangeClosedCurveSeam(t1);
 
         // Create Gumball
@@ -591,9 +591,9 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
     {
       if (gumball3.T < nc.Domain.ParameterAt(0.5))
         gumball3.T = nc.Domain.ParameterAt(0.5);
-      // If gumball5 drops below the middle, it is reset to the raw parameter 1.0.
+      // If gumball5 drops below the middle, it is reset to the end of the domain.
       if (gumball5.T < nc.Domain.ParameterAt(0.5))
-        gumball5.T = 1.0;
+        gumball5.T = nc.Domain.Max;
       if (gumball5.T > gumball3.T)
         gumball3.T = gumball5.T;
       if (checkBoxX1.Value)
@@ -655,6 +655,8 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       Curve baseCurve3 = nc.DuplicateCurve();
 
       baseCurve3 = baseCurve3.Trim(gumball2.T, gumball5.T);
+      if (baseCurve3 == null)
+        return;
 
       // Create brep from extrusion
       brepin5 = Surface.CreateExtrusionToPoint(baseCurve3, Point3d.Origin).ToBrep();
@@ -716,7 +718,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       if (gumball3.T < nc.Domain.ParameterAt(0.5))
         gumball3.T = nc.Domain.ParameterAt(0.5);
       if (gumball5.T < nc.Domain.ParameterAt(0.5))
-        gumball5.T = 1.0;
+        gumball5.T = nc.Domain.Max;
       if (gumball5.T > gumball3.T)
         gumball3.T = gumball5.T;
       if (checkBoxX1.Value)
