@@ -325,10 +325,11 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain {
 
                 for (int i = 1; i < editIds.Count; i++) {
                     Rhino.DocObjects.RhinoObject rhObj =
-                        Rhino.RhinoDoc.ActiveDoc.Objects.Find(editIds[0]);
+                        Rhino.RhinoDoc.ActiveDoc.Objects.Find(editIds[i]);
                     if (rhObj is EvroTra.Objects.MillGrainObject) {
                         var millObs = rhObj as EvroTra.Objects.MillGrainObject;
                         curves.Add(millObs.Curve);
+                        curveIds.Add(millObs.GetMotherID());
                     }
                 }
 
