@@ -62,9 +62,9 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
             }
 
             toReturn.Pitch = System.Convert.ToDouble(numericPitch.Value);
-            toReturn.RadiusTotal = System.Convert.ToDouble(numericDiameter.Value);
+            toReturn.RadiusTotal = System.Convert.ToDouble(numericDiameter.Value) / 2.0;
 
-            toReturn.RadiusThread = System.Convert.ToDouble(numericThreadDiameter.Value);
+            toReturn.RadiusThread = System.Convert.ToDouble(numericThreadDiameter.Value) / 2.0;
             // The thread and profile count spinners have no decimal places and a minimum of 1, so
             // the counts are whole numbers of at least 1.
             toReturn.ThreadsNumber = System.Convert.ToInt32(numericThreads.Value);
