@@ -129,9 +129,16 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
             selectSurface.SelectedGeometry -= new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(SelectSurface_SelectedGeometry);
             DisplayPipeline.PostDrawObjects -= new System.EventHandler<Rhino.Display.DrawEventArgs>(DisplayPipeline_PostDrawObjects);
 
+            // A job still running is cancelled without a restart, and its partial result is not added.
+            bool workerBusy = _backgroundWorker != null && _backgroundWorker.IsBusy;
+            if (workerBusy)
+            {
+                _abort = false;
+                _backgroundWorker.CancelAsync();
+            }
             _backgroundWorker?.Dispose();
             _outlineAndInlineControl?.Release();
-            if (addToDoc)
+            if (addToDoc && !workerBusy)
             {
                 if (_resultVisualContent?.Count > 0)
                 {
@@ -143,9 +150,9 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                     attributes.MaterialIndex = Kernel.LibraryMaterial.GetRhinoIndexMaterialByMaterial(_metalMaterial, true);
 
                     var list = new List<Guid>();
-                    // With the output switch on, the brep and rope results are added. With it off,
-                    // the merged meshes are added.
-                    List<GeometryBase> geom = switchOutput.Value ? _resultVisualContent : _resultingNakedContent;
+                    // With the output switch on, the merged meshes are added. With it off,
+                    // the brep and rope results are added.
+                    List<GeometryBase> geom = switchOutput.Value ? _resultingNakedContent : _resultVisualContent;
 
                     foreach (var geom_ in geom)
                     {
@@ -383,9 +390,9 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
 
         private void DisplayPipeline_PostDrawObjects(object sender, Rhino.Display.DrawEventArgs e)
         {
-            // Meshes are shown once built. Until then the pattern curves are drawn in red, and
-            // boundary loops in violet only while the boundary switch is on.
-            if (_resultingNakedContent?.Count > 0)
+            // Meshes are shown once built and no job is running. Until then the pattern curves are
+            // drawn in red, and boundary loops in violet only while the boundary switch is on.
+            if (_resultingNakedContent?.Count > 0 && !(_backgroundWorker != null && _backgroundWorker.IsBusy))
                 _resultingNakedContent.ForEach(geometry => e.Display.DrawMeshShaded(geometry as Mesh, _metalMaterial.GetDisplayMaterial()));
             else if (_originalGeometry?.Count > 0)
             {
@@ -637,6 +644,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
             catch (ArgumentException)
             {
             }
+            e.Cancel = _backgroundWorker.CancellationPending;
         }
 
         private void IncrementProgress(double increment)
@@ -1731,6 +1739,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                 {
                     _progress.Value = 0;
                     _progress.Style = ProgressBarStyle.Continuous;
+                    RhinoDoc.ActiveDoc.Views.Redraw();
 
                     // A run that was cancelled while _abort is set is started again with whichever
                     // DoWork handler is attached. Every other completion clears _abort, so nothing
@@ -1744,6 +1753,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
             {
                 _progress.Value = 0;
                 _progress.Style = ProgressBarStyle.Continuous;
+                RhinoDoc.ActiveDoc.Views.Redraw();
 
                 if (e.Cancelled && _abort)
                     _backgroundWorker.RunWorkerAsync();
