@@ -37,6 +37,9 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             // before validation so the check covers it.
             Curve cCurveMain = CreateMainCurve(Convert.ToDouble(heightInput.Value));
 
+            if (pset.Parameters == null)
+                return;
+
             //Set the curve as the main one
             pset.Parameters.SetMainCurve(cCurveMain);
 
