@@ -785,8 +785,8 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
         /// <summary>
         /// When editing, the hidden originals are shown again. When adding to the document, they
         /// are deleted so the recomputed ring replaces them. The final compute runs in the
-        /// background with the buttons disabled, and the display hooks are removed only after it
-        /// completes. Without adding, the hooks are removed immediately.
+        /// background with the buttons disabled, and the display hooks are removed before it
+        /// starts. Without adding, the hooks are removed immediately.
         /// </summary>
         public override void KillControl(bool addToDoc = true)
         {
@@ -827,6 +827,10 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
                 string ringName = this.ureRing.GetRegion().Name;
                 string ringSize = this.ureRing.GetSize();
 
+                DisplayPipeline.CalculateBoundingBox -= OnDisplayPipelineCalculateBoundingBox;
+                DisplayPipeline.CalculateBoundingBoxZoomExtents -= OnDisplayPipelineCalculateBoundingBoxZoomExtents;
+                DisplayPipeline.PostDrawObjects -= OnDisplayConduitDrawGeometrysConnect;
+
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += (s, args) => Compute(ringName, ringSize);
                 worker.RunWorkerCompleted += OnComputeWorkerCompleted;
@@ -846,6 +850,10 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             DisplayPipeline.CalculateBoundingBoxZoomExtents -= OnDisplayPipelineCalculateBoundingBoxZoomExtents;
             DisplayPipeline.PostDrawObjects -= OnDisplayConduitDrawGeometrysConnect;
             RhinoDoc.ActiveDoc.Views.Redraw();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
             base.KillControl(true);
         }
 
@@ -854,9 +862,9 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             if (basket == null) { return; }
 
             // The main curve is set before the validity check, because the preset file does not
-            // supply the ring radius. If Parameters is null, this line throws before the null
-            // check below runs.
+            // supply the ring radius.
             BasketPreset preset = new BasketPreset(_presetPath);
+            if (preset.Parameters == null) { return; }
             NurbsCurve cMaincurve = new Circle(Plane.WorldZX, this.ureRing.GetRadius()).ToNurbsCurve();
             preset.Parameters.SetMainCurve(cMaincurve);
 
