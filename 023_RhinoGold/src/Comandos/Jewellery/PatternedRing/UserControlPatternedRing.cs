@@ -351,11 +351,11 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             var presetName = RGLocalization.Localize.comPatternedRing;
             InputBox.InputBoxTool(RGLocalization.Localize.sSave, RGLocalization.Localize.sSelect_a_Name, ref presetName);
             if (string.IsNullOrEmpty(presetName)) return;
-            if (basket.Parameters == null) return;
+            if (basket?.Parameters == null) return;
 
             // The file name is the preset name plus a suffix read from the string table.
             var fileName = presetName + Icons.StringTable2.ReadString(40753);
-            var filePath = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsBasket, fileName);
+            var filePath = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsPatternedRings, fileName);
             if (System.IO.File.Exists(filePath))
             {
                 var answer = MessageBox.Show(RGLocalization.Localize.msgThere_are_a_file_with_the_same_name_override, RGLocalization.Localize.sThe_File_already_exist_do_you_want_to_overide, MessageBoxButtons.YesNo);
