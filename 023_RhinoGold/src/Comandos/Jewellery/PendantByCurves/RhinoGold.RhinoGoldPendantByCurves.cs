@@ -115,6 +115,15 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 			// A preset without parameters is ignored, and the current pendant stays as it is.
 			if (pb.Parameters != null)
 			{
+				foreach (GumballOnPlane gop in _gumballsOnPlane)
+				{
+					gop.OnChange -= GumballChange;
+					gop.OnDragging -= GumballDragged;
+					gop.Enabled = false;
+					gop.Dispose();
+				}
+				_gumballsOnPlane.Clear();
+
 				_pendantByCurves = new PendantByCurve() { Parameters = pb.Parameters };
 				_pendantByCurves.Compute();
 
@@ -129,6 +138,9 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 
 		internal override void RefreshClick()
 		{
+			// Without a computed pendant there is nothing to preview, so no preset is saved.
+			if (_pendantByCurves?.BrepInPlaneXy == null)
+				return;
 			// A copy is taken before the name dialog so the preset holds the parameters as they
 			// were when saving started.
 			PendantByCurveParameters parameters = new PendantByCurveParameters(_pendantByCurves.Parameters);
