@@ -129,11 +129,20 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
         protected override void PresetClick()
         {
             // The preset's bails come with their own planes, so a gumball is made for each one.
-            // Gumballs already in the list are not removed here.
+            // Gumballs already in the list are removed first, so gumballOnPlanes keeps matching Bails.
             PendantByCurvePreset preset = new PendantByCurvePreset(_presetPath);
 
             if (preset.Parameters!=null)
             {
+                foreach (GumballOnPlane gumball in gumballOnPlanes)
+                {
+                    gumball.OnChange -= gumballOnPlanes_Change;
+                    gumball.OnDragging -= gumballOnPlanes_Dragging;
+                    gumball.Enabled = false;
+                    gumball.Dispose();
+                }
+                gumballOnPlanes.Clear();
+
                 //Build pendant
                 pendant = new PendantByCurve()
                 {
@@ -475,6 +484,11 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 
         private void ButtonPreset_Click(object sender, EventArgs e)
         {
+            // Without a computed pendant there is nothing to preview, so no preset is saved.
+            if (pendant?.BrepInPlaneXy == null)
+            {
+                return;
+            }
             PendantByCurveParameters _parameters = new PendantByCurveParameters(pendant.Parameters);
             string name = Localize.sPendant_By_Curve;
 
@@ -797,6 +811,10 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 
                     RhinoDoc.ActiveDoc.Objects.AddRhinoObject(obj, brep);
                     RhinoDoc.ActiveDoc.Objects.ModifyAttributes(obj, attributes, true);
+                }
+                else if (ghostGuid != Guid.Empty)
+                {
+                    RhinoDoc.ActiveDoc.Objects.Show(ghostGuid, true);
                 }
             }
             else if (ghostGuid != Guid.Empty)
