@@ -361,7 +361,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
 		{
 			// Edits the live parameter object in place rather than a copy. Distance between
 			// letters is stored with its sign flipped, and ActualizoInterfazSegunObjetoEncima
-			// writes it back to the UI without flipping.
+			// flips it back when writing it to the UI.
 			TextPendantParameters newPar = _textPendant.testComponent;
 			newPar.DistanceBetweenLetters = -textPendantControl.DistanceBetweenLetters;
 			newPar.Word = textPendantControl.TextPendant;
@@ -581,10 +581,11 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
 			// not fire ActualizaParametrosSegunControles and rebuild the geometry half-way
 			// through. They must be reattached at the end.
 			ActivaDesactivaEventos(false);
-			numericUpDownRingFlat.Value = Convert.ToDecimal(textPendantParameters.Curvature);
+			// The curvature shown is held within the input's Minimum..Maximum.
+			numericUpDownRingFlat.Value = Math.Max(numericUpDownRingFlat.Minimum, Math.Min(numericUpDownRingFlat.Maximum, Convert.ToDecimal(textPendantParameters.Curvature)));
 			textPendantControl.TextSize = textPendantParameters.TextSize;
 			textPendantControl.TextExtrusionMM = textPendantParameters.TextExtrusion;
-			textPendantControl.DistanceBetweenLetters = textPendantParameters.DistanceBetweenLetters;
+			textPendantControl.DistanceBetweenLetters = -textPendantParameters.DistanceBetweenLetters;
 
 			textPendantControl.TextWidthMM = textPendantParameters.TextWidth * _textPendant.ss();
 			if (textPendantParameters.BailParameters.Count > 0)
@@ -608,9 +609,9 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
 			{
 				var punto = new Point3d(parametros.Plane.Origin);
 				// Inverse of how Curvature is read back from the drag point. The point is placed
-				// Curvature / TextWidth along the plane Y axis and then snapped to the handle's
-				// line. With Curvature 6 and TextWidth 2 it sits 3 units along Y.
-				punto.Transform(Transform.Translation(parametros.Plane.YAxis * parametros.Curvature / parametros.TextWidth));
+				// Curvature along the plane Y axis and then snapped to the handle's line. With
+				// Curvature 6 it sits 6 units along Y.
+				punto.Transform(Transform.Translation(parametros.Plane.YAxis * parametros.Curvature));
 				double t;
 				var rc = PuntoCalculo.Curve.ClosestPoint(punto, out t);
 				PuntoCalculo.T = t;
