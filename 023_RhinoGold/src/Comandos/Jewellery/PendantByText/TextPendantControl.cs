@@ -244,7 +244,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
             if (string.IsNullOrEmpty(presetName))
                 return;
 
-            string newPresetFullName = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsTextPendant, presetName,".xml");
+            string newPresetFullName = Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsTextPendant, presetName + EvroTra.RhinoGoldSettings.Settings.FilePreset);
 
             if (System.IO.File.Exists(newPresetFullName))
                 if (MessageBox.Show(RGLocalization.Localize.msgThere_are_a_file_with_the_same_name_override, RGLocalization.Localize.sOverride_Preset_1,
@@ -749,12 +749,11 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
             // handlers.
             SubscribeEvents(false);
 
-            // The same rule applies here: the curvature must lie within the input's
-            // Minimum..Maximum.
-            curvatureInput.Value = Convert.ToDecimal(textPendantParameters.Curvature);
+            // The curvature shown is held within the input's Minimum..Maximum.
+            curvatureInput.Value = Math.Max(curvatureInput.Minimum, Math.Min(curvatureInput.Maximum, Convert.ToDecimal(textPendantParameters.Curvature)));
             panelControlText.TextSize = textPendantParameters.TextSize;
             panelControlText.ExtrusionDepth = textPendantParameters.TextExtrusion;
-            panelControlText.LetterSpacing = textPendantParameters.DistanceBetweenLetters;
+            panelControlText.LetterSpacing = -textPendantParameters.DistanceBetweenLetters;
             panelControlText.TextWidth = textPendantParameters.TextWidth * generator.GetScaleTransform();
 
             // The bail inputs show only the first bail's values. With no bails they keep whatever
@@ -782,7 +781,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
                 Point3d start = new Point3d(textPendantParameters.Plane.Origin);
                 // The handle is snapped to the closest point on its line. A position past either
                 // end of the line lands on that end.
-                start.Transform(Transform.Translation(textPendantParameters.Plane.YAxis * textPendantParameters.Curvature / textPendantParameters.TextWidth));
+                start.Transform(Transform.Translation(textPendantParameters.Plane.YAxis * textPendantParameters.Curvature));
                 double t;
                 gumballOnCurveTextCurvature.Curve.ClosestPoint(start, out t);
                 gumballOnCurveTextCurvature.T = t;
