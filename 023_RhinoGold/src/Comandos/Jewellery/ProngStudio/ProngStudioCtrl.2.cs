@@ -288,19 +288,19 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             _updatingparameters = true;
             double result;
             // A missing or unparsable stored value leaves the designer default in place.
-            if (double.TryParse(registerCap, out result))
+            if (double.TryParse(registerCap, NumberStyles.Float, CultureInfo.InvariantCulture, out result))
             {
                 _numTopDiameter.Value = result;
                 _topdiameter = result;
             }
 
-            if (double.TryParse(registerSmoothCap, out result))
+            if (double.TryParse(registerSmoothCap, NumberStyles.Float, CultureInfo.InvariantCulture, out result))
             {
                 _numMidDiameter.Value = result;
                 _middiameter = result;
             }
 
-            if (double.TryParse(registerDynamicCap, out result))
+            if (double.TryParse(registerDynamicCap, NumberStyles.Float, CultureInfo.InvariantCulture, out result))
             {
                 _numBottomDiameter.Value = result;
                 _bottomdiameter = result;
@@ -348,9 +348,9 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             // The gem being dragged keeps its own parameters.
             if (_switchCrownExtent.Value)
             {
-                // A single gem has nobody to copy to. This also skips the refresh of the inputs
-                // below.
-                if (_gemprongs.Count == 1) return;
+                // A single gem has nobody to copy to, so it is the edited gem and the inputs
+                // below are refreshed from it.
+                if (_gemprongs.Count == 1) _gemprongindex = 0;
 
                 for (int i = 0; i < _gemprongs.Count; i++)
                 {
@@ -835,9 +835,15 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             _numCrownNum.Value = frompreset.ProngsNumber;
             _numTotalHeight.Value = frompreset.TotalHeight;
             _numBelowGemHeight.Value = frompreset.DepthBellowGem;
+            _updatingparameters = true;
             _numTopDiameter.Value = frompreset.TopDiameter;
             _numMidDiameter.Value = frompreset.MidDiameter;
             _numBottomDiameter.Value = frompreset.BottomDiameter;
+            _updatingparameters = false;
+            _topdiameter = _numTopDiameter.Value;
+            _middiameter = _numMidDiameter.Value;
+            _bottomdiameter = _numBottomDiameter.Value;
+            applyToAll(null, null);
             _numCapHeight.Value = frompreset.CapHeight;
             _switchSmoothCap.Value = frompreset.SmoothCap;
 
@@ -854,7 +860,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
 
             // Indexes SingleProngParameters by the preset's prong count, so the list needs at
             // least that many entries.
-            for (int i = 0; i < frompreset.ProngsNumber; i++)
+            for (int i = 0; _gemprongs != null && _gemprongs.Count > 0 && i < frompreset.ProngsNumber; i++)
             {
                 _gemprongs[0].SetNewPositionOnCurve(i, frompreset.SingleProngParameters[i].PositionOnCurve);
             }
@@ -987,6 +993,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                         gemProngsegment.Dispose();
                     }
                     _gemprongs.Clear();
+                    _gemprongindex = 0;
                 }
 
             }
