@@ -380,10 +380,12 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
 
                 // The shifted value must stay within the control's Minimum and Maximum, because
                 // NumericUpDown throws when Value is set outside that range.
-                _midDiameter.Value += Convert.ToDecimal(_actualOntopDerivance);
+                _midDiameter.Value = Math.Max(_midDiameter.Minimum, Math.Min(_midDiameter.Maximum,
+                    _midDiameter.Value + Convert.ToDecimal(_actualOntopDerivance)));
                 _actualMid = Convert.ToDouble(_midDiameter.Value);
 
-                _topDiameter.Value += Convert.ToDecimal(_actualOntopDerivance);
+                _topDiameter.Value = Math.Max(_topDiameter.Minimum, Math.Min(_topDiameter.Maximum,
+                    _topDiameter.Value + Convert.ToDecimal(_actualOntopDerivance)));
                 _actualTop = Convert.ToDouble(_topDiameter.Value);
 
                 _equalDiameters = false;
@@ -409,10 +411,12 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             {
                 _equalDiameters = true;
 
-                _bottomDiameter.Value += Convert.ToDecimal(_actualOntopDerivance);
+                _bottomDiameter.Value = Math.Max(_bottomDiameter.Minimum, Math.Min(_bottomDiameter.Maximum,
+                    _bottomDiameter.Value + Convert.ToDecimal(_actualOntopDerivance)));
                 _actualBottom = Convert.ToDouble(_bottomDiameter.Value);
 
-                _topDiameter.Value += Convert.ToDecimal(_actualOntopDerivance);
+                _topDiameter.Value = Math.Max(_topDiameter.Minimum, Math.Min(_topDiameter.Maximum,
+                    _topDiameter.Value + Convert.ToDecimal(_actualOntopDerivance)));
                 _actualTop = Convert.ToDouble(_topDiameter.Value);
 
                 _equalDiameters = false;
@@ -438,10 +442,12 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             {
                 _equalDiameters = true;
 
-                _bottomDiameter.Value += Convert.ToDecimal(_actualOntopDerivance);
+                _bottomDiameter.Value = Math.Max(_bottomDiameter.Minimum, Math.Min(_bottomDiameter.Maximum,
+                    _bottomDiameter.Value + Convert.ToDecimal(_actualOntopDerivance)));
                 _actualBottom = Convert.ToDouble(_bottomDiameter.Value);
 
-                _midDiameter.Value += Convert.ToDecimal(_actualOntopDerivance);
+                _midDiameter.Value = Math.Max(_midDiameter.Minimum, Math.Min(_midDiameter.Maximum,
+                    _midDiameter.Value + Convert.ToDecimal(_actualOntopDerivance)));
                 _actualMid = Convert.ToDouble(_midDiameter.Value);
 
                 _equalDiameters = false;
@@ -504,8 +510,8 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             if (_prong_On_Top.Value)
             {
                 if (_pgems_prongs.Count == 1)
-                    return;
-
+                    _indexOfOnTopGumball = 0;
+                else
                 for (var i = 0; i < _pgems_prongs.Count; i++)
                 {
                     var p = _pgems_prongs[i];
@@ -678,9 +684,15 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             _prongNumber.Value = copyPreset.ProngsNumber;
             _prongTotalHeight.Value = Convert.ToDecimal(copyPreset.TotalHeight);
             _prongsBellowGem.Value = Convert.ToDecimal(copyPreset.DepthBellowGem);
+            _equalDiameters = true;
             _topDiameter.Value = Convert.ToDecimal(copyPreset.TopDiameter);
             _midDiameter.Value = Convert.ToDecimal(copyPreset.MidDiameter);
             _bottomDiameter.Value = Convert.ToDecimal(copyPreset.BottomDiameter);
+            _equalDiameters = false;
+            _actualTop = Convert.ToDouble(_topDiameter.Value);
+            _actualMid = Convert.ToDouble(_midDiameter.Value);
+            _actualBottom = Convert.ToDouble(_bottomDiameter.Value);
+            ChangeCurveParameters(null, null);
             _prongCapHeight.Value = Convert.ToDecimal(copyPreset.CapHeight);
             _smoothCap.Value = copyPreset.SmoothCap;
 
@@ -732,6 +744,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                     gemProngs.Dispose();
 
                 _pgems_prongs.Clear();
+                _indexOfOnTopGumball = 0;
             }
 
             if (_pGeometry.RhinoObjects != null && _pGeometry.RhinoObjects.Count > 0)
@@ -927,17 +940,17 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             // The flag keeps the diameter handlers from shifting linked values while the stored
             // values load. Values that fail to parse leave the designer defaults in place.
             _equalDiameters = true;
-            if (decimal.TryParse(topDiameter, out value))
+            if (decimal.TryParse(topDiameter, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 _topDiameter.Value = value;
                 _actualTop = Convert.ToDouble(value);
             }
-            if (decimal.TryParse(midDiameter, out value))
+            if (decimal.TryParse(midDiameter, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 _midDiameter.Value = value;
                 _actualMid = Convert.ToDouble(value);
             }
-            if (decimal.TryParse(bottomDiameter, out value))
+            if (decimal.TryParse(bottomDiameter, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
             {
                 _bottomDiameter.Value = value;
                 _actualBottom = Convert.ToDouble(value);
