@@ -162,7 +162,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             selectGeometrySuperior.UnlockObjects();
 
             // Refreshing UI.
-            if (addToDoc)
+            if (addToDoc && _elements != null)
             {
                 // Get all Brepobjects to document.
                 List<ProngObject> brepobjects = new List<ProngObject>();
@@ -501,12 +501,12 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
         private void TheObjectsProngsModified(object sender, ProngParametersArgs e)
         {
             // With master changes on, the edit made on one element's gumball is copied to every
-            // other element. A single element has nothing to copy to.
+            // other element. A single element has nothing to copy to, so it is the edited one.
             if (swMasterChanges.Value)
             {
                 if (_elements.Count == 1)
                 {
-                    return;
+                    _elementIndex = 0;
                 }
 
                 // En caso contrario, se le cambian los parámetros a todos los demás.
@@ -659,6 +659,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                     }
 
                     _elements.Clear();
+                    _elementIndex = 0;
                 }
             }
 
@@ -1298,9 +1299,15 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             numSegments.Value = ssParameters.ProngsNumber;
             numHeight.Value = ssParameters.TotalHeight;
             numCapDepth.Value = ssParameters.DepthBellowGem;
+            _loadColor = true;
             numTopDiameter.Value = ssParameters.TopDiameter;
             numMidDiameter.Value = ssParameters.MidDiameter;
             numBottomDiameter.Value = ssParameters.BottomDiameter;
+            _loadColor = false;
+            _diameter = numTopDiameter.Value;
+            _middleDiameter = numMidDiameter.Value;
+            _bottomDiameter = numBottomDiameter.Value;
+            ValueChanged(null, null);
             numCapHeight.Value = ssParameters.CapHeight;
             swCapSmooth.Value = ssParameters.SmoothCap;
 
@@ -1314,11 +1321,14 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             // repositioned.
             SelectCapChanged(null, null);
 
-            // Positions are applied to the first element only. This needs elements to exist and
-            // needs at least ProngsNumber entries in SingleProngParameters.
-            for (int i = 0; i < ssParameters.ProngsNumber; i++)
+            // Positions are applied to the first element only, when there is one. This needs at
+            // least ProngsNumber entries in SingleProngParameters.
+            if (_elements != null && _elements.Count > 0)
             {
-                _elements[0].SetNewPositionOnCurve(i, ssParameters.SingleProngParameters[i].PositionOnCurve);
+                for (int i = 0; i < ssParameters.ProngsNumber; i++)
+                {
+                    _elements[0].SetNewPositionOnCurve(i, ssParameters.SingleProngParameters[i].PositionOnCurve);
+                }
             }
 
             // Linking is turned off when the preset's diameters differ, so the later edits do not
