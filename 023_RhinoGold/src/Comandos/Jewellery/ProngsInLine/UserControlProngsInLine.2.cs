@@ -307,6 +307,12 @@ namespace RhinoGold.Comandos.Jewellery.ProngsInLine
                 OnChangeProngHeight(null, null);
                 OnChangeProngHeightUnderGirdle(null, null);
                 OnChangeProngDiameter(null, null);
+
+                // The selected base curve is applied to the new set as well.
+                if (selectGeometryBaseCurve.BaseCurve != null)
+                {
+                    OnChangeBaseCurve(null, null);
+                }
             }
 
             RhinoDoc.ActiveDoc.Views.Redraw();
