@@ -282,7 +282,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngsInLine
             var keyShift = ModifierKeys.HasFlag(Keys.Shift);
 
             _supressParameterChangeEvents = true;
-            nudProngRadius.Value = Convert.ToDecimal(e.Radius * 2.0);
+            nudProngRadius.Value = Math.Max(nudProngRadius.Minimum, Convert.ToDecimal(e.Radius * 2.0));
             _supressParameterChangeEvents = false;
 
             _prongsInLineNode.SetRadius(e.GumballPositon, e.Radius, keyShift);
@@ -429,11 +429,11 @@ namespace RhinoGold.Comandos.Jewellery.ProngsInLine
             var diameter = global::IXVANOR.Register.LoadOnCu(RhinoGoldSettings.ProductAndVersionKey, ProngsInLine_Parameters_Diameter);
             var heightUnderGirdle = global::IXVANOR.Register.LoadOnCu(RhinoGoldSettings.ProductAndVersionKey, ProngsInLine_Parameters_HeightUnderGirdle);
 
-            if (decimal.TryParse(heightShank, out decimal dShank))
+            if (decimal.TryParse(heightShank, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal dShank))
                 nudProngLenght.Value = dShank;
-            if (decimal.TryParse(diameter, out decimal dDiameter))
+            if (decimal.TryParse(diameter, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal dDiameter))
                 nudHeightControl.Value = dDiameter;
-            if (decimal.TryParse(heightUnderGirdle, out decimal dUnderGirdle))
+            if (decimal.TryParse(heightUnderGirdle, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal dUnderGirdle))
                 nudProngRadius.Value = dUnderGirdle;
         }
 
