@@ -9,6 +9,7 @@ using EvroTra.Report;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using IXVANOR;
@@ -269,7 +270,7 @@ namespace RhinoGold.Comandos.Jewellery.Report
                     valuestr = string.Format("{0:#,###,###,##0.00}", value);
                     break;
                 case 1:
-                    valuestr = String.Format("{0:###.###.###.##0,00}", value);
+                    valuestr = String.Format(new NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = "." }, "{0:#,###,###,##0.00}", value);
                     break;
                 case 2:
                     valuestr = String.Format("{0:###,###,###.##0.00}", value);
