@@ -162,7 +162,7 @@ namespace RhinoGold.Comandos.Jewellery.Report
             {
                 SaveFileDialog dialog = new()
                 {
-                    Filter = "Excel file|.xlsx",
+                    Filter = "Excel file|*.xlsx",
                     FileName = cd88d0dc7c3dd2dedbcd6e97fded545d5.CurrentReport.ProjectName
                 };
                 if (dialog.ShowDialog() != DialogResult.OK) return;
