@@ -113,8 +113,8 @@ namespace RhinoGold.Comandos.Jewellery.ResizeRing
             PopulateSizeCombos();
             ClassifySelectedObjects();
 
-            // The source ring selector is usable only while the center switch is disabled.
-            sourceRingSelector.Enabled = !centerSwitch.Enabled;
+            // The source ring selector is usable only while the center switch is turned off.
+            sourceRingSelector.Enabled = !centerSwitch.Value;
 
             // Detached again in KillControl.
             DisplayPipeline.CalculateBoundingBox += CalculateBoundingBox;
