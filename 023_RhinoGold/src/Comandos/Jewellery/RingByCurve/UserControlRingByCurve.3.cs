@@ -124,12 +124,12 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             }
 
             // Check if the height is in the Numeric interval ---------------------------
-            if (Convert.ToDecimal(parameters.Top) > this.topInput.Maximum)
+            if (Convert.ToDecimal(parameters.Top + parameters.ProfileTopHeight) > this.topInput.Maximum)
             {
                 // An out-of-range value is set one unit inside the limit, not onto it. With a
                 // maximum of 10, a Top of 12 becomes 9; with a minimum of 0, a Top of -3 becomes
                 // 1.
-                parameters.Top = Convert.ToDouble(this.topInput.Maximum) - 1;
+                parameters.Top = Convert.ToDouble(this.topInput.Maximum) - 1 - parameters.ProfileTopHeight;
             }
 
             if (Convert.ToDecimal(parameters.Top) < this.topInput.Minimum)
