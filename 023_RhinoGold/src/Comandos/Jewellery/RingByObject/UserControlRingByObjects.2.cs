@@ -556,6 +556,11 @@ namespace RhinoGold.Comandos.Jewellery.RingByObject
 
 			nurbsCurve = nurbsCurve.Trim(nurbsCurve.Domain.Mid, nurbsCurve.Domain.Max).ToNurbsCurve();
 			_curve = nurbsCurve;
+			if (_gumballOnCurve == null)
+			{
+				return;
+			}
+
 			flag = nurbsCurve.ClosestPoint(_gumballOnCurve.PointOnCurve, out t);
 			// The handle point is projected onto the new half circle because the radius may have
 			// changed since it was placed. If Trim fails, _curve stays null and the preview draws
