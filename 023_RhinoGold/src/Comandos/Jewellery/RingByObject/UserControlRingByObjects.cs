@@ -819,7 +819,6 @@ namespace RhinoGold.Comandos.Jewellery.RingByObject
             this._switchButtonFlip.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this._switchButtonFlip.TabIndex = 116;
             this._switchButtonFlip.ValueChanged += new System.EventHandler(this._numericUpDown_ValueChanged);
-            this._switchButtonFlip.Click += new System.EventHandler(this._numericUpDown_ValueChanged);
             // 
             // _switchButtonRotateX
             // 
