@@ -106,7 +106,10 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 
 			// The original is hidden so only the preview shows. KillControl shows it again on both
 			// OK and Cancel.
-			bool v = RhinoDoc.ActiveDoc.Objects.Hide(m_RhinoObject, true);
+			if (m_RhinoObject != null)
+			{
+				bool v = RhinoDoc.ActiveDoc.Objects.Hide(m_RhinoObject, true);
+			}
 		}
 
 		/// <summary>
@@ -241,8 +244,9 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 				if (System.Windows.Forms.MessageBox.Show(Localize.msgThere_are_a_file_with_the_same_name_override, Localize.sOverride_Preset_1, System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
 					return;
 
-			// The thumbnail is taken from the current preview, framed to its bounding box.
-			Image img = Graphical.GetConduitObjectsPreview(m_Generador.PreviewBrep.GetBoundingBox(true), true);
+			// The thumbnail is taken from the current preview, framed to its bounding box. Without a
+			// preview the preset is saved without one.
+			Image img = m_Generador.PreviewBrep == null ? null : Graphical.GetConduitObjectsPreview(m_Generador.PreviewBrep.GetBoundingBox(true), true);
 
 			var preset = new TextRingPreset(value, Settings.FolderPresetsTextRing, img, currentParameters);
 			bool saved = preset.Save();
