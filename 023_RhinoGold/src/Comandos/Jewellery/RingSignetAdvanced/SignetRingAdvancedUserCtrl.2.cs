@@ -151,6 +151,8 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced {
 
             // pullpush
             switchPullPushTop.Value = parameters.PullPushTopEnabled;
+            Extension_Library.Controls.EnsureValue(engravingXInput, System.Convert.ToDecimal(parameters.PullPushTopOffset));
+            engravingSwitch.Value = parameters.PullPushSideEnabled;
             Extension_Library.Controls.EnsureValue(numericPullPushCustomDepth, System.Convert.ToDecimal(parameters.PullPushCustomDepth));
             Extension_Library.Controls.EnsureValue(numericPullPushCustomHeight, System.Convert.ToDecimal(parameters.PullPushCustomHeight));
             Extension_Library.Controls.EnsureValue(numericPullPushCustomOffset, System.Convert.ToDecimal(parameters.PullPushCustomOffset));
