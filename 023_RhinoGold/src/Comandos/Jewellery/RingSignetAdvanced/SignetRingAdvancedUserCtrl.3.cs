@@ -330,6 +330,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         {
             string presetName = string.Empty;
             InputBox.InputBoxTool(Localize.sAdd_Preset, Localize.sSelect_a_Name, ref presetName);
+            if (string.IsNullOrEmpty(presetName)) return;
 
             // The preview is captured in None mode with the widgets hidden, so the image shows
             // only the ring. The mode for the current tab is restored afterwards.
