@@ -118,7 +118,10 @@ namespace RhinoGold.Comandos.Jewellery.RingSizeCreator
                     // If the gauge no longer has a cylinder, the old cylinder object is removed
                     // instead of replaced.
                     if (myGauge.BrepCylinder != null)
+                    {
                         RhinoDoc.ActiveDoc.Objects.Replace(idCylinder, myGauge.BrepCylinder);
+                        newIdCylinder = idCylinder;
+                    }
                     else
                         RhinoDoc.ActiveDoc.Objects.Delete(idCylinder, true);
 
