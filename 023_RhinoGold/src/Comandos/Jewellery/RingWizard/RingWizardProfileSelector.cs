@@ -651,13 +651,13 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                 if (Incremental)
                   item.ProfileParameters.ProfileParameters.PositionV += e.IncrementalProfileParameters.PositionV;
                 else
-                  item.ProfileParameters.ProfileParameters.PositionV += e.IncrementalProfileParameters.PositionV;
+                  item.ProfileParameters.ProfileParameters.PositionV = e.ProfileParameters.PositionV;
                 break;
               case Sender.PositionH:
                 if (Incremental)
                   item.ProfileParameters.ProfileParameters.PositionH += e.IncrementalProfileParameters.PositionH;
                 else
-                  item.ProfileParameters.ProfileParameters.PositionH += e.IncrementalProfileParameters.PositionH;
+                  item.ProfileParameters.ProfileParameters.PositionH = e.ProfileParameters.PositionH;
                 break;
             }
             item.Update();
