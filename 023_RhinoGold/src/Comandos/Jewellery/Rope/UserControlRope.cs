@@ -34,6 +34,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
         private RhinoGoldMaterial Material;
         private List<Curve> listshankcurves;
         private List<Guid> listshankids;
+        private readonly List<Guid> editedropeids = new List<Guid>();
         private DisplayMaterial displaymaterial;
 
         #region Constructor
@@ -156,6 +157,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
                     // the document geometry.
                     listshankcurves.Add((mother.Geometry as Curve).DuplicateCurve());
                     listshankids.Add(robj.GetMotherID());
+                    editedropeids.Add(robj.Id);
                     // The existing rope is hidden so that only the live preview is visible while
                     // editing.
                     var success = RhinoDoc.ActiveDoc.Objects.Hide(robj.Id, true);
@@ -229,9 +231,9 @@ namespace RhinoGold.Comandos.Jewellery.Rope
 
                     if (modify)
                     {
-                        if (i < ropeids.Count)
+                        if (i < editedropeids.Count)
                         {
-                            var objref = new ObjRef(ropeids[i]);
+                            var objref = new ObjRef(editedropeids[i]);
                             var successreplace = RhinoDoc.ActiveDoc.Objects.Replace(objref, obj);
                         }
                     }
@@ -261,7 +263,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
         private void CreateRope()
         {
             // The preview list is rebuilt from scratch. A curve whose computation fails is
-            // reported and left out, so this list can be shorter than the curve list.
+            // reported and kept as a null entry, so this list stays aligned with the curve list.
             ListBoardRope=new List<Brep>();
             var threads = (int) numericUpDownThreads.Value;
             var turnsxmm = (double)numericUpDownTurnsxmm.Value;
@@ -273,6 +275,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
                 if (board == null)
                 {
                     MessageBox.Show(Localize.sThe_result_is_invalid__Please_try_to_change_the_values_, Localize.AplicationTitle);
+                    ListBoardRope.Add(null);
                     continue;
                 }
 
@@ -309,7 +312,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
             if (ListBoardRope == null || ListBoardRope.Count <= 0)
                 return;
 
-            GeometryDrawer.CalculateBoundingBox(ListBoardRope, e);
+            GeometryDrawer.CalculateBoundingBox(ListBoardRope.Where(b => b != null).ToList(), e);
         }
 
         public void ConduitDraw(object sender, DrawEventArgs e)
@@ -317,7 +320,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
             if (ListBoardRope == null || ListBoardRope.Count <= 0)
                 return;
 
-            GeometryDrawer.DrawObjects(ListBoardRope, e, displaymaterial);
+            GeometryDrawer.DrawObjects(ListBoardRope.Where(b => b != null).ToList(), e, displaymaterial);
         }
         #endregion
 
