@@ -660,13 +660,14 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
         {
             Guid guid2 = RhinoDoc.ActiveDoc.Objects.Add(this._ringPart.Mesh);
 
+            // Clearing the selection first means the export covers only the newly added mesh.
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
             bool select = RhinoDoc.ActiveDoc.Objects.Select(guid2);
             string command = string.Format(@"! _-export ""{0}{1}"" _Enter _Enter _Enter",
                 Path.Combine(this._folderPath, this._fileName + @"," + this._ringPart.Parameters.Region.Name + @"," + this._ringPart.Parameters.Size),
                 @".stl");
 
-            // Clearing the selection first means the export covers only the newly added mesh.
-            RhinoApp.RunScript(@"_SelNone " + command + @" _SelNone", false);
+            RhinoApp.RunScript(command + @" _SelNone", false);
             bool delete = RhinoDoc.ActiveDoc.Objects.Delete(guid2, true);
         }
 
