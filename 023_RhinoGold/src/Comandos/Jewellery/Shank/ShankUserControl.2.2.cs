@@ -99,7 +99,8 @@ namespace RhinoGold.Comandos.Jewellery.Shank {
 				if (_selectedShankObject.GemIds != null && _selectedShankObject.GemIds.Any()) {
 					// The gem display material is read from the first gem only, so every gem is
 					// previewed with that one material.
-					int indexGem = RhinoDoc.ActiveDoc.Objects.Find(_selectedShankObject.GemIds[0]).Attributes.MaterialIndex;
+					RhinoObject firstGem = RhinoDoc.ActiveDoc.Objects.Find(_selectedShankObject.GemIds[0]);
+					int indexGem = firstGem != null ? firstGem.Attributes.MaterialIndex : -1;
 					if (indexGem > -1 && indexGem < RhinoDoc.ActiveDoc.Materials.Count) {
 						_displayGemsMaterial = new DisplayMaterial(RhinoDoc.ActiveDoc.Materials[indexGem]);
 					}
@@ -303,10 +304,14 @@ namespace RhinoGold.Comandos.Jewellery.Shank {
 			double heavy = Math.Abs(RhinoGoldSettings.Settings.ComfortHeavy - c);
 			double mi = Math.Min(reg, heavy);
 
-			// Pick whichever setting is closer to c, and Heavy wins a tie. For example, with
+			// A zero c selects no comfort. Otherwise pick whichever setting is closer to c, and
+			// Heavy wins a tie. For example, with
 			// Regular 0.5, Heavy 1.0 and c 0.8, the distances are 0.3 and 0.2, so Heavy is
 			// selected.
-			if (Math.Abs(mi - heavy) < double.Epsilon) {
+			if (Math.Abs(c) < double.Epsilon) {
+				comboBoxComfort.SelectedIndex = 0;
+			}
+			else if (Math.Abs(mi - heavy) < double.Epsilon) {
 				comboBoxComfort.SelectedIndex = 2;
 			}
 			else if (Math.Abs(mi - reg) < double.Epsilon) {
