@@ -36,8 +36,8 @@ namespace RhinoGold.Comandos.Jewellery.Shank
         // Both library lookups must succeed to use the object's material; otherwise the default
         // metal from settings is used.
         if (Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(materialId, out var rgmId)
-            && Kernel.LibraryMaterial.GetMaterialFromId(new Guid(rgmId), out rgMaterial)
-            && !string.IsNullOrEmpty(rgmId))
+            && !string.IsNullOrEmpty(rgmId)
+            && Kernel.LibraryMaterial.GetMaterialFromId(new Guid(rgmId), out rgMaterial))
         {
           metalMaterial = rgMaterial;
         }
