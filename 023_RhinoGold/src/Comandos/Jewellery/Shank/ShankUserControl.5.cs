@@ -164,6 +164,8 @@ namespace RhinoGold.Comandos.Jewellery.Shank
             gemContext.DrawArgs = e;
             if (shankBrep != null)
                 GeometryDrawer.DrawObjects(shankBrep, e, metalMaterial.GetDisplayMaterial());
+            if (frameModel == null)
+                return;
             // The frame plane's Z axis becomes this plane's X axis and its X axis becomes this
             // plane's Y axis, so the mirror plane's normal runs along the frame's Y axis.
             Plane mirrorPlane = new Plane(frameModel.Parameters.Plane.Origin, frameModel.Parameters.Plane.ZAxis, frameModel.Parameters.Plane.XAxis);
