@@ -271,7 +271,9 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring {
           materialIndex, out string idStr)) {
           bool flag = Kernel.LibraryMaterial.GetMaterialFromId(new Guid(
             idStr), out RhinoGoldMaterial materialFromLibrary);
-          _material = materialFromLibrary.GetDisplayMaterial();
+          if (flag && materialFromLibrary != null) {
+            _material = materialFromLibrary.GetDisplayMaterial();
+          }
         }
       }
     }
@@ -744,12 +746,12 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring {
         _gumballDistFrontTopHeight.Dispose();
       }
 
-      // The front handles are built from WorldXY points; the transformed points computed above are
-      // not passed to them. FrontTopThick spans from z = radius to z = radius + thickness, for
+      // The top front handle is built from the transformed points computed above. FrontTopThick
+      // spans from z = radius to z = radius + thickness, for
       // example 9 to 12.
       _gumballDistFrontTopHeight = new Gumball1D(
-        new Point3d(0, 0, _signetRing.Parameters.RingSizeDiameter / 2),
-        new Point3d(0, 0, (_signetRing.Parameters.RingSizeDiameter / 2) + _signetRing.Parameters.FrontTopThick)) {
+        idStartPlane,
+        endPlaneFront) {
           ColorMode = Gumball1D.GumballColorMode.Violet
         };
 
@@ -772,11 +774,8 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring {
       // For a diameter of 18 and a FrontBottomThick of 1 that is -9 to -10.
       _gumballDistFrontBottomHeightInverse =
         new Gumball1D(
-          new Point3d(0, 0, -(_signetRing.Parameters.RingSizeDiameter / 2)),
-          new Point3d(
-            0,
-            0,
-            -((_signetRing.Parameters.RingSizeDiameter / 2) + _signetRing.Parameters.FrontBottomThick))) {
+          idStartPlane,
+          startPlaneFrontBottom) {
           ColorMode = Gumball1D.GumballColorMode.Olive
         };
 
@@ -800,12 +799,8 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring {
       // The mid handle runs along +X from the radius to radius + FrontMidThick.
       _gumballDistFrontMidHeight =
           new Gumball1D(
-          new Point3d(_signetRing.Parameters.RingSizeDiameter / 2, 0, 0),
-          new Point3d(
-            (_signetRing.Parameters.RingSizeDiameter / 2) +
-              _signetRing.Parameters.FrontMidThick,
-            0,
-            0)) {
+          startPlaneFrontMid,
+          endPlaneFrontMid) {
             ColorMode = Gumball1D.GumballColorMode.SpringGreen
           };
 
@@ -928,16 +923,14 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring {
 
       // A new top thickness moves the width and height handles to the new top, for example z = 3 +
       // 9 = 12.
-      _gumballDistWidth.Origin = new Point3d(
+      Point3d topOrigin = new Point3d(
         0,
         0,
         _gumballDistFrontTopHeight.Distance +
         (_signetRing.Parameters.RingSizeDiameter / 2));
-      _gumballDistHeight.Origin = new Point3d(
-        0,
-        0,
-        _gumballDistFrontTopHeight.Distance +
-        (_signetRing.Parameters.RingSizeDiameter / 2));
+      topOrigin.Transform(Transform.PlaneToPlane(Plane.WorldXY, _origin));
+      _gumballDistWidth.Origin = topOrigin;
+      _gumballDistHeight.Origin = topOrigin;
       _currentParameters.FrontTopThick =
         _gumballDistFrontTopHeight.Distance;
       _currentParameters.FrontMidThick =
