@@ -312,8 +312,10 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             if (gbBackTopGumball.Distance <= 0) gbBackTopGumball.Distance = 0.1;
 
             // Change the gumballs location
-            gbLeftSideGumball.Origin = new Point3d(0, 0, (gbCenterHoleGumball.Distance + _signetRingObj.Parameters.RingSizeDiameter / 2));
-            gbTopSideGumball.Origin = new Point3d(0, 0, (gbCenterHoleGumball.Distance + _signetRingObj.Parameters.RingSizeDiameter / 2));
+            var topGumOrigin = new Point3d(0, 0, (gbCenterHoleGumball.Distance + _signetRingObj.Parameters.RingSizeDiameter / 2));
+            topGumOrigin.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, _originPlane));
+            gbLeftSideGumball.Origin = topGumOrigin;
+            gbTopSideGumball.Origin = topGumOrigin;
 
             // Change the ring model
             _signetRingParameters.FrontTopThick = gbCenterHoleGumball.Distance;
@@ -478,7 +480,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             ringGumballBottom.Transform(transform);
             if (gbCenterHoleGumball != null)
                 gbCenterHoleGumball.Dispose();
-            gbCenterHoleGumball = new Gumball1D(new Point3d(0, 0, _signetRingObj.Parameters.RingSizeDiameter / 2), new Point3d(0, 0, _signetRingObj.Parameters.RingSizeDiameter / 2 + _signetRingObj.Parameters.FrontTopThick))
+            gbCenterHoleGumball = new Gumball1D(ringGumballBottom, ringGumballTop)
             {
                 ColorMode = Gumball1D.GumballColorMode.White
             };
@@ -490,7 +492,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             GumballTopCircel.Transform(transform);
             if (gbBackTopGumball != null)
                 gbBackTopGumball.Dispose();
-            gbBackTopGumball = new Gumball1D(new Point3d(0, 0, -_signetRingObj.Parameters.RingSizeDiameter / 2), new Point3d(0, 0, -(_signetRingObj.Parameters.RingSizeDiameter / 2 + _signetRingObj.Parameters.FrontBottomThick)))
+            gbBackTopGumball = new Gumball1D(ringGumballBottom, GumballTopCircel)
             {
                 ColorMode = Gumball1D.GumballColorMode.Silver
             };
@@ -502,7 +504,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             rG.Transform(transform);
             if (gbSideTopGumball != null)
                 gbSideTopGumball.Dispose();
-            gbSideTopGumball = new Gumball1D(new Point3d(_signetRingObj.Parameters.RingSizeDiameter / 2, 0, 0), new Point3d(_signetRingObj.Parameters.RingSizeDiameter / 2 + _signetRingObj.Parameters.FrontMidThick, 0, 0))
+            gbSideTopGumball = new Gumball1D(rG, rG1)
             {
                 ColorMode = Gumball1D.GumballColorMode.N18KRedGold
             };
@@ -830,7 +832,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
         internal override void RefreshClick()
         {
             // Saves the current ring parameters as a named preset file with a viewport image.
-            if (_signetRingObj == null) return;
+            if (_signetRingObj == null || _signetRingObj.Brep == null) return;
 
             string newPresetName = Localize.sSignet_Ring;
             InputBox.InputBoxTool(Localize.sSaveProngPreset, Localize.sSelect_a_Name, ref newPresetName);
