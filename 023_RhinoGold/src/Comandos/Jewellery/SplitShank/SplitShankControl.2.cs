@@ -406,10 +406,10 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 
     private void button_mirrorFrontCurve_Click(object sender, EventArgs e)
     {
-      // The mirror flag is toggled on the side selector, and then the front selector's curves are
+      // The mirror flag is toggled on the front selector, and then the front selector's curves are
       // recomputed.
       checkBoxMirroOX.Checked = !checkBoxMirroOX.Checked;
-      dBankSelector2.CustomMirrorX = checkBoxMirroOX.Checked;
+      dBankSelector1.CustomMirrorX = checkBoxMirroOX.Checked;
       dBankSelector1.RecomputeCurves();
     }
 
