@@ -205,14 +205,15 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
         {
             if (this.c12ac931fff93f2786fed4bdd3196fc89 != null)
             {
-                foreach (var curve in this.c12ac931fff93f2786fed4bdd3196fc89)
+                var restored = this.c12ac931fff93f2786fed4bdd3196fc89.Select(c => c.DuplicateCurve()).ToList();
+                foreach (var curve in restored)
                 {
                     curve.Transform(Rhino.Geometry.Transform.PlaneToPlane(new Rhino.Geometry.Plane(Point3d.Origin, Vector3d.XAxis, Vector3d.ZAxis), Rhino.Geometry.Plane.WorldXY));
                     curve.Translate(new Vector3d(-curve.PointAtStart));
                 }
                 // The flag passed as true is part of the SetRhinoCurves call; the preview is
                 // rebuilt right after to show the restored curves.
-                this.c4dad8d3950a0e98efec4a7edbc974c77.SetRhinoCurves(this.c12ac931fff93f2786fed4bdd3196fc89.Cast<NurbsCurve>(), true);
+                this.c4dad8d3950a0e98efec4a7edbc974c77.SetRhinoCurves(restored.Cast<NurbsCurve>(), true);
                 this.UpdatePreview();
             }
             this.c695783ba07383ef468fac1ca75de8b1d.Visible = true;
@@ -237,10 +238,6 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             var zxPlane = new Plane(Rhino.Geometry.Point3d.Origin, Rhino.Geometry.Vector3d.XAxis, Rhino.Geometry.Vector3d.ZAxis);
             var rotPlane = selector == this.c695783ba07383ef468fac1ca75de8b1d ? zxPlane : Plane.WorldYZ;
             var reoriented = Transform.PlaneToPlane(rotPlane, Plane.WorldXY);
-            foreach (var curve in curveToSave.Curves)
-            {
-                curve.Transform(reoriented);
-            }
 
             var fileName = curveToSave.Path;
             // With no stored path, a path whose file is gone, or a forced save-as, the user names
@@ -252,8 +249,17 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 if (InputBox.InputBoxTool(Localize.sSave_Curve, Localize.sCurve_Name_, ref name) != DialogResult.OK) return;
                 fileName = Path.Combine(RhinoGoldSettings.Settings.FolderSplitShankFrontCurves, name + ".rgsfc");
             }
+            foreach (var curve in curveToSave.Curves)
+            {
+                curve.Transform(reoriented);
+            }
             if (!String.IsNullOrEmpty(fileName) || File.Exists(fileName))
                 this.c695783ba07383ef468fac1ca75de8b1d.SelectedMultipleCurve.Save(fileName);
+            var restore = Transform.PlaneToPlane(Plane.WorldXY, rotPlane);
+            foreach (var curve in curveToSave.Curves)
+            {
+                curve.Transform(restore);
+            }
         }
 
         private void buttonX1_Click(object sender, EventArgs e)
