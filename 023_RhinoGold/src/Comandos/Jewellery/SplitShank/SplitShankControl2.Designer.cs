@@ -341,6 +341,8 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 
             Plane p = new Plane(Point3d.Origin, Vector3d.XAxis, Vector3d.ZAxis);
             Transform t = Transform.PlaneToPlane(selector == _multipleCurveSelectorFrontCurve ? p : Plane.WorldYZ, Plane.WorldXY);
+            Transform back;
+            t.TryGetInverse(out back);
             foreach (Curve crv in multicurve.Curves)
             {
                 crv.Transform(t);
@@ -352,6 +354,10 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 string name = string.Empty;
                 if (InputBox.InputBoxTool(Localize.sSave_Curve, Localize.sCurve_Name_, ref name) != DialogResult.OK)
                 {
+                    foreach (Curve crv in multicurve.Curves)
+                    {
+                        crv.Transform(back);
+                    }
                     return;
                 }
 
@@ -361,6 +367,11 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             if (!string.IsNullOrEmpty(path) || File.Exists(path))
             {
                 bool save = _multipleCurveSelectorFrontCurve.SelectedMultipleCurve.Save(path);
+            }
+
+            foreach (Curve crv in multicurve.Curves)
+            {
+                crv.Transform(back);
             }
         }
 
