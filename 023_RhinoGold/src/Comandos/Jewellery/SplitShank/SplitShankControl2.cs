@@ -293,8 +293,9 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             List<Curve> xyCurves = new List<Curve>(rearCurveEditor.RhinoCurves);
             for (int i = 0; i < xyCurves.Count; i++)
             {
-                Curve currCurve = rearCurveEditor.RhinoCurves[i];
+                Curve currCurve = rearCurveEditor.RhinoCurves[i].DuplicateCurve();
                 currCurve.Transform(xzPlane);
+                xyCurves[i] = currCurve;
             }
 
 
