@@ -882,10 +882,10 @@ namespace RhinoGold.Comandos.Jewellery.SplitShankAdvanced
                         switch (mode)
                         {
                             case OrthoType.X:
-                                location.Y = _prevMouseDownY;
+                                location.Y = _prevMouseDownCurveHovY;
                                 break;
                             case OrthoType.Y:
-                                location.X = _prevMouseDownX;
+                                location.X = _prevMouseDownCurveHovX;
                                 break;
                             // The drag is locked to whichever axis moved more from the point's
                             // position at mouse down.
@@ -1077,6 +1077,8 @@ namespace RhinoGold.Comandos.Jewellery.SplitShankAdvanced
                     {
                         // A limit below 1 means unlimited curves.
                         var withoutLimit = CustomMaxCurvesAllowed < 1 || _drawnCurves.Count < CustomMaxCurvesAllowed;
+                        _prevMouseDownCurveHovX = p.X;
+                        _prevMouseDownCurveHovY = p.Y;
 
                         // With nothing selected, a left click on empty space starts a new curve
                         // from the start coordinates to the click.
@@ -1086,7 +1088,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShankAdvanced
                             {
                                 _drawnCurves.Add(new List<PointF>
                                 {
-                                    new PointF(CustomStartCoordX*_posZoom, CustomStartCoordY*_posZoom),
+                                    new PointF(CustomStartCoordX*_posZoom, CustomStartCoordY*-_posZoom),
                                     p
                                 });
 
