@@ -297,10 +297,10 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
         {
             enableUIElementsForAction(false);
             
-            numericCurvature.Value = Convert.ToDecimal(myParameters.Curvature);
+            numericCurvature.Value = Math.Max(numericCurvature.Minimum, Math.Min(numericCurvature.Maximum, Convert.ToDecimal(myParameters.Curvature)));
             TextProperties.TextSize = myParameters.TextSize;
             TextProperties.TextExtrusion = myParameters.TextExtrusion;
-            TextProperties.DistanceBetweenLetters = myParameters.DistanceBetweenLetters;
+            TextProperties.DistanceBetweenLetters = -myParameters.DistanceBetweenLetters;
             // The parameters store width divided by ScaleFactor, while the panel shows the scaled
             // value. For example, with a factor of 2 a stored 10 shows as 20.
             TextProperties.TextWidth = myParameters.TextWidth * _textPendantData.ScaleFactor();
@@ -717,7 +717,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
 
             // This asks before overwriting a preset file that already exists.
             if (System.IO.File.Exists(System.IO.Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPresetsTextPendant,
-                presetName, "xml")))
+                presetName + EvroTra.RhinoGoldSettings.Settings.FilePreset)))
             {
 
                 if (MessageBox.Show(RGLocalization.Localize.msgThere_are_a_file_with_the_same_name_override,
