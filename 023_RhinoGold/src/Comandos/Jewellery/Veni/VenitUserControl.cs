@@ -206,8 +206,10 @@ namespace RhinoGold.Comandos.Jewellery.Veni {
 				return;
 			// Replacing an edited Veni is kept only while exactly one rail is selected. Otherwise
 			// the id is dropped, so OK adds new objects.
-			if(_curveGuid != Guid.Empty && geometryControl.CurvesID.Count != 1)
+			if(_curveGuid != Guid.Empty && geometryControl.CurvesID.Count != 1) {
+				RhinoDoc.ActiveDoc.Objects.Show(_curveGuid, true);
 				_curveGuid = Guid.Empty;
+			}
 			if(!CanDoIt()) return;
 			MakeVeni();
 			AddParametersToStack(_worker.Parameters);
@@ -417,7 +419,7 @@ namespace RhinoGold.Comandos.Jewellery.Veni {
 							// Accumulates the preview box over all curves. It started from Empty,
 							// so the first union takes that curve's box.
 							_boundingBox.Union(_worker.BoundingBox);
-							_geometryCreated.Add(_worker.Geometry);
+							_geometryCreated = new List<List<Brep>>(_geometryCreated) { _worker.Geometry };
 						}
 						_updatingVeni = false;
 					} else {
@@ -425,7 +427,7 @@ namespace RhinoGold.Comandos.Jewellery.Veni {
 						if(_worker.Parameters?.RailCurve != null) {
 							_worker.CalculateVenit( new CurveSweeper.ProgressCallback(UpdateCountCompute) );
 							_boundingBox.Union(_worker.BoundingBox);
-							_geometryCreated.Add(_worker.Geometry);
+							_geometryCreated = new List<List<Brep>>(_geometryCreated) { _worker.Geometry };
 						}
 						_updatingVeni = false;
 					}
@@ -446,7 +448,9 @@ namespace RhinoGold.Comandos.Jewellery.Veni {
 				bw.RunWorkerCompleted += delegate {
 					if(_selectingVeni) {
 						_selectingVeni = false;
+						_updatingVeni = false;
 						MakeVeni();
+						return;
 					}
 					RhinoDoc.ActiveDoc.Views.Redraw();
 					UpdateControlText( string.Empty);
