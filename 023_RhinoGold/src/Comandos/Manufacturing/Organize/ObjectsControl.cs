@@ -40,6 +40,15 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
 			EvroTra.Tools.Graphical.GetPreview(objectsToUse, out bitmap, false);
 			this.thumbnail.BackgroundImage = bitmap;
 			DisplayPipeline.DrawOverlay += DisplayPipeline_DrawOverlay;
+			this.ParentChanged += ObjectsControl_ParentChanged;
+			this.Disposed += (s, args) => DisplayPipeline.DrawOverlay -= DisplayPipeline_DrawOverlay;
+		}
+
+		private void ObjectsControl_ParentChanged(object sender, EventArgs e)
+		{
+			DisplayPipeline.DrawOverlay -= DisplayPipeline_DrawOverlay;
+			if (this.Parent != null && !this.IsDisposed && !this.Disposing)
+				DisplayPipeline.DrawOverlay += DisplayPipeline_DrawOverlay;
 		}
 
 		private ObjectsControl()
