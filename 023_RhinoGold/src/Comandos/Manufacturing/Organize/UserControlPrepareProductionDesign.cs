@@ -289,7 +289,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
                 _BedBoudingBox = new BoundingBox(0.0, 0.0, 0.0, _CurrentMachine.SizeX, _CurrentMachine.SizeY,
                                                  _CurrentMachine.SizeZ);
                 // Plate 2.5 deep below z = 0, drawn shaded as the build platform.
-                _BoxBrep = new BoundingBox(0.0, 0.0, 0.0, _CurrentMachine.SizeX, _CurrentMachine.SizeY, -2.5)
+                _BoxBrep = new BoundingBox(0.0, 0.0, -2.5, _CurrentMachine.SizeX, _CurrentMachine.SizeY, 0.0)
                     .ToBrep();
                 // Centres bed 0 on the world origin. A 100 × 80 bed is moved by (-50, -40, 0) and
                 // then spans -50..50 by -40..40.
@@ -573,6 +573,8 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
             // afterwards.
             int xselectedIndex = comboboxMachine.SelectedIndex;
             LoadPrinters();
+            if (xselectedIndex >= comboboxMachine.Items.Count)
+                xselectedIndex = comboboxMachine.Items.Count - 1;
             comboboxMachine.SelectedIndex = xselectedIndex;
         }
 
