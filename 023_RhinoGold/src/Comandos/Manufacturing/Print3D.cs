@@ -113,7 +113,7 @@ namespace RhinoGold.Comandos.Manufacturing
             string camPath = maquina.CamPath;
 
             //Validar el archivo STL
-            RhinoObject[] rhObjects = RhinoDoc.ActiveDoc.Objects.FindByObjectType(ObjectType.Brep);
+            RhinoObject[] rhObjects = RhinoDoc.ActiveDoc.Objects.FindByObjectType(ObjectType.Mesh);
             if (rhObjects == null || rhObjects.Length == 0)
             {
                 DialogResult result = MessageBox.Show(RGLocalization.Localize.sThere_is_not_any_STL_object_in_the_document__Please_use_STL_Wizard_to_create_the_STL, RGLocalization.Localize.sRhinoGold, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -123,7 +123,7 @@ namespace RhinoGold.Comandos.Manufacturing
             //Seleccionar
             foreach (var item in rhObjects)
             {
-                // Selects every brep so the export below takes them; objects the user had already
+                // Selects every mesh so the export below takes them; objects the user had already
                 // selected stay selected and are exported too.
                 int result = item.Select(true);
             }
