@@ -345,7 +345,9 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                     {
                                         curveDivisionParameters = curve.DivideByCount(div, false);
                                         Point3d curveDivisionPoints2D = curve.PointAt(curve.Domain.Min);
-                                        DirectSupportObject support = new DirectSupportObject(new Point3d(curveDivisionPoints2D.X, curveDivisionPoints2D.Y, 0), curveDivisionPoints2D.Z, ce8dbadab5a98b17765cc5efb67e2cbce, c279e10ffd05373252f77b13c40198698, ce3060230b0f9af0054f720882eb1255c);
+                                        DirectSupportObject support = cd6ef8ddc5386ec190614cdcd8f58551d == true
+                                            ? new DirectSupportObject(new Point3d(curveDivisionPoints2D.X, curveDivisionPoints2D.Y, 0), curveDivisionPoints2D.Z, ce8dbadab5a98b17765cc5efb67e2cbce, c279e10ffd05373252f77b13c40198698, cf4d63d9d5d727ed773d6475a6f796129, c2dd0aa78261cd218801f62ed297f3e10)
+                                            : new DirectSupportObject(new Point3d(curveDivisionPoints2D.X, curveDivisionPoints2D.Y, 0), curveDivisionPoints2D.Z, ce8dbadab5a98b17765cc5efb67e2cbce, c279e10ffd05373252f77b13c40198698, ce3060230b0f9af0054f720882eb1255c);
                                         if (support == null)
                                         {
                                             continue;
@@ -369,6 +371,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                                 SupportSelector gumball = SupportSelector.Create(support);
                                                 if (gumball == null)
                                                 {
+                                                    RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                                                     return null;
                                                 }
 
@@ -389,7 +392,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                         curveDivisionParameters = curve.DivideByCount(div - 1, true);
                                     }
 
-                                    if (curveDivisionParameters == null || curveDivisionParameters.Any() != true) return null;
+                                    if (curveDivisionParameters == null || curveDivisionParameters.Any() != true) continue;
 
                                     foreach (double t in curveDivisionParameters)
                                     {
@@ -420,6 +423,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                                     SupportSelector gumball = SupportSelector.Create(support);
                                                     if (gumball == null)
                                                     {
+                                                        RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                                                         return null;
                                                     }
 
@@ -434,6 +438,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                 }
                                 bool endUndo = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                             }
+                            break;
                         }
 
                     }
