@@ -429,7 +429,10 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                                                     var control = SupportGumballBase.CreateFromDirectSupport(support);
 
                                                                     if (control == null)
+                                                                    {
+                                                                        RhinoDoc.ActiveDoc.EndUndoRecord(idUndoRecord);
                                                                         return null;
+                                                                    }
 
                                                                     control.MoveGumballToSupport(true);
                                                                     control.GumballChangedEvent += OnSupportChanged;
@@ -454,7 +457,10 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                                             }
 
                                                             if (parameters == null || !parameters.Any())
+                                                            {
+                                                                RhinoDoc.ActiveDoc.EndUndoRecord(idUndoRecord);
                                                                 return null;
+                                                            }
 
                                                             foreach (var curveParameter in parameters)
                                                             {
@@ -488,7 +494,10 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                                                                         // A null editor ends the command with null.
                                                                         if (control == null)
+                                                                        {
+                                                                            RhinoDoc.ActiveDoc.EndUndoRecord(idUndoRecord);
                                                                             return null;
+                                                                        }
 
                                                                         control.MoveGumballToSupport(true);
                                                                         control.GumballChangedEvent += OnSupportChanged;
@@ -501,6 +510,9 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                                                         var isEnded = RhinoDoc.ActiveDoc.EndUndoRecord(idUndoRecord);
                                                     }
+
+                                                    // The point picker was disposed above, so the loop ends here.
+                                                    break;
                                                 }
                                             }
                                         }
