@@ -106,7 +106,6 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                     number = 2;
                             }
 
-                            getPt.Dispose();
                             var getGetNum = new GetInteger();
                             getGetNum.SetCommandPrompt(Localize.sNumber_of_elements);
                             getGetNum.SetDefaultInteger(number);
