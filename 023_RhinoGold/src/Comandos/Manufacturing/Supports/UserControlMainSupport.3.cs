@@ -243,7 +243,8 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                 pointPicker.MouseDown += new EventHandler<GetPointMouseEventArgs>(CommitSupport);
                 RhinoApp.ReleaseMouseCapture();
 
-                while (true)
+                bool pickerDisposed = false;
+                while (!pickerDisposed)
                 {
                     // Options are rebuilt on every pass, so the indices compared below always
                     // belong to the current option set.
@@ -323,6 +324,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                             count = 2;
 
                                     pointPicker.Dispose();
+                                    pickerDisposed = true;
 
                                     GetInteger gis = new GetInteger();
                                     gis.SetCommandPrompt(Localize.sNumber_of_elements);
@@ -330,7 +332,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                                     GetResult grr = gis.Get();
                                     // Only an entered number goes on to create supports. Any other
-                                    // result returns to the option loop with nothing added.
+                                    // result ends the session with nothing added.
                                     if (grr == GetResult.Number)
                                     {
                                         count = gis.Number();
