@@ -46,10 +46,10 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             // every path.
             using (ce56349311735f84b129c6d594341f5fa = new GetPoint())
             {
-                var optDiameter = new OptionDouble(this.cdc323e72a885dc4b83a1dbdfbed6b076);
-                var optHeight = new OptionDouble(this.c6702a3202e39c71afa22e976b80c77aa);
-                var optHandleHeight = new OptionDouble(this.c30c3bfe6db0feaf5f4fd630f46557ab1);
-                var optStoneDiameter = new OptionDouble(this.c27819588c8eff0d2627ff7e816f8c5df);
+                var optDiameter = new OptionDouble(this.cdc323e72a885dc4b83a1dbdfbed6b076 * 2);
+                var optHeight = new OptionDouble(this.c6702a3202e39c71afa22e976b80c77aa * 2);
+                var optHandleHeight = new OptionDouble(this.c30c3bfe6db0feaf5f4fd630f46557ab1 * 2);
+                var optStoneDiameter = new OptionDouble(this.c27819588c8eff0d2627ff7e816f8c5df * 2);
                 var optStoneHeight = new OptionDouble(this.cbde87149ee9b744fee8e10a2ea320949);
                 var optDiameterIndex = ce56349311735f84b129c6d594341f5fa.AddOptionDouble("Width", ref optDiameter);
                 var optHeightIndex = ce56349311735f84b129c6d594341f5fa.AddOptionDouble("Lenght", ref optHeight);
@@ -101,9 +101,17 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                 {
                     return null;
                 }
-                // The object placed is the preview last rebuilt by the mouse-move handler, not one
-                // built from the picked point. If the pointer never moved, there may be no
-                // geometry, and nothing is added.
+                // The object placed is built from the picked point. If there is no geometry,
+                // nothing is added.
+                var picked = ce56349311735f84b129c6d594341f5fa.Point();
+                cd0f73ed2d512af18e434de98e027ec4f = new BaseSupportObject(
+                    new Point3d(picked.X, picked.Y, 0),
+                    cbde87149ee9b744fee8e10a2ea320949,
+                    cdc323e72a885dc4b83a1dbdfbed6b076,
+                    c30c3bfe6db0feaf5f4fd630f46557ab1,
+                    c6702a3202e39c71afa22e976b80c77aa,
+                    c27819588c8eff0d2627ff7e816f8c5df);
+                cd0f73ed2d512af18e434de98e027ec4f.UpdateMesh(false);
                 if (cd0f73ed2d512af18e434de98e027ec4f.Geometry != null)
                 {
                     // Adding the object and listing it in the panel share one undo record, so a
@@ -122,9 +130,8 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                         var item = SupportItemUI.Create(cd0f73ed2d512af18e434de98e027ec4f);
                         if (item == null)
                         {
-                            // This early return skips EndUndoRecord, which leaves the undo record
-                            // open.
-                            return null;
+                            RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord2);
+                            return re;
                         }
                         item.AddUpdateCode(true);
                         item.SupportChanged += OnSupportItemUIChanged;
@@ -381,8 +388,11 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
         /// </param>
         private void OnGetPointClick(object sender, GetPointMouseEventArgs e)
         {
-            // The click adds whatever preview is current. If there is none, the field is null and
-            // ComputeMesh throws.
+            // The click adds whatever preview is current. If there is none, nothing is added.
+            if (cd0f73ed2d512af18e434de98e027ec4f == null)
+            {
+                return;
+            }
             var mesh = cd0f73ed2d512af18e434de98e027ec4f.ComputeMesh(true);
             if (mesh != null)
             {
@@ -423,8 +433,8 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                     var item = SupportItemUI.Create(cd0f73ed2d512af18e434de98e027ec4f);
                     if (item == null)
                     {
-                        // This return skips both EndUndoRecord and the reset of the preview field
-                        // below.
+                        RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord3);
+                        cd0f73ed2d512af18e434de98e027ec4f = null;
                         return;
                     }
                     item.AddUpdateCode(true);
