@@ -34,37 +34,36 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
         /// <summary>
         /// Restores each setting from the per-user store. A missing, empty or unparsable value
-        /// falls back to the default shown on its line. Doubles are parsed with the current
-        /// culture, while SaveProperties writes en-US text, so under a culture that uses a comma
-        /// decimal mark a saved 0.2 may not read back as 0.2.
+        /// falls back to the default shown on its line. Doubles are parsed as en-US text,
+        /// matching what SaveProperties writes.
         /// </summary>
         private void LoadProperties()
         {
             string DrillRadius = EvroTra.Tools.Register.LoadOnCu("UCMC-DP-DR-EU");
             if (!String.IsNullOrEmpty(DrillRadius))
             {
-                if (!double.TryParse(DrillRadius, out c279e10ffd05373252f77b13c40198698)) c279e10ffd05373252f77b13c40198698 = 1.0;
+                if (!double.TryParse(DrillRadius, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c279e10ffd05373252f77b13c40198698)) c279e10ffd05373252f77b13c40198698 = 1.0;
             }
             else c279e10ffd05373252f77b13c40198698 = 1.0;
 
             string DrillDepth = EvroTra.Tools.Register.LoadOnCu("UCMC-DP-DD");
             if (!String.IsNullOrEmpty(DrillDepth))
             {
-                if (!double.TryParse(DrillDepth, out c975cb1f6111e7ce086b9e2bd59dc308e)) c975cb1f6111e7ce086b9e2bd59dc308e = 2.0;
+                if (!double.TryParse(DrillDepth, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c975cb1f6111e7ce086b9e2bd59dc308e)) c975cb1f6111e7ce086b9e2bd59dc308e = 2.0;
             }
             else c975cb1f6111e7ce086b9e2bd59dc308e = 2.0;
 
             string DrillIntersectF = EvroTra.Tools.Register.LoadOnCu("UCMC-DP-DID");
             if (!String.IsNullOrEmpty(DrillIntersectF))
             {
-                if (!double.TryParse(DrillIntersectF, out ce8dbadab5a98b17765cc5efb67e2cbce)) ce8dbadab5a98b17765cc5efb67e2cbce = 2.0;
+                if (!double.TryParse(DrillIntersectF, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out ce8dbadab5a98b17765cc5efb67e2cbce)) ce8dbadab5a98b17765cc5efb67e2cbce = 2.0;
             }
             else ce8dbadab5a98b17765cc5efb67e2cbce = 2.0;
 
             string _Param04 = EvroTra.Tools.Register.LoadOnCu("UCMC-Param04");
             if (!String.IsNullOrEmpty(_Param04))
             {
-                if (!double.TryParse(_Param04, out cf4d63d9d5d727ed773d6475a6f796129)) cf4d63d9d5d727ed773d6475a6f796129 = 0.2;
+                if (!double.TryParse(_Param04, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out cf4d63d9d5d727ed773d6475a6f796129)) cf4d63d9d5d727ed773d6475a6f796129 = 0.2;
             }
             else cf4d63d9d5d727ed773d6475a6f796129 = 0.2;
 
@@ -92,112 +91,112 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             string _PontaObstrucaoDiametro = EvroTra.Tools.Register.LoadOnCu("UCMC-PontaObstrucaoDiametro");
             if (!String.IsNullOrEmpty(_PontaObstrucaoDiametro))
             {
-                if (!double.TryParse(_PontaObstrucaoDiametro, out cdc323e72a885dc4b83a1dbdfbed6b076)) cdc323e72a885dc4b83a1dbdfbed6b076 = 2.0;
+                if (!double.TryParse(_PontaObstrucaoDiametro, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out cdc323e72a885dc4b83a1dbdfbed6b076)) cdc323e72a885dc4b83a1dbdfbed6b076 = 2.0;
             }
             else cdc323e72a885dc4b83a1dbdfbed6b076 = 2.0;
 
             string _PontaObstrucaoAltura = EvroTra.Tools.Register.LoadOnCu("UCMC-PontaObstrucaoAltura");
             if (!String.IsNullOrEmpty(_PontaObstrucaoAltura))
             {
-                if (!double.TryParse(_PontaObstrucaoAltura, out c6702a3202e39c71afa22e976b80c77aa)) c6702a3202e39c71afa22e976b80c77aa = 2.0;
+                if (!double.TryParse(_PontaObstrucaoAltura, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c6702a3202e39c71afa22e976b80c77aa)) c6702a3202e39c71afa22e976b80c77aa = 2.0;
             }
             else c6702a3202e39c71afa22e976b80c77aa = 2.0;
 
             string _PontaObstrucaoProfundidade = EvroTra.Tools.Register.LoadOnCu("UCMC-PontaObstrucaoProfundidade");
             if (!String.IsNullOrEmpty(_PontaObstrucaoProfundidade))
             {
-                if (!double.TryParse(_PontaObstrucaoProfundidade, out c30c3bfe6db0feaf5f4fd630f46557ab1)) c30c3bfe6db0feaf5f4fd630f46557ab1 = 2.0;
+                if (!double.TryParse(_PontaObstrucaoProfundidade, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c30c3bfe6db0feaf5f4fd630f46557ab1)) c30c3bfe6db0feaf5f4fd630f46557ab1 = 2.0;
             }
             else c30c3bfe6db0feaf5f4fd630f46557ab1 = 2.0;
 
             string _CilindroDiametro = EvroTra.Tools.Register.LoadOnCu("UCMC-CilindroDiametro");
             if (!String.IsNullOrEmpty(_CilindroDiametro))
             {
-                if (!double.TryParse(_CilindroDiametro, out c27819588c8eff0d2627ff7e816f8c5df)) c27819588c8eff0d2627ff7e816f8c5df = 1.0;
+                if (!double.TryParse(_CilindroDiametro, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c27819588c8eff0d2627ff7e816f8c5df)) c27819588c8eff0d2627ff7e816f8c5df = 1.0;
             }
             else c27819588c8eff0d2627ff7e816f8c5df = 1.0;
 
             string _CilindroProfundidade = EvroTra.Tools.Register.LoadOnCu("UCMC-CilindroProfundidade");
             if (!String.IsNullOrEmpty(_CilindroProfundidade))
             {
-                if (!double.TryParse(_CilindroProfundidade, out cbde87149ee9b744fee8e10a2ea320949)) cbde87149ee9b744fee8e10a2ea320949 = 3.0;
+                if (!double.TryParse(_CilindroProfundidade, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out cbde87149ee9b744fee8e10a2ea320949)) cbde87149ee9b744fee8e10a2ea320949 = 3.0;
             }
             else cbde87149ee9b744fee8e10a2ea320949 = 3.0;
 
             string _PontaDiametroGrande = EvroTra.Tools.Register.LoadOnCu("UCMC-PontaDiametroGrande");
             if (!String.IsNullOrEmpty(_PontaDiametroGrande))
             {
-                if (!double.TryParse(_PontaDiametroGrande, out cacf4f8d204ce8c5a1f97a0f110d2127d)) cacf4f8d204ce8c5a1f97a0f110d2127d = 1.0;
+                if (!double.TryParse(_PontaDiametroGrande, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out cacf4f8d204ce8c5a1f97a0f110d2127d)) cacf4f8d204ce8c5a1f97a0f110d2127d = 1.0;
             }
             else cacf4f8d204ce8c5a1f97a0f110d2127d = 1.0;
 
             string _PontaAltura = EvroTra.Tools.Register.LoadOnCu("UCMC-PontaAltura");
             if (!String.IsNullOrEmpty(_PontaAltura))
             {
-                if (!double.TryParse(_PontaAltura, out c26b02c9c9b3f2616eb0ac402dc4c0949)) c26b02c9c9b3f2616eb0ac402dc4c0949 = 1.0;
+                if (!double.TryParse(_PontaAltura, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c26b02c9c9b3f2616eb0ac402dc4c0949)) c26b02c9c9b3f2616eb0ac402dc4c0949 = 1.0;
             }
             else c26b02c9c9b3f2616eb0ac402dc4c0949 = 1.0;
 
             string _Param15 = EvroTra.Tools.Register.LoadOnCu("UCMC-Param15");
             if (!String.IsNullOrEmpty(_Param15))
             {
-                if (!double.TryParse(_Param15, out cc8fc78a69d5588aef8da628c4a540f97)) cc8fc78a69d5588aef8da628c4a540f97 = 1.0;
+                if (!double.TryParse(_Param15, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out cc8fc78a69d5588aef8da628c4a540f97)) cc8fc78a69d5588aef8da628c4a540f97 = 1.0;
             }
             else cc8fc78a69d5588aef8da628c4a540f97 = 1.0;
 
             string _BaseDiamentro = EvroTra.Tools.Register.LoadOnCu("UCMC-BaseDiamentro");
             if (!String.IsNullOrEmpty(_BaseDiamentro))
             {
-                if (!double.TryParse(_BaseDiamentro, out c67a1ecd25caef8892617c27db44ec898)) c67a1ecd25caef8892617c27db44ec898 = 5.0;
+                if (!double.TryParse(_BaseDiamentro, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c67a1ecd25caef8892617c27db44ec898)) c67a1ecd25caef8892617c27db44ec898 = 5.0;
             }
             else c67a1ecd25caef8892617c27db44ec898 = 5.0;
 
             string _BaseAltura = EvroTra.Tools.Register.LoadOnCu("UCMC-BaseAltura");
             if (!String.IsNullOrEmpty(_BaseAltura))
             {
-                if (!double.TryParse(_BaseAltura, out cd7df11d1c32bc9d850b6726d28ea51bf)) cd7df11d1c32bc9d850b6726d28ea51bf = 1.0;
+                if (!double.TryParse(_BaseAltura, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out cd7df11d1c32bc9d850b6726d28ea51bf)) cd7df11d1c32bc9d850b6726d28ea51bf = 1.0;
             }
             else cd7df11d1c32bc9d850b6726d28ea51bf = 1.0;
 
             string _Param18 = EvroTra.Tools.Register.LoadOnCu("UCMC-Param18");
             if (!String.IsNullOrEmpty(_Param18))
             {
-                if (!double.TryParse(_Param18, out caf736dcdfc15442eefc9f7f4d3781bfd)) caf736dcdfc15442eefc9f7f4d3781bfd = 1.0;
+                if (!double.TryParse(_Param18, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out caf736dcdfc15442eefc9f7f4d3781bfd)) caf736dcdfc15442eefc9f7f4d3781bfd = 1.0;
             }
             else caf736dcdfc15442eefc9f7f4d3781bfd = 1.0;
 
             string _Param19 = EvroTra.Tools.Register.LoadOnCu("UCMC-Param19");
             if (!String.IsNullOrEmpty(_Param19))
             {
-                if (!double.TryParse(_Param19, out c3e639303f9ee884711d7315ff85d0493)) c3e639303f9ee884711d7315ff85d0493 = 1.0;
+                if (!double.TryParse(_Param19, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c3e639303f9ee884711d7315ff85d0493)) c3e639303f9ee884711d7315ff85d0493 = 1.0;
             }
             else c3e639303f9ee884711d7315ff85d0493 = 1.0;
 
             string _Param20 = EvroTra.Tools.Register.LoadOnCu("UCMC-Param20");
             if (!String.IsNullOrEmpty(_Param20))
             {
-                if (!double.TryParse(_Param20, out c5ae36b815b0093f6be2e8349bd4c8364)) c5ae36b815b0093f6be2e8349bd4c8364 = 2.0;
+                if (!double.TryParse(_Param20, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c5ae36b815b0093f6be2e8349bd4c8364)) c5ae36b815b0093f6be2e8349bd4c8364 = 2.0;
             }
             else c5ae36b815b0093f6be2e8349bd4c8364 = 2.0;
 
             string _HaloDiametroGrande = EvroTra.Tools.Register.LoadOnCu("UCMC-HaloDiametroGrande");
             if (!String.IsNullOrEmpty(_HaloDiametroGrande))
             {
-                if (!double.TryParse(_HaloDiametroGrande, out c9a605ff44d143ff1048184826d08bae8)) c9a605ff44d143ff1048184826d08bae8 = 0.8;
+                if (!double.TryParse(_HaloDiametroGrande, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c9a605ff44d143ff1048184826d08bae8)) c9a605ff44d143ff1048184826d08bae8 = 0.8;
             }
             else c9a605ff44d143ff1048184826d08bae8 = 0.8;
 
             string _HaloDisco = EvroTra.Tools.Register.LoadOnCu("UCMC-HaloDisco");
             if (!String.IsNullOrEmpty(_HaloDisco))
             {
-                if (!double.TryParse(_HaloDisco, out cead2f21383c08e5c2209765fbcafff6a)) cead2f21383c08e5c2209765fbcafff6a = 0.3;
+                if (!double.TryParse(_HaloDisco, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out cead2f21383c08e5c2209765fbcafff6a)) cead2f21383c08e5c2209765fbcafff6a = 0.3;
             }
             else cead2f21383c08e5c2209765fbcafff6a = 0.3;
 
             string _HaloAltura = EvroTra.Tools.Register.LoadOnCu("UCMC-HaloAltura");
             if (!String.IsNullOrEmpty(_HaloAltura))
             {
-                if (!double.TryParse(_HaloAltura, out c0eb08c255970f174e63373a345225c09)) c0eb08c255970f174e63373a345225c09 = 0.1;
+                if (!double.TryParse(_HaloAltura, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CreateSpecificCulture("en-US"), out c0eb08c255970f174e63373a345225c09)) c0eb08c255970f174e63373a345225c09 = 0.1;
             }
             else c0eb08c255970f174e63373a345225c09 = 0.1;
 
@@ -383,12 +382,12 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             {
                 c370ae7e665eb0674edaf900f0e4e7262 = true;
                 // The using block disposes the worker right after RunWorkerAsync returns, not when
-                // the work finishes. The flag below is cleared at that same moment, so it may
-                // already be false when DoWork runs.
+                // the work finishes.
                 using (var processUcmcStart = new BackgroundWorker())
                 {
-                    // The Checked change is made inside DoWork, which runs on a worker thread.
-                    processUcmcStart.DoWork += (a, b) => { c70d4d9582cf80f5100c7d20ccf3bbbfc.Checked = false; };
+                    // The Checked change is made here on the calling thread, while the flag is raised.
+                    c70d4d9582cf80f5100c7d20ccf3bbbfc.Checked = false;
+                    processUcmcStart.DoWork += (a, b) => { };
                     processUcmcStart.RunWorkerCompleted +=
                     (k, g) =>
                     {
