@@ -25,10 +25,10 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             RhinoApp.ReleaseMouseCapture();
             using (pointPicker = new GetPoint())
             {
-                var op_LB = new OptionDouble(maximumHeight);
-                var op_HB = new OptionDouble(baseOffset);
-                var op_LBottom = new OptionDouble(defaultOffset);
-                var op_HBottom = new OptionDouble(lineScale);
+                var op_LB = new OptionDouble(maximumHeight * 2);
+                var op_HB = new OptionDouble(baseOffset * 2);
+                var op_LBottom = new OptionDouble(defaultOffset * 2);
+                var op_HBottom = new OptionDouble(lineScale * 2);
                 var op_Height = new OptionDouble(clipMargin);
 
                 int id_op_lb = pointPicker.AddOptionDouble("Lower base", ref op_LB);
@@ -83,14 +83,15 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                 // when a support is added with auto-select off.
                 if (pointPicker.Result() != GetResult.Point)
                     return null;
+                // The support is rebuilt from the picked point and current options instead of
+                // reusing the mouse-move preview.
+                currentSupport = new BaseSupportObject(pointPicker.Point(), clipMargin, maximumHeight, defaultOffset, baseOffset, lineScale);
+                currentSupport.UpdateMesh(false, detailedMesh);
                 if (currentSupport.Geometry != null)
                 {
                     // The undo record wraps the object and its handle setup, so one undo removes
                     // the whole support.
                     uint sn = RhinoDoc.ActiveDoc.BeginUndoRecord(string.Format("{0} {1} - {2}", RGLocalization.Localize.sCreate, RGLocalization.Localize.sSupport, RGLocalization.Localize.sVertical));
-                    // The support is rebuilt from the picked point and current options instead of
-                    // reusing the mouse-move preview.
-                    currentSupport = new BaseSupportObject(pointPicker.Point(), clipMargin, maximumHeight, defaultOffset, baseOffset, lineScale);
                     RhinoDoc.ActiveDoc.Objects.AddRhinoObject(currentSupport, currentSupport.ComputeMesh(false, detailedMesh));
                     var res = createdIds.Add(currentSupport.Id);
                     if (autoSelectButton.Checked && supportItems != null)
@@ -98,7 +99,10 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                         retList.Add(currentSupport.Id);
                         var supportControler = SupportGumballBase.CreateFromRhinoObject(currentSupport);
                         if (supportControler == null)
-                            return null;
+                        {
+                            RhinoDoc.ActiveDoc.EndUndoRecord(sn);
+                            return retList;
+                        }
 
                         supportControler.SetSupportsActive(true);
                         supportControler.OnEditingSupport += OnSupportChanged;
@@ -268,7 +272,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
         void CommitSupport(object sender, GetPointMouseEventArgs e)
         {
             // If the mesh is null, nothing is added, but the preview is still cleared below.
-            var mesh = currentSupport.ComputeMesh(false, detailedMesh);
+            var mesh = currentSupport?.ComputeMesh(false, detailedMesh);
             if (mesh != null)
             {
                 var text = string.Empty;
@@ -292,7 +296,11 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                 {
                     var supportControler = SupportGumballBase.CreateFromRhinoObject(currentSupport);
                     if (supportControler == null)
+                    {
+                        RhinoDoc.ActiveDoc.EndUndoRecord(sn);
+                        currentSupport = null;
                         return;
+                    }
 
                     supportControler.SetSupportsActive(true);
                     supportControler.OnEditingSupport += OnSupportChanged;
