@@ -300,6 +300,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                     // W = U x V
                     var vectorYE = Vector3d.CrossProduct(vectorXE, Plane.WorldXY.Normal);
+                    vectorYE.Unitize();
 
                     var pl = new Plane(bCenter, vectorXE, vectorYE);
                     var bb2 = crv.GetBoundingBox(pl);
@@ -309,8 +310,8 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                     var transformParam = ((bb2.Max.Y - bb2.Min.Y) / 2) * 1.1;
 
 
-                    var p4 = new Point3d(bb2.Center);
-                    var p3 = new Point3d(bb2.Center);
+                    var p4 = pl.PointAt(bb2.Center.X, bb2.Center.Y, bb2.Center.Z);
+                    var p3 = pl.PointAt(bb2.Center.X, bb2.Center.Y, bb2.Center.Z);
                     var p2 = new Point3d(thisCenter);
                     var p1 = new Point3d(thisCenter);
 
@@ -319,7 +320,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                     p2.Transform(Transform.Translation(vectorYE * transformParam));
                     p1.Transform(Transform.Translation(vectorYE * -transformParam));
                     // A closed quad spanning from the region centre to the target centre.
-                    curves.Add(new PolylineCurve(new[] { p4, p3, p2, p1, p4 }));
+                    curves.Add(new PolylineCurve(new[] { p4, p3, p1, p2, p4 }));
                 }
 
                 var closed = Curve.CreateBooleanUnion(curves);
