@@ -328,18 +328,19 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                         line.Transform(Rhino.Geometry.Transform.Translation(new Rhino.Geometry.Point3d(0.0, 0.0, 0.0) - line.From));
                         Rhino.Geometry.Vector3d vector3d = new Rhino.Geometry.Vector3d(line.To);
                         Rhino.Geometry.Vector3d vector3d2 = Rhino.Geometry.Vector3d.CrossProduct(vector3d, Rhino.Geometry.Plane.WorldXY.Normal);
+                        vector3d2.Unitize();
                         Rhino.Geometry.Plane plane = new Rhino.Geometry.Plane(point3d3, vector3d, vector3d2);
                         Rhino.Geometry.BoundingBox boundingBox = curve.GetBoundingBox(plane);
                         double num2 = (boundingBox.Max.Y - boundingBox.Min.Y) / 2.0 * 1.1;
-                        Rhino.Geometry.Point3d p = new Rhino.Geometry.Point3d(boundingBox.Center);
-                        Rhino.Geometry.Point3d point3d4 = new Rhino.Geometry.Point3d(boundingBox.Center);
+                        Rhino.Geometry.Point3d p = plane.PointAt(boundingBox.Center.X, boundingBox.Center.Y, boundingBox.Center.Z);
+                        Rhino.Geometry.Point3d point3d4 = plane.PointAt(boundingBox.Center.X, boundingBox.Center.Y, boundingBox.Center.Z);
                         Rhino.Geometry.Point3d p2 = new Rhino.Geometry.Point3d(point3d2);
                         Rhino.Geometry.Point3d point3d5 = new Rhino.Geometry.Point3d(point3d2);
                         p.Transform(Rhino.Geometry.Transform.Translation(vector3d2 * num2));
                         point3d4.Transform(Rhino.Geometry.Transform.Translation(vector3d2 * (0.0 - num2)));
                         p2.Transform(Rhino.Geometry.Transform.Translation(vector3d2 * num2));
                         point3d5.Transform(Rhino.Geometry.Transform.Translation(vector3d2 * (0.0 - num2)));
-                        Rhino.Geometry.Point3d[] points = new Rhino.Geometry.Point3d[5] { p, point3d4, p2, point3d5, p };
+                        Rhino.Geometry.Point3d[] points = new Rhino.Geometry.Point3d[5] { p, point3d4, point3d5, p2, p };
                         list3.Add(new Rhino.Geometry.PolylineCurve(points));
                     }
                 }
