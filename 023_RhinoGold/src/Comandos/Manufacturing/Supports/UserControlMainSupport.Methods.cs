@@ -164,6 +164,11 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                 // This drops the unfinished cursor branch so only the branches the
                                 // user actually picked are kept.
                                 bool flag10 = tbranches.Remove(tbranches.Last());
+                                if (tbranches.Count == 0)
+                                {
+                                    tempSupport = null;
+                                    break;
+                                }
                                 
 
                                 //change center depending from the branches
@@ -405,6 +410,11 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                 // This removes the unfinished cursor branch before the final
                                 // position is computed.
                                 bool flag9 = tbranches.Remove(tbranches.Last());
+                                if (tbranches.Count == 0)
+                                {
+                                    tempSupport = null;
+                                    break;
+                                }
                                 //change center depending from the branches
                                 Point3d mid = Point3d.Unset;
                                 double minHeight = double.MaxValue;
