@@ -58,6 +58,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
         private Guid clippingPlaneId;
         private bool isKilled;
+        private bool supportParametersAccepted;
         private SupportObject currentSupport;
 
         private Brep supportBrep;
@@ -501,12 +502,13 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             dialogresult.AddOptionDouble(Localize.optTopSize, ref sphereTop);
             dialogresult.AddOptionDouble(Localize.sInsideModel, ref insideDistance);
             dialogresult.SetCommandPrompt(Localize.sPress_Enter_to_Confirm);
+            dialogresult.AcceptNothing(true);
 
             GetResult res = dialogresult.Get();
-            // Get is repeated until it returns Cancel. The option values are read only after the
-            // loop, so edits made before cancelling are still used.
-            while (res != GetResult.Cancel)
+            // Get is repeated while options are edited. Enter confirms; any other result aborts.
+            while (res == GetResult.Option)
                 res = dialogresult.Get();
+            supportParametersAccepted = res == GetResult.Nothing;
 
             // Values go back into the fields, so the next prompt starts from them. clearance feeds
             // TopRadius, and all four are narrowed to float.
@@ -532,6 +534,8 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                 return;
 
             AutomaticSupportParameters parametros = GetSupportParameters();
+            if (!supportParametersAccepted)
+                return;
 
             List<SupportObject> supports =
                 EvroTra.Geometry.Supports.AutomaticSupports.GetSupports(targetMesh, parametros);
