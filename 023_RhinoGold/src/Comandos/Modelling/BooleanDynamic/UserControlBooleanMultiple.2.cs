@@ -67,6 +67,9 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 
             ScreenTools.ReleaseAll();
 
+            if (m_ThreadAction != null && m_ThreadAction.IsAlive)
+                m_ThreadAction.Abort();
+
 
             if (addToDoc)
             {
@@ -792,8 +795,11 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 
                         if (unionResult != null && unionResult.Length >= 1)
                         {
-                            this.m_Result.Clear();
-                            this.m_Result.AddRange(unionResult);
+                            lock (this.m_Result)
+                            {
+                                this.m_Result.Clear();
+                                this.m_Result.AddRange(unionResult);
+                            }
                             this.TransparentSelectedObjects(false);
                         }
                     }
@@ -877,8 +883,11 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 
                         if (differenceResult != null && differenceResult.Length >= 1)
                         {
-                            this.m_Result.Clear();
-                            this.m_Result.AddRange(differenceResult);
+                            lock (this.m_Result)
+                            {
+                                this.m_Result.Clear();
+                                this.m_Result.AddRange(differenceResult);
+                            }
                             this.TransparentSelectedObjects(false);
                         }
                     }
@@ -902,8 +911,11 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 
                             if (intersectionResult != null && intersectionResult.Length >= 1)
                             {
-                                this.m_Result.Clear();
-                                this.m_Result.AddRange(intersectionResult);
+                                lock (this.m_Result)
+                                {
+                                    this.m_Result.Clear();
+                                    this.m_Result.AddRange(intersectionResult);
+                                }
                                 this.TransparentSelectedObjects(false);
                             }
                         }
@@ -1005,6 +1017,7 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
                 return;
             }
 
+            lock (this.m_Result)
             foreach (Brep brep in this.m_Result)
             {
                 if (brep != null)
@@ -1026,6 +1039,7 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 
 
             // result
+            lock (this.m_Result)
             foreach (Brep result in this.m_Result)
             {
                 if (result != null)
