@@ -111,6 +111,9 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
         {
             ScreenTools.ReleaseAll();
 
+            if ((_workThread != null) && _workThread.IsAlive)
+                _workThread.Abort();
+
             // With no preview yet, Execute runs here on the UI thread and commits through
             // _execute. Otherwise the preview already built is committed.
             if (addToDoc)
@@ -590,8 +593,11 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
                     if ((breps == null) || (breps.Length < 1))
                         break;
 
-                    _finalBreps.Clear();
-                    _finalBreps.AddRange(breps);
+                    lock (_finalBreps)
+                    {
+                        _finalBreps.Clear();
+                        _finalBreps.AddRange(breps);
+                    }
 
                     HideBrepsAfterUsed(false);
 
@@ -618,7 +624,6 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
                         if (!DifferenceObjectsOneByOne(_firstObjectToCut.ToArray(), _secondHiddenObjects.ToArray(), out splitedBreps, out _cutObjectosId))
                         {
                             SetProgressText(Localize.sBoolean_fail);
-                            var t = Extension_Library.RhinoObjects.AddToDoc(splitedBreps);
                             SetProgressStyle(eProgressItemType.Standard);
                         }
 
@@ -695,8 +700,11 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
                     if ((splitedBreps == null) || (splitedBreps.Count < 1))
                         break;
 
-                    _finalBreps.Clear();
-                    _finalBreps.AddRange(splitedBreps);
+                    lock (_finalBreps)
+                    {
+                        _finalBreps.Clear();
+                        _finalBreps.AddRange(splitedBreps);
+                    }
 
                     HideBrepsAfterUsed(false);
 
@@ -719,8 +727,11 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
                     if ((intBreps == null) || (intBreps.Length < 1))
                         break;
 
-                    _finalBreps.Clear();
-                    _finalBreps.AddRange(intBreps);
+                    lock (_finalBreps)
+                    {
+                        _finalBreps.Clear();
+                        _finalBreps.AddRange(intBreps);
+                    }
 
                     HideBrepsAfterUsed(false);
 
@@ -744,8 +755,11 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
                     if ((diffBreps == null) || (diffBreps.Length < 1))
                         break;
 
-                    _finalBreps.Clear();
-                    _finalBreps.AddRange(diffBreps);
+                    lock (_finalBreps)
+                    {
+                        _finalBreps.Clear();
+                        _finalBreps.AddRange(diffBreps);
+                    }
 
                     HideBrepsAfterUsed(false);
 
@@ -807,9 +821,8 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
         }
 
         /// <summary>
-        /// Only the first resolved brep of the first set is cut, by all of the second-set breps.
-        /// For example, with 3 first-set breps, the other 2 are not used. The method returns false
-        /// when either side resolves to nothing or the result is empty.
+        /// Each resolved brep of the first set is cut by all of the second-set breps. The method
+        /// returns false when either side resolves to nothing, any cut fails or the result is empty.
         /// </summary>
         private bool DifferenceObjects(IEnumerable<Guid> firstGuid, IEnumerable<Guid> secondGuid, out List<Brep> finalBreps)
         {
@@ -856,9 +869,19 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
             if (!frontObjects.Any() || !backObjects.Any())
                 return false;
 
-            var breps = Operations.Difference(frontObjects[0], backObjects, btnRepairGeometry.Value);
+            var breps = new List<Brep>();
 
-            if ((breps == null) || !breps.Any())
+            foreach (var front in frontObjects)
+            {
+                var part = Operations.Difference(front, backObjects, btnRepairGeometry.Value);
+
+                if (part == null)
+                    return false;
+
+                breps.AddRange(part);
+            }
+
+            if (!breps.Any())
                 return false;
 
             finalBreps = breps.ToList();
@@ -913,7 +936,7 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
             List<Brep> difBrep = null;
             var diff = DifferenceObjects(firstGuid, secondGuid, out difBrep);
 
-            Brep[] intBrep = null;
+            Brep[] intBrep = new Brep[0];
             var inte = IntersectObjects(firstGuid, secondGuid, ref intBrep);
 
             finalBreps = new Brep[difBrep.Count + intBrep.Length];
@@ -1029,6 +1052,7 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 
             if (_finalBreps == null) return;
 
+            lock (_finalBreps)
             foreach (var b in _finalBreps)
             {
                 if (b == null) continue;
@@ -1043,6 +1067,7 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
 
             if (_finalBreps == null) return;
 
+            lock (_finalBreps)
             foreach (var b in _finalBreps)
             {
                 if (b == null) continue;
