@@ -200,9 +200,11 @@ namespace RhinoGold.Comandos.Modelling.MinBoundingBox
 
                     GetBoundingBox(geoms, xform, ref trialBBox);
 
-                    // Around Z the comparison uses the true box volume. The best box and plane are
-                    // kept along with the trial.
-                    double volume = VolumeMassProperties.Compute(trialBBox.ToBrep()).Volume;
+                    // Around Z the comparison uses the true box volume; the height along the normal
+                    // does not change with this rotation, so a flat box is ranked by its footprint.
+                    // The best box and plane are kept along with the trial.
+                    var volumeProperties = VolumeMassProperties.Compute(trialBBox.ToBrep());
+                    double volume = volumeProperties != null && volumeProperties.Volume > RhinoMath.ZeroTolerance ? volumeProperties.Volume : (trialBBox.Max.X - trialBBox.Min.X) * (trialBBox.Max.Y - trialBBox.Min.Y);
                     if (volume < bestVolume)
                     {
                         bestVolume = volume;
@@ -216,6 +218,8 @@ namespace RhinoGold.Comandos.Modelling.MinBoundingBox
                 // The winning Z rotation is stored as a transform, and rotated duplicates are
                 // gathered for the second pass.
                 trans = Transform.Rotation(RhinoMath.ToRadians(bestAngle), bestPlane.ZAxis, bestPlane.Origin);
+                pl = bestPlane;
+                xform = bestPlane;
                 foreach (GeometryBase geom in geoms)
                 {
                     GeometryBase Rshadow = geom.Duplicate();
@@ -228,8 +232,8 @@ namespace RhinoGold.Comandos.Modelling.MinBoundingBox
             // now rotate around the X axis
             bestAngle = 0;
             bestBox = new BoundingBox();
-            // The X pass re-centres on a box built from the original geometry in the last tried
-            // plane, not in the best plane.
+            // The X pass re-centres on a box built from the original geometry in the best Z
+            // plane when the Z pass ran.
             GetBoundingBox(geoms, xform, ref bestBox);
             pl.Origin = bestBox.Center;
 
