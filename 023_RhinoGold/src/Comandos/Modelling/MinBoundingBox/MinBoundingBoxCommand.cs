@@ -216,7 +216,8 @@ namespace RhinoGold.Comandos.Modelling.MinBoundingBox
                     Brep box1 = boundingBox1.ToBrep();
                     // Volumen 
                     VolumeMassProperties vol = VolumeMassProperties.Compute(box1);
-                    var Radio = vol.Volume;
+                    // The thickness along the normal does not change with this rotation, so a flat box is ranked by its footprint.
+                    var Radio = vol != null && vol.Volume > RhinoMath.ZeroTolerance ? vol.Volume : (boundingBox1.Max.X - boundingBox1.Min.X) * (boundingBox1.Max.Y - boundingBox1.Min.Y);
                     //Volumen
                     if (Radio < minVolume)
                     {
@@ -241,9 +242,11 @@ namespace RhinoGold.Comandos.Modelling.MinBoundingBox
 
             }
 
+            if (rotationAxis == RotationAxis.Both || rotationAxis == RotationAxis.ZAxis)
+                MyPlane = planeBoundingBox;
             degression = 0;
             boundingBox = new BoundingBox();
-            CurvePoints(geometry, plane1, ref boundingBox);
+            CurvePoints(geometry, MyPlane, ref boundingBox);
             MyPlane.Origin = boundingBox.Center;
 
             if (aux.Count == 0)
