@@ -119,7 +119,7 @@ namespace RhinoGold.Comandos.Modelling.MulitiplePipe
                     if (opt != null)
                     {
                         int i = opt.Index;
-                        if ((result == GetResult.Option) && (i == 4))
+                        if ((result == GetResult.Option) && (i == opSet))
                         {
                             // Set all asks for one diameter, no smaller than the model absolute
                             // tolerance, and applies it to start, middle and end.
