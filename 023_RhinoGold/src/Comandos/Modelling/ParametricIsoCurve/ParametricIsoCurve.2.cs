@@ -86,6 +86,7 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
             // Both preview lists are cleared so curves from an earlier run are not drawn again.
             _PrevClippedCurves.Clear();
             _DynamicCurves.Clear();
+            _ParametricCurve = null;
 
             ObjRef curveRef;
             Result rc = RhinoGet.GetOneObject(RGLocalization.Localize.sSelect_a_surface, false, ObjectType.Surface, out curveRef);
@@ -122,13 +123,23 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
             if (res != GetResult.Point)
                 return Result.Failure;
 
+            _bDir = _bDirection.CurrentValue;
+            double pickU, pickV;
+            if (_surface.ClosestPoint(_pointGet.Point(), out pickU, out pickV))
+            {
+                _parameter = _bDir ? _surface.Domain(0).NormalizedParameterAt(pickU) : _surface.Domain(1).NormalizedParameterAt(pickV);
+                _ParametricCurve = IsoCurve.ComputeParametricIsoCurve(_surface, _bDir, _parameter);
+            }
+
+            if (_ParametricCurve == null)
+                return Result.Failure;
+
             GetString GetEnds = new GetString();
             GetEnds.SetCommandPrompt(RGLocalization.Localize.sSet_curve_ends);
 
             #region Create Gumballs
 
-            // _ParametricCurve is the preview built by the last mouse move, so this assumes the
-            // cursor moved over the surface at least once.
+            // _ParametricCurve is the curve built from the accepted point.
             _gumballStart = new GumballOnCurve(_ParametricCurve)
             {
                 T = _ParametricCurve.Domain.T1,
@@ -166,12 +177,15 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
             _gumballEnd.Dispose();
             _gumballStart.Dispose();
 
-            // Ends that coincide would give a zero-length curve, so the full domain is used
-            // instead.
+            if (resultGetEnds == GetResult.Cancel)
+                return Result.Cancel;
+
+            // Ends that coincide would give a zero-length curve, so the whole normalized range
+            // 0..1 is used instead.
             if (Math.Abs(t0 - t1) < double.Epsilon)
             {
-                t0 = _ParametricCurve.Domain.Min;
-                t1 = _ParametricCurve.Domain.Max;
+                t0 = 0.0;
+                t1 = 1.0;
             }
 
             // The normalized parameters are recomputed from the surface, so the stored curve does
