@@ -79,6 +79,7 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
             // cleared before anything draws them.
             _previewCurves.Clear();
             _cutters.Clear();
+            _theIsoCurve = null;
 
             ObjRef surfaceRef;
 
@@ -106,8 +107,18 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
             var res = _gp.Get();
             while (res == GetResult.Option) res = _gp.Get();
 
-            // _theIsoCurve here is the curve built on the last mouse move before the click.
+            // _theIsoCurve here is rebuilt from the clicked point.
             if (res != GetResult.Point) return Result.Failure;
+
+            double pu, pv;
+            if (_theSurface.ClosestPoint(_gp.Point(), out pu, out pv))
+            {
+                _direction = _theToggle.CurrentValue;
+                _trimValue = !_direction ? _theSurface.Domain(1).NormalizedParameterAt(pv) : _theSurface.Domain(0).NormalizedParameterAt(pu);
+                _theIsoCurve = IsoCurve.ComputeParametricIsoCurve(_theSurface, _direction, _trimValue);
+            }
+
+            if (_theIsoCurve == null) return Result.Failure;
 
             var setCurveEnds = new OptionToggle(false, Res.sNO, Res.sYES);
             var gcrv = new GetOption();
@@ -170,12 +181,18 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
             _gumballA.Dispose();
             _gumballB.Dispose();
 
-            // When both handles sit at the same parameter the span would be empty, so the domain's
-            // own bounds are used instead.
+            if (gRes == GetResult.Cancel)
+            {
+                doc.Views.Redraw();
+                return Result.Cancel;
+            }
+
+            // When both handles sit at the same parameter the span would be empty, so the whole
+            // normalized range 0..1 is used instead.
             if (System.Math.Abs(min - max) < double.Epsilon)
             {
-                min = _theIsoCurve.Domain.Min;
-                max = _theIsoCurve.Domain.Max;
+                min = 0.0;
+                max = 1.0;
             }
 
             var isocurve = IsoCurve.ComputeParametricIsoCurve(_theSurface, _theToggle.CurrentValue, _trimValue, min, max);
