@@ -23,7 +23,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
 	/// <para>Command class.</para>
 	/// </summary>
 	[System.Runtime.InteropServices.Guid("860ed022-53d7-4464-99c4-be5daccfce51")]
-	[CommandStyle(Style.DoNotRepeat)]
+	[CommandStyle(Style.ScriptRunner | Style.DoNotRepeat)]
 	public class PlaceCurvesOn1Rail : Command
 	{
 		#region Singleton
@@ -182,10 +182,10 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
 
 			if (answer)
 			{
-				var sc = string.Format("-_Sweep1 _SelID {0} _SelID ", objs[0].ObjectId);
+				var sc = string.Format("-_Sweep1 _SelID {0} ", objs[0].ObjectId);
 				foreach (var id in lIdProflesSweeps)
 				{
-					sc += string.Format("{0} ", id);
+					sc += string.Format("_SelID {0} ", id);
 				}
 				// The Enter keystrokes accept the command's remaining prompts and options with
 				// their defaults.
