@@ -19,7 +19,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
 	/// <para>Command class.</para>
 	/// </summary>
 	[System.Runtime.InteropServices.Guid("8eb65932-2bd9-4050-98fa-15f3e3bd23ca")]
-	[CommandStyle(Style.DoNotRepeat)]
+	[CommandStyle(Style.ScriptRunner | Style.DoNotRepeat)]
 	public class PlaceCurvesOn2Rails : Command
 	{
 		#region Singleton
@@ -138,12 +138,12 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
 
 			if (answer)
 			{
-				// Both rails go into the first id selection and the profiles into the second, in
+				// Each rail and then each profile gets its own id selection, in
 				// selection order.
-				var sc = $"-_Sweep2 _SelID {objs[0].ObjectId} {objs[1].ObjectId} _SelID ";
+				var sc = $"-_Sweep2 _SelID {objs[0].ObjectId} _SelID {objs[1].ObjectId} ";
 				foreach (var id in lIdProflesSweeps)
 				{
-					sc += $"{id} ";
+					sc += $"_SelID {id} ";
 				}
 				sc += @" _enter _enter _enter";
 
