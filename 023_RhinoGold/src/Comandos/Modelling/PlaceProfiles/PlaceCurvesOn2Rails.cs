@@ -122,7 +122,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
             int _1id = RhinoDoc.ActiveDoc.Objects.UnselectAll();
             if (use_sweep)
             {
-                string Command = string.Format("!-_Sweep2 _SelID {0} {1}", obj[0].ObjectId, obj[1].ObjectId);
+                string Command = string.Format("!-_Sweep2 _SelID {0} _SelID {1} ", obj[0].ObjectId, obj[1].ObjectId);
                 foreach (Guid g in resultList)
                 {
                     Command += string.Format("_SelID {0} ", g);
