@@ -78,6 +78,18 @@ namespace  RhinoGold.Comandos.Modelling.PlaceProfiles
                 if (_enable)
                 {
                     DisplayPipeline.DrawForeground += DisplayPipelineOnDrawForeground;
+
+                    if (_gmBallProfile != null)
+                        _gmBallProfile.Enabled = true;
+
+                    if (_ponT1 != null)
+                        _ponT1.Enabled = true;
+
+                    if (_ponT2 != null)
+                        _ponT2.Enabled = true;
+
+                    if (_btnFlip != null) _btnFlip.EnableGumball = true;
+                    if (_btnSwapEdge != null) _btnSwapEdge.EnableGumball = true;
                 }
                 else
                 {
