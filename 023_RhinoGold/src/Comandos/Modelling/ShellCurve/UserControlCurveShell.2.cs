@@ -192,10 +192,11 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
                 }
             }
 
-            // Always forces the Rounded corner style, even when editing: it overrides the index
-            // setCorner just chose from the edited shells. The explicit handler call below then
+            // Forces the Rounded corner style for new shells only; when editing, the index
+            // setCorner chose from the edited shells is kept. The explicit handler call below then
             // rebuilds every shell's parameters from the current boxes.
-            comboCorner.SelectedIndex = 1; //rounded
+            if (!_editing)
+                comboCorner.SelectedIndex = 1; //rounded
             // The handler is called by hand because setting SelectedIndex to a value it already
             // holds raises no SelectedIndexChanged. Passing null for sender and args is fine,
             // since the handler reads neither.
