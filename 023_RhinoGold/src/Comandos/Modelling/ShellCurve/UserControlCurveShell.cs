@@ -640,10 +640,13 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
 				}
 			}
 
-			// This runs after PopulateControl, so the corner style ends as Round. The handler is
+			// Unless existing shells were loaded, the corner style starts as Round. The handler is
 			// called directly because setting an unchanged index raises no SelectedIndexChanged.
-			cmbCornerStyle.SelectedIndex = 1;
-			cmbCornerStyle_SelectedIndexChanged(null, null);
+			if (!_mbNewObject || _mShellCurves.Count == 0)
+			{
+				cmbCornerStyle.SelectedIndex = 1;
+				cmbCornerStyle_SelectedIndexChanged(null, null);
+			}
 		}
 
 		private void GumWallDragging(object sender, EventArgs e)
