@@ -113,6 +113,7 @@ namespace RhinoGold.Comandos.Mold.Compare
             // Drops molds whose document objects no longer exist before the comparison runs again.
             CleanLists();
             AnalyzeObjects();
+            FillLists();
             paintObjectsBlue();
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -251,12 +252,20 @@ namespace RhinoGold.Comandos.Mold.Compare
                 if (node.Index == 0)
                 {
                     for (int i = 0; i < m1.Count; i++)
-                        RhinoDoc.ActiveDoc.Objects.Find(m1[i].MoldId).Select(true);
+                    {
+                        RhinoObject found = RhinoDoc.ActiveDoc.Objects.Find(m1[i].MoldId);
+                        if (found != null)
+                            found.Select(true);
+                    }
                 }
                 else
                 {
                     for (int i = 0; i < m2.Count; i++)
-                        RhinoDoc.ActiveDoc.Objects.Find(m2[i].MoldId).Select(true);
+                    {
+                        RhinoObject found = RhinoDoc.ActiveDoc.Objects.Find(m2[i].MoldId);
+                        if (found != null)
+                            found.Select(true);
+                    }
                 }
             }
             #endregion
@@ -271,14 +280,14 @@ namespace RhinoGold.Comandos.Mold.Compare
                     {
                         for (int i = 0; i < differentMoldM1.Count; i++)
                         {
-                            var group = RhinoDoc.ActiveDoc.Objects.Find(m1[differentMoldM1[i]].MoldId).Select(true);
+                            var group = RhinoDoc.ActiveDoc.Objects.Find(m1[differentMoldM1[i]].MoldId)?.Select(true);
                         }
                     }
                     else                 //Common node
                     {
                         for (int i = 0; i < commonMoldM1.Count; i++)
                         {
-                            var group = RhinoDoc.ActiveDoc.Objects.Find(m1[commonMoldM1[i]].MoldId).Select(true);
+                            var group = RhinoDoc.ActiveDoc.Objects.Find(m1[commonMoldM1[i]].MoldId)?.Select(true);
                         }
                     }
                 }
@@ -288,14 +297,14 @@ namespace RhinoGold.Comandos.Mold.Compare
                     {
                         for (int i = 0; i < differentMoldM2.Count; i++)
                         {
-                            var group = RhinoDoc.ActiveDoc.Objects.Find(m2[differentMoldM2[i]].MoldId).Select(true);
+                            var group = RhinoDoc.ActiveDoc.Objects.Find(m2[differentMoldM2[i]].MoldId)?.Select(true);
                         }
                     }
                     else                //Common node
                     {
                         for (int i = 0; i < commonMoldM2.Count; i++)
                         {
-                            RhinoDoc.ActiveDoc.Objects.Find(m2[commonMoldM2[i]].MoldId).Select(true);
+                            RhinoDoc.ActiveDoc.Objects.Find(m2[commonMoldM2[i]].MoldId)?.Select(true);
                         }
                     }
                 }
@@ -311,22 +320,22 @@ namespace RhinoGold.Comandos.Mold.Compare
                 {
                     if (parentNode.Index == 0)   //Different node
                     {
-                        var group = RhinoDoc.ActiveDoc.Objects.Find(m1[differentMoldM1[selectedChild]].MoldId).Select(true);
+                        var group = RhinoDoc.ActiveDoc.Objects.Find(m1[differentMoldM1[selectedChild]].MoldId)?.Select(true);
                     }
                     else                         //Common node
                     {
-                        var group = RhinoDoc.ActiveDoc.Objects.Find(m1[commonMoldM1[selectedChild]].MoldId).Select(true);
+                        var group = RhinoDoc.ActiveDoc.Objects.Find(m1[commonMoldM1[selectedChild]].MoldId)?.Select(true);
                     }
                 }
                 else                             //Node model 2
                 {
                     if (parentNode.Index == 0)   //Different node
                     {
-                        var group = RhinoDoc.ActiveDoc.Objects.Find(m2[differentMoldM2[selectedChild]].MoldId).Select(true);
+                        var group = RhinoDoc.ActiveDoc.Objects.Find(m2[differentMoldM2[selectedChild]].MoldId)?.Select(true);
                     }
                     else                         //Common node
                     {
-                        var group = RhinoDoc.ActiveDoc.Objects.Find(m2[commonMoldM2[selectedChild]].MoldId).Select(true);
+                        var group = RhinoDoc.ActiveDoc.Objects.Find(m2[commonMoldM2[selectedChild]].MoldId)?.Select(true);
                     }
                 }
             }
@@ -336,6 +345,10 @@ namespace RhinoGold.Comandos.Mold.Compare
 
         void AnalyzeObjects()
         {
+            foreach (InputMold mold in m1.Concat(m2))
+                for (int k = 0; k < mold.CurvesColors.Count; k++)
+                    mold.CurvesColors[k] = Color.Red;
+
             foreach (InputMold objectM1 in m1)
             {
                 foreach (InputMold objectM2 in m2)
@@ -353,8 +366,8 @@ namespace RhinoGold.Comandos.Mold.Compare
                             if (NurbsCurve.IsDuplicate(objectM1.Shell[j].ToNurbsCurve(), objectM2.Shell[i].ToNurbsCurve(), true,
                                 RhinoDoc.ActiveDoc.ModelAbsoluteTolerance))
                             {
-                                // Curves are only ever turned green here. The red starting state
-                                // comes from PaintCurve when the objects are picked.
+                                // Shared curves are turned green here, after every edge has been
+                                // reset to red at the start of this method.
                                 objectM1.CurvesColors[j] = Color.Green;
                                 objectM2.CurvesColors[i] = Color.Green;
                             }
@@ -441,6 +454,10 @@ namespace RhinoGold.Comandos.Mold.Compare
 
         void FillLists()
         {
+            differentMoldM1.Clear();
+            differentMoldM2.Clear();
+            commonMoldM1.Clear();
+            commonMoldM2.Clear();
             //Search for different model for the fist mold
             for (int i = 0; i < m1.Count; i++)
             {
