@@ -277,7 +277,6 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 							RhinoDoc.ActiveDoc.Objects.Delete(current3, true);
 						}
 					}
-					RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
 				}
 				else if (this.editedCutterObjects.Count > 0)
 				{
@@ -286,6 +285,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 						RhinoDoc.ActiveDoc.Objects.Show(current4, true);
 					}
 				}
+				RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
 			}
 			// The display handlers are static pipeline events; leaving them attached would keep
 			// drawing these previews after the panel closes and keep this control alive.
@@ -535,6 +535,12 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 			this.numUpDown7.Value = Convert.ToDecimal(parameters.SizeBottom);
 			this.numUpDown6.Value = Convert.ToDecimal(parameters.Tape);
 			this.numUpDown5.Value = Convert.ToDecimal(parameters.Rotation);
+			this.checkBox__2.Checked = parameters.RoundedCap;
+			if (parameters.RoundedCap)
+			{
+				this.numUpDown1.Value = Convert.ToDecimal(parameters.CapHeight);
+			}
+			this.numUpDown1.Enabled = this.checkBox__2.Checked;
 			this.baseCurve = parameters.Curve;
 			if (this.baseCurve != null)
 			{
@@ -606,8 +612,11 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 				this.gumballs[i].CurrentPlane = currentPlane;
 				this.SetProgressValue((int)((double)i * progressStep));
 			}
-			this.cutters.Clear();
-			this.cutters.AddRange(list);
+			lock (this.cutters)
+			{
+				this.cutters.Clear();
+				this.cutters.AddRange(list);
+			}
 			// When any default plane moved (height or gem change), every cutter is rebuilt once
 			// more through the gumball handler so the on-screen offsets are read back and applied
 			// to the new geometry.
@@ -639,8 +648,13 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 			{
 				return;
 			}
-			CutterConduit.DrawConduit((from c in this.cutters
-			select c.Brep()).ToList<Brep>(), e);
+			List<Brep> breps;
+			lock (this.cutters)
+			{
+				breps = (from c in this.cutters
+				select c.Brep()).ToList<Brep>();
+			}
+			CutterConduit.DrawConduit(breps, e);
 		}
 
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -661,9 +675,12 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 			{
 				return;
 			}
-			CutterConduit.CalculateBoundingBox(from c in this.cutters
-			where c != null
-			select c.Brep(), e);
+			lock (this.cutters)
+			{
+				CutterConduit.CalculateBoundingBox(from c in this.cutters
+				where c != null
+				select c.Brep(), e);
+			}
 		}
 
 		private void numUpDown_ValueChanged_KeyUp(object sender, KeyEventArgs e)
