@@ -380,9 +380,8 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
 
         /// <summary>
         /// Mirrors the cap height into the height control, using _updating so its change handler
-        /// does not treat the write as a user edit. Only start cap managers are searched for the
-        /// owning profile. For a sender that is only an end cap, the control is still updated, but
-        /// no geometry is copied and no redraw happens.
+        /// does not treat the write as a user edit. The start cap managers are searched for the
+        /// owning profile first, then the end cap managers.
         /// </summary>
         private void OnHeightModified(object sender, EventArgs e)
         {
@@ -392,14 +391,29 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
             _updating = true;
             // Convert.ToDecimal throws on a NaN or infinite height. NumericUpDown.Value throws if
             // the value is outside the control's Minimum to Maximum range.
-            numericUpDownExHeight.Value = Convert.ToDecimal(capsUiManager.Height);
-            _updating = false;
+            try
+            {
+                numericUpDownExHeight.Value = Convert.ToDecimal(capsUiManager.Height);
+            }
+            finally
+            {
+                _updating = false;
+            }
             DynamicProfile profile = null;
 
             foreach (var keyValuePair in _startCapsUis.Where(keyValuePair => keyValuePair.Value == capsUiManager))
             {
                 profile = keyValuePair.Key;
                 break;
+            }
+
+            if (profile == null)
+            {
+                foreach (var keyValuePair in _endCapUis.Where(keyValuePair => keyValuePair.Value == capsUiManager))
+                {
+                    profile = keyValuePair.Key;
+                    break;
+                }
             }
 
             if (profile == null) return;
