@@ -212,10 +212,9 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             #region Draw Halo
             if (halo?.Channel != null)
             {
-                // An inward-oriented solid has its faces flipped so the channel is stored outward.
+                // An inward-oriented solid is flipped so the channel is stored outward.
                 if (halo.Channel.SolidOrientation == BrepSolidOrientation.Inward)
-                    foreach (var face in halo.Channel.Faces)
-                        face.Reverse(0, true);
+                    halo.Channel.Flip();
 
                 #region Halo
 
