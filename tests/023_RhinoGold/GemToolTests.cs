@@ -104,6 +104,49 @@ namespace Tests.RhinoGold
             Assert.True(Assert.Single(bezels).Visible);
         }
 
+        /// <summary>A bezel preset saved to a file, and its click in the panel (the preset list's double click on it); typed as a
+        /// plain control, so that no plug-in type is named before the plug-in resolves.</summary>
+        static Action<Control> BezelPreset() => c =>
+        {
+            // Written in the host, where the library the bezel's default cutters read is loaded.
+            var preset = new EvroTra.Presets.BezelPreset("Bezel", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Tests.BezelPreset"), null, NewBezelParameters.Default, null);
+            preset.Save();
+            var type = typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl);
+            type.GetField("_presetPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(c, preset.FilePath);
+            type.GetMethod("PresetClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, null);
+        };
+
+        /// <summary>The user's gem selected after the panel opened, a preset clicked with the panel's gem selector empty, then
+        /// the panel cancelled: the user's gem stays in the document.</summary>
+        [Fact]
+        public void Bezel_studio_cancelled_after_a_preset_on_the_selected_gem_keeps_the_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio>(() => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio());
+            var preset = BezelPreset();
+            Guid gem = Guid.Empty;
+            bool kept = false;
+            RhinoGoldHost.InHost(Gem(0), new Action(() => gem = Doc.Objects.OfType<GemObject>().Single().Id), PanelInput.SelectOnly(o => false), tool.Open,
+                PanelInput.SelectOnly(o => o is GemObject), tool.Input(preset), tool.Input(c => c.KillControl(false)),
+                new Action(() => kept = Doc.Objects.Find(gem) is GemObject));
+            Assert.True(kept);
+        }
+
+        /// <summary>A preset clicked twice with no gem (each click makes the preset's gem anew), then accepted: the bezel is on
+        /// the gem left in the document.</summary>
+        [Fact]
+        public void Bezel_studio_preset_clicked_twice_without_gems_puts_the_bezel_on_the_gem_left()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio>(() => new global::RhinoGold.Comandos.Jewellery.BezelStudio.UserControlBezelStudio());
+            var preset = BezelPreset();
+            Guid gem = Guid.Empty, mother = Guid.Empty;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(preset), tool.Input(preset), tool.Accept, new Action(() =>
+            {
+                gem = Doc.Objects.OfType<GemObject>().Single().Id;
+                mother = Doc.Objects.OfType<BezelObject>().Single().GetMotherID();
+            }));
+            Assert.Equal(gem, mother);
+        }
+
         /// <summary>One cutter typed on a 2 mm gem, width 1, height 0.8 and height position -0.5 (mm): it runs from the gem's
         /// centre out through the wall, round in the library's default curve, 1 across, 0.8 high, its middle 0.5 under the
         /// girdle; typed not to the centre and a triangle drawn in world XY with its point down picked as its shape, it starts
@@ -316,6 +359,20 @@ namespace Tests.RhinoGold
                 }));
             Assert.Equal(gems.Select(b => new[] { b.Min.X, b.Min.Y, b.Max.X, b.Max.Y }), cutters.Select(b => new[] { b.Min.X, b.Min.Y, b.Max.X, b.Max.Y }));
             Assert.All(cutters, b => Assert.True(b.Max.Z == 0 && b.Min.Z < 0));
+        }
+
+        /// <summary>The same gems and surface, the cutters updated, then the panel's OK button: the cutters are added, one under each gem.</summary>
+        [Fact]
+        public void Azure_cutters_OK_button_adds_the_cutters()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.AzureCutters.AzureCuttersControl>(() => new global::RhinoGold.Comandos.Jewellery.AzureCutters.AzureCuttersControl());
+            int cutters = -1;
+            RhinoGoldHost.InHost(Gem(0), Gem(2), Gem(1, 1, 1.7), Gem(3, 1, 1.7),
+                new Action(() => Doc.Objects.AddBrep(Brep.CreateFromCornerPoints(new Point3d(-5, -5, 0), new Point3d(10, -5, 0), new Point3d(10, 10, 0), new Point3d(-5, 10, 0), 0.001))),
+                tool.Open, PanelInput.SelectOnly(o => o.ObjectType == ObjectType.Brep), tool.Input(c => PanelInput.Click(PanelInput.Find<Control>(c, "selectGeometry_Surface"))), "sel",
+                tool.Input(c => PanelInput.Find<Button>(c, "buttonXUpdate").PerformClick()), tool.Input(c => PanelInput.Find<Button>(c, "ButtonXOk").PerformClick()),
+                new Action(() => cutters = Doc.Objects.Count(o => o.ObjectType == ObjectType.Brep) - 1));
+            Assert.Equal(4, cutters);
         }
 
         [Fact]

@@ -94,5 +94,28 @@ namespace Tests.RhinoGold
             // For each model, its different and its common objects.
             Assert.Equal(new[] { 1, 1, 1, 1 }, counts);
         }
+
+        /// <summary>Two models compared, an object of model 1 then deleted and the model's node picked in the tree (no refresh): the
+        /// objects of the model that are left are selected.</summary>
+        [Fact]
+        public void MoldCompare_selects_what_is_left_of_a_model_after_one_of_its_objects_is_deleted()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Mold.Compare.MoldCompareUserControl>(() => new global::RhinoGold.Comandos.Mold.Compare.MoldCompareUserControl());
+            Guid[] ids = null, selected = null;
+            RhinoGoldHost.InHost(
+                new Action(() => ids = new[] { Square(0, 0, 2), Square(5, 0, 2), Square(0, 0, 2) }.Select(Doc.Objects.AddBrep).ToArray()),
+                tool.Open,
+                tool.Input(c => Click(PanelInput.Field<Control>(c, "selectGeometry2"), ids[0], ids[1])),
+                tool.Input(c => Click(PanelInput.Field<Control>(c, "selectGeometry1"), ids[2])),
+                new Action(() => Doc.Objects.Delete(ids[1], true)),
+                tool.Input(c =>
+                {
+                    var tree = PanelInput.Field<TreeView>(c, "treeCompare");
+                    tree.SelectedNode = tree.Nodes[0];
+                    selected = Doc.Objects.GetSelectedObjects(false, false).Select(o => o.Id).ToArray();
+                }),
+                tool.Accept);
+            Assert.Equal(new[] { ids[0] }, selected);
+        }
     }
 }

@@ -263,6 +263,28 @@ namespace Tests.RhinoGold
             Assert.True(cutter.Min.Z < gem.Min.Z, cutter.Min.Z + " is not below the culet at " + gem.Min.Z);
         }
 
+        /// <summary>Cutters made under gems at 0 and 4, then the cutter at 0 selected with the gem at 4 (not its mother): the
+        /// editor loads them and opens on its Advanced panel.</summary>
+        [Fact]
+        public void Cutter_studio_edits_a_cutter_selected_with_another_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets>(() => new global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets());
+            bool advanced = false;
+            RhinoGoldHost.InHost(Gems(0, 4), tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<System.Windows.Forms.Button>(c, "ButtonPreview", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).PerformClick();
+                    var worker = PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker");
+                    for (int i = 0; i < 600 && worker.IsBusy; i++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                }), tool.Accept, new Action(() =>
+                {
+                    Doc.Objects.UnselectAll();
+                    Doc.Objects.Select(Doc.Objects.OfType<global::EvroTra.Objects.CutterObject>().Single(o => o.Geometry.GetBoundingBox(true).Center.X < 2).Id);
+                    Doc.Objects.Select(Doc.Objects.OfType<global::EvroTra.Objects.GemObject>().Single(o => o.Geometry.GetBoundingBox(true).Center.X > 2).Id);
+                }), tool.Open, tool.Input(c => advanced = PanelInput.Field<DevComponents.DotNetBar.TabControl>(c, "tabControlMain", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).SelectedPanel
+                    == PanelInput.Field<DevComponents.DotNetBar.TabControlPanel>(c, "tabControlPanelAdvanced", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl))), tool.Accept);
+            Assert.True(advanced);
+        }
+
         [Fact]
         public void Head_studio_advanced_joins_the_head_pieces_into_one()
         {
@@ -290,6 +312,31 @@ namespace Tests.RhinoGold
             Assert.Equal(6, shown);
             Assert.True(Assert.Single(heads).Visible);
             Assert.Equal(6, Mesh.CreateFromBrep((Brep)heads[0].Geometry)[0].DisjointMeshCount);
+        }
+
+        /// <summary>Three gems on the Advanced tab, modify-all on (the default): a ring edit that ends on the first head gives
+        /// the other two the same rings.</summary>
+        [Fact]
+        public void Head_studio_ring_edit_with_modify_all_gives_every_head_the_same_rings()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl>(() => new global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadStudioElementsCtrl());
+            double[] rails = null;
+            RhinoGoldHost.InHost(Gems(0, 4, 8), tool.Open, tool.Input(c =>
+            {
+                PanelInput.Advanced(c);
+                var editor = PanelInput.Field<global::RhinoGold.Comandos.Jewellery.HeadStudio.HeadUndoRedo>(PanelInput.Field<object>(c, "headStudioControl"), "headEditor");
+                var heads = editor.GetHeads();
+                editor.UpdateRings(heads[0], null);
+                rails = heads.Select(h =>
+                {
+                    System.Collections.Generic.List<global::EvroTra.Geometry.Head.HeadProngs.HeadProngParameters> prongs;
+                    System.Collections.Generic.List<global::EvroTra.Geometry.Head.HeadRingParameters> rings;
+                    h.GetCurrentParameters(out prongs, out rings);
+                    return Math.Round(rings[0].RailDiameter, 6);
+                }).ToArray();
+            }), tool.Accept);
+            Assert.Equal(3, rails.Length);
+            Assert.All(rails, r => Assert.Equal(rails[0], r));
         }
 
         [Fact]

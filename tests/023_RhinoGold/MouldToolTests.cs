@@ -58,6 +58,19 @@ namespace Tests.RhinoGold
             Assert.All(supports, b => Assert.True(b.Min.Z == 0 && b.Max.Z >= 5 && b.Max.Z < 5.5 && b.Min.X > 0 && b.Max.X < 10 && b.Min.Y > 0 && b.Max.Y < 10, b.ToString()));
         }
 
+        /// <summary>The same raised model, tree supports started and Enter pressed before any point is picked: no support is added.</summary>
+        [Fact]
+        public void MainSupport_tree_ended_before_any_pick_adds_no_support()
+        {
+            var tool = new ToolPanel<UserControlMainSupport>(() => new UserControlMainSupport());
+            int supports = -1;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(0, 0, 5, 10, 10, 10), 4, 4, 2))), tool.Open,
+                tool.Input(c => PanelInput.Until(() => PanelInput.Field<Mesh>(c, "targetMesh") != null && PanelInput.Field<Button>(c, "actionButton3").Enabled)),
+                tool.Input(c => PanelInput.Field<Button>(c, "actionButton3").PerformClick()), "", tool.Accept,
+                new Action(() => supports = Doc.Objects.Count() - 1));
+            Assert.Equal(0, supports);
+        }
+
         /// <summary>Two overlapping cubes selected, union (the default operation) accepted: one solid of both in their place.</summary>
         [Fact]
         public void BooleanMultiple_unites_the_objects_selected()
@@ -66,6 +79,34 @@ namespace Tests.RhinoGold
             RhinoObject[] objects = null;
             RhinoGoldHost.InHost(PanelInput.Selected(Cube(0, 10), Cube(5, 15)), tool.Open, tool.Accept, new Action(() => objects = Doc.Objects.ToArray()));
             Assert.Equal(new BoundingBox(0, 0, 0, 15, 15, 15), Box(Assert.Single(objects)));
+        }
+
+        /// <summary>Two cubes selected as the objects to cut and a cutter picked, difference accepted with the originals deleted (the
+        /// panel's default): a piece of each cube takes its place.</summary>
+        [Fact]
+        public void BooleanMultiple_difference_keeps_a_piece_of_each_object_cut()
+        {
+            var tool = new ToolPanel<UserControlBooleanMultiple>(() => new UserControlBooleanMultiple());
+            Guid cutter = Guid.Empty;
+            BoundingBox[] pieces = null;
+            RhinoGoldHost.InHost(PanelInput.Selected(Cube(0, 10), Cube(20, 30)), new Action(() => cutter = Doc.Objects.AddBrep(Cube(5, 25))), tool.Open,
+                tool.Input(c => PanelInput.Field<Button>(c, "btnDiff").PerformClick()),
+                tool.Input(c => HostToolTests.Click(PanelInput.Field<Control>(c, "selSecondGeometry"), cutter)),
+                tool.Accept, new Action(() => pieces = Doc.Objects.Select(Box).ToArray()));
+            Assert.Equal(new[] { new BoundingBox(0, 0, 0, 10, 10, 10), new BoundingBox(20, 20, 20, 30, 30, 30) }, pieces);
+        }
+
+        /// <summary>A shell made with sharp corners on a rectangle, then edited and accepted unchanged: it keeps its sharp corners.</summary>
+        [Fact]
+        public void CurveShell_edited_keeps_its_corner_style()
+        {
+            var tool = new ToolPanel<UserControlCurveShell>(() => new UserControlCurveShell());
+            CurveOffsetCornerStyle[] corners = null;
+            var rectangle = new Rectangle3d(Plane.WorldXY, new Point3d(0, 0, 0), new Point3d(10, 6, 0)).ToNurbsCurve();
+            RhinoGoldHost.InHost(PanelInput.Selected(rectangle), tool.Open, tool.Input(c => PanelInput.Field<ComboBox>(c, "cmbCornerStyle").SelectedIndex = 3), tool.Accept,
+                PanelInput.SelectOnly(o => o is global::EvroTra.Objects.ShellCurveObject), tool.EditSelected(ids => new UserControlCurveShell(ids)), tool.Accept,
+                new Action(() => corners = Doc.Objects.OfType<global::EvroTra.Objects.ShellCurveObject>().Select(o => o.Parameters.CornerStyle).ToArray()));
+            Assert.Equal(new[] { CurveOffsetCornerStyle.Sharp }, corners);
         }
 
         /// <summary>Shells (height 5, wall 1, roof 1) on a circle of radius 10 and a 10 x 6 rectangle: closed solids of the outline's area times 5

@@ -54,6 +54,39 @@ namespace Tests.RhinoGold
             Assert.True(Kernel.LibraryMaterial.GetMaterialFromId(new Guid(material), out var metal) && metal.IsMetal());
         }
 
+        /// <summary>A rope made along a selected circle, then edited together with a plain curve drawn before it (selected with
+        /// it, so its id comes first; the weights panel's message on the curve is closed) and one more thread: the rope is the one
+        /// replaced, with that thread more, and the plain curve stays a curve.</summary>
+        [Fact]
+        public void Rope_edit_with_a_plain_curve_selected_replaces_the_rope_and_leaves_the_curve()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Rope.UserControlRope>(() => new global::RhinoGold.Comandos.Jewellery.Rope.UserControlRope());
+            Func<System.Collections.Generic.List<Guid>, global::RhinoGold.Comandos.Jewellery.Rope.UserControlRope> edit = ids => new global::RhinoGold.Comandos.Jewellery.Rope.UserControlRope(ids);
+            Guid plain = Guid.Empty;
+            int threads = 0;
+            RopeObject[] ropes = null;
+            ObjectType plainType = ObjectType.None;
+            using (var messages = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                messages.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                    .LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "MessageBoxForm")?.Close();
+                messages.Start();
+                RhinoGoldHost.InHost(new Action(() => plain = Doc.Objects.AddCurve(new Circle(new Point3d(20, 0, 0), 5).ToNurbsCurve())), SelectedCircle,
+                    tool.Open, tool.Accept, PanelInput.SelectOnly(o => o is RopeObject || o.Id == plain), tool.EditSelected(edit), tool.Input(c =>
+                    {
+                        var n = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "numericUpDownThreads");
+                        n.Value += 1;
+                        threads = (int)n.Value;
+                    }), tool.Accept, new Action(() =>
+                    {
+                        ropes = Added<RopeObject>();
+                        plainType = Doc.Objects.Find(plain).ObjectType;
+                    }));
+            }
+            Assert.Equal(ObjectType.Curve, plainType);
+            Assert.Equal(new[] { threads }, ropes.Select(r => r.Parameters.Threads).ToArray());
+        }
+
         [Fact]
         public void Millgrain_sets_beads_along_the_selected_circle()
         {
@@ -129,6 +162,29 @@ namespace Tests.RhinoGold
                 distance = data.BailBreps[0].ClosestPoint(plane.Origin + plane.XAxis * ring.internalRadius + plane.ZAxis * wire).DistanceTo(plane.Origin + plane.XAxis * ring.internalRadius + plane.ZAxis * wire);
             }));
             Assert.Equal(flat ? 0 : (Math.Sqrt(2) - 1) * wire, distance, 2);
+        }
+
+        /// <summary>The old text pendant with its letters spaced 1 apart, then edited to the word "Love": the editor shows the spacing
+        /// of 1, and the edited pendant keeps it (stored, as the panel stores it, with the opposite sign).</summary>
+        [Fact]
+        public void Old_text_pendant_edit_keeps_the_letter_spacing_typed()
+        {
+            Func<global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl> create = () => new global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl();
+            var pendant = new ToolPanel<global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl>(create);
+            var edit = new ToolPanel<global::RhinoGold.Comandos.Jewellery.TextPendant.OldTextPendantControl>(create);
+            Func<System.Windows.Forms.Control, global::RhinoGold.Comandos.Jewellery.TextPendant.TextPropertiesControl> text =
+                c => PanelInput.Field<global::RhinoGold.Comandos.Jewellery.TextPendant.TextPropertiesControl>(c, "TextProperties");
+            double shown = 0;
+            string[] pendants = null;
+            RhinoGoldHost.InHost(pendant.Open, pendant.Input(c => PanelInput.Field<System.Windows.Forms.NumericUpDown>(text(c), "spacingBox").Value = 1), pendant.Accept,
+                PanelInput.SelectOnly(o => o is TextPendantObject), edit.Open, edit.Input(c =>
+                {
+                    shown = text(c).DistanceBetweenLetters;
+                    PanelInput.Field<System.Windows.Forms.TextBox>(text(c), "wordBox").Text = "Love";
+                }), edit.Accept,
+                new Action(() => pendants = Added<TextPendantObject>().Select(o => o.Parameters.Word + ":" + o.Parameters.DistanceBetweenLetters).ToArray()));
+            Assert.Equal(1, shown);
+            Assert.Equal(new[] { "Love:-1" }, pendants);
         }
 
         /// <summary>A bail 5 wide with its round ring, edited to 6 wide: the editor shows 5 and the ring; one bail of 6 and one ring,
@@ -362,6 +418,29 @@ namespace Tests.RhinoGold
             }), studio.Accept);
             Assert.True(linked);
             Assert.Equal(new[] { 0.1m, 0.1m }, raised);
+        }
+        /// <summary>The prong studio round a selected gem, its bottom diameter raised to 0.6 with the link box unchecked, then
+        /// linked and lowered to 0.1: the top and middle ones, which the 0.5 less would take under their least, stay at it (0), and
+        /// the link still works: raising the middle one by 0.1 raises the top and bottom ones by as much.</summary>
+        [Fact]
+        public void Prong_studio_keeps_linked_diameters_at_their_least_when_one_is_lowered_past_it()
+        {
+            var studio = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl>(() => new global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl());
+            decimal[] lowered = null, raised = null;
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Input(c =>
+            {
+                var link = PanelInput.Find<DevComponents.DotNetBar.Controls.CheckBoxX>(c, "_linkDiameters");
+                var diameters = new[] { "_topDiameter", "_midDiameter", "_bottomDiameter" }.Select(n => PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, n)).ToArray();
+                link.Checked = false;
+                diameters[2].Value = 0.6m;
+                link.Checked = true;
+                diameters[2].Value = 0.1m;
+                lowered = diameters.Select(d => d.Value).ToArray();
+                diameters[1].Value += 0.1m;
+                raised = diameters.Select(d => d.Value).ToArray();
+            }), studio.Accept);
+            Assert.Equal(new[] { 0m, 0m, 0.1m }, lowered);
+            Assert.Equal(new[] { 0.1m, 0.1m, 0.2m }, raised);
         }
         /// <summary>The band's gems are of its channel's girdle, 2 mm by default.</summary>
         [Fact]
@@ -802,6 +881,34 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 9.9 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
         }
 
+        /// <summary>The split shank's front curve editor with ortho on, emptied: a click on empty space starts a curve, the next press
+        /// 30 to the right adds its point there, and that point dragged 20 right and 5 down follows the axis it moved more on: 20 right,
+        /// on its row.</summary>
+        [Fact]
+        public void Split_shank_front_curve_point_added_and_dragged_with_ortho_on_stays_on_its_row()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2>(() => new global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2());
+            System.Drawing.PointF pressed = System.Drawing.PointF.Empty, dragged = System.Drawing.PointF.Empty;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c =>
+                {
+                    var editor = PanelInput.Field<global::RhinoGold.Comandos.Jewellery.SplitShankAdvanced.Curve2DControl>(c, "frontCurveEditor");
+                    Action<string, int, int> mouse = (name, x, y) => typeof(System.Windows.Forms.Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(editor, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0) });
+                    Func<System.Drawing.PointF> last = () => { float ppu; return editor.GetNativePoints(out ppu).Last().Last(); };
+                    editor.SetRhinoCurves(new NurbsCurve[0], true);
+                    editor.Ortho = global::RhinoGold.Comandos.Jewellery.SplitShankAdvanced.OrthoType.Enabled;
+                    int cx = editor.Width / 2, cy = editor.Height / 2;
+                    mouse("OnMouseDown", cx - 15, cy);
+                    mouse("OnMouseUp", cx - 15, cy);
+                    mouse("OnMouseDown", cx + 15, cy);
+                    pressed = last();
+                    mouse("OnMouseMove", cx + 35, cy + 5);
+                    dragged = last();
+                    mouse("OnMouseUp", cx + 35, cy + 5);
+                }));
+            Assert.Equal(new[] { pressed.X + 20, pressed.Y }, new[] { dragged.X, dragged.Y });
+        }
+
         /// <summary>
         /// The split shank's inputs typed (the branches run over the top 120 degrees of the 8.5 finger, 19.27 long on their rail):
         /// each case gives the measures of the geometry they change. shapes: the round profile picked for the branches and the
@@ -989,6 +1096,28 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -3.0, 0, 3 }, places);
         }
 
+        /// <summary>A single gem selected and the gem cutters switched on: no line of cutters through one gem, and the gem is
+        /// shown again when the tool is accepted.</summary>
+        [Fact]
+        public void Cutters_in_line_on_a_single_gem_add_no_cutter()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine>(() => new global::RhinoGold.Comandos.Jewellery.CuttersInLine.UserControlCuttersInLine());
+            int cutters = -1, gems = 0;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem(string.Empty, 2.0));
+                    Doc.Objects.AddRhinoObject(gem);
+                    Doc.Objects.Select(gem.Id);
+                }), tool.Open, tool.Input(c => PanelInput.Find<DevComponents.DotNetBar.Controls.SwitchButton>(c, "gemSwitch").Value = true), tool.Accept,
+                new Action(() =>
+                {
+                    cutters = Added<CutterInLineObject>().Length;
+                    gems = Doc.Objects.Count(o => o is GemObject && o.Visible);
+                }));
+            Assert.Equal(0, cutters);
+            Assert.Equal(1, gems);
+        }
+
         /// <summary>Gem cutters 3 long at three gems in a line, all three edited, 2.6 typed: three cutters, each 2.6 deep, and the three gems.</summary>
         [Fact]
         public void Cutters_in_line_edit_keeps_the_cutters_at_the_typed_length()
@@ -1075,6 +1204,28 @@ namespace Tests.RhinoGold
             // the culet 1 above the shank's top (7.65 + 1.8) less the branches' top offset (0.8)
             var gem = Assert.Single(gems);
             Assert.Equal((selected, false, 4.0, 9.65), (gem.Item1, gem.Item2, Math.Round(gem.Item3, 2), Math.Round(gem.Item4, 2)));
+        }
+
+        /// <summary>A cathedral made round a selected gem, then edited with its parent switch turned off: the ring's gem is in the
+        /// document.</summary>
+        [Fact]
+        public void Cathedral_edited_with_the_parent_switch_off_keeps_a_gem_for_its_ring()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl>(() => new global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl());
+            Guid selected = Guid.Empty;
+            bool found = false;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var gem = new GemObject(Kernel.LibraryGemTemplates.GetGem("Round", 4));
+                    Doc.Objects.AddRhinoObject(gem);
+                    gem.Select(true);
+                    selected = gem.Id;
+                }), tool.Open, tool.Input(PanelInput.Advanced), tool.Accept, Until(() => Added<CathedralObject>().Any()),
+                PanelInput.SelectOnly(o => o is CathedralObject), tool.EditSelected(ids => new global::RhinoGold.Comandos.Jewellery.CathedralRing.CathedralRingUserControl()),
+                tool.Input(c => PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "hasParentSwitch").Value = false), tool.Accept,
+                Until(() => Added<CathedralObject>().Single().GetMotherID() != selected),
+                new Action(() => found = Doc.Objects.Find(Added<CathedralObject>().Single().GetMotherID()) is GemObject));
+            Assert.True(found);
         }
 
         /// <summary>The split shank (the cathedral panel in split-shank mode, as the Split Shank command opens it) round a selected

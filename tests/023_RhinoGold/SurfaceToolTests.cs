@@ -256,6 +256,22 @@ namespace Tests.RhinoGold
             Assert.Equal(5, kept);
         }
 
+        /// <summary>A face pick cancelled once: the next pick of the ring still parts its faces.</summary>
+        [Fact]
+        public void Hollow_ring_picks_again_after_a_cancelled_pick()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.HollowRing.UserControlHollowRing>(() => new global::RhinoGold.Comandos.Jewellery.HollowRing.UserControlHollowRing());
+            var ring = Guid.NewGuid();
+            Brep removed = null;
+            RhinoGoldHost.InHost(
+                new Action(() => AddBox(ring)),
+                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry1"))), "",
+                tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry1"))), ring + ":0",
+                tool.Input(c => removed = PanelInput.Field<Brep>(c, "breptest")));
+            Assert.NotNull(removed);
+            Assert.Equal(new BoundingBox(new Point3d(0, 0, 0), new Point3d(10, 10, 0)), removed.GetBoundingBox(true));
+        }
+
         /// <summary>Colour by bitmap cancelled after the objects were picked again gives them back the colours they had before
         /// the tool coloured them.</summary>
         [Fact]
