@@ -315,7 +315,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
             DialogResult dr = InputBox.InputBoxTool(Localize.sSave, Localize.sSelect_a_Name, ref tmpstr);
 
             // A cancelled dialog or an empty name aborts the save.
-            if (string.IsNullOrEmpty(tmpstr))
+            if (dr == DialogResult.Cancel || string.IsNullOrEmpty(tmpstr))
                 return;
 
             // The preset stores the values currently shown in the UI, not bask.Parameters.
