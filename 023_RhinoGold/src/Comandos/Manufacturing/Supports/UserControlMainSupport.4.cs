@@ -147,6 +147,11 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                             // The last branch is dropped, and the trunk is placed from the
                             // remaining branches only.
                             bool removeresult = treeObject1.GetBranches().Remove((treeObject1.GetBranches().Last()));
+                            if (treeObject1.GetBranches().Count == 0)
+                            {
+                                currentSupport = null;
+                                break;
+                            }
 
 
                             Point3d middlePoint = Point3d.Unset;
@@ -340,6 +345,11 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                         // The last branch is dropped before averaging, as in the tree case.
                         bool removeresult = branches.Remove((branches.Last()));
+                        if (branches.Count == 0)
+                        {
+                            currentSupport = null;
+                            break;
+                        }
 
                         Point3d middlePoint = Point3d.Unset;
                         double minZ = double.MaxValue;
