@@ -504,11 +504,12 @@ namespace RhinoGold.Comandos.Manufacturing.Supports {
       go.AddOptionDouble(Localize.optTopSize, ref topRadius);
       go.AddOptionDouble(Localize.sInsideModel, ref insideSize);
       go.SetCommandPrompt(Localize.sPress_Enter_to_Confirm);
+      go.AcceptNothing(true);
 
-      // Get is called again after each option change so the user can edit several values. The loop
-      // ends only when Get returns Cancel, and the values are read after that.
+      // Get is called again after each option change so the user can edit several values. Enter
+      // confirms; any other result aborts (null), and the values are read after that.
       var res = go.Get();
-      while (res != GetResult.Cancel) {
+      while (res == GetResult.Option) {
         res = go.Get();
       }
 
@@ -516,6 +517,9 @@ namespace RhinoGold.Comandos.Manufacturing.Supports {
       _downDiameter = bottomRadius.CurrentValue;
       _topDiameter = topRadius.CurrentValue;
       _insideModelSize = insideSize.CurrentValue;
+      if (res != GetResult.Nothing) {
+        return null;
+      }
 
       // The support generator takes single-precision values, so the doubles are narrowed here.
       return new AutomaticSupportParameters() {
@@ -540,6 +544,9 @@ namespace RhinoGold.Comandos.Manufacturing.Supports {
       }
 
       var automaticSupportParameters = GetAutomaticSupportParametersAskingToUser();
+      if (automaticSupportParameters == null) {
+        return;
+      }
       var mockup = AutomaticSupports.GetSupports(_supportsMesh, automaticSupportParameters);
       // All supports are added inside one undo record, so a single undo removes the whole batch.
       var undoRecord = RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sAutomatic_Support);
