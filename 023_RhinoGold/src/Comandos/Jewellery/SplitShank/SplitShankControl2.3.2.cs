@@ -306,14 +306,15 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             // Maps the world ZX plane onto world XY, so the profile is stored lying in the XY
             // plane.
             Transform transform = Transform.PlaneToPlane(Plane.WorldZX, Plane.WorldXY);
-            // This list holds the same curve objects as the editor. The loop below transforms the
-            // editor's curves in place, so the saved curves are transformed too.
+            // The loop below replaces each entry with a transformed copy, so the editor's own
+            // curves are left as they are, whether the name dialog is cancelled or not.
             List<Curve> curves = new List<Curve>(ucCurvesEditor1.RhinoCurves);
 
-            // The transform is applied before the name dialog. If the dialog is cancelled, the
-            // editor's curves stay transformed.
             for (int i = 0; i < curves.Count; i++)
-                ucCurvesEditor1.RhinoCurves[i].Transform(transform);
+            {
+                curves[i] = ucCurvesEditor1.RhinoCurves[i].DuplicateCurve();
+                curves[i].Transform(transform);
+            }
 
             string name = string.Empty;
             if (InputBox.InputBoxTool(Localize.sSave_Curve,
