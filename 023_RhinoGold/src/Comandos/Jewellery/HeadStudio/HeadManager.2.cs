@@ -452,16 +452,14 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             // Parameters are read once from the head that raised the change and pushed into every
             // other head, so all settings take its shape.
             var parms = originHead.GetObjectParamsRG5(false);
+            // Each ring radius is doubled once, before the copies, not again for every other head.
+            foreach (var ring in parms.Rings)
+            {
+                ring.Radius *= 2;
+            }
             foreach (var head in _heads)
             {
                 if (head == originHead) continue;
-                // The same parameter object is reused for every other head, so each ring radius is
-                // doubled again on each pass: with three heads the second receives twice the
-                // source radius and the third four times.
-                foreach (var ring in parms.Rings)
-                {
-                    ring.Radius *= 2;
-                }
                 head.ComputeParameters(parms);
             }
             // Rebuilt after the heads change geometry so hover hits and the bounding box match the
