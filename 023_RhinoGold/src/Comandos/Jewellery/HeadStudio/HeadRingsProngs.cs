@@ -429,8 +429,11 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
         public Guid GetGemId()
         {
-            // Unlike GetGemX, this does not check for a missing gemstone.
-            return gostone.GetId();
+            if (gostone != null)
+                return gostone.GetId();
+
+            // Guid.Empty signals that there is no gemstone.
+            return Guid.Empty;
         }
 
         /// <summary>
