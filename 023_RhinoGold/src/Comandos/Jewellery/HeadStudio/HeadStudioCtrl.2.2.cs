@@ -107,10 +107,10 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             selectionByCode = true;
             // The scale factors turn the gem dimensions into starting grip values. For example, a
             // gem with X = 6 gives a girdle diameter of 0.6, and a pavilion depth of 5 gives a
-            // depth below the gem of 4.8.
+            // pavilion diameter of 4.8.
             DiameterProngGirdle_GripExt.Value = gem_width = (double)g.GetX()*0.1;
-            DepthBellow_GripExt.Value = p_diameter = (double)g.GetPavillionZ()*0.96;
-            HeigthProngs_GripExt.Value = t_diameter = (double)g.GetCrownZ()*0.1;
+            DiameterProngPavillion_GripExt.Value = p_diameter = (double)g.GetPavillionZ()*0.96;
+            DiameterProngTable_GripExt.Value = t_diameter = (double)g.GetCrownZ()*0.1;
             selectionByCode = false;
         }
 
