@@ -223,7 +223,8 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
                 // Default preset name. The user can edit it in the input box, and the edited text
                 // comes back through the ref argument.
                 var cathedralName = isSplitShank ? "Preset Bezel" : "Preset Cathedral";
-                InputBox.InputBoxTool(Localize.sSave_Bezel_Preset, Localize.sSelect_a_Name, ref cathedralName);
+                if (InputBox.InputBoxTool(Localize.sSave_Bezel_Preset, Localize.sSelect_a_Name, ref cathedralName) == DialogResult.Cancel)
+                    return;
                 var parameters = cathedral.Parameters;
                 var path = isSplitShank ? EvroTra.RhinoGoldSettings.Settings.FolderPresetsSplitShank : EvroTra.RhinoGoldSettings.Settings.FolderPresetsCathedral;
                 // The thumbnail frames the shank plus every branch, so the union below keeps
