@@ -101,6 +101,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				{
 					this._pe.Dispose();
 				}
+				ProngMouseTool.ParametersChanged -= this.pe_UpdatePoingParameters;
 				base.KillControl(addToDoc);
 				return;
 			}
@@ -572,7 +573,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				}
 			}
 			// Target priority is none, then the first mesh, then the first brep, then the first
-			// surface.
+			// surface; a target of none of these kinds is treated as none.
 			if (this.selectGeometry4.RhinoObjects.Count == 0)
 			{
 				this._pe = new ProngMouseTool(prongs, true);
@@ -589,9 +590,13 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			{
 				this._pe = new ProngMouseTool(prongs, this.selectGeometry4.Surfaces[0], true);
 			}
+			else
+			{
+				this._pe = new ProngMouseTool(prongs, true);
+			}
 			this._pe.SetActive(true);
-			// With more than one prong, the panel shows the first prong's parameters.
-			if (prongs.Count > 1)
+			// The panel shows the first prong's parameters.
+			if (prongs.Count > 0)
 			{
 				this.pe_UpdatePoing(prongs[0].Parameters);
 			}
@@ -645,12 +650,12 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			{
 				return;
 			}
-			// Breps are meshed coarsely. Picked meshes are used only when there are no breps or
-			// surfaces.
+			// Breps and surfaces are meshed coarsely. Picked meshes are used only when there are no
+			// breps or surfaces.
 			Mesh mesh = new Mesh();
 			if (this.selectGeometry4.Breps.Any<Brep>() || this.selectGeometry4.Surfaces.Any<Surface>())
 			{
-				foreach (Brep geometry in this.selectGeometry4.Breps)
+				foreach (Brep geometry in this.selectGeometry4.Breps.Concat(this.selectGeometry4.Surfaces.Select(surface => surface.ToBrep())))
 				{
 					Mesh[] source = Mesh.CreateFromBrep(geometry, MeshingParameters.Coarse);
 					if (source != null && source.Any<Mesh>())
