@@ -77,7 +77,19 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
             {
                 enabled = value;
                 if (enabled)
+                {
                     Rhino.Display.DisplayPipeline.DrawForeground+=new EventHandler<Rhino.Display.DrawEventArgs>(OnDrawForeground);
+                    if (heightGumball!=null)
+                        heightGumball.Enabled = true;
+                    if (rail1Gumball!=null)
+                        rail1Gumball.Enabled = true;
+                    if (rail2Gumball!=null)
+                        rail2Gumball.Enabled = true;
+                    if (flipButton!=null)
+                        flipButton.EnableGumball = true;
+                    if (upDownButton!=null)
+                        upDownButton.EnableGumball = true;
+                }
                 else
                 {
                     // A new delegate still unsubscribes, because delegates with the same target
