@@ -93,6 +93,7 @@ namespace RhinoGold.Comandos.Mold.Compare {
         private void buttonX2_Click_1(object sender, EventArgs e) {
             CheckModels();
             CheckDuplicates();
+            CompareModels();
             CreateNodes();
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -146,6 +147,10 @@ namespace RhinoGold.Comandos.Mold.Compare {
         /// ignored, and the document's absolute tolerance is used.
         /// </summary>
         private void CheckDuplicates() {
+            foreach (CompareItem mod in _vrModel1.Concat(_vrModel2))
+                for (int k = 0; k < mod.CurveColors.Count; k++)
+                    mod.CurveColors[k] = Color.Red;
+
             foreach (CompareItem mod1 in _vrModel1)
                 foreach (CompareItem mod2 in _vrModel2)
                     for (int x = 0; x < mod1.Curves.Count; x++)
@@ -154,8 +159,8 @@ namespace RhinoGold.Comandos.Mold.Compare {
                             if (isDup) {
                                 // The foreach variables are struct copies, but CurveColors is a
                                 // shared List, so writing its elements reaches the stored item.
-                                // Colours only change from red to green here, so a curve stays
-                                // green once it has matched.
+                                // Every curve was reset to red above, so only curves that match
+                                // in this pass are green.
                                 mod1.CurveColors[x] = Color.Green;
                                 mod2.CurveColors[y] = Color.Green;
                             }
@@ -309,13 +314,13 @@ namespace RhinoGold.Comandos.Mold.Compare {
                 if (sNode.Index == 0) {
                     for (int i = 0; i < _vrModel1.Count; i++) {
                         var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[i].ObjectId);
-                        rhobj.Select(true);
+                        rhobj?.Select(true);
                     }
                 }
                 else {
                     for (int i = 0; i < _vrModel2.Count; i++) {
                         var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[i].ObjectId);
-                        var r = rhobj.Select(true);
+                        var r = rhobj?.Select(true);
                     }
                 }
             }
@@ -327,13 +332,13 @@ namespace RhinoGold.Comandos.Mold.Compare {
                         if (sNode.Index == 0) {
                             for (int i = 0; i < _iModel1Different.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Different[i]].ObjectId);
-                                var r = rhobj.Select(true);
+                                var r = rhobj?.Select(true);
                             }
                         }
                         else {
                             for (int i = 0; i < _iModel1Same.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Same[i]].ObjectId);
-                                var r = rhobj.Select(true);
+                                var r = rhobj?.Select(true);
                             }
                         }
                     }
@@ -341,13 +346,13 @@ namespace RhinoGold.Comandos.Mold.Compare {
                         if (sNode.Index == 0) {
                             for (int i = 0; i < _iModel2Different.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Different[i]].ObjectId);
-                                var r = rhobj.Select(true);
+                                var r = rhobj?.Select(true);
                             }
                         }
                         else {
                             for (int i = 0; i < _iModel2Same.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Same[i]].ObjectId);
-                                var r = rhobj.Select(true);
+                                var r = rhobj?.Select(true);
                             }
                         }
                     }
@@ -357,21 +362,21 @@ namespace RhinoGold.Comandos.Mold.Compare {
                     if (this.treeCompare.SelectedNode.Parent.Parent.Index == 0) {
                         if (pNode.Index == 0) {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Different[id]].ObjectId);
-                            var r = rhobj.Select(true);
+                            var r = rhobj?.Select(true);
                         }
                         else {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Same[id]].ObjectId);
-                            var r = rhobj.Select(true);
+                            var r = rhobj?.Select(true);
                         }
                     }
                     else {
                         if (pNode.Index == 0) {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Different[id]].ObjectId);
-                            var r = rhobj.Select(true);
+                            var r = rhobj?.Select(true);
                         }
                         else {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Same[id]].ObjectId);
-                            var r = rhobj.Select(true);
+                            var r = rhobj?.Select(true);
                         }
                     }
                 }
