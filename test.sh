@@ -10,12 +10,12 @@ rm -f bin/TestResults*.xml
 # Mono's file dialogs open in the desktop folder and stop at a message box where it is missing.
 mkdir -p "$HOME/Desktop"
 # The jewellery plug-in's host tests run one class per process: many host runs with their windows in one Mono process
-# have crashed it natively. Each such run is bounded to 15 minutes (the longest classes, SlipToolTests and UserFolderToolTests, take up to eight on a loaded machine; a native crash can leave its process hanging); a class whose process ended without its results is run once more.
+# have crashed it natively. Each such run is bounded to 45 minutes (the longest classes, SlipToolTests and UserFolderToolTests, have taken more than 15 on a slow machine; a native crash can leave its process hanging); a class whose process ended without its results is run once more.
 timeout -k 10 2400 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -nonamespace Tests.RhinoGold -xml bin/TestResults.xml
 code=$?
 [ -s bin/TestResults.xml ] || echo "the test process ended without results (exit code $code)"
 run_class() {
-  timeout -k 10 900 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -class "Tests.RhinoGold.$1" -xml "bin/TestResults.$1.xml"
+  timeout -k 10 2700 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -parallel none -class "Tests.RhinoGold.$1" -xml "bin/TestResults.$1.xml"
 }
 for class in $(sed -n 's/^ *public class \([A-Za-z]*\).*/\1/p' tests/023_RhinoGold/*.cs); do
   run_class "$class"
