@@ -25,6 +25,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
         private readonly List<Vector3d> _vectors;
         private Mesh _mesh;
         private EvroTra.Mold.DraftAngle.Faces _faces;
+        private readonly object _drawLock = new object();
         private DisplayMaterial _green;
         private DisplayMaterial _yellow;
         private DisplayMaterial _blue;
@@ -380,7 +381,11 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
                 finalMesh.FaceNormals.Clear();
                 bool computeFacesn = finalMesh.FaceNormals.ComputeFaceNormals();
                 
-                this._mesh = finalMesh;
+                lock (_drawLock)
+                {
+                    this._faces = null;
+                    this._mesh = finalMesh;
+                }
             }
         }
 
@@ -407,7 +412,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
 
             // The selected source objects are hidden so only the coloured analysis mesh shows in
             // their place.
-            if (selectGeometry1.ObjectsID.Contains(ro.Id))
+            if (selectGeometry1.ObjectsID != null && selectGeometry1.ObjectsID.Contains(ro.Id))
             {
                 e.DrawObject = false;
             }
@@ -416,12 +421,15 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
         private void DisplayPipelineOnPostDrawObjects(object sender, DrawEventArgs drawEventArgs)
         {
             // Nothing is drawn until the first draft computation has run.
-            if (_faces != null)
+            lock (_drawLock)
             {
-                drawEventArgs.Display.DrawMeshShaded(this._mesh, _yellow, this._faces.Green);
-                drawEventArgs.Display.DrawMeshShaded(this._mesh, _blue, this._faces.Blue);
-                drawEventArgs.Display.DrawMeshShaded(this._mesh, _green, this._faces.Yellow);
-                drawEventArgs.Display.DrawMeshShaded(this._mesh, _red, this._faces.Red);
+                if (_faces != null)
+                {
+                    drawEventArgs.Display.DrawMeshShaded(this._mesh, _green, this._faces.Green);
+                    drawEventArgs.Display.DrawMeshShaded(this._mesh, _blue, this._faces.Blue);
+                    drawEventArgs.Display.DrawMeshShaded(this._mesh, _yellow, this._faces.Yellow);
+                    drawEventArgs.Display.DrawMeshShaded(this._mesh, _red, this._faces.Red);
+                }
             }
         }
 
@@ -469,6 +477,9 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
 
         private void btn_pick_Point_Click(object sender, EventArgs e)
         {
+            if (this._mesh == null)
+                return;
+
             GetPoint gp = new GetPoint();
             gp.SetCommandPrompt(RGLocalization.Localize.sPick_a_point_to_orient_on_object);
             gp.Constrain(this._mesh, false);
@@ -515,8 +526,8 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
 
         private void save_color_parametres()
         {
-            EvroTra.Mold.Settings.DraftAngle.ColorPositive = _colorWarningPositive;
-            EvroTra.Mold.Settings.DraftAngle.ColorWarningPositive = _colorNegative;
+            EvroTra.Mold.Settings.DraftAngle.ColorPositive = _colorNegative;
+            EvroTra.Mold.Settings.DraftAngle.ColorWarningPositive = _colorWarningPositive;
             EvroTra.Mold.Settings.DraftAngle.ColorWarningNegative = _colorWarningNegative;
             EvroTra.Mold.Settings.DraftAngle.ColorNegative = _colorPositive;
             EvroTra.Mold.Settings.SaveSettings(EvroTra.Mold.Settings.SettingType.DRAFT_ANGLE);
