@@ -56,7 +56,7 @@ namespace RhinoGold.Comandos.Mold.DynamicThickness
                 }
                 if(geom is Rhino.Geometry.Brep)
                 {
-                    foreach(Rhino.Geometry.Mesh mesh in Mesh.CreateFromBrep((geom as Rhino.Geometry.Brep), MeshingParameters.Smooth))
+                    foreach(Rhino.Geometry.Mesh mesh in Mesh.CreateFromBrep((geom as Rhino.Geometry.Brep), MeshingParameters.Smooth) ?? new Rhino.Geometry.Mesh[0])
                     {
                         meshes.Append(mesh);
                     }
@@ -83,6 +83,12 @@ namespace RhinoGold.Comandos.Mold.DynamicThickness
             dynmic.Enabled = true;
             string strInput = string.Empty;
             result = RhinoGet.GetString(RGLocalization.Localize.sPressENTERtoAccept, true, ref strInput);
+            if(result == Result.Cancel)
+            {
+                dynmic.Enabled = false;
+                RhinoDoc.ActiveDoc.Views.Redraw();
+                return result;
+            }
 
             // Colors is indexed in step with Lines, so i must advance once per line.
             int i = 0;
