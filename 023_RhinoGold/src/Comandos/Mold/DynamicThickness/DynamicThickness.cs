@@ -101,8 +101,9 @@ namespace RhinoGold.Comandos.Mold.DynamicThickness
                     var mBrep = geo as Brep;
                     Mesh[] tempMeshes = Mesh.CreateFromBrep(mBrep, MeshingParameters.Smooth);
 
-                    foreach (Mesh mesh in tempMeshes)
-                        givenMesh.Append(mesh);
+                    if (tempMeshes != null)
+                        foreach (Mesh mesh in tempMeshes)
+                            givenMesh.Append(mesh);
                 }
                 // Extrusions are converted to a Brep before meshing; a null conversion adds
                 // nothing.
@@ -127,8 +128,14 @@ namespace RhinoGold.Comandos.Mold.DynamicThickness
             var dynThickness = new EvroTra.Mold.DynamicThickness(givenMesh) { Enabled = true };
 
             var dummyStr = string.Empty;
-            // The prompt only pauses the command; its result is not read.
+            // Enter accepts; a cancelled prompt ends the command without adding anything.
             Result getString = RhinoGet.GetString(Localize.sPressENTERtoAccept, true, ref dummyStr);
+            if (getString == Result.Cancel)
+            {
+                dynThickness.Enabled = false;
+                RhinoDoc.ActiveDoc.Views.Redraw();
+                return getString;
+            }
             
             var ind = 0;
             // ind walks Colors in step with Lines, so Colors needs at least as many entries as
