@@ -128,8 +128,8 @@ namespace RhinoGold.Comandos.Mold.MoveBySurfaces
             int degree02Target = srfTarget.Degree(1);
 
 
-            Curve ciSource01 = srfSource.IsoCurve(0, dS01.Mid);
-            Curve ciTarget01 = srfTarget.IsoCurve(0, dT01.Mid);
+            Curve ciSource01 = srfSource.IsoCurve(1, dS01.Mid);
+            Curve ciTarget01 = srfTarget.IsoCurve(1, dT01.Mid);
 
             Curve ciSource02 = srfSource.IsoCurve(0, dS02.Mid);
             Curve ciTarget02 = srfTarget.IsoCurve(0, dT02.Mid);
