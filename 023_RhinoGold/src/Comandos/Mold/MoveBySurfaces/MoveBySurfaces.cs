@@ -111,8 +111,8 @@ namespace RhinoGold.Comandos.Mold.MoveBySurfaces
             double targetDeg2 = targetSurface.Degree(1);
 
             // Compare iso curves
-            Curve isoCurve0 = sourceSurface.IsoCurve(0 , sourceInterval1.Mid);
-            Curve isoCurve1 = targetSurface.IsoCurve(0 , targetInterval1.Mid);
+            Curve isoCurve0 = sourceSurface.IsoCurve(1 , sourceInterval1.Mid);
+            Curve isoCurve1 = targetSurface.IsoCurve(1 , targetInterval1.Mid);
             Curve isoCurve2 = sourceSurface.IsoCurve(0 , sourceInterval2.Mid);
             Curve isoCurve3 = targetSurface.IsoCurve(0 , targetInterval2.Mid);
             double Lenght0 = isoCurve0.GetLength();
