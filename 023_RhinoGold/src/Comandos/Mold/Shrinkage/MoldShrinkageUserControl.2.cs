@@ -93,7 +93,10 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
                     bool success = g.SetUserString(MoldDefinitions.MoldPieceAction, MoldDefinitions.MainGeometry);
                     // The geometry from rref.Object() is transformed in place and then added as a
                     // new object with the same attributes.
-                    g.Transform(m_transform);
+                    if (m_transform != Transform.Unset)
+                    {
+                        g.Transform(m_transform);
+                    }
 
                     Guid uid = RhinoDoc.ActiveDoc.Objects.Add(g, rref.Object().Attributes);
                     if (chk_DeleteOriginalGeometry.Value)
@@ -264,11 +267,11 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
                     break;
             }
 
-            // When all three boxes hold exactly 1, the transform becomes Unset. OnPostDraw then
+            // When all three boxes hold exactly 0, the transform becomes Unset. OnPostDraw then
             // draws nothing, and the preview and size labels keep their previous values.
-            if (xup_Shrinkage.Value == decimal.One &&
-                yup_Shrinkage.Value == decimal.One &&
-                zup_Shrinkage.Value == decimal.One)
+            if (xup_Shrinkage.Value == decimal.Zero &&
+                yup_Shrinkage.Value == decimal.Zero &&
+                zup_Shrinkage.Value == decimal.Zero)
             {
                 m_transform = Transform.Unset;
             }
@@ -417,7 +420,7 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
 
         private void OnPostDraw(object sender, DrawEventArgs e)
         {
-            // Nothing is drawn while the transform is Unset, meaning all percentages are exactly 1
+            // Nothing is drawn while the transform is Unset, meaning all percentages are exactly 0
             // or no scale has been computed yet.
             if (m_transform != Transform.Unset)
             {
