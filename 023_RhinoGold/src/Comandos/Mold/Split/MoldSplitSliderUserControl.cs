@@ -254,6 +254,9 @@ namespace RhinoGold.Comandos.Mold.Split
         {
             if (disposing)
             {
+                Rhino.Display.DisplayPipeline.CalculateBoundingBox -= DisplayPipelineCalculateBoundingBox;
+                Rhino.Display.DisplayPipeline.CalculateBoundingBoxZoomExtents -= DisplayPipelineCalculateBoundingBoxZoomExtents;
+                Rhino.Display.DisplayPipeline.DrawOverlay -= DisplayPipelineDrawOverlay;
                 if (components != null)
                 {
                     components.Dispose();
