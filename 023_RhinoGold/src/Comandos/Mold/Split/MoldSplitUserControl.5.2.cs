@@ -126,7 +126,7 @@ namespace RhinoGold.Comandos.Mold.Split
                     ls.Add(poly.Id);
             }
             // With no selected curves there is nothing to split with.
-            if (ls.Count() == 0) return;
+            if (ls.Count() == 0) { RhinoDoc.ActiveDoc.Views.RedrawEnabled = true; return; }
             RhinoDoc.ActiveDoc.Objects.UnselectAll();
             // The selection is cleared and then holds only the surface, so the _Selected option in
             // the script acts on it alone.
