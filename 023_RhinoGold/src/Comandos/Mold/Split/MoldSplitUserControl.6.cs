@@ -159,6 +159,7 @@ namespace RhinoGold.Comandos.Mold.Split {
         /// </summary>
         public override void KillControl(bool add) {
             RhinoDoc.ReplaceRhinoObject -= this.comMoldSplit_ReplaceGeometry;
+            RhinoDoc.AddRhinoObject -= Comando_AddGeometry;
             comMoldSplit_cleanList();
 
             if (!add) {
@@ -292,8 +293,8 @@ namespace RhinoGold.Comandos.Mold.Split {
                 }
             }
 
-            // The plane is created only once, at the centre of the whole selection on a world XY
-            // orientation, and its events are hooked here.
+            // The plane is placed at the centre of the whole selection on a world XY orientation,
+            // and its events are hooked here.
             if (setBoundingBox.IsValid) {
                 if (csp == null) {
                     Plane pl = Plane.WorldXY;
@@ -305,6 +306,12 @@ namespace RhinoGold.Comandos.Mold.Split {
                 else {
                     Plane pl = Plane.WorldXY;
                     pl.Origin = setBoundingBox.Center;
+                    csp.Change -= this.comMoldSplit_changeSplitter;
+                    csp.UpdateView -= this.comMoldSplit_updateView;
+                    csp.Dispose();
+                    csp = new CustomSplitterPlane(pl) { ShowControls = true };
+                    csp.Change += this.comMoldSplit_changeSplitter;
+                    csp.UpdateView += this.comMoldSplit_updateView;
                 }
 
                 // Deselecting lets the group colours show instead of the selection highlight.
