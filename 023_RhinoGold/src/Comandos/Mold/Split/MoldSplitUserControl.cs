@@ -156,6 +156,7 @@ namespace RhinoGold.Comandos.Mold.Split
         public override void KillControl(bool add)
         {
             Rhino.RhinoDoc.ReplaceRhinoObject -= OnObjectReplaced;
+            Rhino.RhinoDoc.AddRhinoObject -= OnObjectAdded;
             // Split parts are translated before attributes are restored and before the undo record
             // is closed, so the move belongs to the same undo step.
             TranslateSplitParts();
