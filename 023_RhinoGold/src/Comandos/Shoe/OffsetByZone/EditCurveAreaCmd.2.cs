@@ -145,9 +145,14 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
             // point is picked, so option toggles never end the command.
             while (run)
             {
-                if (gp.Get() == Rhino.Input.GetResult.Point)
+                var getResult = gp.Get();
+                if (getResult == Rhino.Input.GetResult.Point)
                 {
                     run = false;
+                }
+                else if (getResult != Rhino.Input.GetResult.Option)
+                {
+                    return Rhino.Commands.Result.Cancel;
                 }
             }
 
