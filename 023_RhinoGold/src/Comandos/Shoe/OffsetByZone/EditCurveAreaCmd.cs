@@ -182,7 +182,10 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
             while (loop == true)
             {
                 // last block - a picked point ends the loop
-                if (gp3.Get() == GetResult.Point)
+                GetResult gr3 = gp3.Get();
+                if (gr3 == GetResult.Cancel)
+                    return Result.Cancel;
+                if (gr3 == GetResult.Point)
                     loop = false;
             }
             
