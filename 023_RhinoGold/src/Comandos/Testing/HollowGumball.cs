@@ -140,24 +140,24 @@ namespace RhinoGold.Comandos.Testing
                     case Part.X:
                         bool b = _crvX.ClosestPoints(nc, out p, out r);
 
-                        // VectorAngle is unsigned (0 to π), so a quarter turn to either side of
-                        // the anchor adds about 1.5708.
-                        ang = Vector3d.VectorAngle(_slash.Plane.Origin - p,
-                            _slash.Plane.Origin - _anchorPoint);
+                        // The angle is signed about the ring's axis, so a quarter turn back from
+                        // the anchor subtracts about 1.5708.
+                        ang = SignedAngle(_slash.Plane.Origin - _anchorPoint,
+                            _slash.Plane.Origin - p, _slash.Plane.XAxis);
 
                         _slash.Parameters.RotationX = _oldRotation + ang;
                         break;
                     case Part.Y:
                         _crvY.ClosestPoints(nc, out p, out r);
-                        ang = Vector3d.VectorAngle(_slash.Plane.Origin - p,
-                            _slash.Plane.Origin - _anchorPoint);
+                        ang = SignedAngle(_slash.Plane.Origin - _anchorPoint,
+                            _slash.Plane.Origin - p, _slash.Plane.YAxis);
 
                         _slash.Parameters.RotationY = _oldRotation + ang;
                         break;
                     case Part.Z:
                         bool a = _crvZ.ClosestPoints(nc, out p, out r);
-                        ang = Vector3d.VectorAngle(_slash.Plane.Origin - p,
-                            _slash.Plane.Origin - _anchorPoint);
+                        ang = SignedAngle(_slash.Plane.Origin - _anchorPoint,
+                            _slash.Plane.Origin - p, _slash.Plane.ZAxis);
 
                         _slash.Parameters.RotationZ = _oldRotation + ang;
                         break;
@@ -174,6 +174,15 @@ namespace RhinoGold.Comandos.Testing
         }
 
         #region Privates
+
+        /// <summary>
+        /// Angle from one vector to another, negative when the turn is clockwise about axis.
+        /// </summary>
+        private double SignedAngle(Vector3d from, Vector3d to, Vector3d axis)
+        {
+            double ang = Vector3d.VectorAngle(from, to);
+            return Vector3d.CrossProduct(from, to) * axis < 0 ? -ang : ang;
+        }
 
         /// <summary>
         /// Rejects early when the pick line passes farther than _radius from the origin. Otherwise
