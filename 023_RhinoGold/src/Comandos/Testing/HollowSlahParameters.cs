@@ -17,8 +17,8 @@ namespace RhinoGold.Comandos.Testing {
 
         public static bool operator ==(HollowSlahParameters c1, HollowSlahParameters c2) {
             // Casting to object keeps these null checks from calling this operator again. A null
-            // operand gives false, even when both are null.
-            if ((object)c1 == null || (object)c2 == null) return false ;
+            // operand gives false, unless both are null.
+            if ((object)c1 == null || (object)c2 == null) return (object)c1 == (object)c2 ;
             // double.Epsilon is the smallest positive double, so this is in effect an exact match;
             // NaN values never match.
             return Math.Abs(c1.RotationX - c2.RotationX) <= double.Epsilon
