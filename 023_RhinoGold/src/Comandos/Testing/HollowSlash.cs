@@ -104,10 +104,10 @@ namespace RhinoGold.Comandos.Testing
             var _curve = curve.DuplicateCurve();
             var _t = _curve.Transform(Transform.PlaneToPlane(Plane, Plane.WorldXY));
             var _box = _curve.GetBoundingBox(true);
-            // The cut line lies at y = -Min.Y + CutDistance. For example, Min.Y = -2 and
-            // CutDistance = 1 give y = 3.
-            var _line = new Line(new Point3d(-_box.Min.X, -_box.Min.Y + Parameters.CutDistance, 0),
-                                 new Point3d(_box.Min.X, -_box.Min.Y + Parameters.CutDistance, 0));
+            // The cut line lies at y = Min.Y + CutDistance. For example, Min.Y = -2 and
+            // CutDistance = 1 give y = -1.
+            var _line = new Line(new Point3d(_box.Min.X, _box.Min.Y + Parameters.CutDistance, 0),
+                                 new Point3d(_box.Max.X, _box.Min.Y + Parameters.CutDistance, 0));
             var _nurbsLine = _line.ToNurbsCurve();
             var _intersections = Intersection.CurveCurve(_curve, _nurbsLine, 0.001, 0.01);
 
@@ -137,8 +137,9 @@ namespace RhinoGold.Comandos.Testing
             var _parameter = new Interval(_parameter1, _parameter2);
             // This orders the two parameters whichever hit came first along the curve.
             _parameter.MakeIncreasing();
-            _curve = _curve.Trim(_curve.Domain.Min, _parameter.Min).ToNurbsCurve();
+            _curve = _curve.Trim(_curve.Domain.Min, _parameter.Max).ToNurbsCurve();
             _curve = _curve.Trim(_parameter.Min, _curve.Domain.Max).ToNurbsCurve();
+            _curve.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane));
             return _curve;
         }
 
