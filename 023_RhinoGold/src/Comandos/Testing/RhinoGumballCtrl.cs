@@ -166,6 +166,11 @@ namespace RhinoGold.Comandos.Testing
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                RhinoDoc.SelectObjects -= RhinoDocSelectObjects;
+                RhinoDoc.DeselectObjects -= RhinoDocDeselectObjects;
+            }
             base.Dispose(disposing);
         }
 
