@@ -74,8 +74,8 @@ namespace RhinoGold.Comandos.Testing
                     {
                         writer.WriteStartDocument();
                         // The root element is named after the chosen file without its extension,
-                        // so the file name must be a valid XML name or the writer throws.
-                        writer.WriteStartElement(System.IO.Path.GetFileNameWithoutExtension(fd.FileName));
+                        // with any characters not allowed in an XML name encoded.
+                        writer.WriteStartElement(XmlConvert.EncodeLocalName(System.IO.Path.GetFileNameWithoutExtension(fd.FileName)));
 
                         foreach (var curve in listCurve)
                         {
