@@ -50,6 +50,8 @@ namespace RhinoGold.Comandos.Testing
 
 		public override void KillControl(bool addToDoc = true)
 		{
+			_slashUiManager.Enabled = false;
+			RhinoDoc.ActiveDoc.Views.Redraw();
 			base.KillControl(addToDoc);
 		}
 
