@@ -41,15 +41,14 @@ namespace RhinoGold.Comandos.Testing
         {
             ObjRef[] geos;
             // The result of the pick is not checked; only a null array skips the loop.
-            var res = RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_gems_geometry_, false, ObjectType.InstanceDefinition | ObjectType.Mesh | ObjectType.Brep, out geos);
+            var res = RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_gems_geometry_, false, ObjectType.InstanceReference | ObjectType.Mesh | ObjectType.Brep, out geos);
             if (geos != null)
             {
+                // One Random is shared by all objects so each one gets its own angles.
+                Random rdn = new Random();
                 foreach (var item in geos)
                 {
                     Point3d center = item.Geometry().GetBoundingBox(false).Center;
-                    // A new Random is made for every object; seeds based on the clock can give
-                    // objects picked in quick succession the same angles.
-                    Random rdn = new Random();
 
                     // Each angle lies in [0, π), rotating about the X, Y and Z axes through the
                     // bounding-box centre so the object stays in place; a value of 0.5 gives 90°.
