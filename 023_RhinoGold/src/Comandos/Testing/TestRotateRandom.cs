@@ -39,7 +39,7 @@ namespace RhinoGold.Comandos.Testing
 		    // Select geometry objects
             ObjRef[] or;
             // An empty selection is not accepted.
-            RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_gems_geometry_, false, ObjectType.Brep | ObjectType.Mesh | ObjectType.InstanceDefinition, out or);
+            RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_gems_geometry_, false, ObjectType.Brep | ObjectType.Mesh | ObjectType.InstanceReference, out or);
             
             // Nothing is rotated when no objects come back.
             if (or != null)
