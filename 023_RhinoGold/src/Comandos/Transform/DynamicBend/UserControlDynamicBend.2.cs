@@ -102,7 +102,7 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
             _dynamicBendParameters = new DynamicBendParameters
             {
                 Preserve = switchPreserve.Value,
-                Straight = switchPreserve.Value
+                Straight = switchStraight.Value
             };
             // Shaded preview material shared by all display meshes.
             _resultGeomMaterial = new DisplayMaterial(Color.Purple);
@@ -358,6 +358,10 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
             List<GeometryBase> geometries;
             if (force == false)
             {
+                if (_mesh == null || _meshes == null)
+                {
+                    return;
+                }
                 if (Switch_Rigid.Value == false)
                 {
                     // The cached combined mesh is duplicated because the bend passes modify the
@@ -375,13 +379,13 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
             {
                 // The committed result is built from fresh copies of the document geometry rather
                 // than the preview meshes, so the objects written keep their original geometry
-                // types. Naked curves are still appended after them, so this list can hold more
-                // entries than there are selected IDs.
+                // types. The selected curves are already among them, so the naked curves are not
+                // appended again.
                 geometries = selectGeometry1.RhinoObjects.Select(ro => ro.Geometry.Duplicate()).ToList();
             }
             List<GeometryBase> resultGeometry = geometries;
 
-            if (_nakedCurves != null)
+            if (force == false && _nakedCurves != null)
             {
                 if (_nakedCurves.Any())
                 {
@@ -440,13 +444,13 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
                     _transforms = new List<Rhino.Geometry.Transform>(resultGeometry.Count);
                     for (int i = 0; i < resultGeometry.Count; i++)
                     {
-                        // Rhino transforms compose right to left, so each product applies the MaxZ
-                        // bend first and the MinX bend last. Index i selects the matrix each pass
+                        // Rhino transforms compose right to left, so each product applies the MinX
+                        // bend first and the MaxZ bend last. Index i selects the matrix each pass
                         // recorded for entry i of resultGeometry, so all six passes must leave the
                         // list length and order unchanged.
-                        _transforms.Add(transformBendMinX.Transforms[i] * transformBendMaxX.Transforms[i] *
-                            transformBendMinY.Transforms[i] * transformBendMaxY.Transforms[i] *
-                            transformBendMinZ.Transforms[i] * transformBendMaxZ.Transforms[i]);
+                        _transforms.Add(transformBendMaxZ.Transforms[i] * transformBendMinZ.Transforms[i] *
+                            transformBendMaxY.Transforms[i] * transformBendMinY.Transforms[i] *
+                            transformBendMaxX.Transforms[i] * transformBendMinX.Transforms[i]);
                     }
                 }
             }
