@@ -40,7 +40,7 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
 
         List<Rhino.Geometry.Transform> geometryTransforms;
         /// <summary>
-        /// These are the curves taken from the selection. Copies are appended before each bend.
+        /// These are the curves taken from the selection. Copies are appended before each preview bend.
         /// </summary>
         List<Curve> conduitCurves;
 
@@ -228,7 +228,7 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
             this.parameters = new DynamicBendParameters
             {
                 Preserve = this.switchButtonPreserve.Value,
-                Straight = this.switchButtonPreserve.Value
+                Straight = this.switchButtonStraight.Value
             };
 
             this.displayMaterial = new DisplayMaterial(Color.Purple);
@@ -345,11 +345,11 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
                 geometries = this.selectGeometry.RhinoObjects.Select(g => g.Geometry.Duplicate()).ToList();
             }
 
-            // This is the same list, not a copy, so the conduit curves appended below are bent
-            // together with the meshes and end up in geometryToAdd or addCurves.
+            // This is the same list, not a copy, so the conduit curves appended below for the
+            // preview are bent together with the meshes and end up in addCurves.
             List<GeometryBase> applyDeformation = geometries;
 
-            if(this.conduitCurves != null &&
+            if(!update && this.conduitCurves != null &&
                this.conduitCurves.Any())
             {
                 applyDeformation.AddRange(
@@ -406,15 +406,16 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
                     this.geometryTransforms = new List<Rhino.Geometry.Transform>(applyDeformation.Count);
                     for(int i = 0; i < applyDeformation.Count; i++)
                     {
-                        // The per-object matrices are multiplied in pass order, MinX through MaxZ.
-                        // Matrix products do not commute, so reordering either the passes or this
-                        // product changes the result.
-                        this.geometryTransforms.Add(maintainDynaMinX.Transforms[i] *
-                                                    maintainDynaMaxX.Transforms[i] *
-                                                    maintainDynaMinY.Transforms[i] *
-                                                    maintainDynaMaxY.Transforms[i] *
+                        // Transforms compose right to left, so the product applies the MinX
+                        // matrix first and the MaxZ matrix last, in pass order. Matrix products do
+                        // not commute, so reordering either the passes or this product changes the
+                        // result.
+                        this.geometryTransforms.Add(maintainDynaMaxZ.Transforms[i] *
                                                     maintainDynaMinZ.Transforms[i] *
-                                                    maintainDynaMaxZ.Transforms[i]);
+                                                    maintainDynaMaxY.Transforms[i] *
+                                                    maintainDynaMinY.Transforms[i] *
+                                                    maintainDynaMaxX.Transforms[i] *
+                                                    maintainDynaMinX.Transforms[i]);
                     }
                 }
             }
