@@ -148,6 +148,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                     // The union path is wrapped in one undo record, so a single undo removes every
                     // merged object.
                     var index = RhinoDoc.ActiveDoc.BeginUndoRecord(Language.Localize.sDynamicPolarArray);
+                    var unionFailed = false;
                     var geomlist = new List<Brep>();
                     var meshlist = new List<Mesh>();
                     foreach (var rhobj in selectGeometry.RhinoObjects)
@@ -221,7 +222,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                     if (geomlist.Count > 0)
                     {
                         // Breps are unioned at the document's absolute tolerance. A null result
-                        // adds nothing, but replace is still set below.
+                        // adds nothing and keeps replace unset below.
                         var res = Brep.CreateBooleanUnion(geomlist, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                         if (res != null)
@@ -231,6 +232,8 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                                 var guid = RhinoDoc.ActiveDoc.Objects.Add(brep);
                             }
                         }
+                        else
+                            unionFailed = true;
                     }
 
                     if (meshlist.Count > 0)
@@ -243,13 +246,14 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                                 var guid = RhinoDoc.ActiveDoc.Objects.Add(mesh);
                             }
                         }
+                        else
+                            unionFailed = true;
                     }
 
                     var result = RhinoDoc.ActiveDoc.EndUndoRecord(index);
-                    // replace only records that something was collected, not that a union
-                    // succeeded. If nothing was collected, the scripted array path below runs
-                    // instead.
-                    if (geomlist.Any() || meshlist.Any())
+                    // replace records that something was collected and every union succeeded.
+                    // Otherwise, the scripted array path below runs instead.
+                    if ((geomlist.Any() || meshlist.Any()) && !unionFailed)
                         replace = true;
                 }
 
@@ -346,10 +350,9 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                 }
             }
             cbBooleanUnion.Enabled = tol5;
-            // When union becomes available, its switch is reset to off, so the user must turn it
-            // on explicitly.
-            if (tol5)
-                cbBooleanUnion.Value = false;
+            // On every new selection the switch is reset to off, so the user must turn it on
+            // explicitly and a disabled switch never stays on.
+            cbBooleanUnion.Value = false;
 
             var objects = selectGeometry.ObjectsID;
             var plane = GetPlaneFromParametersAndSettings();
