@@ -237,6 +237,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
 
                     var breps = new List<Brep>();
                     var meshes = new List<Mesh>();
+                    bool unionFailed = false;
 
                     foreach(RhinoObject rhinoObject in selectGeometry.RhinoObjects)
                     {
@@ -331,6 +332,8 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                                 RhinoDoc.ActiveDoc.Objects.Add(rhinoObject);
                             }
                         }
+                        else
+                            unionFailed = true;
                     }
 
                     if(meshes.Count > 0)
@@ -343,11 +346,13 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                                 Guid objectId = RhinoDoc.ActiveDoc.Objects.Add(t);
                             }
                         }
+                        else
+                            unionFailed = true;
                     }
 
                     bool resultOperation = RhinoDoc.ActiveDoc.EndUndoRecord(id);
 
-                    if(breps.Any() || meshes.Any())
+                    if((breps.Any() || meshes.Any()) && !unionFailed)
                         isError = true;
                 }
 
@@ -623,8 +628,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
             switchUnion.Enabled = isSolid;
 
             // A new selection always starts with union off.
-            if(isSolid)
-                switchUnion.Value = false;
+            switchUnion.Value = false;
 
             // preselected object to polar array
             var ids = selectGeometry.ObjectsID;
