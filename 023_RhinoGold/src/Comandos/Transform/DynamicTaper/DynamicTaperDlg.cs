@@ -114,13 +114,15 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
             mPlane = new GumballBBPlaneSelector();
             mPlane.SetAABB(selGeometry.BoundingBox);
             var r = Rhino.Input.GetResult.Cancel;
-            // Keeps asking for a pick until a point gives a set line or the panel starts closing;
-            // a cancel from Get does not leave the loop by itself.
+            // Keeps asking for a pick until a point gives a set line, the pick is cancelled or the
+            // panel starts closing.
             while (true)
             {
                 if (IsClosing)
                     break;
                 r = mPlane.Get();
+                if (r == Rhino.Input.GetResult.Cancel)
+                    break;
                 if (r == Rhino.Input.GetResult.Point)
                 {
                     if (mPlane.GetLine() != Line.Unset)
@@ -475,9 +477,9 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
                     new List<GeometryBase> {mMesh.DuplicateMesh()};
             else geoms = selGeometry.RhinoObjects.Select(x => x.Geometry.Duplicate()).ToList();
 
-            // Curves are tapered along with the solids so they appear in both the preview and the
-            // commit.
-            if (mCurves != null)
+            // The merged mesh holds no curves, so they are added back for the mesh preview; the
+            // other paths already take them from the selected objects.
+            if (mCurves != null && !toPreview && !swRigid.Value)
                 if(mCurves.Any())
                     geoms.AddRange(mCurves.Select(x => x.Duplicate()));
             var engine = new EvroTra.Geometry.DynamicTaper();
