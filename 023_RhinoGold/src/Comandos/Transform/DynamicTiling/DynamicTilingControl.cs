@@ -826,7 +826,10 @@ namespace RhinoGold.Comandos.Transform.DynamicTiling
             VisibleOnProcess(false);
             EnableControls(true);            
 
-            RhinoDoc.ActiveDoc.Views.Redraw();
+            if (InvokeRequired)
+                Invoke(new Action(() => RhinoDoc.ActiveDoc.Views.Redraw()));
+            else
+                RhinoDoc.ActiveDoc.Views.Redraw();
         }
 
         /// <summary>
