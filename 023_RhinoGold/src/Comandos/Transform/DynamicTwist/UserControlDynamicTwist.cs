@@ -184,7 +184,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTwist
                 _GumballEnd.OnDragging += new EventHandler(_gumballEnd_OnDragging);
             }
             else
-                _GumballEnd.SetCurve(curve, curve.Domain.Max);
+                _GumballEnd.SetCurve(curve, curve.Domain.Min);
 
             if (_GumballStart == null)
             {
