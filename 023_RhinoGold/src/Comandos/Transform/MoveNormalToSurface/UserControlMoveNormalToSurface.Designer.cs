@@ -219,7 +219,7 @@ namespace RhinoGold.Comandos.Transform.MoveNormalToSurface
             }
 
             bChanging = true;
-            distanceTextBox.Value = Convert.ToDecimal(gumball.Distance);
+            distanceTextBox.Value = Math.Max(distanceTextBox.Minimum, Math.Min(distanceTextBox.Maximum, Convert.ToDecimal(gumball.Distance)));
             bChanging = false;
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
         }
