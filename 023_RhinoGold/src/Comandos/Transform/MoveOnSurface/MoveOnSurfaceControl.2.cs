@@ -124,7 +124,7 @@ namespace RhinoGold.Comandos.Transform.MoveOnSurface {
                   _surface.Append(m);
                   continue;
                case ObjectType.Surface:
-                  if (!(Brep.CreateFromSurface(obj.Geometry as Surface) is Brep b)) { continue; }
+                  if (!((obj.Geometry as Brep ?? (obj.Geometry is Surface s ? Brep.CreateFromSurface(s) : null)) is Brep b)) { continue; }
 
                   Mesh[] ms = Mesh.CreateFromBrep(b);
                   if (ms == null || !ms.Any()) { continue; }
