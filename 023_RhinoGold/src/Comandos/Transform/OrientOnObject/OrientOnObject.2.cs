@@ -119,10 +119,15 @@ namespace RhinoGold.Comandos.Transform.OrientOnObject
 
             // The duplicate is transformed and added before the original is deleted, so a failed
             // add still leaves the source geometry in the document.
+            Point3d pick_cp;
+            Vector3d pick_cn;
+            _mesh.ClosestPoint(gp.Point(), out pick_cp, out pick_cn, 0.0);
+            _Xform = Rhino.Geometry.Transform.PlaneToPlane(_Plane, new Plane(pick_cp, pick_cn));
             GeometryBase new_geometry = _rhObj.DuplicateGeometry();
             new_geometry.Transform(_Xform);
 
-            Guid id = Rhino.RhinoDoc.ActiveDoc.Objects.Add(new_geometry);
+            Guid id = Rhino.RhinoDoc.ActiveDoc.Objects.Add(new_geometry, _rhObj.Attributes.Duplicate());
+            if (id == Guid.Empty) return Result.Failure;
             bool del = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(_rhObj, true);
 
 
@@ -142,8 +147,8 @@ namespace RhinoGold.Comandos.Transform.OrientOnObject
             // found; its normal becomes the target plane's Z axis.
             int i = _mesh.ClosestPoint(e.CurrentPoint, out cp, out cn, 0.0);
             Plane target = new Plane(cp, cn);
-            // The final transform is whatever the last preview frame computed; the copy is moved
-            // by the same matrix the user last saw drawn.
+            // This transform is only for the preview; the final transform is recomputed the same
+            // way from the accepted point.
             _Xform = Rhino.Geometry.Transform.PlaneToPlane(_Plane, target);
             e.Display.DrawObject(_rhObj, _Xform);
         }
