@@ -122,12 +122,18 @@ namespace RhinoGold.Comandos.Transform.OrientOnObject
             if (gr != GetResult.Point)
                 return Result.Failure;
 
+            Point3d pickedPoint;
+            Vector3d pickedNormal;
+            targetMesh.ClosestPoint(getPoint.Point(), out pickedPoint, out pickedNormal, 0);
+            finaltransform = Rhino.Geometry.Transform.PlaneToPlane(sourcePlane, new Plane(pickedPoint, pickedNormal));
+
             getPoint.DynamicDraw -= gp_DynamicDraw;
 
             GeometryBase geomtomove = objectToMove.DuplicateGeometry();
             bool a=geomtomove.Transform(finaltransform);
 
-            RhinoDoc.ActiveDoc.Objects.Add(geomtomove);
+            if (RhinoDoc.ActiveDoc.Objects.Add(geomtomove, objectToMove.Attributes.Duplicate()) == Guid.Empty)
+                return Result.Failure;
 
             // The transformed copy is added first, then the original is deleted, which replaces
             // it.
@@ -158,8 +164,8 @@ namespace RhinoGold.Comandos.Transform.OrientOnObject
             // constructor, so spin about the normal is not user-controlled.
             Plane finalplane = new Plane(pt, normal);
 
-            // Preview and placement share this transform. It is set only here, so confirming
-            // applies the pose from the last drawn frame.
+            // The preview uses this transform; placement computes it again from the picked
+            // point.
             finaltransform = Rhino.Geometry.Transform.PlaneToPlane(sourcePlane, finalplane);
 
             e.Display.DrawObject(objectToMove, finaltransform);
