@@ -73,10 +73,14 @@ namespace RhinoGold.Comandos.Transform
                 }
             }
 
+            // Keep the default target apart from the chosen origin.
+            if (plane1Index == eOption)
+                plane1Index = 0;
+
             var planeList = new GetOption();
             planeList.SetCommandPrompt(Localize.sSelect_target_CPlane);
 
-            var planeIndex = planeList.AddOptionList(Common.comPlanes, planesNames.ToArray(), eOption);
+            var planeIndex = planeList.AddOptionList(Common.comPlanes, planesNames.ToArray(), plane1Index);
 
             while (true)
             {
