@@ -539,10 +539,16 @@ namespace RhinoGold.Comandos.Transform.Scale1D
 			// which would otherwise push the same factor into the model again. It is cleared right
 			// after, so later user edits reach the model.
 			this.updating = true;
-			// The spinner keeps its default Minimum and Maximum (0 to 100), so a model factor
-			// outside that range throws here.
-			this.numUpDnSelectedSizes.Value = Convert.ToDecimal(this.scale1DMultiple.Factor);
-			this.updating = false;
+			try
+			{
+				// The spinner keeps its default Minimum and Maximum (0 to 100), so a model factor
+				// outside that range throws here.
+				this.numUpDnSelectedSizes.Value = Convert.ToDecimal(this.scale1DMultiple.Factor);
+			}
+			finally
+			{
+				this.updating = false;
+			}
 		}
 
 		#region Numeric Up Down
