@@ -189,8 +189,10 @@ namespace RhinoGold.Comandos.Transform.ScaleByDimension
                     // handlers do not re-scale from a second axis.
                     _updating = true;
 
-                    numericOriginalY.Value = Convert.ToDecimal(_scale.Y);
-                    numericOriginalZ.Value = Convert.ToDecimal(_scale.Z);
+                    numericOriginalY.Value = System.Math.Min(System.Math.Max(Convert.ToDecimal(_scale.Y), numericOriginalY.Minimum), numericOriginalY.Maximum);
+                    numericOriginalZ.Value = System.Math.Min(System.Math.Max(Convert.ToDecimal(_scale.Z), numericOriginalZ.Minimum), numericOriginalZ.Maximum);
+                    _scale.Y = Convert.ToDouble(numericOriginalY.Value);
+                    _scale.Z = Convert.ToDouble(numericOriginalZ.Value);
 
                     // A handle runs from the box centre, so its distance is half the size: a size
                     // of 6 gives a distance of 3.
@@ -234,8 +236,10 @@ namespace RhinoGold.Comandos.Transform.ScaleByDimension
 
                     _updating = true;
 
-                    numericOriginalX.Value = Convert.ToDecimal(_scale.X);
-                    numericOriginalZ.Value = Convert.ToDecimal(_scale.Z);
+                    numericOriginalX.Value = System.Math.Min(System.Math.Max(Convert.ToDecimal(_scale.X), numericOriginalX.Minimum), numericOriginalX.Maximum);
+                    numericOriginalZ.Value = System.Math.Min(System.Math.Max(Convert.ToDecimal(_scale.Z), numericOriginalZ.Minimum), numericOriginalZ.Maximum);
+                    _scale.X = Convert.ToDouble(numericOriginalX.Value);
+                    _scale.Z = Convert.ToDouble(numericOriginalZ.Value);
 
                     _gumbX.Distance = Convert.ToDouble(numericOriginalX.Value) / 2.0d;
                     _gumbZ.Distance = Convert.ToDouble(numericOriginalZ.Value) / 2.0d;
@@ -356,7 +360,7 @@ namespace RhinoGold.Comandos.Transform.ScaleByDimension
             labelOriginalZ.Text = Convert.ToString(System.Math.Round(_scale.OriginalZ, 2));
             try
             {
-                decimal originalSizeX = Convert.ToDecimal(labelOriginalX.Text);
+                decimal originalSizeX = Convert.ToDecimal(_scale.OriginalX);
                 numericOriginalX.Value = originalSizeX;
             }
             catch
@@ -366,7 +370,7 @@ namespace RhinoGold.Comandos.Transform.ScaleByDimension
 
             try
             {
-                decimal originalSizeY = Convert.ToDecimal(labelOriginalY.Text);
+                decimal originalSizeY = Convert.ToDecimal(_scale.OriginalY);
                 numericOriginalY.Value = originalSizeY;
             }
             catch
@@ -376,7 +380,7 @@ namespace RhinoGold.Comandos.Transform.ScaleByDimension
 
             try
             {
-                decimal originalSizeZ = Convert.ToDecimal(labelOriginalZ.Text);
+                decimal originalSizeZ = Convert.ToDecimal(_scale.OriginalZ);
                 numericOriginalZ.Value = originalSizeZ;
             }
             catch
