@@ -55,7 +55,9 @@ namespace RhinoGold.Comandos.Transform.ScaleByWeight {
           uint undoRecord = RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sScale_By_Weigth);
           Guid objectId = m_selectGeometry.ObjectsID[0];
           int materialIndex = EvroTra.Kernel.LibraryMaterial.GetRhinoIndexMaterialByMaterial(m_material, true);
-          ObjectAttributes attributes = new ObjectAttributes { MaterialSource = ObjectMaterialSource.MaterialFromObject, MaterialIndex = materialIndex };
+          ObjectAttributes attributes = RhinoDoc.ActiveDoc.Objects.Find(objectId).Attributes.Duplicate();
+          attributes.MaterialSource = ObjectMaterialSource.MaterialFromObject;
+          attributes.MaterialIndex = materialIndex;
           // When adding, objectId is reassigned to the new object, so the material attributes
           // below land on the copy. When replacing, it keeps the selected object's id.
           if (m_scaleByWeight.NewBrep != null) {
@@ -128,11 +130,12 @@ namespace RhinoGold.Comandos.Transform.ScaleByWeight {
           m_selectGeometry.ResetControl();
           return;
         }
-        // The scaler is built once with the first material and then only has its geometry swapped,
-        // so a later material change is kept.
+        // The scaler is built once and then has its geometry and material swapped to match the
+        // selected object.
         if (m_scaleByWeight == null) {
           m_scaleByWeight = new EvroTra.Geometry.ScaleByWeight(m_material, brep);
         } else {
+          m_scaleByWeight.Material = m_material;
           m_scaleByWeight.Brep = brep;
         }
       }
@@ -148,6 +151,7 @@ namespace RhinoGold.Comandos.Transform.ScaleByWeight {
         if (m_scaleByWeight == null) {
           m_scaleByWeight = new EvroTra.Geometry.ScaleByWeight(m_material, mesh);
         } else {
+          m_scaleByWeight.Material = m_material;
           m_scaleByWeight.Mesh = mesh;
         }
       }
