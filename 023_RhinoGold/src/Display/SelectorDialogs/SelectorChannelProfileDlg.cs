@@ -59,13 +59,13 @@ namespace RhinoGold.Display.SelectorDialogs
                 // name links each thumbnail to its item.
                 this.IL_Profiles.Images.Add(Kernel.LibraryChannelProfiles.Curves[i].Name, Bitmap);
 
-                this.LV_ListItems.Items.Add(Kernel.LibraryChannelProfiles.Curves[i].Name, Kernel.LibraryChannelProfiles.Curves[i].Name);
+                this.LV_ListItems.Items.Add(Kernel.LibraryChannelProfiles.Curves[i].Name, Kernel.LibraryChannelProfiles.Curves[i].Name).Tag = i;
                 if (this.sProfileSelect != null)
                 {
                     // Matched by name, not by reference, so a copy of a library curve still gets
                     // preselected.
                     if (this.sProfileSelect.Name == Kernel.LibraryChannelProfiles.Curves[i].Name)
-                        Index = i;
+                        Index = this.LV_ListItems.Items.Count - 1;
                 }
             }
             if (Index > -1)
@@ -81,7 +81,7 @@ namespace RhinoGold.Display.SelectorDialogs
                 // without OK, and the stored profile keeps its previous value.
                 if (this.LV_ListItems.SelectedIndices.Count == 1)
                 {
-                    int Index = this.LV_ListItems.SelectedIndices[0];
+                    int Index = (int)this.LV_ListItems.Items[this.LV_ListItems.SelectedIndices[0]].Tag;
                     this.sProfileSelect = Kernel.LibraryChannelProfiles.Curves[Index];
                     this.DialogResult = DialogResult.OK;
                 }
@@ -97,7 +97,7 @@ namespace RhinoGold.Display.SelectorDialogs
         {
             if (this.LV_ListItems.SelectedIndices.Count == 1)
             {
-                int Index = this.LV_ListItems.SelectedIndices[0];
+                int Index = (int)this.LV_ListItems.Items[this.LV_ListItems.SelectedIndices[0]].Tag;
 
                 this.sProfileSelect = Kernel.LibraryChannelProfiles.Curves[Index];
                 this.DialogResult = DialogResult.OK;
