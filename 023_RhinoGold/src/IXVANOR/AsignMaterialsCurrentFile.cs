@@ -78,9 +78,10 @@ namespace RhinoGold.IXVANOR
 					// included, gets the metal material.
 					if (rhObj is GemObject )
 					{
-						Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[idxGem]);
+						if (idxGem >= 0)
+							Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[idxGem]);
 					}
-					else
+					else if (idxMetal >= 0)
 					{
 						bool rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[idxMetal]);
 					}
@@ -142,10 +143,11 @@ namespace RhinoGold.IXVANOR
 					RhinoApp.WriteLine(Localize.sThereisaprobleminthematerialfile);
 					return -1;
 				}
+				path = RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot + path.Replace(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, string.Empty).Replace("material_maps", "Content");
 			}
 
 			var mat = Rhino.Render.RenderContent.LoadFromFile(path) as Rhino.Render.RenderMaterial;
-			var rc = Rhino.Render.RenderContent.AddPersistentRenderContent(mat);
+			var rc = mat != null && Rhino.Render.RenderContent.AddPersistentRenderContent(mat);
 			if (mat == null || !rc)
 			{
 				return -1;
