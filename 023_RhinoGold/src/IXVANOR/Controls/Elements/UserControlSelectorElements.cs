@@ -667,7 +667,12 @@ namespace RhinoGold.IXVANOR.Controls.Elements
         private void comboBoxExBottomType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // This index mapping relies on the item order built in FillBottomProfiles.
-            switch (this.comboBoxExGemCut.SelectedIndex)
+            int profileIndex = this.comboBoxExGemCut.SelectedIndex;
+            if (!this.allowScoopInRing && profileIndex >= 1)
+            {
+                ++profileIndex;
+            }
+            switch (profileIndex)
             {
                 case 0:
                     this.bottomProfile = ElementsBottomProfile.Solid;
@@ -770,7 +775,7 @@ namespace RhinoGold.IXVANOR.Controls.Elements
                 return;
             }
 
-            this.panelGemSize.Visible = true;
+            this.panelGemSize.Visible = this.showGemSize;
         }
 
         private void slider2_ValueChanged(object sender, System.EventArgs e)
