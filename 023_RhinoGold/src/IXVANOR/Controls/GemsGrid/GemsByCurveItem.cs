@@ -64,6 +64,7 @@ namespace RhinoGold.IXVANOR.Controls.GemsGrid
             // throws ArgumentOutOfRangeException for a value outside its Minimum/Maximum, so
             // gemSize must fit the range of numericDiameter.
             numericDiameter.Value = Convert.ToDecimal(gemSize);
+            UpdateGemsByCurveItemColor();
             // The quantity must lie within 0..999999, the range set in the designer, or the
             // assignment throws.
             numericQuantity.Value = Convert.ToDecimal(quantity);
