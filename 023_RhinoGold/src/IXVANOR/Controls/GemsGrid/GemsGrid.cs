@@ -176,7 +176,10 @@ namespace RhinoGold.IXVANOR.Controls.GemsGrid
             {
                 var p = ctrl as GemsByCurveItem;
                 if (p == null) continue;
-                var gs = Kernel.LibraryGemTemplates.GetGem(this.gemTemplateName, Convert.ToDouble(p.numericSizeX.Value), Convert.ToDouble(p.numericSizeY.Value)).GemSizes;
+                var gem = Kernel.LibraryGemTemplates.GetGem(this.gemTemplateName, Convert.ToDouble(p.numericSizeX.Value), Convert.ToDouble(p.numericSizeY.Value));
+                // Rows whose size has no gem in the template are left out of the result.
+                if (gem == null) continue;
+                var gs = gem.GemSizes;
         
                 var qty = Convert.ToInt32(p.quantityNumeric.Value);
                 // Rows with zero quantity are left out of the result.
@@ -242,7 +245,8 @@ namespace RhinoGold.IXVANOR.Controls.GemsGrid
             // Y is recomputed from the template whenever X changes, overwriting any Y typed into
             // the row.
             var g = Kernel.LibraryGemTemplates.GetGem(this.gemTemplateName, Convert.ToDouble(item.numericSizeX.Value));
-            item.SetY(g.GetY());
+            if (g != null)
+                item.SetY(g.GetY());
             ValueChanged?.Invoke(this, null);
         }
 
