@@ -146,8 +146,8 @@ namespace RhinoGold.IXVANOR.Controls.HeadRings
 		public void SetDistanceToGirdle(double distance)
 		{
 			dontFire = true;
-			// This value is not clamped either, so it must stay within 0 to 360.
-			numericUpDownDistance.Value = Convert.ToDecimal(distance);
+			// Clamped to the field's 0 to 360, as SetValuesToUi does, so the assignment cannot throw.
+			SetDoubleValueToNumericField(numericUpDownDistance, distance);
 			dontFire = false;
 		}
 		
