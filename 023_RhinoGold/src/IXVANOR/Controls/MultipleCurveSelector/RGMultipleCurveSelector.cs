@@ -171,6 +171,8 @@ namespace RhinoGold.IXVANOR.Controls.MultipleCurveSelector
             getCurve.SetCommandPrompt(RGLocalization.Localize.sSelect_a_curve);
             getCurve.SetCustomGeometryFilter(SelectCurveFilter);
             var result = getCurve.GetMultiple(0, MaxSelectedCurves);
+            if (result != GetResult.Object)
+                return;
             var objRefs = getCurve.Objects();
             var name = string.Empty;
             if (InputBox.InputBoxTool(RGLocalization.Localize.sRhinoGold, RGLocalization.Localize.sSelect_a_Name, ref name) != DialogResult.OK)
@@ -189,6 +191,14 @@ namespace RhinoGold.IXVANOR.Controls.MultipleCurveSelector
             }
 
             var result2 = curve.Save(path);
+
+            var existing = _curves.FindIndex(p => string.Equals(p.Name, curve.Name, StringComparison.OrdinalIgnoreCase));
+            if (existing >= 0)
+            {
+                _curves.RemoveAt(existing);
+                lvwCurves.Items.RemoveAt(existing);
+                imgRings.Images.RemoveAt(existing);
+            }
 
             var item = lvwCurves.Items.Add(curve.Name, curve.Name);
             imgRings.Images.Add(curve.Name, curve.Bitmap);
