@@ -263,10 +263,21 @@ namespace RhinoGold.IXVANOR.Controls
                 {
                     if (int.TryParse(Text[leftFromDecimal - 1].ToString(), out temp))
                     {
-                        temp++;
                         char[] textArr = Text.ToCharArray();
-                        textArr[leftFromDecimal - 1] = temp.ToString()[0];
+                        int i = leftFromDecimal - 1;
+                        // Nines become zeros and the carry moves left, past the point and sign.
+                        while (i >= 0 && (textArr[i] == '9' || !char.IsDigit(textArr[i])))
+                        {
+                            if (textArr[i] == '9') textArr[i] = '0';
+                            i--;
+                        }
+                        if (i >= 0) textArr[i]++;
                         Text = new string(textArr);
+                        if (i < 0)
+                        {
+                            Text = Text.Insert(Text.IndexOfAny("0123456789".ToCharArray()), "1");
+                            leftFromDecimal++;
+                        }
                     }
                 }
             }
@@ -336,9 +347,9 @@ namespace RhinoGold.IXVANOR.Controls
             string localText = string.Empty;
             string currentText = Text;
 
-            // Only digits and the accepted marks are kept.
+            // Only digits, the negative sign and the accepted marks are kept.
             foreach (char item in currentText)
-                if (char.IsDigit(item) || _multipleUnits.Contains(item.ToString()))
+                if (char.IsDigit(item) || _multipleUnits.Contains(item.ToString()) || item.ToString() == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)
                     localText += item.ToString();
 
             // Empty or unparsable text yields 0.
