@@ -226,7 +226,8 @@ namespace RhinoGold.IXVANOR.Controls.Prongs
                 if (prongNumber == 5) buttonXFive.Checked = true;
             }
 
-            this.buttonXFive.Checked = true;
+            if (this.ProngsNumberType == ProngsType.Unset)
+                this.buttonXFive.Checked = true;
 
             _ISUPDATING = false;
             _ISDEFAULTVALUES = false;
