@@ -124,13 +124,15 @@ namespace RhinoGold.IXVANOR.Controls.RingSelector
         }
 
         /// <summary>
-        /// A region equal to the current one is ignored. Otherwise only its index in the library
-        /// list is looked up, by name.
+        /// A region equal to the current one is ignored. Otherwise it becomes the current region
+        /// and its index in the library list is looked up, by name.
         /// </summary>
         public void SetRingRegion(RingRegion value)
         {
             if (_region == value)
                 return;
+
+            _region = value;
 
             _internalChange = true;
 
