@@ -47,6 +47,8 @@ namespace RhinoGold.IXVANOR.PrivateTools
                         if (file.EndsWith(".3dm"))
                         {
                             bool rescue = RhinoDoc.OpenFile(file);
+                            if (!rescue)
+                                continue;
                             // Each file is opened, its material changed with every prompt accepted
                             // by default, then saved and closed; the open document changes on
                             // every pass.
