@@ -77,13 +77,13 @@ namespace RhinoGold.IXVANOR.PrivateTools.Braverio
             {
                 // Names such as "ring.stp.3dm" also match the pattern, so they are excluded here.
                 if (Path.GetExtension(file) == ".3dm") { continue; }
-                // Case-sensitive and applied to the whole path: "ring.STEP" becomes "ring.3dm".
-                // Without an uppercase ".STEP" the path is unchanged, so the next check finds the
-                // input itself and skips it.
-                string tag = file.Replace(".STEP", ".3dm");
+                // Only the extension of the file name is changed: "ring.stp" becomes "ring.3dm".
+                string tag = Path.ChangeExtension(file, ".3dm");
                 // Files whose output already exists are skipped, so a rerun does not overwrite
                 // them.
                 if (System.IO.File.Exists(tag)) { continue; }
+                foreach (var o in new List<RhinoObject>(RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.AnyObject)))
+                    RhinoDoc.ActiveDoc.Objects.Delete(o, true);
                 var expCommand = string.Format("-_Import \"{0}\" _Enter ", file);
                 var rc = RhinoApp.RunScript(expCommand, true);
 
@@ -187,12 +187,14 @@ namespace RhinoGold.IXVANOR.PrivateTools.Braverio
             {
                 // Case-sensitive and applied to the whole path, so every "_IGS" in folder or file
                 // names becomes "_CMP".
-                var tag = file.Replace("_IGS", "_CMP");
+                var tag = Path.ChangeExtension(file.Replace("_IGS", "_CMP"), ".3dm");
                 var dir = Path.GetDirectoryName(file);
                 var filename = Path.GetFileNameWithoutExtension(file);
                 // For example, "ring_IGS.igs" gives "ring_IGS_SPEC.3dm" in the same folder.
                 var newFilename = string.Format("{0}_SPEC.3dm", filename);
                 newFilename = Path.Combine(dir, newFilename);
+                foreach (var o in new List<RhinoObject>(RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.AnyObject)))
+                    RhinoDoc.ActiveDoc.Objects.Delete(o, true);
                 var expCommand = string.Format("-_Import \"{0}\" _Enter ", file);
                 var rc = RhinoApp.RunScript(expCommand, true);
                 RhinoApp.RunScript("_-SelNone ", true);
@@ -290,11 +292,13 @@ namespace RhinoGold.IXVANOR.PrivateTools.Braverio
             {
                 // Case-sensitive over the whole path, so every "_STEP" in folder or file names
                 // becomes "_CMP".
-                var tag = file.Replace("_STEP", "_CMP");
+                var tag = Path.ChangeExtension(file.Replace("_STEP", "_CMP"), ".3dm");
                 var dir = Path.GetDirectoryName(file);
                 var filename = Path.GetFileNameWithoutExtension(file);
                 var newFilename = string.Format("{0}_SPEC.3dm", filename);
                 newFilename = Path.Combine(dir, newFilename);
+                foreach (var o in new List<RhinoObject>(RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.AnyObject)))
+                    RhinoDoc.ActiveDoc.Objects.Delete(o, true);
                 var expCommand = string.Format("-_Import \"{0}\" _Enter ", file);
                 var rc = RhinoApp.RunScript(expCommand, true);
 
