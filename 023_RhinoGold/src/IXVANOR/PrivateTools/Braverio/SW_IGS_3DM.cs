@@ -61,15 +61,16 @@ namespace RhinoGold.IXVANOR.PrivateTools.Braverio
 			}
 			foreach (string fileSTP in Directory.GetFiles(text, "*.igs", SearchOption.AllDirectories))
 			{
-				// Replace changes every ".igs" in the full path, so a folder name that contains
-				// ".igs" is renamed as well.
-				string fileIGES = fileSTP.Replace(".igs", ".3dm");
+				// Only the extension of the file name is changed; the folder path stays as it is.
+				string fileIGES = Path.ChangeExtension(fileSTP, ".3dm");
                 string directory = Path.GetDirectoryName(fileSTP);
                 string filename = Path.GetFileNameWithoutExtension(fileSTP);
                 // Fallback output is "name_1" in the same folder. For example, "a\ring.igs" gives
                 // "a\ring_1".
                 string fileback = string.Format("{0}_1", filename);
                 fileback = Path.Combine(directory, fileback);
+                foreach (Rhino.DocObjects.RhinoObject oldObj in new List<Rhino.DocObjects.RhinoObject>(Rhino.RhinoDoc.ActiveDoc.Objects.GetObjectList(Rhino.DocObjects.ObjectType.AnyObject)))
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Delete(oldObj, true);
                 Rhino.RhinoApp.RunScript(string.Format("-_Import _\"{0}\" _Enter", fileSTP), true);
                 // An empty script is run straight after the import, before the document's objects
                 // are read.
