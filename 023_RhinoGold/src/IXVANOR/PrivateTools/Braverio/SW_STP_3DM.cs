@@ -67,14 +67,16 @@ namespace RhinoGold.IXVANOR.PrivateTools.Braverio
             }
             foreach (string fileSTP in Directory.GetFiles(text, "*.stp", SearchOption.AllDirectories))
             {
-                // Replace changes every ".stp" in the full path, not only the extension.
-                string fileIGES = fileSTP.Replace(".stp", ".3dm");
+                // Only the extension of the file name is changed, not the rest of the path.
+                string fileIGES = Path.ChangeExtension(fileSTP, ".3dm");
                 string directory = Path.GetDirectoryName(fileSTP);
                 string filename = Path.GetFileNameWithoutExtension(fileSTP);
                 // Fallback output is "name_1" in the same folder. For example, "a\ring.stp" gives
                 // "a\ring_1".
                 string fileback = string.Format("{0}_1", filename);
                 fileback = Path.Combine(directory, fileback);
+                foreach (Rhino.DocObjects.RhinoObject oldObj in new List<Rhino.DocObjects.RhinoObject>(Rhino.RhinoDoc.ActiveDoc.Objects.GetObjectList(Rhino.DocObjects.ObjectType.AnyObject)))
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Delete(oldObj, true);
                 // The dash prefix suppresses the import dialog, so the batch can run without user
                 // input.
                 Rhino.RhinoApp.RunScript(string.Format("-_Import _\"{0}\" _Enter", fileSTP), true);
