@@ -80,19 +80,20 @@ namespace RhinoGold.IXVANOR.PrivateTools.Braverio
             // Subfolders are searched too, so one chosen folder can cover a whole tree.
             foreach (string fileSTP in Directory.GetFiles(text, "*.stp", SearchOption.AllDirectories))
             {
-                if (Path.GetExtension(fileSTP) == ".stp")
+                if (Path.GetExtension(fileSTP) != ".stp")
                 {
                     continue;
                 }
-                // Replace changes every ".stp" in the full path, including any in folder names,
-                // not just the extension.
-                string fileSerialize = fileSTP.Replace(".stp", ".serialize");
+                // Only the extension of the file name is changed, not the rest of the path.
+                string fileSerialize = Path.ChangeExtension(fileSTP, ".serialize");
                 // An existing output file means the source was already processed, so running the
                 // command again skips it.
                 if (File.Exists(fileSerialize))
                 {
                     continue;
                 }
+                foreach (Rhino.DocObjects.RhinoObject oldObj in new List<Rhino.DocObjects.RhinoObject>(Rhino.RhinoDoc.ActiveDoc.Objects.GetObjectList(Rhino.DocObjects.ObjectType.AnyObject)))
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Delete(oldObj, true);
                 // The leading dash runs Import without its dialog, and the quotes keep paths that
                 // contain spaces together as one argument.
                 var b = Rhino.RhinoApp.RunScript(string.Format("-_Import _\"{0}\" _Enter", fileSTP), true);
