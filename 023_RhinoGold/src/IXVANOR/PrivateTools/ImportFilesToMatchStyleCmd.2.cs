@@ -76,7 +76,7 @@ namespace RhinoGold.IXVANOR.PrivateTools
                     string newFile = file.Replace(folder1, folder2);
                     doc.Objects.UnselectAll();
                     doc.Views.ActiveView.Redraw();
-                    bool changeName = RhinoApp.RunScript(string.Format("-_Save \"{0}\" Enter", newFile), true);
+                    bool changeName = RhinoApp.RunScript(string.Format("-_SaveAs \"{0}\" Enter", newFile), true);
                 }
             }
             catch (Exception e)
