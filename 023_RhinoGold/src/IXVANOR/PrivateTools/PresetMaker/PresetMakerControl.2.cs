@@ -309,7 +309,7 @@ namespace RhinoGold.IXVANOR.PrivateTools.PresetMaker
 
             string folderPath = textBox1.Text;
 
-            // Every file is taken except .py ones, which are skipped below; each remaining file is
+            // Only .py files are taken, others are skipped below; each remaining file is
             // handed to the Python script runner.
             string[] fileNames = Directory.GetFiles(folderPath, "*.*");
 
@@ -322,8 +322,8 @@ namespace RhinoGold.IXVANOR.PrivateTools.PresetMaker
                 string ext = Path.GetExtension(nam);
                 if (ext != null)
                 {
-                    // Extension is compared case-insensitively, so .PY and .Py are skipped too.
-                    if (ext.ToLower() == ".py")
+                    // Extension is compared case-insensitively, so .PY and .Py are run too.
+                    if (ext.ToLower() != ".py")
                         continue;
                 }
 
