@@ -161,7 +161,7 @@ namespace RhinoGold.IXVANOR.PrivateTools.ThreeDmMaker
             // destination exists.
             foreach (string fileItem in Directory.GetFiles(this.txtFoldePath.Text, "*.4dm.4dm"))
             {
-                string newFileName = Path.ChangeExtension(fileItem, ".4dm");
+                string newFileName = Path.ChangeExtension(Path.ChangeExtension(fileItem, null), ".4dm");
                 if (File.Exists(newFileName))
                     File.Delete(newFileName);
 
