@@ -357,7 +357,7 @@ namespace Icons
             {
                 if (node.Tag is BooleanGeometryOperation operation)
                 {
-                    if (operation.IsResidual) return true;
+                    if (!operation.IsResidual) return false;
                     continue;
                 }
                 return false;
