@@ -198,9 +198,10 @@ namespace Icons
             Line mouseLine = e.View.ActiveViewport.ClientToWorld(e.ViewportPoint);
 
             double mouseParam, xParam = -1, yParam = -1, zParam = -1;
+            double xMouseParam, yMouseParam;
 
-            var xHit = Intersection.LineLine(mouseLine, xAxisLine, out mouseParam, out xParam);
-            var yHit = Intersection.LineLine(mouseLine, yAxisLine, out mouseParam, out yParam);
+            var xHit = Intersection.LineLine(mouseLine, xAxisLine, out xMouseParam, out xParam);
+            var yHit = Intersection.LineLine(mouseLine, yAxisLine, out yMouseParam, out yParam);
             var zHit = Intersection.LineLine(mouseLine, zAxisLine, out mouseParam, out zParam);
 
             var mousePoint = mouseLine.PointAt(mouseParam);
@@ -209,8 +210,8 @@ namespace Icons
             var yPoint = yAxisLine.PointAt(yParam);
             var zPoint = zAxisLine.PointAt(zParam);
 
-            var xDistance = mousePoint.DistanceTo(xPoint);
-            var yDistance = mousePoint.DistanceTo(yPoint);
+            var xDistance = mouseLine.PointAt(xMouseParam).DistanceTo(xPoint);
+            var yDistance = mouseLine.PointAt(yMouseParam).DistanceTo(yPoint);
             var zDistance = mousePoint.DistanceTo(zPoint);
 
             // Only enabled axes compete. If none is enabled, no branch below runs and activeAxis
