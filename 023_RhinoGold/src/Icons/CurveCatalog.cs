@@ -8,7 +8,7 @@ namespace Icons
         {
             List<CurveEntry> strList = new List<CurveEntry>();
             strList.Add(new CurveEntry(RGLocalization.Localize.sCurve, RGLocalization.Common.sCurve, RGLocalization.Common.com, RGLocalization.Common.comHelp));
-            return null;
+            return strList;
         }
 
         /// <summary>
