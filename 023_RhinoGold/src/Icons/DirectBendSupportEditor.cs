@@ -80,7 +80,10 @@ namespace Icons
             // The mid-radius handle sits at the support's height above the base.
             midPlane.Translate(Rhino.Geometry.Vector3d.ZAxis * bendSupport.GetHeight());
             
-            this.radiusMidGumball = new EvroTra.Gumballs.Gumball1D(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis), EvroTra.Gumballs.Gumball1D.Gumball1DMode.Lines);
+            this.radiusMidGumball = new EvroTra.Gumballs.Gumball1D(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis), EvroTra.Gumballs.Gumball1D.Gumball1DMode.Lines)
+            {
+                Distance = bendSupport.RadiusMid
+            };
 
             Rhino.Geometry.Point3d midPoint = new Rhino.Geometry.Point3d(position)
             {
@@ -197,15 +200,15 @@ namespace Icons
 
             (bendSupport as EvroTra.Objects.Support.SupportObject).UpdateMesh();
 
-            // The top radius handle is moved as a whole so it starts at positionTop. Its end keeps
+            // The top radius handle is moved as a whole so it starts at newTop. Its end keeps
             // the same offset from the start, so the radius it shows does not change.
             KeyValuePair<Rhino.Geometry.Point3d, Rhino.Geometry.Point3d> values = this.radiusTopGumball.GetValues();
 
             Rhino.Geometry.Point3d end = values.Value;
 
-            end.Transform(Rhino.Geometry.Transform.Translation(positionTop - values.Key));
+            end.Transform(Rhino.Geometry.Transform.Translation(newTop - values.Key));
 
-            this.radiusTopGumball.SetValues(positionTop, end);
+            this.radiusTopGumball.SetValues(newTop, end);
         }
 
         private void OnRadiusMidDragging(object sender, System.EventArgs e)
@@ -270,6 +273,8 @@ namespace Icons
             this.heightGumball.SetPlane(basePlane);
             
             this.heightGumball.Distance = bendSupport.GetHeight();
+
+            this.lastHeight = this.heightGumball.Distance;
             
             this.radiusBottomGumball.SetPlane(new Rhino.Geometry.Plane(basePlane.Origin, basePlane.XAxis));
             
@@ -312,6 +317,8 @@ namespace Icons
             bool topDistancePlaneSet = this.topDistanceGumball.SetPlane(new Rhino.Geometry.Plane(bendSupport.BendPoint, (bendSupport as EvroTra.Objects.Support.SupportObject).GetPositionTop() - bendSupport.BendPoint));
 
             this.topDistanceGumball.Distance = bendSupport.BendPoint.DistanceTo((bendSupport as EvroTra.Objects.Support.SupportObject).GetPositionTop());
+
+            this.lastTopDistance = this.topDistanceGumball.Distance;
         }
 
         private void OnBendPointChange(object sender, System.EventArgs e)
@@ -384,6 +391,13 @@ namespace Icons
             this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, Rhino.Geometry.Vector3d.XAxis));
 
             Rhino.Geometry.Plane bendPlane = new Rhino.Geometry.Plane(bendSupport.BendPoint, (bendSupport as EvroTra.Objects.Support.SupportObject).GetPosition(), (bendSupport as EvroTra.Objects.Support.SupportObject).GetPositionTop());
+
+            if (!bendPlane.IsValid)
+            {
+                bendPlane = Rhino.Geometry.Plane.WorldZX;
+
+                bendPlane.Origin = bendSupport.BendPoint;
+            }
 
             this.bendPointGumball.CurrentPlane = bendPlane;
 
