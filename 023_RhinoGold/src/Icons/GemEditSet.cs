@@ -76,9 +76,10 @@ namespace Icons {
 			foreach (
 				var item in items) {
 				// This changes the gem in place and does not go through the EditedGem setter, so
-				// HasBeenEdit is left unchanged.
+				// HasBeenEdit is set here.
 				item.EditedGem.GemTemplate =
 					template;
+				item.HasBeenEdit = true;
 			}
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}
