@@ -127,7 +127,7 @@ namespace Icons
                 // duplicate, with copied attributes and the default OperationType.
                 var booleanGeometryBase2 = !(rhinoObject is BooleanObjectBrep)
                     ? !(rhinoObject is IRhinoGoldObject)
-                        ? new BooleanGeometryOperation(duplicateBrep, rhinoObject.Attributes.Duplicate(),
+                        ? (BooleanGeometryBase)new BooleanGeometryOperation(duplicateBrep, rhinoObject.Attributes.Duplicate(),
                             default(OperationType))
                         : new BooleanGeometryRg(rhinoObject)
                     : (rhinoObject as BooleanObjectBrep).BooleanOperation;
