@@ -139,6 +139,7 @@ namespace Icons
             this.planeGumball.CurrentPlane = bottomPlane;
             this.heightGumball.SetPlane(bottomPlane);
             this.heightGumball.Distance = (top - bottom).Length;
+            this.lastHeight = (top - bottom).Length;
 
             this.BottomRadiusGumball.SetPlane(new Plane(bottomPlane.Origin, bottomPlane.XAxis));
             this.BottomRadiusGumball.Distance = directSupport.GetRadius();
