@@ -119,6 +119,8 @@ namespace Icons
             if (brep == null)
                 return false;
             var meshes = Mesh.CreateFromBrep(brep, MeshingParameters.Smooth);
+            if (meshes == null)
+                return false;
             mesh = new Mesh();
             foreach (var tempmesh in meshes)
             {
