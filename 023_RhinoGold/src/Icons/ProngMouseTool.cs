@@ -300,9 +300,9 @@ namespace Icons
 
             foreach (int index in selectedIndices)
             {
-                if (prongs.Count < index &&
-                prongMeshes.Count < index &&
-                prongBoxes.Count < index &&
+                if (prongs.Count <= index ||
+                prongMeshes.Count <= index ||
+                prongBoxes.Count <= index ||
                 index < 0)
                 {
                     continue;
@@ -564,6 +564,10 @@ namespace Icons
                 prongMeshes.Add(prong.ProngMesh);
                 prongBoxes.Add(prong.ProngMesh.GetBoundingBox(false));
             }
+
+            // Keeps only prongs that got a mesh, so prongs, prongMeshes and prongBoxes share indices.
+            if (prongMeshes.Count != prongs.Count)
+                prongs.RemoveAll(p => p.Brep() == null);
 
             if (targetMesh != null)
                 targetMesh.FaceNormals.ComputeFaceNormals();
