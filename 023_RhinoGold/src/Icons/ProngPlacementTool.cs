@@ -1103,7 +1103,7 @@ namespace Icons
 
             if (this.mirrorY && !snapped_X)
             {
-                Point3d mirror_position_y = new Point3d(e.Point);
+                Point3d mirror_position_y = new Point3d(new_center_base);
                 mirror_position_y.Transform(this.mirrorYTransform);
 
                 if (this.brep.ClosestPoint(mirror_position_y, out closestPoint, out _, out _, out _, 2d, out normal))
