@@ -171,8 +171,12 @@ namespace Icons
 			{
 				ApplyWidth(false);
 
+				this.btnBold.CheckedChanged -= OnButtonChanged;
+				this.btnItalic.CheckedChanged -= OnButtonChanged;
 				this.btnBold.Checked = value.HasFlag(FontStyle.Bold);
 				this.btnItalic.Checked = value.HasFlag(FontStyle.Italic);
+				this.btnBold.CheckedChanged += OnButtonChanged;
+				this.btnItalic.CheckedChanged += OnButtonChanged;
 
 				ApplyWidth(true);
 			}
@@ -316,7 +320,13 @@ namespace Icons
 		void UpdateFontStyle()
 		{
 			if (!(this.comboBoxFont.SelectedItem is string fontName)) return;
-			this.textBoxWidth.Font = new Font(fontName, 12);
+			try
+			{
+				this.textBoxWidth.Font = new Font(fontName, 12);
+			}
+			catch (ArgumentException)
+			{
+			}
 		}
 
 		#endregion
