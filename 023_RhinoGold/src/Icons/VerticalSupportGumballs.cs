@@ -111,7 +111,8 @@ namespace Icons
                         Gumball1D heightGumball = branchHeightGumballs[i];
                         KeyValuePair<Point3d, Point3d> heightValues = heightGumball.GetValues();
                         Gumball1D radiusGumball = branchRadiusGumballs[i];
-                        double newHeight = heightGumball.Distance + delta;
+                        Branch originalOther = verticalSupportObject.GetBranches()[i];
+                        double newHeight = (originalOther.GetPosition() - originalOther.GetVerticalBottomPosition()).Length + delta;
                         // No branch gets shorter than its own radius. With radius 0.3, a distance
                         // of 0.5 and a delta of -0.4 give 0.1, which is raised to 0.3.
                         if (newHeight < branches[i].GetRadius())
@@ -120,7 +121,7 @@ namespace Icons
                         }
 
                         heightGumball.Distance = newHeight;
-                        branches[i].SetPosition(heightValues.Value);
+                        branches[i].SetPosition(heightGumball.GetValues().Value);
                         Vector3d vector3d = heightValues.Value - heightValues.Key;
                         vector3d.Unitize();
                         // Values are read again after the distance changes, so the radius handle
