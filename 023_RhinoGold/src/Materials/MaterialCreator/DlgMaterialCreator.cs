@@ -220,6 +220,8 @@ namespace RhinoGold.Materials.MaterialCreator
             _radioButtonMetal.Checked = _material.MaterialType == RhinoGoldMaterialType.Metal;
             _radioButtonGem.Checked = _material.MaterialType == RhinoGoldMaterialType.Gem;
 
+            _comboBoxMapping.SelectedIndex = (int)_material.MappingType;
+
             Refresh();
         }
 
