@@ -36,9 +36,9 @@ namespace RhinoGold.Materials.MaterialCreator
             else if (!string.IsNullOrEmpty(Symbol))
             {
                 string t = Text;
-                // Only Symbol's characters are trimmed from the ends. A number outside Minimum to
+                // Only Symbol's characters and "%" are trimmed from the ends. A number outside Minimum to
                 // Maximum leaves Value unchanged.
-                t = t.Trim(Symbol.ToCharArray());
+                t = t.Trim((Symbol + "%").ToCharArray());
                 decimal value;
                 if (decimal.TryParse(t, out value))
                 {
