@@ -43,6 +43,9 @@ namespace RhinoGold.Materials.MaterialCreator
     public TextureControl()
     {
       InitializeComponent();
+      // Filled here, and the settings stay disabled until an image is chosen.
+      comboBoxEx1.DataSource = Enum.GetNames(typeof (TextureMappingType));
+      SetTextureEnabled(false);
       this.SetupStyling();
       this.SetupEvents();
     }
@@ -73,9 +76,7 @@ namespace RhinoGold.Materials.MaterialCreator
 
     private void TextureControl_Load(object sender, EventArgs e)
     {
-      // Filled at Load, and the settings stay disabled until an image is chosen.
-      comboBoxEx1.DataSource = Enum.GetNames(typeof (TextureMappingType));
-      SetTextureEnabled(false);
+      // The mapping list and the disabled state are set in the constructor.
     }
 
     /// <summary>
@@ -112,11 +113,13 @@ namespace RhinoGold.Materials.MaterialCreator
       // The list holds Enum.GetNames in value order, so index and enum value match only while the
       // members run 0, 1, 2, … without gaps.
       comboBoxEx1.SelectedIndex = (int)texture.MappingType;
-      // While the lock is checked, each of these assignments is copied to the other two boxes, so
-      // all three end at TextureRepeatW.
+      // The lock is released while loading, so each box keeps its own stored repeat value.
+      var locked = this.buttonX1.Checked;
+      this.buttonX1.Checked = false;
       RepeatUBox.Value = (decimal)texture.TextureRepeatU;
       RepeatVBox.Value = (decimal)texture.TextureRepeatV;
       RepeatWBox.Value = (decimal)texture.TextureRepeatW;
+      this.buttonX1.Checked = locked;
       // Stored as a fraction, shown as percent: 0.75 becomes 75. A value outside the box's Minimum
       // or Maximum makes the setter throw.
       NuPercentage.Value = (decimal)(texture.Percentage * 100);
