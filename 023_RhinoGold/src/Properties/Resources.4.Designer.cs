@@ -226,7 +226,7 @@ namespace RhinoGold.Properties {
         /// </summary>
         public static System.Drawing.Bitmap ICO_ADDFROMCURVE {
             get {
-                object obj = ResourceManager.GetObject("ICO_ADDFROMIMAGE", resourceCulture);
+                object obj = ResourceManager.GetObject("ICO_ADDFROMCURVE", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
