@@ -194,7 +194,7 @@ namespace RGSavePreset
                 }
                 if (item is RingByCurveObject)
                 {
-                    if (theShank != null)
+                    if (theShank != null || theRingByCurve != null)
                         return false;
                     theRingByCurve = item as RingByCurveObject;
                     rbc = theRingByCurve.RingByCurve.Parameters;
