@@ -102,10 +102,10 @@ namespace Tests.Launchers
                 // The host: the scheme, then the file as one argument.
                 Assert.Contains("/Scheme=RhinoGold", received);
                 Assert.Contains("my ring.3dm", received);
-                // The companion app (started only when the ping answers): its init parameters, the file unquoted.
+                // The companion app (started only when the ping answers): its init parameters, the file as one argument.
                 Assert.Contains("--init", received);
                 Assert.Contains("--opening", received);
-                Assert.Contains("ring.3dm", received);
+                Assert.Equal(2, received.Count(a => a == "my ring.3dm"));
             }
             finally
             {

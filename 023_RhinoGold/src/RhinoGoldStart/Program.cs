@@ -61,9 +61,9 @@ namespace RhinoGoldStart
                     string initParam = $"--init RhinoGold --rhinoversion {RHINO_VERSION} --opening";
                     foreach (var item in args)
                     {
-                        // Arguments are appended unquoted, so an argument containing spaces
-                        // reaches the companion app split in two.
-                        initParam += " " + item;
+                        // Each argument is wrapped in double quotes so an argument containing
+                        // spaces reaches the companion app as one argument.
+                        initParam += " \"" + item + "\"";
                     }
                     Process.Start(appPath, initParam);
                 }
