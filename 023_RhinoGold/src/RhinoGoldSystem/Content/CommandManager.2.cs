@@ -123,8 +123,8 @@ namespace RhinoGold.RhinoGoldSystem.Content
                 return false;
 
             // Any existing control is always killed, even when it matches the requested editor
-            // type. The type checks in the switch still see the old reference, so a same-type
-            // editor is not re-added and the panel ends up without it.
+            // type. The reference is then cleared so the type checks in the switch add a fresh
+            // editor in its place.
             MainRhinoGoldUserControl currentUserControl = null;
             if (panel.Controls.Count > 0)
             {
@@ -132,6 +132,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
                 
                 if (currentUserControl != null)
                     currentUserControl.KillControl(true);
+                currentUserControl = null;
             }
 
             // Types with no case fall through silently and the method still returns true, leaving
