@@ -194,8 +194,10 @@ namespace RhinoGold.RhinoGoldSystem.Content
                     lastControl.KillControl(true);
             }
 
-            // From here on, lastControl still points at the killed tool. When it is already the
-            // matching editor type, no new control is added.
+            // The killed tool is cleared so the matching editor is always added again; only
+            // whether it was the pave editor is kept.
+            bool lastWasPave = lastControl is AdvancedPaveUserControl;
+            lastControl = null;
             try
             {
                 switch (type)
@@ -239,7 +241,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
 
                                     // This redirect is skipped when the pave editor was the last
                                     // tool.
-                                    if (paveObj?.GemGroupName == RhinoDoc.ActiveDoc.Groups.GroupName(@group) && !(lastControl is AdvancedPaveUserControl))
+                                    if (paveObj?.GemGroupName == RhinoDoc.ActiveDoc.Groups.GroupName(@group) && !lastWasPave)
                                     {
                                         ContentManager.EditObjects(new List<RhinoObject>() { paveObj });
                                         return true;
@@ -292,12 +294,11 @@ namespace RhinoGold.RhinoGoldSystem.Content
                                             }
                                         }
                                         // No owner holds this gem, so the gems-by-curve tool
-                                        // opens. The break leaves only the group loop, and
-                                        // execution goes on to the Gem Studio step below.
+                                        // opens, and Gem Studio is not added.
                                         if (lastControl == null || !(lastControl is UserControlGemsByCurve))
                                             panelCommands.Controls.Add(new UserControlGemsByCurve());
 
-                                        break;
+                                        return true;
                                     }
                                 }
                             }
