@@ -294,7 +294,8 @@ namespace RhinoGold.RhinoGoldSystem.Content
             //Command to show all CustomGem Objects
             if (e.CommandEnglishName == "Move2Front")
             {
-                List<RhinoObject> lstObjects = RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.AnyObject).ToList();
+                ObjectEnumeratorSettings hiddenEnumSettings = new ObjectEnumeratorSettings { ActiveObjects = true, HiddenObjects = true, LockedObjects = true };
+                List<RhinoObject> lstObjects = RhinoDoc.ActiveDoc.Objects.GetObjectList(hiddenEnumSettings).ToList();
                 foreach (RhinoObject gem in lstObjects)
                 {
                     RhinoObject rhinoGem = gem;
