@@ -257,7 +257,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
                     LibraryMaterial.GetMaterialFromId(new Guid(group.Key), out matParametricPart);
                     if (matParametricPart.MaterialType == RhinoGoldMaterialType.Metal)
                     {
-                        var bbox = new BoundingBox();
+                        var bbox = BoundingBox.Empty;
                         foreach (var rhinoObject in group.Value)
                         {
                             // The box is the union of the members' tight boxes, so one item
@@ -272,7 +272,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
                     }
                     else if (matParametricPart.MaterialType != RhinoGoldMaterialType.Gem)
                     {
-                        var bbox = new BoundingBox();
+                        var bbox = BoundingBox.Empty;
                         foreach (var rhinoObject in group.Value)
                         {
                             bbox.Union(rhinoObject.Geometry.GetBoundingBox(true));
