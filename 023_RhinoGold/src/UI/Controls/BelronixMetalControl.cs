@@ -73,10 +73,10 @@ namespace RhinoGold.UI.Controls
                 bool done = Kernel.LibraryMaterial.FindByTDMID(type, out material);
                 // From here type holds the material name, not the id, because combo items are
                 // matched by name.
-                type = material.Name;
+                type = done ? material.Name : string.Empty;
                 var belronixManager = new IxsaRex.RhinoGoldToBelronixMaterial();
                 Belronix.Web.API.v2.Models.Cam.MetalQualityOption belronixMaterial;
-                if (!belronixManager.ConvertToBelronixMaterial(material.IxvanorId, out belronixMaterial))
+                if (!done || !belronixManager.ConvertToBelronixMaterial(material.IxvanorId, out belronixMaterial))
                 {
                     type = string.Empty;
                     Bitmap previewM;
@@ -132,6 +132,8 @@ namespace RhinoGold.UI.Controls
             foreach (Guid g in RhinoObjects)
             {
                 var rhinoObject = RhinoDoc.ActiveDoc.Objects.Find(g);
+                if (rhinoObject == null)
+                    continue;
                 RhinoGoldMaterial material;
                 if (Kernel.LibraryMaterial.GetMaterialFromName(SpecificMaterial, out material))
                 {
