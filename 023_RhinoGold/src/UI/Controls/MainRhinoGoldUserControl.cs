@@ -2,6 +2,7 @@ using DevComponents.DotNetBar;
 using Rhino;
 using RhinoGold.IXVANOR.Controls.SelectGeometry;
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -145,7 +146,7 @@ namespace RhinoGold.UI.Controls
                 return;
             // Only direct children and their direct children are searched; SelectGeometry pickers
             // nested deeper are not disposed.
-            foreach (var control in Controls)
+            foreach (var control in Controls.Cast<object>().ToList())
             {
                 if (control is Control)
                 {
@@ -155,7 +156,7 @@ namespace RhinoGold.UI.Controls
                     var linkControl = (Control)control;
                     if (linkControl.HasChildren)
                     {
-                        foreach (var childControl in linkControl.Controls)
+                        foreach (var childControl in linkControl.Controls.Cast<object>().ToList())
                         {
                             if (childControl is SelectGeometry)
                                 ((SelectGeometry)childControl).Dispose();
