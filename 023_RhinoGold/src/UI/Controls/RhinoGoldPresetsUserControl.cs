@@ -637,7 +637,7 @@ namespace RhinoGold.UI.Controls
                                 break;
                             case "Prong":
                             {
-                                var preset = new CutterPreset(file);
+                                var preset = new ProngPreset(file);
                                 {
                                     preset.Preview = newPreviewImage;
                                     var result = preset.Save();
