@@ -51,8 +51,8 @@ namespace RhinoGold.UI.Files
 
             var filePath = dlg.FileName;
             // The model is written beside the archive under the same name, so "ring.zip" becomes
-            // "ring.3dm". Replace changes every ".zip" in the path, folders included.
-            var destPath = filePath.Replace(".zip", ".3dm");
+            // "ring.3dm". Only the extension is changed, whatever its case.
+            var destPath = System.IO.Path.ChangeExtension(filePath, ".3dm");
 
             var op = new Rhino.FileIO.FileWriteOptions
             {
