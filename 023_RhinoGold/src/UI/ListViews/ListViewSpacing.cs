@@ -16,7 +16,7 @@ namespace RhinoGold.UI.ListViews
             // gives 90*65536+75 = 5898315.
             num = (cy << 0x10) + (cx & 0xffff);
             IntPtr lParam = new IntPtr(num);
-            SendMessage(listview.Handle, 0x1025, IntPtr.Zero, lParam);
+            SendMessage(listview.Handle, 0x1035, IntPtr.Zero, lParam);
         }
     }
 }
