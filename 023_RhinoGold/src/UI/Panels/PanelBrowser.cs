@@ -187,9 +187,9 @@ namespace RhinoGold.UI.Panels {
             try{
                 m_bIsPopulated = true;
 
-                if (!ContentManager.IsInit) return;
+                if (!ContentManager.IsInit){ m_bIsPopulated = false; return; }
 
-                if (treeControl.Nodes == null) return;
+                if (treeControl.Nodes == null){ m_bIsPopulated = false; return; }
 
                 // Expansion state must be captured before the Clear below, because the nodes it is
                 // read from are discarded there.
@@ -492,6 +492,7 @@ namespace RhinoGold.UI.Panels {
                 m_bIsPopulated = false;
 
             } catch{
+                m_bIsPopulated = false;
                 
             }
         }
