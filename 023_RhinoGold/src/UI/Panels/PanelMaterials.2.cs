@@ -245,9 +245,9 @@ namespace RhinoGold.UI.Panels
         {
             RhinoGoldMaterial materialCreator = new RhinoGoldMaterial();
             // The new material's first family is the current tab's text. On a tab containing
-            // "metals", the checked colour buttons are added as extra family entries.
+            // "gem", the checked colour buttons are added as extra family entries.
             materialCreator.Family = new List<string> { this.superTabControl1.SelectedTab.Text };
-            if (this.superTabControl1.SelectedTab.Text.ToLower().Contains("metals"))
+            if (this.superTabControl1.SelectedTab.Text.ToLower().Contains("gem"))
             {
                 if (this.button_BLACK.Checked) materialCreator.Family.Add("Black");
                 if (this.button_BLUE.Checked) materialCreator.Family.Add("Blue");
@@ -260,11 +260,11 @@ namespace RhinoGold.UI.Panels
                 if (this.button_VIOLET.Checked) materialCreator.Family.Add("Violet");
                 if (this.button_WHITE.Checked) materialCreator.Family.Add("White");
                 if (this.button_YELLOW.Checked) materialCreator.Family.Add("Yellow");
-                materialCreator.MaterialType = RhinoGoldMaterialType.Metal;
-            }
-            else if (this.superTabControl1.SelectedTab.Text.ToLower().Contains("gem"))
-            {
                 materialCreator.MaterialType = RhinoGoldMaterialType.Gem;
+            }
+            else if (this.superTabControl1.SelectedTab.Text.ToLower().Contains("metals"))
+            {
+                materialCreator.MaterialType = RhinoGoldMaterialType.Metal;
             }
             else
             {
@@ -592,6 +592,8 @@ namespace RhinoGold.UI.Panels
                 {
                     name = "GEMS";
                 }
+                else if (name == "BROWM") name = "BROWN";
+                else if (name == "PINCK") name = "PINK";
                 materials = SortMaterials(Kernel.LibraryMaterial.GetMaterialsByFamilyName(name));
             }
             else
@@ -654,6 +656,7 @@ namespace RhinoGold.UI.Panels
             // target set up in PanelMaterials_Load.
             DragDropEffects dropEffect = this.listView1.DoDragDrop(data, DragDropEffects.Copy | DragDropEffects.Move);
             _isDraggingMaterial = false;
+            _pmouseDown = System.Drawing.Point.Empty;
 
             var bResult = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
