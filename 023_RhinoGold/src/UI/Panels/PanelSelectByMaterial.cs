@@ -59,9 +59,9 @@ namespace RhinoGold.UI.Panels
             RhinoDoc.DeleteRhinoObject -= this.RhinoDocOnDocumentInstanceChanged;
             RhinoDoc.UndeleteRhinoObject -= this.RhinoDocOnDocumentInstanceChanged;
             RhinoDoc.ModifyObjectAttributes -= this.RhinoDocOnDocumentInstanceChanged;
-            RhinoDoc.SelectObjects -= this.RhinoDocOnDocumentInstanceChanged;
-            RhinoDoc.DeselectObjects -= this.RhinoDocOnDocumentInstanceChanged;
-            RhinoDoc.DeselectAllObjects -= this.RhinoDocOnDocumentInstanceChanged;
+            RhinoDoc.SelectObjects -= this.RhinoDocOnSelectionChanged;
+            RhinoDoc.DeselectObjects -= this.RhinoDocOnSelectionChanged;
+            RhinoDoc.DeselectAllObjects -= this.RhinoDocOnSelectionChanged;
             RhinoApp.Idle -= this.RhinoGoldAppOnIdle;
         }
         #endregion
@@ -190,6 +190,7 @@ namespace RhinoGold.UI.Panels
 
             var selectedNodes = this._AdvTree.SelectedNodes;
             if (selectedNodes == null || selectedNodes.Count == 0) return;
+            var appendSelection = false;
 
             foreach (Node node in selectedNodes)
             {
@@ -200,8 +201,9 @@ namespace RhinoGold.UI.Panels
                 if (!(node.Tag is Guid)) return;
 
                 this._BlockSelectByMaterialEvent = true;
-                ContentManager.SelectByRhinoGoldMaterial((Guid) node.Tag, false);
+                ContentManager.SelectByRhinoGoldMaterial((Guid) node.Tag, appendSelection);
                 this._BlockSelectByMaterialEvent = false;
+                appendSelection = true;
             }
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -327,9 +329,9 @@ namespace RhinoGold.UI.Panels
             var undoId = RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sDelete);
             foreach (Node node in nodes)
             {
-                if (node == null) return;
+                if (node == null) continue;
 
-                if (!(node.Tag is Guid)) return;
+                if (!(node.Tag is Guid)) continue;
                 var materialGuid = (Guid) node.Tag;
 
                 var objects = GetObjectsByMaterialGuid(materialGuid);
@@ -377,9 +379,9 @@ namespace RhinoGold.UI.Panels
 
             foreach (Node node in nodes)
             {
-                if (node == null) return;
+                if (node == null) continue;
 
-                if (!(node.Tag is Guid)) return;
+                if (!(node.Tag is Guid)) continue;
 
                 this._BlockSelectByMaterialEvent = true;
                 // Passes false only when exactly one node is selected.
@@ -468,8 +470,8 @@ namespace RhinoGold.UI.Panels
 
         /// <summary>
         /// Only raises a flag. The rebuild waits for the next Idle, so a burst of document events,
-        /// such as 100 deletions raising 100 events, costs one rebuild. Selection events come here
-        /// too, so selecting objects also rebuilds the tree.
+        /// such as 100 deletions raising 100 events, costs one rebuild. Selection events are
+        /// handled separately and only sync the node selection.
         /// </summary>
         private void RhinoDocOnDocumentInstanceChanged(object sender, EventArgs e2)
         {
@@ -588,9 +590,17 @@ namespace RhinoGold.UI.Panels
             RhinoDoc.DeleteRhinoObject += this.RhinoDocOnDocumentInstanceChanged;
             RhinoDoc.UndeleteRhinoObject += this.RhinoDocOnDocumentInstanceChanged;
             RhinoDoc.ModifyObjectAttributes += this.RhinoDocOnDocumentInstanceChanged;
-            RhinoDoc.SelectObjects += this.RhinoDocOnDocumentInstanceChanged;
-            RhinoDoc.DeselectObjects += this.RhinoDocOnDocumentInstanceChanged;
-            RhinoDoc.DeselectAllObjects += this.RhinoDocOnDocumentInstanceChanged;
+            RhinoDoc.SelectObjects += this.RhinoDocOnSelectionChanged;
+            RhinoDoc.DeselectObjects += this.RhinoDocOnSelectionChanged;
+            RhinoDoc.DeselectAllObjects += this.RhinoDocOnSelectionChanged;
+        }
+
+        /// <summary>
+        /// Selection changed in the document
+        /// </summary>
+        private void RhinoDocOnSelectionChanged(object sender, EventArgs e)
+        {
+            this.SelectDrawingColorsObjectSelect();
         }
         /// <summary>
         /// Assign the material of the selected node to the selected objects
