@@ -126,6 +126,8 @@ namespace RhinoGold.UI.Panels
             // Quick volume from the objects' existing meshes, shown at once; the background worker
             // later replaces it with a value computed from the duplicated geometry.
             var props = VolumeMassProperties.Compute(m_mesh);
+            if (props == null)
+                return;
             AddDataGridObjectsRow(props.Volume);
 
             progressBarX1.Text = Localize.sAnalysing_meshes_refining_values;
