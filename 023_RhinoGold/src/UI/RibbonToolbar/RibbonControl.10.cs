@@ -33,7 +33,7 @@ namespace RhinoGold.UI.RibbonToolbar
 
             }
             // Restores the normal video icon once cancelled.
-            ItVideoShowStop.Image = Resources.ICO_VIDEO_18;
+            SetImage(Resources.ICO_VIDEO_18);
 
         }
 
