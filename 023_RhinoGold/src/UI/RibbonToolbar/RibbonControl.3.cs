@@ -453,7 +453,7 @@ namespace RhinoGold.UI.RibbonToolbar
             // These set captions only. The matching Move Up and Move Down items in the gem block
             // below are separate fields.
             this.barItemMoveUp.Text = Localize.sMove_Up;
-            this.barItemMoveUp.Text = Localize.sMove_Down;
+            this.barItemMoveDown.Text = Localize.sMove_Down;
 
             // The remaining items set Text only and leave their tooltips as the designer defined
             // them.
