@@ -144,14 +144,14 @@ namespace RhinoGold.UI.RibbonToolbar
 
                 //Step 3: apply the rotation, zoom and restore the previous values
                 activeView.ViewProperty("Rotation", rotationX);
-                activeView.ViewProperty("Rotation", rotationY);
+                activeView.ViewProperty("Elevation", rotationY);
 
                 // Zoom Extents runs while the preset values are in place. The saved values are
                 // written back only after the zoom.
                 object result = fn.Command("Zoom Extents", System.Type.Missing);
 
                 activeView.ViewProperty("Rotation", previousRotationX);
-                activeView.ViewProperty("Rotation", previousRotationY);
+                activeView.ViewProperty("Elevation", previousRotationY);
             }
             catch (Exception)
             { }
