@@ -133,7 +133,10 @@ namespace RhinoGold.UI
             // Cancellation is seen only after the sleep, so stopping can take up to one interval.
             while (!worker.CancellationPending)
             {
-                thisButton.Checked = !thisButton.Checked;
+                if (thisButton.InvokeRequired)
+                    thisButton.Invoke((System.Action)(() => thisButton.Checked = !thisButton.Checked));
+                else
+                    thisButton.Checked = !thisButton.Checked;
                 Thread.Sleep(interval);
             }
         }
