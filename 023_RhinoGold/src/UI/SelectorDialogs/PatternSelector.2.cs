@@ -319,6 +319,11 @@ namespace RhinoGold.UI.SelectorDialogs
                 string name = Localize.sPattern;
 
                 DialogResult dr = InputBox.InputBoxTool(Localize.sEnter_a_name, Localize.sPattern_name, ref name);
+                if (dr != DialogResult.OK)
+                {
+                    Visible = true;
+                    return false;
+                }
 
                 // The entered name becomes the file name. An existing file with that name is
                 // overwritten only after the user answers Yes.
@@ -337,7 +342,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 SelectedBrep = brep;
                 // The image is copied here, before the original is saved and disposed below. This
                 // keeps ImageSelected valid after that disposal.
-                ImageSelected = new Bitmap(image);
+                ImageSelected = image != null ? new Bitmap(image) : null;
 
                 // The geometry file is written before the preview. If saving the PNG fails, the
                 // pattern still exists with no picture, and the list shows the placeholder.
@@ -552,9 +557,13 @@ namespace RhinoGold.UI.SelectorDialogs
 
         private void mnuadd_Click(object sender, EventArgs e)
         {
-            // The result is ignored, so unlike the single-click path this neither closes the
-            // dialog nor refreshes the list.
+            // As on the single-click path, the dialog closes on success and otherwise rebuilds
+            // the list.
             var fin = OperationAdd();
+            if (fin)
+                Close();
+            else
+                RefreshList();
         }
 
         private void PatternSelector_Load(object sender, EventArgs e)
