@@ -294,7 +294,7 @@ namespace RhinoGold.UI.SelectorDialogs
                     var path = Path.ChangeExtension(str, ".bmp");
                     if (!File.Exists(path))
                         path = Path.ChangeExtension(str, ".png");
-                    ImageSelected=new Bitmap(path);
+                    ImageSelected = File.Exists(path) ? new Bitmap(path) : global::RhinoGold.Properties.Resources.NOIMAGE;
                     this.Close();
                 }
             }
@@ -337,6 +337,11 @@ namespace RhinoGold.UI.SelectorDialogs
             {
                 string name = "Pattern";
                 var DialogResult = InputBox.InputBoxTool(global::RGLocalization.Localize.sEnter_a_name, global::RGLocalization.Localize.sPattern_name, ref name);
+                if (DialogResult != System.Windows.Forms.DialogResult.OK)
+                {
+                    this.Visible = true;
+                    return false;
+                }
 
                 var path = System.IO.Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderPatterns, name + ".bgo");
                 // A pattern with the same name needs confirmation. Declining leaves both existing
@@ -355,7 +360,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 SelectedBrep = brep;
                 // ImageSelected gets its own bitmap, so disposing the captured one after saving
                 // does not affect it.
-                ImageSelected = new Bitmap(bitmap);
+                ImageSelected = bitmap != null ? new Bitmap(bitmap) : null;
                 System.IO.File.WriteAllText(path, serialiceObj, Encoding.UTF8);
 
                 if (bitmap != null)
@@ -444,6 +449,8 @@ namespace RhinoGold.UI.SelectorDialogs
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var boolean = AddPatternFromGeometry();
+            if (boolean) Close();
+            else LoadPatterns();
         }
 
         private void PatternSelector_Load(object sender, EventArgs e)
