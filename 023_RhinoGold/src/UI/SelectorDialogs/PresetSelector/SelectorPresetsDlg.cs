@@ -81,9 +81,9 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
                     if (indx == -1) return;
 
                     if (indx < _presetsV4.Count)
-                        _presetsV4[indx-j].Delete();
+                        _presetsV4[indx].Delete();
                     else
-                        _presets[indx - _presetsV4.Count - j].Delete();
+                        _presets[indx - _presetsV4.Count].Delete();
                     j++;
                 }
                 
