@@ -133,6 +133,7 @@ namespace RhinoGold.UI.SelectorDialogs
 				PresetSelected = Kernel.LibraryDynamicProfilePresets.FindByName(item.Text);
 
 				Kernel.LibraryDynamicProfilePresets.DeletePreset(PresetSelected);
+				PresetSelected = null;
 				RefreshPresets();
 				if (listViewEx1.Items.Count == 0) return;
 				// Selects the entry that moved into the deleted slot, or the one before it when
