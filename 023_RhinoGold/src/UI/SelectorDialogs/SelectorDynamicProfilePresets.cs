@@ -132,6 +132,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 if (item == null) return;
                 PresetSelected = Kernel.LibraryDynamicProfilePresets.FindByName(item.Text);
                 Kernel.LibraryDynamicProfilePresets.DeletePreset(PresetSelected);
+                PresetSelected = null;
                 RefreshPresets();
                 if (lvPreview.Items.Count == 0) return;
                 if (lvPreview.Items.Count > index) lvPreview.SelectedIndices.Add(index);
