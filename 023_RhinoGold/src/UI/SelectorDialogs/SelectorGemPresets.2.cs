@@ -149,6 +149,7 @@ namespace RhinoGold.UI.SelectorDialogs
 				GemPresetSelected = Kernel.LibraryGemPresets.FindByName(item.Text);
 
 				Kernel.LibraryGemPresets.DeleteGemPreset(GemPresetSelected);
+				GemPresetSelected = null;
 				RefreshGemPresets();
 				if (listViewEx1.Items.Count == 0) return;
 				// Keeps the same position selected, falling back to the previous entry when the
