@@ -140,8 +140,9 @@ namespace RhinoGold.UI.SelectorDialogs
                 // is reselected, or the previous one when the last item was deleted.
                 int index = lvPreview.Items.IndexOf(item);
                 if (item == null) return;
-                GemPresetSelected = Kernel.LibraryGemPresets.FindByName(item.Text);
-                Kernel.LibraryGemPresets.DeleteGemPreset(GemPresetSelected);
+                GemPreset deleted = Kernel.LibraryGemPresets.FindByName(item.Text);
+                Kernel.LibraryGemPresets.DeleteGemPreset(deleted);
+                if (GemPresetSelected == deleted) GemPresetSelected = null;
                 RefreshGemPresets();
                 if (lvPreview.Items.Count == 0) return;
                 if (lvPreview.Items.Count > index) lvPreview.SelectedIndices.Add(index);
