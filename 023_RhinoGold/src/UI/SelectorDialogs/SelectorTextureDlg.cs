@@ -78,7 +78,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 {
                     using (System.Drawing.Bitmap img = new Bitmap(item_texture.GetImage()))
                     {
-                        m_ImageList.Images.Add(item_texture.Name, img);
+                        m_ImageList.Images.Add(item_texture.Name, new Bitmap(img));
                         // The image key and the item text are both the library name, and that name
                         // is what gets returned.
                         item = textureslistView.Items.Add(item_texture.Name, item_texture.Name);
