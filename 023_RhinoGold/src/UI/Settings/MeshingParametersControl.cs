@@ -40,6 +40,11 @@ namespace RhinoGold.UI.Settings
         {
             InitializeComponent();
             _meshingResolutionType = type;
+
+            labelX1.Text = Localize.sMaximum_Angle_;
+            labelX2.Text = Localize.sMinimum_edge_length_;
+            labelX3.Text = Localize.sMaximum_edge_length_;
+            RegisterForLocalization();
         }
 
         /// <summary>
@@ -156,7 +161,7 @@ namespace RhinoGold.UI.Settings
             this.txtAngle.Name = "txtAngle";
             this.txtAngle.Size = new System.Drawing.Size(55, 20);
             this.txtAngle.TabIndex = 8;
-            this.txtAngle.VisibleChanged += new System.EventHandler(this.OnDataChanged);
+            this.txtAngle.ValueChanged += new System.EventHandler(this.OnDataChanged);
             // 
             // txtMaxLength
             // 
@@ -175,7 +180,7 @@ namespace RhinoGold.UI.Settings
             this.txtMaxLength.Size = new System.Drawing.Size(55, 20);
             this.txtMaxLength.TabIndex = 10;
             this.txtMaxLength.Value = 1.4E-05D;
-            this.txtMaxLength.VisibleChanged += new System.EventHandler(this.OnDataChanged);
+            this.txtMaxLength.ValueChanged += new System.EventHandler(this.OnDataChanged);
             // 
             // txtMinLength
             // 
@@ -194,7 +199,7 @@ namespace RhinoGold.UI.Settings
             this.txtMinLength.Size = new System.Drawing.Size(55, 20);
             this.txtMinLength.TabIndex = 11;
             this.txtMinLength.Value = 0.0001D;
-            this.txtMinLength.VisibleChanged += new System.EventHandler(this.OnDataChanged);
+            this.txtMinLength.ValueChanged += new System.EventHandler(this.OnDataChanged);
             // 
             // labelX1
             // 
