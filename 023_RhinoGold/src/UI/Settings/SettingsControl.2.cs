@@ -175,12 +175,12 @@ namespace RhinoGold.UI.Settings
                         break;
 
                     case nameof(RhinoGoldSettings.Instance.ComfortCurvyFlute):
-                        RhinoGoldSettings.Settings.ComfortRegular = (double)kvp.Value;
+                        RhinoGoldSettings.Settings.ComfortCurvyFlute = (double)kvp.Value;
 
                         break;
 
                     case nameof(RhinoGoldSettings.Instance.ComfortCurvyLeaf):
-                        RhinoGoldSettings.Settings.ComfortRegular = (double)kvp.Value;
+                        RhinoGoldSettings.Settings.ComfortCurvyLeaf = (double)kvp.Value;
 
                         break;
 
