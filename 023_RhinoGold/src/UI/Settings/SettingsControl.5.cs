@@ -139,7 +139,7 @@ namespace RhinoGold.UI.Settings
             RhinoGoldSettings.Settings.ChangeCursorOverTab = (bool) keyValuePair.Value;
             break;
           case "RingWizardComfortScooped":
-            RhinoGoldSettings.Settings.ComfortRegular = (double) keyValuePair.Value;
+            RhinoGoldSettings.Settings.ComfortScooped = (double) keyValuePair.Value;
             break;
           case "ShowSmartGrid":
             RhinoGoldSettings.Settings.ShowSmartGrid = (bool) keyValuePair.Value;
@@ -259,7 +259,14 @@ namespace RhinoGold.UI.Settings
       this.qualityComboBox.SelectedIndex = (int) RhinoGoldSettings.Settings.VideoQuality;
       // A size of zero in either dimension means automatic resolution. For example, 1280x0 counts
       // as automatic.
-      this.automaticResolutionSwitch.Value = RhinoGoldSettings.Settings.VideoResolution.Width == 0 || RhinoGoldSettings.Settings.VideoResolution.Height == 0;
+      Size videoResolution = RhinoGoldSettings.Settings.VideoResolution;
+      bool automaticResolution = videoResolution.Width == 0 || videoResolution.Height == 0;
+      if (!automaticResolution)
+      {
+        this.resolutionXInput.Value = (Decimal) videoResolution.Width;
+        this.resolutionYInput.Value = (Decimal) videoResolution.Height;
+      }
+      this.automaticResolutionSwitch.Value = automaticResolution;
       // The boxes are disabled while automatic is on. Their values are then ignored, and 0x0 is
       // stored instead.
       this.resolutionXInput.Enabled = !this.automaticResolutionSwitch.Value;
