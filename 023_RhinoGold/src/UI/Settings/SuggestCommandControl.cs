@@ -127,9 +127,9 @@ namespace RhinoGold.UI.Settings
 				// included. The other grids read Value and see only committed cell values.
 				object description = dataGridViewSimpleObjectSuggestions.Rows[i].Cells[0].EditedFormattedValue;
 				object script = dataGridViewSimpleObjectSuggestions.Rows[i].Cells[1].EditedFormattedValue;
-				// Rows with either cell null are skipped, which includes the grid's empty new-row
+				// Rows with either cell null are skipped, and so is the grid's empty new-row
 				// placeholder.
-				if (description != null && script != null)
+				if (description != null && script != null && !dataGridViewSimpleObjectSuggestions.Rows[i].IsNewRow)
 					SuggestCommand.Instance.Commands.Add(
 						new SuggestCmd(SuggestCommandsType.None, description.ToString(),
 							script.ToString()));
