@@ -340,6 +340,11 @@ namespace RhinoGold.UI.UserFolderManager
 				lvi.ToolTipText = String.Format(Localize.sDouble_click_to_add_0_to_doc, lvi.Text);
 			}
 		}
+		private static bool IsThumbnailExtension(string file)
+		{
+			string e = Path.GetExtension(file).ToLower();
+			return e == ".png" || e == ".jpg";
+		}
 		void LoadPatterns()
 		{
 			cf532ff7f633cf751551c9321fc364b2d.Images.Clear();
@@ -358,6 +363,7 @@ namespace RhinoGold.UI.UserFolderManager
 			// Only files whose name contains "border." are listed; their thumbnails come from a
 			// sibling .png or, failing that, a .jpg with the same base name.
 			string[] files = Directory.GetFiles(RhinoGoldSettings.Settings.FolderPatterns, "*border.*");
+			files = files.Where(f => !(IsThumbnailExtension(f) && files.Any(o => !IsThumbnailExtension(o) && string.Equals(Path.ChangeExtension(o, null), Path.ChangeExtension(f, null), StringComparison.OrdinalIgnoreCase)))).ToArray();
 			for (int i = 0; i < files.Length; ++i)
 			{
 				string item = files[i];
