@@ -60,7 +60,7 @@ namespace RhinoGold.UI.UserFolderManager
                             }
                             else
                             {
-                                this.curveImages.Images.Add(key, bmp);
+                                this.curveImages.Images.Add(key, new Bitmap(bmp));
                             }
                         }
                     }
