@@ -471,6 +471,7 @@ namespace RhinoGold.UI.UserFolderManager{
                     indexId++;
                 }else{
                     DialogResult dialogResult = InputBox.InputBoxTool(Localize.Curve_Name, Localize.Curve_Name, ref name);
+                    if (string.IsNullOrEmpty(name)) continue;
                 }
 
                 if (!isIdCurve){
