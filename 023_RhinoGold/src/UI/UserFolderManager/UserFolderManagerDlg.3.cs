@@ -644,6 +644,7 @@ namespace RhinoGold.UI.UserFolderManager
 				return;
 			}
 			bool flag = false;
+			bool saveFailed = false;
 			ObjRef[] array = start_rhobjs;
 			for (int i = 0; i < array.Length; i++)
 			{
@@ -713,9 +714,10 @@ namespace RhinoGold.UI.UserFolderManager
 					catch
 					{
 						flag = false;
+						saveFailed = true;
 					}
-					// The flag is set after the try block whether or not Add threw.
-					flag = true;
+					// After the try block the flag stays false once any Add has thrown.
+					flag = !saveFailed;
 				}
 			}
 			// The dialog is shown again before the list reloads and before any error message
