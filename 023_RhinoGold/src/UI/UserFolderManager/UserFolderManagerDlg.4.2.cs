@@ -78,6 +78,12 @@ namespace RhinoGold.UI.UserFolderManager
             var newName = string.Empty;
             // newName starts empty and is filled by the input box.
             InputBox.InputBoxTool(RGLocalization.Localize.Curve_Name, RGLocalization.Localize.Curve_Name, ref newName);
+            if (string.IsNullOrEmpty(newName))
+            {
+                Visible = true;
+                Show();
+                return;
+            }
             // An existing name needs explicit consent. Answering No returns before anything is
             // written, so the old file is kept.
             if (exisingcurves.Contains(newName))
@@ -144,12 +150,12 @@ namespace RhinoGold.UI.UserFolderManager
                     RgMultipleCurve file = item.Tag as RgMultipleCurve;
                     if (file == null)
                     {
-                        deleteNames.Add(item.Name);
+                        deleteNames.Add(item.Text);
                         continue;
                     }
                     if (!file.DeleteFile())
                     {
-                        deleteNames.Add(item.Name);
+                        deleteNames.Add(item.Text);
                     }
                 }
 
@@ -162,7 +168,7 @@ namespace RhinoGold.UI.UserFolderManager
                     var deleteNames1 = string.Empty;
                     for (int i = 0; i < deleteNames.Count; i++)
                     {
-                        deleteNames1 += Environment.NewLine + items[i].Text;
+                        deleteNames1 += Environment.NewLine + deleteNames[i];
                     }
 
                     MessageBox.Show(string.Format(RGLocalization.Localize.sError_Transforming_the_geometry, deleteNames1));
@@ -203,12 +209,12 @@ namespace RhinoGold.UI.UserFolderManager
                     RgMultipleCurve file = item.Tag as RgMultipleCurve;
                     if (file == null)
                     {
-                        deleteNames.Add(item.Name);
+                        deleteNames.Add(item.Text);
                         continue;
                     }
                     if (!file.DeleteFile())
                     {
-                        deleteNames.Add(item.Name);
+                        deleteNames.Add(item.Text);
                     }
                 }
 
@@ -219,7 +225,7 @@ namespace RhinoGold.UI.UserFolderManager
                     string deleteNames1 = string.Empty;
                     for (int i = 0; i < deleteNames.Count; i++)
                     {
-                        deleteNames1 += Environment.NewLine + items[i].Text;
+                        deleteNames1 += Environment.NewLine + deleteNames[i];
                     }
 
                     DialogResult dr = MessageBox.Show(string.Format(RGLocalization.Localize.sThe_following_files_couldnt_be_deleted, deleteNames1));
