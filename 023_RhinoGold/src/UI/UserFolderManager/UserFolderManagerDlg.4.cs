@@ -531,6 +531,7 @@ namespace RhinoGold.UI.UserFolderManager
                 else
                 {
                     InputBox.InputBoxTool(Localize.Curve_Name, Localize.Curve_Name, ref curveName);
+                    if (string.IsNullOrEmpty(curveName)) continue;
                 }
                 // Typing "auto" in any letter case switches the rest of the batch to numbered
                 // names and names this curve "001".
@@ -538,6 +539,7 @@ namespace RhinoGold.UI.UserFolderManager
                 {
                     auto = true;
                     curveName = "001";
+                    autoIndex++;
                 }
                 // The clash test is case-sensitive; here No skips only this curve, unlike the
                 // library handlers above.
