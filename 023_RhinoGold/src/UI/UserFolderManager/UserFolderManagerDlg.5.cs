@@ -128,6 +128,9 @@ namespace RhinoGold.UI.UserFolderManager
                 }
                 catch (Exception exception)
                 {
+                    MessageBox.Show(exception.Message);
+                    this.Visible = true;
+                    this.Show();
                     return;
                 }
             }
@@ -142,6 +145,13 @@ namespace RhinoGold.UI.UserFolderManager
             var curveName = string.Empty;
             var resultDialog = InputBox.InputBoxTool(Localize.Curve_Name, Localize.Curve_Name, ref curveName);
 
+            if (string.IsNullOrEmpty(curveName))
+            {
+                this.Visible = true;
+                this.Show();
+                return;
+            }
+
             // Answering Yes writes to the same path, replacing the existing file.
             if (files.Contains(curveName))
             {
@@ -149,6 +159,8 @@ namespace RhinoGold.UI.UserFolderManager
 
                 if (result == DialogResult.No)
                 {
+                    this.Visible = true;
+                    this.Show();
                     return;
                 }
             }
