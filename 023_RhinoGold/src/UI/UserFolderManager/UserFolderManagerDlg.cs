@@ -367,6 +367,11 @@ namespace RhinoGold.UI.UserFolderManager
             foreach (var curve in Kernel.LibraryBaseCurves.Curves)
             {
                 Bitmap image = curve.GetBitmap(s, false);
+                if (image == null)
+                {
+                    // nothing to show.
+                    continue;
+                }
                 curveImages.Images.Add(curve.Name, image);
                 var item = baseCurvesListView.Items.Add(curve.Name, curve.Name);
                 item.ToolTipText = string.Format(Localize.sDouble_click_to_add_0_to_doc, item.Text);
@@ -394,6 +399,11 @@ namespace RhinoGold.UI.UserFolderManager
                 foreach (var profile in Kernel.LibraryChannelProfiles.Curves)
                 {
                     var image = profile.GetBitmap(s, false);
+                    if (image == null)
+                    {
+                        // nothing to show.
+                        continue;
+                    }
                     curveImages.Images.Add(profile.Name, image);
                     var item = channelProfilesList.Items.Add(profile.Name, profile.Name);
                     item.ToolTipText = string.Format(Localize.sDouble_click_to_add_0_to_doc, item.Text);
