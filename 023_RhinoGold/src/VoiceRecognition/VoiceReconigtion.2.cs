@@ -68,11 +68,11 @@ namespace RhinoGold.VoiceRecognition
 				GrammarBuilder grammarBuilder = new GrammarBuilder();
 				grammarBuilder.Append(choices);
 				Grammar grammar = new Grammar(grammarBuilder);
-				recognizer.LoadGrammarAsync(grammar);
-				recognizer.SetInputToDefaultAudioDevice();
 				// Listening starts only in the completion handler, so Enable returning true does
 				// not yet mean recognition is running.
 				recognizer.LoadGrammarCompleted += new EventHandler<LoadGrammarCompletedEventArgs>(VoiceCommandfinish);
+				recognizer.LoadGrammarAsync(grammar);
+				recognizer.SetInputToDefaultAudioDevice();
 			}
 			catch (Exception ex)
 			{
@@ -111,12 +111,10 @@ namespace RhinoGold.VoiceRecognition
 
 		private void VoaceCommandRecognized(object sender, SpeechRecognizedEventArgs e)
 		{
-			// Each recognised word is looked up on its own, so only single-word keys can match; a
-			// multi-word key never finds its value.
-			foreach (RecognizedWordUnit word in e.Result.Words)
+			// The whole recognised phrase is looked up, so multi-word keys match as well.
 			{
 				string commandName;
-				if (RhinoGoldSettings.Settings.VoiceCommands.Commands.TryGetValue(word.Text, out commandName))
+				if (RhinoGoldSettings.Settings.VoiceCommands.Commands.TryGetValue(e.Result.Text, out commandName))
 					RhinoApp.SendKeystrokes(commandName,true);
 			}
 		}
