@@ -63,10 +63,10 @@ namespace RhinoGold.VoiceRecognition
                 Grammar Dictation = new Grammar(GrammarBuilder);
                 // Recognition does not start here. It starts in LoadGrammarCompleted, and
                 // IsRunning stays false until then.
+                this.sSpeechRecognitionEngine.LoadGrammarCompleted += SpeechRecognitionEngine_LoadGrammarCompleted;
                 this.sSpeechRecognitionEngine.LoadGrammarAsync(Dictation);
 
                 this.sSpeechRecognitionEngine.SetInputToDefaultAudioDevice();
-                this.sSpeechRecognitionEngine.LoadGrammarCompleted += SpeechRecognitionEngine_LoadGrammarCompleted;
 
             }
             catch (Exception ex)
@@ -91,16 +91,13 @@ namespace RhinoGold.VoiceRecognition
 
         void SpeechRecognitionEngine_SpeechRecognized(object sender, SpeechRecognizedEventArgs e)
         {
-            // Each recognized word is looked up on its own in the current settings. Words with no
-            // entry are ignored.
-            foreach (var Word in e.Result.Words)
+            // The recognized phrase is looked up as a whole in the current settings. A phrase with
+            // no entry is ignored.
+            string Command;
+            Dictionary<string, string> CommandList = RhinoGoldSettings.Settings.VoiceCommands.Commands;
+            if (CommandList.TryGetValue(string.Join(" ", e.Result.Words.Select(w => w.Text)), out Command))
             {
-                string Command;
-                Dictionary<string, string> CommandList = RhinoGoldSettings.Settings.VoiceCommands.Commands;
-                if (CommandList.TryGetValue(Word.Text, out Command))
-                {
-                    Rhino.RhinoApp.SendKeystrokes(Command, true);
-                }
+                Rhino.RhinoApp.SendKeystrokes(Command, true);
             }
         }
 
