@@ -31,6 +31,7 @@ namespace BandGeneration
         private Curve _bandPathFront;
         private Curve _bandPathBack;
         private Mesh _meshPath;
+        private bool _bandsSwept;
         #endregion
         
         internal Mesh DisplayMesh { get; private set; }
@@ -70,9 +71,10 @@ namespace BandGeneration
             // value.
             Parameters.Channel.ThicknessComfort = -RhinoGoldSettings.Settings.ComfortHeavy;
 
+            _bandsSwept = false;
             BuildBands(buildDisplaymesh);
 
-            return BuildResult.Success;
+            return _bandsSwept ? BuildResult.Success : BuildResult.ProfileFailed;
         }
 
         /// <summary>
@@ -113,9 +115,9 @@ namespace BandGeneration
                         lineSegmentEndParameters.Add(totalLine);
                     }
                     Line crv0p0Tocrv1p0Line = new Line(crv1Segements[i].PointAtEnd, crv1Segements[count].PointAtStart);
-                    // This is chord length over summed segment length, so dividing each running
-                    // length by it gives a Line parameter from 0 to 1.
-                    double totalDistance = crv0p0Tocrv1p0Line.Length / totalLine;
+                    // This is the summed segment length, so dividing each running length by it
+                    // gives a Line parameter from 0 to 1.
+                    double totalDistance = totalLine;
                     for (int k = 1; k < lineSegmentEndParameters.Count; k++)
                     {
                         segmentCurves.Add(new Line(crv0p0Tocrv1p0Line.PointAt(lineSegmentEndParameters[k - 1] / totalDistance), crv0p0Tocrv1p0Line.PointAt(lineSegmentEndParameters[k] / totalDistance)).ToNurbsCurve());
@@ -397,9 +399,11 @@ namespace BandGeneration
                     geometryBreps.Add(finalSweepBreps[0]);
 
                 Curve r = railCurve.DuplicateCurve();
-                // Trims half the interval length off each end of the rail's domain. This treats
-                // interval units as domain units.
-                Interval interval = new Interval(r.Domain.T0 + Parameters.GemsInterval.Length / 2, r.Domain.T1 - Parameters.GemsInterval.Length / 2);
+                // Trims the rail to the gem interval, taken as normalized lengths like the profile
+                // points above.
+                bool unusedT0 = r.NormalizedLengthParameter(Parameters.GemsInterval.Min, out double gemT0);
+                bool unusedT1 = r.NormalizedLengthParameter(Parameters.GemsInterval.Max, out double gemT1);
+                Interval interval = new Interval(gemT0, gemT1);
                 Curve d = r.Trim(interval);
                 finalSweepBreps = _railSweeper.PerformSweep(d, curves);
                 if (finalSweepBreps != null && finalSweepBreps.Any())
@@ -422,10 +426,10 @@ namespace BandGeneration
                 curves.Add(signedGemSideXYStartCurveMirrored);
 
                 r = railCurve.DuplicateCurve();
-                // Moving the seam to the middle of the domain makes the same trim keep the
+                // Moving the seam to the middle of the domain makes this trim keep the
                 // opposite arc, so the plain section covers the rest of the ring.
                 bool unused1 = r.ChangeClosedCurveSeam(r.Domain.Mid);
-                interval = new Interval(r.Domain.T0 + Parameters.GemsInterval.Length / 2, r.Domain.T1 - Parameters.GemsInterval.Length / 2);
+                interval = new Interval(r.Domain.T0 + r.Domain.Length * Parameters.GemsInterval.Length / 2, r.Domain.T1 - r.Domain.Length * Parameters.GemsInterval.Length / 2);
                 d = r.Trim(interval);
                 finalSweepBreps = _railSweeper.PerformSweep(d, curves);
                 if (finalSweepBreps != null && finalSweepBreps.Any())
@@ -466,6 +470,7 @@ namespace BandGeneration
 
             if(!MySweep(outCurveZx0, out GeometryBase mirroredBandGeometry1, out GeometryBase bandGeometry1))
                 return;
+            _bandsSwept = true;
 
             // Z height of the gem seat line, below the ring by the split-shank thickness and
             // adjusted by the comfort thickness.
@@ -492,7 +497,7 @@ namespace BandGeneration
             {
                 if (CreateWithHook(ref bandGeometry1, signedBreps, outCurveZx0, _bandPathBack, buildDisplaymesh, out List<Plane> gemPlanesFront))
                 {
-                    GemPlanesFront = gemPlanesFront;
+                    GemPlanesFront = gemPlanesFront ?? new List<Plane>();
 
                     if(buildDisplaymesh)
                         DisplayMesh.Append(bandGeometry1 as Mesh);
@@ -509,7 +514,7 @@ namespace BandGeneration
 
                 if (CreateWithHook(ref mirroredBandGeometry1, signedBreps, outCurveZx0, _bandPathFront, buildDisplaymesh, out List<Plane> gemPlanesBack))
                 {
-                    GemPlanesBack = gemPlanesBack;
+                    GemPlanesBack = gemPlanesBack ?? new List<Plane>();
 
                     if(buildDisplaymesh)
                         DisplayMesh.Append(mirroredBandGeometry1 as Mesh);
