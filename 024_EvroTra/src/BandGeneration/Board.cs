@@ -270,11 +270,12 @@ namespace BandGeneration
                 }
             }
 
-            // Centres the assembled mesh on a fixed point, so a board's display position depends
-            // on its cells' bounding box, not on their grid indices. An empty board gives an empty
-            // mesh whose bounding box is not valid.
+            // Shifts the assembled mesh by the offset that centres the whole grid on a fixed point,
+            // so a board's display position follows its cells' grid indices.
             Point3d meshCorrectedLocation = new Point3d(GemPad.Width - 2, 0, 3);
-            Mesh.Translate(meshCorrectedLocation - Mesh.GetBoundingBox(true).Center);
+            var gridBox = GemPad.Shape.GetBoundingBox(GemPad.Transforms[0, 0]);
+            gridBox.Union(GemPad.Shape.GetBoundingBox(GemPad.Transforms[GemPad.Columns - 1, GemPad.Rows - 1]));
+            Mesh.Translate(meshCorrectedLocation - gridBox.Center);
         }
 
         private enum BlockType
