@@ -56,7 +56,7 @@ namespace BandGeneration {
             // returned without reversal or seam alignment.
             if (this.TryOffset(out result)) {
                 if ((this.ensureCounterClockwise && 
-                     ((result.ClosedCurveOrientation(this.plane.ZAxis) == Rhino.Geometry.CurveOrientation.CounterClockwise)))) {
+                     ((result.ClosedCurveOrientation(this.plane.ZAxis) == Rhino.Geometry.CurveOrientation.Clockwise)))) {
                     bool reversed = result.Reverse();
                 }
 
