@@ -146,9 +146,10 @@ namespace BandGeneration {
 					if (!BaseCurve.ClosestPoint(cornerPoint, out cornerParameter)) continue;
 					// Corner positions without a matching normal are skipped and keep empty
 					// planes.
-					if (cornerPosition >= 0 && cornerPosition < cornerNormals.Count) {
+					var normalIndex = ((Curve)BaseCurve).IsClosed ? cornerPosition : cornerPosition - 1;
+					if (normalIndex >= 0 && normalIndex < cornerNormals.Count) {
 
-						var cornerNormal = cornerNormals[cornerPosition];
+						var cornerNormal = cornerNormals[normalIndex];
 
 						var nextSegment = cornerPosition;
 						var previousSegment = cornerPosition - 1;
@@ -209,7 +210,7 @@ namespace BandGeneration {
 				var trimmed = false;
 				if (BaseCurve.IsClosed) {
 					curve = ((Curve)BaseCurve).DuplicateCurve();
-					_points.Add(((Curve)BaseCurve).PointAtStart);
+					if (_divisionCount == -1) _points.Add(((Curve)BaseCurve).PointAtStart);
 				} else {
 					// Half the band width plus the start offset is cut from each end of an open
 					// curve, so no point falls on the band's end. If that length is not positive,
@@ -260,6 +261,7 @@ namespace BandGeneration {
 			if (!((Curve)BaseCurve).IsClosed) {
 				// On an open curve the first segment is trimmed at its start and the last at its
 				// end; a failed trim stops with no corners.
+				segments = new List<Curve>(segments);
 				segments[0] = segments[0].Trim(CurveEnd.Start, trimLength);
 				if (segments[0] == null) return cornerIndices;
 				segments[segments.Count - 1] = segments[segments.Count - 1].Trim(CurveEnd.End, trimLength);
