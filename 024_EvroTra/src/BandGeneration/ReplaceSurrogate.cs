@@ -21,7 +21,7 @@ namespace BandGeneration
             typeof(TypeReplace),
             typeof(PlaneReplace),
             typeof(GeometryReplace),
-            typeof(UserDictionary)
+            typeof(UserDictionaryReplace)
         };
 
         object IDataContractSurrogate.GetCustomDataToExport(Type clrType, Type dataContractType)
@@ -165,6 +165,10 @@ namespace BandGeneration
             if (obj is UserDictionary)
             {
                 return new UserDictionaryReplace((UserDictionary)obj);
+            }
+            if (obj is GeometryBase)
+            {
+                return new GeometryReplace((GeometryBase)obj);
             }
             return obj;
         }
