@@ -172,7 +172,8 @@ namespace BandGeneration
 
                     // The flag becomes true only when the moved bail touches the text, so a bail
                     // that still misses is left out of the union.
-                    fitFlags[i] = Intersection.BrepBrep(text, bailBreps[i], 0.001, out tmp2, out ignore);
+                    bool computed = Intersection.BrepBrep(text, bailBreps[i], 0.001, out tmp2, out ignore);
+                    fitFlags[i] = computed && ((tmp2 != null && tmp2.Length > 0) || (ignore != null && ignore.Length > 0));
                 }
                 UnionTextAndBails(fitFlags);
                 return true;
@@ -385,10 +386,11 @@ namespace BandGeneration
 
             for (int i = 0; i < bailBreps.Count; i++)
             {
-                // The stored bail origin is measured, not the scaled plane from GetBailPlane.
-                Point3d closestPoint = breps[0].ClosestPoint(Parameters.BailParameters[i].Plane.Origin);
+                // The scaled plane from GetBailPlane is measured, not the stored normalized origin.
+                Point3d bailOrigin = GetBailPlane(i).Origin;
+                Point3d closestPoint = breps[0].ClosestPoint(bailOrigin);
 
-                if ((closestPoint - Parameters.BailParameters[i].Plane.Origin).Length > totalWidth)
+                if ((closestPoint - bailOrigin).Length > totalWidth)
                 {
                     fitFlags[i] = false;
                 }
@@ -409,7 +411,7 @@ namespace BandGeneration
         private Curve CreateFlatCurve()
         {
             // calculate the bounding box
-            BoundingBox boundingBox = new BoundingBox();
+            BoundingBox boundingBox = BoundingBox.Empty;
 
             foreach (Brep brp in textBreps)
                 boundingBox.Union(brp.GetBoundingBox(true));
