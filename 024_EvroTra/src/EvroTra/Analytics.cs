@@ -194,7 +194,7 @@ namespace EvroTra
       // 621355968000000000 is the tick count of 1970-01-01, and there are 10,000,000 ticks per
       // second. A date exactly at that tick count gives 0, and 1.5 seconds later gives 1 because
       // the division truncates.
-      return (date.Ticks - 621355968000000000) / 10000000;
+      return (date.ToUniversalTime().Ticks - 621355968000000000) / 10000000;
     }
   }
 }
