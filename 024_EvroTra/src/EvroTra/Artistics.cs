@@ -451,28 +451,34 @@ namespace EvroTra
                     }
                 }
 
-                // CreatePlanarBreps puts nested loops into one face with holes. Only the first
-                // face is used for the caps.
+                // CreatePlanarBreps puts nested loops into one face with holes. Every face is
+                // used for the caps.
                 Brep[] cplanBreps = Brep.CreatePlanarBreps(newCurveArray);
 
-                Brep cBreps2 = cplanBreps[0].DuplicateBrep();
-                Brep cBreps3 = cplanBreps[0].DuplicateBrep();
-                // The top cap is the bottom face moved up by the extrusion distance, so it meets
-                // the tops of the walls.
-                cBreps3.Translate(0, 0, distance);
+                foreach (Brep pB in cplanBreps)
+                {
+                    Brep cBreps2 = pB.DuplicateBrep();
+                    Brep cBreps3 = pB.DuplicateBrep();
+                    // The top cap is the bottom face moved up by the extrusion distance, so it meets
+                    // the tops of the walls.
+                    cBreps3.Translate(0, 0, distance);
 
-                cBreps.Add(cBreps2);
-                cBreps.Add(cBreps3);
+                    cBreps.Add(cBreps2);
+                    cBreps.Add(cBreps3);
+                }
 
                 Brep[] jBreps2 = Brep.JoinBreps(cBreps, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                 if (jBreps2 != null)
                 {
-                    // The result is kept only when everything joined into one brep.
-                    if (jBreps2.Length == 1)
+                    // The result is kept only when everything joined into one brep per planar face.
+                    if (jBreps2.Length == cplanBreps.Length)
                     {
                         System.Collections.Generic.List<Brep> dBrep = new System.Collections.Generic.List<Brep>();
-                        dBrep.Add(jBreps2[0].DuplicateBrep());
+                        foreach (Brep jB in jBreps2)
+                        {
+                            dBrep.Add(jB.DuplicateBrep());
+                        }
                         resultBreps = dBrep.ToArray(); return;
                     }
                 }
