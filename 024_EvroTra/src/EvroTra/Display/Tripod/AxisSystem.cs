@@ -224,7 +224,7 @@ namespace EvroTra.Display.Tripod
                 MeshToDraw = mmesh.DuplicateMesh();
                 //Escala
                 double scalefactor = ScaleFactor * radius / mOBbox.Diagonal.Length;
-                MeshToDraw.Scale(scalefactor*6);
+                MeshToDraw.Transform(Transform.Scale(mOBbox.Center, scalefactor*6));
                 //Traslación al origen
                 Transform xformTranslate = Transform.Translation(new Vector3d((PointOrigin - mOBbox.Center)));
                 MeshToDraw.Transform(xformTranslate);
