@@ -118,6 +118,7 @@ namespace EvroTra.Display.Tripod
             set { _meshes = value; }
         }
 
+        [field: NonSerialized]
         public List<DisplayMaterial> Materials { get; set; }
 
         #endregion
@@ -201,7 +202,7 @@ namespace EvroTra.Display.Tripod
 
                 var bFormatter = new BinaryFormatter();
                 var oStream = new FileStream(fullPath, FileMode.Create, FileAccess.Write, FileShare.None);
-                // Materials is serialised as well, though loading rebuilds it from Colors.
+                // Materials is not serialised; loading rebuilds it from Colors.
                 bFormatter.Serialize(oStream, this);
                 oStream.Close();
 
