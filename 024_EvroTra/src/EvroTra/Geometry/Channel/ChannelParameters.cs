@@ -137,6 +137,9 @@ namespace EvroTra.Geometry.Channel
             // count as equal.
             if (Profile.Name != other.Profile.Name) return false;
             if (Math.Abs(GemDiameter - other.GemDiameter) > double.Epsilon) return false;
+            if (Math.Abs(DistanceBetweenGems - other.DistanceBetweenGems) > double.Epsilon) return false;
+            if (Math.Abs(ChannelMargin - other.ChannelMargin) > double.Epsilon) return false;
+            if (Math.Abs(RotationDegrees - other.RotationDegrees) > double.Epsilon) return false;
             if (GemElements != other.GemElements) return false;
             if (Math.Abs(ChannelCapDistance - other.ChannelCapDistance) > double.Epsilon) return false;
             if (Mode != other.Mode) return false;
