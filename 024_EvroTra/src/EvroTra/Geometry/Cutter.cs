@@ -156,9 +156,9 @@ namespace EvroTra.Geometry
             // FilterDescendingCurves relies on.
             topOffset = topOffset * (height1 + height2 + height3);
             topCurve.Translate(topOffset);
-            // SizeTop and SizeBottom are percentages about the plane origin, so 100 leaves the
-            // size unchanged.
-            Transform topScale = Transform.Scale(origin, this.parameters.SizeTop / 100.0);
+            // SizeTop and SizeBottom are percentages about the plane's normal axis, so 100 leaves
+            // the size unchanged.
+            Transform topScale = Transform.Scale(origin + topOffset, this.parameters.SizeTop / 100.0);
             topCurve.Transform(topScale);
             Curve upperCurve = outline.DuplicateCurve();
             Transform upperScale = Transform.Scale(origin, this.parameters.SizeTop / 100.0);
@@ -304,6 +304,10 @@ namespace EvroTra.Geometry
             if (!topJoined || !bottomJoined)
             {
                 solid = solid.CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
+                if (solid == null)
+                {
+                    return false;
+                }
             }
             // Flipped so the solid's normals point outward, as a cutter used in Boolean operations
             // needs.
@@ -326,7 +330,11 @@ namespace EvroTra.Geometry
             }
             isComputing = true;
             Curve outline = this.Gem?.GetCurve();
-            if (outline == null) return;
+            if (outline == null)
+            {
+                isComputing = false;
+                return;
+            }
             // Works on a copy so the gem's own curve is not transformed.
             outline = outline.DuplicateCurve();
             Plane plane = Gem.GetPlane();
