@@ -34,7 +34,7 @@ namespace EvroTra.Geometry
             var mm = new Rhino.Geometry.Morphs.TwistSpaceMorph()
             {
                 TwistAxis = new Line(param.AxisEnd, param.AxisStart), //invertion for corrent direction
-                TwistAngleRadians = RhinoMath.ToRadians(param.Angle),
+                TwistAngleRadians = RhinoMath.ToRadians(param.Flip ? -param.Angle : param.Angle),
                 InfiniteTwist = param.Infinite,
                 PreserveStructure = param.Preserve,
                 QuickPreview = false
