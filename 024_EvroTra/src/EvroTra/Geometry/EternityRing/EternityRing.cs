@@ -564,7 +564,10 @@ namespace EvroTra.Geometry.EternityRing
                 var percentageZ = HeightOfRail;
                 // Gem is lowered by one rail height so it sits on the rails, which are also
                 // shifted down by HeightOfRail.
-                Gems.TransformGem(Transform.Translation(-Plane.WorldXY.Normal * percentageZ));
+                if (Gems != null)
+                {
+                    Gems.TransformGem(Transform.Translation(-Plane.WorldXY.Normal * percentageZ));
+                }
             }
         }
 
@@ -708,7 +711,7 @@ namespace EvroTra.Geometry.EternityRing
 
         private void getP32ProngBrep()
         {
-            if (m_ERparameters == null)
+            if (m_ERparameters == null || m_Gem == null)
             {
                 return;
             }
