@@ -189,8 +189,8 @@ namespace EvroTra.Geometry.Gems
             this.CurveOriginal = curve.DuplicateCurve();
             BoundingBox bbox;
             Plane plane;
-            // CurveOriginal already holds a copy here, which transformCurve overwrites with the
-            // argument before validating.
+            // CurveOriginal already holds a copy here, which transformCurve overwrites with another
+            // copy of the argument before validating.
             this.Curve = transformCurve(curve, out bbox, out plane);
             if (this.Curve == null) return false;
 
@@ -270,10 +270,9 @@ namespace EvroTra.Geometry.Gems
         /// <returns></returns>
         private Curve transformCurve(Curve curve, out BoundingBox bbox, out Plane std_plane)
         {
-            // This replaces CurveOriginal with the caller's curve itself, so the duplicate stored
-            // by SetCurve is dropped; getCurveProperties needs it set first because IsValid checks
-            // CurveOriginal rather than its argument.
-            this.CurveOriginal = curve;
+            // This stores a copy of the curve in CurveOriginal; getCurveProperties needs it set
+            // first because IsValid checks CurveOriginal rather than its argument.
+            this.CurveOriginal = curve.DuplicateCurve();
             Curve clone = getCurveProperties(curve, out bbox, out std_plane);
             if (clone == null) return null;
 
