@@ -143,9 +143,11 @@ namespace EvroTra.Geometry.Head.HeadProngs
             // A pavilion point with negative X is pulled onto the Y axis. This writes back into
             // the parameters, and the girdle is not shifted.
             if (_p.PavillionPoint.X < 0) {
-                xTravelGirdle = 0;
+                xTravelGirdle = _p.RadiusGirdle;
                 yTravelGirdle = 0;
+                angle = 0;
                 _p.PavillionPoint = new Point2d(0, _p.PavillionPoint.Y);
+                pavillionPoint = _p.PlaneProng.PointAt(_p.PavillionPoint.X, _p.PavillionPoint.Y);
             }
             else {
                 yTravelGirdle = System.Math.Sin(angle) * _p.RadiusGirdle;
