@@ -59,6 +59,7 @@ namespace EvroTra.Geometry.Head.HeadProngs
             this.Straight = input.Straight;
             this.CapHeight = input.CapHeight;
             this.GemInside = input.GemInside;
+            this.NormalizedPosition = input.NormalizedPosition;
         }
 
         #endregion
