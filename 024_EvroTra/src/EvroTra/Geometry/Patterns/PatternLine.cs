@@ -2,6 +2,7 @@ using Rhino;
 using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
 
@@ -50,7 +51,7 @@ namespace EvroTra.Geometry.Patterns
                 // drop the whole pattern.
                 if (null == textLine || textLine.Length < 5) throw new ArgumentException();
                 var absValues = new List<double>();
-                textLine.ToList().ForEach(s => absValues.Add(Convert.ToDouble(s)));
+                textLine.ToList().ForEach(s => absValues.Add(Convert.ToDouble(s, CultureInfo.InvariantCulture)));
                 Rotation = absValues[0];
                 Origin = new double[] { absValues[1], absValues[2] };
                 Offset = new double[] { absValues[3], absValues[4] };
@@ -88,10 +89,10 @@ namespace EvroTra.Geometry.Patterns
                 // The offset is given in the pattern's own frame, so it turns with the line angle.
                 offset.Rotate(rotationRad, Vector3d.ZAxis);
                 var source_ = AreaMassProperties.Compute(c).Centroid;
-                // x and y shift the start from the outline's centroid and are clamped to the box
-                // coordinates.
-                source_.X += RhinoMath.Clamp(x, bb.Min.X, bb.Max.X);
-                source_.Y += RhinoMath.Clamp(y, bb.Min.Y, bb.Max.Y);
+                // x and y shift the start from the outline's centroid and are clamped so the start
+                // stays within the box.
+                source_.X += RhinoMath.Clamp(x, bb.Min.X - source_.X, bb.Max.X - source_.X);
+                source_.Y += RhinoMath.Clamp(y, bb.Min.Y - source_.Y, bb.Max.Y - source_.Y);
                 var startPt = new Point3d(source_.X + Origin[0], source_.Y + Origin[1], 0);
                 //Working forward
                 var points = CollectGeometry(bb, c, startPt, drctn, offset, curvesToTrim);
@@ -246,7 +247,7 @@ namespace EvroTra.Geometry.Patterns
                 if (patternIndex < 0) patternIndex = 0;
                 patternIndex = patternIndex % LineGeometry.Length;
                 // Cycles through the dashes until one reaches or passes the interval end, where
-                // the last piece is cut at the end point.
+                // the last piece is cut at the end point; a sequence of only dots gives one dot.
                 do
                 {
                     var d = LineGeometry[patternIndex++];
@@ -266,7 +267,7 @@ namespace EvroTra.Geometry.Patterns
                         addedPoint = newPoint;
                     }
                 }
-                while (end_);
+                while (end_ && patternTotalLength > 0);
                 return geos;
             }
             catch (Exception ex)
