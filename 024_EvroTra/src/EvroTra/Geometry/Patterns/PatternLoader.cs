@@ -22,8 +22,8 @@ namespace EvroTra.Geometry.Patterns
             }
             if (fileText == string.Empty) throw new System.InvalidOperationException();
             var token = "\n";
-            // Empty lines are dropped; lines keep any trailing carriage return.
-            var lines = fileText.Split(new string[] { token }, StringSplitOptions.RemoveEmptyEntries);
+            // Empty lines are dropped; a carriage return before the line feed is removed with it.
+            var lines = fileText.Split(new string[] { "\r" + token, token }, StringSplitOptions.RemoveEmptyEntries);
             return MakePatternCollectionFromText(lines);
         }
         private static Pattern makePattern(string patFileLine)
@@ -42,8 +42,8 @@ namespace EvroTra.Geometry.Patterns
                 // Lines starting with ";#" are comments.
                 if (line.StartsWith(";#"))
                     continue;
-                // Any line with a carriage return is skipped, so only LF-terminated lines are
-                // parsed.
+                // A line still holding a carriage return (one not followed by a line feed) is
+                // skipped.
                 if (line.Contains("\r"))
                     continue;
                 if (line.StartsWith("*"))
