@@ -51,6 +51,7 @@ namespace EvroTra.Geometry
                 _srfRef = value;
                 _srf = _srfRef;
                 Clear();
+                if (_swap && _srf != null) _srf = _srf.Transpose(false);
                 RhinoDoc.ActiveDoc.Views.Redraw();
             }
         }
@@ -68,7 +69,7 @@ namespace EvroTra.Geometry
                 _swap = value;
                 _srf = _srfRef;
                 Clear();
-                if (_swap) _srf = _srf.Transpose(true);
+                if (_swap) _srf = _srf.Transpose(false);
                 RhinoDoc.ActiveDoc.Views.Redraw();
             }
         }
@@ -130,13 +131,14 @@ namespace EvroTra.Geometry
                 // measured on the first pass and reused on the second, so both passes step from
                 // the same start.
                 double dis = double.MaxValue;
+                double uPick = u;
                 for (int dir = 0; dir < 2; dir++)
                 {
                     // The second pass grows rows the other way, so the list is sorted first to
                     // make its last entry the row that pass continues from.
                     if (dir == 1) OrderPaveLinesByNormalizedParameter();
 
-                    Curve isoCrv = _srf.IsoCurve(1, u);
+                    Curve isoCrv = _srf.IsoCurve(1, uPick);
                     double t;
                     isoCrv.ClosestPoint(point, out t);
                     if (dis == double.MaxValue) dis = isoCrv.GetLength(new Interval(isoCrv.Domain.Min, t));
