@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using EvroTra.Tools;
@@ -232,6 +233,7 @@ namespace EvroTra.Geometry.Prongs
         public static ProngParameters Deserialize(Byte[] serialized)
         {
             IFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new ProngBinder();
             using (MemoryStream stream = new MemoryStream(serialized))
             {
                 return (ProngParameters) formatter.Deserialize(stream);
@@ -257,6 +259,26 @@ namespace EvroTra.Geometry.Prongs
         public ProngParameters Duplicate()
         {
             return new ProngParameters(this);
+        }
+
+        private sealed class ProngBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsAllowed(type)) throw new SerializationException("Type not allowed: " + typeName);
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray) return IsAllowed(type.GetElementType());
+                if (type.IsGenericType && !type.GetGenericArguments().All(IsAllowed)) return false;
+                if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(Guid)) return true;
+                if (type.IsGenericType && type.Namespace == "System.Collections.Generic") return true;
+                Assembly assembly = type.Assembly;
+                return assembly == typeof(ProngParameters).Assembly || assembly == typeof(Curve).Assembly || assembly == typeof(BaseCurves).Assembly;
+            }
         }
 
         #region serialization
