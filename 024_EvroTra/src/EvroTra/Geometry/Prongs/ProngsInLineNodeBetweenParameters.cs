@@ -25,6 +25,7 @@ namespace EvroTra.Geometry.Prongs
                 return;
 
             Shape = other.Shape;
+            ReferenceSurface = other.ReferenceSurface;
             Height = other.Height;
             Depth = other.Depth;
             Radius = other.Radius;
