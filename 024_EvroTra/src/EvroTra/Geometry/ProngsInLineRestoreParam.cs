@@ -23,8 +23,9 @@ namespace EvroTra.Geometry
 
         public static bool operator ==(ProngsInLineRestoreParam param1, ProngsInLineRestoreParam param2)
         {
-            // The object casts keep these null checks from calling this operator again. Either
-            // side null gives false, so even two nulls are unequal and != between them is true.
+            // The object casts keep these null checks from calling this operator again. Two nulls
+            // are equal; exactly one side null gives false.
+            if ((object)param1 == (object)param2) return true;
             if ((object)param1 == null || (object)param2 == null) return false;
             if (param1.Gem1 != param2.Gem1) return false;
             if (param1.Gem2 != param2.Gem2) return false;
