@@ -7,6 +7,7 @@ using System.Windows;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using IXVANOR;
@@ -189,6 +190,7 @@ namespace EvroTra.Geometry
         private void open(string fileName)
         {
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            bf.Binder = new RegionBinder();
             System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
             Object data = bf.Deserialize(fs);
             fs.Close();
@@ -197,6 +199,26 @@ namespace EvroTra.Geometry
             _sizes = ringRegion.Sizes;
             _icon = ringRegion.Icon;
             _isValid = true;
+        }
+
+        private sealed class RegionBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(RingRegion).FullName) return typeof(RingRegion);
+                Type t = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+                if (t == null || !isAllowed(t)) throw new SerializationException("Tipo no permitido: " + typeName);
+                return t;
+            }
+
+            private static bool isAllowed(Type t)
+            {
+                if (t.IsArray) return isAllowed(t.GetElementType());
+                if (t == typeof(RingRegion) || t == typeof(Bitmap) || t == typeof(string) || t.IsPrimitive) return true;
+                if (t.Namespace == "System.Collections.Generic" && t.Assembly == typeof(object).Assembly)
+                    return t.GetGenericArguments().All(isAllowed);
+                return false;
+            }
         }
 
     }
