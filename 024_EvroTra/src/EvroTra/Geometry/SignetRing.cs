@@ -130,6 +130,7 @@ namespace EvroTra.Geometry
         return false;
       }
 
+      m_Brep = null;
       bool bresult = CreateRingSideShape();
 
       #region Boolean the ring body and remove the extra bits inside the ring
@@ -343,7 +344,7 @@ namespace EvroTra.Geometry
         resultWireframe.Transform(Transform.Scale(Plane.WorldXY, scaleX, scaleY, 1.0));
 
         // The seam moves to the first crossing with the +X ray, to match the top outline's seam.
-        LineCurve oLine = new LineCurve(new Line(Plane.WorldXY.Origin, Vector3d.XAxis, bbox.Diagonal.Length));
+        LineCurve oLine = new LineCurve(new Line(Plane.WorldXY.Origin, Vector3d.XAxis, resultWireframe.GetBoundingBox(true).Diagonal.Length));
 
         CurveIntersections events = Intersection.CurveCurve(resultWireframe, oLine, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
