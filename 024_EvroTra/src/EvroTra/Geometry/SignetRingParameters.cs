@@ -130,7 +130,7 @@ namespace EvroTra.Geometry
 
         public static SignetRingParameters Deserialize(byte[] data)
         {
-            IFormatter serializer = new BinaryFormatter();
+            IFormatter serializer = new BinaryFormatter { Binder = new ParametersBinder() };
             using (MemoryStream ms = new MemoryStream(data))
             {
                 return (SignetRingParameters)serializer.Deserialize(ms);
@@ -138,6 +138,24 @@ namespace EvroTra.Geometry
         }
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
+        }
+
+        private sealed class ParametersBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string name = new System.Reflection.AssemblyName(assemblyName).Name;
+                Type type = null;
+                foreach (var asm in new[] { typeof(SignetRingParameters).Assembly, typeof(Curve).Assembly, typeof(object).Assembly })
+                    if (type == null && asm.GetName().Name == name) type = asm.GetType(typeName, false);
+                Type t = type;
+                while (t != null && t.IsArray) t = t.GetElementType();
+                if (t != null && (t.Assembly == typeof(SignetRingParameters).Assembly
+                    || (t.Assembly == typeof(Curve).Assembly && t.Namespace == "Rhino.Geometry")
+                    || t.IsPrimitive || t == typeof(string) || t == typeof(Guid) || t == typeof(decimal) || t == typeof(DateTime)))
+                    return type;
+                throw new SerializationException("Type not permitted in signet ring data: " + typeName);
+            }
         }
     }
 }
