@@ -602,9 +602,9 @@ namespace EvroTra.Gumballs
     {
       var bb = e.BoundingBox;
       bb.Union(_endPoint);
-      // This enlarges the box by 100 sphere radii so the arrow drawn past the end point stays
+      // This enlarges the box by one sphere radius so the arrow drawn past the end point stays
       // inside the view's bounding box.
-      bb.Inflate(_SpehereRadius * 100);
+      bb.Inflate(_SpehereRadius);
       e.IncludeBoundingBox(bb);
     }
 
@@ -679,7 +679,7 @@ namespace EvroTra.Gumballs
                                         SizeMutiplier);
       else
         {
-          e.Display.DrawBrepShaded(new Sphere(_endPoint, 1 / d).ToBrep(),!MouseOver && !HighLight
+          e.Display.DrawBrepShaded(new Sphere(_endPoint, d / 2.0).ToBrep(),!MouseOver && !HighLight
                     ? _sphereMaterialOver
          : _sphereMaterial);
         }
