@@ -248,9 +248,9 @@ namespace EvroTra.KeyFrame
                     continue;
                 }
 
-                // The check tests the mother id against keys, which are object ids, while NoMother
+                // The check tests the object id against keys, which are object ids, while NoMother
                 // runs on every linked object either way.
-                if (!dict.ContainsKey(moId))
+                if (!dict.ContainsKey(rhinoObject.Id))
                 {
                     dict.Add(rhinoObject.Id, moId);
                 }
