@@ -114,7 +114,9 @@ namespace EvroTra.Libraries
 				}
 			}
 			catch
-			{ }
+			{
+				throw;
+			}
 		}
 
 		private Bitmap CreateThumbnail()
