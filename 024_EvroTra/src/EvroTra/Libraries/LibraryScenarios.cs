@@ -84,8 +84,8 @@ namespace EvroTra.Libraries
         public void Refresh()
         {
             // Both lists are cleared and reread together so their indexes stay aligned.
-            scenarioFiles.Clear();
-            scenarioNames.Clear();
+            if (scenarioFiles != null) scenarioFiles.Clear();
+            if (scenarioNames != null) scenarioNames.Clear();
             readFiles();
         }
         /// <summary>
