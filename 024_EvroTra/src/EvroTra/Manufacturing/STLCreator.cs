@@ -222,6 +222,13 @@ namespace EvroTra.Manufacturing
                 meshes.Add(tempMesh);
             }
 
+            if (meshes.Count == 0)
+            {
+                if (Prog != null)
+                    Prog(this, new STLCreationEA { JoinObjects = 1, CreatedMesh = -1, Reparing = 0 });
+                return false;
+            }
+
             if (meshes.Count > 1)
             {
                 foreach (Mesh mesh in meshes)
@@ -232,6 +239,13 @@ namespace EvroTra.Manufacturing
                 }
 
                 Mesh[] joindMesh = Mesh.CreateBooleanUnion(meshes);
+                if (joindMesh == null)
+                {
+                    FaultyObjs = new List<GeometryBase>(meshes);
+                    if (Prog != null)
+                        Prog(this, new STLCreationEA { JoinObjects = 1, CreatedMesh = -1, Reparing = 0 });
+                    return false;
+                }
                 Mesh tempM = new Mesh();
                 foreach (Mesh m in joindMesh)
                     tempM.Append(m);
