@@ -44,9 +44,9 @@ namespace EvroTra.Mold
             {
                 return false;
             }
-            // Despite its name, this writes under HKEY_CURRENT_USER. The key name differs from the
+            // Writes under HKEY_LOCAL_MACHINE, to the key that LoadOnLM reads. The key name differs from the
             // one that CreateLMRegistryFolder makes.
-            RegistryKey myKey = Registry.CurrentUser.OpenSubKey(A.D(6610), true);
+            RegistryKey myKey = Registry.LocalMachine.OpenSubKey(A.D(6610), true);
             if (myKey != null)
             {
                 myKey.SetValue(key, value);
