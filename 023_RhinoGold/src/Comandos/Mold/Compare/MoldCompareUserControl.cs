@@ -232,6 +232,10 @@ namespace RhinoGold.Comandos.Mold.Compare {
                 CompareModels();
                 RhinoDoc.ActiveDoc.Views.Redraw();
             }
+            else {
+                CheckDuplicates();
+                CompareModels();
+            }
             #endregion
             return geom_id;
         }
@@ -450,7 +454,7 @@ namespace RhinoGold.Comandos.Mold.Compare {
                     firstNode2.Nodes.Insert(i, child);
                 }
 
-            if (_iModel1Same.Count > 0)
+            if (_iModel2Same.Count > 0)
                 for (int i = 0; i < _iModel2Same.Count; i++) {
                     TreeNode child = new TreeNode();
                     child.Text = Localize.sObjects;
