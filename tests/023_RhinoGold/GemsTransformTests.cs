@@ -55,6 +55,25 @@ namespace Tests.RhinoGold
             Assert.Equal(new Point3d(11, 1, 6), copy.Max);
         }
 
+        /// <summary>The second plane picked as origin and the target prompt accepted as offered: the copy goes to the first plane.</summary>
+        [Fact]
+        public void PlaneToPlane_with_the_second_plane_as_origin_copies_onto_the_first_by_default()
+        {
+            Guid box = Guid.Empty;
+            RhinoObject[] after = null;
+            var output = RhinoGoldHost.InHost(new Action(() =>
+            {
+                Doc.NamedConstructionPlanes.Add("A", Plane.WorldXY);
+                Doc.NamedConstructionPlanes.Add("B", new Plane(new Point3d(10, 0, 5), Vector3d.XAxis, Vector3d.YAxis));
+                box = Doc.Objects.AddBrep(new Box(Plane.WorldXY, new Interval(0, 1), new Interval(0, 1), new Interval(0, 1)).ToBrep());
+            }), "PlaneToPlaneCommand", "Planes=B", "", "", "all",
+                new Action(() => after = Doc.Objects.ToArray()));
+            Assert.Contains("PlaneToPlaneCommand: Success", output);
+            var copy = after.Single(o => o.Id != box).Geometry.GetBoundingBox(true);
+            Assert.Equal(new Point3d(-10, 0, -5), copy.Min);
+            Assert.Equal(new Point3d(-9, 1, -4), copy.Max);
+        }
+
         [Fact]
         public void PlaneToPlane_with_fewer_than_two_named_planes_fails_before_any_prompt()
         {

@@ -263,6 +263,27 @@ namespace Tests.RhinoGold
             Assert.True(cutter.Min.Z < gem.Min.Z, cutter.Min.Z + " is not below the culet at " + gem.Min.Z);
         }
 
+        /// <summary>The top size widens the cutter's top section where it is: previewed at 100 % and then at 200 %, the cutter
+        /// reaches as high (less the half girdle the sections are dropped by, which their sizes scale too: 0.03 mm here).</summary>
+        [Fact]
+        public void Cutter_studio_s_top_size_keeps_the_height_of_its_top()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets>(() => new global::RhinoGold.Comandos.Jewellery.CutterStudio.UserControlCutterStudioPresets());
+            var tops = new double[2];
+            RhinoGoldHost.InHost(Gems(0), tool.Open, tool.Input(c =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "topSizeInput").Value = 100 * (i + 1);
+                        PanelInput.Field<System.Windows.Forms.Button>(c, "ButtonPreview", typeof(global::RhinoGold.UI.Controls.RhinoGoldPresetsUserControl)).PerformClick();
+                        var worker = PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "_backgroundWorker");
+                        for (int j = 0; j < 600 && worker.IsBusy; j++) { System.Threading.Thread.Sleep(50); System.Windows.Forms.Application.DoEvents(); }
+                        tops[i] = PanelInput.Field<System.Collections.Generic.List<global::EvroTra.Geometry.Cutter>>(c, "_cuttersList").Single().Brep().GetBoundingBox(true).Max.Z;
+                    }
+                }), tool.Accept);
+            Assert.InRange(tops[1], tops[0] - 0.05, tops[0] + 0.05);
+        }
+
         /// <summary>Cutters made under gems at 0 and 4, then the cutter at 0 selected with the gem at 4 (not its mother): the
         /// editor loads them and opens on its Advanced panel.</summary>
         [Fact]

@@ -144,6 +144,33 @@ namespace Tests.RhinoGold
             Assert.Equal(new Point3d(5, 5, 5 + 5 * Math.Sqrt(3)).Z, line.PointAtEnd.Z, 6);
         }
 
+        /// <summary>The point pick clicked before anything is selected (no analysis mesh yet), then a point in the view: no
+        /// direction is taken, and the accept adds nothing.</summary>
+        [Fact]
+        public void DraftAngle_pick_point_before_a_selection_takes_no_direction()
+        {
+            var tool = new ToolPanel<MoldDraftAngleUserControl>(() => new MoldDraftAngleUserControl());
+            RhinoObject[] added = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddBrep(Cube(0, 10))), tool.Open,
+                tool.Input(c => PanelInput.Find<Button>(c, "btn_pick_Point").PerformClick()), "5,5,10", tool.Accept,
+                new Action(() => added = Doc.Objects.Skip(1).ToArray()));
+            Assert.Empty(added);
+        }
+
+        /// <summary>The accept saves the panel's colours by draft: the colour of the faces with the full draft as the positive
+        /// colour and the undercut's as the negative one (the settings' defaults: green, dark orange, gold, dark red).</summary>
+        [Fact]
+        public void DraftAngle_saves_each_draft_colour_under_its_setting()
+        {
+            var tool = new ToolPanel<MoldDraftAngleUserControl>(() => new MoldDraftAngleUserControl());
+            System.Drawing.Color[] saved = null;
+            RhinoGoldHost.InHost(tool.Open, tool.Accept, new Action(() => saved = new[] { global::EvroTra.Mold.Settings.DraftAngle.ColorPositive,
+                global::EvroTra.Mold.Settings.DraftAngle.ColorWarningPositive, global::EvroTra.Mold.Settings.DraftAngle.ColorWarningNegative,
+                global::EvroTra.Mold.Settings.DraftAngle.ColorNegative }));
+            Assert.Equal(new[] { System.Drawing.Color.Green, System.Drawing.Color.Yellow, System.Drawing.Color.Blue, System.Drawing.Color.Red }.Select(c => c.ToArgb()),
+                saved.Select(c => c.ToArgb()));
+        }
+
         /// <summary>The ruler round the objects picked ("all"): a label at each millimetre along X (under the box) and along Y (left of it).</summary>
         [Fact]
         public void MoldRule_labels_each_millimetre_along_the_box_of_the_objects()
@@ -248,6 +275,42 @@ namespace Tests.RhinoGold
             {
                 File.Delete(model);
                 File.Delete(model + ".zip");
+            }
+        }
+
+        /// <summary>The folder picked (the Desktop) holding a model zipped with the doubled extension (.4dm.4dm): it is renamed to the
+        /// single .4dm, its content kept.</summary>
+        [Fact]
+        public void ThreeDmMaker_renames_a_doubled_4dm_extension_to_one()
+        {
+            var tool = new ToolPanel<ThreeDmMakerControl>(() => new ThreeDmMakerControl());
+            var folder = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            var zipped = Path.Combine(folder, "MouldToolTests.4dm");
+            File.Delete(zipped);
+            File.WriteAllText(zipped + ".4dm", "zipped model");
+            using (var pick = new Timer { Interval = 200 })
+            {
+                pick.Tick += (s, e) =>
+                {
+                    var browser = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    var tree = browser == null ? null : PanelInput.All(browser).OfType<TreeView>().FirstOrDefault();
+                    if (tree == null || tree.Nodes.Count == 0)
+                        return;
+                    tree.SelectedNode = tree.Nodes[0];
+                    PanelInput.All(browser).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                };
+                pick.Start();
+                RhinoGoldHost.InHost(tool.Open, tool.Input(c => PanelInput.Find<Button>(c, "btnFolderSelect").PerformClick()));
+            }
+            try
+            {
+                Assert.False(File.Exists(zipped + ".4dm"));
+                Assert.Equal("zipped model", File.ReadAllText(zipped));
+            }
+            finally
+            {
+                File.Delete(zipped);
+                File.Delete(zipped + ".4dm");
             }
         }
     }

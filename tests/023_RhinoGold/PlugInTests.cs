@@ -120,6 +120,51 @@ namespace Tests.RhinoGold
             Assert.Null(other);
         }
 
+        /// <summary>In the plug-in's options pages, a meshing angle typed on the manufacturing page is stored when the user applies.</summary>
+        [Fact]
+        public void The_manufacturing_options_page_stores_a_typed_meshing_angle()
+        {
+            double before = 0, after = 0;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                var page = OptionsPage("ManufacturingOptionsPage");
+                page.OnCreateParent(IntPtr.Zero);
+                var resolution = (global::EvroTra.MeshingResolution)0;
+                var old = global::EvroTra.RhinoGoldSettings.Settings.GetMeshingParams(resolution);
+                before = old.Angle;
+                var angle = (global::DevComponents.Editors.DoubleInput)page.PageControl.Controls.Find("txtAngle", true).First();
+                angle.Value = before + 5;
+                page.OnApply();
+                after = global::EvroTra.RhinoGoldSettings.Settings.GetMeshingParams(resolution).Angle;
+                global::EvroTra.RhinoGoldSettings.Settings.SetMeshingParameters(resolution, old);
+            }));
+            Assert.Equal(before + 5, after, 5);
+        }
+
+        /// <summary>Applying the suggest commands options page, as opened, stores the suggestions of its grids and no empty one
+        /// for the grid's new-row placeholder.</summary>
+        [Fact]
+        public void The_suggest_commands_page_stores_no_empty_suggestion()
+        {
+            string[] before = null, after = null;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                var page = OptionsPage("SuggestCommandsPage");
+                page.OnActivate(true);
+                var commands = global::RhinoGold.Comandos.File.SuggestCommand.SuggestCommand.Instance;
+                before = commands.Commands.GetSuggestCommands(global::RhinoGold.Comandos.File.SuggestCommand.SuggestCommandsType.None).Select(c => c.Description).ToArray();
+                page.OnApply();
+                after = commands.Commands.GetSuggestCommands(global::RhinoGold.Comandos.File.SuggestCommand.SuggestCommandsType.None).Select(c => c.Description).ToArray();
+            }));
+            Assert.NotEmpty(before);
+            Assert.Equal(before, after);
+        }
+
+        /// <summary>The plug-in's options page of that type, made as the plug-in makes it for the host's options dialog (the
+        /// dialog's settings page, beside it, needs the settings control's designer resources, which are not shipped).</summary>
+        static global::Rhino.UI.OptionsDialogPage OptionsPage(string type) =>
+            (global::Rhino.UI.OptionsDialogPage)Activator.CreateInstance(typeof(global::RhinoGold.RhinoGoldPlugIn).Assembly.GetType("Icons." + type), true);
+
         static global::Rhino.Collections.ArchivableDictionary Read(string name)
         {
             var stream = new System.IO.MemoryStream();
@@ -184,6 +229,28 @@ namespace Tests.RhinoGold
             var gold = global::EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K");
             Assert.StartsWith(string.Format("{0:0.##} ", new global::EvroTra.Weight(3000, gold).GetWeightRough(pennyweights)), weight);
         }
+        /// <summary>A box weighed in the weights panel, then deselected on its own (the selection left empty): the panel's
+        /// deselect handler runs without failing and the weights table is left empty.</summary>
+        [Fact]
+        public void The_weights_panel_clears_when_its_last_object_is_deselected()
+        {
+            int rows = -1;
+            var output = RhinoGoldHost.InHost(new Action(() =>
+            {
+                var doc = global::Rhino.RhinoDoc.ActiveDoc;
+                var id = doc.Objects.AddMesh(global::Rhino.Geometry.Mesh.CreateFromBox(new global::Rhino.Geometry.BoundingBox(0, 0, 0, 10, 10, 10), 1, 1, 1));
+                doc.Objects.Select(id);
+                doc.Objects.UnselectAll();
+                doc.Objects.Select(id);
+                var panel = global::Rhino.UI.Panels.GetPanel<global::RhinoGold.UI.Panels.PanelWeights>(doc);
+                var worker = PanelInput.Field<System.ComponentModel.BackgroundWorker>(panel, "m_baWorker");
+                PanelInput.Until(() => !worker.IsBusy);
+                doc.Objects.Select(id, false);
+                rows = PanelInput.Field<System.Windows.Forms.DataGridView>(panel, "m_DataGridObjects").Rows.Count;
+            }));
+            Assert.DoesNotContain("PanelWeights.RhinoDoc_DeselectObjects failed: NullReferenceException", output);
+            Assert.Equal(0, rows);
+        }
         /// <summary>Duplicate on Gold 18K in the materials panel: a third material, a copy of it, beside the original, with its own file.</summary>
         [Fact]
         public void The_materials_panel_duplicates_a_material_beside_the_original()
@@ -208,6 +275,97 @@ namespace Tests.RhinoGold
             }));
             Assert.Equal(new[] { "Diamond", "Gold 18K", "Gold 18K" }, names);
             Assert.Equal(3, files);
+        }
+        /// <summary>Edit on a copy of Gold 18K mapped by box, accepted as the editor opens: the material keeps its box mapping.</summary>
+        [Fact]
+        public void The_materials_panel_edit_accepted_keeps_the_materials_mapping()
+        {
+            var mapping = global::Rhino.Render.TextureMappingType.None;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                var material = EditAccepted(m => m.MappingType = global::Rhino.Render.TextureMappingType.BoxMapping);
+                mapping = material.MappingType;
+            }));
+            Assert.Equal(global::Rhino.Render.TextureMappingType.BoxMapping, mapping);
+        }
+        /// <summary>Edit on a copy of Gold 18K whose picture texture repeats 2, 3 and 4 times along U, V and W, accepted as the
+        /// editor opens (its repeat lock on, as it starts): the texture keeps its three repeats.</summary>
+        [Fact]
+        public void The_materials_panel_edit_accepted_keeps_the_texture_repeats()
+        {
+            double[] repeats = null;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                var material = EditAccepted(m => m.TextureBitmap = new global::EvroTra.Materials.RhinoGoldTexture
+                    { Image = new System.Drawing.Bitmap(4, 4), TextureRepeatU = 2, TextureRepeatV = 3, TextureRepeatW = 4 });
+                var texture = material.TextureBitmap;
+                repeats = new[] { texture.TextureRepeatU, texture.TextureRepeatV, texture.TextureRepeatW };
+            }));
+            Assert.Equal(new[] { 2.0, 3.0, 4.0 }, repeats);
+        }
+        /// <summary>A saved copy of Gold 18K, set up as given, edited from the materials panel (Gold tab) and accepted at once in
+        /// its editor; the copy as edited, after it is deleted again.</summary>
+        static global::EvroTra.Materials.RhinoGoldMaterial EditAccepted(Action<global::EvroTra.Materials.RhinoGoldMaterial> setUp)
+        {
+            var library = global::EvroTra.Kernel.LibraryMaterial;
+            var material = library.GetMaterialFromName("Gold 18K").Duplicate();
+            setUp(material);
+            library.Add(material);
+            material.Save();
+            try
+            {
+                var panel = global::Rhino.UI.Panels.GetPanel<global::RhinoGold.UI.Panels.PanelMaterials>(global::Rhino.RhinoDoc.ActiveDoc);
+                var tabs = PanelInput.Field<global::DevComponents.DotNetBar.SuperTabControl>(panel, "superTabControl1");
+                tabs.SelectedTab = Enumerable.Range(0, tabs.Tabs.Count).Select(i => (global::DevComponents.DotNetBar.SuperTabItem)tabs.Tabs[i]).First(t => t.Text == "Gold");
+                PanelInput.Field<System.Windows.Forms.ToolStripMenuItem>(panel, "toolStripMenuItemReloadMaterials").PerformClick();
+                PanelInput.Field<System.Windows.Forms.ListView>(panel, "listViewMaterials").Items.Cast<System.Windows.Forms.ListViewItem>()
+                    .First(i => ((global::EvroTra.Materials.RhinoGoldMaterial)i.Tag).ID == material.ID).Selected = true;
+                using (var accept = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    accept.Tick += (s, e) =>
+                    {
+                        var editor = System.Windows.Forms.Application.OpenForms.OfType<global::RhinoGold.Materials.MaterialCreator.DlgMaterialCreator>().FirstOrDefault(f => f.Visible);
+                        if (editor != null)
+                            PanelInput.Field<global::DevComponents.DotNetBar.ButtonX>(editor, "_buttonX8").PerformClick();
+                    };
+                    accept.Start();
+                    PanelInput.Field<System.Windows.Forms.ToolStripMenuItem>(panel, "toolStripMenuItemEditMaterial").PerformClick();
+                }
+                return material;
+            }
+            finally
+            {
+                library.DeleteMaterial(material.ID);
+            }
+        }
+        /// <summary>A box of Gold 18K and one of Diamond; in the material selector panel, refreshed, its root node and the Gold 18K node
+        /// selected together and Delete chosen: the Gold 18K box goes and the Diamond box stays.</summary>
+        [Fact]
+        public void The_material_selector_deletes_the_objects_of_the_materials_selected_with_its_root()
+        {
+            string[] left = null;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                var doc = global::Rhino.RhinoDoc.ActiveDoc;
+                var library = global::EvroTra.Kernel.LibraryMaterial;
+                foreach (var name in new[] { "Gold 18K", "Diamond" })
+                    doc.Objects.AddMesh(global::Rhino.Geometry.Mesh.CreateFromBox(new global::Rhino.Geometry.BoundingBox(0, 0, 0, 10, 10, 10), 1, 1, 1),
+                        new global::Rhino.DocObjects.ObjectAttributes
+                        {
+                            Name = name,
+                            MaterialIndex = library.GetRhinoIndexMaterialByMaterial(library.GetMaterialFromName(name), true),
+                            MaterialSource = global::Rhino.DocObjects.ObjectMaterialSource.MaterialFromObject
+                        });
+                var panel = global::Rhino.UI.Panels.GetPanel<global::RhinoGold.UI.Panels.PanelSelectByMaterial>(doc);
+                PanelInput.Field<System.Windows.Forms.ToolStripMenuItem>(panel, "contextMenuRefresh").PerformClick();
+                var tree = PanelInput.Field<global::DevComponents.AdvTree.AdvTree>(panel, "_AdvTree");
+                var root = tree.Nodes[0];
+                tree.SelectedNodes.Add(root);
+                tree.SelectedNodes.Add(root.Nodes.Cast<global::DevComponents.AdvTree.Node>().First(n => n.Text == "Gold 18K"));
+                PanelInput.Field<System.Windows.Forms.ToolStripMenuItem>(panel, "contextMenuDelete").PerformClick();
+                left = doc.Objects.Select(o => o.Attributes.Name).ToArray();
+            }));
+            Assert.Equal(new[] { "Diamond" }, left);
         }
         /// <summary>The Sel* tools select, and the browser panel lists, the objects of one plug-in type: neither another plug-in object nor plain geometry.</summary>
         [Fact]

@@ -881,6 +881,55 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -10.1, -1, -10.1, 10.1, 1, 9.9 }, new[] { b.Min.X, b.Min.Y, b.Min.Z, b.Max.X, b.Max.Y, b.Max.Z }.Select(v => Math.Round(v, 2)));
         }
 
+        /// <summary>On the Advanced tab, an open curve saved in the split shank's front curve selector (its pen button) as a group named
+        /// "Test group", then saved again under that name with the overwrite confirmed: the selector lists the name once.</summary>
+        [Fact]
+        public void Split_shank_curve_group_saved_again_under_its_name_is_listed_once()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2>(() => new global::RhinoGold.Comandos.Jewellery.SplitShank.SplitShankControl2());
+            global::RhinoGold.IXVANOR.Controls.MultipleCurveSelector.RGMultipleCurveSelector selector = null;
+            string[] listed = null;
+            string file = null;
+            using (var answers = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                // The name asked is typed and taken with OK; the overwrite question is answered Yes.
+                answers.Tick += (s, e) =>
+                {
+                    var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (form == null)
+                        return;
+                    var name = PanelInput.All(form).OfType<System.Windows.Forms.TextBox>().FirstOrDefault();
+                    if (name != null)
+                        name.Text = "Test group";
+                    PanelInput.All(form).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == (name != null ? "OK" : "Yes"))?.PerformClick();
+                };
+                answers.Start();
+                RhinoGoldHost.InHost(new Action(() => Doc.Objects.AddCurve(new PolylineCurve(new[] { new Point3d(0, 0, 0), new Point3d(5, 5, 0), new Point3d(10, 0, 0) }))), tool.Open,
+                    new Action(() =>
+                    {
+                        selector = PanelInput.Field<global::RhinoGold.IXVANOR.Controls.MultipleCurveSelector.RGMultipleCurveSelector>(tool.Control, "frontCurveSelector");
+                        file = System.IO.Path.Combine(PanelInput.Field<string>(selector, "_filesPath"), "Test group.3dm");
+                    }),
+                    tool.Input(c =>
+                    {
+                        PanelInput.Advanced(c);
+                        PanelInput.Find<System.Windows.Forms.Button>(selector, "btnEdit").PerformClick();
+                    }), "all",
+                    tool.Input(c => PanelInput.Find<System.Windows.Forms.Button>(selector, "btnEdit").PerformClick()), "all",
+                    new Action(() => listed = PanelInput.Find<System.Windows.Forms.ListView>(selector, "lvwCurves").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text).ToArray()));
+            }
+            try
+            {
+                Assert.True(System.IO.File.Exists(file));
+                Assert.Single(listed, "Test group");
+            }
+            finally
+            {
+                if (file != null)
+                    System.IO.File.Delete(file);
+            }
+        }
+
         /// <summary>The split shank's front curve editor with ortho on, emptied: a click on empty space starts a curve, the next press
         /// 30 to the right adds its point there, and that point dragged 20 right and 5 down follows the axis it moved more on: 20 right,
         /// on its row.</summary>

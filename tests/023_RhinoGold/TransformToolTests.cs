@@ -67,6 +67,26 @@ namespace Tests.RhinoGold
             Assert.Equal(10 * Math.Pow(2, 1 / 3.0), box.Max.X - box.Min.X, 3);
         }
 
+        /// <summary>The scaled copy keeps the name and layer of the object it was made from.</summary>
+        [Fact]
+        public void Scale_by_weight_keeps_the_name_and_layer_of_the_object()
+        {
+            var tool = new ToolPanel<T.ScaleByWeight.UserControlScaleByWeight>(() => new T.ScaleByWeight.UserControlScaleByWeight());
+            var id = Guid.NewGuid();
+            RhinoObject scaled = null;
+            int layer = -1;
+            RhinoGoldHost.InHost(new Action(() =>
+                {
+                    layer = Doc.Layers.Add("Band", System.Drawing.Color.Gold);
+                    Doc.Objects.Select(Doc.Objects.AddBrep(new BoundingBox(0, 0, 0, 10, 10, 10).ToBrep(), new ObjectAttributes { ObjectId = id, Name = "Band", LayerIndex = layer }));
+                }),
+                new Action(() => EvroTra.Kernel.LibraryMaterial.SetRhinoGoldMaterial(EvroTra.Kernel.LibraryMaterial.GetMaterialFromName("Gold 18K"), Doc.Objects.FindId(id))),
+                tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "m_numericWeigthNew").Value = 31), tool.Accept,
+                new Action(() => scaled = Doc.Objects.Single(o => o.Id != id)));
+            Assert.Equal("Band", scaled.Attributes.Name);
+            Assert.Equal(layer, scaled.Attributes.LayerIndex);
+        }
+
         [Fact]
         public void Move_in_out_moves_two_boxes_5_mm_apart_from_their_common_centre()
         {
@@ -108,6 +128,19 @@ namespace Tests.RhinoGold
                 tool.Accept, new Action(() => box = Doc.Objects.Single().Geometry.GetBoundingBox(true)));
             Assert.Equal(new Point3d(0, 0, 0), box.Min);
             Assert.Equal(5 + 10 * Math.Sin(1), box.Max.Z, 4);
+        }
+
+        /// <summary>A curve selected with the box is bent once: both are replaced, nothing is added.</summary>
+        [Fact]
+        public void Dynamic_bend_replaces_a_selected_curve_with_one_bent_curve()
+        {
+            var tool = new ToolPanel<T.DynamicBend.UserControlDynamicBend>(() => new T.DynamicBend.UserControlDynamicBend());
+            ObjectType[] types = null;
+            RhinoGoldHost.InHost(SelectedBox(Guid.NewGuid()), new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(5, 5, 0), new Point3d(5, 5, 10))))),
+                tool.Open,
+                tool.Input(c => PanelInput.Field<EvroTra.Gumballs.GumballOnPlane[]>(PanelInput.Field<EvroTra.Gumballs.GumballDynamicBend>(c, "gumballDynamicBend"), "m_handles")[5].SetValues(5, 0)),
+                tool.Accept, new Action(() => types = Doc.Objects.Select(o => o.ObjectType).OrderBy(t => t).ToArray()));
+            Assert.Equal(new[] { ObjectType.Curve, ObjectType.Brep }, types);
         }
 
         /// <summary>The axis picked at the top face (from the bottom face to the top), end radius 2: the top is narrowed across X to 4 mm.</summary>

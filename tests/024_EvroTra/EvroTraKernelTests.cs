@@ -180,6 +180,17 @@ namespace Tests.EvroTraKernel
         }
 
         [Fact]
+        public void StlCreator_ReportsCurvesAloneAsNoMesh()
+        {
+            var line = new LineCurve(new Point3d(0, 0, 0), new Point3d(1, 0, 0));
+            var creator = new STLCreator(new List<GeometryBase> { line }, new MeshingParams());
+
+            Assert.False(creator.Generate());
+
+            Assert.Equal(Guid.Empty, creator.ID);
+        }
+
+        [Fact]
         public void Slc_ExportWritesOneLayerPerSliceWithItsOutline()
         {
             var slicer = new Slicer(Shapes.Box(2, 2, 1), 0.25);

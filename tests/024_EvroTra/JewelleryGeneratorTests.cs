@@ -265,5 +265,18 @@ namespace Tests.EvroTraJewellery
                 Assert.Equal(3.175, patterns[0].Lines[0].Offset[1]);
             }
         }
+
+        /// <summary>A .pat file saved with Windows line endings (CR LF) gives its patterns as one with LF endings does.</summary>
+        [Fact]
+        public void Pattern_file_with_crlf_line_endings_gives_its_patterns()
+        {
+            using (var folder = new TempUserFolder())
+            {
+                string path = System.IO.Path.Combine(folder.Path, "set.pat");
+                System.IO.File.WriteAllText(path, ";# hatches\r\n*ANSI31, diagonal\r\n45, 0,0, 0,3.175\r\n*DOTS, dots\r\n0, 0,0, 0,1, 0,-1\r\n");
+                var patterns = EvroTra.Geometry.Patterns.PatternLoader.LoadFromPatFile(path);
+                Assert.Equal(new[] { "ANSI31", "DOTS" }, patterns.Select(p => p.Name));
+            }
+        }
     }
 }
