@@ -249,7 +249,7 @@ namespace RhinoGold.Comandos.Transform.MoveNormalToSurface
         {
             // The box shows the distance from the last drag. Setting it raises
             // nudMove_ValueChanged, which applies that distance to all movers and handles.
-            nudMove.Value = Convert.ToDecimal(_step);
+            nudMove.Value = Math.Max(nudMove.Minimum, Math.Min(nudMove.Maximum, Convert.ToDecimal(_step)));
         }
 
         private void UpdateRhinoObjects()
