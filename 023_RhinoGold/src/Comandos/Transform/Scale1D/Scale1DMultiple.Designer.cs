@@ -166,8 +166,14 @@ namespace RhinoGold.Comandos.Transform.Scale1D
     void m_oShank_OnChangeFactor(object sender, EventArgs e)
     {
       uFactorhanging = true;
-      UD_Factor.Value = Convert.ToDecimal(m_oScale1DMultiple.Factor);
-      uFactorhanging = false;
+      try
+      {
+        UD_Factor.Value = Convert.ToDecimal(m_oScale1DMultiple.Factor);
+      }
+      finally
+      {
+        uFactorhanging = false;
+      }
     }
     //Run the preview
     void DisplayPipeline_PostDrawObjects(object sender, DrawEventArgs e)
