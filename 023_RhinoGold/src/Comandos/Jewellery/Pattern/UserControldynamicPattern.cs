@@ -623,13 +623,14 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                 var yOffset = Convert.ToDouble(nudOffsetY.Value);
 
                 BoundingBox bb = _originalCurve.GetBoundingBox(true);
-                // The tolerance is negated so the clamp range grows by one tolerance on each side.
-                // For example, a box spanning X 0..10 with tolerance 0.01 allows offsets from
-                // -0.01 to 10.01.
+                // The offsets shift the start from the outline's centroid. The tolerance is negated
+                // so the clamp range grows by one tolerance on each side. For example, a box spanning
+                // X 0..10 about a centroid at X 5, with tolerance 0.01, allows offsets from -5.01 to 5.01.
                 double delta = -RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
+                var centroid = AreaMassProperties.Compute(_originalCurve).Centroid;
 
-                xOffset = RhinoMath.Clamp(xOffset, bb.Min.X + delta, bb.Max.X - delta);
-                yOffset = RhinoMath.Clamp(yOffset, bb.Min.Y + delta, bb.Max.Y - delta);
+                xOffset = RhinoMath.Clamp(xOffset, bb.Min.X - centroid.X + delta, bb.Max.X - centroid.X - delta);
+                yOffset = RhinoMath.Clamp(yOffset, bb.Min.Y - centroid.Y + delta, bb.Max.Y - centroid.Y - delta);
 
                 // A zero scale factor is replaced by 1 before generating.
                 if (Math.Abs(pattern.ScaleFactor) < double.Epsilon)
