@@ -425,23 +425,26 @@ namespace RhinoEmboss.Kernel.Tools
                 {
                     return;
                 }
-                var capBrepTop = capBreps[0].DuplicateBrep();
-                var capBrepBottom = capBreps[0].DuplicateBrep();
-                // One cap stays at Z = 0 and its copy is moved to Z = depth. Together with the
-                // side walls of height depth, they enclose the solid.
-                capBrepBottom.Translate(0, 0, depth);
-                srfs.Add(capBrepTop);
-                srfs.Add(capBrepBottom);
+                foreach (var capBrep in capBreps)
+                {
+                    var capBrepTop = capBrep.DuplicateBrep();
+                    var capBrepBottom = capBrep.DuplicateBrep();
+                    // One cap stays at Z = 0 and its copy is moved to Z = depth. Together with the
+                    // side walls of height depth, they enclose the solid.
+                    capBrepBottom.Translate(0, 0, depth);
+                    srfs.Add(capBrepTop);
+                    srfs.Add(capBrepBottom);
+                }
                 var joinedBreps = Brep.JoinBreps(srfs, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                 if (joinedBreps != null)
                 {
-                    // resultBreps is set here only when everything joins into a single brep.
+                    // resultBreps is set here only when everything joins into one brep per cap.
                     // Otherwise it keeps whatever an earlier branch assigned.
-                    if (joinedBreps.Length == 1)
+                    if (joinedBreps.Length == capBreps.Length)
                     {
                         var l = new List<Brep>();
-                        l.Add(joinedBreps[0].DuplicateBrep());
+                        foreach (var joinedBrep in joinedBreps) l.Add(joinedBrep.DuplicateBrep());
                         resultBreps = l.ToArray();
                     }
                 }
