@@ -154,7 +154,7 @@ namespace CommonSkin.Tripod
                 //scale the mesh back to world space size
                 double scale = ScaleFactor * radius / meshsBbox.Diagonal.Length;
                 // Same factor as GettripodTransform, so both ways of drawing give the same size.
-                MeshToDraw.Scale(scale * 6);
+                MeshToDraw.Transform(Transform.Scale(meshsBbox.Center, scale * 6));
 
                 //transform unit geometry to screen location
                 var xform = Transform.Translation(new Vector3d(PointOrigin - meshsBbox.Center));
