@@ -133,7 +133,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
                     {
                         case RhinoGoldMaterialType.Metal:
                             {
-                                var bb = new BoundingBox();
+                                var bb = BoundingBox.Empty;
                                 foreach (var ro in kv.Value)
                                 {
                                     bb.Union(ro.Geometry.GetBoundingBox(true));
@@ -146,7 +146,7 @@ namespace RhinoGold.RhinoGoldSystem.Report
                             break;
                         default:
                             {
-                                var bb = new BoundingBox();
+                                var bb = BoundingBox.Empty;
                                 foreach (var ro in kv.Value)
                                 {
                                     bb.Union(ro.Geometry.GetBoundingBox(true));
