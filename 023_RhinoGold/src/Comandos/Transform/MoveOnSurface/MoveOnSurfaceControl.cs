@@ -238,7 +238,7 @@ namespace RhinoGold.Comandos.Transform.MoveOnSurface
                     case ObjectType.Surface:
 
                         var surface = rhinoObject.Geometry as Surface;
-                        var brepFromSurface = Brep.CreateFromSurface(surface);
+                        var brepFromSurface = rhinoObject.Geometry as Brep ?? Brep.CreateFromSurface(surface);
                         if (brepFromSurface == null)
                             continue;
 
