@@ -458,6 +458,7 @@ namespace RhinoGold.UI.Panels
             // cleared and every object is unselected, whatever the outcome.
             var dragEffect = listViewMaterials.DoDragDrop(draggedData, DragDropEffects.Copy | DragDropEffects.Move);
             this.allowMouseMovementDrag = false;
+            mouseDownLocation = Point.Empty;
 
             int strID = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
