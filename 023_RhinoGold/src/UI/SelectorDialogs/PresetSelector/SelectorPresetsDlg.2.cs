@@ -356,8 +356,8 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
                 rcPresetsUser = new List<Preset>();
             }
 
-            // offset grows by one for each item handled. It is subtracted from each selected index
-            // when picking the preset to delete.
+            // Delete removes only the file, and both lists keep their order until the reload
+            // below, so each selected index picks its preset directly.
             int offset = 0;
             int cnt = 0;
             while (cnt < listView.SelectedIndices.Count)
@@ -369,11 +369,11 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
                 }
                 if (sel < rcPresetsUser.Count)
                 {
-                    rcPresetsUser[sel - offset].Delete();
+                    rcPresetsUser[sel].Delete();
                 }
                 else
                 {
-                    rcPresets[sel - rcPresetsUser.Count - offset].Delete();
+                    rcPresets[sel - rcPresetsUser.Count].Delete();
                 }
                 offset++;
                 cnt++;
