@@ -44,7 +44,7 @@ namespace RhinoGold.Comandos.File
             var filePath = dialogOpen.FileName;
             // The model is written beside the archive under the same name, so "ring.zip" gives
             // "ring.3dm".
-            var fileName3Dm = filePath.Replace(".zip", ".3dm");
+            var fileName3Dm = System.IO.Path.ChangeExtension(filePath, ".3dm");
 
             // Writes the full document, not geometry only, but leaves out render meshes.
             var opcions = new FileWriteOptions() { WriteGeometryOnly = false, IncludeRenderMeshes = false };
