@@ -318,7 +318,7 @@ namespace RhinoGoldRenderStudio.Kernel.Materials
             }
 
             RenderMaterial renderMat = RenderContent.LoadFromFile(completePath) as RenderMaterial;
-            bool added = RenderContent.AddPersistentRenderContent(renderMat);
+            bool added = renderMat != null && RenderContent.AddPersistentRenderContent(renderMat);
             if (renderMat == null || !added)
             {
                 return -1;
