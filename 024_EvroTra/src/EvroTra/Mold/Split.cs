@@ -171,6 +171,7 @@ namespace EvroTra.Mold
             var trim8 = curve.Trim(p1, p4);
 
             if (trim1 == null || trim2 == null || trim3 == null || trim4 == null) return false;
+            if (trim5 == null || trim6 == null || trim7 == null || trim8 == null) return false;
 
             // Each side uses the shorter arc between neighbouring corner points, so that it does
             // not wrap around the far side of the curve.
