@@ -96,15 +96,14 @@ namespace EvroTra.Mold.Weight.Model
                             XmlNodeList manufacturerNodes = element.GetElementsByTagName("manufacturer");
                             XmlNodeList nameNodes = element.GetElementsByTagName("name");
                             double density;
-                            // Parsed with the current culture, while Write stores invariant text;
-                            // under a comma-decimal culture "7.5" may not read back as 7.5. On
-                            // failure the value stays 0.
-                            double.TryParse(element.GetElementsByTagName("density")[0].InnerText, out density);
+                            // Parsed as invariant text, as Write stores it, falling back to the
+                            // current culture. On failure the value stays 0.
+                            TryParseNumber(element.GetElementsByTagName("density")[0].InnerText, out density);
                             double shrinkageMin;
-                            bool shrinkageMinbool = double.TryParse(element.GetElementsByTagName("shrinkageMin")[0].InnerText,
+                            bool shrinkageMinbool = TryParseNumber(element.GetElementsByTagName("shrinkageMin")[0].InnerText,
                                 out shrinkageMin);
                             double shrinkageMax;
-                            bool shrinkageMaxbool = double.TryParse(
+                            bool shrinkageMaxbool = TryParseNumber(
                                 element.GetElementsByTagName("shrinkageMax")[0].InnerText, out shrinkageMax);
                             XmlNodeList notesNode = element.GetElementsByTagName("notes");
 
@@ -137,6 +136,11 @@ namespace EvroTra.Mold.Weight.Model
         #endregion
 
         #region Util
+        private static bool TryParseNumber(string text, out double value)
+        {
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) || double.TryParse(text, out value);
+        }
+
         static string CombineMoldMaterialPaths(Assembly assembly, string suffix)
         {
             // Builds a manifest-style resource name, e.g. assembly "EvroTra" and suffix
@@ -183,9 +187,8 @@ namespace EvroTra.Mold.Weight.Model
         {
             if (!File.Exists(_mDatabasePath))
             {
-                // Creates an empty file, which XmlDocument.Load then rejects because it has no
-                // root element.
-                using (File.Create(_mDatabasePath)) { } // Create File if it doesn't exist
+                // Creates the file from the default database so it has a root element.
+                File.WriteAllText(_mDatabasePath, Properties.Resources.MoldMaterials); // Create File if it doesn't exist
             }
 
             using (var fs = new FileStream(_mDatabasePath, FileMode.Open))
