@@ -84,7 +84,7 @@ namespace EvroTra.Mold.Weight.Model
 
         public bool IsValid()
         {
-            return string.IsNullOrEmpty(Manufacturer) || string.IsNullOrEmpty(Name) || Density > 0;
+            return !string.IsNullOrEmpty(Manufacturer) && !string.IsNullOrEmpty(Name) && Density > 0;
         }
     }
 }
