@@ -315,8 +315,9 @@ namespace EvroTra.Objects
             // When update is false, only the link changes and the geometry is not regenerated.
             if (!update) return;
             RhinoObject newObj = OnMotherModified(ob);
-            // OnMotherModified can return null, for example when this bezel is selected, and that
-            // null is passed straight to Replace.
+            // OnMotherModified can return null, for example when this bezel is selected, and then
+            // the existing object is kept.
+            if (newObj == null) return;
             Document.Objects.Replace(new ObjRef(this), newObj);
         }
 
