@@ -111,7 +111,7 @@ namespace EvroTra.Objects
                 Document.Objects.Replace(or, gemObj);
             }
             // A new object is returned for the caller to swap in; this instance is not modified.
-            return new GemsByCurveObject(_gemsByCurveParameters, _gemsId, mother.Geometry as Curve, _gemsByCurveMother);
+            return new GemsByCurveObject(_gemsByCurveParameters, _gemsId, mother.Geometry as Curve, _gemsByCurveMother) { SurfaceId = this.SurfaceId };
         }
 
         public Guid GetMotherID()
