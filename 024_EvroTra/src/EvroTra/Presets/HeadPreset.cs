@@ -54,11 +54,12 @@ namespace EvroTra.Presets
         }
 
         /// <summary>
-        /// PresetType is not set by this constructor.
+        /// Creates head preset with the given parameters.
         /// </summary>
         public HeadPreset(HeadObjectParamsRG5 parameters)
         {
             Parameters = parameters;
+            PresetType = this.GetType();
         }
         /// <summary>
         /// Creates empty head preset.
