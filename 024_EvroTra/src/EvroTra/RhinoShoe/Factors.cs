@@ -73,7 +73,8 @@ namespace EvroTra.RhinoShoe
         public string GetSize(double mm, ScaleFactor.SizeStep sizeType)
         {
             // Get base size
-            int baseMod = (int)((DefaultSizeMilimeters - mm) / (FactorX));
+            // Rounded first, so the length of an exact size below the default is not pushed one size lower.
+            int baseMod = (int)Math.Ceiling(Math.Round((DefaultSizeMilimeters - mm) / (FactorX), 9));
             double baseMmDiff = DefaultSizeMilimeters - (baseMod * (FactorX));
 
             // With DefaultSizeMilimeters 177.8, FactorX 2.667 and mm 180, baseMod is 0, leftmmdiff
@@ -88,7 +89,7 @@ namespace EvroTra.RhinoShoe
             {
                 double m = (FactorX) / 4;
 
-                // Math.Abs lets remainders on either side of the default pick the same quarter;
+                // The remainder is measured up from the size below, and Math.Abs keeps it non-negative;
                 // 2.2 divided by 0.667 gives 3, so the result is "7' 3/4".
                 size = Math.Abs((int)(leftmmdiff / m));
                 switch (size)
