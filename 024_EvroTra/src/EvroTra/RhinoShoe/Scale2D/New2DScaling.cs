@@ -136,8 +136,10 @@ namespace EvroTra.RhinoShoe.Scale2D
                         }
                         else distances[i] = -1;
                     }
-                    // This assumes the child is already in the map; a child whose operation was
-                    // None has no entry, and the lookup then throws.
+                    // A child that has no entry in the map, such as one whose operation was None,
+                    // is skipped.
+                    if (!curvesMap.ContainsKey(offsetChild))
+                        continue;
                     var scaledCur = ((Curve)curvesMap[offsetChild]).ToNurbsCurve();
                     scaledCur = scaledCur.Rebuild(200, 3, false);
                     var points = new List<Point3d>();
