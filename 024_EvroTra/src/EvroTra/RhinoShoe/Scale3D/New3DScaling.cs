@@ -23,7 +23,7 @@ namespace EvroTra.RhinoShoe.Scale3D
             // are turned into ratios below.
             var xYfactors = parameters.Factor.GetScaleFactors(parameters.ActualSize, parameters.From, parameters.To,parameters.Step);
 
-            // Extents come from the union of all sole boxes. A sole with zero extent on an axis
+            // Extents come from the union of all sole boxes. A sole with zero X or Y extent
             // makes that ratio divide by zero and yields infinity or NaN.
             var soleBB = parameters.GetSoleBoundingBox();
             var surChangeX = soleBB.Max.X - soleBB.Min.X;
@@ -38,10 +38,10 @@ namespace EvroTra.RhinoShoe.Scale3D
                 result.Xfactor = (surChangeX + scaleFactor.XFactor) / surChangeX;
                 result.Yfactor = (surChangeY + scaleFactor.YFactor) / surChangeY;
                 // By default the height follows the width ratio, so the sole keeps its
-                // cross-section proportions; only with ApplyYFactorInZ false does Z use its own
-                // increment.
+                // cross-section proportions; only with ApplyYFactorInZ false and a sole with
+                // height does Z use its own increment.
                 result.Zfactor = result.Yfactor;
-                if (!parameters.ApplyYFactorInZ)
+                if (!parameters.ApplyYFactorInZ && surChangeZ > 0)
                 {
                     result.Zfactor = (surChangeZ + scaleFactor.ZFactor) / surChangeZ;
                 }
@@ -126,7 +126,7 @@ namespace EvroTra.RhinoShoe.Scale3D
                 var xFactor = (surChangeX + scaleFactor.XFactor) / surChangeX;
                 var yFactor = (surChangeY + scaleFactor.YFactor) / surChangeY;
                 var zFactor = yFactor;
-                if (!parameters.ApplyYFactorInZ)
+                if (!parameters.ApplyYFactorInZ && surChangeZ > 0)
                 {
                     zFactor = (surChangeZ + scaleFactor.ZFactor) / surChangeZ;
                 }
