@@ -139,10 +139,10 @@ namespace EvroTra.RhinoShoe.Settings
         {
             FileStream st = File.Create(path);
             StreamWriter sw = new StreamWriter(st);
-            // Decimals use a comma, so these lines parse only under a culture whose decimal
-            // separator is a comma.
-            sw.WriteLine("UK;2.667;3.86;4.237;0;150;7;177,8");
-            sw.WriteLine("US;2.686;3.5;3.862;1;10;8;185,74");
+            // Decimals are formatted with the current culture, the same one GetFactors reads
+            // them with.
+            sw.WriteLine(string.Format("UK;{0};{1};{2};0;150;7;{3}", 2.667, 3.86, 4.237, 177.8));
+            sw.WriteLine(string.Format("US;{0};{1};{2};1;10;8;{3}", 2.686, 3.5, 3.862, 185.74));
             sw.Close();
             st.Close();
         }
