@@ -40,7 +40,7 @@ namespace EvroTra.RhinoShoe
         /// </summary>
         public static double GetSoleHeight(List<GeometryBase> sole)
         {
-            BoundingBox bounds = new BoundingBox();
+            BoundingBox bounds = BoundingBox.Empty;
             foreach (var a in sole)
             {
                 bounds.Union(a.GetBoundingBox(true));
@@ -127,7 +127,7 @@ namespace EvroTra.RhinoShoe
 
             GetObject rc = new GetObject();
             rc.GeometryFilter = ObjectType.Curve;
-            rc.AcceptNothing(false);
+            rc.AcceptNothing(true);
             rc.SetCommandPrompt(prompt);
 
             rc.AlreadySelectedObjectSelect = true;
@@ -151,7 +151,7 @@ namespace EvroTra.RhinoShoe
                 List<Guid> createdCurves = new List<Guid>();
 
                 // Curves already selected are gathered first, then the ones picked now; a curve in
-                // both groups can be added twice.
+                // both groups is added once.
                 foreach (var obj in RhinoDoc.ActiveDoc.Objects.GetSelectedObjects(false, false))
                 {
                     if (obj.ObjectType == ObjectType.Curve)
@@ -169,6 +169,10 @@ namespace EvroTra.RhinoShoe
 
                 foreach (var obj in rc.Objects())
                 {
+                    if (curveSelector.Contains(obj.ObjectId))
+                    {
+                        continue;
+                    }
                     curveSelector.Add(obj.ObjectId);
                     createdCurves.Add(obj.ObjectId);
                     curves.Add(obj.Curve().DuplicateCurve());
