@@ -38,17 +38,17 @@ namespace EvroTra.Tools
             // ToUpper uses the current culture, so the uppercased form can depend on the thread's
             // culture settings.
             name = name.ToUpper();
-            // AllCultures includes neutral and specific cultures, so each call allocates and walks
-            // the full installed list. The result depends on the culture data present on the
+            // SpecificCultures carry a region, so each call allocates and walks the installed
+            // specific cultures. The result depends on the culture data present on the
             // machine, not on the two tables below.
-            CultureInfo[] getCultureInfo = CultureInfo.GetCultures(CultureTypes.AllCultures);
+            CultureInfo[] getCultureInfo = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
             foreach (CultureInfo info in getCultureInfo)
             {
-                // Compares against the culture's three-letter ISO language name, uppercased in the
+                // Compares against the culture's three-letter ISO region name, uppercased in the
                 // same way as the input. The first culture that matches wins, so when several
                 // cultures share one name, the order GetCultures returns them in decides which
                 // symbol comes back.
-                if (info.ThreeLetterISOLanguageName.ToUpper() == name)
+                if (new RegionInfo(info.Name).ThreeLetterISORegionName.ToUpper() == name)
                     return info.NumberFormat.CurrencySymbol;
             }
             // No culture matched. Callers get null here but string.Empty for input of the wrong
