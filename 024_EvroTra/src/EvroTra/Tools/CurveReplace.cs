@@ -50,9 +50,9 @@ namespace EvroTra.Tools
 			{
 				var nurbsCurve = new NurbsCurve (segment.Dimension, segment.Rational, segment.Order, segment.ControlPoints.Count);
 				for (int i = 0; i < segment.ControlPoints.Count; i++) {
-					var sourcey = new Point4d (segment.ControlPoints [i].Location) {
-						W = segment.ControlPoints [i].Weight
-					};
+					var loc = segment.ControlPoints [i].Location;
+					var w = segment.ControlPoints [i].Weight;
+					var sourcey = new Point4d (loc.X * w, loc.Y * w, loc.Z * w, w);
 					var val = nurbsCurve.Points.SetPoint (i, sourcey);
 				}
 				for (int j = 0; j < segment.Knots.Count; j++) {
