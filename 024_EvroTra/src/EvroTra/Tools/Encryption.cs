@@ -92,7 +92,10 @@ namespace EvroTra.Tools
 
         private static byte[] GetMD5KeyBytes(string md5Key)
         {
-            return MD5Service.ComputeHash(Encoding.ASCII.GetBytes(md5Key));
+            using (var md5 = MD5.Create())
+            {
+                return md5.ComputeHash(Encoding.ASCII.GetBytes(md5Key));
+            }
         }
     }
 }
