@@ -80,9 +80,10 @@ namespace EvroTra.Tools
             double WidthDiv  = size.Width / crvsBBWidth;                         // Get Div of sizes between 
             double HeightDiv = size.Height / crvsBBHeigt;                        // Kernel Size and Curves bb
 
-            // The smaller ratio fits both sides inside the image, and 0.1 is taken off so the
-            // drawing stays a little smaller than the frame.
-            double scale = (WidthDiv < HeightDiv ? size.Width / crvsBBWidth : size.Height / crvsBBHeigt) - _OffSetBitmapImage;
+            // The smaller ratio fits both sides inside the image, and 0.1 is taken off (a tenth of a
+            // ratio below 1, so it stays positive) so the drawing stays a little smaller than the frame.
+            double fit = WidthDiv < HeightDiv ? size.Width / crvsBBWidth : size.Height / crvsBBHeigt;
+            double scale = fit - _OffSetBitmapImage * Math.Min(fit, 1);
             
 
             // Half the pen width is the default margin so thick strokes are not cut at the edge.
@@ -154,7 +155,9 @@ namespace EvroTra.Tools
             bitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
 
             // Create finals bitmap with right size
-            return new Bitmap(bitmap, new Size(size.Width, size.Height));
+            Bitmap result = new Bitmap(bitmap, new Size(size.Width, size.Height));
+            bitmap.Dispose();
+            return result;
 
         }
 
