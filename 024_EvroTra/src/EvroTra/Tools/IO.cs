@@ -45,14 +45,14 @@ namespace EvroTra.Tools
                         string nombre = Path.GetFileName(carpeta);
                         if (string.IsNullOrEmpty(nombre)) { continue; }
                         string targetsubCarpeta = Path.Combine(targetFolder, nombre);
-                        // The result of a subfolder copy is ignored; a failure deep in the tree
-                        // still leaves this level returning true.
+                        // A failure in a subfolder copy makes this level return false as well.
                         bool b = CopyFolder(carpeta, targetsubCarpeta, true);
+                        if (!b) return false;
 
                     }
                   
-                    // Reaching this return means every file at this level was copied, even if some
-                    // subfolder failed.
+                    // Reaching this return means every file at this level and in every subfolder
+                    // was copied.
                     return true;
                 }
                 #endregion
