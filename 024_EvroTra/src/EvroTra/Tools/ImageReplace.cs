@@ -23,10 +23,10 @@ namespace EvroTra.Tools
 		{
 			if (replace._data == null)
 				return null;
-			using (var stream = new MemoryStream(replace._data)) {
-				var result = Image.FromStream (stream);
-				return result;
-			}
+			// The stream must stay open for the lifetime of the image.
+			var stream = new MemoryStream(replace._data);
+			var result = Image.FromStream (stream);
+			return result;
 		}
 	}
 }
