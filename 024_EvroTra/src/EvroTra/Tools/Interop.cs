@@ -295,7 +295,7 @@ namespace EvroTra.Tools
                     }
                     break;
                 case 5: // Square
-                    Point3d SquareV48 = (gemVertices[186] + gemVertices[132]) / 2 + (gemVertices[177] + gemVertices[147]) / 2 / 2;
+                    Point3d SquareV48 = ((gemVertices[186] + gemVertices[132]) / 2 + (gemVertices[177] + gemVertices[147]) / 2) / 2;
                     Point3d SquareV52 = (gemVertices[132] + gemVertices[147]) / 2;
                     Point3d SquareV56 = (gemVertices[186] + gemVertices[132]) / 2;
 
