@@ -117,25 +117,25 @@ namespace EvroTra.Tools
             var b0 = new BoundingBox(min, cen);
             children[0] = new Octree<T>(b0, items2, level);
 
-            var b1 = new BoundingBox(new Point3d(min.X + delta_X, min.Y, min.Z), new Point3d(cen.X + delta_X, cen.Y, cen.Z));
+            var b1 = new BoundingBox(new Point3d(cen.X, min.Y, min.Z), new Point3d(boundingBox.Max.X, cen.Y, cen.Z));
             children[1] = new Octree<T>(b1, items2, level);
 
-            var b2 = new BoundingBox(new Point3d(min.X, min.Y + delta_Y, min.Z), new Point3d(cen.X, cen.Y + delta_Y, cen.Z));
+            var b2 = new BoundingBox(new Point3d(min.X, cen.Y, min.Z), new Point3d(cen.X, boundingBox.Max.Y, cen.Z));
             children[2] = new Octree<T>(b2, items2, level);
 
-            var b3 = new BoundingBox(new Point3d(min.X + delta_X, min.Y + delta_Y, min.Z), new Point3d(cen.X + delta_X, cen.Y + delta_Y, cen.Z));
+            var b3 = new BoundingBox(new Point3d(cen.X, cen.Y, min.Z), new Point3d(boundingBox.Max.X, boundingBox.Max.Y, cen.Z));
             children[3] = new Octree<T>(b3, items2, level);
 
-            var b4 = new BoundingBox(new Point3d(min.X, min.Y, min.Z + delta_Z), new Point3d(cen.X, cen.Y, cen.Z + delta_Z));
+            var b4 = new BoundingBox(new Point3d(min.X, min.Y, cen.Z), new Point3d(cen.X, cen.Y, boundingBox.Max.Z));
             children[4] = new Octree<T>(b4, items2, level);
 
             // Boxes 5 and 6 are written from the centre but cover the same octants as
             // min-plus-delta corners, e.g. box 5 spans x from centre to max, y from min to centre,
             // z from centre to max.
-            var b5 = new BoundingBox(new Point3d(cen.X, min.Y, cen.Z), new Point3d(cen.X + delta_X, cen.Y, cen.Z + delta_Z));
+            var b5 = new BoundingBox(new Point3d(cen.X, min.Y, cen.Z), new Point3d(boundingBox.Max.X, cen.Y, boundingBox.Max.Z));
             children[5] = new Octree<T>(b5, items2, level);
 
-            var b6 = new BoundingBox(new Point3d(cen.X - delta_X, cen.Y, cen.Z), new Point3d(cen.X, cen.Y + delta_Y, cen.Z + delta_Z));
+            var b6 = new BoundingBox(new Point3d(min.X, cen.Y, cen.Z), new Point3d(cen.X, boundingBox.Max.Y, boundingBox.Max.Z));
             children[6] = new Octree<T>(b6, items2, level);
 
             var b7 = new BoundingBox(cen, boundingBox.Max);
