@@ -72,9 +72,20 @@ namespace EvroTra.Tools
                     if (arrayAllUsedElements.Contains(elementName))
                         continue;
 
-                    // The value is null when the folder cannot be staged. The merge loop below
-                    // then enumerates a null path, so staging must succeed for every entry.
-                    dicCopyCutElements.Add(element, CreateTempFolder(element));
+                    // When a folder cannot be staged, the reset stops before the user folder is
+                    // deleted, so the merge loop below never sees a null path.
+                    string stagedFolder = CreateTempFolder(element);
+                    if (stagedFolder == null)
+                    {
+                        foreach (string staged in dicCopyCutElements.Values)
+                        {
+                            try { Directory.Delete(staged, true); }
+                            catch { }
+                        }
+                        errorMessage = string.Format(Localize.sThe_following_folders_were_not_copied_0_, elementName);
+                        return false;
+                    }
+                    dicCopyCutElements.Add(element, stagedFolder);
                 }
             }
 
@@ -102,6 +113,20 @@ namespace EvroTra.Tools
             catch (Exception ex)
             {
                 errorMessage = string.Format(Localize.sUser_Folder_cannot_be_copied_0_, ex.Message);
+                foreach (KeyValuePair<string, string> staged in dicCopyCutElements)
+                {
+                    try
+                    {
+                        // Restored as the merge loop below does: user files replace the defaults already copied.
+                        Directory.CreateDirectory(staged.Key);
+                        foreach (string dirPath in Directory.GetDirectories(staged.Value, "*", SearchOption.AllDirectories))
+                            Directory.CreateDirectory(dirPath.Replace(staged.Value, staged.Key));
+                        foreach (string newPath in Directory.GetFiles(staged.Value, "*.*", SearchOption.AllDirectories))
+                            File.Copy(newPath, newPath.Replace(staged.Value, staged.Key), true);
+                        Directory.Delete(staged.Value, true);
+                    }
+                    catch { }
+                }
                 return false;
             }
 
