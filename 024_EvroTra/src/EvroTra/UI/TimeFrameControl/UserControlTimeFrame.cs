@@ -57,7 +57,7 @@ namespace EvroTra.UI.TimeFrameControl
         {
             e.Graphics.FillRectangle(new SolidBrush(Color.CornflowerBlue), e.ClipRectangle);
 
-            var clickX = (float)e.ClipRectangle.Width / (Ticks + 1);
+            var clickX = (float)panelTimeFrame.ClientSize.Width / (Ticks + 1);
 
             e.Graphics.DrawLine(_penArrow, new PointF((clickX / 2), _offsetBig), new PointF((clickX * Ticks) + (clickX / 2), _offsetBig));
             var stringFormat = new StringFormat
