@@ -115,7 +115,7 @@ namespace EvroTra.UI
             FormClosed += TypeNumberDlg_FormClosed;
             Load += new EventHandler(TypeNumberDlg_Load);
             KeyDown += TypeNumberDlg_KeyDown;
-            Leave += new EventHandler(TypeNumberDlg_Leave);
+            Deactivate += new EventHandler(TypeNumberDlg_Leave);
             ((ISupportInitialize)nud).EndInit();
             ResumeLayout(false);
         }
