@@ -5,6 +5,7 @@ namespace Belronix.Web.API.v2.Models.Account
     /// <summary>
     /// represent an Account information.
     /// </summary>
+    [DataContract(Namespace = "")]
     public class Account
     {
         /// <summary>
