@@ -192,12 +192,10 @@ namespace Belronix.Web.API.v2.Models
             private void FlushCommands()
             {
                 var lazyRequest = new MultipartContent("mixed");
-                // Takes a snapshot of the unsent commands and advances the marker before any
-                // network call. If the send then fails, those commands are still counted as sent
-                // but HasFired stays false, so reading their Lazy again starts a new flush that
-                // skips them.
+                // Takes a snapshot of the unsent commands. The marker is advanced only after the
+                // batch has been sent and its answer read, so if the send fails those commands
+                // stay pending and reading their Lazy again starts a new flush that includes them.
                 var commandsToFlush = lazyCommands.Skip(lastFiredNumber).ToArray();
-                lastFiredNumber = lazyCommands.Count;
 
                 foreach (var repoObj in commandsToFlush)
                 {
@@ -222,16 +220,24 @@ namespace Belronix.Web.API.v2.Models
                 result.EnsureSuccessStatusCode();
 
                 var multipart = result.Content.ReadAsMultipartAsync().Result;
+                lastFiredNumber = lazyCommands.Count;
 
                 // Responses are matched to commands by position, so the service must return parts
                 // in the order they were sent. If it returns fewer parts than there were requests,
-                // Contents[idx] throws.
+                // Contents[idx] throws and that error is kept for the command.
                 for (int idx = 0; idx < commandsToFlush.Count(); idx++)
                 {
-                    var responseMsg = multipart.Contents[idx].ReadAsHttpResponseMessageAsync().Result;
-                    // The target type is taken from the generic argument of LazyCommand<T>. For
-                    // example, LazyCommand<ProductResponse> deserializes as ProductResponse.
-                    commandsToFlush[idx].Result = _apiClient.Deserialize(responseMsg, commandsToFlush[idx].GetType().GetGenericArguments()[0]);
+                    try
+                    {
+                        var responseMsg = multipart.Contents[idx].ReadAsHttpResponseMessageAsync().Result;
+                        // The target type is taken from the generic argument of LazyCommand<T>. For
+                        // example, LazyCommand<ProductResponse> deserializes as ProductResponse.
+                        commandsToFlush[idx].Result = _apiClient.Deserialize(responseMsg, commandsToFlush[idx].GetType().GetGenericArguments()[0]);
+                    }
+                    catch (Exception ex)
+                    {
+                        commandsToFlush[idx].Error = ex;
+                    }
                     commandsToFlush[idx].HasFired = true;
                 }
             }
@@ -258,6 +264,8 @@ namespace Belronix.Web.API.v2.Models
                     var lazyCommand = (LazyCommand<TResponse>)this.lazyCommands[idx];
                     if (!lazyCommand.HasFired)
                         this.FlushCommands();
+                    if (lazyCommand.Error != null)
+                        throw lazyCommand.Error;
                     return lazyCommand.Result;
                 }, System.Threading.LazyThreadSafetyMode.None);
             }
@@ -303,6 +311,10 @@ namespace Belronix.Web.API.v2.Models
                 /// The index.
                 /// </value>
                 public int Index { get; set; }
+                /// <summary>
+                /// Gets or sets the error raised while reading this command's response.
+                /// </summary>
+                public Exception Error { get; set; }
 
                 object ILazyCommand.Result
                 {
@@ -342,6 +354,10 @@ namespace Belronix.Web.API.v2.Models
                 /// <c>true</c> if this instance has fired; otherwise, <c>false</c>.
                 /// </value>
                 Boolean HasFired { get; set; }
+                /// <summary>
+                /// Gets or sets the error raised while reading this command's response.
+                /// </summary>
+                Exception Error { get; set; }
                 /// <summary>
                 /// Gets or sets the index.
                 /// </summary>
