@@ -308,6 +308,7 @@ namespace Belronix.Web.API.v2.Models.StandardOrder {
 			this.shipcompleteField = false;
 			this.removepricingField = false;
 			this.signaturerequiredField = false;
+			this.isresidentialField = true;
 		}
 		
 		public addressType address {
