@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using EvroTra.Tools;
 using Xunit;
 
@@ -41,6 +42,29 @@ namespace Tests.EvroTraKernel
             Assert.Equal("model", File.ReadAllText(model));
 
             Assert.False(Zip.ExtractZip(model, Path.Combine(dir, "out")));
+        }
+
+        /// <summary>A folder copied again over its copy: the file already in the copy's subfolder is not overwritten, and the copy fails.</summary>
+        [Fact]
+        public void Copying_a_folder_fails_when_a_subfolder_fails()
+        {
+            var origin = Path.Combine(dir, "origin");
+            Directory.CreateDirectory(Path.Combine(origin, "sub"));
+            File.WriteAllText(Path.Combine(origin, "sub", "a.txt"), "a");
+            var target = Path.Combine(dir, "target");
+            Assert.True(IO.CopyFolder(origin, target, true));
+            Assert.False(IO.CopyFolder(origin, target, true));
+        }
+
+        /// <summary>A curve 15 times the image size is scaled down into the image, not mirrored out of it.</summary>
+        [Fact]
+        public void Curve_bitmap_fits_a_curve_larger_than_the_image()
+        {
+            using (var bmp = GetCurveBitmap.Get(new System.Drawing.Size(100, 100), Shapes.Square(1500)))
+            {
+                Func<int, int, bool> inked = (y0, y1) => Enumerable.Range(0, 100).Any(x => Enumerable.Range(y0, y1 - y0).Any(y => bmp.GetPixel(x, y).A > 0));
+                Assert.True(inked(0, 25) && inked(75, 100));
+            }
         }
     }
 }

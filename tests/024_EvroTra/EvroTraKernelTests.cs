@@ -7,6 +7,9 @@ using EvroTra.Geometry;
 using EvroTra.Libraries;
 using EvroTra.Manufacturing;
 using EvroTra.Materials;
+using EvroTra.RhinoShoe;
+using EvroTra.RhinoShoe.Scale2D;
+using EvroTra.RhinoShoe.Scale3D;
 using ExtensionLibrary;
 using Rhino;
 using Rhino.Geometry;
@@ -109,6 +112,22 @@ namespace Tests.EvroTraKernel
                 Assert.Empty(Directory.GetFiles(RhinoGoldSettings.Settings.FolderBaseCurves, "*", SearchOption.AllDirectories));
             }
         }
+
+        [Fact]
+        public void MoldMaterial_written_to_a_new_database_loads_back_under_a_comma_culture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (new TempUserFolder())
+                try
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    EvroTra.Mold.Weight.Model.WeightDatabaseFile.Write(new EvroTra.Mold.Weight.Model.WeightDatabaseItem("Acme", "Wax", 7.5, 1.25, 1.5, ""));
+                    var item = Assert.Single(new EvroTra.Mold.Weight.Model.WeightDatabaseFile().LoadDatabase());
+                    Assert.Equal(7.5, item.Density);
+                    Assert.Equal(1.25, item.ShrinkageMin);
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 
     [Collection("EvroTra settings")]
@@ -144,6 +163,19 @@ namespace Tests.EvroTraKernel
                 s.FolderUserFolder = keep.FolderUserFolder; s.WeightUnit = keep.WeightUnit; s.ComfortHeavy = keep.ComfortHeavy;
                 s.ShowTripod = keep.ShowTripod; s.SkinScheme = keep.SkinScheme;
                 s.SaveSettingToRegistry();
+            }
+        }
+
+        [Fact]
+        public void ShoeSizeSystems_DefaultFileReadsBackTheBuiltInFactors()
+        {
+            using (new TempUserFolder())
+            {
+                EvroTra.RhinoShoe.Settings.Settings.DefaultFactors();
+                var uk = EvroTra.RhinoShoe.Settings.Settings.Factors[0];
+
+                Assert.Equal(2.667, uk.FactorX);
+                Assert.Equal(177.8, uk.DefaultSizeMilimeters);
             }
         }
     }
@@ -240,6 +272,41 @@ namespace Tests.EvroTraKernel
                 Assert.Equal(8.25, loaded.GetInterval("6", "6").Single().Value);
                 Assert.False(new RingRegion("Nowhere").IsValid);
             }
+        }
+
+        [Fact]
+        public void ShoeFactors_GetSizeLabelsALengthBelowTheDefaultWithTheSizeBelow()
+        {
+            var uk = new Factors { FactorX = 2.667, DefaultSize = 7, DefaultSizeMilimeters = 177.8 };
+
+            Assert.Equal("6' 1/4", uk.GetSize(176, ScaleFactor.SizeStep.Quarters));
+            Assert.Equal("6", uk.GetSize(175.133, ScaleFactor.SizeStep.Normal));
+        }
+
+        [Fact]
+        public void ShoeGrading2D_LeavesOutAnOffsetChildWhoseOperationIsNone()
+        {
+            using (new TempUserFolder())
+            {
+                var p = new Scale2dParameters { ActualSize = "7" };
+                Guid outline = Guid.NewGuid(), inner = Guid.NewGuid();
+                p.Curves.Add(new Scale2DCurveParameters(outline, Shapes.Square(100), false));
+                p.Curves.Add(new Scale2DCurveParameters(inner, Shapes.Square(50), false, Scale2dParameters.ScaleOperation.None));
+                p.Offsets = new List<OffsetPair> { new OffsetPair { Parent = outline, ToOffset = new List<Guid> { inner } } };
+
+                Assert.Single(NewScale2D.Scale(p, "8").ScaledCurves);
+            }
+        }
+
+        [Fact]
+        public void ShoeGrading3D_FlatSoleTakesTheWidthRatioInZ()
+        {
+            var uk = new Factors { FactorX = 2.667, FactorY = 3.86, FactorZ = 4.237, DefaultSize = 7, DefaultSizeMilimeters = 177.8 };
+            var parameters = new Scale3DParameters { Sole = new List<GeometryBase> { Shapes.Square(100) }, Factor = uk, ActualSize = "7", From = "8", To = "8" };
+
+            var result = Scale3D.Scale(parameters).Single();
+
+            Assert.Equal(result.Yfactor, result.Zfactor);
         }
     }
 }

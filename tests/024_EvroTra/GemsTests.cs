@@ -103,6 +103,24 @@ namespace Tests.EvroTraKernel
             }
         }
 
+        /// <summary>A RhinoGold 3.0 square gem's plane lies on its table (z 1), at the centre of the table's four corners.</summary>
+        [Fact]
+        public void Interop_puts_a_square_gem_plane_on_its_table()
+        {
+            var mesh = new Mesh();
+            for (int i = 0; i < 211; i++) mesh.Vertices.Add(Math.Cos(i), Math.Sin(i), -i);
+            var at = new Dictionary<int, Point3d> { { 186, new Point3d(1, 1, 1) }, { 132, new Point3d(-1, 1, 1) }, { 147, new Point3d(-1, -1, 1) }, { 177, new Point3d(1, -1, 1) },
+                { 210, Point3d.Origin }, { 82, new Point3d(1, 0, 0) }, { 1, new Point3d(0, 1, 0) } };
+            foreach (var v in at) mesh.Vertices.SetVertex(v.Key, v.Value);
+            for (int i = 0; i < 16; i++) mesh.Faces.AddFace(i, i + 1, i + 2);
+            var brep = Brep.CreateFromMesh(mesh, false);
+            brep.SetUserString("Gemm30.1.Parameters", "5;0;0;0;0;0;0;0;0;0");
+
+            var plane = Plane.Unset;
+            Assert.True(EvroTra.Tools.Interop.GetGem30Plane(brep, ref plane));
+            Assert.True(plane.Origin.DistanceTo(new Point3d(0, 0, 1)) < 1e-6, plane.Origin.ToString());
+        }
+
         [Fact]
         public void GetGemsFromDoc_finds_the_gems_or_only_the_selected_ones()
         {
@@ -120,6 +138,46 @@ namespace Tests.EvroTraKernel
             Assert.Contains(b, all);
             Assert.True(GemObject.GetGemsFromDoc(doc, true, out var selected));
             Assert.Equal(new[] { b }, selected);
+        }
+
+        sealed class Pick : EvroTra.Tools.IOctree
+        {
+            public Point3d At;
+            public BoundingBox GetBoundingBox(bool accurate, bool forceRecompute) => new BoundingBox(At, At);
+            public bool Intersect(Line line, out double t)
+            {
+                bool hit = Rhino.Geometry.Intersect.Intersection.LineBox(line, GetBoundingBox(false, false), 1e-3, out Interval i);
+                t = i.T0;
+                return hit;
+            }
+        }
+
+        /// <summary>Nine items split the tree; the one whose centre lies on its box's side (x 1.3 of 1 to 1.3) is still picked.</summary>
+        [Fact]
+        public void Octree_picks_an_item_on_the_side_of_its_box()
+        {
+            var items = new[] { 1, 1.1, 1.2, 1.3 }.SelectMany(x => new[] { 0, 1.0 }.Select(y => new Pick { At = new Point3d(x, y, 0) })).ToList();
+            items.Add(new Pick { At = new Point3d(1.1, 0.5, 0) });
+            var tree = new EvroTra.Tools.Octree<Pick>(items);
+            Assert.True(tree.Intersection(new Line(new Point3d(1.3, 0, -1), new Point3d(1.3, 0, 1)), out var hit));
+            Assert.Same(items[6], hit);
+        }
+
+        [Fact]
+        public void Shoe_SelectCurves_keeps_the_previous_curve_on_Enter_and_returns_a_picked_one_once()
+        {
+            var doc = RhinoDoc.ActiveDoc;
+            var id = doc.Objects.AddCurve(Shapes.Square(10));
+            var previous = new List<Guid> { id };
+            foreach (var answer in new[] { "", id.ToString() })
+            {
+                RhinoApp.SendKeystrokes(answer, true);
+                EvroTra.RhinoShoe.Tools.SelectCurves("Sole", new List<Guid>(), ref previous, out var curves, out var working);
+
+                Assert.Single(curves);
+                Assert.Equal(new[] { id }, previous);
+            }
+            doc.Objects.Delete(id, true);
         }
 
         /// <summary>Each gem takes its girdle plus the gap; the row starts at DistanceToStart and stops at the first gem past the curve's end.</summary>

@@ -83,9 +83,26 @@ namespace Tests.BelronixModels
         }
 
         [Fact]
+        public void Account_json_without_required_fields_is_refused()
+        {
+            Assert.Throws<JsonSerializationException>(() => JsonConvert.DeserializeObject<Belronix.Web.API.v2.Models.Account.Account>("{\"FirstName\":\"Ana\"}"));
+        }
+
+        [Fact]
         public void Base_item_json_is_read_as_an_item()
         {
             Assert.IsType<Item>(JsonConvert.DeserializeObject<BaseItem>("{}"));
+        }
+
+        [Fact]
+        public void Standard_order_ship_to_stays_residential_through_xml()
+        {
+            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(Belronix.Web.API.v2.Models.StandardOrder.order));
+            var writer = new StringWriter();
+            serializer.Serialize(writer, new Belronix.Web.API.v2.Models.StandardOrder.order { shipto = new Belronix.Web.API.v2.Models.StandardOrder.shiptoType { isresidential = true } });
+
+            var back = (Belronix.Web.API.v2.Models.StandardOrder.order)serializer.Deserialize(new StringReader(writer.ToString()));
+            Assert.True(back.shipto.isresidential);
         }
 
         [Fact]
@@ -153,6 +170,27 @@ namespace Tests.BelronixModels
                 Assert.Equal("n", products.Value.NextPage);
                 Assert.Empty(families.Value.StoneFamilies);
                 Assert.Equal(new[] { "/api/batch" }, paths);
+            }
+        }
+
+        [Fact]
+        public void Lazy_batch_keeps_other_results_when_one_inner_response_fails()
+        {
+            using (var server = new TinyServer(ctx =>
+            {
+                var reply = new MultipartContent("mixed");
+                reply.Add(new HttpMessageContent(new HttpResponseMessage(HttpStatusCode.InternalServerError) { Content = new StringContent("{}") }));
+                reply.Add(new HttpMessageContent(new HttpResponseMessage { Content = new StringContent("{\"StoneFamilies\":[]}", Encoding.UTF8, "application/json") }));
+                ctx.Response.ContentType = reply.Headers.ContentType.ToString();
+                return reply.ReadAsStringAsync().Result;
+            }))
+            using (var client = new BelronixAPIClient("user", "pw", server.BaseAddress))
+            {
+                var products = client.Lazy.FetchProducts(new ProductRequest());
+                var families = client.Lazy.FetchStoneFamilies(new StoneFamiliesRequest());
+
+                Assert.ThrowsAny<Exception>(() => products.Value);
+                Assert.Empty(families.Value.StoneFamilies);
             }
         }
 
