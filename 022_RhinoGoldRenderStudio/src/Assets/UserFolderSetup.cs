@@ -78,6 +78,17 @@ namespace Assets {
 			}
 			catch ( Exception e ) {
 				sError = String.Format( Localize.sUser_Folder_cannot_be_copied_0_, e.Message );
+				// The staged user files are put back before returning, so none is left in temp.
+				foreach ( var kvPair in dNewOldPaths ) {
+					try {
+						Directory.CreateDirectory( kvPair.Key );
+						foreach ( var sOldFile in Directory.GetFiles( kvPair.Value ) )
+							File.Copy( sOldFile, Path.Combine( kvPair.Key, Path.GetFileName( sOldFile ) ), true );
+						Directory.Delete( kvPair.Value, true );
+					}
+					catch {
+					}
+				}
 				return false;
 			}
 
