@@ -110,7 +110,7 @@ namespace RhinoEmboss.Kernel.Gumballs
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_FormClosed);
             this.Load += new System.EventHandler(this.form_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_KeyDown);
-            this.Leave += new System.EventHandler(this.Form_Leave);
+            this.Deactivate += new System.EventHandler(this.Form_Leave);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown)).EndInit();
             this.ResumeLayout(false);
         }
