@@ -1069,8 +1069,9 @@ namespace Tests.RhinoGold
                             input("frontScaleInput").Value = inputs == "cutter" ? 20 : 2;
                             break;
                     }
-                }), tool.Accept, Until(() => tool.Control.Parent == null), new Action(() =>
+                }), tool.Accept, Until(() => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(tool.Control, "backgroundWorker").IsBusy), new Action(() =>
                 {
+                    // The accept's worker has ended, so none runs on into the next test's document.
                     // With gems the accept stops before the shank is added: its gems' template is looked up by a hidden name.
                     v = Added<SplitShankAdvancedObject>().Select(o => ((Brep)o.Geometry).DuplicateVertices()).SingleOrDefault();
                     var piece = PanelInput.Field<global::EvroTra.Geometry.SplitShankAdvanced.SplitShankPiece>(tool.Control, "currentPiece");
