@@ -916,7 +916,8 @@ namespace Tests.RhinoGold
                         PanelInput.Find<System.Windows.Forms.Button>(selector, "btnEdit").PerformClick();
                     }), "all",
                     tool.Input(c => PanelInput.Find<System.Windows.Forms.Button>(selector, "btnEdit").PerformClick()), "all",
-                    new Action(() => listed = PanelInput.Find<System.Windows.Forms.ListView>(selector, "lvwCurves").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text).ToArray()));
+                    new Action(() => listed = PanelInput.Find<System.Windows.Forms.ListView>(selector, "lvwCurves").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text).ToArray()),
+                    tool.Input(c => c.KillControl(false)));
             }
             try
             {
@@ -954,7 +955,7 @@ namespace Tests.RhinoGold
                     mouse("OnMouseMove", cx + 35, cy + 5);
                     dragged = last();
                     mouse("OnMouseUp", cx + 35, cy + 5);
-                }));
+                }), tool.Input(c => c.KillControl(false)));
             Assert.Equal(new[] { pressed.X + 20, pressed.Y }, new[] { dragged.X, dragged.Y });
         }
 
@@ -1078,6 +1079,10 @@ namespace Tests.RhinoGold
                     gems = piece.GemPositions.ToArray();
                     fishTail = piece.FishtailCutterCurves.ToArray();
                     hollow = piece.HollowCutterCurves.ToArray();
+                    // A panel the accept left open is cancelled, as the user does: the document's close would accept it again
+                    // (once for each run of the plug-in in this process) and add its shanks to the next test's document.
+                    if (tool.Control.Parent != null)
+                        tool.Control.KillControl(false);
                 }));
             double split = Math.PI / 3, rail = 9.2;
             Func<Point3d, double> angle = p => Math.Atan2(p.X, p.Z);
