@@ -16,7 +16,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 					NativeCStringDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeCStringDataStoreReceiver>(true);
 					// The receiver is given the native name and this object so native changes can
 					// call back into valueChanged.
-					_receiver = (_nativeTempReceiver != null) ? (NativeCStringDataStoreReceiver.va(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeCStringDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 				// Subscribed only after the receiver is set up, so a failed setup leaves no
@@ -36,7 +36,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				NativeCStringDataStoreReceiver* _receiver;
 				{
 					NativeCStringDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeCStringDataStoreReceiver>(true);
-					_receiver = (_nativeTempReceiver != null) ? (NativeCStringDataStoreReceiver.va(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeCStringDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 			}

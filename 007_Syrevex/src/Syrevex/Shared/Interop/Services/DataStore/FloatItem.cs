@@ -15,7 +15,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				{
 					NativeFloatDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeFloatDataStoreReceiver>(true);
 					// A null allocation leaves rec_ null instead of throwing.
-					_receiver = (_nativeTempReceiver != null) ? (NativeFloatDataStoreReceiver.vj(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeFloatDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 				OnValueChanged += receiver;
@@ -33,7 +33,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				NativeFloatDataStoreReceiver* _receiver;
 				{
 					NativeFloatDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeFloatDataStoreReceiver>(true);
-					_receiver = (_nativeTempReceiver != null) ? (NativeFloatDataStoreReceiver.vj(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeFloatDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 			}

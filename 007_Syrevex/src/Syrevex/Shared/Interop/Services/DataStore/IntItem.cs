@@ -14,7 +14,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				{
 					NativeIntDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeIntDataStoreReceiver>(true);
 					// A null allocation leaves rec_ null instead of throwing.
-					_receiver = (_nativeTempReceiver != null) ? (NativeIntDataStoreReceiver.vg(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeIntDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 				OnValueChanged += receiver;
@@ -32,7 +32,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				NativeIntDataStoreReceiver* _receiver;
 				{
 					NativeIntDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeIntDataStoreReceiver>(true);
-					_receiver = (_nativeTempReceiver != null) ? (NativeIntDataStoreReceiver.vg(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeIntDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 			}

@@ -14,7 +14,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				{
 					NativeStringDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeStringDataStoreReceiver>(true);
 					// A null allocation leaves rec_ null instead of throwing.
-					_receiver = (_nativeTempReceiver != null) ? (NativeStringDataStoreReceiver.ux(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeStringDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 				OnValueChanged += receiver;
@@ -32,7 +32,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				NativeStringDataStoreReceiver* _receiver;
 				{
 					NativeStringDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeStringDataStoreReceiver>(true);
-					_receiver = (_nativeTempReceiver != null) ? (NativeStringDataStoreReceiver.ux(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeStringDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 			}

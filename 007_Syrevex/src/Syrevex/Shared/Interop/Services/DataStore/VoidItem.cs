@@ -14,7 +14,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				{
 					NativeVoidDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeVoidDataStoreReceiver>(true);
 					// A null allocation leaves rec_ null instead of throwing.
-					_receiver = (_nativeTempReceiver != null) ? (NativeVoidDataStoreReceiver.vd(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeVoidDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 				OnValueChanged += receiver;
@@ -32,7 +32,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 				NativeVoidDataStoreReceiver* _receiver;
 				{
 					NativeVoidDataStoreReceiver* _nativeTempReceiver = SmartPointerGeoAlloc.GeoAlloc<NativeVoidDataStoreReceiver>(true);
-					_receiver = (_nativeTempReceiver != null) ? (NativeVoidDataStoreReceiver.vd(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
+					_receiver = (_nativeTempReceiver != null) ? (NativeVoidDataStoreReceiver.Construct(_nativeTempReceiver, *(sbyte**)this.iRef, this, 1)) : null;
 				}
 				this.rec_ = (IGeoDataReceiver*)_receiver;
 			}
