@@ -106,7 +106,7 @@ namespace BandGeneration {
 
                     // The offset is rebuilt only when the helper returns false for the source
                     // curve.
-                    if (!CurveSegmentHelper.c3ad8c89c5ba6bd56d7e933b72f4c7336(nurbs, out segmentCurves, out segmentParameters)) {
+                    if (!CurveSegmentHelper.SplitAtKinks(nurbs, out segmentCurves, out segmentParameters)) {
                         // A rebuild keeps the end tangents. If it returns null, the joined curve
                         // is kept unchanged.
                         Rhino.Geometry.NurbsCurve rebuilt = result.Rebuild(pointCount, degree, true);

@@ -10,7 +10,7 @@ namespace BandGeneration
         /// The curve's pieces between the parameters where its tangent jumps, and those parameters; true when it has
         /// kinks (more than one piece).
         /// </summary>
-        internal static bool c3ad8c89c5ba6bd56d7e933b72f4c7336(NurbsCurve curve, out List<Curve> segments, out List<double> parameters)
+        internal static bool SplitAtKinks(NurbsCurve curve, out List<Curve> segments, out List<double> parameters)
         {
             segments = new List<Curve>();
             parameters = new List<double>();

@@ -20,7 +20,7 @@ namespace BandGeneration {
 
 		public PlaneBuilder(Brep brep, double width, Vector3d direction, double offsetDistance = 0, double rotationAngle = 0) {
 			_baseCurve = BuildBaseCurve(brep, direction, offsetDistance, rotationAngle);
-			if (BaseCurve != null) _segments = cb7416bd370eb1635023a41d682535f5f.cc9245076fc8fb52968d944ab7f982014(((Curve)BaseCurve).DuplicateSegments().ToList());
+			if (BaseCurve != null) _segments = SmoothSegmentJoiner.JoinSmoothSegments(((Curve)BaseCurve).DuplicateSegments().ToList());
 			_brep = brep;
 			_offsetDistance = offsetDistance;
 			_divisionCount = -1;

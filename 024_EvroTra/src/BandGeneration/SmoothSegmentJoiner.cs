@@ -5,13 +5,13 @@ using Rhino.Geometry;
 namespace BandGeneration
 {
     /// <summary>Joins a curve's segments that meet smoothly, so that only its corners separate them.</summary>
-    internal static class cb7416bd370eb1635023a41d682535f5f
+    internal static class SmoothSegmentJoiner
     {
         /// <summary>
         /// The segments in order, each one joined to the previous one where they meet end to start with the same
         /// tangent (within the document's angle tolerance); the pieces between corners.
         /// </summary>
-        internal static List<Curve> cc9245076fc8fb52968d944ab7f982014(List<Curve> segments)
+        internal static List<Curve> JoinSmoothSegments(List<Curve> segments)
         {
             var result = new List<Curve>();
             var tolerance = RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
