@@ -20,7 +20,7 @@ namespace BandGeneration {
 
 		public PlaneBuilder(Brep brep, double width, Vector3d direction, double offsetDistance = 0, double rotationAngle = 0) {
 			_baseCurve = BuildBaseCurve(brep, direction, offsetDistance, rotationAngle);
-			if (BaseCurve != null) _segments = SmoothSegmentJoiner.JoinSmoothSegments(((Curve)BaseCurve).DuplicateSegments().ToList());
+			if (BaseCurve != null) _segments = SmoothSegmentJoiner.JoinSmoothSegments(BaseCurve.DuplicateSegments().ToList());
 			_brep = brep;
 			_offsetDistance = offsetDistance;
 			_divisionCount = -1;
