@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Microsoft.VisualC;
 
-namespace b {
+namespace CrtImplementationDetails {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     [DebugInfoInPDB]
     [MiscellaneousBits(64)]
