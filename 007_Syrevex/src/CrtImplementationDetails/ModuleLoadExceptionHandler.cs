@@ -85,8 +85,7 @@ namespace CrtImplementationDetails
 			}
 			// Null parts become empty strings so that string.Format never gets a null argument.
 			object[] args = new object[] { base.GetType(), (this.Message != null) ? this.Message : string.Empty, (str != null) ? str : string.Empty, (str2 != null) ? str2 : string.Empty };
-			// This literal must match formatString.
-			return string.Format("\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n", args);
+			return string.Format(formatString, args);
 		}
 
 		// Properties
