@@ -9,7 +9,7 @@ public unsafe partial struct GeoCString {
     public sbyte* elems { get { return (sbyte*)data; } }
 
     /// <summary>Constructs the string at self as a copy of s; returns self.</summary>
-    internal static GeoCString* ael(GeoCString* self, sbyte* s) {
+    internal static GeoCString* Construct(GeoCString* self, sbyte* s) {
         self->data = 0;
         self->assign(s);
         return self;

@@ -17,7 +17,7 @@ namespace Syrevex.Shared.Interop.Services.DataStore
 			{
 				var ansiRef = new StringToAnsi(@ref);
 				GeoCString* _geoCstr = SmartPointerGeoAlloc.GeoAlloc<GeoCString>(true);
-				ref_ = (_geoCstr != null) ? (GeoCString.ael(_geoCstr, ansiRef.value())) : null;
+				ref_ = (_geoCstr != null) ? (GeoCString.Construct(_geoCstr, ansiRef.value())) : null;
 			}
 		}
 
