@@ -30,7 +30,7 @@ public class WatsonProgressListener : ProgressListener
 	{
 		g_lastMessage = commandlinemessage;
 		Rhino.UI.StatusBar.ClearMessagePane();
-		int barpos = Rhino.UI.StatusBar.ShowProgressMeter(0, 100, commandlinemessage, bShowPercentText: true, bShowCancelButton: true);
+		Rhino.UI.StatusBar.ShowProgressMeter(0, 100, commandlinemessage, bShowPercentText: true, bShowCancelButton: true);
 	}
 
 	public void Start()
@@ -58,7 +58,7 @@ public class WatsonProgressListener : ProgressListener
 			{
 				lastFraction = fraction;
 				short num = Convert.ToInt16(fraction * 100f);
-				int barpos = Rhino.UI.StatusBar.UpdateProgressMeter(num, bAbsolute: true);
+				Rhino.UI.StatusBar.UpdateProgressMeter(num, bAbsolute: true);
 				RhinoApp.CommandPrompt = $"{g_lastMessage} {num}%";
 			}
 		}
@@ -88,7 +88,7 @@ public class WatsonProgressListener : ProgressListener
 	{
 		lastFraction = 0f;
 		// Zeroed before hiding so the next run does not briefly show the old value.
-		int barpos = Rhino.UI.StatusBar.UpdateProgressMeter(0, bAbsolute: true);
+		Rhino.UI.StatusBar.UpdateProgressMeter(0, bAbsolute: true);
 		Rhino.UI.StatusBar.HideProgressMeter();
 	}
 

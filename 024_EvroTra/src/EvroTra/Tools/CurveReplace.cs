@@ -105,8 +105,7 @@ namespace EvroTra.Tools
 					list.Add (Segment.ToNurbsCurve (item));
 				}
 				var array = Curve.JoinCurves (list);
-				bool b=array.Length != 1;
-				if( b ) return default(Curve);
+				if( array.Length != 1 ) return default(Curve);
 				return array [0];
 			}
 			var binaryFormatter = new BinaryFormatter { Binder = new CurveTypeBinder () };
