@@ -57,9 +57,9 @@ public class WatsonProgressListener : ProgressListener
 			if (fraction == 0f || fraction == 1f || fraction <= lastFraction - precision || fraction >= lastFraction + precision)
 			{
 				lastFraction = fraction;
-				short num = Convert.ToInt16(fraction * 100f);
-				Rhino.UI.StatusBar.UpdateProgressMeter(num, bAbsolute: true);
-				RhinoApp.CommandPrompt = $"{g_lastMessage} {num}%";
+				short percent = Convert.ToInt16(fraction * 100f);
+				Rhino.UI.StatusBar.UpdateProgressMeter(percent, bAbsolute: true);
+				RhinoApp.CommandPrompt = $"{g_lastMessage} {percent}%";
 			}
 		}
 		catch (Exception e)

@@ -30,22 +30,22 @@ namespace BandGeneration
 
             for (uint i = 0; i < 256; i++)
             {
-                uint num = i;
+                uint entry = i;
 
                 // Eight steps consume one byte, so each entry holds that byte's complete
                 // remainder.
                 for (int j = 0; j < 8; j++)
                 {
-                    if ((num & 1) != 0)
+                    if ((entry & 1) != 0)
                     {
-                        num = _ReversedPolynomial ^ (num >> 1);
+                        entry = _ReversedPolynomial ^ (entry >> 1);
                     }
                     else
                     {
-                        num >>= 1;
+                        entry >>= 1;
                     }
                 }
-                _Table[i] = num;
+                _Table[i] = entry;
             }
         }
 

@@ -292,11 +292,11 @@ namespace EvroTra.Geometry
                 int[] facesArray = mesh.Faces.AdjacentFaces(faceIndex);
                 List<int> tmpList = new List<int>();
 
-                foreach (int num in facesArray)
+                foreach (int adjacentFace in facesArray)
                 {
-                    if (!pavillionFacesIndices.Contains(num))
+                    if (!pavillionFacesIndices.Contains(adjacentFace))
                     {
-                        tmpList.Add(num);
+                        tmpList.Add(adjacentFace);
                     }
                 }
                 if (tmpList.Count > 2)
