@@ -320,8 +320,7 @@ namespace EvroTra.Report
 			// This must mirror the parsing constructor. A Description containing the splitter
 			// produces more than three parts, so it will not read back. Both directions use the
 			// current culture for numbers, so the text only round-trips under the same culture.
-			var cad = Quantity + splitter + Description + splitter + Unitprice;
-			return cad;
+			return Quantity + splitter + Description + splitter + Unitprice;
 		}
 	}
 }

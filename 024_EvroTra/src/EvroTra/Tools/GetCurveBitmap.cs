@@ -44,8 +44,7 @@ namespace EvroTra.Tools
         /// <returns></returns>
         public static Bitmap Get(Size size, Curve crv, bool closed = false)
         {
-            var t = Get(size, new List<Curve> { crv }, closed);
-            return t;
+            return Get(size, new List<Curve> { crv }, closed);
         }
 
         /// <summary>
