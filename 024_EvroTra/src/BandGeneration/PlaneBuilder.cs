@@ -83,7 +83,7 @@ namespace BandGeneration {
 			var curve = joined[0].ToNurbsCurve();
 			var directionShift = Math.Cos(angle) * offset;
 			var unitized = direction.Unitize();
-			var transformed = ((GeometryBase)curve).Transform(Rhino.Geometry.Transform.Translation(direction * directionShift));
+			curve.Transform(Rhino.Geometry.Transform.Translation(direction * directionShift));
 			// With no tilt the curve is returned here, and only the direction shift has been
 			// applied to it.
 			if (Math.Abs(angle) < double.Epsilon) return curve;
@@ -95,7 +95,7 @@ namespace BandGeneration {
 			// The sideways part of the offset is measured in the world XY plane. With angle a and
 			// offset d, the curve moves cos(a)·d along the direction and sin(a)·d sideways; for a
 			// = 30° and d = 2 that is about 1.73 and 1.0.
-			var offsetCurves = ((Curve)curve).Offset(Rhino.Geometry.Plane.WorldXY, sideShift, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance * 4, CurveOffsetCornerStyle.Sharp);
+			var offsetCurves = curve.Offset(Rhino.Geometry.Plane.WorldXY, sideShift, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance * 4, CurveOffsetCornerStyle.Sharp);
 			if (offsetCurves == null || offsetCurves.Length != 1) return null;
 			return offsetCurves[0].ToNurbsCurve();
 		}
@@ -146,7 +146,7 @@ namespace BandGeneration {
 					if (!BaseCurve.ClosestPoint(cornerPoint, out cornerParameter)) continue;
 					// Corner positions without a matching normal are skipped and keep empty
 					// planes.
-					var normalIndex = ((Curve)BaseCurve).IsClosed ? cornerPosition : cornerPosition - 1;
+					var normalIndex = BaseCurve.IsClosed ? cornerPosition : cornerPosition - 1;
 					if (normalIndex >= 0 && normalIndex < cornerNormals.Count) {
 
 						var cornerNormal = cornerNormals[normalIndex];
@@ -209,15 +209,15 @@ namespace BandGeneration {
 				Curve curve;
 				var trimmed = false;
 				if (BaseCurve.IsClosed) {
-					curve = ((Curve)BaseCurve).DuplicateCurve();
-					if (_divisionCount == -1) _points.Add(((Curve)BaseCurve).PointAtStart);
+					curve = BaseCurve.DuplicateCurve();
+					if (_divisionCount == -1) _points.Add(BaseCurve.PointAtStart);
 				} else {
 					// Half the band width plus the start offset is cut from each end of an open
 					// curve, so no point falls on the band's end. If that length is not positive,
 					// no points are produced.
 					var trimLength = _width / 2 + _startOffset;
 					if (trimLength > 0) {
-						curve = ((Curve)BaseCurve).Trim(CurveEnd.Both, trimLength);
+						curve = BaseCurve.Trim(CurveEnd.Both, trimLength);
 						trimmed = true;
 					} else return cornerIndices;
 				}
@@ -258,7 +258,7 @@ namespace BandGeneration {
 			if (BaseCurve == null || !((Rhino.Runtime.CommonObject)BaseCurve).IsValid) return cornerIndices;
 			if (_points == null) _points = new List<Point3d>();
 			var trimLength = _width / 2 + _startOffset;
-			if (!((Curve)BaseCurve).IsClosed) {
+			if (!BaseCurve.IsClosed) {
 				// On an open curve the first segment is trimmed at its start and the last at its
 				// end; a failed trim stops with no corners.
 				segments = new List<Curve>(segments);
