@@ -57,7 +57,7 @@ namespace BandGeneration {
             if (this.TryOffset(out result)) {
                 if ((this.ensureCounterClockwise && 
                      ((result.ClosedCurveOrientation(this.plane.ZAxis) == Rhino.Geometry.CurveOrientation.Clockwise)))) {
-                    bool reversed = result.Reverse();
+                    result.Reverse();
                 }
 
                 // AlignSeamToPlane edits result in place, so no reassignment is needed.
@@ -99,7 +99,7 @@ namespace BandGeneration {
                     if (segments.Length > 1) {
                         // Duplicated segments keep the parent's parameterization, so T1 of the
                         // first segment is a valid parameter on result.
-                        bool seamChanged = result.ChangeClosedCurveSeam(segments[0].Domain.T1);
+                        result.ChangeClosedCurveSeam(segments[0].Domain.T1);
                     }
                     List<Rhino.Geometry.Curve> segmentCurves;
                     List<double> segmentParameters;
@@ -130,8 +130,8 @@ namespace BandGeneration {
                 if (next == joined.Length) next = 0;
                 Rhino.Geometry.Vector3d endTangent = new Rhino.Geometry.Vector3d(joined[i].TangentAt(joined[i].Domain.Max));
                 Rhino.Geometry.Vector3d startTangent = new Rhino.Geometry.Vector3d(joined[next].TangentAt(joined[next].Domain.Min));
-                bool endUnitized = endTangent.Unitize(); 
-                bool startUnitized = startTangent.Unitize();
+                endTangent.Unitize(); 
+                startTangent.Unitize();
                 Rhino.Geometry.Point3d endPoint = joined[i].PointAt(joined[i].Domain.Max);
                 Rhino.Geometry.Point3d startPoint = joined[next].PointAt(joined[next].Domain.Min);
                 points.Add(endPoint); points.Add(startPoint);

@@ -230,7 +230,7 @@ namespace BandGeneration
                 // Each glyph is moved so that its left edge sits at the running offset, whatever
                 // its own origin was.
                 var shift = new Vector3d(offsetX - glyphBounds.Min.X, 0, 0);
-                var transformed = glyphBounds.Transform(Transform.Translation(shift));
+                glyphBounds.Transform(Transform.Translation(shift));
 
 
                 textBounds.Union(glyphBounds);

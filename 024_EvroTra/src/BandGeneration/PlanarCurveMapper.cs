@@ -71,7 +71,7 @@ namespace BandGeneration
                 // The order matters: rotate about the world origin, apply the caller's transform,
                 // then map WorldXY onto the target plane.
                 faceCreator.Curve.Rotate(angle, Plane.WorldXY.ZAxis, Plane.WorldXY.Origin);
-                var moved = faceCreator.Curve.Transform(transform);
+                faceCreator.Curve.Transform(transform);
                 var placed = faceCreator.Curve.Transform(Transform.PlaneToPlane(Plane.WorldXY, position.LeftPlane));
                 Vector3d xAxis = position.LeftPlane.XAxis;
                 // This plane passes through the central origin and its normal is the central X
@@ -98,8 +98,8 @@ namespace BandGeneration
             else
             {
                 var rotate = faceCreator.Curve.Rotate(angle, Plane.WorldXY.ZAxis, Plane.WorldXY.Origin);
-                var move = faceCreator.Curve.Transform(transform);
-                var add = faceCreator.Curve.Transform(Transform.PlaneToPlane(Plane.WorldXY, position.CentralPlane));
+                faceCreator.Curve.Transform(transform);
+                faceCreator.Curve.Transform(Transform.PlaneToPlane(Plane.WorldXY, position.CentralPlane));
             }
             return faceCreator;
         }

@@ -159,9 +159,9 @@ namespace BandGeneration {
 						// The central corner plane runs along the average of the two meeting
 						// tangents.
 						var bisector = (nextTangent + previousTangent) / 2;
-						var rotated = cornerNormal.Rotate(_rotationAngle, bisector);
+						cornerNormal.Rotate(_rotationAngle, bisector);
 						if (Vector3d.VectorAngle(cornerNormal, result[previousIndex].CentralPlane.Normal) > Math.PI / 2) {
-							var reversed = cornerNormal.Reverse();
+							cornerNormal.Reverse();
 						}
 						var centralYAxis = Vector3d.CrossProduct(cornerNormal, bisector);
 						switch (mode) {
@@ -191,7 +191,7 @@ namespace BandGeneration {
 			ComponentIndex componentIndex;
 			double s;
 			double t;
-			var found = brep.ClosestPoint(point, out closestPoint, out componentIndex, out s, out t, 0, out normal);
+			brep.ClosestPoint(point, out closestPoint, out componentIndex, out s, out t, 0, out normal);
 			return normal;
 		}
 

@@ -165,8 +165,8 @@ namespace BandGeneration
                     double distance = Math.Max(direction.Length - outerRadius, parameters.thickness);
                     // Unitize must run after the length is read above, otherwise distance would be
                     // taken from a unit vector.
-                    bool tmp = direction.Unitize();
-                    bool translated = bailBreps[i].Translate(direction * distance);
+                    direction.Unitize();
+                    bailBreps[i].Translate(direction * distance);
                     Curve[] tmp2;
                     Point3d[] ignore;
 

@@ -59,7 +59,7 @@ namespace EvroTra.Geometry
                     // rigid mode.
                     Point3d newCenter = mm.MorphPoint(center);
                     Transform xform = Transform.Translation(newCenter - center);
-                    bool test = input[j].Transform(xform);
+                    input[j].Transform(xform);
 
 
                     // One translation per input, in input order, so Transforms[j] matches

@@ -104,7 +104,7 @@ namespace EvroTra.Geometry
             // The plane origin is moved to the centre of the mesh's box measured in the plane's
             // own frame. The section is then taken through the middle of the girdle, along the
             // axis, rather than at the table.
-            var vbb = mesh.GetBoundingBox(plane, out box);
+            mesh.GetBoundingBox(plane, out box);
             plane.Origin = box.Center;
 
             // Every vertex and the section plane are added to the document as visible markers.

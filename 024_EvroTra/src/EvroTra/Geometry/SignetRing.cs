@@ -579,7 +579,7 @@ namespace EvroTra.Geometry
       bool b = clonetopCurve.Transform(scal);
       // This lifts the outline above the finger hole by radius plus FrontTopThick. For example,
       // diameter 18 and thickness 1.5 give z = 10.5.
-      bool c = clonetopCurve.Transform(Transform.Translation(Vector3d.ZAxis * ((Parameters.RingSizeDiameter / 2.0) + Parameters.FrontTopThick)));
+      clonetopCurve.Transform(Transform.Translation(Vector3d.ZAxis * ((Parameters.RingSizeDiameter / 2.0) + Parameters.FrontTopThick)));
 
 
       CurveTop = clonetopCurve;

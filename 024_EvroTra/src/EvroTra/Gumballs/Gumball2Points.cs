@@ -36,7 +36,7 @@ namespace EvroTra.Gumballs
         {
             // The box is flattened onto the plane before its corners are used, so the defaults lie
             // on the plane.
-            bool resul = bbox.Transform(Transform.PlanarProjection(pla));
+            bbox.Transform(Transform.PlanarProjection(pla));
 
             Color = Color.DarkRed;
             _colorOver = Color.Red;
@@ -148,7 +148,7 @@ namespace EvroTra.Gumballs
 
             //Retorna el punt d' intersecció del pla actual amb el pla de la vista
             double enter;
-            bool dd = Intersection.LinePlane(ln, this.CurrentPlane, out enter);
+            Intersection.LinePlane(ln, this.CurrentPlane, out enter);
             Point3d p3d = ln.PointAt(enter);
             // Projecting onto the plane keeps dragged corners on the working plane even when the
             // frustum line hits it imprecisely.

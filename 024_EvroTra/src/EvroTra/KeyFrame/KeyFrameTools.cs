@@ -190,7 +190,7 @@ namespace EvroTra.KeyFrame
 
         public static void ExecuteCommand(string command)
         {
-            var qq = RhinoApp.RunScript(command, false);
+            RhinoApp.RunScript(command, false);
         }
 
         /// <summary>

@@ -94,21 +94,21 @@ namespace EvroTra.Mold
 
             var curve = partitionCurve.DuplicateCurve();
             var flatCurve = curve.DuplicateCurve();
-            var r = flatCurve.Transform(Transform.PlanarProjection(plane));
+            flatCurve.Transform(Transform.PlanarProjection(plane));
 
             Plane flatPlane;
             if (flatCurve.TryGetPlane(out flatPlane))
             {
                 var projectNormal = flatPlane.ZAxis;
-                var r1 = projectNormal.Unitize();
+                projectNormal.Unitize();
                 var planeNormal = plane.ZAxis;
-                var r2 = planeNormal.Unitize();
+                planeNormal.Unitize();
 
                 // Keeps the curve turning the same way as the work plane, so that later reversals
                 // and trims run in a predictable direction.
                 if (projectNormal.IsParallelTo(planeNormal) == -1)
                 {
-                    var r3 = curve.Reverse();
+                    curve.Reverse();
                     flatCurve.Reverse();
                 }
             }
@@ -127,7 +127,7 @@ namespace EvroTra.Mold
                 double t;
                 // The parameter comes from the flattened copy but is evaluated on the 3D curve.
                 // This relies on planar projection keeping the same parametrisation.
-                var r4 = flatCurve.ClosestPoint(projectedRect[i], out t);
+                flatCurve.ClosestPoint(projectedRect[i], out t);
                 var crvPoint = curve.PointAt(t);
                 rectOnCurve.Add(crvPoint);
             }
@@ -148,16 +148,16 @@ namespace EvroTra.Mold
             // nearer corner 1.
             if (d1 > d2)
             {
-                var r5 = flatCurve.Reverse();
-                var r6 = curve.Reverse();
+                flatCurve.Reverse();
+                curve.Reverse();
                 rectOnCurve.Reverse();
             }
 
             double p1, p2, p3, p4;
-            var r7 = curve.ClosestPoint(rectOnCurve[0], out p1);
-            var r8 = curve.ClosestPoint(rectOnCurve[1], out p2);
-            var r9 = curve.ClosestPoint(rectOnCurve[2], out p3);
-            var r10 = curve.ClosestPoint(rectOnCurve[3], out p4);
+            curve.ClosestPoint(rectOnCurve[0], out p1);
+            curve.ClosestPoint(rectOnCurve[1], out p2);
+            curve.ClosestPoint(rectOnCurve[2], out p3);
+            curve.ClosestPoint(rectOnCurve[3], out p4);
 
             // On a closed curve, Trim(a, b) and Trim(b, a) give the two complementary arcs. Both
             // are kept so the shorter one can be chosen below.
@@ -204,10 +204,10 @@ namespace EvroTra.Mold
                 plane3 = aux;
             }
 
-            var r11 = c1Move.Transform(Transform.PlanarProjection(plane1));
-            var r12 = c2Move.Transform(Transform.PlanarProjection(plane2));
-            var r13 = c3Move.Transform(Transform.PlanarProjection(plane3));
-            var r14 = c4Move.Transform(Transform.PlanarProjection(plane4));
+            c1Move.Transform(Transform.PlanarProjection(plane1));
+            c2Move.Transform(Transform.PlanarProjection(plane2));
+            c3Move.Transform(Transform.PlanarProjection(plane3));
+            c4Move.Transform(Transform.PlanarProjection(plane4));
 
             var loft1 = Brep.CreateFromLoft(new List<Curve> {c1, c1Move}, Point3d.Unset, Point3d.Unset, LoftType.Straight, false);
             var loft2 = Brep.CreateFromLoft(new List<Curve> {c2, c2Move}, Point3d.Unset, Point3d.Unset, LoftType.Straight, false);

@@ -461,7 +461,7 @@ namespace EvroTra.Objects
             // Plane is a struct, so it is transformed as a local copy and then stored back;
             // transforming the property directly would change only a temporary.
             Plane dynamicPlane = Parameters.ShankParameters.ShankPlane;
-            bool t = dynamicPlane.Transform(transform);
+            dynamicPlane.Transform(transform);
             Parameters.ShankParameters.ShankPlane = dynamicPlane;
 
             // The plane is moved first so that the stored settings follow the shape when it is

@@ -53,7 +53,7 @@ namespace EvroTra.Tools
 					var loc = segment.ControlPoints [i].Location;
 					var w = segment.ControlPoints [i].Weight;
 					var sourcey = new Point4d (loc.X * w, loc.Y * w, loc.Z * w, w);
-					var val = nurbsCurve.Points.SetPoint (i, sourcey);
+					nurbsCurve.Points.SetPoint (i, sourcey);
 				}
 				for (int j = 0; j < segment.Knots.Count; j++) {
 					nurbsCurve.Knots [j] = segment.Knots [j];

@@ -138,8 +138,8 @@ namespace EvroTra.Tools
                 if (!ok) return false;
 
                 gemSize = new GemSize();
-                bool x1 = gemTemplate.GetDefaultSizes(out gemSize);
-                bool x2 = gemSize.SetSize(x);
+                gemTemplate.GetDefaultSizes(out gemSize);
+                gemSize.SetSize(x);
                 gemSize.YGirdle = y;
                 gemSize.ZCrown = zc;
                 gemSize.ZGirdle = zp;

@@ -22,7 +22,7 @@ namespace EvroTra.Tools
 		{
 			var result = new UserDictionary ();
 			GeometryBase geometry = GeometryCodec.Decode (replace.GeometryString);
-			bool b = result.Dictionary.AddContentsFrom (geometry.UserDictionary);
+			result.Dictionary.AddContentsFrom (geometry.UserDictionary);
 
 			return result;
 		}

@@ -144,7 +144,7 @@ namespace EvroTra.Display.Tripod
             foreach (var mesh in _meshes)
             {
                 var duplMesh = mesh.DuplicateMesh();
-                var b = duplMesh.Transform(Transform.Translation(center));
+                duplMesh.Transform(Transform.Translation(center));
                 tList.Add(duplMesh);
             }
 

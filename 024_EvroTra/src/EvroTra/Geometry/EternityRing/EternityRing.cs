@@ -425,7 +425,7 @@ namespace EvroTra.Geometry.EternityRing
             }
 
             Plane gemPlane = Plane.WorldXY;
-            bool b = gemPlane.Transform(Transform.Rotation(parameters.GemParameters.GemsRotation, gemPlane.ZAxis, gemPlane.Origin));
+            gemPlane.Transform(Transform.Rotation(parameters.GemParameters.GemsRotation, gemPlane.ZAxis, gemPlane.Origin));
             var auxgem = new Gem(gemPlane, parameters.GemParameters.GemCut);
             bool sizesSetted = auxgem.SetSizes(parameters.GemParameters.GemSize);
             double size = (auxgem.GetBoundingBox().Max.X - auxgem.GetBoundingBox().Min.X);
@@ -816,7 +816,7 @@ namespace EvroTra.Geometry.EternityRing
                 Curve girdle_curve = m_Gem.GetGemCurve();
                 bool boolean = girdle_curve.Transform(m_GemTransforms[j]);
                 Plane morida = m_Gem.Plane;
-                bool yui = morida.Transform(m_GemTransforms[j]);
+                morida.Transform(m_GemTransforms[j]);
                 Curve newDistributionCurve;
                 if (Math.Abs(m_ERparameters.ProngParameters.DistGemProng) > Tolerance)
                 {
@@ -875,7 +875,7 @@ namespace EvroTra.Geometry.EternityRing
             OuterCurve = m_Gem.GetGemCurve();
             // Only stones 0 and 1 are compared; the overlap indices found are used for every
             // stone. At least two gem transforms are needed here.
-            bool boolean2 = OuterCurve.Transform(m_GemTransforms[1]);
+            OuterCurve.Transform(m_GemTransforms[1]);
             offsetCurve = Math.Abs(m_ERparameters.ProngParameters.DistGemProng) > Tolerance ?
                 OuterCurve.Offset(m_Planes[1], m_ERparameters.ProngParameters.DistGemProng, Tolerance, CurveOffsetCornerStyle.Round)[0]
                 : (Curve)OuterCurve.DuplicateCurve();
@@ -983,7 +983,7 @@ namespace EvroTra.Geometry.EternityRing
 
             var baseSphere2 = new Cylinder(new Circle(m_ERparameters.ShankParameters.ShankPlane, m_ERparameters.ShankParameters.Diameter / 2.0), 10);
             var suspendedSphere = baseSphere2.ToBrep(true, true);
-            bool aa = suspendedSphere.Transform(Transform.Translation(-m_ERparameters.ShankParameters.ShankPlane.ZAxis * 5));
+            suspendedSphere.Transform(Transform.Translation(-m_ERparameters.ShankParameters.ShankPlane.ZAxis * 5));
 
             int trys = 10;
             double interval = 0.004;
@@ -1095,7 +1095,7 @@ namespace EvroTra.Geometry.EternityRing
                     foreach (Transform t in listTransforms)
                     {
                         Brep aux = m_ProngBrep.DuplicateBrep();
-                        bool af = aux.Transform(t);
+                        aux.Transform(t);
                         prongBrep.Add(aux);
                     }
                 }
@@ -1111,7 +1111,7 @@ namespace EvroTra.Geometry.EternityRing
                 foreach (var Brep in m_StoneRails)
                 {
                     Brep aux = Brep.DuplicateBrep();
-                    bool aPP = aux.Transform(t);
+                    aux.Transform(t);
                     unionStoneGeometryRing.Add(aux);
                 }
             }

@@ -247,16 +247,16 @@ namespace EvroTra.Geometry.Gems
             Curve clone = curve.DuplicateCurve();
             // Rotating about the box centre turns the plane normal onto world Z, so the outline
             // lies parallel to XY before the translation below moves that centre to the origin.
-            bool t1 = clone.Transform(Transform.Rotation(plane.Normal, Vector3d.ZAxis, bbox.Center));
+            clone.Transform(Transform.Rotation(plane.Normal, Vector3d.ZAxis, bbox.Center));
             // The box was computed before the rotation, and the rotation keeps its centre fixed,
             // so this translation still moves the centre to the origin.
-            bool t2 = clone.Translate(new Vector3d(-bbox.Center));
+            clone.Translate(new Vector3d(-bbox.Center));
 
             std_plane = Plane.WorldXY;
             // Rebuilds the source plane from WorldXY by the inverse steps: move to the box centre,
             // then rotate Z back onto the original normal about that point.
-            bool t3 = std_plane.Translate(new Vector3d(bbox.Center));
-            bool t4 = std_plane.Transform(Transform.Rotation(Vector3d.ZAxis, plane.Normal, bbox.Center));
+            std_plane.Translate(new Vector3d(bbox.Center));
+            std_plane.Transform(Transform.Rotation(Vector3d.ZAxis, plane.Normal, bbox.Center));
 
             return clone;
         }

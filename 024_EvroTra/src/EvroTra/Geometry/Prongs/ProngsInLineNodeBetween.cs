@@ -93,7 +93,7 @@ namespace EvroTra.Geometry.Prongs
                 foreach (var cc in pp)
                 {
                     var p2 = new Plane(cc);
-                    var t4 = p2.Transform(t3);
+                    p2.Transform(t3);
                     p2.Flip();
                     c.Add(p2);
                 }
@@ -298,7 +298,7 @@ namespace EvroTra.Geometry.Prongs
                 var p2 = new Plane(MidPlanes.Last());
                 // This mirrors the last mid plane through the last gem's centre, the same way as
                 // the first end prong.
-                var success2 = p2.Translate((l.Last().GetPlane().Origin - p2.Origin) * 2f);
+                p2.Translate((l.Last().GetPlane().Origin - p2.Origin) * 2f);
                 MidPlanes.Add(p2);
                 ProngPlanes.Add(new List<Plane>() {new Plane(p2)});
             }

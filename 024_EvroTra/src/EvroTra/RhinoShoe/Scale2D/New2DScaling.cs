@@ -392,7 +392,7 @@ namespace EvroTra.RhinoShoe.Scale2D
             {
                 if (newAxisIds.Contains(curveParameters.GetId()))
                 {
-                    var r = curveParameters.SetNewAxis(dirX, dirY);
+                    curveParameters.SetNewAxis(dirX, dirY);
                     
                 }
             }
@@ -404,7 +404,7 @@ namespace EvroTra.RhinoShoe.Scale2D
             {
                 if (newBaseIds.Contains(curveParameters.GetId()))
                 {
-                    var test = curveParameters.SetNewBase(newBase);
+                    curveParameters.SetNewBase(newBase);
                 }
             }
         }
