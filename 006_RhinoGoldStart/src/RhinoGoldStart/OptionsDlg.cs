@@ -60,7 +60,7 @@ namespace RhinoGoldStart
             var dlg = new RhinoGoldStartDlg(m_args);
             dlg.Show();
             Close();
-            var b = dlg.Focus();
+            dlg.Focus();
         }
 
 

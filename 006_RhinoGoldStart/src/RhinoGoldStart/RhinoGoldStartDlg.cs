@@ -443,8 +443,8 @@ namespace RhinoGoldStart
       // Only when the SR0 key exists: SR0's SRC is set to -1 and SR1's SRC is set to 1.
       if (IsRhinoGold4Installed())
       {
-        var rslt0 = SetDefaultRhinoGold4(false);
-        var rslt1 = SetDefaultRhinoGold5(true);
+        SetDefaultRhinoGold4(false);
+        SetDefaultRhinoGold5(true);
       }
 
 
@@ -506,7 +506,7 @@ namespace RhinoGoldStart
           {
             RunExternalProgram(rhinoStart);
           }
-          var ret = process.Start();
+          process.Start();
         }
       }
     }

@@ -415,8 +415,8 @@ namespace RhinoGoldStart
       {
         // Clears the value under the 5.0 key and sets it under the 6.0 key; both return values are
         // ignored.
-        var SetDefaultElements = SetDefaultRhinoGold4(false);
-        var SetDefaultRhino6 = SetDefaultRhinoGold5(true);
+        SetDefaultRhinoGold4(false);
+        SetDefaultRhinoGold5(true);
       }
 
       label1.Text = string.Format("{0} - Rhinoceros + Elements Build: {1}", label1.Text, AssemblyInfo.GetFileVersion());
