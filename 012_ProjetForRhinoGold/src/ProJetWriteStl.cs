@@ -78,7 +78,7 @@ namespace ProjetForRhinoGold
                 // spheres.
                 Mesh singleObjectMesh = CreateMeshFromRhObject(ob, true, mp, 20, true);
                 // Quads are split into triangles because STL stores triangles only.
-                bool bm = singleObjectMesh.Faces.ConvertQuadsToTriangles();
+                singleObjectMesh.Faces.ConvertQuadsToTriangles();
                 // Flip inward-facing meshes so their normals point outward
                 if (singleObjectMesh.SolidOrientation() < 0)
                     singleObjectMesh.Flip(true, true, true);
@@ -91,7 +91,7 @@ namespace ProjetForRhinoGold
             {
                // The export's success flag is not checked, so the command reports Success either
                // way.
-               bool b = RhinoProjetPlugIn.ProJet.ExportStlFile(everySelectedObjectMesh, "RhinoMesh", true, true);
+               RhinoProjetPlugIn.ProJet.ExportStlFile(everySelectedObjectMesh, "RhinoMesh", true, true);
             }
 
             return Rhino.Commands.Result.Success;

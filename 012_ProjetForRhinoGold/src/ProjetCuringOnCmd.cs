@@ -34,7 +34,7 @@ namespace ProjetForRhinoGold
             if (!RhinoProjetPlugIn.IsProjetConnected)
             {
                 // The returned value is unused; the connection flag below is what counts.
-                bool b = RhinoProjetPlugIn.ConnectToProjet();
+                RhinoProjetPlugIn.ConnectToProjet();
             }
             // Success with no curing started when there is no connection.
             if (!RhinoProjetPlugIn.IsProjetConnected)

@@ -34,7 +34,7 @@ namespace ProjetForRhinoGold
             {
               // The result is dropped; IsProjetConnected, which ConnectToProjet sets, is what the
               // next check reads.
-              bool b = RhinoProjetPlugIn.ConnectToProjet();
+              RhinoProjetPlugIn.ConnectToProjet();
             }
             // Without a connection this returns Success and the platform does not move.
             if (!RhinoProjetPlugIn.IsProjetConnected)

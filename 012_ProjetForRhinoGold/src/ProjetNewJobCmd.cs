@@ -30,7 +30,7 @@ namespace ProjetForRhinoGold
         {
             if (!RhinoProjetPlugIn.IsProjetConnected)
             {
-              bool b = RhinoProjetPlugIn.ConnectToProjet();
+              RhinoProjetPlugIn.ConnectToProjet();
             }
             // Only a message is written; unlike the other commands it goes on and clears the job
             // even without a connection.

@@ -32,7 +32,7 @@ namespace ProjetForRhinoGold
             if (!RhinoProjetPlugIn.IsProjetConnected)
             {
               // The result is unused; the flag below decides.
-              bool b = RhinoProjetPlugIn.ConnectToProjet();
+              RhinoProjetPlugIn.ConnectToProjet();
             }
             // Only a warning: printing to a file goes ahead even without a connection.
             if (!RhinoProjetPlugIn.IsProjetConnected)

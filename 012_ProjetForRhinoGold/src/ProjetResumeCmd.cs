@@ -32,7 +32,7 @@ namespace ProjetForRhinoGold
             if (!RhinoProjetPlugIn.IsProjetConnected)
             {
                 // The boolean is unused; the flag below is what is tested.
-                bool b = RhinoProjetPlugIn.ConnectToProjet();
+                RhinoProjetPlugIn.ConnectToProjet();
             }
             // Success is returned without resuming when there is no connection.
             if (!RhinoProjetPlugIn.IsProjetConnected)

@@ -33,7 +33,7 @@ namespace ProjetForRhinoGold
             if (!RhinoProjetPlugIn.IsProjetConnected)
             {
                 // The boolean is not used; the flag below decides.
-                bool b = RhinoProjetPlugIn.ConnectToProjet();
+                RhinoProjetPlugIn.ConnectToProjet();
             }
             // Success is returned without starting a build when not connected.
             if (!RhinoProjetPlugIn.IsProjetConnected)
