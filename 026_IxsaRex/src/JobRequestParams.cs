@@ -430,7 +430,7 @@ namespace IxsaRex
       {
         // The result is ignored, so objects whose material id is not in the mapping are left out
         // of the job without any notice.
-        var joruna = SetCamJobMetalProperties(mObject.Key, mObject.Value);
+        SetCamJobMetalProperties(mObject.Key, mObject.Value);
       }
     }
 
