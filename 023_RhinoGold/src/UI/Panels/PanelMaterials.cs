@@ -355,84 +355,84 @@ namespace RhinoGold.UI.Panels
         /// </summary>
         private static RhinoGoldMaterial[] SortMaterials(IEnumerable<RhinoGoldMaterial> Materials)
         {
-            List<RhinoGoldMaterial> list = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list2 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list3 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list4 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list5 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list6 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list7 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list8 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list9 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list10 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list11 = new List<RhinoGoldMaterial>();
-            List<RhinoGoldMaterial> list12 = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> white = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> violet = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> pink = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> orange = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> blue = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> red = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> yellow = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> darkBlue = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> green = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> brown = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> black = new List<RhinoGoldMaterial>();
+            List<RhinoGoldMaterial> untagged = new List<RhinoGoldMaterial>();
             foreach (RhinoGoldMaterial rhinoGoldMaterial in Materials)
             {
                 if (rhinoGoldMaterial.Family.Contains(MetalFamily.White))
                 {
-                    list.Add(rhinoGoldMaterial);
+                    white.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Violet))
                 {
-                    list2.Add(rhinoGoldMaterial);
+                    violet.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Pink))
                 {
-                    list3.Add(rhinoGoldMaterial);
+                    pink.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Orange))
                 {
-                    list4.Add(rhinoGoldMaterial);
+                    orange.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Red))
                 {
-                    list6.Add(rhinoGoldMaterial);
+                    red.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Blue))
                 {
-                    list5.Add(rhinoGoldMaterial);
+                    blue.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Yellow))
                 {
-                    list7.Add(rhinoGoldMaterial);
+                    yellow.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.DarkBlue))
                 {
-                    list8.Add(rhinoGoldMaterial);
+                    darkBlue.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Green))
                 {
-                    list9.Add(rhinoGoldMaterial);
+                    green.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Brown))
                 {
-                    list10.Add(rhinoGoldMaterial);
+                    brown.Add(rhinoGoldMaterial);
                 }
                 else if (rhinoGoldMaterial.Family.Contains(MetalFamily.Black))
                 {
-                    list11.Add(rhinoGoldMaterial);
+                    black.Add(rhinoGoldMaterial);
                 }
                 else
                 {
-                    list12.Add(rhinoGoldMaterial);
+                    untagged.Add(rhinoGoldMaterial);
                 }
             }
 
-            List<RhinoGoldMaterial> list14 = new List<RhinoGoldMaterial>();
-            list14.AddRange(list2);
-            list14.AddRange(list3);
-            list14.AddRange(list9);
-            list14.AddRange(list4);
-            list14.AddRange(list11);
-            list14.AddRange(list7);
-            list14.AddRange(list5);
-            list14.AddRange(list6);
-            list14.AddRange(list10);
-            list14.AddRange(list8);
-            list14.AddRange(list);
-            list14.AddRange(list12);
-            return list14.ToArray();
+            List<RhinoGoldMaterial> sorted = new List<RhinoGoldMaterial>();
+            sorted.AddRange(violet);
+            sorted.AddRange(pink);
+            sorted.AddRange(green);
+            sorted.AddRange(orange);
+            sorted.AddRange(black);
+            sorted.AddRange(yellow);
+            sorted.AddRange(blue);
+            sorted.AddRange(red);
+            sorted.AddRange(brown);
+            sorted.AddRange(darkBlue);
+            sorted.AddRange(white);
+            sorted.AddRange(untagged);
+            return sorted.ToArray();
         }
 
         void DragMaterial()
