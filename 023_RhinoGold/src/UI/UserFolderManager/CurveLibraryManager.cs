@@ -24,11 +24,11 @@ namespace RhinoGold.UI.UserFolderManager
         internal ImageList thumbnailImages;
         internal EvroTra.Geometry.RGCurve.CurveType libraryCurveType;
 
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Panel panel2;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx1;
+        private System.Windows.Forms.Panel panelList;
+        private System.Windows.Forms.Panel panelButtons;
+        private DevComponents.DotNetBar.Controls.ListViewEx listViewCurves;
         private DevComponents.DotNetBar.ButtonX buttonDelete;
-        private DevComponents.DotNetBar.ButtonX button1;
+        private DevComponents.DotNetBar.ButtonX buttonAdd;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -68,10 +68,10 @@ namespace RhinoGold.UI.UserFolderManager
 
             thumbnailImages.Images.Clear();
             thumbnailImages.ImageSize = _size;
-            this.listViewEx1.LargeImageList = thumbnailImages;
+            this.listViewCurves.LargeImageList = thumbnailImages;
 
-            listViewEx1.Items.Clear();
-            listViewEx1.ShowItemToolTips = true;
+            listViewCurves.Items.Clear();
+            listViewCurves.ShowItemToolTips = true;
 
             foreach (var m in library.Curves)
             {
@@ -79,14 +79,14 @@ namespace RhinoGold.UI.UserFolderManager
                 if (_img == null)
                     continue;
                 thumbnailImages.Images.Add(m.Name, _img);
-                ListViewItem item = listViewEx1.Items.Add(m.Name,m.Name);
+                ListViewItem item = listViewCurves.Items.Add(m.Name,m.Name);
                 item.ToolTipText = string.Format(Localize.sDouble_click_to_add_0_to_doc,item.Text);
             }
         }      
 
         #region Event Handlers
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonAdd_Click(object sender, EventArgs e)
         {
             // The panel stays hidden while objects are picked. Every path below shows it again.
             this.Hide();
@@ -193,7 +193,7 @@ namespace RhinoGold.UI.UserFolderManager
         
         private void buttonDelete_Click(object sender, EventArgs e)
         {
-            ListView.SelectedListViewItemCollection _items = listViewEx1.SelectedItems;
+            ListView.SelectedListViewItemCollection _items = listViewCurves.SelectedItems;
 
             if (_items.Count == 0)
                 return;
@@ -224,10 +224,10 @@ namespace RhinoGold.UI.UserFolderManager
             RefreshThumbnails();
         }
 
-        private void listViewEx1_DoubleClick(object sender, EventArgs e)
+        private void listViewCurves_DoubleClick(object sender, EventArgs e)
         {
             //Busca el primer item seleccionado y lo agrega al documento
-            ListView.SelectedListViewItemCollection _items = listViewEx1.SelectedItems;
+            ListView.SelectedListViewItemCollection _items = listViewCurves.SelectedItems;
 
             if (_items.Count == 0)
                 return;
@@ -254,46 +254,46 @@ namespace RhinoGold.UI.UserFolderManager
 
         private void InitializeComponent()
         {
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.listViewEx1 = new DevComponents.DotNetBar.Controls.ListViewEx();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.panelList = new System.Windows.Forms.Panel();
+            this.listViewCurves = new DevComponents.DotNetBar.Controls.ListViewEx();
+            this.panelButtons = new System.Windows.Forms.Panel();
             this.buttonDelete = new DevComponents.DotNetBar.ButtonX();
-            this.button1 = new DevComponents.DotNetBar.ButtonX();
-            this.panel1.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.buttonAdd = new DevComponents.DotNetBar.ButtonX();
+            this.panelList.SuspendLayout();
+            this.panelButtons.SuspendLayout();
             this.SuspendLayout();
             // 
-            // panel1
+            // panelList
             // 
-            this.panel1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.panel1.Controls.Add(this.listViewEx1);
-            this.panel1.Location = new System.Drawing.Point(3, 3);
-            this.panel1.Name = ResourceStrings.StringTable2.ReadString(7420);
-            this.panel1.Size = new System.Drawing.Size(501, 337);
-            this.panel1.TabIndex = 0;
+            this.panelList.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.panelList.Controls.Add(this.listViewCurves);
+            this.panelList.Location = new System.Drawing.Point(3, 3);
+            this.panelList.Name = ResourceStrings.StringTable2.ReadString(7420);
+            this.panelList.Size = new System.Drawing.Size(501, 337);
+            this.panelList.TabIndex = 0;
             // 
-            // listViewEx1
+            // listViewCurves
             // 
-            this.listViewEx1.Border.Class = ResourceStrings.StringTable2.ReadString(4085);
-            this.listViewEx1.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.listViewEx1.DisabledBackColor = System.Drawing.Color.Empty;
-            this.listViewEx1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listViewEx1.Location = new System.Drawing.Point(0, 0);
-            this.listViewEx1.Name = ResourceStrings.StringTable2.ReadString(7433);
-            this.listViewEx1.Size = new System.Drawing.Size(501, 337);
-            this.listViewEx1.TabIndex = 0;
-            this.listViewEx1.UseCompatibleStateImageBehavior = false;
-            this.listViewEx1.DoubleClick += new System.EventHandler(this.listViewEx1_DoubleClick);
+            this.listViewCurves.Border.Class = ResourceStrings.StringTable2.ReadString(4085);
+            this.listViewCurves.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.listViewCurves.DisabledBackColor = System.Drawing.Color.Empty;
+            this.listViewCurves.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listViewCurves.Location = new System.Drawing.Point(0, 0);
+            this.listViewCurves.Name = ResourceStrings.StringTable2.ReadString(7433);
+            this.listViewCurves.Size = new System.Drawing.Size(501, 337);
+            this.listViewCurves.TabIndex = 0;
+            this.listViewCurves.UseCompatibleStateImageBehavior = false;
+            this.listViewCurves.DoubleClick += new System.EventHandler(this.listViewCurves_DoubleClick);
             // 
-            // panel2
+            // panelButtons
             // 
-            this.panel2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.panel2.Controls.Add(this.buttonDelete);
-            this.panel2.Controls.Add(this.button1);
-            this.panel2.Location = new System.Drawing.Point(3, 343);
-            this.panel2.Name = ResourceStrings.StringTable2.ReadString(7450);
-            this.panel2.Size = new System.Drawing.Size(501, 28);
-            this.panel2.TabIndex = 1;
+            this.panelButtons.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.panelButtons.Controls.Add(this.buttonDelete);
+            this.panelButtons.Controls.Add(this.buttonAdd);
+            this.panelButtons.Location = new System.Drawing.Point(3, 343);
+            this.panelButtons.Name = ResourceStrings.StringTable2.ReadString(7450);
+            this.panelButtons.Size = new System.Drawing.Size(501, 28);
+            this.panelButtons.TabIndex = 1;
             // 
             // buttonDelete
             // 
@@ -308,28 +308,28 @@ namespace RhinoGold.UI.UserFolderManager
             this.buttonDelete.Text = ResourceStrings.StringTable2.ReadString(7510);
             this.buttonDelete.Click += new System.EventHandler(this.buttonDelete_Click);
             // 
-            // button1
+            // buttonAdd
             // 
-            this.button1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.button1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.button1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.button1.Location = new System.Drawing.Point(3, 3);
-            this.button1.Name = ResourceStrings.StringTable2.ReadString(7513);
-            this.button1.Size = new System.Drawing.Size(30, 23);
-            this.button1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.button1.TabIndex = 10;
-            this.button1.Text = ResourceStrings.StringTable2.ReadString(7554);
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonAdd.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonAdd.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.buttonAdd.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonAdd.Location = new System.Drawing.Point(3, 3);
+            this.buttonAdd.Name = ResourceStrings.StringTable2.ReadString(7513);
+            this.buttonAdd.Size = new System.Drawing.Size(30, 23);
+            this.buttonAdd.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonAdd.TabIndex = 10;
+            this.buttonAdd.Text = ResourceStrings.StringTable2.ReadString(7554);
+            this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
             // 
             // CurveLibraryManager
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panelButtons);
+            this.Controls.Add(this.panelList);
             this.Name = ResourceStrings.StringTable2.ReadString(7557);
             this.Size = new System.Drawing.Size(507, 374);
-            this.panel1.ResumeLayout(false);
-            this.panel2.ResumeLayout(false);
+            this.panelList.ResumeLayout(false);
+            this.panelButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
         
