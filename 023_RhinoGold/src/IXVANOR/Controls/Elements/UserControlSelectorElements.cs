@@ -242,28 +242,28 @@ namespace RhinoGold.IXVANOR.Controls.Elements
                     TextLineAlignment = System.Drawing.StringAlignment.Center,
                     TextAlignment = System.Drawing.StringAlignment.Center
                 };
-                int rc = this.comboBoxExRing.Items.Add(comboItem);
+                this.comboBoxExRing.Items.Add(comboItem);
             }
 
             // Restores the last used region. Setting SelectedIndex fires
             // comboBoxExRing_SelectedIndexChanged, which resolves ringRegion from the text and
             // fills the sizes.
-            string str = Kernel.LibraryRingRegions.GetLatestRingRegionName();
-            bool flag1 = false;
+            string latestRegionName = Kernel.LibraryRingRegions.GetLatestRingRegionName();
+            bool found = false;
             for (int index = 0; index < this.comboBoxExRing.Items.Count; ++index)
             {
                 object item = this.comboBoxExRing.Items[index];
-                if (str == item.ToString())
+                if (latestRegionName == item.ToString())
                 {
-                    this.ringRegion = Kernel.LibraryRingRegions.GetRingRegionByName(str);
+                    this.ringRegion = Kernel.LibraryRingRegions.GetRingRegionByName(latestRegionName);
                     this.comboBoxExRing.SelectedIndex = index;
-                    flag1 = true;
+                    found = true;
                     break;
                 }
             }
             // Fallback to the first region when the stored name is not in the list. The selection
             // handler then sets ringRegion from that item's text.
-            if (!flag1)
+            if (!found)
             {
                 this.comboBoxExRing.SelectedIndex = 0;
             }
@@ -271,31 +271,31 @@ namespace RhinoGold.IXVANOR.Controls.Elements
             // Sizes are filled again here, after the region selection above.
             this.FillSizes();
             this.comboBoxExMetal.Items.Clear();
-            ComboItem item1 = new ComboItem(A.sBrushedWhitegold231_093)
+            ComboItem whiteGold = new ComboItem(A.sBrushedWhitegold231_093)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_METALS_WHITEGOLD32
             };
-            ComboItem item2 = new ComboItem(A.sBrushedYellowgold231_120)
+            ComboItem yellowGold = new ComboItem(A.sBrushedYellowgold231_120)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_METALS_YELLOWGOLD32
             };
-            ComboItem item3 = new ComboItem(A.sBrushedRedgold231_095)
+            ComboItem redGold = new ComboItem(A.sBrushedRedgold231_095)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_METALS_REDGOLD32
             };
-            ComboItem item4 = new ComboItem(A.sBrushedPlatinum231_089)
+            ComboItem platinum = new ComboItem(A.sBrushedPlatinum231_089)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_METALS_PLATINUM32
             };
-            ComboItem item5 = new ComboItem(A.sBrushedSilver231_090)
+            ComboItem silver = new ComboItem(A.sBrushedSilver231_090)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
@@ -303,81 +303,81 @@ namespace RhinoGold.IXVANOR.Controls.Elements
             };
             // Rose and green gold icons are copied into 32x32 bitmaps to match the size of the
             // other metal icons.
-            System.Drawing.Bitmap ico1 = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_METALS_ROSEGOLD32, new System.Drawing.Size(32, 32));
-            ComboItem item6 = new ComboItem(A.sBrush_Rose_gold)
+            System.Drawing.Bitmap roseGoldIcon = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_METALS_ROSEGOLD32, new System.Drawing.Size(32, 32));
+            ComboItem roseGold = new ComboItem(A.sBrush_Rose_gold)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
-                Image = ico1
+                Image = roseGoldIcon
             };
-            System.Drawing.Bitmap ico2 = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_METALS_GREENGOLD32, new System.Drawing.Size(32, 32));
-            ComboItem item7 = new ComboItem(A.sBrush_Green_gold)
+            System.Drawing.Bitmap greenGoldIcon = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_METALS_GREENGOLD32, new System.Drawing.Size(32, 32));
+            ComboItem greenGold = new ComboItem(A.sBrush_Green_gold)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
-                Image = ico2
+                Image = greenGoldIcon
             };
-            int index1 = this.comboBoxExMetal.Items.Add(item1);
-            int num1 = this.comboBoxExMetal.Items.Add(item2);
-            int num2 = this.comboBoxExMetal.Items.Add(item3);
-            int num3 = this.comboBoxExMetal.Items.Add(item4);
-            int num4 = this.comboBoxExMetal.Items.Add(item5);
-            int index2 = this.comboBoxExMetal.Items.Add(item6);
-            int num6 = this.comboBoxExMetal.Items.Add(item7);
+            this.comboBoxExMetal.Items.Add(whiteGold);
+            this.comboBoxExMetal.Items.Add(yellowGold);
+            this.comboBoxExMetal.Items.Add(redGold);
+            this.comboBoxExMetal.Items.Add(platinum);
+            this.comboBoxExMetal.Items.Add(silver);
+            this.comboBoxExMetal.Items.Add(roseGold);
+            this.comboBoxExMetal.Items.Add(greenGold);
             // Selecting index 0 fires the metal handler, so metal starts as white gold.
             this.comboBoxExMetal.SelectedIndex = 0;
             this.comboBoxExGemsPreset.Items.Clear();
             // An item height of 33 leaves room for the 32-pixel gem icons.
             this.comboBoxExGemsPreset.ItemHeight = 33;
-            ComboItem comboItem1 = new ComboItem(A.sBrushDiamond481_617)
+            ComboItem diamond = new ComboItem(A.sBrushDiamond481_617)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_DIAMOND48, new System.Drawing.Size(32, 32))
             };
-            ComboItem comboItem2 = new ComboItem(A.sBrushRuby481_618)
+            ComboItem ruby = new ComboItem(A.sBrushRuby481_618)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_RUBY48, new System.Drawing.Size(32, 32))
             };
-            ComboItem comboItem3 = new ComboItem(A.sBrushEmeralds481_616)
+            ComboItem emeralds = new ComboItem(A.sBrushEmeralds481_616)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_EMMERALS48, new System.Drawing.Size(32, 32))
             };
-            ComboItem comboItem4 = new ComboItem(A.sBrushSapphire481_621)
+            ComboItem sapphire = new ComboItem(A.sBrushSapphire481_621)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_SHAPPIRE48, new System.Drawing.Size(32, 32))
             };
-            ComboItem comboItem5 = new ComboItem(A.sBrushAmethyst481_615)
+            ComboItem amethyst = new ComboItem(A.sBrushAmethyst481_615)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_AMETHYST48, new System.Drawing.Size(32, 32))
             };
-            ComboItem comboItem6 = new ComboItem(A.sBrushAquamarine481_619)
+            ComboItem aquamarine = new ComboItem(A.sBrushAquamarine481_619)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_AQUAMARINE48, new System.Drawing.Size(32, 32))
             };
-            ComboItem comboItem7 = new ComboItem(A.sBrushQuartz481_613)
+            ComboItem roseQuartz = new ComboItem(A.sBrushQuartz481_613)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_ROSEQUARTZ48, new System.Drawing.Size(32, 32))
             };
-            int index3 = this.comboBoxExGemsPreset.Items.Add(comboItem1);
-            int index4 = this.comboBoxExGemsPreset.Items.Add(comboItem2);
-            int index5 = this.comboBoxExGemsPreset.Items.Add(comboItem3);
-            int num11 = this.comboBoxExGemsPreset.Items.Add(comboItem4);
-            int index6 = this.comboBoxExGemsPreset.Items.Add(comboItem5);
-            int index7 = this.comboBoxExGemsPreset.Items.Add(comboItem6);
-            int index8 = this.comboBoxExGemsPreset.Items.Add(comboItem7);
+            this.comboBoxExGemsPreset.Items.Add(diamond);
+            this.comboBoxExGemsPreset.Items.Add(ruby);
+            this.comboBoxExGemsPreset.Items.Add(emeralds);
+            this.comboBoxExGemsPreset.Items.Add(sapphire);
+            this.comboBoxExGemsPreset.Items.Add(amethyst);
+            this.comboBoxExGemsPreset.Items.Add(aquamarine);
+            this.comboBoxExGemsPreset.Items.Add(roseQuartz);
             this.comboBoxExGemsPreset.SelectedIndex = 0;
         }
 
@@ -388,37 +388,37 @@ namespace RhinoGold.IXVANOR.Controls.Elements
         private void FillBottomProfiles(bool value)
         {
             this.comboBoxExGemCut.Items.Clear();
-            ComboItem item1 = new ComboItem(A.sBrushSolid)
+            ComboItem solid = new ComboItem(A.sBrushSolid)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_R_SOLID32
             };
-            ComboItem item2 = new ComboItem(A.sBrushScooped)
+            ComboItem scooped = new ComboItem(A.sBrushScooped)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_R_SCOOPED32
             };
-            ComboItem item3 = new ComboItem(A.sBrushComfort)
+            ComboItem comfort = new ComboItem(A.sBrushComfort)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_R_COMFORT32
             };
-            ComboItem item4 = new ComboItem(A.sBrushComfort_High)
+            ComboItem comfortHigh = new ComboItem(A.sBrushComfort_High)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = Properties.Resources.ICO_ELEMENTS_R_COMFORT_HIGH32
             };
-            int index1 = this.comboBoxExGemCut.Items.Add(item1);
+            this.comboBoxExGemCut.Items.Add(solid);
             if (value)
             {
-                int index2 = this.comboBoxExGemCut.Items.Add(item2);
+                this.comboBoxExGemCut.Items.Add(scooped);
             }
-            int num5 = this.comboBoxExGemCut.Items.Add(item3);
-            int num6 = this.comboBoxExGemCut.Items.Add(item4);
+            this.comboBoxExGemCut.Items.Add(comfort);
+            this.comboBoxExGemCut.Items.Add(comfortHigh);
             this.comboBoxExGemCut.SelectedIndex = 0;
         }
 
@@ -430,56 +430,56 @@ namespace RhinoGold.IXVANOR.Controls.Elements
         {
             this.comboBoxExGemCuts.Items.Clear();
             this.comboBoxExGemCuts.ItemHeight = 33;
-            ComboItem item1 = new ComboItem(A.sBrushPreset_cut_Gem)
+            ComboItem preset = new ComboItem(A.sBrushPreset_cut_Gem)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICON_ELEMENTS_GEMCUT_PRESET, new System.Drawing.Size(32, 32)),
                 Tag = A.sBrushPreset
             };
-            ComboItem item2 = new ComboItem(A.sBrushBrilliant)
+            ComboItem brilliant = new ComboItem(A.sBrushBrilliant)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_GEMCUT_BRILLIANT48, new System.Drawing.Size(32, 32)),
                 Tag = A.sBrushBrilliant
             };
-            ComboItem item3 = new ComboItem(A.sBrushBaguette)
+            ComboItem baguette = new ComboItem(A.sBrushBaguette)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_GEMCUT_BAGUETTE48, new System.Drawing.Size(32, 32)),
                 Tag = A.sBrushBaguette
             };
-            ComboItem item4 = new ComboItem(A.sBrushCushion)
+            ComboItem cushion = new ComboItem(A.sBrushCushion)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_GEMCUT_CUSHION48, new System.Drawing.Size(32, 32)),
                 Tag = A.sBrushCushion
             };
-            ComboItem item5 = new ComboItem(A.sBrushEmerald)
+            ComboItem emerald = new ComboItem(A.sBrushEmerald)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_GEMCUT_EMMERALD48, new System.Drawing.Size(32, 32)),
                 Tag = A.sBrushEmerald
             };
-            ComboItem item6 = new ComboItem(A.sBrushOval)
+            ComboItem oval = new ComboItem(A.sBrushOval)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_GEMCUT_OVAL48, new System.Drawing.Size(32, 32)),
                 Tag = A.sBrushOval
             };
-            ComboItem item7 = new ComboItem(A.sBrushRadiant)
+            ComboItem radiant = new ComboItem(A.sBrushRadiant)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
                 Image = new System.Drawing.Bitmap(Properties.Resources.ICO_ELEMENTS_GEMCUT_RADIANT48, new System.Drawing.Size(32, 32)),
                 Tag = A.sBrushRadiant
             };
-            ComboItem item8 = new ComboItem(A.sBrushPrincess)
+            ComboItem princess = new ComboItem(A.sBrushPrincess)
             {
                 TextLineAlignment = System.Drawing.StringAlignment.Center,
                 TextAlignment = System.Drawing.StringAlignment.Center,
@@ -488,18 +488,18 @@ namespace RhinoGold.IXVANOR.Controls.Elements
             };
             if (value)
             {
-                int index1 = this.comboBoxExGemCuts.Items.Add(item1);
+                this.comboBoxExGemCuts.Items.Add(preset);
                 // gemCut is set before SelectedIndex is assigned, but the selection handler below
                 // assigns it again from the item's Tag.
                 this.gemCut = ElementsGemCuts.Preset;
             }
-            int index2 = this.comboBoxExGemCuts.Items.Add(item2);
-            int index3 = this.comboBoxExGemCuts.Items.Add(item3);
-            int index4 = this.comboBoxExGemCuts.Items.Add(item4);
-            int index5 = this.comboBoxExGemCuts.Items.Add(item5);
-            int num6 = this.comboBoxExGemCuts.Items.Add(item6);
-            int index6 = this.comboBoxExGemCuts.Items.Add(item7);
-            int index7 = this.comboBoxExGemCuts.Items.Add(item8);
+            this.comboBoxExGemCuts.Items.Add(brilliant);
+            this.comboBoxExGemCuts.Items.Add(baguette);
+            this.comboBoxExGemCuts.Items.Add(cushion);
+            this.comboBoxExGemCuts.Items.Add(emerald);
+            this.comboBoxExGemCuts.Items.Add(oval);
+            this.comboBoxExGemCuts.Items.Add(radiant);
+            this.comboBoxExGemCuts.Items.Add(princess);
             this.comboBoxExGemCuts.SelectedIndex = 0;
         }
 
@@ -510,31 +510,31 @@ namespace RhinoGold.IXVANOR.Controls.Elements
             {
                 return;
             }
-            string str1 = Register.LoadOnCu(A.sSelectorElements);
-            int num = 0;
+            string storedSize = Register.LoadOnCu(A.sSelectorElements);
+            int selectedIndex = 0;
             this.comboBoxExSize.Items.Clear();
-            int num2 = 0;
-            foreach (string str2 in this.ringRegion.Sizes.Keys)
+            int index = 0;
+            foreach (string size in this.ringRegion.Sizes.Keys)
             {
-                ComboItem item = new ComboItem(str2)
+                ComboItem item = new ComboItem(size)
                 {
                     TextLineAlignment = System.Drawing.StringAlignment.Center,
                     TextAlignment = System.Drawing.StringAlignment.Center
                 };
                 this.comboBoxExSize.Items.Add(item);
                 // Only an exact, case-sensitive text match restores the stored size. If no match
-                // is found, num stays 0.
-                if (!String.IsNullOrEmpty(str1) && str2 == str1)
+                // is found, selectedIndex stays 0.
+                if (!String.IsNullOrEmpty(storedSize) && size == storedSize)
                 {
-                    num = num2;
+                    selectedIndex = index;
                 }
 
-                ++num2;
+                ++index;
             }
             // Setting SelectedIndex fires comboBoxExSize_SelectedIndexChanged, which saves the
             // size and pushes its diameter. Index 0 is the fallback when nothing was stored or the
             // stored size is absent from this region. The list is expected to be non-empty here.
-            this.comboBoxExSize.SelectedIndex = num;
+            this.comboBoxExSize.SelectedIndex = selectedIndex;
         }
 
         private UserControlRingSelectorEventArgs CreateRingInfo()
