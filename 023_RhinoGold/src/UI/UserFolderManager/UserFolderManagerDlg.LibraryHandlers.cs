@@ -51,7 +51,7 @@ namespace RhinoGold.UI.UserFolderManager
 			// Only the first selected entry is inserted, and the returned object id is not used
 			// further.
 			ListViewItem item = selectedItems[0];
-			Guid item2 = RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibrarySideCurves.FindByName(item.Text).Curve);
+			RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibrarySideCurves.FindByName(item.Text).Curve);
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -63,7 +63,7 @@ namespace RhinoGold.UI.UserFolderManager
 				return;
 			}
 			ListViewItem item = selectedItems[0];
-			Guid item2 = RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibrarySecondRings.FindByName(item.Text).Curve);
+			RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibrarySecondRings.FindByName(item.Text).Curve);
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -75,7 +75,7 @@ namespace RhinoGold.UI.UserFolderManager
 				return;
 			}
 			ListViewItem item = selectedItems[0];
-			Guid item2 = RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibrarySignetTopCurves.FindByName(item.Text).Curve);
+			RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibrarySignetTopCurves.FindByName(item.Text).Curve);
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -87,7 +87,7 @@ namespace RhinoGold.UI.UserFolderManager
 				return;
 			}
 			ListViewItem item = selectedItems[0];
-			Guid item2 = RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibraryBailCurves.FindByName(item.Text).Curve);
+			RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibraryBailCurves.FindByName(item.Text).Curve);
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -99,7 +99,7 @@ namespace RhinoGold.UI.UserFolderManager
 				return;
 			}
 			ListViewItem item = selectedItems[0];
-			Guid item2 = RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibraryChannelProfiles.FindByName(item.Text).Curve);
+			RhinoDoc.ActiveDoc.Objects.AddCurve(Kernel.LibraryChannelProfiles.FindByName(item.Text).Curve);
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -199,10 +199,9 @@ namespace RhinoGold.UI.UserFolderManager
 			else
 			{
 				bool flag = true;
-				ObjRef[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < array.Length; i++)
 				{
-					ObjRef objRef = array2[i];
+					ObjRef objRef = array[i];
 					Curve curve = objRef.Curve();
 					// Closed curves and curves that fail the chord test are skipped without any
 					// message to the user.
@@ -331,10 +330,9 @@ namespace RhinoGold.UI.UserFolderManager
 				return;
 			}
 			bool flag = true;
-			ObjRef[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < array.Length; i++)
 			{
-				ObjRef objRef = array2[i];
+				ObjRef objRef = array[i];
 				// The curve is converted to NURBS before the closed test, and a duplicate of it is
 				// stored under a fresh Guid.
 				NurbsCurve nurbsCurve = objRef.Curve().ToNurbsCurve();
@@ -377,7 +375,7 @@ namespace RhinoGold.UI.UserFolderManager
 						{
 							// The bool result is ignored. Only an exception from Add counts as a
 							// save failure.
-							bool flag2 = Kernel.LibraryBaseCurves.Add(item, true);
+							Kernel.LibraryBaseCurves.Add(item, true);
 						}
 						catch
 						{
@@ -546,10 +544,9 @@ namespace RhinoGold.UI.UserFolderManager
 			// The flag starts false when nothing was picked, so an empty but non-null selection
 			// ends with the sERRORalgrabar message.
 			bool flag = array.Any<ObjRef>();
-			ObjRef[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < array.Length; i++)
 			{
-				ObjRef objRef = array2[i];
+				ObjRef objRef = array[i];
 				Curve curve = objRef.Curve();
 				if (curve.IsClosed)
 				{
@@ -645,10 +642,9 @@ namespace RhinoGold.UI.UserFolderManager
 			}
 			bool flag = false;
 			bool saveFailed = false;
-			ObjRef[] array = start_rhobjs;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < start_rhobjs.Length; i++)
 			{
-				ObjRef objRef = array[i];
+				ObjRef objRef = start_rhobjs[i];
 				NurbsCurve nurbsCurve = objRef.Curve().DuplicateCurve().ToNurbsCurve();
 				// One open or non-planar curve ends the whole batch. Curves earlier in the
 				// selection are already in the library, and the list is not reloaded on this path.
@@ -709,7 +705,7 @@ namespace RhinoGold.UI.UserFolderManager
 					try
 					{
 						RGCurve item = new RGCurve(nurbsCurve, RGCurve.CurveType.SecondRingCurve, text);
-						bool flag2 = Kernel.LibrarySecondRings.Add(item, true);
+						Kernel.LibrarySecondRings.Add(item, true);
 					}
 					catch
 					{
