@@ -35,8 +35,7 @@ namespace Icons {
 
         public static void Create()
         {
-            bool flag = MainWindowListener.instance != null;
-            if (!flag)
+            if (MainWindowListener.instance == null)
             {
                 MainWindowListener.instance = new MainWindowListener();
             }
@@ -44,14 +43,12 @@ namespace Icons {
 
         public static void Destroy()
         {
-            bool flag = MainWindowListener.instance != null;
-            if (flag)
+            if (MainWindowListener.instance != null)
             {
                 // Detaching gives the host its own window procedure back.
                 MainWindowListener.instance.ReleaseHandle();
             }
-            bool flag2 = MainWindowListener.instance != null;
-            if (flag2)
+            if (MainWindowListener.instance != null)
             {
                 MainWindowListener.instance.DestroyHandle();
             }

@@ -231,8 +231,8 @@ namespace Icons
             positionGumball.CurrentPlane = currentPlane;
             Plane plane = new Plane(currentPlane);
             plane.Transform(Rhino.Geometry.Transform.Translation(currentPlane.Normal * supportCopy.GetHeight()));
-            bool flag = bottomRadiusGumball.SetPlane(new Plane(currentPlane.Origin, currentPlane.XAxis));
-            bool flag2 = topRadiusGumball.SetPlane(new Plane(plane.Origin, plane.XAxis));
+            bottomRadiusGumball.SetPlane(new Plane(currentPlane.Origin, currentPlane.XAxis));
+            topRadiusGumball.SetPlane(new Plane(plane.Origin, plane.XAxis));
             UpdateBranchGumballs();
         }
 

@@ -94,13 +94,13 @@ namespace RhinoGold.UI.Settings
                 // The last row is the grid's empty new-row placeholder, so it is excluded.
                 for (index = 0; index < (this.dataGrid.Rows.Count - 1); index++)
                 {
-                    string str;
-                    string str2;
+                    string word;
+                    string command;
                     // Rows missing either the word or the command are dropped without a message.
                     if ((this.dataGrid[0, index].Value != null) && (this.dataGrid[1, index].Value != null))
                     {
-                        str = this.dataGrid[0, index].Value.ToString();
-                        str2 = this.dataGrid[1, index].Value.ToString();
+                        word = this.dataGrid[0, index].Value.ToString();
+                        command = this.dataGrid[1, index].Value.ToString();
                     }
                     else
                     {
@@ -108,13 +108,13 @@ namespace RhinoGold.UI.Settings
                     }
                     // Words are keys, so a repeated word stops the save. The row number shown is
                     // zero-based.
-                    if (dictionary.ContainsKey(str))
+                    if (dictionary.ContainsKey(word))
                     {
-                        MessageBox.Show(string.Format(Localize.sPlease_check_the_row__0___the_Word__1__was_used_before_, index, str));
+                        MessageBox.Show(string.Format(Localize.sPlease_check_the_row__0___the_Word__1__was_used_before_, index, word));
                         this.dataGrid.Rows[index].Selected = true;
                         return false;
                     }
-                    dictionary.Add(str, str2);
+                    dictionary.Add(word, command);
                 }
                 EvroTra.RhinoGoldSettings.Settings.VoiceCommands.Commands = dictionary;
             }

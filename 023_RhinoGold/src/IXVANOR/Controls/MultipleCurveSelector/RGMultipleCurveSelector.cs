@@ -190,7 +190,7 @@ namespace RhinoGold.IXVANOR.Controls.MultipleCurveSelector
                     return;
             }
 
-            var result2 = curve.Save(path);
+            curve.Save(path);
 
             var existing = _curves.FindIndex(p => string.Equals(p.Name, curve.Name, StringComparison.OrdinalIgnoreCase));
             if (existing >= 0)
