@@ -199,7 +199,7 @@ namespace RhinoGold.UI.Settings
       // Adding the same key twice in this method would throw ArgumentException.
       this.savedSettings = new Dictionary<string, object>();
       this.editorAfterRenderSwitch.Value = RhinoGoldSettings.Settings.ShowEditorAfterRender;
-      this.savedSettings.Add("ShowEditorAfterRender", (object) RhinoGoldSettings.Settings.ShowEditorAfterRender);
+      this.savedSettings.Add("ShowEditorAfterRender", RhinoGoldSettings.Settings.ShowEditorAfterRender);
       // Only Dark checks the dark button. Any other scheme shows as Light.
       if (RhinoGoldSettings.Settings.SkinScheme == RhinoGoldSettings.SkinSchemes.Dark)
       {
@@ -212,48 +212,48 @@ namespace RhinoGold.UI.Settings
         this.lightSkinButton.Checked = true;
       }
       this.showTextOnIconsSwitch.Value = RhinoGoldSettings.Settings.ShowTextOnIcons;
-      this.savedSettings.Add("TextOnIcons", (object) RhinoGoldSettings.Settings.ShowTextOnIcons);
+      this.savedSettings.Add("TextOnIcons", RhinoGoldSettings.Settings.ShowTextOnIcons);
       this.showTextOnGroupsSwitch.Value = RhinoGoldSettings.Settings.ShowTextOnGroups;
-      this.savedSettings.Add("TextOnGroups", (object) RhinoGoldSettings.Settings.ShowTextOnGroups);
+      this.savedSettings.Add("TextOnGroups", RhinoGoldSettings.Settings.ShowTextOnGroups);
       this.showToolbarsSwitch.Value = RhinoGoldSettings.Settings.ShowToolbars4Views;
-      this.savedSettings.Add("ShowToolbars4Views", (object) RhinoGoldSettings.Settings.ShowToolbars4Views);
+      this.savedSettings.Add("ShowToolbars4Views", RhinoGoldSettings.Settings.ShowToolbars4Views);
       this.changeTabSwitch.Value = RhinoGoldSettings.Settings.ChangeCursorOverTab;
-      this.savedSettings.Add("ChangeTabOnlyWhenCursorIsOver", (object) RhinoGoldSettings.Settings.ChangeCursorOverTab);
+      this.savedSettings.Add("ChangeTabOnlyWhenCursorIsOver", RhinoGoldSettings.Settings.ChangeCursorOverTab);
       this.showSmartGridSwitch.Value = RhinoGoldSettings.Settings.ShowSmartGrid;
-      this.savedSettings.Add("ShowSmartGrid", (object) RhinoGoldSettings.Settings.ShowSmartGrid);
+      this.savedSettings.Add("ShowSmartGrid", RhinoGoldSettings.Settings.ShowSmartGrid);
       this.showTripodSwitch.Value = RhinoGoldSettings.Settings.ShowTripod;
-      this.savedSettings.Add("ShowTripod", (object) RhinoGoldSettings.Settings.ShowTripod);
-      this.savedSettings.Add("ShowRealTimeWeight", (object) RhinoGoldSettings.Settings.ShowRealTimeWeight);
+      this.savedSettings.Add("ShowTripod", RhinoGoldSettings.Settings.ShowTripod);
+      this.savedSettings.Add("ShowRealTimeWeight", RhinoGoldSettings.Settings.ShowRealTimeWeight);
       // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum. These
       // boxes keep the default range of 0..100, so a stored percentage of 150 would throw here.
       this.processedPercentageInput.Value = (Decimal) RhinoGoldSettings.Settings.WeightProcessedPercentage;
-      this.savedSettings.Add("WeightProcessedPercentage", (object) RhinoGoldSettings.Settings.WeightProcessedPercentage);
+      this.savedSettings.Add("WeightProcessedPercentage", RhinoGoldSettings.Settings.WeightProcessedPercentage);
       this.moldPercentageInput.Value = (Decimal) RhinoGoldSettings.Settings.WeightMoldPercentage;
-      this.savedSettings.Add("WeightMoldPercentage", (object) RhinoGoldSettings.Settings.WeightMoldPercentage);
+      this.savedSettings.Add("WeightMoldPercentage", RhinoGoldSettings.Settings.WeightMoldPercentage);
       this.finishedPercentageInput.Value = (Decimal) RhinoGoldSettings.Settings.WeightFinnishedPercentage;
-      this.savedSettings.Add("WeightFinnishedPercentage", (object) RhinoGoldSettings.Settings.WeightFinnishedPercentage);
+      this.savedSettings.Add("WeightFinnishedPercentage", RhinoGoldSettings.Settings.WeightFinnishedPercentage);
       // The switch reads on for Gram and off for every other unit.
       this.unitSwitch.Value = RhinoGoldSettings.Settings.WeightUnit == RhinoGoldSettings.WeightUnits.Gram;
-      this.savedSettings.Add("UnitSystem", (object) RhinoGoldSettings.Settings.WeightUnit);
+      this.savedSettings.Add("UnitSystem", RhinoGoldSettings.Settings.WeightUnit);
       // The rotation box allows 0..360, so a stored angle of 400 throws.
       this.rotationAngleInput.Value = (Decimal) RhinoGoldSettings.Settings.DefaultRotationAngle;
-      this.savedSettings.Add("DefaultRotationAngle", (object) RhinoGoldSettings.Settings.DefaultRotationAngle);
+      this.savedSettings.Add("DefaultRotationAngle", RhinoGoldSettings.Settings.DefaultRotationAngle);
       this.translationDistanceInput.Value = (Decimal) RhinoGoldSettings.Settings.DefaultTranslationDistance;
-      this.savedSettings.Add("DefaultTranslationDistance", (object) RhinoGoldSettings.Settings.DefaultTranslationDistance);
+      this.savedSettings.Add("DefaultTranslationDistance", RhinoGoldSettings.Settings.DefaultTranslationDistance);
       this.comfortRegularInput.Value = (Decimal) RhinoGoldSettings.Settings.ComfortRegular;
-      this.savedSettings.Add("RingWizardComfortScooped", (object) RhinoGoldSettings.Settings.ComfortScooped);
+      this.savedSettings.Add("RingWizardComfortScooped", RhinoGoldSettings.Settings.ComfortScooped);
       this.comfortRegularInput.Value = (Decimal) RhinoGoldSettings.Settings.ComfortRegular;
-      this.savedSettings.Add("RingWizardComfortRegular", (object) RhinoGoldSettings.Settings.ComfortRegular);
+      this.savedSettings.Add("RingWizardComfortRegular", RhinoGoldSettings.Settings.ComfortRegular);
       this.comfortHeavyInput.Value = (Decimal) RhinoGoldSettings.Settings.ComfortHeavy;
-      this.savedSettings.Add("RingWizardComfortHeavy", (object) RhinoGoldSettings.Settings.ComfortHeavy);
+      this.savedSettings.Add("RingWizardComfortHeavy", RhinoGoldSettings.Settings.ComfortHeavy);
       // Only the exact string "Big" turns the switch on. Any other text, including null, leaves it
       // off.
       this.bigGumballSwitch.Value = RhinoGoldSettings.Settings.GumballOnCurveBigSize == "Big";
-      this.savedSettings.Add("VideoShowCursor", (object) RhinoGoldSettings.Settings.VideoShowCursor);
+      this.savedSettings.Add("VideoShowCursor", RhinoGoldSettings.Settings.VideoShowCursor);
       this.showCursorSwitch.Value = RhinoGoldSettings.Settings.VideoShowCursor;
-      this.savedSettings.Add("VideoOpenVideoOnFinish", (object) RhinoGoldSettings.Settings.VideoOpenVideoOnFinish);
+      this.savedSettings.Add("VideoOpenVideoOnFinish", RhinoGoldSettings.Settings.VideoOpenVideoOnFinish);
       this.openVideoOnFinishSwitch.Value = RhinoGoldSettings.Settings.VideoOpenVideoOnFinish;
-      this.savedSettings.Add("VideoQuality", (object) RhinoGoldSettings.Settings.VideoQuality);
+      this.savedSettings.Add("VideoQuality", RhinoGoldSettings.Settings.VideoQuality);
       // The combo index is the enum's integer value, so the item order Low, Medium, High, Very
       // High must match the enum's order. A value with no item throws ArgumentOutOfRangeException.
       this.qualityComboBox.SelectedIndex = (int) RhinoGoldSettings.Settings.VideoQuality;
@@ -491,7 +491,7 @@ namespace RhinoGold.UI.Settings
       this.darkSkinButton.Checked = true;
       this.lightSkinButton.Checked = false;
       RhinoGoldSettings.Settings.SkinScheme = RhinoGoldSettings.SkinSchemes.Dark;
-      MessageBox.Show(string.Format(Localize.sThisChangeWillNotTakeEffectUntilYouRestart, (object) Localize.AplicationTitle), Localize.AplicationTitle);
+      MessageBox.Show(string.Format(Localize.sThisChangeWillNotTakeEffectUntilYouRestart, Localize.AplicationTitle), Localize.AplicationTitle);
       this.skinButtonsEnabled = true;
     }
     /// <summary>
@@ -505,7 +505,7 @@ namespace RhinoGold.UI.Settings
       this.darkSkinButton.Checked = false;
       this.lightSkinButton.Checked = true;
       RhinoGoldSettings.Settings.SkinScheme = RhinoGoldSettings.SkinSchemes.Light;
-      MessageBox.Show(string.Format(Localize.sThisChangeWillNotTakeEffectUntilYouRestart, (object) Localize.AplicationTitle), Localize.AplicationTitle);
+      MessageBox.Show(string.Format(Localize.sThisChangeWillNotTakeEffectUntilYouRestart, Localize.AplicationTitle), Localize.AplicationTitle);
       this.skinButtonsEnabled = true;
     }
     /// <summary>
@@ -519,7 +519,7 @@ namespace RhinoGold.UI.Settings
     }
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (SettingsControl));
       this.userInterfacePanel = new GroupPanel();
       this.lightSkinButton = new ButtonX();
@@ -602,23 +602,23 @@ namespace RhinoGold.UI.Settings
       this.userInterfacePanel.BackColor = SystemColors.ButtonFace;
       this.userInterfacePanel.CanvasColor = SystemColors.ButtonFace;
       this.userInterfacePanel.ColorSchemeStyle = eDotNetBarStyle.VS2005;
-      this.userInterfacePanel.Controls.Add((Control) this.lightSkinButton);
-      this.userInterfacePanel.Controls.Add((Control) this.darkSkinButton);
-      this.userInterfacePanel.Controls.Add((Control) this.bigGumballSwitch);
-      this.userInterfacePanel.Controls.Add((Control) this.bigGumballLabel);
-      this.userInterfacePanel.Controls.Add((Control) this.showTripodLabel);
-      this.userInterfacePanel.Controls.Add((Control) this.showTripodSwitch);
-      this.userInterfacePanel.Controls.Add((Control) this.showToolbarsLabel);
-      this.userInterfacePanel.Controls.Add((Control) this.showToolbarsSwitch);
-      this.userInterfacePanel.Controls.Add((Control) this.showSmartGridLabel);
-      this.userInterfacePanel.Controls.Add((Control) this.showSmartGridSwitch);
-      this.userInterfacePanel.Controls.Add((Control) this.changeTabLabel);
-      this.userInterfacePanel.Controls.Add((Control) this.changeTabSwitch);
-      this.userInterfacePanel.Controls.Add((Control) this.showTextOnGroupsLabel);
-      this.userInterfacePanel.Controls.Add((Control) this.showTextOnGroupsSwitch);
-      this.userInterfacePanel.Controls.Add((Control) this.showTextOnIconsLabel);
-      this.userInterfacePanel.Controls.Add((Control) this.showTextOnIconsSwitch);
-      this.userInterfacePanel.Controls.Add((Control) this.styleLabel);
+      this.userInterfacePanel.Controls.Add(this.lightSkinButton);
+      this.userInterfacePanel.Controls.Add(this.darkSkinButton);
+      this.userInterfacePanel.Controls.Add(this.bigGumballSwitch);
+      this.userInterfacePanel.Controls.Add(this.bigGumballLabel);
+      this.userInterfacePanel.Controls.Add(this.showTripodLabel);
+      this.userInterfacePanel.Controls.Add(this.showTripodSwitch);
+      this.userInterfacePanel.Controls.Add(this.showToolbarsLabel);
+      this.userInterfacePanel.Controls.Add(this.showToolbarsSwitch);
+      this.userInterfacePanel.Controls.Add(this.showSmartGridLabel);
+      this.userInterfacePanel.Controls.Add(this.showSmartGridSwitch);
+      this.userInterfacePanel.Controls.Add(this.changeTabLabel);
+      this.userInterfacePanel.Controls.Add(this.changeTabSwitch);
+      this.userInterfacePanel.Controls.Add(this.showTextOnGroupsLabel);
+      this.userInterfacePanel.Controls.Add(this.showTextOnGroupsSwitch);
+      this.userInterfacePanel.Controls.Add(this.showTextOnIconsLabel);
+      this.userInterfacePanel.Controls.Add(this.showTextOnIconsSwitch);
+      this.userInterfacePanel.Controls.Add(this.styleLabel);
       this.userInterfacePanel.DisabledBackColor = Color.Empty;
       this.userInterfacePanel.Dock = DockStyle.Top;
       this.userInterfacePanel.Location = new Point(5, 5);
@@ -683,7 +683,7 @@ namespace RhinoGold.UI.Settings
       this.bigGumballSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.bigGumballSwitch.TabIndex = 19;
       this.bigGumballSwitch.Value = true;
-      this.bigGumballSwitch.ValueObject = (object) "Y";
+      this.bigGumballSwitch.ValueObject = "Y";
       this.bigGumballSwitch.ValueChanged += new EventHandler(this.OnBigGumballChanged);
       this.bigGumballLabel.AutoSize = true;
       this.bigGumballLabel.BackColor = Color.Transparent;
@@ -732,7 +732,7 @@ namespace RhinoGold.UI.Settings
       this.showToolbarsSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.showToolbarsSwitch.TabIndex = 12;
       this.showToolbarsSwitch.Value = true;
-      this.showToolbarsSwitch.ValueObject = (object) "Y";
+      this.showToolbarsSwitch.ValueObject = "Y";
       this.showToolbarsSwitch.ValueChanged += new EventHandler(this.OnShowToolbarsChanged);
       this.showSmartGridLabel.AutoSize = true;
       this.showSmartGridLabel.BackColor = Color.Transparent;
@@ -753,7 +753,7 @@ namespace RhinoGold.UI.Settings
       this.showSmartGridSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.showSmartGridSwitch.TabIndex = 8;
       this.showSmartGridSwitch.Value = true;
-      this.showSmartGridSwitch.ValueObject = (object) "Y";
+      this.showSmartGridSwitch.ValueObject = "Y";
       this.showSmartGridSwitch.ValueChanged += new EventHandler(this.OnShowSmartGridChanged);
       this.changeTabLabel.AutoSize = true;
       this.changeTabLabel.BackColor = Color.Transparent;
@@ -793,7 +793,7 @@ namespace RhinoGold.UI.Settings
       this.showTextOnGroupsSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.showTextOnGroupsSwitch.TabIndex = 4;
       this.showTextOnGroupsSwitch.Value = true;
-      this.showTextOnGroupsSwitch.ValueObject = (object) "Y";
+      this.showTextOnGroupsSwitch.ValueObject = "Y";
       this.showTextOnGroupsSwitch.ValueChanged += new EventHandler(this.OnShowTextOnGroupsChanged);
       this.showTextOnIconsLabel.AutoSize = true;
       this.showTextOnIconsLabel.BackColor = Color.Transparent;
@@ -813,7 +813,7 @@ namespace RhinoGold.UI.Settings
       this.showTextOnIconsSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.showTextOnIconsSwitch.TabIndex = 2;
       this.showTextOnIconsSwitch.Value = true;
-      this.showTextOnIconsSwitch.ValueObject = (object) "Y";
+      this.showTextOnIconsSwitch.ValueObject = "Y";
       this.showTextOnIconsSwitch.ValueChanged += new EventHandler(this.OnShowTextOnIconsChanged);
       this.styleLabel.AutoSize = true;
       this.styleLabel.BackColor = Color.Transparent;
@@ -831,14 +831,14 @@ namespace RhinoGold.UI.Settings
       this.darkSkinItem.Text = "Dark";
       this.weightPanel.CanvasColor = SystemColors.Control;
       this.weightPanel.ColorSchemeStyle = eDotNetBarStyle.VS2005;
-      this.weightPanel.Controls.Add((Control) this.unitSwitch);
-      this.weightPanel.Controls.Add((Control) this.unitLabel);
-      this.weightPanel.Controls.Add((Control) this.finishedPercentageInput);
-      this.weightPanel.Controls.Add((Control) this.finishedPercentageLabel);
-      this.weightPanel.Controls.Add((Control) this.moldPercentageInput);
-      this.weightPanel.Controls.Add((Control) this.moldPercentageLabel);
-      this.weightPanel.Controls.Add((Control) this.processedPercentageInput);
-      this.weightPanel.Controls.Add((Control) this.processedPercentageLabel);
+      this.weightPanel.Controls.Add(this.unitSwitch);
+      this.weightPanel.Controls.Add(this.unitLabel);
+      this.weightPanel.Controls.Add(this.finishedPercentageInput);
+      this.weightPanel.Controls.Add(this.finishedPercentageLabel);
+      this.weightPanel.Controls.Add(this.moldPercentageInput);
+      this.weightPanel.Controls.Add(this.moldPercentageLabel);
+      this.weightPanel.Controls.Add(this.processedPercentageInput);
+      this.weightPanel.Controls.Add(this.processedPercentageLabel);
       this.weightPanel.DisabledBackColor = Color.Empty;
       this.weightPanel.Dock = DockStyle.Top;
       this.weightPanel.Location = new Point(5, 414);
@@ -960,18 +960,18 @@ namespace RhinoGold.UI.Settings
       this.processedPercentageLabel.Text = "Processed Percentage";
       this.videoPanel.CanvasColor = SystemColors.Control;
       this.videoPanel.ColorSchemeStyle = eDotNetBarStyle.VS2005;
-      this.videoPanel.Controls.Add((Control) this.resolutionYLabel);
-      this.videoPanel.Controls.Add((Control) this.resolutionXLabel);
-      this.videoPanel.Controls.Add((Control) this.resolutionYInput);
-      this.videoPanel.Controls.Add((Control) this.resolutionXInput);
-      this.videoPanel.Controls.Add((Control) this.automaticResolutionLabel);
-      this.videoPanel.Controls.Add((Control) this.automaticResolutionSwitch);
-      this.videoPanel.Controls.Add((Control) this.qualityComboBox);
-      this.videoPanel.Controls.Add((Control) this.qualityLabel);
-      this.videoPanel.Controls.Add((Control) this.openVideoOnFinishSwitch);
-      this.videoPanel.Controls.Add((Control) this.openVideoOnFinishLabel);
-      this.videoPanel.Controls.Add((Control) this.showCursorLabel);
-      this.videoPanel.Controls.Add((Control) this.showCursorSwitch);
+      this.videoPanel.Controls.Add(this.resolutionYLabel);
+      this.videoPanel.Controls.Add(this.resolutionXLabel);
+      this.videoPanel.Controls.Add(this.resolutionYInput);
+      this.videoPanel.Controls.Add(this.resolutionXInput);
+      this.videoPanel.Controls.Add(this.automaticResolutionLabel);
+      this.videoPanel.Controls.Add(this.automaticResolutionSwitch);
+      this.videoPanel.Controls.Add(this.qualityComboBox);
+      this.videoPanel.Controls.Add(this.qualityLabel);
+      this.videoPanel.Controls.Add(this.openVideoOnFinishSwitch);
+      this.videoPanel.Controls.Add(this.openVideoOnFinishLabel);
+      this.videoPanel.Controls.Add(this.showCursorLabel);
+      this.videoPanel.Controls.Add(this.showCursorSwitch);
       this.videoPanel.DisabledBackColor = Color.Empty;
       this.videoPanel.Dock = DockStyle.Top;
       this.videoPanel.Location = new Point(5, 533);
@@ -1077,7 +1077,7 @@ namespace RhinoGold.UI.Settings
       this.automaticResolutionSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.automaticResolutionSwitch.TabIndex = 29;
       this.automaticResolutionSwitch.Value = true;
-      this.automaticResolutionSwitch.ValueObject = (object) "Y";
+      this.automaticResolutionSwitch.ValueObject = "Y";
       this.automaticResolutionSwitch.ValueChanged += new EventHandler(this.OnAutomaticResolutionChanged);
       this.qualityComboBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
       this.qualityComboBox.DisplayMember = "Text";
@@ -1087,10 +1087,10 @@ namespace RhinoGold.UI.Settings
       this.qualityComboBox.ItemHeight = 14;
       this.qualityComboBox.Items.AddRange(new object[4]
       {
-        (object) this.lowQualityItem,
-        (object) this.mediumQualityItem,
-        (object) this.highQualityItem,
-        (object) this.veryHighQualityItem
+        this.lowQualityItem,
+        this.mediumQualityItem,
+        this.highQualityItem,
+        this.veryHighQualityItem
       });
       this.qualityComboBox.Location = new Point(316, 58);
       this.qualityComboBox.Name = "c5226e259763153d873f1c6b8cdf87cf9";
@@ -1121,7 +1121,7 @@ namespace RhinoGold.UI.Settings
       this.openVideoOnFinishSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.openVideoOnFinishSwitch.TabIndex = 25;
       this.openVideoOnFinishSwitch.Value = true;
-      this.openVideoOnFinishSwitch.ValueObject = (object) "Y";
+      this.openVideoOnFinishSwitch.ValueObject = "Y";
       this.openVideoOnFinishSwitch.ValueChanged += new EventHandler(this.OnOpenVideoOnFinishChanged);
       this.openVideoOnFinishLabel.AutoSize = true;
       this.openVideoOnFinishLabel.BackColor = Color.Transparent;
@@ -1151,26 +1151,26 @@ namespace RhinoGold.UI.Settings
       this.showCursorSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.showCursorSwitch.TabIndex = 20;
       this.showCursorSwitch.Value = true;
-      this.showCursorSwitch.ValueObject = (object) "Y";
+      this.showCursorSwitch.ValueObject = "Y";
       this.showCursorSwitch.ValueChanged += new EventHandler(this.OnShowCursorChanged);
       this.otherPanel.CanvasColor = SystemColors.Control;
       this.otherPanel.ColorSchemeStyle = eDotNetBarStyle.Office2007;
-      this.otherPanel.Controls.Add((Control) this.editorAfterRenderLabel);
-      this.otherPanel.Controls.Add((Control) this.editorAfterRenderSwitch);
-      this.otherPanel.Controls.Add((Control) this.extraValueInput);
-      this.otherPanel.Controls.Add((Control) this.extraValueLabel);
-      this.otherPanel.Controls.Add((Control) this.comfortRegularInput);
-      this.otherPanel.Controls.Add((Control) this.comfortRegularLabel);
-      this.otherPanel.Controls.Add((Control) this.comfortHeavyInput);
-      this.otherPanel.Controls.Add((Control) this.comfortHeavyLabel);
-      this.otherPanel.Controls.Add((Control) this.gemMaterialSelector);
-      this.otherPanel.Controls.Add((Control) this.metalMaterialSelector);
-      this.otherPanel.Controls.Add((Control) this.gemMaterialLabel);
-      this.otherPanel.Controls.Add((Control) this.metalMaterialLabel);
-      this.otherPanel.Controls.Add((Control) this.rotationAngleLabel);
-      this.otherPanel.Controls.Add((Control) this.rotationAngleInput);
-      this.otherPanel.Controls.Add((Control) this.translationDistanceInput);
-      this.otherPanel.Controls.Add((Control) this.translationDistanceLabel);
+      this.otherPanel.Controls.Add(this.editorAfterRenderLabel);
+      this.otherPanel.Controls.Add(this.editorAfterRenderSwitch);
+      this.otherPanel.Controls.Add(this.extraValueInput);
+      this.otherPanel.Controls.Add(this.extraValueLabel);
+      this.otherPanel.Controls.Add(this.comfortRegularInput);
+      this.otherPanel.Controls.Add(this.comfortRegularLabel);
+      this.otherPanel.Controls.Add(this.comfortHeavyInput);
+      this.otherPanel.Controls.Add(this.comfortHeavyLabel);
+      this.otherPanel.Controls.Add(this.gemMaterialSelector);
+      this.otherPanel.Controls.Add(this.metalMaterialSelector);
+      this.otherPanel.Controls.Add(this.gemMaterialLabel);
+      this.otherPanel.Controls.Add(this.metalMaterialLabel);
+      this.otherPanel.Controls.Add(this.rotationAngleLabel);
+      this.otherPanel.Controls.Add(this.rotationAngleInput);
+      this.otherPanel.Controls.Add(this.translationDistanceInput);
+      this.otherPanel.Controls.Add(this.translationDistanceLabel);
       this.otherPanel.DisabledBackColor = Color.Empty;
       this.otherPanel.Dock = DockStyle.Top;
       this.otherPanel.Location = new Point(5, 721);
@@ -1216,7 +1216,7 @@ namespace RhinoGold.UI.Settings
       this.editorAfterRenderSwitch.Style = eDotNetBarStyle.OfficeMobile2014;
       this.editorAfterRenderSwitch.TabIndex = 35;
       this.editorAfterRenderSwitch.Value = true;
-      this.editorAfterRenderSwitch.ValueObject = (object) "Y";
+      this.editorAfterRenderSwitch.ValueObject = "Y";
       this.editorAfterRenderSwitch.ValueChanged += new EventHandler(this.OnEditorAfterRenderChanged);
       this.extraValueInput.Anchor = AnchorStyles.Top | AnchorStyles.Right;
       this.extraValueInput.DecimalPlaces = 2;
@@ -1453,10 +1453,10 @@ namespace RhinoGold.UI.Settings
       this.AutoScaleDimensions = new SizeF(96f, 96f);
       this.AutoScaleMode = AutoScaleMode.Dpi;
       this.AutoScroll = true;
-      this.Controls.Add((Control) this.otherPanel);
-      this.Controls.Add((Control) this.videoPanel);
-      this.Controls.Add((Control) this.weightPanel);
-      this.Controls.Add((Control) this.userInterfacePanel);
+      this.Controls.Add(this.otherPanel);
+      this.Controls.Add(this.videoPanel);
+      this.Controls.Add(this.weightPanel);
+      this.Controls.Add(this.userInterfacePanel);
       this.DoubleBuffered = true;
       this.Name = "c326680b9b263f171ef5cbfaf9973d0a1";
       this.Padding = new Padding(5);
