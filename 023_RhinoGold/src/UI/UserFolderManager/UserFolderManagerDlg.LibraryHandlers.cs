@@ -119,7 +119,7 @@ namespace RhinoGold.UI.UserFolderManager
 			if (File.Exists(text))
 			{
 				string script = string.Format(ResourceStrings.StringTable2.ReadString(8646), text);
-				bool flag = Rhino.RhinoApp.RunScript(script, true);
+				Rhino.RhinoApp.RunScript(script, true);
 			}
 		}
 
@@ -135,7 +135,7 @@ namespace RhinoGold.UI.UserFolderManager
 				{
 					return;
 				}
-				bool flag = Kernel.LibraryGemTemplates.Add(openFileDialog.FileName);
+				Kernel.LibraryGemTemplates.Add(openFileDialog.FileName);
 				this.LoadGemTemplates();
 			}
 			RhinoDoc.ActiveDoc.Views.Redraw();
@@ -308,7 +308,7 @@ namespace RhinoGold.UI.UserFolderManager
 				for (int j = 0; j < selectedItems.Count; j++)
 				{
 					ListViewItem listViewItem2 = selectedItems[j];
-					bool flag = Kernel.LibraryProfiles.Remove(listViewItem2.Text);
+					Kernel.LibraryProfiles.Remove(listViewItem2.Text);
 				}
 			}
 			this.PopulateProfiles();
@@ -415,7 +415,7 @@ namespace RhinoGold.UI.UserFolderManager
 					// selected and confirmed.
 					if (!(listViewItem2.Text == ResourceStrings.StringTable2.ReadString(8693)))
 					{
-						bool flag = Kernel.LibraryBaseCurves.Remove(Kernel.LibraryBaseCurves.FindByName(listViewItem2.Text));
+						Kernel.LibraryBaseCurves.Remove(Kernel.LibraryBaseCurves.FindByName(listViewItem2.Text));
 					}
 				}
 			}
@@ -436,7 +436,7 @@ namespace RhinoGold.UI.UserFolderManager
 			{
 				return;
 			}
-			bool flag = Kernel.LibraryTripods.AddUserFile(openFileDialog.FileName);
+			Kernel.LibraryTripods.AddUserFile(openFileDialog.FileName);
 			this.PopulateTripods();
 		}
 
@@ -458,7 +458,7 @@ namespace RhinoGold.UI.UserFolderManager
 				for (int j = 0; j < selectedItems.Count; j++)
 				{
 					ListViewItem listViewItem2 = selectedItems[j];
-					bool flag = Kernel.LibraryTripods.RemoveByName(listViewItem2.Text);
+					Kernel.LibraryTripods.RemoveByName(listViewItem2.Text);
 				}
 			}
 			this.PopulateTripods();
@@ -476,7 +476,7 @@ namespace RhinoGold.UI.UserFolderManager
 			{
 				return;
 			}
-			bool flag = Kernel.LibraryTextures.Add(openFileDialog.FileName);
+			Kernel.LibraryTextures.Add(openFileDialog.FileName);
 			this.LoadTextures();
 		}
 
@@ -498,7 +498,7 @@ namespace RhinoGold.UI.UserFolderManager
 				for (int j = 0; j < selectedItems.Count; j++)
 				{
 					ListViewItem listViewItem2 = selectedItems[j];
-					bool flag = Kernel.LibraryTextures.Remove(listViewItem2.Text);
+					Kernel.LibraryTextures.Remove(listViewItem2.Text);
 				}
 			}
 			this.LoadTextures();
@@ -522,7 +522,7 @@ namespace RhinoGold.UI.UserFolderManager
 				for (int j = 0; j < selectedItems.Count; j++)
 				{
 					ListViewItem listViewItem2 = selectedItems[j];
-					bool flag = Kernel.LibraryUserGems.Remove(listViewItem2.Text);
+					Kernel.LibraryUserGems.Remove(listViewItem2.Text);
 				}
 			}
 			this.LoadUserGems();
@@ -619,7 +619,7 @@ namespace RhinoGold.UI.UserFolderManager
 				for (int j = 0; j < selectedItems.Count; j++)
 				{
 					ListViewItem listViewItem2 = selectedItems[j];
-					bool flag = Kernel.LibrarySideCurves.Remove(Kernel.LibrarySideCurves.FindByName(listViewItem2.Text));
+					Kernel.LibrarySideCurves.Remove(Kernel.LibrarySideCurves.FindByName(listViewItem2.Text));
 				}
 			}
 			this.LoadSideCurves();
@@ -748,7 +748,7 @@ namespace RhinoGold.UI.UserFolderManager
 				for (int j = 0; j < selectedItems.Count; j++)
 				{
 					ListViewItem listViewItem2 = selectedItems[j];
-					bool flag = Kernel.LibrarySecondRings.Remove(Kernel.LibrarySecondRings.FindByName(listViewItem2.Text));
+					Kernel.LibrarySecondRings.Remove(Kernel.LibrarySecondRings.FindByName(listViewItem2.Text));
 				}
 			}
 			this.LoadSecondRings();
