@@ -153,14 +153,14 @@ namespace Icons
             {
                 // An offset of 0 for N0, otherwise 2. For example, 6 prong transforms give index 3
                 // or 1.
-                var num62 = Ring.Parameters.Prong.Number == EvroTra.Geometry.EternityRing.Parameters.EternityRingProngParameters.ProngsNumber.N0 ? 0 : 2;
+                var prongOffset = Ring.Parameters.Prong.Number == EvroTra.Geometry.EternityRing.Parameters.EternityRingProngParameters.ProngsNumber.N0 ? 0 : 2;
                 var boundingBox = Ring.Prongs.Keys.ToArray()[0].GetBoundingBox(true);
                 var list = Ring.Prongs.Values.ToArray()[0];
-                var num = (int)Math.Ceiling(list.Count / 2d) - num62;
+                var prongIndex = (int)Math.Ceiling(list.Count / 2d) - prongOffset;
                 // A vertical line, as tall as the first prong's bounding box, starting at
                 // -Zoffset.
                 var curve = new Line(new Point3d(boundingBox.Center.X, boundingBox.Center.Y, -Ring.Parameters.Gem.Zoffset), Vector3d.ZAxis * (boundingBox.Max.Z - boundingBox.Min.Z));
-                curve.Transform(transform * list[num]);
+                curve.Transform(transform * list[prongIndex]);
                 heightGumball.SetValues(curve.From, curve.To);
             }
             heightGumball.Enabled = Ring.Parameters.Prong.Enabled;

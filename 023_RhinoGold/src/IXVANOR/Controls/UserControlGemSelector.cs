@@ -207,7 +207,7 @@ namespace RhinoGold.IXVANOR.Controls
                     TextAlignment = StringAlignment.Center,
                     BackColor = Color.White
                 };
-                int num = this.cmbMaterial.Items.Add(comboItem);
+                this.cmbMaterial.Items.Add(comboItem);
 			}
 			if (this.cmbMaterial.Items.Count > 0)
 			{

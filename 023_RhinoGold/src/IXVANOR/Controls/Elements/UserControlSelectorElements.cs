@@ -728,9 +728,9 @@ namespace RhinoGold.IXVANOR.Controls.Elements
         private void slider1_ValueChanged(object sender, System.EventArgs e)
         {
             // Converts tenths back to size, so 37 becomes 3.7.
-            double num = this.slider1.Value / 10.0;
-            this.gemSize = num;
-            this.slider1.Text = string.Format(A.sSize, num);
+            double size = this.slider1.Value / 10.0;
+            this.gemSize = size;
+            this.slider1.Text = string.Format(A.sSize, size);
         }
 
         private void comboBoxExGemCuts_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -782,9 +782,9 @@ namespace RhinoGold.IXVANOR.Controls.Elements
         {
             // slider2 spans 1 to 200, which is 0.1 to 20.0. It writes the same gemSize field as
             // slider1, so whichever slider moved last wins.
-            double num = slider2.Value/10.0;
-            gemSize = num;
-            this.slider2.Text = string.Format(A.sSize, num); 
+            double size = slider2.Value/10.0;
+            gemSize = size;
+            this.slider2.Text = string.Format(A.sSize, size); 
         }
 
         private void textBoxX1_TextChanged(object sender, System.EventArgs e)
