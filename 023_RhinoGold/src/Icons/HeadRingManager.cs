@@ -169,11 +169,11 @@ namespace Icons {
 			// path. The hovered ring decides the result. If it was unselected, every ring is
 			// selected and ring 0 is reported; otherwise every ring is unselected.
 			if (Control.ModifierKeys == Keys.Shift) {
-				bool flag = rings[overRingIndex].Selected == false;
+				bool selectAll = rings[overRingIndex].Selected == false;
 				for (int i = 0; i < curves.Count; i++) {
-					Rings[i].SetSelected(flag);
+					Rings[i].SetSelected(selectAll);
 				}
-				if (flag) {
+				if (selectAll) {
 					HeadRingInfoArgs info = GetRingInfo(0);
 					OnRingInfoChanged(info);
 					selectionIndex = 0;

@@ -32,7 +32,7 @@ namespace Icons
             this._surface = surface;
             double a;
             double b;
-            var flag = this._surface.ClosestPoint(startPoint, out a,
+            this._surface.ClosestPoint(startPoint, out a,
                 out b);
             this._basePlane = new Plane();
             this._surface.FrameAt(a, b, out this._basePlane);
@@ -79,7 +79,7 @@ namespace Icons
                 surface.ClosestPoint(point, out a,
                     out b);
                 Plane targetPlane;
-                var flag = surface.FrameAt(a, b, out targetPlane);
+                surface.FrameAt(a, b, out targetPlane);
                 this._transform = new Transform();
                 // Maps the base frame's origin and axes onto the target frame, so objects turn
                 // with the surface normal as well as moving.
@@ -111,8 +111,7 @@ namespace Icons
         public void DrawPreview(object sender,
           DrawEventArgs e)
         {
-            var flag = this._previewObjects.Count >= 1;
-            if (flag)
+            if (this._previewObjects.Count >= 1)
             {
                 foreach (var rhinoObject in this._previewObjects)
                 {

@@ -552,25 +552,25 @@ namespace RhinoGold.IXVANOR.Controls.Elements
         private bool CheckLibraries(out string strWarning)
         {
             strWarning = string.Empty;
-            bool flag = true;
+            bool librariesOk = true;
             if (!Kernel.LibraryRingRegions.CheckRegions())
             {
                 strWarning = strWarning + Localize.sThere_is_a_problem_in_Ring_Regions__Please_Reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder + Environment.NewLine;
-                flag = false;
+                librariesOk = false;
             }
             if (!LibraryRhinoGoldMaterials.CheckMaterials())
             {
                 strWarning = strWarning + Localize.sPlease_reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder + Environment.NewLine;
-                flag = false;
+                librariesOk = false;
             }
             // The profile library is checked only when it is loaded. A null library adds no
             // warning.
             if (Kernel.LibraryBaseCurves != null && !Kernel.LibraryBaseCurves.CheckLibrary())
             {
                 strWarning = strWarning + Localize.sThere_is_a_problem_in_Profiles__Please_reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder + Environment.NewLine;
-                flag = false;
+                librariesOk = false;
             }
-            return flag;
+            return librariesOk;
         }
 
         #endregion
