@@ -118,7 +118,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                     BasketObject basketObject = RhinoDoc.ActiveDoc.Objects.Find(this.basketObjectId) as BasketObject;
                     if (basketObject != null)
                     {
-                        bool flag = RhinoDoc.ActiveDoc.Objects.Show(this.basketObjectId, true);
+                        RhinoDoc.ActiveDoc.Objects.Show(this.basketObjectId, true);
                     }
                 }
                 // Display events are detached before the created gem is deleted, so the preview

@@ -16,12 +16,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 		/// </summary>
 		private void OnParameterChanged(object sender, EventArgs e)
 		{
-			bool flag = this.isBusy;
-			if (!flag)
+			if (!this.isBusy)
 			{
-				HeadUndoRedo headUndoRedo = this.headEditor;
-				bool flag2 = headUndoRedo != null;
-				if (flag2)
+				if (this.headEditor != null)
 				{
 					double value = this.diameterInput.Value;
 					double value2 = this.positionInput.Value;
@@ -35,12 +32,10 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					List<HeadRingsProngs> selectedHeads = this.headEditor.GetSelectedHeads();
 					int num2;
 					HeadRingsProngs lastSelected = this.headEditor.GetLastSelected(out num2);
-					bool flag3 = lastSelected == null;
-					if (!flag3)
+					if (lastSelected != null)
 					{
 						EvroTra.Geometry.Head.HeadRingInfoArgs headRingInfoArgs = lastSelected.GetRingInfo(num2);
-						bool flag4 = headRingInfoArgs != null;
-						if (flag4)
+						if (headRingInfoArgs != null)
 						{
 							// For example, an input of 5.0 and a last-selected diameter of 4.2
 							// give every selected head a change of +0.8.
@@ -51,8 +46,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 							num -= headRingInfoArgs.RadiusBend;
 							foreach (HeadRingsProngs item in selectedHeads)
 							{
-								bool flag5 = item != null;
-								if (flag5)
+								if (item != null)
 								{
 									// Prong height and angle deltas are halved before they are
 									// applied, so an input change of 1.0 moves each head by 0.5.
@@ -75,8 +69,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void OnInputKeyDown(object sender, KeyEventArgs e)
 		{
-			bool flag = e.KeyCode == Keys.Return;
-			if (flag)
+			if (e.KeyCode == Keys.Return)
 			{
 				// Return re-applies the current inputs even when no value changed. A null
 				// EventArgs is passed because the handler never reads it.
@@ -100,8 +93,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					}
 				}
 				this.FromElements = false;
-				bool flag = this.headEditor != null;
-				if (flag)
+				if (this.headEditor != null)
 				{
 					using (List<HeadRingsProngs>.Enumerator enumerator2 = this.headEditor.GetHeads().GetEnumerator())
 					{
@@ -123,8 +115,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void OnGeometryChanged(object sender, RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs e)
 		{
-			bool flag = this.headEditor != null;
-			if (flag)
+			if (this.headEditor != null)
 			{
 				bool flag2 = false;
 				List<HeadRingsProngs> heads = this.headEditor.GetHeads();
@@ -148,10 +139,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					}
 				}
 				this.UpdateProngsAndRails();
-				bool flag3 = flag2;
-				if (flag3)
+				if (flag2)
 				{
-					DialogResult dialogResult = MessageBox.Show(EvroTra.Geometry.DynamicCapException.ProngsMessage);
+					MessageBox.Show(EvroTra.Geometry.DynamicCapException.ProngsMessage);
 				}
 			}
 			// The view is redrawn even when there is no head editor.
@@ -165,11 +155,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void LoadFirstGem()
 		{
-			bool flag = this.gems == null || this.gems.Count == 0;
-			if (!flag)
+			if (!(this.gems == null || this.gems.Count == 0))
 			{
-				bool flag2 = this.gems.Count > 0;
-				if (flag2)
+				if (this.gems.Count > 0)
 				{
 					// The current editor is dropped so the rebuild below replaces it.
 					this.headEditor = null;
@@ -181,11 +169,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void UpdateProngsAndRails(List<HeadRingsProngs> heads)
 		{
-			bool flag = heads != null && heads.Count != 0 && this.headSnapshots != null;
-			if (flag)
+			if (heads != null && heads.Count != 0 && this.headSnapshots != null)
 			{
-				bool flag2 = heads.Count > 0;
-				if (flag2)
+				if (heads.Count > 0)
 				{
 					// Head i is paired with snapshot i. Each head needs at least as many prongs
 					// and rings as its snapshot holds, or the indexing throws.
@@ -208,8 +194,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void UpdateProngsAndRails()
 		{
-			bool flag = this.headEditor == null;
-			if (!flag)
+			if (this.headEditor != null)
 			{
 				List<HeadRingsProngs> heads = this.headEditor.GetHeads();
 				this.UpdateProngsAndRails(heads);
@@ -218,8 +203,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void ShowProngInfo(EvroTra.Geometry.Head.HeadProngInfoArgs e)
 		{
-			bool flag = e == null;
-			if (!flag)
+			if (e != null)
 			{
 				// isBusy stays set while the inputs are filled, so their change events make no
 				// edits.
@@ -232,8 +216,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 				this.capHeightInput.Value = e.CapHeight;
 				this.prongCountInput.Value = e.ProngsNum;
 				this.gemInsideInput.Value = e.GemInside;
-				bool flag2 = e.Shape != null;
-				if (flag2)
+				if (e.Shape != null)
 				{
 					this.curveSelector.BaseCurve = e.Shape;
 				}
@@ -244,8 +227,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void ShowRingInfo(EvroTra.Geometry.Head.HeadRingInfoArgs e)
 		{
-			bool flag = e == null;
-			if (!flag)
+			if (e != null)
 			{
 				this.isBusy = true;
 				this.gemCountInput.Value = e.RingsNum;
@@ -255,8 +237,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 				// Orient arrives in radians and is shown in degrees.
 				this.gemOffsetInput.Value = Rhino.RhinoMath.ToDegrees(e.Orient);
 				this.diameterInput.Value = e.Diameter;
-				bool flag2 = e.Shape != null;
-				if (flag2)
+				if (e.Shape != null)
 				{
 					this.curveSelector.BaseCurve = e.Shape;
 				}
@@ -266,8 +247,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void ShowGemInfo(EvroTra.Objects.IGem gem)
 		{
-			bool flag = gem == null;
-			if (!flag)
+			if (gem != null)
 			{
 				this.isBusy = true;
 				// Starting values are scaled from the gem's size. For example, an X of 6.5 gives
@@ -281,12 +261,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void OnIncrementalChanged(object sender, EventArgs e)
 		{
-			bool flag = this.isBusy;
-			if (!flag)
+			if (!this.isBusy)
 			{
-				HeadUndoRedo headUndoRedo = this.headEditor;
-				bool flag2 = headUndoRedo != null;
-				if (flag2)
+				if (this.headEditor != null)
 				{
 					// Only the selected heads take the incremental setting.
 					using (List<HeadRingsProngs>.Enumerator enumerator = this.headEditor.GetSelectedHeads().GetEnumerator())
@@ -305,9 +282,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 		{
 			// This runs without the isBusy check, so a programmatic change to the switch also
 			// reaches the editor.
-			HeadUndoRedo headUndoRedo = this.headEditor;
-			bool flag = headUndoRedo != null;
-			if (flag)
+			if (this.headEditor != null)
 			{
 				this.headEditor.ModifyAll = this.modifyAllSwitch.Value;
 			}
@@ -315,11 +290,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void OnProngsTabClicked(object sender, EventArgs e)
 		{
-			bool flag = this.isBusy;
-			if (!flag)
+			if (!this.isBusy)
 			{
-				bool flag2 = this.headEditor == null;
-				if (!flag2)
+				if (this.headEditor != null)
 				{
 					this.headEditor.SetEditionMode(HeadEditionMode.Prongs);
 					Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
@@ -332,8 +305,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 			bool busy = this.isBusy;
 			if (!busy)
 			{
-				bool flag = this.headEditor == null;
-				if (!flag)
+				if (this.headEditor != null)
 				{
 					this.headEditor.SetEditionMode(HeadEditionMode.Rails);
 					Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
@@ -377,8 +349,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

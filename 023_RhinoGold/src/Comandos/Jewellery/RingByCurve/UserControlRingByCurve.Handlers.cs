@@ -60,7 +60,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             {
                 // The original is hidden while its preview is shown, and KillControl shows it
                 // again.
-                bool flag = Rhino.RhinoDoc.ActiveDoc.Objects.Hide(pluginGuid, true);
+                Rhino.RhinoDoc.ActiveDoc.Objects.Hide(pluginGuid, true);
                 // A copy, kept so that a cancel can restore the ring to how it was before editing.
                 initialParameters = new EvroTra.Geometry.RingByCurveParameters(currentRing.Parameters);
                 CreateGumballs();
@@ -106,12 +106,11 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             {
                 // The original is shown again before any replace, so it is visible again even when
                 // nothing is added.
-                bool flag = Rhino.RhinoDoc.ActiveDoc.Objects.Show(pluginGuid, true);
+                Rhino.RhinoDoc.ActiveDoc.Objects.Show(pluginGuid, true);
             }
             if (addToDoc)
             {
-                EvroTra.Geometry.RingByCurve ring = currentRing;
-                if ((ring != null ? ring.BrepRing : (Brep)null) != null)
+                if (currentRing?.BrepRing != null)
                 {
                     currentRing.Region = ringSelector.GetRegion().Name;
                     currentRing.Size = ringSelector.GetSize();
@@ -130,7 +129,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                     {
                         // An edited ring is replaced in place and keeps its own attributes. Only a
                         // new ring gets the metal material and the current layer below.
-                        bool flag1 = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(pluginGuid), ringObject);
+                        Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(pluginGuid), ringObject);
                     }
                     else
                     {
@@ -142,9 +141,9 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                             MaterialIndex = rhinoIndexMaterialByMaterial,
                             LayerIndex = Rhino.RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex
                         };
-                        bool flag = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(ringObject, objectAttributes, true);
+                        Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(ringObject, objectAttributes, true);
                     }
-                    bool flag2 = Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(num);
+                    Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(num);
                 }
             }
             else
@@ -177,17 +176,17 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             regionName = Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150826));
             sizeName = Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150863));
             double result1;
-            bool flag1 = double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150896)), NumberStyles.Float, CultureInfo.InvariantCulture, out result1);
+            double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150896)), NumberStyles.Float, CultureInfo.InvariantCulture, out result1);
             double result2;
-            bool flag2 = double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150933)), NumberStyles.Float, CultureInfo.InvariantCulture, out result2);
+            double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150933)), NumberStyles.Float, CultureInfo.InvariantCulture, out result2);
             double result3;
-            bool flag3 = double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150974)), NumberStyles.Float, CultureInfo.InvariantCulture, out result3);
+            double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(150974)), NumberStyles.Float, CultureInfo.InvariantCulture, out result3);
             double result4;
-            bool flag4 = double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(151013)), NumberStyles.Float, CultureInfo.InvariantCulture, out result4);
+            double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(151013)), NumberStyles.Float, CultureInfo.InvariantCulture, out result4);
             double result5;
-            bool flag5 = double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(151058)), NumberStyles.Float, CultureInfo.InvariantCulture, out result5);
+            double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(151058)), NumberStyles.Float, CultureInfo.InvariantCulture, out result5);
             double result6;
-            bool flag6 = double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(151097)), NumberStyles.Float, CultureInfo.InvariantCulture, out result6);
+            double.TryParse(Register.LoadOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ResourceStrings.StringTable2.ReadString(151097)), NumberStyles.Float, CultureInfo.InvariantCulture, out result6);
             // A value that is missing or cannot be parsed comes back as 0 from TryParse. The
             // region and size names are returned as read, without any check.
             return new EvroTra.Geometry.RingByCurveParameters()
@@ -386,32 +385,32 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             string s1 = ResourceStrings.StringTable2.ReadString(150896);
             IFormatProvider invariantCulture = CultureInfo.InvariantCulture;
             string registry1 = parameters.Bottom.ToString(invariantCulture);
-            bool flag1 = Register.SaveOnCu(productAndVersionKey1, s1, registry1);
+            Register.SaveOnCu(productAndVersionKey1, s1, registry1);
             string productAndVersionKey2 = EvroTra.RhinoGoldSettings.ProductAndVersionKey;
             string s2 = ResourceStrings.StringTable2.ReadString(150933);
             invariantCulture = CultureInfo.InvariantCulture;
             string registry2 = parameters.Diameter.ToString(invariantCulture);
-            bool flag2 = Register.SaveOnCu(productAndVersionKey2, s2, registry2);
+            Register.SaveOnCu(productAndVersionKey2, s2, registry2);
             string productAndVersionKey3 = EvroTra.RhinoGoldSettings.ProductAndVersionKey;
             string s3 = ResourceStrings.StringTable2.ReadString(150974);
             invariantCulture = CultureInfo.InvariantCulture;
             string registry3 = parameters.Lateral.ToString(invariantCulture);
-            bool flag3 = Register.SaveOnCu(productAndVersionKey3, s3, registry3);
+            Register.SaveOnCu(productAndVersionKey3, s3, registry3);
             string productAndVersionKey4 = EvroTra.RhinoGoldSettings.ProductAndVersionKey;
             string s4 = ResourceStrings.StringTable2.ReadString(151013);
             invariantCulture = CultureInfo.InvariantCulture;
             string registry4 = parameters.SideBottom.ToString(invariantCulture);
-            bool flag4 = Register.SaveOnCu(productAndVersionKey4, s4, registry4);
+            Register.SaveOnCu(productAndVersionKey4, s4, registry4);
             string productAndVersionKey5 = EvroTra.RhinoGoldSettings.ProductAndVersionKey;
             string s5 = ResourceStrings.StringTable2.ReadString(151058);
             invariantCulture = CultureInfo.InvariantCulture;
             string registry5 = parameters.SideTop.ToString(invariantCulture);
-            bool flag5 = Register.SaveOnCu(productAndVersionKey5, s5, registry5);
+            Register.SaveOnCu(productAndVersionKey5, s5, registry5);
             string productAndVersionKey6 = EvroTra.RhinoGoldSettings.ProductAndVersionKey;
             string s6 = ResourceStrings.StringTable2.ReadString(151097);
             invariantCulture = CultureInfo.InvariantCulture;
             string registry6 = parameters.Top.ToString(invariantCulture);
-            bool flag6 = Register.SaveOnCu(productAndVersionKey6, s6, registry6);
+            Register.SaveOnCu(productAndVersionKey6, s6, registry6);
             // Region and size are written only when the selector returns them, so an earlier saved
             // value stays in place otherwise.
             EvroTra.Geometry.RingRegion region = ringSelector.GetRegion();
@@ -420,7 +419,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                 string productAndVersionKey7 = EvroTra.RhinoGoldSettings.ProductAndVersionKey;
                 string s7 = ResourceStrings.StringTable2.ReadString(150826);
                 string registry7 = region.Name;
-                bool flag7 = Register.SaveOnCu(productAndVersionKey7, s7, registry7);
+                Register.SaveOnCu(productAndVersionKey7, s7, registry7);
             }
             string size = ringSelector.GetSize();
             if (size != null)
@@ -428,7 +427,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                 string productAndVersionKey8 = EvroTra.RhinoGoldSettings.ProductAndVersionKey;
                 string s8 = ResourceStrings.StringTable2.ReadString(150863);
                 string registry8 = size;
-                bool flag8 = Register.SaveOnCu(productAndVersionKey8, s8, registry8);
+                Register.SaveOnCu(productAndVersionKey8, s8, registry8);
             }
             // The side curve is stored as its library lookup result in text form, not as geometry.
             string registry9 = EvroTra.Kernel.LibrarySideCurves.FindByCurve(sideCurveSelector.SideCurve).ToString();

@@ -233,7 +233,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                     this.defaultMetalMaterial = this.GetObjectMaterial(shankAdvancedObject, RhinoGoldSettings.Settings.DefaultMetalMaterial);
                     // The ring being edited is hidden so that only the live preview shows.
                     // AddToDocument shows it again before reusing its attributes.
-                    bool flag = RhinoDoc.ActiveDoc.Objects.Hide(this.objectGuid, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(this.objectGuid, true);
                     foreach (Guid current2 in shankAdvancedObject.GemIds)
                     {
                         RhinoObject rhinoObject = RhinoDoc.ActiveDoc.Objects.Find(current2);
@@ -336,7 +336,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             // This runs on the worker thread. The parameters are read again here so the build uses
             // the form's state at the moment of confirmation.
             this.currentPiece.Parameters = this.GetParameters();
-            bool flag = this.currentPiece.CreateSplitShankAdvanced(true);
+            this.currentPiece.CreateSplitShankAdvanced(true);
             // Success means at least one brep was produced. The return value of
             // CreateSplitShankAdvanced is not used.
             e.Result = Enumerable.Any<Brep>(this.currentPiece.Breps);
@@ -345,8 +345,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
         private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // When no brep was built, nothing is added and the control stays open.
-            bool flag = (bool)e.Result;
-            if (flag)
+            if ((bool)e.Result)
             {
                 this.SetProgress(true, Localize.sAdding_Split_Shank + StringTable2.ReadString(23866));
                 this.AddToDocument();
@@ -368,12 +367,12 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                     RhinoObject rhinoObject = RhinoDoc.ActiveDoc.Objects.Find(guid);
                     // Render meshes are built right away so the new object can display rendered
                     // without waiting for the viewport to mesh it.
-                    int num = rhinoObject.CreateMeshes(MeshType.Render, new MeshingParameters(), false);
-                    bool flag = rhinoObject.CommitChanges();
+                    rhinoObject.CreateMeshes(MeshType.Render, new MeshingParameters(), false);
+                    rhinoObject.CommitChanges();
                     list.Add(guid);
                     // Last() is the id added on this iteration, so every body gets the shared
                     // attributes.
-                    bool flag2 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(Enumerable.Last<Guid>(list), attributes, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(Enumerable.Last<Guid>(list), attributes, true);
                 }
             }
             return list;
@@ -408,7 +407,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 // The mesh is duplicated so the document object does not share the gem's own mesh.
                 GemObject gemObject = new GemObject(gem, gem.GemMesh.DuplicateMesh());
                 RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemObject);
-                bool flag = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, objectAttributes, true);
+                RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, objectAttributes, true);
                 list.Add(gemObject.Id);
             }
             return list;
@@ -428,7 +427,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             ObjectAttributes objectAttributes;
             if (this.objectGuid != Guid.Empty)
             {
-                bool flag = RhinoDoc.ActiveDoc.Objects.Show(this.objectGuid, true);
+                RhinoDoc.ActiveDoc.Objects.Show(this.objectGuid, true);
                 // When editing, the new bodies copy the old ring's attributes, so they keep its
                 // layer and material.
                 objectAttributes = RhinoDoc.ActiveDoc.Objects.Find(this.objectGuid).Attributes.Duplicate();
@@ -436,12 +435,12 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 {
                     // Each hidden object is shown before it is deleted.
                     RhinoDoc.ActiveDoc.Objects.Show(current, true);
-                    bool flag2 = RhinoDoc.ActiveDoc.Objects.Delete(current, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(current, true);
                 }
                 foreach (Guid current2 in this.secondaryGuids)
                 {
-                    bool flag3 = RhinoDoc.ActiveDoc.Objects.Show(current2, true);
-                    bool flag4 = RhinoDoc.ActiveDoc.Objects.Delete(current2, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(current2, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(current2, true);
                 }
             }
             else
@@ -464,7 +463,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             // members.
             if (Enumerable.Any<Guid>(list))
             {
-                int num2 = RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(list)
+                RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(list)
                 {
                     guid2
                 });
