@@ -200,7 +200,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                     {
                         Gem gem = new Gem(instance);
                         // Sizes the gem to the preset's girdle size.
-                        int num = gem.SetUnifiedSize(basketPreset.MainGem.SizeInXGirdle) ? 1 : 0;
+                        gem.SetUnifiedSize(basketPreset.MainGem.SizeInXGirdle);
                         gemObject1 = new GemObject(gem);
                         int materialByMaterial = EvroTra.Kernel.LibraryMaterial.GetRhinoIndexMaterialByMaterial(RhinoGoldSettings.Settings.DefaultGemMaterial, true);
                         ObjectAttributes attributes = new ObjectAttributes()
@@ -213,7 +213,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                         this.createdObjectId = gemObject1.Id;
                         // The material attributes are applied only after the object has been
                         // added, because ModifyAttributes acts on a document object.
-                        int num2 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes((RhinoObject)gemObject1, attributes, true) ? 1 : 0;
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes((RhinoObject)gemObject1, attributes, true);
                     }
                     if (gemObject1 != null)
                     {

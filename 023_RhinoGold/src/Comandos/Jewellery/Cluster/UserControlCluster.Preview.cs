@@ -164,7 +164,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
         internal override void RefreshClick()
         {
             var file = Localize.comCluster;
-            var dialogResult = InputBox.InputBoxTool(Localize.sSave, Localize.sSelect_a_Name, ref file);
+            InputBox.InputBoxTool(Localize.sSave, Localize.sSelect_a_Name, ref file);
 
             // An empty name ends the save without writing anything.
             if (string.IsNullOrEmpty(file))
@@ -197,7 +197,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                     gemInformation = new MainGemInformation(mainGem);
                 }
                 var clusterPreset = new ClusterPreset(file, RhinoGoldSettings.Settings.FolderPresetsCluster, image, parameters, gemInformation);
-                var result2 = clusterPreset.Save();
+                clusterPreset.Save();
                 // The preset list is reloaded so the newly saved preset appears in it.
                 LoadPresets();
             }

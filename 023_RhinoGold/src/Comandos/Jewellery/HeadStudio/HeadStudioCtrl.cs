@@ -488,7 +488,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             List<HeadObject> objs = headSnapshots[0].GetHeads(Guid.Empty);
             if (objs == null || objs.Count == 0)
                 {
-                DialogResult result1 = System.Windows.Forms.MessageBox.Show(Localize.sInvalid_geometry);
+                System.Windows.Forms.MessageBox.Show(Localize.sInvalid_geometry);
                 return null;
                 }
             else

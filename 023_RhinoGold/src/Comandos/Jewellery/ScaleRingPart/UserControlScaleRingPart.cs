@@ -649,7 +649,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             int indexLayer = RhinoDoc.ActiveDoc.Layers.Add(fileName, color);
             bool set_current_layer = RhinoDoc.ActiveDoc.Layers.SetCurrentLayerIndex(indexLayer, false);
 
-            Guid guid2 = RhinoDoc.ActiveDoc.Objects.Add(this._ringPart.Mesh);
+            RhinoDoc.ActiveDoc.Objects.Add(this._ringPart.Mesh);
         }
 
         /// <summary>

@@ -167,7 +167,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 			var parameters = shankParameters;
 
 			var preset = new ShankPreset2(presetName, EvroTra.RhinoGoldSettings.Settings.FolderPresetsShanks, image, parameters);
-			bool result2 = preset.SaveV2();
+			preset.SaveV2();
 
 			LoadPresets();
 		}

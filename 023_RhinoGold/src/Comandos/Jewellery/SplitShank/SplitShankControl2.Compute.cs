@@ -39,9 +39,9 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 			   RhinoDoc.ActiveDoc.Objects.AddRhinoObject(placingObject);
 			// Attributes are applied after the object is in the table, and the render mesh is
 			// built before changes are committed.
-			bool result2 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(placingObject, attr, true);
+			RhinoDoc.ActiveDoc.Objects.ModifyAttributes(placingObject, attr, true);
 			int newrenderMesh = placingObject.CreateMeshes(MeshType.Render, new MeshingParameters(), false);
-			bool result3 = placingObject.CommitChanges();
+			placingObject.CommitChanges();
 			return placingObject.Id;
 
         }
@@ -148,7 +148,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 			// The curve is rebuilt to 5 control points of degree 3 and then moved so that its
 			// start sits on the origin.
 			resultCurve1 = resultCurve1.Rebuild(5, 3, true);
-			bool result2 = resultCurve1.Translate(new Vector3d(-resultCurve1.PointAtStart));
+			resultCurve1.Translate(new Vector3d(-resultCurve1.PointAtStart));
 			return resultCurve1;
 		}
 

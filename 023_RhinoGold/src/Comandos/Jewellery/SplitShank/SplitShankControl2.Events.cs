@@ -400,7 +400,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 bool defaultSizes = gemTemplate.GetDefaultSizes(out gemSize);
                 // The position's value is doubled before it is used as the size. For example, 0.75
                 // gives a size of 1.5.
-                bool value2 = gemSize.SetSize(value * 2.0);
+                gemSize.SetSize(value * 2.0);
                 gem.SetSizes(gemSize);
                 // The gem is built on world XY and then moved onto the position plane.
                 gem.TransformGem(Transform.PlaneToPlane(Plane.WorldXY, key), true);
