@@ -20,43 +20,43 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 			{
 				if (this.headEditor != null)
 				{
-					double value = this.diameterInput.Value;
-					double value2 = this.positionInput.Value;
-					double value3 = this.prongHeightInput.Value;
-					double value4 = this.prongAngleInput.Value;
+					double diameterDelta = this.diameterInput.Value;
+					double positionDelta = this.positionInput.Value;
+					double xFactorDelta = this.prongHeightInput.Value;
+					double yFactorDelta = this.prongAngleInput.Value;
 					// The offset is read in degrees and passed in radians, matching ShowRingInfo.
 					// Unlike the other values, it is not turned into a delta.
-					double x = Rhino.RhinoMath.ToRadians(this.gemOffsetInput.Value);
-					double num = this.headHeightInput.Value / 2.0;
+					double gemOffset = Rhino.RhinoMath.ToRadians(this.gemOffsetInput.Value);
+					double radiusBendDelta = this.headHeightInput.Value / 2.0;
 					List<HeadRingsProngs> heads = this.headEditor.GetHeads();
 					List<HeadRingsProngs> selectedHeads = this.headEditor.GetSelectedHeads();
-					int num2;
-					HeadRingsProngs lastSelected = this.headEditor.GetLastSelected(out num2);
+					int ringIndex;
+					HeadRingsProngs lastSelected = this.headEditor.GetLastSelected(out ringIndex);
 					if (lastSelected != null)
 					{
-						EvroTra.Geometry.Head.HeadRingInfoArgs headRingInfoArgs = lastSelected.GetRingInfo(num2);
+						EvroTra.Geometry.Head.HeadRingInfoArgs headRingInfoArgs = lastSelected.GetRingInfo(ringIndex);
 						if (headRingInfoArgs != null)
 						{
 							// For example, an input of 5.0 and a last-selected diameter of 4.2
 							// give every selected head a change of +0.8.
-							value -= headRingInfoArgs.Diameter;
-							value2 -= headRingInfoArgs.Position;
-							value3 -= headRingInfoArgs.XFactor;
-							value4 -= headRingInfoArgs.YFactor;
-							num -= headRingInfoArgs.RadiusBend;
+							diameterDelta -= headRingInfoArgs.Diameter;
+							positionDelta -= headRingInfoArgs.Position;
+							xFactorDelta -= headRingInfoArgs.XFactor;
+							yFactorDelta -= headRingInfoArgs.YFactor;
+							radiusBendDelta -= headRingInfoArgs.RadiusBend;
 							foreach (HeadRingsProngs item in selectedHeads)
 							{
 								if (item != null)
 								{
 									// Prong height and angle deltas are halved before they are
 									// applied, so an input change of 1.0 moves each head by 0.5.
-									item.SetNewRingParamsInc(value, value2, value3 / 2.0, value4 / 2.0, x, num);
-									List<EvroTra.Geometry.Head.HeadRingParameters> list;
-									List<EvroTra.Geometry.Head.HeadProngs.HeadProngParameters> list2;
-									item.GetCurrentParameters(out list2, out list);
+									item.SetNewRingParamsInc(diameterDelta, positionDelta, xFactorDelta / 2.0, yFactorDelta / 2.0, gemOffset, radiusBendDelta);
+									List<EvroTra.Geometry.Head.HeadRingParameters> ringParameters;
+									List<EvroTra.Geometry.Head.HeadProngs.HeadProngParameters> prongParameters;
+									item.GetCurrentParameters(out prongParameters, out ringParameters);
 									// Snapshots are indexed by each head's position in GetHeads(),
 									// so both lists must stay in the same order.
-									this.headSnapshots[heads.IndexOf(item)].UpdateParameters(list);
+									this.headSnapshots[heads.IndexOf(item)].UpdateParameters(ringParameters);
 								}
 							}
 							this.UpdateProngsAndRails();
@@ -88,20 +88,20 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 				{
 					while (enumerator.MoveNext())
 					{
-						EvroTra.Objects.GemObject current = enumerator.Current;
-						Rhino.RhinoDoc.ActiveDoc.Objects.Delete(current.Id, true);
+						EvroTra.Objects.GemObject gem = enumerator.Current;
+						Rhino.RhinoDoc.ActiveDoc.Objects.Delete(gem.Id, true);
 					}
 				}
 				this.FromElements = false;
 				if (this.headEditor != null)
 				{
-					using (List<HeadRingsProngs>.Enumerator enumerator2 = this.headEditor.GetHeads().GetEnumerator())
+					using (List<HeadRingsProngs>.Enumerator headEnumerator = this.headEditor.GetHeads().GetEnumerator())
 					{
-						while (enumerator2.MoveNext())
+						while (headEnumerator.MoveNext())
 						{
-							HeadRingsProngs current2 = enumerator2.Current;
-							current2.ProngEditing = false;
-							current2.RingsEditing = false;
+							HeadRingsProngs head = headEnumerator.Current;
+							head.ProngEditing = false;
+							head.RingsEditing = false;
 						}
 					}
 				}
@@ -117,7 +117,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 		{
 			if (this.headEditor != null)
 			{
-				bool flag2 = false;
+				bool capFailed = false;
 				List<HeadRingsProngs> heads = this.headEditor.GetHeads();
 				List<HeadRingsProngs> selectedHeads = this.headEditor.GetSelectedHeads();
 				foreach (HeadRingsProngs current in selectedHeads)
@@ -128,18 +128,18 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					{
 						EvroTra.Geometry.RGCurve baseCurve = this.curveSelector.BaseCurve;
 						current.SetCurve(baseCurve);
-						List<EvroTra.Geometry.Head.HeadRingParameters> list;
-						List<EvroTra.Geometry.Head.HeadProngs.HeadProngParameters> list2;
-						current.GetCurrentParameters(out list2, out list);
-						this.headSnapshots[heads.IndexOf(current)].UpdateParameters(list2, list);
+						List<EvroTra.Geometry.Head.HeadRingParameters> ringParameters;
+						List<EvroTra.Geometry.Head.HeadProngs.HeadProngParameters> prongParameters;
+						current.GetCurrentParameters(out prongParameters, out ringParameters);
+						this.headSnapshots[heads.IndexOf(current)].UpdateParameters(prongParameters, ringParameters);
 					}
 					catch (EvroTra.Geometry.DynamicCapException)
 					{
-						flag2 = true;
+						capFailed = true;
 					}
 				}
 				this.UpdateProngsAndRails();
-				if (flag2)
+				if (capFailed)
 				{
 					MessageBox.Show(EvroTra.Geometry.DynamicCapException.ProngsMessage);
 				}
@@ -270,8 +270,8 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 					{
 						while (enumerator.MoveNext())
 						{
-							HeadRingsProngs current = enumerator.Current;
-							current.Incremental = this.incrementalSwitch.Value;
+							HeadRingsProngs head = enumerator.Current;
+							head.Incremental = this.incrementalSwitch.Value;
 						}
 					}
 				}

@@ -118,7 +118,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                     currentRing.Parameters.Size = ringSelector.GetSize();
                     // Adding or replacing, and setting the material, all fall inside this record,
                     // so a single undo reverses them together.
-                    uint num = Rhino.RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sRing_by_Curve);
+                    uint undoRecord = Rhino.RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sRing_by_Curve);
                     // The ring is built in world XY. A copy is moved to the ring plane so that
                     // currentRing.BrepRing itself stays unmoved.
                     Brep brepRing = currentRing.BrepRing.DuplicateBrep();
@@ -143,7 +143,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
                         };
                         Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(ringObject, objectAttributes, true);
                     }
-                    Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(num);
+                    Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                 }
             }
             else

@@ -431,16 +431,16 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 // When editing, the new bodies copy the old ring's attributes, so they keep its
                 // layer and material.
                 objectAttributes = RhinoDoc.ActiveDoc.Objects.Find(this.objectGuid).Attributes.Duplicate();
-                foreach (Guid current in this.curveGuids)
+                foreach (Guid curveId in this.curveGuids)
                 {
                     // Each hidden object is shown before it is deleted.
-                    RhinoDoc.ActiveDoc.Objects.Show(current, true);
-                    RhinoDoc.ActiveDoc.Objects.Delete(current, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(curveId, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(curveId, true);
                 }
-                foreach (Guid current2 in this.secondaryGuids)
+                foreach (Guid secondaryId in this.secondaryGuids)
                 {
-                    RhinoDoc.ActiveDoc.Objects.Show(current2, true);
-                    RhinoDoc.ActiveDoc.Objects.Delete(current2, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(secondaryId, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(secondaryId, true);
                 }
             }
             else
@@ -455,17 +455,17 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 };
             }
             List<Guid> guidsGems = this.AddGems();
-            List<Guid> list = this.AddBrepsToDocument(this.currentPiece.Breps, objectAttributes);
+            List<Guid> metalIds = this.AddBrepsToDocument(this.currentPiece.Breps, objectAttributes);
             // SaveElements receives both id lists, and the id it returns is grouped together with
             // the metal bodies.
-            Guid guid2 = this.SaveElements(guidsGems, list, objectAttributes);
+            Guid splitShankId = this.SaveElements(guidsGems, metalIds, objectAttributes);
             // Metal and gems form two separate groups. A group is created only when it has
             // members.
-            if (Enumerable.Any<Guid>(list))
+            if (Enumerable.Any<Guid>(metalIds))
             {
-                RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(list)
+                RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(metalIds)
                 {
-                    guid2
+                    splitShankId
                 });
             }
             if (Enumerable.Any<Guid>(guidsGems))
