@@ -246,7 +246,7 @@ namespace Tests.RhinoGold
             int kept = 0;
             RhinoGoldHost.InHost(
                 new Action(() => AddBox(ring)),
-                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry1"))), ring + ":0",
+                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "surfaceSelector"))), ring + ":0",
                 tool.Input(c =>
                 {
                     removed = PanelInput.Field<Brep>(c, "breptest").GetBoundingBox(true);
@@ -265,8 +265,8 @@ namespace Tests.RhinoGold
             Brep removed = null;
             RhinoGoldHost.InHost(
                 new Action(() => AddBox(ring)),
-                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry1"))), "",
-                tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry1"))), ring + ":0",
+                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "surfaceSelector"))), "",
+                tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "surfaceSelector"))), ring + ":0",
                 tool.Input(c => removed = PanelInput.Field<Brep>(c, "breptest")));
             Assert.NotNull(removed);
             Assert.Equal(new BoundingBox(new Point3d(0, 0, 0), new Point3d(10, 10, 0)), removed.GetBoundingBox(true));

@@ -62,24 +62,24 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
     private DisplayMaterial displayMaterialBrep2;
     private bool isSelecting;
 
-    private ButtonX buttonX3;
-    private ButtonX buttonX2;
-    private ButtonX buttonX1;
+    private ButtonX helpButton;
+    private ButtonX cancelButton;
+    private ButtonX okButton;
     private GroupPanel groupPanelParametros;
-    private NumericUpDown numericUpDown1;
-    private SelectGeometry selectGeometry1;
-    private SwitchButton checkBoxX1;
-    private NumericUpDown numericUpDown2;
-    private SwitchButton checkBoxX2;
-    private ButtonX button3;
+    private NumericUpDown thicknessInput;
+    private SelectGeometry surfaceSelector;
+    private SwitchButton asymmetricSwitch;
+    private NumericUpDown linerThicknessInput;
+    private SwitchButton linerSwitch;
+    private ButtonX previewButton;
     private System.Windows.Forms.Panel panel1;
     private TableLayoutPanel tableLayoutPanel1;
     private TableLayoutPanel tableLayoutPanel2;
     private DevComponents.DotNetBar.Controls.Line line1;
-    private PictureBox pictureBox1;
-    private PictureBox pictureBox2;
-    private PictureBox pictureBox3;
-    private PictureBox pictureBox4;
+    private PictureBox thicknessIcon;
+    private PictureBox asymmetricIcon;
+    private PictureBox linerIcon;
+    private PictureBox linerThicknessIcon;
     private System.Windows.Forms.Panel panel2;
     private IContainer components = null;
     #endregion
@@ -104,13 +104,13 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
           ReshowDelay = 500,
           ShowAlways = true
         };
-      toolTip1.SetToolTip(buttonX1, Localize.sOK);
-      toolTip1.SetToolTip(buttonX3, Localize.sHelp);
-      toolTip1.SetToolTip(buttonX2, Localize.sCancel);
-      toolTip1.SetToolTip(pictureBox1, Localize.sThickness);
-      toolTip1.SetToolTip(pictureBox2, Localize.sAsymetric);
-      toolTip1.SetToolTip(pictureBox3, Localize.sLiner_Enable);
-      toolTip1.SetToolTip(pictureBox4, Localize.sLiner_Thickness);
+      toolTip1.SetToolTip(okButton, Localize.sOK);
+      toolTip1.SetToolTip(helpButton, Localize.sHelp);
+      toolTip1.SetToolTip(cancelButton, Localize.sCancel);
+      toolTip1.SetToolTip(thicknessIcon, Localize.sThickness);
+      toolTip1.SetToolTip(asymmetricIcon, Localize.sAsymetric);
+      toolTip1.SetToolTip(linerIcon, Localize.sLiner_Enable);
+      toolTip1.SetToolTip(linerThicknessIcon, Localize.sLiner_Thickness);
     }
 
     private void SetThemeColors()
@@ -348,26 +348,26 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
 
     #endregion
 
-    private void button3_Click(object sender, EventArgs e)
+    private void thicknessInput_ValueChanged(object sender, EventArgs e)
     {
       // Changing the wall thickness or pressing Enter only flashes the preview button.
       if (null != gumball1 && null != gumball2)
-        RhinoGold.UI.ScreenTools.MakeButtonFlash(button3);
+        RhinoGold.UI.ScreenTools.MakeButtonFlash(previewButton);
 
     }
 
-    private void button4_Click(object sender, EventArgs e)
+    private void helpButton_Click(object sender, EventArgs e)
     {
       EvroTra.Tools.Help.RunHelp("https://github.com/thelowpoly/Tutorial/wiki/ST4-Hollow-Ring");
     }
 
-    private void numericUpDown1_KeyUp(object sender, KeyEventArgs e)
+    private void thicknessInput_KeyUp(object sender, KeyEventArgs e)
     {
       if (e.KeyCode == Keys.Return)
-        button3_Click(sender, null);
+        thicknessInput_ValueChanged(sender, null);
     }
 
-    private void selectGeometry1_SelectedGeometry(object sender, GeometryArgs e)
+    private void surfaceSelector_SelectedGeometry(object sender, GeometryArgs e)
     {
       // Blocks re-entry while the face prompt is open.
       if (isSelecting)
@@ -378,7 +378,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       if (guidList1.Count == 0)
         return;
 
-      selectGeometry1.SetPreview(guidList1);
+      surfaceSelector.SetPreview(guidList1);
 
       // Handles and the profile circle are built only on the first selection. Later selections
       // reuse them.
@@ -561,7 +561,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         gumball1.T = gumball2.T;
       // In mirrored mode gumball3 follows as 2·mid − T. With a domain of [0,10] and T = 2,
       // gumball3 goes to 8.
-      if (!checkBoxX1.Value)
+      if (!asymmetricSwitch.Value)
       {
         double b = nc.Domain.ParameterAt(0.5) - gumball1.T;
         b = nc.Domain.ParameterAt(0.5) + b;
@@ -578,7 +578,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         gumball2.T = 0.0;
       if (gumball2.T < gumball1.T)
         gumball2.T = gumball1.T;
-      if (!checkBoxX1.Value)
+      if (!asymmetricSwitch.Value)
       {
         double b = nc.Domain.ParameterAt(0.5) - gumball2.T;
         b = nc.Domain.ParameterAt(0.5) + b;
@@ -596,7 +596,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         gumball5.T = nc.Domain.Max;
       if (gumball5.T > gumball3.T)
         gumball3.T = gumball5.T;
-      if (checkBoxX1.Value)
+      if (asymmetricSwitch.Value)
         Changeparameters();
     }
 
@@ -673,20 +673,20 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       Interval outerInterval = new Interval(tpg3, tp);
       Interval middleInterval = new Interval(tp, tpEx);
       Interval innerInterval = new Interval(tpEx, tpg5);
-      if (checkBoxX1.Value)
+      if (asymmetricSwitch.Value)
       {
         innerInterval = new Interval(tpIn, intervalDomain);
         middleInterval = new Interval(tp, tpIn);
       }
 
       Brep[] liners;
-      double linerThickness = (double)numericUpDown2.Value;
+      double linerThickness = (double)linerThicknessInput.Value;
       // A liner thickness of 0 is passed when the liner switch is off.
-      if (!checkBoxX2.Value)
+      if (!linerSwitch.Value)
         linerThickness = 0.0;
 
       Brep[] result = EvroTra.Geometry.HollowRing.HollowRingCompute2(nc, brepO, breptest, brep1,
-        outerInterval, innerInterval, middleInterval, (double)numericUpDown1.Value, linerThickness,
+        outerInterval, innerInterval, middleInterval, (double)thicknessInput.Value, linerThickness,
         out liners, out simulationBrep);
       // Anything other than exactly one resulting brep leaves the current preview unchanged.
       if (result == null || result.Length != 1)
@@ -703,13 +703,13 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
 
     private void Gumball5_OnChange(object sender, EventArgs e)
     {
-      if (checkBoxX1.Value)
+      if (asymmetricSwitch.Value)
         UpdateHollowRing(sender, e);
     }
 
     private void Gumball3_OnChange(object sender, EventArgs e)
     {
-      if (checkBoxX1.Value)
+      if (asymmetricSwitch.Value)
         UpdateHollowRing(sender, e);
     }
 
@@ -721,15 +721,15 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         gumball5.T = nc.Domain.Max;
       if (gumball5.T > gumball3.T)
         gumball3.T = gumball5.T;
-      if (checkBoxX1.Value)
+      if (asymmetricSwitch.Value)
         Changeparameters();
     }
 
-    private void checkBoxX1_ValueChanged(object sender, EventArgs e)
+    private void asymmetricSwitch_ValueChanged(object sender, EventArgs e)
     {
       // Turning asymmetric mode off snaps gumball5 and gumball3 back to the mirrors of gumball2
       // and gumball1 and disables them.
-      if (!checkBoxX1.Value)
+      if (!asymmetricSwitch.Value)
       {
         if (nc != null)
         {
@@ -771,23 +771,23 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       RhinoDoc.ActiveDoc.Views.Redraw();
     }
 
-    private void ClearcheckBoxX1_CheckedChanged(object sender, EventArgs e)
+    private void linerSwitch_ValueChanged(object sender, EventArgs e)
     {
       FirstUpdate2();
     }
 
-    private void textBoxX2_Click(object sender, EventArgs e)
+    private void linerThicknessInput_ValueChanged(object sender, EventArgs e)
     {
       // Changing the liner thickness turns the liner on and flashes the preview button. Nothing is
       // recomputed until that button is pressed.
-      checkBoxX2.Value = true;
+      linerSwitch.Value = true;
       if (null != gumball1 && null != gumball2)
-        RhinoGold.UI.ScreenTools.MakeButtonFlash(button3);
+        RhinoGold.UI.ScreenTools.MakeButtonFlash(previewButton);
     }
-    private void label2_Click(object sender, EventArgs e)
+    private void previewButton_Click(object sender, EventArgs e)
     {
       // The preview button stops the flash and recomputes everything.
-      RhinoGold.UI.ScreenTools.StopButtonFlash(button3);
+      RhinoGold.UI.ScreenTools.StopButtonFlash(previewButton);
       FirstUpdate2();
     }
 
@@ -817,80 +817,80 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
     private void InitializeComponent()
     {
       ComponentResourceManager resources = new ComponentResourceManager(typeof(UserControlHollowRing));
-      buttonX3 = new ButtonX();
-      buttonX2 = new ButtonX();
-      buttonX1 = new ButtonX();
+      helpButton = new ButtonX();
+      cancelButton = new ButtonX();
+      okButton = new ButtonX();
       groupPanelParametros = new GroupPanel();
       tableLayoutPanel2 = new TableLayoutPanel();
-      pictureBox1 = new PictureBox();
-      pictureBox2 = new PictureBox();
-      pictureBox3 = new PictureBox();
-      pictureBox4 = new PictureBox();
-      numericUpDown2 = new NumericUpDown();
-      checkBoxX2 = new SwitchButton();
-      checkBoxX1 = new SwitchButton();
-      numericUpDown1 = new NumericUpDown();
-      selectGeometry1 = new SelectGeometry();
-      button3 = new ButtonX();
+      thicknessIcon = new PictureBox();
+      asymmetricIcon = new PictureBox();
+      linerIcon = new PictureBox();
+      linerThicknessIcon = new PictureBox();
+      linerThicknessInput = new NumericUpDown();
+      linerSwitch = new SwitchButton();
+      asymmetricSwitch = new SwitchButton();
+      thicknessInput = new NumericUpDown();
+      surfaceSelector = new SelectGeometry();
+      previewButton = new ButtonX();
       panel1 = new System.Windows.Forms.Panel();
       line1 = new DevComponents.DotNetBar.Controls.Line();
       tableLayoutPanel1 = new TableLayoutPanel();
       panel2 = new System.Windows.Forms.Panel();
       groupPanelParametros.SuspendLayout();
       tableLayoutPanel2.SuspendLayout();
-      ((ISupportInitialize)pictureBox1).BeginInit();
-      ((ISupportInitialize)pictureBox2).BeginInit();
-      ((ISupportInitialize)pictureBox3).BeginInit();
-      ((ISupportInitialize)pictureBox4).BeginInit();
-      ((ISupportInitialize)numericUpDown2).BeginInit();
-      ((ISupportInitialize)numericUpDown1).BeginInit();
+      ((ISupportInitialize)thicknessIcon).BeginInit();
+      ((ISupportInitialize)asymmetricIcon).BeginInit();
+      ((ISupportInitialize)linerIcon).BeginInit();
+      ((ISupportInitialize)linerThicknessIcon).BeginInit();
+      ((ISupportInitialize)linerThicknessInput).BeginInit();
+      ((ISupportInitialize)thicknessInput).BeginInit();
       panel1.SuspendLayout();
       tableLayoutPanel1.SuspendLayout();
       panel2.SuspendLayout();
       SuspendLayout();
       // 
-      // buttonX3
+      // helpButton
       // 
-      buttonX3.AccessibleRole = AccessibleRole.PushButton;
-      buttonX3.BackColor = Color.Transparent;
-      buttonX3.ColorTable = eButtonColor.OrangeWithBackground;
-      buttonX3.Dock = DockStyle.Left;
-      buttonX3.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(41218));
-      buttonX3.Location = new System.Drawing.Point(66, 0);
-      buttonX3.MinimumSize = new Size(32, 32);
-      buttonX3.Name = Icons.StringTable2.ReadString(41253);
-      buttonX3.Size = new Size(33, 34);
-      buttonX3.Style = eDotNetBarStyle.StyleManagerControlled;
-      buttonX3.TabIndex = 141;
-      buttonX3.Click += button4_Click;
+      helpButton.AccessibleRole = AccessibleRole.PushButton;
+      helpButton.BackColor = Color.Transparent;
+      helpButton.ColorTable = eButtonColor.OrangeWithBackground;
+      helpButton.Dock = DockStyle.Left;
+      helpButton.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(41218));
+      helpButton.Location = new System.Drawing.Point(66, 0);
+      helpButton.MinimumSize = new Size(32, 32);
+      helpButton.Name = Icons.StringTable2.ReadString(41253);
+      helpButton.Size = new Size(33, 34);
+      helpButton.Style = eDotNetBarStyle.StyleManagerControlled;
+      helpButton.TabIndex = 141;
+      helpButton.Click += helpButton_Click;
       // 
-      // buttonX2
+      // cancelButton
       // 
-      buttonX2.AccessibleRole = AccessibleRole.PushButton;
-      buttonX2.ColorTable = eButtonColor.OrangeWithBackground;
-      buttonX2.Dock = DockStyle.Left;
-      buttonX2.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(23300));
-      buttonX2.Location = new System.Drawing.Point(33, 0);
-      buttonX2.MinimumSize = new Size(32, 32);
-      buttonX2.Name = Icons.StringTable2.ReadString(23337);
-      buttonX2.Size = new Size(33, 34);
-      buttonX2.Style = eDotNetBarStyle.StyleManagerControlled;
-      buttonX2.TabIndex = 140;
-      buttonX2.Click += RhinoGoldHollowRing_Cancel;
+      cancelButton.AccessibleRole = AccessibleRole.PushButton;
+      cancelButton.ColorTable = eButtonColor.OrangeWithBackground;
+      cancelButton.Dock = DockStyle.Left;
+      cancelButton.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(23300));
+      cancelButton.Location = new System.Drawing.Point(33, 0);
+      cancelButton.MinimumSize = new Size(32, 32);
+      cancelButton.Name = Icons.StringTable2.ReadString(23337);
+      cancelButton.Size = new Size(33, 34);
+      cancelButton.Style = eDotNetBarStyle.StyleManagerControlled;
+      cancelButton.TabIndex = 140;
+      cancelButton.Click += RhinoGoldHollowRing_Cancel;
       // 
-      // buttonX1
+      // okButton
       // 
-      buttonX1.AccessibleRole = AccessibleRole.PushButton;
-      buttonX1.ColorTable = eButtonColor.OrangeWithBackground;
-      buttonX1.Dock = DockStyle.Left;
-      buttonX1.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(23362));
-      buttonX1.Location = new System.Drawing.Point(0, 0);
-      buttonX1.MinimumSize = new Size(32, 32);
-      buttonX1.Name = Icons.StringTable2.ReadString(23391);
-      buttonX1.Size = new Size(33, 34);
-      buttonX1.Style = eDotNetBarStyle.StyleManagerControlled;
-      buttonX1.TabIndex = 139;
-      buttonX1.Click += RhinoGoldHollowRing_Close;
+      okButton.AccessibleRole = AccessibleRole.PushButton;
+      okButton.ColorTable = eButtonColor.OrangeWithBackground;
+      okButton.Dock = DockStyle.Left;
+      okButton.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(23362));
+      okButton.Location = new System.Drawing.Point(0, 0);
+      okButton.MinimumSize = new Size(32, 32);
+      okButton.Name = Icons.StringTable2.ReadString(23391);
+      okButton.Size = new Size(33, 34);
+      okButton.Style = eDotNetBarStyle.StyleManagerControlled;
+      okButton.TabIndex = 139;
+      okButton.Click += RhinoGoldHollowRing_Close;
       // 
       // groupPanelParametros
       // 
@@ -930,14 +930,14 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       tableLayoutPanel2.ColumnCount = 2;
       tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 40F));
       tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-      tableLayoutPanel2.Controls.Add(pictureBox1, 0, 0);
-      tableLayoutPanel2.Controls.Add(pictureBox2, 0, 1);
-      tableLayoutPanel2.Controls.Add(pictureBox3, 0, 2);
-      tableLayoutPanel2.Controls.Add(pictureBox4, 0, 3);
-      tableLayoutPanel2.Controls.Add(numericUpDown2, 1, 3);
-      tableLayoutPanel2.Controls.Add(checkBoxX2, 1, 2);
-      tableLayoutPanel2.Controls.Add(checkBoxX1, 1, 1);
-      tableLayoutPanel2.Controls.Add(numericUpDown1, 1, 0);
+      tableLayoutPanel2.Controls.Add(thicknessIcon, 0, 0);
+      tableLayoutPanel2.Controls.Add(asymmetricIcon, 0, 1);
+      tableLayoutPanel2.Controls.Add(linerIcon, 0, 2);
+      tableLayoutPanel2.Controls.Add(linerThicknessIcon, 0, 3);
+      tableLayoutPanel2.Controls.Add(linerThicknessInput, 1, 3);
+      tableLayoutPanel2.Controls.Add(linerSwitch, 1, 2);
+      tableLayoutPanel2.Controls.Add(asymmetricSwitch, 1, 1);
+      tableLayoutPanel2.Controls.Add(thicknessInput, 1, 0);
       tableLayoutPanel2.Dock = DockStyle.Fill;
       tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
       tableLayoutPanel2.Name = Icons.StringTable2.ReadString(45711);
@@ -949,171 +949,171 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       tableLayoutPanel2.Size = new Size(1127, 162);
       tableLayoutPanel2.TabIndex = 8;
       // 
-      // pictureBox1
+      // thicknessIcon
       // 
-      pictureBox1.Dock = DockStyle.Right;
-      pictureBox1.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171201));
-      pictureBox1.Location = new System.Drawing.Point(3, 3);
-      pictureBox1.Name = Icons.StringTable2.ReadString(171246);
-      pictureBox1.Size = new Size(34, 34);
-      pictureBox1.TabIndex = 149;
-      pictureBox1.TabStop = false;
+      thicknessIcon.Dock = DockStyle.Right;
+      thicknessIcon.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171201));
+      thicknessIcon.Location = new System.Drawing.Point(3, 3);
+      thicknessIcon.Name = Icons.StringTable2.ReadString(171246);
+      thicknessIcon.Size = new Size(34, 34);
+      thicknessIcon.TabIndex = 149;
+      thicknessIcon.TabStop = false;
       // 
-      // pictureBox2
+      // asymmetricIcon
       // 
-      pictureBox2.Dock = DockStyle.Right;
-      pictureBox2.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171279));
-      pictureBox2.Location = new System.Drawing.Point(3, 43);
-      pictureBox2.Name = Icons.StringTable2.ReadString(171324);
-      pictureBox2.Size = new Size(34, 34);
-      pictureBox2.TabIndex = 148;
-      pictureBox2.TabStop = false;
+      asymmetricIcon.Dock = DockStyle.Right;
+      asymmetricIcon.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171279));
+      asymmetricIcon.Location = new System.Drawing.Point(3, 43);
+      asymmetricIcon.Name = Icons.StringTable2.ReadString(171324);
+      asymmetricIcon.Size = new Size(34, 34);
+      asymmetricIcon.TabIndex = 148;
+      asymmetricIcon.TabStop = false;
       // 
-      // pictureBox3
+      // linerIcon
       // 
-      pictureBox3.Dock = DockStyle.Right;
-      pictureBox3.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171357));
-      pictureBox3.Location = new System.Drawing.Point(3, 83);
-      pictureBox3.Name = Icons.StringTable2.ReadString(171406);
-      pictureBox3.Size = new Size(34, 34);
-      pictureBox3.TabIndex = 149;
-      pictureBox3.TabStop = false;
+      linerIcon.Dock = DockStyle.Right;
+      linerIcon.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171357));
+      linerIcon.Location = new System.Drawing.Point(3, 83);
+      linerIcon.Name = Icons.StringTable2.ReadString(171406);
+      linerIcon.Size = new Size(34, 34);
+      linerIcon.TabIndex = 149;
+      linerIcon.TabStop = false;
       // 
-      // pictureBox4
+      // linerThicknessIcon
       // 
-      pictureBox4.Dock = DockStyle.Right;
-      pictureBox4.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171443));
-      pictureBox4.Location = new System.Drawing.Point(3, 123);
-      pictureBox4.Name = Icons.StringTable2.ReadString(171498);
-      pictureBox4.Size = new Size(34, 36);
-      pictureBox4.TabIndex = 149;
-      pictureBox4.TabStop = false;
+      linerThicknessIcon.Dock = DockStyle.Right;
+      linerThicknessIcon.Image = (Image)resources.GetObject(Icons.StringTable2.ReadString(171443));
+      linerThicknessIcon.Location = new System.Drawing.Point(3, 123);
+      linerThicknessIcon.Name = Icons.StringTable2.ReadString(171498);
+      linerThicknessIcon.Size = new Size(34, 36);
+      linerThicknessIcon.TabIndex = 149;
+      linerThicknessIcon.TabStop = false;
       // 
-      // numericUpDown2
+      // linerThicknessInput
       // 
-      numericUpDown2.DecimalPlaces = 2;
-      numericUpDown2.Dock = DockStyle.Left;
-      numericUpDown2.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-      numericUpDown2.Location = new System.Drawing.Point(43, 130);
-      numericUpDown2.Margin = new Padding(3, 10, 3, 3);
-      numericUpDown2.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
-      numericUpDown2.Name = Icons.StringTable2.ReadString(171541);
-      numericUpDown2.Size = new Size(65, 20);
-      numericUpDown2.TabIndex = 7;
-      numericUpDown2.TextAlign = HorizontalAlignment.Center;
-      numericUpDown2.Value = new decimal(new int[] { 8, 0, 0, 65536 });
-      numericUpDown2.ValueChanged += textBoxX2_Click;
+      linerThicknessInput.DecimalPlaces = 2;
+      linerThicknessInput.Dock = DockStyle.Left;
+      linerThicknessInput.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
+      linerThicknessInput.Location = new System.Drawing.Point(43, 130);
+      linerThicknessInput.Margin = new Padding(3, 10, 3, 3);
+      linerThicknessInput.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+      linerThicknessInput.Name = Icons.StringTable2.ReadString(171541);
+      linerThicknessInput.Size = new Size(65, 20);
+      linerThicknessInput.TabIndex = 7;
+      linerThicknessInput.TextAlign = HorizontalAlignment.Center;
+      linerThicknessInput.Value = new decimal(new int[] { 8, 0, 0, 65536 });
+      linerThicknessInput.ValueChanged += linerThicknessInput_ValueChanged;
       // 
-      // checkBoxX2
+      // linerSwitch
       // 
-      checkBoxX2.BackgroundStyle.CornerType = eCornerType.Square;
-      checkBoxX2.FocusCuesEnabled = false;
-      checkBoxX2.Location = new System.Drawing.Point(43, 90);
-      checkBoxX2.Margin = new Padding(3, 10, 3, 3);
-      checkBoxX2.Name = Icons.StringTable2.ReadString(171596);
-      checkBoxX2.Size = new Size(65, 20);
-      checkBoxX2.Style = eDotNetBarStyle.StyleManagerControlled;
-      checkBoxX2.TabIndex = 5;
-      checkBoxX2.ValueChanged += ClearcheckBoxX1_CheckedChanged;
+      linerSwitch.BackgroundStyle.CornerType = eCornerType.Square;
+      linerSwitch.FocusCuesEnabled = false;
+      linerSwitch.Location = new System.Drawing.Point(43, 90);
+      linerSwitch.Margin = new Padding(3, 10, 3, 3);
+      linerSwitch.Name = Icons.StringTable2.ReadString(171596);
+      linerSwitch.Size = new Size(65, 20);
+      linerSwitch.Style = eDotNetBarStyle.StyleManagerControlled;
+      linerSwitch.TabIndex = 5;
+      linerSwitch.ValueChanged += linerSwitch_ValueChanged;
       // 
-      // checkBoxX1
+      // asymmetricSwitch
       // 
-      checkBoxX1.BackgroundStyle.CornerType = eCornerType.Square;
-      checkBoxX1.FocusCuesEnabled = false;
-      checkBoxX1.Location = new System.Drawing.Point(43, 50);
-      checkBoxX1.Margin = new Padding(3, 10, 3, 3);
-      checkBoxX1.Name = Icons.StringTable2.ReadString(171631);
-      checkBoxX1.Size = new Size(65, 20);
-      checkBoxX1.Style = eDotNetBarStyle.StyleManagerControlled;
-      checkBoxX1.TabIndex = 3;
-      checkBoxX1.ValueChanged += checkBoxX1_ValueChanged;
+      asymmetricSwitch.BackgroundStyle.CornerType = eCornerType.Square;
+      asymmetricSwitch.FocusCuesEnabled = false;
+      asymmetricSwitch.Location = new System.Drawing.Point(43, 50);
+      asymmetricSwitch.Margin = new Padding(3, 10, 3, 3);
+      asymmetricSwitch.Name = Icons.StringTable2.ReadString(171631);
+      asymmetricSwitch.Size = new Size(65, 20);
+      asymmetricSwitch.Style = eDotNetBarStyle.StyleManagerControlled;
+      asymmetricSwitch.TabIndex = 3;
+      asymmetricSwitch.ValueChanged += asymmetricSwitch_ValueChanged;
       // 
-      // numericUpDown1
+      // thicknessInput
       // 
-      numericUpDown1.DecimalPlaces = 2;
-      numericUpDown1.Dock = DockStyle.Left;
-      numericUpDown1.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-      numericUpDown1.Location = new System.Drawing.Point(43, 10);
-      numericUpDown1.Margin = new Padding(3, 10, 3, 3);
-      numericUpDown1.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
-      numericUpDown1.Name = Icons.StringTable2.ReadString(156685);
-      numericUpDown1.Size = new Size(65, 20);
-      numericUpDown1.TabIndex = 1;
-      numericUpDown1.TextAlign = HorizontalAlignment.Center;
-      numericUpDown1.Value = new decimal(new int[] { 1, 0, 0, 0 });
-      numericUpDown1.ValueChanged += button3_Click;
-      numericUpDown1.KeyUp += numericUpDown1_KeyUp;
+      thicknessInput.DecimalPlaces = 2;
+      thicknessInput.Dock = DockStyle.Left;
+      thicknessInput.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
+      thicknessInput.Location = new System.Drawing.Point(43, 10);
+      thicknessInput.Margin = new Padding(3, 10, 3, 3);
+      thicknessInput.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+      thicknessInput.Name = Icons.StringTable2.ReadString(156685);
+      thicknessInput.Size = new Size(65, 20);
+      thicknessInput.TabIndex = 1;
+      thicknessInput.TextAlign = HorizontalAlignment.Center;
+      thicknessInput.Value = new decimal(new int[] { 1, 0, 0, 0 });
+      thicknessInput.ValueChanged += thicknessInput_ValueChanged;
+      thicknessInput.KeyUp += thicknessInput_KeyUp;
       // 
-      // selectGeometry1
+      // surfaceSelector
       // 
-      selectGeometry1.BackColor = Color.Transparent;
-      selectGeometry1.BackgroundImage = (Image)resources.GetObject(Icons.StringTable2.ReadString(49510));
-      selectGeometry1.BailCurve = null;
-      selectGeometry1.BaseCurve = null;
-      selectGeometry1.ChannelProfile = null;
-      selectGeometry1.CurveType = RhinoGold.IXVANOR.Controls.SelectGeometry.CurveType.Any;
-      selectGeometry1.CustomDisplayText = null;
-      selectGeometry1.CustomToolTipBottomLeftText = null;
-      selectGeometry1.CustomToolTipBottomRightText = null;
-      selectGeometry1.CustomToolTipMainText = null;
-      selectGeometry1.CustomToolTipTopLeftText = null;
-      selectGeometry1.CustomToolTipTopRightText = null;
-      selectGeometry1.Dock = DockStyle.Fill;
-      selectGeometry1.Flash = true;
-      selectGeometry1.Flip = false;
-      selectGeometry1.GemTemplate = null;
-      selectGeometry1.GeometryType = RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryType.Surface;
-      selectGeometry1.HideElements = false;
-      selectGeometry1.HideMainButton = false;
-      selectGeometry1.ImagePath = null;
-      selectGeometry1.IsSelecting = false;
-      selectGeometry1.LoadDefaultElement = true;
-      selectGeometry1.Location = new System.Drawing.Point(8, 8);
-      selectGeometry1.LockElements = false;
-      selectGeometry1.Margin = new Padding(4);
-      selectGeometry1.Material = null;
-      selectGeometry1.Name = Icons.StringTable2.ReadString(49573);
-      selectGeometry1.Profile = null;
-      selectGeometry1.QuantityInterval = false;
-      selectGeometry1.QuantityToSelect = 0u;
-      selectGeometry1.Required = true;
-      selectGeometry1.RhinoMold = false;
-      selectGeometry1.SecondRing = null;
-      selectGeometry1.ShankCurve = null;
-      selectGeometry1.ShowAddButton = false;
-      selectGeometry1.ShowFlipButton = false;
-      selectGeometry1.ShowTextInViewport = true;
-      selectGeometry1.SideCurve = null;
-      selectGeometry1.SignetTopCurve = null;
-      selectGeometry1.Size = new Size(1131, 75);
-      selectGeometry1.SubObjectSelection = false;
-      selectGeometry1.TabIndex = 145;
-      selectGeometry1.Texture = null;
-      selectGeometry1.WorkAsButton = true;
-      selectGeometry1.SelectedGeometry += selectGeometry1_SelectedGeometry;
+      surfaceSelector.BackColor = Color.Transparent;
+      surfaceSelector.BackgroundImage = (Image)resources.GetObject(Icons.StringTable2.ReadString(49510));
+      surfaceSelector.BailCurve = null;
+      surfaceSelector.BaseCurve = null;
+      surfaceSelector.ChannelProfile = null;
+      surfaceSelector.CurveType = RhinoGold.IXVANOR.Controls.SelectGeometry.CurveType.Any;
+      surfaceSelector.CustomDisplayText = null;
+      surfaceSelector.CustomToolTipBottomLeftText = null;
+      surfaceSelector.CustomToolTipBottomRightText = null;
+      surfaceSelector.CustomToolTipMainText = null;
+      surfaceSelector.CustomToolTipTopLeftText = null;
+      surfaceSelector.CustomToolTipTopRightText = null;
+      surfaceSelector.Dock = DockStyle.Fill;
+      surfaceSelector.Flash = true;
+      surfaceSelector.Flip = false;
+      surfaceSelector.GemTemplate = null;
+      surfaceSelector.GeometryType = RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryType.Surface;
+      surfaceSelector.HideElements = false;
+      surfaceSelector.HideMainButton = false;
+      surfaceSelector.ImagePath = null;
+      surfaceSelector.IsSelecting = false;
+      surfaceSelector.LoadDefaultElement = true;
+      surfaceSelector.Location = new System.Drawing.Point(8, 8);
+      surfaceSelector.LockElements = false;
+      surfaceSelector.Margin = new Padding(4);
+      surfaceSelector.Material = null;
+      surfaceSelector.Name = Icons.StringTable2.ReadString(49573);
+      surfaceSelector.Profile = null;
+      surfaceSelector.QuantityInterval = false;
+      surfaceSelector.QuantityToSelect = 0u;
+      surfaceSelector.Required = true;
+      surfaceSelector.RhinoMold = false;
+      surfaceSelector.SecondRing = null;
+      surfaceSelector.ShankCurve = null;
+      surfaceSelector.ShowAddButton = false;
+      surfaceSelector.ShowFlipButton = false;
+      surfaceSelector.ShowTextInViewport = true;
+      surfaceSelector.SideCurve = null;
+      surfaceSelector.SignetTopCurve = null;
+      surfaceSelector.Size = new Size(1131, 75);
+      surfaceSelector.SubObjectSelection = false;
+      surfaceSelector.TabIndex = 145;
+      surfaceSelector.Texture = null;
+      surfaceSelector.WorkAsButton = true;
+      surfaceSelector.SelectedGeometry += surfaceSelector_SelectedGeometry;
       // 
-      // button3
+      // previewButton
       // 
-      button3.AccessibleRole = AccessibleRole.PushButton;
-      button3.ColorTable = eButtonColor.OrangeWithBackground;
-      button3.Dock = DockStyle.Left;
-      button3.FocusCuesEnabled = false;
-      button3.Image = RhinoGold.Properties.Resources.preview;
-      button3.Location = new System.Drawing.Point(107, 0);
-      button3.MinimumSize = new Size(32, 32);
-      button3.Name = Icons.StringTable2.ReadString(113313);
-      button3.Size = new Size(33, 34);
-      button3.Style = eDotNetBarStyle.StyleManagerControlled;
-      button3.TabIndex = 146;
-      button3.Click += label2_Click;
+      previewButton.AccessibleRole = AccessibleRole.PushButton;
+      previewButton.ColorTable = eButtonColor.OrangeWithBackground;
+      previewButton.Dock = DockStyle.Left;
+      previewButton.FocusCuesEnabled = false;
+      previewButton.Image = RhinoGold.Properties.Resources.preview;
+      previewButton.Location = new System.Drawing.Point(107, 0);
+      previewButton.MinimumSize = new Size(32, 32);
+      previewButton.Name = Icons.StringTable2.ReadString(113313);
+      previewButton.Size = new Size(33, 34);
+      previewButton.Style = eDotNetBarStyle.StyleManagerControlled;
+      previewButton.TabIndex = 146;
+      previewButton.Click += previewButton_Click;
       // 
       // panel1
       // 
-      panel1.Controls.Add(button3);
+      panel1.Controls.Add(previewButton);
       panel1.Controls.Add(line1);
-      panel1.Controls.Add(buttonX3);
-      panel1.Controls.Add(buttonX2);
-      panel1.Controls.Add(buttonX1);
+      panel1.Controls.Add(helpButton);
+      panel1.Controls.Add(cancelButton);
+      panel1.Controls.Add(okButton);
       panel1.Dock = DockStyle.Bottom;
       panel1.Location = new System.Drawing.Point(0, 557);
       panel1.Name = Icons.StringTable2.ReadString(7420);
@@ -1136,7 +1136,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       tableLayoutPanel1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
       tableLayoutPanel1.ColumnCount = 1;
       tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-      tableLayoutPanel1.Controls.Add(selectGeometry1, 0, 0);
+      tableLayoutPanel1.Controls.Add(surfaceSelector, 0, 0);
       tableLayoutPanel1.Controls.Add(groupPanelParametros, 0, 1);
       tableLayoutPanel1.Location = new System.Drawing.Point(0, 3);
       tableLayoutPanel1.Name = Icons.StringTable2.ReadString(35717);
@@ -1170,12 +1170,12 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       Controls.SetChildIndex(panel2, 0);
       groupPanelParametros.ResumeLayout(false);
       tableLayoutPanel2.ResumeLayout(false);
-      ((ISupportInitialize)pictureBox1).EndInit();
-      ((ISupportInitialize)pictureBox2).EndInit();
-      ((ISupportInitialize)pictureBox3).EndInit();
-      ((ISupportInitialize)pictureBox4).EndInit();
-      ((ISupportInitialize)numericUpDown2).EndInit();
-      ((ISupportInitialize)numericUpDown1).EndInit();
+      ((ISupportInitialize)thicknessIcon).EndInit();
+      ((ISupportInitialize)asymmetricIcon).EndInit();
+      ((ISupportInitialize)linerIcon).EndInit();
+      ((ISupportInitialize)linerThicknessIcon).EndInit();
+      ((ISupportInitialize)linerThicknessInput).EndInit();
+      ((ISupportInitialize)thicknessInput).EndInit();
       panel1.ResumeLayout(false);
       tableLayoutPanel1.ResumeLayout(false);
       panel2.ResumeLayout(false);
