@@ -79,7 +79,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnParameterChanged1(object sender, EventArgs e)
+        private void OnInputValueChanged(object sender, EventArgs e)
         {
             // This guard stops every control update from triggering a rebuild while parameters are
             // being loaded into the form.
@@ -90,7 +90,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnParameterChanged2(object sender, EventArgs e)
+        private void OnSwitchValueChanged(object sender, EventArgs e)
         {
             if (!this.isInitializing)
             {
@@ -99,7 +99,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnParameterChanged3(object sender, EventArgs e)
+        private void OnFrontRadioChecked(object sender, EventArgs e)
         {
             if (!this.isInitializing)
             {
@@ -108,7 +108,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnParameterChanged4(object sender, EventArgs e)
+        private void OnSideRadioChecked(object sender, EventArgs e)
         {
             if (!this.isInitializing)
             {
@@ -141,7 +141,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnParameterChanged5(object sender, EventArgs e)
+        private void OnRearCurveEdited(object sender, EventArgs e)
         {
             if (!this.isInitializing)
             {
@@ -150,7 +150,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnParameterChanged6(object sender, EventArgs e)
+        private void OnFrontCurveEdited(object sender, EventArgs e)
         {
             if (!this.isInitializing)
             {
@@ -159,7 +159,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnGeometrySelected1(object sender, GeometryArgs e)
+        private void OnCurveGeometrySelected(object sender, GeometryArgs e)
         {
             if (!this.isInitializing)
             {
@@ -168,7 +168,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnGeometrySelected2(object sender, GeometryArgs e)
+        private void OnSideGeometrySelected(object sender, GeometryArgs e)
         {
             if (!this.isInitializing)
             {
@@ -177,7 +177,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnGeometrySelected3(object sender, GeometryArgs e)
+        private void OnBandGeometrySelected(object sender, GeometryArgs e)
         {
             if (!this.isInitializing)
             {
@@ -273,7 +273,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             this.UpdatePreview();
         }
 
-        private void OnParameterChanged7(object sender, EventArgs e)
+        private void OnFrontGeometrySelected(object sender, EventArgs e)
         {
             if (!this.isInitializing)
             {
@@ -300,12 +300,12 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             }
         }
 
-        private void OnDisplayOptionChanged1(object sender, EventArgs e)
+        private void OnGemColumnOrAlignSwitchChanged(object sender, EventArgs e)
         {
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
 
-        private void OnDisplayOptionChanged2(object sender, EventArgs e)
+        private void OnGemPatternSwitchChanged(object sender, EventArgs e)
         {
             RhinoDoc.ActiveDoc.Views.Redraw();
         }

@@ -63,29 +63,29 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 bandThicknessInput, gemCountInput, gemTiltInput, spacingInput, gemSizeInput, gemDepthInput, gemSpacingInput, shankDepthInput, gemOffsetInput,
                 shankWidthInput, shankHeightInput, bandTwistInput, bandSegmentsInput, prongCountInput, sideSegmentsInput, sideTaperInput, sideWidthInput,
                 sideTwistInput, sideFilletInput, sideHeightInput, sideSpacingInput, sideOffsetInput, sideAngleInput, sideDepthInput, frontScaleInput })
-                input.ValueChanged += OnParameterChanged1;
+                input.ValueChanged += OnInputValueChanged;
             foreach (var sw in new[] { mirrorSwitch, gemRowSwitch, frontSwitch, useDefaultSwitch, sideCurveSwitch, sideSwitch })
-                sw.ValueChanged += OnParameterChanged2;
-            gemColumnSwitch.ValueChanged += OnDisplayOptionChanged1;
-            gemPatternSwitch.ValueChanged += OnDisplayOptionChanged2;
-            gemAlignSwitch.ValueChanged += OnDisplayOptionChanged1;
+                sw.ValueChanged += OnSwitchValueChanged;
+            gemColumnSwitch.ValueChanged += OnGemColumnOrAlignSwitchChanged;
+            gemPatternSwitch.ValueChanged += OnGemPatternSwitchChanged;
+            gemAlignSwitch.ValueChanged += OnGemColumnOrAlignSwitchChanged;
             leftHandRadio.CheckedChanged += (s, e) => { if (leftHandRadio.Checked) OnSpacingModeChecked(s, e); };
             rightHandRadio.CheckedChanged += (s, e) => { if (rightHandRadio.Checked) OnGemSizeModeChecked(s, e); };
-            frontRadio.CheckedChanged += (s, e) => { if (frontRadio.Checked) OnParameterChanged3(s, e); };
-            sideRadio.CheckedChanged += (s, e) => { if (sideRadio.Checked) OnParameterChanged4(s, e); };
-            curveGeometrySelector.SelectedGeometry += OnGeometrySelected1;
-            sideGeometrySelector.SelectedGeometry += OnGeometrySelected2;
-            bandGeometrySelector.SelectedGeometry += OnGeometrySelected3;
-            frontGeometrySelector.SelectedGeometry += (s, e) => OnParameterChanged7(s, e);
+            frontRadio.CheckedChanged += (s, e) => { if (frontRadio.Checked) OnFrontRadioChecked(s, e); };
+            sideRadio.CheckedChanged += (s, e) => { if (sideRadio.Checked) OnSideRadioChecked(s, e); };
+            curveGeometrySelector.SelectedGeometry += OnCurveGeometrySelected;
+            sideGeometrySelector.SelectedGeometry += OnSideGeometrySelected;
+            bandGeometrySelector.SelectedGeometry += OnBandGeometrySelected;
+            frontGeometrySelector.SelectedGeometry += (s, e) => OnFrontGeometrySelected(s, e);
             frontCurveSelector.OnSelectedCurve += OnFrontCurveSelected;
             frontCurveSelector.OnEditCurve += OnCurveSelectorEdit;
             frontCurveSelector.OnScalingCurve += OnFrontCurvePreview;
             frontCurveSelector.OnScaledCurve += OnFrontCurveChanged;
             sideCurveSelector.OnSelectedCurve += OnSideCurveSelected;
             sideCurveSelector.OnEditCurve += ShowCurvePanels;
-            rearCurveEditor.OnChange += OnParameterChanged5;
+            rearCurveEditor.OnChange += OnRearCurveEdited;
             rearCurveEditor.OnSave += SaveFrontCurve;
-            frontCurveEditor.OnChange += OnParameterChanged6;
+            frontCurveEditor.OnChange += OnFrontCurveEdited;
             ringSelector.OnChanged += OnRingSizeChanged;
             Load += SplitShankControl2_Load;
         }
