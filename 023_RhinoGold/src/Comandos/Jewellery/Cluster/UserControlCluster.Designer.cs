@@ -14,7 +14,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserControlCluster));
             this.clusterMaterialSelector = new RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry();
             this.gemSelector = new RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry();
-            this.tabControl2 = new DevComponents.DotNetBar.TabControl();
+            this.advancedTabControl = new DevComponents.DotNetBar.TabControl();
             this.advancedTabPanel = new DevComponents.DotNetBar.TabControlPanel();
             this.ringsLayout = new System.Windows.Forms.TableLayoutPanel();
             this.gemSizeInput = new System.Windows.Forms.NumericUpDown();
@@ -58,12 +58,12 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             this.gemsTabPanel = new DevComponents.DotNetBar.TabControlPanel();
             this.externalProngControl = new RhinoGold.IXVANOR.Controls.Prongs.UserControlProng();
             this.externalProngTab = new DevComponents.DotNetBar.TabItem(this.components);
-            this.gemSelector2 = new RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry();
+            this.gemMaterialSelector = new RhinoGold.IXVANOR.Controls.SelectGeometry.SelectGeometry();
             this.prongsLayout = new System.Windows.Forms.TableLayoutPanel();
             this.headLayout = new System.Windows.Forms.TableLayoutPanel();
             this.tabControlPanelAdvanced.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tabControl2)).BeginInit();
-            this.tabControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.advancedTabControl)).BeginInit();
+            this.advancedTabControl.SuspendLayout();
             this.advancedTabPanel.SuspendLayout();
             this.ringsLayout.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gemSizeInput)).BeginInit();
@@ -237,32 +237,32 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             this.gemSelector.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.UpdateFromSelection);
             this.gemSelector.StartSelecting += new System.EventHandler(this.DeleteCluster);
             // 
-            // tabControl2
+            // advancedTabControl
             // 
-            this.tabControl2.BackColor = System.Drawing.Color.Transparent;
-            this.tabControl2.CanReorderTabs = true;
-            this.tabControl2.Controls.Add(this.advancedTabPanel);
-            this.tabControl2.Controls.Add(this.mainRingTabPanel);
-            this.tabControl2.Controls.Add(this.internalProngTabPanel);
-            this.tabControl2.Controls.Add(this.ringsTabPanel);
-            this.tabControl2.Controls.Add(this.gemsTabPanel);
-            this.tabControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl2.FixedTabSize = new System.Drawing.Size(38, 32);
-            this.tabControl2.Location = new System.Drawing.Point(2, 93);
-            this.tabControl2.Margin = new System.Windows.Forms.Padding(2, 4, 2, 2);
-            this.tabControl2.Name = "advancedTabControl";
-            this.tabControl2.SelectedTabFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-            this.tabControl2.SelectedTabIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(1068, 470);
-            this.tabControl2.Style = DevComponents.DotNetBar.eTabStripStyle.Metro;
-            this.tabControl2.TabIndex = 14;
-            this.tabControl2.TabLayoutType = DevComponents.DotNetBar.eTabLayoutType.FixedWithNavigationBox;
-            this.tabControl2.Tabs.Add(this.gemsTab);
-            this.tabControl2.Tabs.Add(this.ringsTab);
-            this.tabControl2.Tabs.Add(this.internalProngTab);
-            this.tabControl2.Tabs.Add(this.externalProngTab);
-            this.tabControl2.Tabs.Add(this.mainRingTab);
-            this.tabControl2.Text = "advancedTabControl";
+            this.advancedTabControl.BackColor = System.Drawing.Color.Transparent;
+            this.advancedTabControl.CanReorderTabs = true;
+            this.advancedTabControl.Controls.Add(this.advancedTabPanel);
+            this.advancedTabControl.Controls.Add(this.mainRingTabPanel);
+            this.advancedTabControl.Controls.Add(this.internalProngTabPanel);
+            this.advancedTabControl.Controls.Add(this.ringsTabPanel);
+            this.advancedTabControl.Controls.Add(this.gemsTabPanel);
+            this.advancedTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.advancedTabControl.FixedTabSize = new System.Drawing.Size(38, 32);
+            this.advancedTabControl.Location = new System.Drawing.Point(2, 93);
+            this.advancedTabControl.Margin = new System.Windows.Forms.Padding(2, 4, 2, 2);
+            this.advancedTabControl.Name = "advancedTabControl";
+            this.advancedTabControl.SelectedTabFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.advancedTabControl.SelectedTabIndex = 0;
+            this.advancedTabControl.Size = new System.Drawing.Size(1068, 470);
+            this.advancedTabControl.Style = DevComponents.DotNetBar.eTabStripStyle.Metro;
+            this.advancedTabControl.TabIndex = 14;
+            this.advancedTabControl.TabLayoutType = DevComponents.DotNetBar.eTabLayoutType.FixedWithNavigationBox;
+            this.advancedTabControl.Tabs.Add(this.gemsTab);
+            this.advancedTabControl.Tabs.Add(this.ringsTab);
+            this.advancedTabControl.Tabs.Add(this.internalProngTab);
+            this.advancedTabControl.Tabs.Add(this.externalProngTab);
+            this.advancedTabControl.Tabs.Add(this.mainRingTab);
+            this.advancedTabControl.Text = "advancedTabControl";
             // 
             // advancedTabPanel
             // 
@@ -950,7 +950,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             this.shapeSelector.TabIndex = 27;
             this.shapeSelector.Texture = null;
             this.shapeSelector.WorkAsButton = false;
-            this.shapeSelector.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.OnGeometrySelectionChanged2);
+            this.shapeSelector.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.OnShapeSelectionChanged);
             // 
             // ringsTab
             // 
@@ -1031,60 +1031,60 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             this.externalProngTab.Name = "externalProngTab";
             this.externalProngTab.Text = "";
             // 
-            // gemSelector2
+            // gemMaterialSelector
             // 
-            this.gemSelector2.BackColor = System.Drawing.Color.Transparent;
-            this.gemSelector2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("prongsSelectGeometry.BackgroundImage")));
-            this.gemSelector2.BailCurve = null;
-            this.gemSelector2.BaseCurve = null;
-            this.gemSelector2.ChannelProfile = null;
-            this.gemSelector2.CurveType = RhinoGold.IXVANOR.Controls.SelectGeometry.CurveType.Any;
-            this.gemSelector2.CustomDisplayText = null;
-            this.gemSelector2.CustomToolTipBottomLeftText = null;
-            this.gemSelector2.CustomToolTipBottomRightText = null;
-            this.gemSelector2.CustomToolTipMainText = null;
-            this.gemSelector2.CustomToolTipTopLeftText = null;
-            this.gemSelector2.CustomToolTipTopRightText = null;
-            this.gemSelector2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gemSelector2.Flash = true;
-            this.gemSelector2.Flip = false;
-            this.gemSelector2.GemTemplate = null;
-            this.gemSelector2.GeometryType = RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryType.MaterialGem;
-            this.gemSelector2.HideElements = false;
-            this.gemSelector2.HideMainButton = false;
-            this.gemSelector2.ImagePath = null;
-            this.gemSelector2.IsSelecting = false;
-            this.gemSelector2.LoadDefaultElement = true;
-            this.gemSelector2.Location = new System.Drawing.Point(714, 4);
-            this.gemSelector2.LockElements = false;
-            this.gemSelector2.Margin = new System.Windows.Forms.Padding(4);
-            this.gemSelector2.Material = null;
-            this.gemSelector2.Name = "prongsSelectGeometry";
-            this.gemSelector2.Profile = null;
-            this.gemSelector2.QuantityInterval = false;
-            this.gemSelector2.QuantityToSelect = ((uint)(0u));
-            this.gemSelector2.Required = true;
-            this.gemSelector2.RhinoMold = false;
-            this.gemSelector2.SecondRing = null;
-            this.gemSelector2.ShankCurve = null;
-            this.gemSelector2.ShowAddButton = false;
-            this.gemSelector2.ShowFlipButton = false;
-            this.gemSelector2.ShowTextInViewport = true;
-            this.gemSelector2.SideCurve = null;
-            this.gemSelector2.SignetTopCurve = null;
-            this.gemSelector2.Size = new System.Drawing.Size(348, 75);
-            this.gemSelector2.SubObjectSelection = false;
-            this.gemSelector2.TabIndex = 13;
-            this.gemSelector2.Texture = null;
-            this.gemSelector2.WorkAsButton = false;
-            this.gemSelector2.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.OnGeometrySelectionChanged);
+            this.gemMaterialSelector.BackColor = System.Drawing.Color.Transparent;
+            this.gemMaterialSelector.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("prongsSelectGeometry.BackgroundImage")));
+            this.gemMaterialSelector.BailCurve = null;
+            this.gemMaterialSelector.BaseCurve = null;
+            this.gemMaterialSelector.ChannelProfile = null;
+            this.gemMaterialSelector.CurveType = RhinoGold.IXVANOR.Controls.SelectGeometry.CurveType.Any;
+            this.gemMaterialSelector.CustomDisplayText = null;
+            this.gemMaterialSelector.CustomToolTipBottomLeftText = null;
+            this.gemMaterialSelector.CustomToolTipBottomRightText = null;
+            this.gemMaterialSelector.CustomToolTipMainText = null;
+            this.gemMaterialSelector.CustomToolTipTopLeftText = null;
+            this.gemMaterialSelector.CustomToolTipTopRightText = null;
+            this.gemMaterialSelector.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gemMaterialSelector.Flash = true;
+            this.gemMaterialSelector.Flip = false;
+            this.gemMaterialSelector.GemTemplate = null;
+            this.gemMaterialSelector.GeometryType = RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryType.MaterialGem;
+            this.gemMaterialSelector.HideElements = false;
+            this.gemMaterialSelector.HideMainButton = false;
+            this.gemMaterialSelector.ImagePath = null;
+            this.gemMaterialSelector.IsSelecting = false;
+            this.gemMaterialSelector.LoadDefaultElement = true;
+            this.gemMaterialSelector.Location = new System.Drawing.Point(714, 4);
+            this.gemMaterialSelector.LockElements = false;
+            this.gemMaterialSelector.Margin = new System.Windows.Forms.Padding(4);
+            this.gemMaterialSelector.Material = null;
+            this.gemMaterialSelector.Name = "prongsSelectGeometry";
+            this.gemMaterialSelector.Profile = null;
+            this.gemMaterialSelector.QuantityInterval = false;
+            this.gemMaterialSelector.QuantityToSelect = ((uint)(0u));
+            this.gemMaterialSelector.Required = true;
+            this.gemMaterialSelector.RhinoMold = false;
+            this.gemMaterialSelector.SecondRing = null;
+            this.gemMaterialSelector.ShankCurve = null;
+            this.gemMaterialSelector.ShowAddButton = false;
+            this.gemMaterialSelector.ShowFlipButton = false;
+            this.gemMaterialSelector.ShowTextInViewport = true;
+            this.gemMaterialSelector.SideCurve = null;
+            this.gemMaterialSelector.SignetTopCurve = null;
+            this.gemMaterialSelector.Size = new System.Drawing.Size(348, 75);
+            this.gemMaterialSelector.SubObjectSelection = false;
+            this.gemMaterialSelector.TabIndex = 13;
+            this.gemMaterialSelector.Texture = null;
+            this.gemMaterialSelector.WorkAsButton = false;
+            this.gemMaterialSelector.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.OnGeometrySelectionChanged);
             // 
             // prongsLayout
             // 
             this.prongsLayout.BackColor = System.Drawing.Color.Transparent;
             this.prongsLayout.ColumnCount = 1;
             this.prongsLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.prongsLayout.Controls.Add(this.tabControl2, 0, 1);
+            this.prongsLayout.Controls.Add(this.advancedTabControl, 0, 1);
             this.prongsLayout.Controls.Add(this.headLayout, 0, 0);
             this.prongsLayout.Dock = System.Windows.Forms.DockStyle.Top;
             this.prongsLayout.Location = new System.Drawing.Point(0, 0);
@@ -1101,7 +1101,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             this.headLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             this.headLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             this.headLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-            this.headLayout.Controls.Add(this.gemSelector2, 2, 0);
+            this.headLayout.Controls.Add(this.gemMaterialSelector, 2, 0);
             this.headLayout.Controls.Add(this.clusterMaterialSelector, 1, 0);
             this.headLayout.Controls.Add(this.gemSelector, 0, 0);
             this.headLayout.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1120,8 +1120,8 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             this.Size = new System.Drawing.Size(1072, 851);
             this.Load += new System.EventHandler(this.InitializeCluster);
             this.tabControlPanelAdvanced.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.tabControl2)).EndInit();
-            this.tabControl2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.advancedTabControl)).EndInit();
+            this.advancedTabControl.ResumeLayout(false);
             this.advancedTabPanel.ResumeLayout(false);
             this.ringsLayout.ResumeLayout(false);
             this.ringsLayout.PerformLayout();

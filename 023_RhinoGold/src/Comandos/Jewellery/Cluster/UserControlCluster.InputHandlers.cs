@@ -109,7 +109,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 		/// </summary>
 		/// <param name="sender">Sender</param>
 		/// <param name="e">Event arguments</param>
-		private void OnGeometrySelectionChanged2(Object sender, GeometryArgs e)
+		private void OnShapeSelectionChanged(Object sender, GeometryArgs e)
 		{
 			UpdateGemRings(null, null);
 		}
@@ -276,7 +276,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 			if (cluster?.Gems?.Count > 0)
 			{
 				gemCountLabel.Text = $@"{cluster.Gems.Count} {Localize.sGems}:";
-				var gemsWeightInQt = gem.GetWeightInQt(gemSelector2.Material);
+				var gemsWeightInQt = gem.GetWeightInQt(gemMaterialSelector.Material);
 				// Total = weight of one gem × gem count, rounded to 3 decimals. For example,
 				// 0.0125 × 12 = 0.15 QT.
 				var totalWeightInQt = Math.Round(gemsWeightInQt*cluster.Gems.Count, 3);

@@ -155,7 +155,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             // The selectors are disposed before the base teardown runs.
             gemSelector.Dispose();
             clusterMaterialSelector.Dispose();
-            gemSelector2.Dispose();
+            gemMaterialSelector.Dispose();
             headRingProperties.DisposeSelectors();
             base.KillControl(addToDoc);
         }
@@ -355,7 +355,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                 cluster.GemsParameters.Size);
             gemPave.Plane = Plane.WorldXY;
             snowPav.Gem = new GemObject(gemPave, gemPave.GemMesh);
-            EvroTra.Tools.Objects.AddObjectToTheDocument(snowPav.Gem, gemSelector2.Material);
+            EvroTra.Tools.Objects.AddObjectToTheDocument(snowPav.Gem, gemMaterialSelector.Material);
             var gemsID =
                 cluster.GemTransforms.Select(transform => snowPav.TransformGem(transform))
                     .ToList();
@@ -549,7 +549,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                             {
                                 RhinoGoldMaterial mat;
                                 if (LibraryMaterial.GetMaterialFromId(new Guid(matId), out mat))
-                                    gemSelector2.Material = mat;
+                                    gemMaterialSelector.Material = mat;
                             }
                         }
                     }

@@ -155,7 +155,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             // gem meshes below are both placed with cluster.GemTransforms.
             GeometryDrawer.DrawObjects(cluster.InternalProngGeometry, e, displayMaterial, cluster.InternalProngsTransform);
             GeometryDrawer.DrawObjects((ICollection<Brep>)cluster.GemsRingsGeometry, e, displayMaterial, cluster.GemTransforms);
-            GeometryDrawer.DrawObjects(gem.GemMesh, e, gemSelector2.Material.GetDisplayMaterial(), cluster.GemTransforms, true);
+            GeometryDrawer.DrawObjects(gem.GemMesh, e, gemMaterialSelector.Material.GetDisplayMaterial(), cluster.GemTransforms, true);
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
         #region Controles
         private SelectGeometry clusterMaterialSelector;
         private SelectGeometry gemSelector;
-        private DevComponents.DotNetBar.TabControl tabControl2;
+        private DevComponents.DotNetBar.TabControl advancedTabControl;
         private TabControlPanel advancedTabPanel;
         private NumericUpDown distanceBetweenGemsInput;
         private NumericUpDown distanceInput;
@@ -87,7 +87,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
         private NumericUpDown positionInput;
         private NumericUpDown gemCountInput;
         private TabItem ringsTab;
-        private SelectGeometry gemSelector2;
+        private SelectGeometry gemMaterialSelector;
         private SelectGeometry shapeSelector;
         private TableLayoutPanel gemsLayout;
         private TableLayoutPanel ringsLayout;
@@ -396,10 +396,10 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
         private void ResetTabSelection() {
             // Every tab is selected once so that later tab changes take effect, as noted in the
             // parameterless constructor. The first tab is then left selected.
-            for (int i = 0; i < this.tabControl2.Tabs.Count; i++)
-                this.tabControl2.SelectedTab = this.tabControl2.Tabs[i];
+            for (int i = 0; i < this.advancedTabControl.Tabs.Count; i++)
+                this.advancedTabControl.SelectedTab = this.advancedTabControl.Tabs[i];
 
-            this.tabControl2.SelectedTab = this.tabControl2.Tabs[0];
+            this.advancedTabControl.SelectedTab = this.advancedTabControl.Tabs[0];
         }
 
         private void OnHeadRingPropertiesChanged(object sender, UserControlHeadRingPropertiesEventArgs e) {
