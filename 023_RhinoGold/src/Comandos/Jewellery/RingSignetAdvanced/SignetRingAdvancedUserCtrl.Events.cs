@@ -24,9 +24,9 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         private void OnProfileSelectorChanged(object sender, GeometryArgs e)
         {
             if (this.applyButton.Checked)
-                frontProfileSelector.Profile = leftProfileSelector.Profile;
+                selectGeometrySideBottomLeft.Profile = selectGeometrySideBottomRight.Profile;
             if (this.resetButton.Checked)
-                rightProfileSelector.Profile = leftProfileSelector.Profile;
+                selectGeometryBottomProfile.Profile = selectGeometrySideBottomRight.Profile;
 
             // Recompute before regenerating, and record history last, so the stored parameter set
             // reflects the rebuilt ring.

@@ -13,7 +13,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
 
         #region Ctrl Gum
         /// <summary>
-        /// Handles a change in gridVerticalRear. With symmetry on, frontDistanceGrid takes the same
+        /// Handles a change in gridVerticalRear. With symmetry on, gridVerticalFront takes the same
         /// enabled state and distances before the ring is rebuilt.
         /// </summary>
         private void ApplyFirstSideDistances(object sender, EventArgs e)
@@ -22,8 +22,8 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             {
                 // Enable is copied before the distances, so the mirrored grid ends up in the same
                 // state as its source.
-                frontDistanceGrid.Enable = gridVerticalRear.Enable;
-                frontDistanceGrid.SetDistances(gridVerticalRear.Distances);
+                gridVerticalFront.Enable = gridVerticalRear.Enable;
+                gridVerticalFront.SetDistances(gridVerticalRear.Distances);
             }
 
             // The rebuild comes before the history entry, so the recorded parameters belong to the
@@ -35,15 +35,15 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         }
 
         /// <summary>
-        /// Mirror of ApplyFirstSideDistances, in the other direction: backDistanceGrid feeds
+        /// Mirror of ApplyFirstSideDistances, in the other direction: gridVerticalRight feeds
         /// gridVerticalLeft.
         /// </summary>
         private void ApplySecondSideDistances(object sender, EventArgs e)
         {
             if (symmetryButton.Checked)
             {
-                gridVerticalLeft.Enable = backDistanceGrid.Enable;
-                gridVerticalLeft.SetDistances(backDistanceGrid.Distances);
+                gridVerticalLeft.Enable = gridVerticalRight.Enable;
+                gridVerticalLeft.SetDistances(gridVerticalRight.Distances);
             }
 
             RecomputeRing();
@@ -84,8 +84,8 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
                 // starting their own rebuilds.
                 isApplyingParameters = true;
 
-                numericSideBottomHeightLeft.Value = bezelInput.Value;
-                numericSideBottomHeightRight.Value = bezelInput.Value;
+                numericSideBottomHeightLeft.Value = numericBottomProfileHeight.Value;
+                numericSideBottomHeightRight.Value = numericBottomProfileHeight.Value;
                 isApplyingParameters = false;
             }
             RecomputeRing();
@@ -131,7 +131,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             if (applyButton.Checked)
             {
                 isApplyingParameters = true;
-                leftWidthInput.Value = engravingDepthInput.Value;
+                numericSideBottomAngleRight.Value = numericSideBottomAngleLeft.Value;
                 isApplyingParameters = false;
             }
             RecomputeRing();
@@ -154,7 +154,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             // toggles checked, the left height feeds the bezel and the right height.
             isApplyingParameters = true;
             if (resetButton.Checked)
-                bezelInput.Value = numericSideBottomHeightLeft.Value;
+                numericBottomProfileHeight.Value = numericSideBottomHeightLeft.Value;
             if (applyButton.Checked)
                 numericSideBottomHeightRight.Value = numericSideBottomHeightLeft.Value;
             isApplyingParameters = false;
@@ -200,7 +200,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             if (applyButton.Checked)
             {
                 isApplyingParameters = true;
-                engravingDepthInput.Value = leftWidthInput.Value;
+                numericSideBottomAngleLeft.Value = numericSideBottomAngleRight.Value;
                 isApplyingParameters = false;
             }
             RecomputeRing();
@@ -221,7 +221,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
 
             isApplyingParameters = true;
             if (resetButton.Checked)
-                bezelInput.Value = numericSideBottomHeightRight.Value;
+                numericBottomProfileHeight.Value = numericSideBottomHeightRight.Value;
             if (applyButton.Checked)
                 numericSideBottomHeightLeft.Value = numericSideBottomHeightRight.Value;
             isApplyingParameters = false;
@@ -318,9 +318,9 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             {
                 isApplyingParameters = true;
                 if (_num == numericSideMidWidthLeft) numericSideMidWidthRight.Value = numericSideMidWidthLeft.Value;
-                if (_num == numericSideMidHeightLeft) frontWidthInput.Value = numericSideMidHeightLeft.Value;
-                if (_num == numericSideMidAngleLeft) backWidthInput.Value = numericSideMidAngleLeft.Value;
-                if (_num == bottomWidthInput) bottomHeightInput.Value = bottomWidthInput.Value;
+                if (_num == numericSideMidHeightLeft) numericSideMidHeightRight.Value = numericSideMidHeightLeft.Value;
+                if (_num == numericSideMidAngleLeft) numericSideMidAngleRight.Value = numericSideMidAngleLeft.Value;
+                if (_num == numericSideMidAngleLocalLeft) numericSideMidAngleLocalRight.Value = numericSideMidAngleLocalLeft.Value;
                 isApplyingParameters = false;
             }
             RecomputeRing();
@@ -342,9 +342,9 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             {
                 isApplyingParameters = true;
                 if (_num == numericSideMidWidthRight) numericSideMidWidthLeft.Value = numericSideMidWidthRight.Value;
-                if (_num == frontWidthInput) numericSideMidHeightLeft.Value = frontWidthInput.Value;
-                if (_num == backWidthInput) numericSideMidAngleLeft.Value = backWidthInput.Value;
-                if (_num == bottomHeightInput) bottomWidthInput.Value = bottomHeightInput.Value;
+                if (_num == numericSideMidHeightRight) numericSideMidHeightLeft.Value = numericSideMidHeightRight.Value;
+                if (_num == numericSideMidAngleRight) numericSideMidAngleLeft.Value = numericSideMidAngleRight.Value;
+                if (_num == numericSideMidAngleLocalRight) numericSideMidAngleLocalLeft.Value = numericSideMidAngleLocalRight.Value;
                 isApplyingParameters = false;
             }
             RecomputeRing();
@@ -417,8 +417,8 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             // selectors before the rebuild.
             if (resetButton.Checked)
             {
-                leftProfileSelector.Profile = rightProfileSelector.Profile;
-                frontProfileSelector.Profile = rightProfileSelector.Profile;
+                selectGeometrySideBottomRight.Profile = selectGeometryBottomProfile.Profile;
+                selectGeometrySideBottomLeft.Profile = selectGeometryBottomProfile.Profile;
             }
 
             RecomputeRing();
@@ -445,10 +445,10 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             // Two independent toggles: applyButton copies the front profile to the left selector,
             // resetButton to the right one. Either, both or neither may apply.
             if (applyButton.Checked)
-                leftProfileSelector.Profile = frontProfileSelector.Profile;
+                selectGeometrySideBottomRight.Profile = selectGeometrySideBottomLeft.Profile;
 
             if (resetButton.Checked)
-                rightProfileSelector.Profile = frontProfileSelector.Profile;
+                selectGeometryBottomProfile.Profile = selectGeometrySideBottomLeft.Profile;
 
             RecomputeRing();
             Generator.DeleteCage();
@@ -465,7 +465,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         {
             // The back profile reaches the bottom selector only when applyButton is checked.
             if (applyButton.Checked)
-                bottomProfileSelector.Profile = backProfileSelector.Profile;
+                selectGeometrySideMidRight.Profile = selectGeometrySideMidLeft.Profile;
 
             RecomputeRing();
             Generator.DeleteCage();
@@ -477,7 +477,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             // This direction is governed by symmetryButton, not applyButton, so the two profiles
             // are linked by different toggles each way.
             if (symmetryButton.Checked)
-                backProfileSelector.Profile = bottomProfileSelector.Profile;
+                selectGeometrySideMidLeft.Profile = selectGeometrySideMidRight.Profile;
 
             RecomputeRing();
             Generator.DeleteCage();

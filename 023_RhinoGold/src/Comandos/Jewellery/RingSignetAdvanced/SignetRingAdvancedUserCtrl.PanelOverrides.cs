@@ -62,13 +62,13 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             toolTip.SetToolTip(iconBox5, Localize.sTop_Width);
             toolTip.SetToolTip(numericTopWidth, Localize.sTop_Width);
             toolTip.SetToolTip(iconBox6, Localize.sTop_Height);
-            toolTip.SetToolTip(depthInput, Localize.sTop_Height);
+            toolTip.SetToolTip(numericTopHeight, Localize.sTop_Height);
             toolTip.SetToolTip(iconBox8, Localize.sTop_Rotation);
             toolTip.SetToolTip(numericTopRotation, Localize.sTop_Rotation);
             toolTip.SetToolTip(iconBox7, Localize.sDistance_From_Top_To_Finger);
-            toolTip.SetToolTip(heightInput, Localize.sDistance_From_Top_To_Finger);
+            toolTip.SetToolTip(numericTopDistanceToFinger, Localize.sDistance_From_Top_To_Finger);
             toolTip.SetToolTip(iconBox9, Localize.sOffset_X);
-            toolTip.SetToolTip(angleInput, Localize.sOffset_X);
+            toolTip.SetToolTip(numericTopOffsetX, Localize.sOffset_X);
             toolTip.SetToolTip(iconBox10, Localize.sOffset_Y);
             toolTip.SetToolTip(numericTopOffsetY, Localize.sOffset_Y);
             toolTip.SetToolTip(iconBox4, Localize.sTop_Curvature);
@@ -78,48 +78,48 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             toolTip.SetToolTip(iconBox1, Localize.sEnable_Top_Pull___Push);
             toolTip.SetToolTip(switchPullPushTop, Localize.sEnable_Top_Pull___Push);
             toolTip.SetToolTip(iconBox2, Localize.sDistance_To_Edge);
-            toolTip.SetToolTip(engravingXInput, Localize.sDistance_To_Edge);
+            toolTip.SetToolTip(numericPullPushTopOffset, Localize.sDistance_To_Edge);
             toolTip.SetToolTip(iconBox3, Localize.sDepth_Distance);
-            toolTip.SetToolTip(engravingYInput, Localize.sDepth_Distance);
-            toolTip.SetToolTip(backProfileSelector, Localize.sLeft_Mid_Profile_Curve);
+            toolTip.SetToolTip(numericPullPushTopDepth, Localize.sDepth_Distance);
+            toolTip.SetToolTip(selectGeometrySideMidLeft, Localize.sLeft_Mid_Profile_Curve);
             toolTip.SetToolTip(symmetryButton, Localize.sLock_Left_and_Right_Mid_Profile_Values);
-            toolTip.SetToolTip(bottomProfileSelector, Localize.sRight_Mid_Profile_Curve);
+            toolTip.SetToolTip(selectGeometrySideMidRight, Localize.sRight_Mid_Profile_Curve);
             toolTip.SetToolTip(iconBox14, Localize.sProfile_Width);
             toolTip.SetToolTip(iconBox13, Localize.sProfile_Height);
             toolTip.SetToolTip(iconBox12, Localize.sProfile_Global_Angle);
             toolTip.SetToolTip(iconBox11, Localize.sProfile_Local_Angle);
             toolTip.SetToolTip(captionLabel2, Localize.sSide_Curves);
             gridVerticalLeft.Tooltip = Localize.sLeft_Side_Curve_Point_Distances;
-            backDistanceGrid.Tooltip = Localize.sRight_Side_Curve_Point_Distances;
+            gridVerticalRight.Tooltip = Localize.sRight_Side_Curve_Point_Distances;
             toolTip.SetToolTip(resetButton, Localize.sLock_Left_Right_and_Central_Bottom_Profile_Values);
             captionLabel6.Text = Localize.sCentral.ToUpper();
-            toolTip.SetToolTip(rightProfileSelector, Localize.sCentral_Bottom_Profile_Curve);
+            toolTip.SetToolTip(selectGeometryBottomProfile, Localize.sCentral_Bottom_Profile_Curve);
             toolTip.SetToolTip(sideIconBox1, Localize.sCentral_Bottom_Profile_Width);
             toolTip.SetToolTip(numericBottomProfileWidth, Localize.sCentral_Bottom_Profile_Width);
             toolTip.SetToolTip(sideIconBox2, Localize.sCentral_Bottom_Profile_Height);
-            toolTip.SetToolTip(bezelInput, Localize.sCentral_Bottom_Profile_Height);
+            toolTip.SetToolTip(numericBottomProfileHeight, Localize.sCentral_Bottom_Profile_Height);
             captionLabel5.Text = Localize.sLeft.ToUpper();
-            toolTip.SetToolTip(frontProfileSelector, Localize.sLeft_Bottom_Profile_Curve);
+            toolTip.SetToolTip(selectGeometrySideBottomLeft, Localize.sLeft_Bottom_Profile_Curve);
             toolTip.SetToolTip(footerIconBox1, Localize.sLeft_Bottom_Profile_Width);
             toolTip.SetToolTip(numericSideBottomWidthLeft, Localize.sLeft_Bottom_Profile_Width);
             toolTip.SetToolTip(footerIconBox2, Localize.sLeft_Bottom_Profile_Height);
             toolTip.SetToolTip(numericSideBottomHeightLeft, Localize.sLeft_Bottom_Profile_Height);
             toolTip.SetToolTip(footerIconBox3, Localize.sLeft_Bottom_Profile_Angle);
-            toolTip.SetToolTip(engravingDepthInput, Localize.sLeft_Bottom_Profile_Angle);
+            toolTip.SetToolTip(numericSideBottomAngleLeft, Localize.sLeft_Bottom_Profile_Angle);
             captionLabel4.Text = Localize.sRight.ToUpper();
-            toolTip.SetToolTip(leftProfileSelector, Localize.sRight_Bottom_Profile_Curve);
+            toolTip.SetToolTip(selectGeometrySideBottomRight, Localize.sRight_Bottom_Profile_Curve);
             toolTip.SetToolTip(lowerIconBox1, Localize.sRight_Bottom_Profile_Width);
             toolTip.SetToolTip(numericSideBottomWidthRight, Localize.sRight_Bottom_Profile_Width);
             toolTip.SetToolTip(lowerIconBox2, Localize.sRight_Bottom_Profile_Height);
             toolTip.SetToolTip(numericSideBottomHeightRight, Localize.sRight_Bottom_Profile_Height);
             toolTip.SetToolTip(lowerIconBox3, Localize.sRight_Bottom_Profile_Angle);
-            toolTip.SetToolTip(leftWidthInput, Localize.sRight_Bottom_Profile_Angle);
-            frontDistanceGrid.Tooltip = Localize.sFront_Curve_Point_Distances;
+            toolTip.SetToolTip(numericSideBottomAngleRight, Localize.sRight_Bottom_Profile_Angle);
+            gridVerticalFront.Tooltip = Localize.sFront_Curve_Point_Distances;
             gridVerticalRear.Tooltip = Localize.sRear_Curve_Point_Distances;
             captionLabel3.Text = Localize.sSIDE_PULL___PUSH.ToUpper();
             toolTip.SetToolTip(selectPullPushSide, Localize.sSide_Pull___Push_Curve);
             toolTip.SetToolTip(middleIconBox6, Localize.sEnable_Side_Pull___Push);
-            toolTip.SetToolTip(engravingSwitch, Localize.sEnable_Side_Pull___Push);
+            toolTip.SetToolTip(switchPullPushSide, Localize.sEnable_Side_Pull___Push);
             toolTip.SetToolTip(middleIconBox5, Localize.sSide_Pull_Push_Width);
             toolTip.SetToolTip(numericPullPushSideWidth, Localize.sSide_Pull_Push_Width);
             toolTip.SetToolTip(middleIconBox4, Localize.sSide_Pull_Push_Vertical_Position);
@@ -363,8 +363,8 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             // distances. The ring is recomputed and history is added either way.
             if (symmetryButton.Checked)
             {
-                gridVerticalRear.Enable = frontDistanceGrid.Enable;
-                gridVerticalRear.SetDistances(frontDistanceGrid.Distances);
+                gridVerticalRear.Enable = gridVerticalFront.Enable;
+                gridVerticalRear.SetDistances(gridVerticalFront.Distances);
             }
 
             RecomputeRing();
@@ -379,8 +379,8 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             {
                 // The right grid copies the left grid's enabled state. Its distances are copied
                 // only when it is enabled, so a disabled grid keeps its previous values.
-                backDistanceGrid.Enable = gridVerticalLeft.Enable;
-                if (backDistanceGrid.Enable) backDistanceGrid.SetDistances(gridVerticalLeft.Distances);
+                gridVerticalRight.Enable = gridVerticalLeft.Enable;
+                if (gridVerticalRight.Enable) gridVerticalRight.SetDistances(gridVerticalLeft.Distances);
             }
 
             RecomputeRing();

@@ -8,8 +8,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced {
         /// <summary>
         /// Builds one parameter set from the current inputs. Angle inputs are shown in degrees and
         /// stored in radians, so 90 in a rotation box becomes about 1.5708. Each control must feed
-        /// the same field that ApplyParameters writes it back to, so pair them by the parameter
-        /// they hold, not by the control's name.
+        /// the same field that ApplyParameters writes it back to.
         /// </summary>
         EvroTra.Geometry.SignetRingAdvanced.SignetRingAdvancedParameters CreateParameters() {
             return new EvroTra.Geometry.SignetRingAdvanced.SignetRingAdvancedParameters() {
@@ -17,57 +16,57 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced {
 
                 // top
                 TopProfile = selectGeometryTopProfile.SignetTopCurve,
-                TopDistanceToFinger = System.Convert.ToDouble(heightInput.Value),
+                TopDistanceToFinger = System.Convert.ToDouble(numericTopDistanceToFinger.Value),
                 TopWidth = System.Convert.ToDouble(numericTopWidth.Value),
-                TopHeight = System.Convert.ToDouble(depthInput.Value),
-                TopOffsetX = System.Convert.ToDouble(angleInput.Value),
+                TopHeight = System.Convert.ToDouble(numericTopHeight.Value),
+                TopOffsetX = System.Convert.ToDouble(numericTopOffsetX.Value),
                 TopOffsetY = System.Convert.ToDouble(numericTopOffsetY.Value),
                 TopRotation = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(numericTopRotation.Value)),
                 TopCurvatureHeight = System.Convert.ToDouble(numericTopCurvatureHeight.Value),
 
                 // points
-                VerticalPointsFront = frontDistanceGrid.Distances,
+                VerticalPointsFront = gridVerticalFront.Distances,
                 VerticalPointsRear  = gridVerticalRear.Distances,
                 VerticalPointsLeft  = gridVerticalLeft.Distances,
-                VerticalPointsRight = backDistanceGrid.Distances,
+                VerticalPointsRight = gridVerticalRight.Distances,
 
                 // mid left
-                SideProfileMidLeft = backProfileSelector.Profile,
+                SideProfileMidLeft = selectGeometrySideMidLeft.Profile,
                 SideProfileMidLeftWidth = System.Convert.ToDouble(numericSideMidWidthLeft.Value),
                 SideProfileMidLeftHeight = System.Convert.ToDouble(numericSideMidHeightLeft.Value),
                 SideProfileMidAngleLeft = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(numericSideMidAngleLeft.Value)),
-                SideProfileMidAngleLocalLeft = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(bottomWidthInput.Value)),
+                SideProfileMidAngleLocalLeft = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(numericSideMidAngleLocalLeft.Value)),
 
                 // mid right
-                SideProfileMidRight = bottomProfileSelector.Profile,
+                SideProfileMidRight = selectGeometrySideMidRight.Profile,
                 SideProfileMidRightWidth = System.Convert.ToDouble(numericSideMidWidthRight.Value),
-                SideProfileMidRightHeight = System.Convert.ToDouble(frontWidthInput.Value),
-                SideProfileMidAngleRight = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(backWidthInput.Value)),
-                SideProfileMidAngleLocalRight = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(bottomHeightInput.Value)),
+                SideProfileMidRightHeight = System.Convert.ToDouble(numericSideMidHeightRight.Value),
+                SideProfileMidAngleRight = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(numericSideMidAngleRight.Value)),
+                SideProfileMidAngleLocalRight = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(numericSideMidAngleLocalRight.Value)),
 
                 // botton left
-                SideProfileBottomLeft = frontProfileSelector.Profile,
+                SideProfileBottomLeft = selectGeometrySideBottomLeft.Profile,
                 SideProfileBottomHeightLeft = System.Convert.ToDouble(numericSideBottomHeightLeft.Value),
                 SideProfileBottomWidthLeft = System.Convert.ToDouble(numericSideBottomWidthLeft.Value),
-                SideProfilBottomAngleLeft = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(engravingDepthInput.Value)),
+                SideProfilBottomAngleLeft = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(numericSideBottomAngleLeft.Value)),
 
                 // bottom right
-                SideProfileBottomRight = leftProfileSelector.Profile,
+                SideProfileBottomRight = selectGeometrySideBottomRight.Profile,
                 SideProfileBottomHeightRight = System.Convert.ToDouble(numericSideBottomHeightRight.Value),
                 SideProfileBottomWidthRight = System.Convert.ToDouble(numericSideBottomWidthRight.Value),
-                SideProfileBottomAngleRight = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(leftWidthInput.Value)),
+                SideProfileBottomAngleRight = Rhino.RhinoMath.ToRadians(System.Convert.ToDouble(numericSideBottomAngleRight.Value)),
 
                 //bottom
-                BottomProfile = rightProfileSelector.Profile,
-                BottomProfileHeight = System.Convert.ToDouble(bezelInput.Value),
+                BottomProfile = selectGeometryBottomProfile.Profile,
+                BottomProfileHeight = System.Convert.ToDouble(numericBottomProfileHeight.Value),
                 BottomProfileWidth = System.Convert.ToDouble(numericBottomProfileWidth.Value),
 
                 // pullpush
                 PullPushTopEnabled = switchPullPushTop.Value,
-                PullPushTophDepth = System.Convert.ToDouble(engravingYInput.Value),
-                PullPushTopOffset = System.Convert.ToDouble(engravingXInput.Value),
+                PullPushTophDepth = System.Convert.ToDouble(numericPullPushTopDepth.Value),
+                PullPushTopOffset = System.Convert.ToDouble(numericPullPushTopOffset.Value),
 
-                PullPushSideEnabled = engravingSwitch.Value,
+                PullPushSideEnabled = switchPullPushSide.Value,
                 PullPushSideCurve = selectPullPushSide.SignetTopCurve,
                 PullPushSideWidth = System.Convert.ToDouble(numericPullPushSideWidth.Value),
 
@@ -93,72 +92,72 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced {
             // Radians and millimetres are stored as double, but the inputs take decimal.
             // Convert.ToDecimal throws OverflowException for NaN, infinity or a value beyond the
             // decimal range.
-            heightInput.Value = System.Convert.ToDecimal(parameters.TopDistanceToFinger);
+            numericTopDistanceToFinger.Value = System.Convert.ToDecimal(parameters.TopDistanceToFinger);
             Extension_Library.Controls.EnsureValue(numericTopWidth, System.Convert.ToDecimal(parameters.TopWidth));
-            Extension_Library.Controls.EnsureValue(depthInput, System.Convert.ToDecimal(parameters.TopHeight));
-            Extension_Library.Controls.EnsureValue(angleInput, System.Convert.ToDecimal(parameters.TopOffsetX));
+            Extension_Library.Controls.EnsureValue(numericTopHeight, System.Convert.ToDecimal(parameters.TopHeight));
+            Extension_Library.Controls.EnsureValue(numericTopOffsetX, System.Convert.ToDecimal(parameters.TopOffsetX));
             Extension_Library.Controls.EnsureValue(numericTopOffsetY, System.Convert.ToDecimal(parameters.TopOffsetY));
             // Stored radians are shown in degrees again, so 0.5236 appears as about 30.
             Extension_Library.Controls.EnsureValue(numericTopRotation, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.TopRotation)));
 
             //points
-            frontDistanceGrid.Enable = parameters.VerticalPointsFront?.Count > 0;
+            gridVerticalFront.Enable = parameters.VerticalPointsFront?.Count > 0;
             // The grid is enabled only when the saved list has at least one point. A null list
             // makes the comparison null, which counts as false, so it disables the grid just as an
             // empty list does.
-            frontDistanceGrid.SetDistances(parameters.VerticalPointsFront);
+            gridVerticalFront.SetDistances(parameters.VerticalPointsFront);
             gridVerticalRear.Enable = parameters.VerticalPointsRear?.Count > 0;
             gridVerticalRear.SetDistances(parameters.VerticalPointsRear);
             gridVerticalLeft.Enable = parameters.VerticalPointsLeft?.Count > 0;
             gridVerticalLeft.SetDistances(parameters.VerticalPointsLeft);
-            backDistanceGrid.Enable = parameters.VerticalPointsRight?.Count > 0;
-            backDistanceGrid.SetDistances(parameters.VerticalPointsRight);
+            gridVerticalRight.Enable = parameters.VerticalPointsRight?.Count > 0;
+            gridVerticalRight.SetDistances(parameters.VerticalPointsRight);
 
             // mid left
-            backProfileSelector.Profile = parameters.SideProfileMidLeft;
+            selectGeometrySideMidLeft.Profile = parameters.SideProfileMidLeft;
             Extension_Library.Controls.EnsureValue(numericSideMidWidthLeft, System.Convert.ToDecimal(parameters.SideProfileMidLeftWidth));
             Extension_Library.Controls.EnsureValue(numericSideMidHeightLeft, System.Convert.ToDecimal(parameters.SideProfileMidLeftHeight));
             // Both mid-left angles are turned back from radians to degrees, as they were converted
             // the other way when read.
             Extension_Library.Controls.EnsureValue(numericSideMidAngleLeft, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileMidAngleLeft)));
-            Extension_Library.Controls.EnsureValue(bottomWidthInput, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileMidAngleLocalLeft)));
+            Extension_Library.Controls.EnsureValue(numericSideMidAngleLocalLeft, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileMidAngleLocalLeft)));
 
             // mid right
-            bottomProfileSelector.Profile = parameters.SideProfileMidRight;
+            selectGeometrySideMidRight.Profile = parameters.SideProfileMidRight;
             Extension_Library.Controls.EnsureValue(numericSideMidWidthRight, System.Convert.ToDecimal(parameters.SideProfileMidRightWidth));
-            Extension_Library.Controls.EnsureValue(frontWidthInput, System.Convert.ToDecimal(parameters.SideProfileMidRightHeight));
+            Extension_Library.Controls.EnsureValue(numericSideMidHeightRight, System.Convert.ToDecimal(parameters.SideProfileMidRightHeight));
             // The mid-right angle and local angle come back in degrees, like the left side.
-            Extension_Library.Controls.EnsureValue(backWidthInput, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileMidAngleRight)));
-            Extension_Library.Controls.EnsureValue(bottomHeightInput, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileMidAngleLocalRight)));
+            Extension_Library.Controls.EnsureValue(numericSideMidAngleRight, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileMidAngleRight)));
+            Extension_Library.Controls.EnsureValue(numericSideMidAngleLocalRight, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileMidAngleLocalRight)));
             // bottom left
-            frontProfileSelector.Profile = parameters.SideProfileBottomLeft;
+            selectGeometrySideBottomLeft.Profile = parameters.SideProfileBottomLeft;
             Extension_Library.Controls.EnsureValue(numericSideBottomHeightLeft, System.Convert.ToDecimal(parameters.SideProfileBottomHeightLeft));
             Extension_Library.Controls.EnsureValue(numericSideBottomWidthLeft, System.Convert.ToDecimal(parameters.SideProfileBottomWidthLeft));
             // The bottom-left angle is shown in degrees, though it is stored under the
             // SideProfilBottomAngleLeft name.
-            Extension_Library.Controls.EnsureValue(engravingDepthInput, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfilBottomAngleLeft)));
+            Extension_Library.Controls.EnsureValue(numericSideBottomAngleLeft, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfilBottomAngleLeft)));
 
             // bottom right
-            leftProfileSelector.Profile = parameters.SideProfileBottomRight;
+            selectGeometrySideBottomRight.Profile = parameters.SideProfileBottomRight;
             Extension_Library.Controls.EnsureValue(numericSideBottomHeightRight, System.Convert.ToDecimal(parameters.SideProfileBottomHeightRight));
             Extension_Library.Controls.EnsureValue(numericSideBottomWidthRight, System.Convert.ToDecimal(parameters.SideProfileBottomWidthRight));
-            Extension_Library.Controls.EnsureValue(leftWidthInput, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileBottomAngleRight)));
+            Extension_Library.Controls.EnsureValue(numericSideBottomAngleRight, System.Convert.ToDecimal(Rhino.RhinoMath.ToDegrees(parameters.SideProfileBottomAngleRight)));
 
             //bottom
-            rightProfileSelector.Profile = parameters.BottomProfile;
-            Extension_Library.Controls.EnsureValue(bezelInput, System.Convert.ToDecimal(parameters.BottomProfileHeight));
+            selectGeometryBottomProfile.Profile = parameters.BottomProfile;
+            Extension_Library.Controls.EnsureValue(numericBottomProfileHeight, System.Convert.ToDecimal(parameters.BottomProfileHeight));
             Extension_Library.Controls.EnsureValue(numericBottomProfileWidth, System.Convert.ToDecimal(parameters.BottomProfileWidth));
 
             // pullpush
             switchPullPushTop.Value = parameters.PullPushTopEnabled;
-            Extension_Library.Controls.EnsureValue(engravingXInput, System.Convert.ToDecimal(parameters.PullPushTopOffset));
-            engravingSwitch.Value = parameters.PullPushSideEnabled;
+            Extension_Library.Controls.EnsureValue(numericPullPushTopOffset, System.Convert.ToDecimal(parameters.PullPushTopOffset));
+            switchPullPushSide.Value = parameters.PullPushSideEnabled;
             Extension_Library.Controls.EnsureValue(numericPullPushCustomDepth, System.Convert.ToDecimal(parameters.PullPushCustomDepth));
             Extension_Library.Controls.EnsureValue(numericPullPushCustomHeight, System.Convert.ToDecimal(parameters.PullPushCustomHeight));
             Extension_Library.Controls.EnsureValue(numericPullPushCustomOffset, System.Convert.ToDecimal(parameters.PullPushCustomOffset));
             // The pull-push fields are written in a different order from CreateParameters. Each
             // control still gets the field it is read from.
-            Extension_Library.Controls.EnsureValue(engravingYInput, System.Convert.ToDecimal(parameters.PullPushTophDepth));
+            Extension_Library.Controls.EnsureValue(numericPullPushTopDepth, System.Convert.ToDecimal(parameters.PullPushTophDepth));
             Extension_Library.Controls.EnsureValue(numericPullPushCustomZPosition, System.Convert.ToDecimal(parameters.PullPushCustomZPosition));
             Extension_Library.Controls.EnsureValue(numericPullPushSideWidth, System.Convert.ToDecimal(parameters.PullPushSideWidth));
             selectPullPushSide.SignetTopCurve = parameters.PullPushSideCurve;

@@ -73,28 +73,28 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         private TableLayoutPanel bandLayout;
         private TableLayoutPanel stoneLayout;
         private NumericUpDownCustom numericTopRotation;
-        private NumericUpDownCustom heightInput;
-        private NumericUpDownCustom depthInput;
+        private NumericUpDownCustom numericTopDistanceToFinger;
+        private NumericUpDownCustom numericTopHeight;
         private NumericUpDownCustom numericTopWidth;
         private NumericUpDownCustom numericTopOffsetY;
-        private NumericUpDownCustom angleInput;
+        private NumericUpDownCustom numericTopOffsetX;
         private TableLayoutPanel engravingLayout;
-        private NumericUpDownCustom engravingXInput;
-        private NumericUpDownCustom engravingYInput;
-        private NumericUpDownCustom engravingDepthInput;
-        private SelectGeometry frontProfileSelector;
+        private NumericUpDownCustom numericPullPushTopOffset;
+        private NumericUpDownCustom numericPullPushTopDepth;
+        private NumericUpDownCustom numericSideBottomAngleLeft;
+        private SelectGeometry selectGeometrySideBottomLeft;
         private NumericUpDownCustom numericSideBottomHeightLeft;
         private NumericUpDownCustom numericSideBottomWidthLeft;
-        private NumericUpDownCustom bezelInput;
+        private NumericUpDownCustom numericBottomProfileHeight;
         private NumericUpDownCustom numericBottomProfileWidth;
-        private SelectGeometry rightProfileSelector;
+        private SelectGeometry selectGeometryBottomProfile;
         private Panel previewPanel;
-        private SelectGeometry leftProfileSelector;
-        private NumericUpDownCustom leftWidthInput;
-        private SelectGeometry backProfileSelector;
-        private NumericUpDownCustom backWidthInput;
+        private SelectGeometry selectGeometrySideBottomRight;
+        private NumericUpDownCustom numericSideBottomAngleRight;
+        private SelectGeometry selectGeometrySideMidLeft;
+        private NumericUpDownCustom numericSideMidAngleRight;
         private NumericUpDownCustom numericSideMidAngleLeft;
-        private NumericUpDownCustom frontWidthInput;
+        private NumericUpDownCustom numericSideMidHeightRight;
         private NumericUpDownCustom numericSideMidWidthRight;
         private NumericUpDownCustom numericSideMidHeightLeft;
         private NumericUpDownCustom numericSideMidWidthLeft;
@@ -109,16 +109,16 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         private SelectGeometry selectPullPushSide;
         private NumericUpDownCustom numericTopCurvatureHeight;
         private SwitchButton switchPullPushTop;
-        private SwitchButton engravingSwitch;
+        private SwitchButton switchPullPushSide;
         private Panel engravingPanel;
-        private SelectGeometry bottomProfileSelector;
-        private NumericUpDownCustom bottomWidthInput;
-        private NumericUpDownCustom bottomHeightInput;
+        private SelectGeometry selectGeometrySideMidRight;
+        private NumericUpDownCustom numericSideMidAngleLocalLeft;
+        private NumericUpDownCustom numericSideMidAngleLocalRight;
         private DistancePointsControl distancePointsPanel;
         private DistancePointGrid gridVerticalLeft;
         private DistancePointGrid gridVerticalRear;
-        private DistancePointGrid frontDistanceGrid;
-        private DistancePointGrid backDistanceGrid;
+        private DistancePointGrid gridVerticalFront;
+        private DistancePointGrid gridVerticalRight;
         private SuperTabControlPanel extraTabPanel;
         private SuperTabItem extraTabItem;
         private TableLayoutPanel extraLayout;
@@ -307,11 +307,11 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             if (profile == null)
                 return;
             // The left, right, front, back and bottom selectors all get the same profile.
-            leftProfileSelector.Profile = profile;
-            rightProfileSelector.Profile = profile;
-            frontProfileSelector.Profile = profile;
-            backProfileSelector.Profile = profile;
-            bottomProfileSelector.Profile = profile;
+            selectGeometrySideBottomRight.Profile = profile;
+            selectGeometryBottomProfile.Profile = profile;
+            selectGeometrySideBottomLeft.Profile = profile;
+            selectGeometrySideMidLeft.Profile = profile;
+            selectGeometrySideMidRight.Profile = profile;
         }
 
         private void AddParametersToHistory(SignetRingAdvancedParameters currentParameters)
@@ -382,8 +382,8 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         private void SetEngravingEnabled(bool visible)
         {
             // The depth input is left as it is. Only the position inputs follow the flag.
-            engravingXInput.Enabled = visible;
-            engravingYInput.Enabled = visible;
+            numericPullPushTopOffset.Enabled = visible;
+            numericPullPushTopDepth.Enabled = visible;
         }
 
         private PresetControlBase.SignetRingOptions GetCurrentTab()
