@@ -30,7 +30,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HaloUserControl));
             this.mainPanel = new DevComponents.DotNetBar.PanelEx();
             this.gemLayout = new System.Windows.Forms.TableLayoutPanel();
-            this.tabControl3 = new DevComponents.DotNetBar.TabControl();
+            this.advancedTabControl = new DevComponents.DotNetBar.TabControl();
             this.tabPanel = new DevComponents.DotNetBar.TabControlPanel();
             this.footerPanel = new System.Windows.Forms.Panel();
             this.sizeLayout = new System.Windows.Forms.TableLayoutPanel();
@@ -117,8 +117,8 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             this.tabControlPanelAdvanced.SuspendLayout();
             this.mainPanel.SuspendLayout();
             this.gemLayout.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tabControl3)).BeginInit();
-            this.tabControl3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.advancedTabControl)).BeginInit();
+            this.advancedTabControl.SuspendLayout();
             this.tabPanel.SuspendLayout();
             this.footerPanel.SuspendLayout();
             this.sizeLayout.SuspendLayout();
@@ -261,7 +261,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             // 
             this.gemLayout.ColumnCount = 1;
             this.gemLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.gemLayout.Controls.Add(this.tabControl3, 0, 1);
+            this.gemLayout.Controls.Add(this.advancedTabControl, 0, 1);
             this.gemLayout.Controls.Add(this.gemPanel, 0, 0);
             this.gemLayout.Dock = System.Windows.Forms.DockStyle.Top;
             this.gemLayout.Location = new System.Drawing.Point(0, 0);
@@ -272,24 +272,24 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             this.gemLayout.Size = new System.Drawing.Size(896, 650);
             this.gemLayout.TabIndex = 161;
             // 
-            // tabControl3
+            // advancedTabControl
             // 
-            this.tabControl3.BackColor = System.Drawing.Color.Transparent;
-            this.tabControl3.CanReorderTabs = true;
-            this.tabControl3.Controls.Add(this.tabPanel);
-            this.tabControl3.Controls.Add(this.advancedTabPanel);
-            this.tabControl3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl3.Location = new System.Drawing.Point(3, 92);
-            this.tabControl3.Name = "tabControl2";
-            this.tabControl3.SelectedTabFont = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
-            this.tabControl3.SelectedTabIndex = 0;
-            this.tabControl3.Size = new System.Drawing.Size(890, 555);
-            this.tabControl3.Style = DevComponents.DotNetBar.eTabStripStyle.Office2007Dock;
-            this.tabControl3.TabIndex = 154;
-            this.tabControl3.TabLayoutType = DevComponents.DotNetBar.eTabLayoutType.FixedWithNavigationBox;
-            this.tabControl3.Tabs.Add(this.advancedTab);
-            this.tabControl3.Tabs.Add(this.elementsTab);
-            this.tabControl3.Text = "tabControl2";
+            this.advancedTabControl.BackColor = System.Drawing.Color.Transparent;
+            this.advancedTabControl.CanReorderTabs = true;
+            this.advancedTabControl.Controls.Add(this.tabPanel);
+            this.advancedTabControl.Controls.Add(this.advancedTabPanel);
+            this.advancedTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.advancedTabControl.Location = new System.Drawing.Point(3, 92);
+            this.advancedTabControl.Name = "tabControl2";
+            this.advancedTabControl.SelectedTabFont = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.advancedTabControl.SelectedTabIndex = 0;
+            this.advancedTabControl.Size = new System.Drawing.Size(890, 555);
+            this.advancedTabControl.Style = DevComponents.DotNetBar.eTabStripStyle.Office2007Dock;
+            this.advancedTabControl.TabIndex = 154;
+            this.advancedTabControl.TabLayoutType = DevComponents.DotNetBar.eTabLayoutType.FixedWithNavigationBox;
+            this.advancedTabControl.Tabs.Add(this.advancedTab);
+            this.advancedTabControl.Tabs.Add(this.elementsTab);
+            this.advancedTabControl.Text = "tabControl2";
             // 
             // tabPanel
             // 
@@ -1765,8 +1765,8 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             this.tabControlPanelAdvanced.ResumeLayout(false);
             this.mainPanel.ResumeLayout(false);
             this.gemLayout.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.tabControl3)).EndInit();
-            this.tabControl3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.advancedTabControl)).EndInit();
+            this.advancedTabControl.ResumeLayout(false);
             this.tabPanel.ResumeLayout(false);
             this.footerPanel.ResumeLayout(false);
             this.sizeLayout.ResumeLayout(false);

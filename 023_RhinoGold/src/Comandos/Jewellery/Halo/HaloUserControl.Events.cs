@@ -382,8 +382,8 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             DisplayPipeline.CalculateBoundingBoxZoomExtents += OnCalculateHaloBoundingBox;
 
 
-            tabControl3.SelectedTab = elementsTab;
-            tabControl3.SelectedTab = advancedTab;
+            advancedTabControl.SelectedTab = elementsTab;
+            advancedTabControl.SelectedTab = advancedTab;
 
             // Only the first selected HaloObject is edited. The halo is built from a duplicate of
             // its parameters.

@@ -68,7 +68,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
 
         #region Controls
         private PanelEx mainPanel;
-        private DevComponents.DotNetBar.TabControl tabControl3;
+        private DevComponents.DotNetBar.TabControl advancedTabControl;
         private TabControlPanel tabPanel;
         private NumericUpDownNoWheel TipOverlap;
         private PictureBox externalWidthPicture;
