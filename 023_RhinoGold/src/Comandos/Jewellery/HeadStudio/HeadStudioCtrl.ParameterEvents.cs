@@ -252,9 +252,9 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 				this.isBusy = true;
 				// Starting values are scaled from the gem's size. For example, an X of 6.5 gives
 				// 0.65, and a pavilion Z of 2.0 gives 1.92.
-				this.girdleDiameterInput.Value = (this.lastGirdleDiameter = gem.GetX() * 0.10000000000000001);
-				this.pavilionDiameterInput.Value = (this.lastPavilionDiameter = gem.GetPavillionZ() * 0.95999999999999996);
-				this.tableDiameterInput.Value = (this.lastTableDiameter = gem.GetCrownZ() * 0.10000000000000001);
+				this.girdleDiameterInput.Value = (this.lastGirdleDiameter = gem.GetX() * 0.1);
+				this.pavilionDiameterInput.Value = (this.lastPavilionDiameter = gem.GetPavillionZ() * 0.96);
+				this.tableDiameterInput.Value = (this.lastTableDiameter = gem.GetCrownZ() * 0.1);
 				this.isBusy = false;
 			}
 		}
