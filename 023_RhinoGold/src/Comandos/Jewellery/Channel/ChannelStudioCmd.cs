@@ -46,9 +46,8 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 		protected override Result RunCommand(RhinoDoc doc, RunMode mode)
 		{
 			// A new panel is created on every run; any false result maps to Failure, never Cancel.
-			bool flag = CommandManager.RunCommand<UserControlChannelStudio>(new UserControlChannelStudio(), false);
 			Result result;
-			if (flag)
+			if (CommandManager.RunCommand<UserControlChannelStudio>(new UserControlChannelStudio(), false))
 			{
 				result = Result.Success;
 			}
