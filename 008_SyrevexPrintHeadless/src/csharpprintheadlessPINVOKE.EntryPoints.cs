@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The entry points of the native library "csharpprintheadless", each bound by its exported name
-/// CSharp_NAME (see NativeLibrary in csharpprintheadlessPINVOKE.4.cs).
+/// CSharp_NAME (see NativeLibrary in csharpprintheadlessPINVOKE.NativeHelpers.cs).
 /// </summary>
 partial class csharpprintheadlessPINVOKE {
   public static IntPtr AbortBuildUpcast(IntPtr a0) => NativeLibrary.Invoke<IntPtr>("CSharp_AbortBuildUpcast", a0);

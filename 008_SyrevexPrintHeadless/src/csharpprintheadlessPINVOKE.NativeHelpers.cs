@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The native side of the wrapper: the SWIG helpers and the binding of the "csharpprintheadless"
-/// library's CSharp_* entry points. The entry points themselves are in csharpprintheadlessPINVOKE.5.cs.
+/// library's CSharp_* entry points. The entry points themselves are in csharpprintheadlessPINVOKE.EntryPoints.cs.
 /// </summary>
 partial class csharpprintheadlessPINVOKE {
 
