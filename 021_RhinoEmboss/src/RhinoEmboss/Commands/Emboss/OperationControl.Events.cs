@@ -241,11 +241,11 @@ namespace RhinoEmboss.Commands.Emboss
 			// otherwise it would edit the old, discarded operation object.
 			if(settingsDialog != null)
 			{
-				settingsDialog.OnSettingsDialogChange -= OnSettingsChanged2;
+				settingsDialog.OnSettingsDialogChange -= OnSettingsDialogChanged;
 				settingsDialog.Close();
 			}
 			settingsDialog = new OperationSettingsDlg(ref currentOperation);
-			settingsDialog.OnSettingsDialogChange += new EventHandler<SetingsChangedArgs>(OnSettingsChanged2);
+			settingsDialog.OnSettingsDialogChange += new EventHandler<SetingsChangedArgs>(OnSettingsDialogChanged);
 			if(operationChanging != null)
 			{
 				operationChanging(this, null);
@@ -466,14 +466,14 @@ namespace RhinoEmboss.Commands.Emboss
 				// shown again.
 				if(settingsDialog.IsDisposed)
 				{
-					settingsDialog.OnSettingsDialogChange -= OnSettingsChanged2;
+					settingsDialog.OnSettingsDialogChange -= OnSettingsDialogChanged;
 					settingsDialog = null;
 				}
 			}
 			if(settingsDialog == null)
 			{
 				settingsDialog = new OperationSettingsDlg(ref currentOperation);
-				settingsDialog.OnSettingsDialogChange += OnSettingsChanged2;
+				settingsDialog.OnSettingsDialogChange += OnSettingsDialogChanged;
 				settingsDialog.FormClosed += EventHandlerCache.Instance.RestoreMainWindowFocus;
 			}
 			if(settingsDialog.Visible == true)

@@ -24,7 +24,7 @@ namespace RhinoEmboss.Commands.Emboss
 
       #region Methods
 
-      private void OnSettingsChanged2(object sender, SetingsChangedArgs e)
+      private void OnSettingsDialogChanged(object sender, SetingsChangedArgs e)
       {
          // The operation is marked for recalculation first, whatever kind of settings change
          // arrived.
@@ -231,7 +231,7 @@ namespace RhinoEmboss.Commands.Emboss
          // Parameters changed.
          if (settingsDialog != null)
          {
-            settingsDialog.OnSettingsDialogChange -= OnSettingsChanged2;
+            settingsDialog.OnSettingsDialogChange -= OnSettingsDialogChanged;
             settingsDialog.Dispose();
             settingsDialog = null;
          }

@@ -116,10 +116,10 @@ namespace RhinoEmboss.Commands.Emboss
             this.currentOperation = operation;
             // Add an operation settings diag
             settingsDialog = new OperationSettingsDlg(ref currentOperation);
-            // Settings changes made in the dialog come back through OnSettingsChanged2. Without
+            // Settings changes made in the dialog come back through OnSettingsDialogChanged. Without
             // this subscription, edits in the dialog would not reach this control.
             settingsDialog.OnSettingsDialogChange +=
-                new EventHandler<SetingsChangedArgs>(OnSettingsChanged2);
+                new EventHandler<SetingsChangedArgs>(OnSettingsDialogChanged);
             
 
             // A single refresh here brings the buttons and labels in line with the wrapped

@@ -101,7 +101,7 @@ namespace RhinoEmboss.Commands.Emboss
                 return;
             }
 
-            ClearOperations2();
+            ResetPipeline();
         }
 
         /// <summary>

@@ -425,7 +425,7 @@ namespace RhinoEmboss.Commands.Emboss {
     }
 
     private void OnDocumentChanged(object sender, DocumentEventArgs e) {
-      ClearOperations2();
+      ResetPipeline();
     }
   }
 }

@@ -527,7 +527,7 @@ namespace RhinoEmboss.Commands.Emboss
         /// <summary>
         /// Reset pipeline
         /// </summary>
-        private void ClearOperations2()
+        private void ResetPipeline()
         {
             // The editor state is reset before the controls are removed.
             activeCurveId = Guid.Empty;

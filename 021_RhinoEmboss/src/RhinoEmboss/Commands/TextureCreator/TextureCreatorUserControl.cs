@@ -80,7 +80,7 @@ namespace RhinoEmboss.Commands.TextureCreator
 
             InitializeComponent();
             // Runs after InitializeComponent so the localized texts replace the ones set there.
-            InitializeComponent2();
+            ApplyLocalizedText();
             _deleteOriginal = false;
             SetTopic(Localize.sEmboss + StringResolver.GetString(18617));
             Utils.ExtensionStyles.SetStyleColor(groupPanel1);
@@ -88,7 +88,7 @@ namespace RhinoEmboss.Commands.TextureCreator
 
         }
 
-        private void InitializeComponent2()
+        private void ApplyLocalizedText()
         {
             this.groupPanel1.Text = Localize.sParameters;
             this.selectGeometry1.CustomDisplayText = Localize.sDeleteOriginal;
@@ -133,7 +133,7 @@ namespace RhinoEmboss.Commands.TextureCreator
         /// <summary>
         ///     Translates the Messages
         /// </summary>
-        private void InitializeComponent1()
+        private void LocalizeParametersGroup()
         {
             groupPanel1.Text = Localize.sParameters;
         }
@@ -330,7 +330,7 @@ namespace RhinoEmboss.Commands.TextureCreator
             //  Set Height map name
             _heightFilePath = string.Format("{0}{1}heightmap{2}.tiff", Path.GetTempPath(), Path.DirectorySeparatorChar, Guid.NewGuid());
             _comboImageType.SelectedIndex = 0; // Set the default action
-            InitializeComponent1();
+            LocalizeParametersGroup();
             _size = new Size()
             {
                 Height = (int)_numHeight.Value,

@@ -13,10 +13,10 @@ namespace RhinoEmboss.UI.Dialogs {
 
         public LogDialog() {
             InitializeComponent();
-            InitializeComponent2();
+            ApplyLocalizedText();
         }
 
-        private void InitializeComponent2() {
+        private void ApplyLocalizedText() {
             m_SendBtn.Text			= Localize.sSend;
             m_CloseBtn.Text			= Localize.sClose;
             m_CopyBtn.Text			= Localize.sCopy;

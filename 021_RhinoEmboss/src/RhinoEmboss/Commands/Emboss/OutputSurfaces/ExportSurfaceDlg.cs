@@ -26,14 +26,14 @@ namespace RhinoEmboss.Commands.Emboss.OutputSurfaces
         public ExportSurfaceDlg()
         {
             InitializeComponent();
-            InitializeComponent2();
+            ApplyLocalizedText();
 
             // Runs after both initializers so the styling applies to the panel once its controls
             // are in place.
             this.panel.SetStyleColor();
         }
 
-        private void InitializeComponent2()
+        private void ApplyLocalizedText()
         {
             this.groupParameters     .Text = Localize.sParameters;
             this.labelSurfacesInY    .Text = Localize.sSurface_in_Y;
