@@ -88,7 +88,7 @@ namespace RhinoGoldRenderStudio.UI
 			// header double click that toggles the group.
 			mExpanding = true;
 			try {
-				int retval = NativeMethods.SendMessage4( Handle, NativeMethods.WmLButtonDown, 1, ptr );
+				int retval = NativeMethods.SendMessage( Handle, NativeMethods.WmLButtonDown, 1, ptr );
 			} finally {
 				mExpanding = false;
 			}
@@ -226,7 +226,7 @@ namespace RhinoGoldRenderStudio.UI
 		int GroupHitTestIndex(Point pnt, NativeMethods.HitTestFlags dwFlag) {
 			NativeMethods.HitTestInfo hitinfo = new NativeMethods.HitTestInfo();
 			hitinfo.Location = pnt;
-			int retInt = NativeMethods.SendMessage2(Handle, NativeMethods.LvmHitTest, -1, ref hitinfo);
+			int retInt = NativeMethods.SendMessage(Handle, NativeMethods.LvmHitTest, -1, ref hitinfo);
 			// Requires the flags to equal dwFlag exactly, so a combined mask only matches when the
 			// control reports all of those bits at once.
 			if (hitinfo.Flags != (uint)dwFlag)
@@ -245,7 +245,7 @@ namespace RhinoGoldRenderStudio.UI
 			// Expanded (0).
 			grpInfo.Mask = 4;
 			grpInfo.StateMask = 1;
-			NativeMethods.SendMessage3(Handle, NativeMethods.LvmGetGroupInfo, 0, ref grpInfo);
+			NativeMethods.SendMessage(Handle, NativeMethods.LvmGetGroupInfo, 0, ref grpInfo);
 			return (NativeMethods.GroupState)grpInfo.State;
 		}
 
@@ -285,13 +285,13 @@ namespace RhinoGoldRenderStudio.UI
 			public const int WmRButtonDblClk = 0x0206;
 
 			[DllImport( "user32.dll", EntryPoint = "SendMessage" )]
-			public static extern int SendMessage2( IntPtr hWnd, int wMsg, int wParam, ref HitTestInfo lParam );
+			public static extern int SendMessage( IntPtr hWnd, int wMsg, int wParam, ref HitTestInfo lParam );
 
 			[DllImport( "user32.dll", EntryPoint = "SendMessage" )]
-			public static extern int SendMessage3( IntPtr hWnd, int wMsg, int wParam, ref GroupInfo lParam );
+			public static extern int SendMessage( IntPtr hWnd, int wMsg, int wParam, ref GroupInfo lParam );
 
 			[DllImport( "user32.dll", EntryPoint = "SendMessage" )]
-			public static extern int SendMessage4( IntPtr hWnd, int wMsg, int wParam, IntPtr lParam );
+			public static extern int SendMessage( IntPtr hWnd, int wMsg, int wParam, IntPtr lParam );
 
 			public struct GroupInfo {
 				public int CbSize;
