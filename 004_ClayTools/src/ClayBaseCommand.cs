@@ -19,7 +19,7 @@ namespace ClayTools
       instance = this;
     }
 
-    public static ClayBaseCommand Instance2
+    public static ClayBaseCommand Instance
     {
       get
       {

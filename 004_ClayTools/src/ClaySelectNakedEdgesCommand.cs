@@ -11,10 +11,10 @@ namespace ClayTools
     [IxvanorCommandOptions(ClayType.NotSpecific, System.Windows.Forms.Keys.None, System.Windows.Forms.Keys.None)]
     public class ClaySelectNakedEdgesCommand : ClayEditToOffCommand
     {
-        public static ClaySelectNakedEdgesCommand Instance4 { get; private set; }
+        public static ClaySelectNakedEdgesCommand Instance { get; private set; }
         public ClaySelectNakedEdgesCommand()
         {
-            Instance4 = this;
+            Instance = this;
         }
 
         public override string EnglishName => Common._ClaySelectNakedEdges;

@@ -23,7 +23,7 @@ namespace ClayTools
         {
             instance = this;
         }
-        public static DivideClayCommand Instance3 { get { return instance; } }  // quick acces to static object
+        public static DivideClayCommand Instance { get { return instance; } }  // quick acces to static object
         public override string EnglishName { get { return LocalizationGlobal.Localization.Common._ClayDivide; } }
         public override string LocalName { get { return LocalizationGlobal.Localization.Localize._ClayDivide; } }
 
