@@ -317,7 +317,7 @@ namespace ClayKernel.Ctor
         if (capbot == 0)
           CreateNgonCap(cappoints);
         else
-          CreateCappedSurface2(cappoints, u, capbot + 1);
+          CreateCappedSurface(cappoints, u, capbot + 1);
       }
       //---Creates the top cap
       if (captop != -1)
@@ -328,7 +328,7 @@ namespace ClayKernel.Ctor
         if (captop == 0)
           CreateNgonCap(cappoints);
         else
-          CreateCappedSurface2(cappoints, u, captop + 1);
+          CreateCappedSurface(cappoints, u, captop + 1);
       }
     }
     bool AllEqual(Point3f[] cappoints)
@@ -366,7 +366,7 @@ namespace ClayKernel.Ctor
       for (int i = 0; i < discCapSize; i++)
         _edge[edgesIndexs[i]].AddFaceIndex(faceindex);
     }
-    private void CreateCappedSurface2(Point3f[] points, int u, int capbot)
+    private void CreateCappedSurface(Point3f[] points, int u, int capbot)
     {
       var botVerticesIndexs = new int[u - 1]; var topVerticesIndexss = new int[u - 1];
       var botEdgesIndexs = new int[u - 1]; var topEdgesIndexs = new int[u - 1];

@@ -59,7 +59,7 @@ namespace ClayKernel.Operations
             if (hasWeldVertices)
             	FindSharedVertices();
             else
-            	FindSharedVertices2();
+            	FindAllSharedVertices();
             DoWeldShared();
             MarkDegenerateFaces();
             // The reduction runs last because the unused and degenerate lists all use indices from
@@ -197,7 +197,7 @@ namespace ClayKernel.Operations
             }
         }
         
-        void FindSharedVertices2()
+        void FindAllSharedVertices()
         {
             shift = new int[surface.Vertices.Length];
 
