@@ -58,7 +58,7 @@ namespace ClayTools
 			rhinoDoc.Views.Redraw();
 		}
 
-		void Cy_DragGizmo_OnOriginChanged1(object sender, EventArgs e)
+		void OnHeightPointPicked(object sender, EventArgs e)
 		{
 			cylinder.Height = dragSourceHeight.Distance;
 			UpdateUIValues();
@@ -71,7 +71,7 @@ namespace ClayTools
 		/// Radius is stored in FrameSettings.Depth. Both the pick and drag events of the radius
 		/// handle update it the same way.
 		/// </summary>
-		void Cy_DragGizmo_OnOriginChanged(object sender, EventArgs e)
+		void OnRadiusPointPicked(object sender, EventArgs e)
 		{
 			cylinder.Depth = dragSourceRadius.Distance;
 			UpdateUIValues();
@@ -80,7 +80,7 @@ namespace ClayTools
 			rhinoDoc.Views.Redraw();
 		}
 
-		void Dragsource_OnNoAction1(object sender, EventArgs e)
+		void OnHeightDistanceChanged(object sender, EventArgs e)
 		{
 			cylinder.Height = dragSourceHeight.Distance;
 			UpdateUIValues();
@@ -90,7 +90,7 @@ namespace ClayTools
 
 		}
 
-		void Dragsource_OnNoAction(object sender, EventArgs e)
+		void OnRadiusDistanceChanged(object sender, EventArgs e)
 		{
 			cylinder.Depth = dragSourceRadius.Distance;
 			UpdateUIValues();
@@ -248,13 +248,13 @@ namespace ClayTools
 				// The radius handle works in a plane whose normal is the base X axis, and the
 				// height handle in a plane whose normal is the base Z axis.
 				dragSourceRadius = new DistanceHandle(pln, DistanceHandle.DistanceMode.Radius){Distance = cylinder.Depth};
-				dragSourceRadius.PointPicked += new EventHandler(Cy_DragGizmo_OnOriginChanged);
-				dragSourceRadius.DistanceChanged += new EventHandler(Dragsource_OnNoAction);
+				dragSourceRadius.PointPicked += new EventHandler(OnRadiusPointPicked);
+				dragSourceRadius.DistanceChanged += new EventHandler(OnRadiusDistanceChanged);
 				dragSourceRadius.Enabled = true;
 
 				dragSourceHeight = new DistanceHandle(refPlane, DistanceHandle.DistanceMode.None){Distance = cylinder.Height};
-				dragSourceHeight.PointPicked += new EventHandler(Cy_DragGizmo_OnOriginChanged1);
-				dragSourceHeight.DistanceChanged += new EventHandler(Dragsource_OnNoAction1);
+				dragSourceHeight.PointPicked += new EventHandler(OnHeightPointPicked);
+				dragSourceHeight.DistanceChanged += new EventHandler(OnHeightDistanceChanged);
 				dragSourceHeight.Enabled = true;
 			}
 			else
