@@ -29,8 +29,8 @@ namespace ClayTools
     {
         private double min;
         private double max;
-        private CurveHandle msl;
-        private CurveHandle msl2;
+        private CurveHandle minHandle;
+        private CurveHandle maxHandle;
         private MatchToCurve curveMatch;
         private ObjRef Cpm_ObjectToMatch;
         private List<int> SelectedEdgesInfoBackup;
@@ -82,12 +82,12 @@ namespace ClayTools
 
             // The handles are disabled and unhooked before they are dropped, so a late drag cannot
             // call a handler that reads the nulled fields.
-            msl2.Enabled = false;
-            msl.Enabled = false;
-            msl2.PointMoved -= OnMaxHandleMoved;
-            msl.PointMoved -= OnMinHandleMoved;
-            msl2 = null;
-            msl = null;
+            maxHandle.Enabled = false;
+            minHandle.Enabled = false;
+            maxHandle.PointMoved -= OnMaxHandleMoved;
+            minHandle.PointMoved -= OnMinHandleMoved;
+            maxHandle = null;
+            minHandle = null;
 
             // UpdateIt turned the gumball off; it is turned back on here on the success path.
             GumballManager.GetInstance().SetEnabled(true);
@@ -137,8 +137,8 @@ namespace ClayTools
 
         /// <summary>
         /// Builds the matcher, applies the first match and creates the two handles at the curve's
-        /// domain ends. It must run before the option loop, which relies on curveMatch, msl and
-        /// msl2.
+        /// domain ends. It must run before the option loop, which relies on curveMatch, minHandle and
+        /// maxHandle.
         /// </summary>
         private void UpdateIt(RhinoDoc doc, RailSource curveMatchInfo)
         {
@@ -168,18 +168,18 @@ namespace ClayTools
             min = matchInfo.SourceCurve.Domain.Min;
             max = matchInfo.SourceCurve.Domain.Max;
 
-            msl = new CurveHandle(matchInfo.SourceCurve, min);
+            minHandle = new CurveHandle(matchInfo.SourceCurve, min);
 
-            msl2 = new CurveHandle(matchInfo.SourceCurve, max);
+            maxHandle = new CurveHandle(matchInfo.SourceCurve, max);
  
-            msl.PointMoved += OnMinHandleMoved;
-            msl2.PointMoved += OnMaxHandleMoved;
+            minHandle.PointMoved += OnMinHandleMoved;
+            maxHandle.PointMoved += OnMaxHandleMoved;
 
             ok = doc.Objects.Show(curveMatchInfo.ProfileSettings.Id, false);
 
             
-            msl.Enabled = true;
-            msl2.Enabled = true;
+            minHandle.Enabled = true;
+            maxHandle.Enabled = true;
 
         }
 
@@ -187,10 +187,10 @@ namespace ClayTools
         {
             // Moves are ignored while both handles sit on the same parameter, so the matched span
             // never becomes zero length.
-            if (msl2.CurveParameter == msl.CurveParameter)
+            if (maxHandle.CurveParameter == minHandle.CurveParameter)
                 return;
 
-            max = msl2.CurveParameter;
+            max = maxHandle.CurveParameter;
             curveMatch.Max = max;
             curveMatch.DoMatch();
             ReplaceMesh(curveMatch.GetResult(), Cpm_ObjectToMatch);
@@ -198,10 +198,10 @@ namespace ClayTools
 
         private void OnMinHandleMoved(Object sender, EventArgs e)
         {
-            if (msl2.CurveParameter == msl.CurveParameter)
+            if (maxHandle.CurveParameter == minHandle.CurveParameter)
                 return;
 
-            min = msl.CurveParameter;
+            min = minHandle.CurveParameter;
             curveMatch.Min = min;
             curveMatch.DoMatch();
             ReplaceMesh(curveMatch.GetResult(), Cpm_ObjectToMatch);
