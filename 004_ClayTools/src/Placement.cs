@@ -23,7 +23,7 @@ namespace ClayTools
         public Placement(ModelContext context)
         {
             this.context = context;
-            this.origin = new Point3d((double) 0.0, (double) 0.0, (double) 0.0);
+            this.origin = new Point3d(0.0, 0.0, 0.0);
             // Filled entry by entry to the 4x4 identity, so every cell is set whatever the
             // constructor leaves in it.
             this.transform = new Transform();
@@ -44,7 +44,7 @@ namespace ClayTools
             this.transform[3, 2] = 0.0;
             this.transform[3, 3] = 1.0;
             this.scale = 1f;
-            this.direction = new Vector3d((double) 1.0, (double) 0.0, (double) 0.0);
+            this.direction = new Vector3d(1.0, 0.0, 0.0);
             this.angle = 0f;
             // Left as constructed until something else assigns them.
             this.forward = new Transform();

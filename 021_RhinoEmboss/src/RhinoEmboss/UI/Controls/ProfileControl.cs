@@ -249,8 +249,8 @@ namespace RhinoEmboss.UI.Controls
 		
 		private void ProfileControl_MouseDown(object sender, MouseEventArgs e)
 		{
-			SD.PointF pt = new SD.PointF((float) ((float) e.Location.X / (float) Width),
-			                          (float) ((float) e.Location.Y / (float) Height));
+			SD.PointF pt = new SD.PointF((float) e.Location.X / (float) Width,
+			                          (float) e.Location.Y / (float) Height);
 			
 			if (e.Button == MouseButtons.Right)
 			{
@@ -279,8 +279,8 @@ namespace RhinoEmboss.UI.Controls
 		private void ProfileControl_MouseUp(object sender, MouseEventArgs e)
 		{
 			bool flag = (Control.ModifierKeys & Keys.Shift) != Keys.None;
-			SD.PointF pf = new SD.PointF((float) ((float) e.Location.X / (float) Width),
-			                          (float) ((float) e.Location.Y / (float) Height));
+			SD.PointF pf = new SD.PointF((float) e.Location.X / (float) Width,
+			                          (float) e.Location.Y / (float) Height);
 			
 			// A press and release within about one pixel counts as a click and adds a point; any
 			// larger movement is treated as a drag and adds nothing.
