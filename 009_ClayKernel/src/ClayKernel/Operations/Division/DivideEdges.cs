@@ -47,7 +47,7 @@ namespace ClayKernel.Operations.Division
                     _newPoints.Add(_edgeToPoint[_selection[i]]);
                     _edgeToVert[_selection[i]] = _newPointCount;
                     _newPointCount++;
-                    // The value -1 is a placeholder; EdgesUpdatesPart3 replaces it with the index
+                    // The value -1 is a placeholder; SplitSelectedEdges replaces it with the index
                     // of the second half-edge.
                     _newEdgesToFaces.Add(_selection[i], -1);
                 }
@@ -68,11 +68,11 @@ namespace ClayKernel.Operations.Division
             // Makes room for one extra edge for each selected edge.
             _result = new Clay(_result, 0, _selection.Count, 0);
 
-            // Part3 must run first: it creates the new edges and records their indices, which
-            // Part1 and Part2 read from _newEdgesToFaces.
-            EdgesUpdatesPart3();
-            EdgesUpdatesPart1();
-            EdgesUpdatesPart2();
+            // SplitSelectedEdges must run first: it creates the new edges and records their indices,
+            // which UpdateFacesAndEndVertices and ConnectMiddleVertices read from _newEdgesToFaces.
+            SplitSelectedEdges();
+            UpdateFacesAndEndVertices();
+            ConnectMiddleVertices();
             _result.ClayType = ClayMeshType.NGons;
         }
 
@@ -85,7 +85,7 @@ namespace ClayKernel.Operations.Division
         { return _edgeToVert; }
         #endregion
 
-        private void EdgesUpdatesPart1()
+        private void UpdateFacesAndEndVertices()
         {
             foreach ( KeyValuePair<int, int> kvp in _newEdgesToFaces )
             {
@@ -109,7 +109,7 @@ namespace ClayKernel.Operations.Division
             }
         }
 
-        private void EdgesUpdatesPart2()
+        private void ConnectMiddleVertices()
         {
             foreach ( var item in _selection )
             {
@@ -119,7 +119,7 @@ namespace ClayKernel.Operations.Division
             }
         }
 
-        private void EdgesUpdatesPart3()
+        private void SplitSelectedEdges()
         {
             foreach ( var index in _selection )
             {
