@@ -50,7 +50,7 @@ namespace Clayoo.Kernel
         /// The Vertexs and Edges objects are shared with their owner and are emptied here as well,
         /// not only this class's own lists.
         /// </summary>
-        public void Clear2()
+        public void Clear()
         {
             m_Faces.Clear();
             m_Vertices.Dispose();
