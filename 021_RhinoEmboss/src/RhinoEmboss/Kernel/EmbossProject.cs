@@ -259,25 +259,25 @@ namespace RhinoEmboss.Kernel
 			// The bounding box starts flat (Z = 0) and is shifted by the same translation as the
 			// grid points. MaxZ later raises its top.
 			this._boundingBox = new BoundingBox(new Point3d(0.0, 0.0, 0.0), new Point3d(x, y, 0.0));
-			bool flag = this._boundingBox.Transform(Transform.Translation(this._translation));
+			this._boundingBox.Transform(Transform.Translation(this._translation));
 			// There is one height per grid pixel, stored row by row. The length must stay BitmapX
 			// * BitmapY, because array positions are computed from this grid.
 			this._heightsDataForShader = new float[bitmapX * bitmapY];
 			this._bitmapMesh = new Mesh();
 			// The flat preview quad is built in untranslated space, from (0,0) to (x,y). Its
 			// vertex order 0,1,2,3 must match the AddFace call.
-			int newVertexIndex = this._bitmapMesh.Vertices.Add(new Point3d(0.0, 0.0, 0.0));
+			this._bitmapMesh.Vertices.Add(new Point3d(0.0, 0.0, 0.0));
 			this._bitmapMesh.Vertices.Add(new Point3d(0.0, y, 0.0));
-			int newVertexIndex2 = this._bitmapMesh.Vertices.Add(new Point3d(x, y, 0.0));
-			int newVertexIndex3 = this._bitmapMesh.Vertices.Add(new Point3d(x, 0.0, 0.0));
+			this._bitmapMesh.Vertices.Add(new Point3d(x, y, 0.0));
+			this._bitmapMesh.Vertices.Add(new Point3d(x, 0.0, 0.0));
 			this._bitmapMesh.Faces.AddFace(0, 1, 2, 3);
-			bool flag2 = this._bitmapMesh.FaceNormals.ComputeFaceNormals();
+			this._bitmapMesh.FaceNormals.ComputeFaceNormals();
 			// The planar mapping stretches the image once across the full x by y rectangle, so
 			// texture coordinates run 0..1 over the relief.
 			TextureMapping textureMapping = TextureMapping.CreatePlaneMapping(Plane.WorldXY, new Interval(0.0, x), new Interval(0.0, y), new Interval(0.0, 1.0));
 			if (textureMapping != null)
 			{
-				bool flag3 = this.BitmapMesh.TextureCoordinates.SetTextureCoordinates(textureMapping);
+				this.BitmapMesh.TextureCoordinates.SetTextureCoordinates(textureMapping);
 			}
 			this.SurfaceOriginID = Guid.Empty;
 			this.SurfaceTargetID = Guid.Empty;
@@ -290,9 +290,8 @@ namespace RhinoEmboss.Kernel
 		/// </summary>
 		public bool SwapOperation(int currentIndex, int newIndex)
 		{
-			bool flag = currentIndex < 0 || currentIndex >= this._operations.Count || newIndex < 0 || newIndex >= this._operations.Count;
 			bool result;
-			if (flag)
+			if (currentIndex < 0 || currentIndex >= this._operations.Count || newIndex < 0 || newIndex >= this._operations.Count)
 			{
 				result = false;
 			}
@@ -317,32 +316,27 @@ namespace RhinoEmboss.Kernel
 		/// </summary>
 		public void Dispose()
 		{
-			bool flag = this._placeImageBitmapOriginal != null;
-			if (flag)
+			if (this._placeImageBitmapOriginal != null)
 			{
 				this._placeImageBitmapOriginal.Dispose();
 				this._placeImageBitmapOriginal = null;
 			}
-			bool flag2 = this._placeImageBitmap != null;
-			if (flag2)
+			if (this._placeImageBitmap != null)
 			{
 				this._placeImageBitmap.Dispose();
 				this._placeImageBitmap = null;
 			}
-			bool flag3 = this._placeImageMesh != null;
-			if (flag3)
+			if (this._placeImageMesh != null)
 			{
 				this._placeImageMesh.Dispose();
 				this._placeImageMesh = null;
 			}
-			bool flag4 = this._bitmapMesh != null;
-			if (flag4)
+			if (this._bitmapMesh != null)
 			{
 				this._bitmapMesh.Dispose();
 				this._bitmapMesh = null;
 			}
-			bool flag5 = this._placeImageDisplayMaterial != null;
-			if (flag5)
+			if (this._placeImageDisplayMaterial != null)
 			{
 				this._placeImageDisplayMaterial.Dispose();
 				this._placeImageDisplayMaterial = null;
@@ -361,10 +355,10 @@ namespace RhinoEmboss.Kernel
 
 		public void SetParameters(double x, double y, int bitmapX, int bitmapY, ProjectPosition projectPosition, ProjectCapType capType, bool deleteBase)
 		{
-			// The flag records whether size, grid or base option changed. Only then are the
+			// sizeChanged records whether size, grid or base option changed. Only then are the
 			// preview mesh and cached operation results rebuilt. Position or cap changes alone
 			// skip that rebuild.
-			bool flag = x != this._x || y != this._y || bitmapX != this._bitmapX || bitmapY != this._bitmapY || deleteBase != this._deleteBase;
+			bool sizeChanged = x != this._x || y != this._y || bitmapX != this._bitmapX || bitmapY != this._bitmapY || deleteBase != this._deleteBase;
 			// Any call marks the project as needing a save, even when no value changed.
 			this._needToSave = true;
 			this._x = x;
@@ -399,28 +393,27 @@ namespace RhinoEmboss.Kernel
 			this._boundingBox = new BoundingBox(new Point3d(0.0, 0.0, 0.0), new Point3d(x, y, 0.0));
 			this._boundingBox.Transform(Transform.Translation(this._translation));
 			// The height array is always reallocated, so earlier heights are lost even when the
-			// flag is false. Other code must re-read HeightsDataForShader after this call.
+			// sizeChanged is false. Other code must re-read HeightsDataForShader after this call.
 			this._heightsDataForShader = new float[bitmapX * bitmapY];
-			if (flag)
+			if (sizeChanged)
 			{
 				this._bitmapMesh = new Mesh();
 				this._bitmapMesh.Vertices.Add(new Point3d(0.0, 0.0, 0.0));
-				int newVertexIndex = this._bitmapMesh.Vertices.Add(new Point3d(0.0, y, 0.0));
-				int newVertexIndex2 = this._bitmapMesh.Vertices.Add(new Point3d(x, y, 0.0));
-				int newVertexIndex3 = this._bitmapMesh.Vertices.Add(new Point3d(x, 0.0, 0.0));
-				int num = this._bitmapMesh.Faces.AddFace(0, 1, 2, 3);
-				bool flag2 = this._bitmapMesh.FaceNormals.ComputeFaceNormals();
+				this._bitmapMesh.Vertices.Add(new Point3d(0.0, y, 0.0));
+				this._bitmapMesh.Vertices.Add(new Point3d(x, y, 0.0));
+				this._bitmapMesh.Vertices.Add(new Point3d(x, 0.0, 0.0));
+				this._bitmapMesh.Faces.AddFace(0, 1, 2, 3);
+				this._bitmapMesh.FaceNormals.ComputeFaceNormals();
 				TextureMapping textureMapping = TextureMapping.CreatePlaneMapping(Plane.WorldXY, new Interval(0.0, x), new Interval(0.0, y), new Interval(0.0, 1.0));
 				if (textureMapping != null)
 				{
-					bool flag3 = this._bitmapMesh.TextureCoordinates.SetTextureCoordinates(textureMapping);
+					this._bitmapMesh.TextureCoordinates.SetTextureCoordinates(textureMapping);
 				}
 				// Every operation must be recomputed and its bitmap dropped. Mouse operations keep
 				// their own height data, because it cannot be regenerated.
 				foreach (EmbossOperation embossOperation in this._operations)
 				{
-					bool flag4 = !(embossOperation is EmbossOperationMouse);
-					if (flag4)
+					if (!(embossOperation is EmbossOperationMouse))
 					{
 						embossOperation.HeightsDataForShaderAlone = null;
 					}
@@ -451,16 +444,16 @@ namespace RhinoEmboss.Kernel
 		{
 			// Undoing the translation first puts the point back in grid space, where (0,0) is the
 			// grid corner.
-			double num = pt.X - this._translation.X;
-			double num2 = pt.Y - this._translation.Y;
+			double gridX = pt.X - this._translation.X;
+			double gridY = pt.Y - this._translation.Y;
 			// Uses the per-axis pixel sizes and rounds to the nearest pixel. For example, with 0.1
 			// mm pixels, 0.26 mm maps to pixel 3.
-			double num3 = num / this._pixelSizeMmX;
-			double num4 = num2 / this._pixelSizeMmY;
+			double pixelX = gridX / this._pixelSizeMmX;
+			double pixelY = gridY / this._pixelSizeMmY;
 			return new Point
 			{
-				X = Convert.ToInt32(Math.Round(num3)),
-				Y = Convert.ToInt32(Math.Round(num4))
+				X = Convert.ToInt32(Math.Round(pixelX)),
+				Y = Convert.ToInt32(Math.Round(pixelY))
 			};
 		}
 
@@ -470,11 +463,11 @@ namespace RhinoEmboss.Kernel
 		/// </summary>
 		public Point3d GetPoint2DOnBitmapFromPoint3D(Point3d pt)
 		{
-			double num = pt.X - this._translation.X;
-			double num2 = pt.Y - this._translation.Y;
-			double num3 = num / this._pixelSizeMm;
-			double num4 = num2 / this._pixelSizeMm;
-			return new Point3d(num3, num4, 0.0);
+			double gridX = pt.X - this._translation.X;
+			double gridY = pt.Y - this._translation.Y;
+			double pixelX = gridX / this._pixelSizeMm;
+			double pixelY = gridY / this._pixelSizeMm;
+			return new Point3d(pixelX, pixelY, 0.0);
 		}
 		
 		/// <summary>
