@@ -352,19 +352,19 @@ namespace RhinoEmboss.Kernel
 		{
 			using (var output = Tiff.Open(fileName, "w"))
 			{
-				var result = output.SetField(TiffTag.IMAGEWIDTH, _bitmapX);
+				output.SetField(TiffTag.IMAGEWIDTH, _bitmapX);
 				output.SetField(TiffTag.IMAGELENGTH, _bitmapY);
-				var result2 = output.SetField(TiffTag.SAMPLESPERPIXEL, 1);
-				var result3 = output.SetField(TiffTag.BITSPERSAMPLE, 16);
-				var result4 = output.SetField(TiffTag.ORIENTATION, Orientation.LEFTBOT);
-				var result5 = output.SetField(TiffTag.ROWSPERSTRIP, _bitmapY);
-				var result6 = output.SetField(TiffTag.XRESOLUTION, 88.0);
+				output.SetField(TiffTag.SAMPLESPERPIXEL, 1);
+				output.SetField(TiffTag.BITSPERSAMPLE, 16);
+				output.SetField(TiffTag.ORIENTATION, Orientation.LEFTBOT);
+				output.SetField(TiffTag.ROWSPERSTRIP, _bitmapY);
+				output.SetField(TiffTag.XRESOLUTION, 88.0);
 				output.SetField(TiffTag.YRESOLUTION, 88.0);
-				var result7 = output.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.CENTIMETER);
-				var result8 = output.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
-				var result9 = output.SetField(TiffTag.PHOTOMETRIC, Photometric.MINISBLACK);
-				var result10 = output.SetField(TiffTag.COMPRESSION, Compression.NONE);
-				var result11 = output.SetField(TiffTag.FILLORDER, FillOrder.MSB2LSB);
+				output.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.CENTIMETER);
+				output.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+				output.SetField(TiffTag.PHOTOMETRIC, Photometric.MINISBLACK);
+				output.SetField(TiffTag.COMPRESSION, Compression.NONE);
+				output.SetField(TiffTag.FILLORDER, FillOrder.MSB2LSB);
 
 				// Heights are normalised between MinZ and MaxZ into 16 bits. For example, with
 				// MinZ -2, MaxZ 8 and a height of 3, the ratio is 0.5, which is stored as 32768.
@@ -409,7 +409,7 @@ namespace RhinoEmboss.Kernel
 						}
 						var bytebuffer = new byte[buffer.Length * sizeof(ushort)];
 						Buffer.BlockCopy(buffer, 0, bytebuffer, 0, bytebuffer.Length);
-						var result12 = output.WriteScanline(bytebuffer, _bitmapY - 1 - j);
+						output.WriteScanline(bytebuffer, _bitmapY - 1 - j);
 					}
 				}
 				catch (Exception e)
@@ -503,7 +503,7 @@ namespace RhinoEmboss.Kernel
 					if (scaled)
 					{
 						curve.Translate(-_translation.X, -_translation.Y, -_translation.Z);
-						var result = curve.Transform(Transform.Scale(Plane.WorldXY, inverseScale, inverseScale, 1));
+						curve.Transform(Transform.Scale(Plane.WorldXY, inverseScale, inverseScale, 1));
 					}
 					curves.Add(curve);
 				}
