@@ -63,8 +63,8 @@ namespace RhinoGoldRenderStudio.UI
 			{
 				arionRender.SetPasses(passesRadio.Checked, (int)passesInput.Value);
 				arionRender.SetRenderTime(renderTimeRadio.Checked, 0, (int)minutesInputNumeric.Value);
-				bool flag = ArionSettings.SaveToRegister(ArionRender.GetSettingsStatic());
-				bool flag2 = arionRender.Render();
+				ArionSettings.SaveToRegister(ArionRender.GetSettingsStatic());
+				arionRender.Render();
 			}
 			// GetTempFileName creates an empty file; both it and the renamed path are deleted
 			// afterwards, but only when the editor branch is taken.
@@ -145,7 +145,7 @@ namespace RhinoGoldRenderStudio.UI
 			// just to the selected objects.
 			List<Guid> list = (from x in RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Brep | ObjectType.Mesh).ToList()
 				select x.Id).ToList();
-			bool flag = MaterialTools.SetMaterial(tag, list);
+			MaterialTools.SetMaterial(tag, list);
 		}
 
 		/// <summary>
@@ -159,7 +159,7 @@ namespace RhinoGoldRenderStudio.UI
 				return;
 			}
 			string pictureExtensionWithDot = GetOutputFormat();
-			bool flag = ArionSettings.SaveToRegister(ArionRender.GetSettingsStatic());
+			ArionSettings.SaveToRegister(ArionRender.GetSettingsStatic());
 			string[] files = Directory.GetFiles(pathTextBox.Text, Assets.StringLookup.GetString(8286));
 			foreach (string text in files)
 			{
@@ -197,7 +197,7 @@ namespace RhinoGoldRenderStudio.UI
 						string environmentFile = environmentPreviewList.SelectedItems[0].Tag as string;
 						if (Extension_Library.Primitives.IsValidPathAndExists(environmentFile))
 						{
-							bool flag2 = Kernel.Environment.SetEnviroment(environmentFile, false);
+							Kernel.Environment.SetEnviroment(environmentFile, false);
 							RhinoDoc.ActiveDoc.RenderSettings.BackgroundStyle = Rhino.Display.BackgroundStyle.Environment;
 						}
 						else
@@ -260,7 +260,7 @@ namespace RhinoGoldRenderStudio.UI
 		{
 			if (arionRender != null && arionRender.IsReady())
 			{
-				bool flag = arionRender.Render();
+				arionRender.Render();
 			}
 			else
 			{
@@ -363,12 +363,12 @@ namespace RhinoGoldRenderStudio.UI
 			// Items whose file name matches the reserved entry are not draggable.
 			if (!string.IsNullOrEmpty(text) && Path.GetFileNameWithoutExtension(text) != Assets.StringLookup.GetString(7832))
 			{
-				string text2 = string.Concat(collapseList.SelectedItems[0].Tag);
-				if (string.IsNullOrEmpty(text2))
+				string draggedPath = string.Concat(collapseList.SelectedItems[0].Tag);
+				if (string.IsNullOrEmpty(draggedPath))
 				{
-					text2 = string.Empty;
+					draggedPath = string.Empty;
 				}
-				dataObject.SetData(new CTestDragDropData(text2));
+				dataObject.SetData(new CTestDragDropData(draggedPath));
 				DragDropEffects dragDropEffects = collapseList.DoDragDrop(dataObject, DragDropEffects.Copy | DragDropEffects.Move);
 			}
 		}
@@ -415,7 +415,7 @@ namespace RhinoGoldRenderStudio.UI
 				}
 			}
 			BoundingBox boundingBox = BoundingBox.Empty;
-			string text2 = string.Empty;
+			string ungroupedFolder = string.Empty;
 			// Items outside any group form one extra band, keyed by the folder of the first such
 			// item that has a path.
 			for (int k = 0; k < collapseList.Items.Count; k++)
@@ -425,14 +425,14 @@ namespace RhinoGoldRenderStudio.UI
 				{
 					continue;
 				}
-				if (string.IsNullOrEmpty(text2))
+				if (string.IsNullOrEmpty(ungroupedFolder))
 				{
-					text2 = listViewItem2.Tag as string;
-					if (string.IsNullOrEmpty(text2))
+					ungroupedFolder = listViewItem2.Tag as string;
+					if (string.IsNullOrEmpty(ungroupedFolder))
 					{
 						continue;
 					}
-					text2 = Directory.GetParent(text2).FullName;
+					ungroupedFolder = Directory.GetParent(ungroupedFolder).FullName;
 				}
 				Point position2 = listViewItem2.Position;
 				Point3d item3 = new Point3d(0.0, position2.Y, 0.0);
@@ -442,12 +442,12 @@ namespace RhinoGoldRenderStudio.UI
 			}
 			// The ungrouped band is added only when its folder is not already a group key; an
 			// empty key can still be added with an empty box when no ungrouped item has a path.
-			if (text2 != null && !dictionary.ContainsKey(text2))
+			if (ungroupedFolder != null && !dictionary.ContainsKey(ungroupedFolder))
 			{
-				dictionary.Add(text2, boundingBox);
+				dictionary.Add(ungroupedFolder, boundingBox);
 			}
 			Point3d point3d = new Point3d(point2.X, point2.Y, 0.0);
-			double num = double.MaxValue;
+			double nearestDistance = double.MaxValue;
 			string result = null;
 			foreach (KeyValuePair<string, BoundingBox> item5 in dictionary)
 			{
@@ -457,11 +457,11 @@ namespace RhinoGoldRenderStudio.UI
 				// a band counts as zero and wins unless an earlier band also gives zero.
 				Rectangle3d rectangle3d = new Rectangle3d(Plane.WorldXY, value.Min, value.Max);
 				Point3d point3d2 = rectangle3d.ClosestPoint(point3d, false);
-				double num2 = point3d2.DistanceTo(point3d);
-				if (num2 < num)
+				double distance = point3d2.DistanceTo(point3d);
+				if (distance < nearestDistance)
 				{
 					result = key;
-					num = num2;
+					nearestDistance = distance;
 				}
 			}
 			return result;

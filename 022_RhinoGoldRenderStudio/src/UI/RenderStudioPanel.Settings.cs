@@ -19,8 +19,7 @@ namespace RhinoGoldRenderStudio.UI
 		/// </summary>
 		private void ApplySettings(object sender, EventArgs e)
 		{
-			bool flag = this.arionRender != null;
-			if (flag)
+			if (this.arionRender != null)
 			{
 				this.arionRender.SetPasses(this.passesRadio.Checked, (int)this.passesInput.Value);
 				// Hours are always passed as 0, so the time limit comes only from the minutes
@@ -34,8 +33,7 @@ namespace RhinoGoldRenderStudio.UI
 
 		private void OnSettingsValueChanged(object sender, EventArgs e)
 		{
-			bool flag = this.arionRender != null;
-			if (flag)
+			if (this.arionRender != null)
 			{
 				this.arionRender.SetPasses(this.passesRadio.Checked, (int)this.passesInput.Value);
 				this.arionRender.SetRenderTime(this.renderTimeRadio.Checked, 0, (int)this.minutesInputNumeric.Value);
@@ -45,8 +43,7 @@ namespace RhinoGoldRenderStudio.UI
 
 		private void EnableAlpha(object sender, EventArgs e)
 		{
-			bool flag = this.arionRender != null;
-			if (flag)
+			if (this.arionRender != null)
 			{
 				this.arionRender.SetAlphaMode(default(AlphaMode), true);
 			}
@@ -54,8 +51,7 @@ namespace RhinoGoldRenderStudio.UI
 
 		private void DisableAlpha(object sender, EventArgs e)
 		{
-			bool flag = this.arionRender != null;
-			if (flag)
+			if (this.arionRender != null)
 			{
 				this.arionRender.SetAlphaMode(default(AlphaMode), false);
 			}
@@ -63,8 +59,7 @@ namespace RhinoGoldRenderStudio.UI
 
 		private void ResetAlpha(object sender, EventArgs e)
 		{
-			bool flag = this.arionRender != null;
-			if (flag)
+			if (this.arionRender != null)
 			{
 				this.arionRender.SetAlphaMode(default(AlphaMode), false);
 			}
@@ -72,8 +67,7 @@ namespace RhinoGoldRenderStudio.UI
 
 		private void OnDeleteObjectsToggled(object sender, EventArgs e)
 		{
-			bool flag = this.arionRender != null;
-			if (flag)
+			if (this.arionRender != null)
 			{
 				// The alpha checkbox both sets transparent output and decides whether the helper
 				// objects are deleted.
@@ -103,8 +97,7 @@ namespace RhinoGoldRenderStudio.UI
 		{
 			// The material list is loaded only on the first show; later shows keep the current
 			// list.
-			bool flag = !this.isConstructed;
-			if (flag)
+			if (!this.isConstructed)
 			{
 				this.RefreshMaterialList();
 			}
@@ -114,8 +107,7 @@ namespace RhinoGoldRenderStudio.UI
 		private void OnFolderSelectionChanged(object sender, EventArgs e)
 		{
 			// An empty selection leaves the remembered folder unchanged.
-			bool flag = this.collapseList.SelectedItems.Count < 1;
-			if (!flag)
+			if (this.collapseList.SelectedItems.Count >= 1)
 			{
 				this.defaultMaterialPath = (this.collapseList.SelectedItems[0].Tag as string);
 			}
@@ -125,8 +117,7 @@ namespace RhinoGoldRenderStudio.UI
 		{
 			if (disposing)
 			{
-				bool flag = this.components != null;
-				if (flag)
+				if (this.components != null)
 				{
 					this.components.Dispose();
 				}
