@@ -41,11 +41,11 @@ namespace RhinoGoldRenderStudio.Kernel
 			{
 				for (int j = rectangle.Y; j <= rectangle.Y + (rectangle.Height - 1); j++)
 				{
-					int num = 0;
-					int num2 = 0;
-					int num3 = 0;
-					int num4 = 0;
-					// blurSize must be at least 1, or num4 stays 0 and the division throws.
+					int sumR = 0;
+					int sumG = 0;
+					int sumB = 0;
+					int count = 0;
+					// blurSize must be at least 1, or count stays 0 and the division throws.
 					for (int k = i; k < i + blurSize && k < image.Width; k++)
 					{
 						for (int l = j; l < j + blurSize && l < image.Height; l++)
@@ -53,20 +53,20 @@ namespace RhinoGoldRenderStudio.Kernel
 							// Reads come from the copy being written, so blocks already painted
 							// feed into later averages.
 							Color pixel = bitmap.GetPixel(k, l);
-							num += pixel.R;
-							num2 += pixel.G;
-							num3 += pixel.B;
-							num4++;
+							sumR += pixel.R;
+							sumG += pixel.G;
+							sumB += pixel.B;
+							count++;
 						}
 					}
-					num = Convert.ToInt32(num / num4);
-					num2 = Convert.ToInt32(num2 / num4);
-					num3 = Convert.ToInt32(num3 / num4);
+					sumR = Convert.ToInt32(sumR / count);
+					sumG = Convert.ToInt32(sumG / count);
+					sumB = Convert.ToInt32(sumB / count);
 					for (int k = i; k < i + blurSize && k < image.Width && k < rectangle.X + rectangle.Width; k++)
 					{
 						for (int l = j; l < j + blurSize && l < image.Height && l < rectangle.Y + rectangle.Height; l++)
 						{
-							bitmap.SetPixel(k, l, Color.FromArgb(num, num2, num3));
+							bitmap.SetPixel(k, l, Color.FromArgb(sumR, sumG, sumB));
 						}
 					}
 				}
@@ -84,41 +84,41 @@ namespace RhinoGoldRenderStudio.Kernel
 				for (int j = 0; j <= b.Width - 1; j++)
 				{
 					// Offsets assume three bytes per pixel in B, G, R order, as in a 24bpp bitmap.
-					int num = i * stride + j * 3;
-					byte b2 = Marshal.ReadByte(scan, num);
-					byte b3 = Marshal.ReadByte(scan, num + 1);
-					byte b4 = Marshal.ReadByte(scan, num + 2);
-					int num2 = b2 + level;
-					int num3 = b3 + level;
-					int num4 = b4 + level;
+					int offset = i * stride + j * 3;
+					byte b2 = Marshal.ReadByte(scan, offset);
+					byte b3 = Marshal.ReadByte(scan, offset + 1);
+					byte b4 = Marshal.ReadByte(scan, offset + 2);
+					int blue = b2 + level;
+					int green = b3 + level;
+					int red = b4 + level;
 					// Each channel is clamped to 0..255, so 200 plus a level of 80 gives 255.
-					if (num2 >= 256)
+					if (blue >= 256)
 					{
-						num2 = 255;
+						blue = 255;
 					}
-					else if (num2 < 0)
+					else if (blue < 0)
 					{
-						num2 = 0;
+						blue = 0;
 					}
-					if (num3 >= 256)
+					if (green >= 256)
 					{
-						num3 = 255;
+						green = 255;
 					}
-					else if (num3 < 0)
+					else if (green < 0)
 					{
-						num3 = 0;
+						green = 0;
 					}
-					if (num4 >= 256)
+					if (red >= 256)
 					{
-						num4 = 255;
+						red = 255;
 					}
-					else if (num4 < 0)
+					else if (red < 0)
 					{
-						num4 = 0;
+						red = 0;
 					}
-					Marshal.WriteByte(scan, num, Convert.ToByte(num2));
-					Marshal.WriteByte(scan, num + 1, Convert.ToByte(num3));
-					Marshal.WriteByte(scan, num + 2, Convert.ToByte(num4));
+					Marshal.WriteByte(scan, offset, Convert.ToByte(blue));
+					Marshal.WriteByte(scan, offset + 1, Convert.ToByte(green));
+					Marshal.WriteByte(scan, offset + 2, Convert.ToByte(red));
 				}
 			}
 			b.UnlockBits(bitmapData);
@@ -193,11 +193,11 @@ namespace RhinoGoldRenderStudio.Kernel
 					{
 						for (int l = 0; l <= squaresize - 1; l++)
 						{
-							int num = j + l;
-							int num2 = i + k;
+							int pixelX = j + l;
+							int pixelY = i + k;
 							// Blocks at the right and bottom edges are clipped, so their average
 							// uses only the pixels inside the image.
-							if (num >= bm.Width || num2 >= bm.Height)
+							if (pixelX >= bm.Width || pixelY >= bm.Height)
 							{
 								continue;
 							}
@@ -216,9 +216,9 @@ namespace RhinoGoldRenderStudio.Kernel
 					{
 						for (int k = 0; k <= squaresize - 1; k++)
 						{
-							int num3 = j + l;
-							int num4 = i + k;
-							if (num3 < bm.Width && num4 < bm.Height)
+							int pixelX = j + l;
+							int pixelY = i + k;
+							if (pixelX < bm.Width && pixelY < bm.Height)
 							{
 								Marshal.WriteByte(bitmapData.Scan0, bitmapData.Stride * (i + k) + 3 * (j + l), b6);
 								Marshal.WriteByte(bitmapData.Scan0, bitmapData.Stride * (i + k) + 3 * (j + l) + 1, b5);
@@ -234,14 +234,14 @@ namespace RhinoGoldRenderStudio.Kernel
 
 		private static byte Average(ref ArrayList values)
 		{
-			int num = 0;
+			int sum = 0;
 			for (int i = 0; i <= values.Count - 1; i++)
 			{
-				num += Convert.ToInt32(values[i]);
+				sum += Convert.ToInt32(values[i]);
 			}
 			// Integer division truncates, so 10 and 11 average to 10. Count is never zero here
 			// because every block holds at least its top-left pixel.
-			return Convert.ToByte(num / values.Count);
+			return Convert.ToByte(sum / values.Count);
 		}
 
 		public static Bitmap Contraster(Bitmap b, int level)
@@ -255,26 +255,26 @@ namespace RhinoGoldRenderStudio.Kernel
 			// Level 0 gives factor 1 and no change, and 50 gives 2.25. Level -100 gives 0, which
 			// makes every channel 127.5, rounded to 128. At level 50, byte 150 becomes ((150/255 -
 			// 0.5) * 2.25 + 0.5) * 255, about 178.
-			double num = Math.Pow((level + 100) / 100.0, 2.0);
+			double factor = Math.Pow((level + 100) / 100.0, 2.0);
 			for (int i = 0; i <= array.Length - 1; i++)
 			{
 				// Every fourth byte is alpha and is left unchanged.
 				if (i % 4 != 3)
 				{
-					double num2 = array[i] / 255.0;
-					num2 -= 0.5;
-					num2 *= num;
-					num2 += 0.5;
-					num2 *= 255.0;
-					if (num2 < 0.0)
+					double channel = array[i] / 255.0;
+					channel -= 0.5;
+					channel *= factor;
+					channel += 0.5;
+					channel *= 255.0;
+					if (channel < 0.0)
 					{
-						num2 = 0.0;
+						channel = 0.0;
 					}
-					else if (num2 > 255.0)
+					else if (channel > 255.0)
 					{
-						num2 = 255.0;
+						channel = 255.0;
 					}
-					array[i] = Convert.ToByte(num2);
+					array[i] = Convert.ToByte(channel);
 				}
 			}
 			Marshal.Copy(array, 0, scan, array.Length);
@@ -300,29 +300,29 @@ namespace RhinoGoldRenderStudio.Kernel
 				{
 					for (int k = 0; k <= 2; k++)
 					{
-						int num = i * stride + j * 3 + k;
-						int num2 = Marshal.ReadByte(scan2, num);
-						int num3 = Convert.ToInt32(Marshal.ReadByte(scan2, num - stride - 3));
-						int num4 = Convert.ToInt32(Marshal.ReadByte(scan2, num + stride + 3));
-						int num5 = Math.Abs(num3 - num4);
-						num3 = Convert.ToInt32(Marshal.ReadByte(scan2, num - stride));
-						num4 = Convert.ToInt32(Marshal.ReadByte(scan2, num + stride));
-						int num6 = Math.Abs(num3 - num4);
-						num5 = ((num5 > num6) ? num5 : num6);
-						num3 = Convert.ToInt32(Marshal.ReadByte(scan2, num - stride + 3));
-						num4 = Convert.ToInt32(Marshal.ReadByte(scan2, num + stride - 3));
-						num6 = Math.Abs(num3 - num4);
-						num5 = ((num5 > num6) ? num5 : num6);
-						num3 = Convert.ToInt32(Marshal.ReadByte(scan2, num - 3));
-						num4 = Convert.ToInt32(Marshal.ReadByte(scan2, num + 3));
-						num6 = Math.Abs(num3 - num4);
-						num5 = ((num5 > num6) ? num5 : num6);
+						int offset = i * stride + j * 3 + k;
+						int current = Marshal.ReadByte(scan2, offset);
+						int first = Convert.ToInt32(Marshal.ReadByte(scan2, offset - stride - 3));
+						int opposite = Convert.ToInt32(Marshal.ReadByte(scan2, offset + stride + 3));
+						int maxDifference = Math.Abs(first - opposite);
+						first = Convert.ToInt32(Marshal.ReadByte(scan2, offset - stride));
+						opposite = Convert.ToInt32(Marshal.ReadByte(scan2, offset + stride));
+						int difference = Math.Abs(first - opposite);
+						maxDifference = ((maxDifference > difference) ? maxDifference : difference);
+						first = Convert.ToInt32(Marshal.ReadByte(scan2, offset - stride + 3));
+						opposite = Convert.ToInt32(Marshal.ReadByte(scan2, offset + stride - 3));
+						difference = Math.Abs(first - opposite);
+						maxDifference = ((maxDifference > difference) ? maxDifference : difference);
+						first = Convert.ToInt32(Marshal.ReadByte(scan2, offset - 3));
+						opposite = Convert.ToInt32(Marshal.ReadByte(scan2, offset + 3));
+						difference = Math.Abs(first - opposite);
+						maxDifference = ((maxDifference > difference) ? maxDifference : difference);
 						// The largest difference across the four opposite neighbour pairs replaces
 						// a channel only when it beats both the threshold and the current value,
 						// so channels only get brighter.
-						if (num5 > nThreshold && num5 > num2)
+						if (maxDifference > nThreshold && maxDifference > current)
 						{
-							Marshal.WriteByte(scan, num, Convert.ToByte(num5));
+							Marshal.WriteByte(scan, offset, Convert.ToByte(maxDifference));
 						}
 					}
 				}
@@ -337,14 +337,14 @@ namespace RhinoGoldRenderStudio.Kernel
 			Bitmap bitmap = new Bitmap(b);
 			for (int i = 0; i <= b.Height - 1; i++)
 			{
-				for (int num = 0; num <= b.Width - 1; num++)
+				for (int j = 0; j <= b.Width - 1; j++)
 				{
-					Color pixel = bitmap.GetPixel(num, i);
+					Color pixel = bitmap.GetPixel(j, i);
 					// Fully transparent pixels are skipped, and alpha is kept on the rest.
 					if (pixel.A != 0)
 					{
 						Color color = Color.FromArgb(pixel.A, 255 - pixel.R, 255 - pixel.G, 255 - pixel.B);
-						bitmap.SetPixel(num, i, color);
+						bitmap.SetPixel(j, i, color);
 					}
 				}
 			}
@@ -364,28 +364,28 @@ namespace RhinoGoldRenderStudio.Kernel
 			Marshal.Copy(scan, array, 0, array.Length);
 			for (int i = 0; i <= array.Length - 1; i++)
 			{
-				int num = (array[i] >> 24) & 0xFF;
-				int num2 = (array[i] >> 16) & 0xFF;
-				int num3 = (array[i] >> 8) & 0xFF;
-				int num4 = array[i] & 0xFF;
+				int alpha = (array[i] >> 24) & 0xFF;
+				int red = (array[i] >> 16) & 0xFF;
+				int green = (array[i] >> 8) & 0xFF;
+				int blue = array[i] & 0xFF;
 				// Pixels whose four bytes are all zero (fully transparent black) are left as they
 				// are.
-				if (num == 0 && num2 == 0 && num3 == 0 && num4 == 0)
+				if (alpha == 0 && red == 0 && green == 0 && blue == 0)
 				{
 					continue;
 				}
-				num2 += levelR;
-				num3 += levelG;
-				num4 += levelB;
-				num2 = Math.Max(0, num2);
-				num2 = Math.Min(255, num2);
-				num3 = Math.Max(0, num3);
-				num3 = Math.Min(255, num3);
-				num4 = Math.Max(0, num4);
-				num4 = Math.Min(255, num4);
+				red += levelR;
+				green += levelG;
+				blue += levelB;
+				red = Math.Max(0, red);
+				red = Math.Min(255, red);
+				green = Math.Max(0, green);
+				green = Math.Min(255, green);
+				blue = Math.Max(0, blue);
+				blue = Math.Min(255, blue);
 				// Alpha is forced to 255, so any partly transparent pixel comes out opaque. For
 				// example, R 250 with levelR 20 clamps to 255.
-				array[i] = (255 << 24) | (num2 << 16) | (num3 << 8) | num4;
+				array[i] = (255 << 24) | (red << 16) | (green << 8) | blue;
 			}
 			Marshal.Copy(array, 0, scan, array.Length);
 			b.UnlockBits(bitmapData);
@@ -474,8 +474,8 @@ namespace RhinoGoldRenderStudio.Kernel
 					Color pixel6 = image.GetPixel(i - 1, j - 1);
 					Color pixel7 = image.GetPixel(i + 1, j + 1);
 					Color pixel8 = image.GetPixel(i + 1, j - 1);
-					int num = MaxKernelResponse(pixel.R, pixel2.R, pixel3.R, pixel4.R, pixel5.R, pixel6.R, pixel8.R, pixel7.R);
-					bitmap.SetPixel(i, j, (num <= 50) ? Color.Black : Color.Yellow);
+					int response = MaxKernelResponse(pixel.R, pixel2.R, pixel3.R, pixel4.R, pixel5.R, pixel6.R, pixel8.R, pixel7.R);
+					bitmap.SetPixel(i, j, (response <= 50) ? Color.Black : Color.Yellow);
 				}
 			}
 			return bitmap;
@@ -491,16 +491,16 @@ namespace RhinoGoldRenderStudio.Kernel
 		{
 			// While LaplacianKernels is empty this stays int.MinValue, and ToHandDrawing paints
 			// every inner pixel black.
-			int num = int.MinValue;
+			int maxResponse = int.MinValue;
 			for (int i = 0; i <= LaplacianKernels.Count - 1; i++)
 			{
-				int num2 = ApplyKernel(xR0, xR1, xR2, xR3, xR4, xR5, xR6, xR7, LaplacianKernels[i]);
-				if (num2 > num)
+				int response = ApplyKernel(xR0, xR1, xR2, xR3, xR4, xR5, xR6, xR7, LaplacianKernels[i]);
+				if (response > maxResponse)
 				{
-					num = num2;
+					maxResponse = response;
 				}
 			}
-			return num;
+			return maxResponse;
 		}
 
 		public static Bitmap AdjustBrightnessMatrix(Bitmap img2, int value)
@@ -514,7 +514,7 @@ namespace RhinoGoldRenderStudio.Kernel
 			}
 			// The fifth matrix row adds this offset to R, G and B in 0..1 units. A value of 51
 			// adds 0.2, which is 51 on the 0..255 scale.
-			float num = Convert.ToSingle(value) / 255f;
+			float offset = Convert.ToSingle(value) / 255f;
 			float[][] array = new float[][]
 			{
 				new float[]
@@ -551,9 +551,9 @@ namespace RhinoGoldRenderStudio.Kernel
 				},
 				new float[]
 				{
-					num,
-					num,
-					num,
+					offset,
+					offset,
+					offset,
 					0f,
 					1f
 				}
