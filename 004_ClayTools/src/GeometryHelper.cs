@@ -168,76 +168,76 @@ namespace ClayTools
 		/// </summary>
 		public double[,] MultiplyMatrices(double[,] result, float[] a, float[] b)
 		{
-			float num = a[0];
-			float num2 = a[1];
-			float num3 = a[2];
-			float num4 = a[3];
-			float num5 = a[4];
-			float num6 = a[5];
-			float num7 = a[6];
-			float num8 = a[7];
-			float num9 = a[8];
-			float num10 = a[9];
-			float num11 = a[10];
-			float num12 = a[11];
-			float num13 = a[12];
-			float num14 = a[13];
-			float num15 = a[14];
-			float num16 = a[15];
-			float num17 = b[0];
-			float num18 = b[1];
-			float num19 = b[2];
-			float num20 = b[3];
+			float a00 = a[0];
+			float a01 = a[1];
+			float a02 = a[2];
+			float a03 = a[3];
+			float a10 = a[4];
+			float a11 = a[5];
+			float a12 = a[6];
+			float a13 = a[7];
+			float a20 = a[8];
+			float a21 = a[9];
+			float a22 = a[10];
+			float a23 = a[11];
+			float a30 = a[12];
+			float a31 = a[13];
+			float a32 = a[14];
+			float a33 = a[15];
+			float b0 = b[0];
+			float b1 = b[1];
+			float b2 = b[2];
+			float b3 = b[3];
 			// Row 0 of the result uses row 0 of b. The same pattern repeats for rows 1 to 3,
 			// reloading b four values at a time.
-			result[0, 0] = (double)(num17 * num + num18 * num5 + num19 * num9 + num20 * num13);
-			result[0, 1] = (double)(num17 * num2 + num18 * num6 + num19 * num10 + num20 * num14);
-			result[0, 2] = (double)(num17 * num3 + num18 * num7 + num19 * num11 + num20 * num15);
-			result[0, 3] = (double)(num17 * num4 + num18 * num8 + num19 * num12 + num20 * num16);
-			num17 = b[4];
-			num18 = b[5];
-			num19 = b[6];
-			num20 = b[7];
-			result[1, 0] = (double)(num17 * num + num18 * num5 + num19 * num9 + num20 * num13);
-			result[1, 1] = (double)(num17 * num2 + num18 * num6 + num19 * num10 + num20 * num14);
-			result[1, 2] = (double)(num17 * num3 + num18 * num7 + num19 * num11 + num20 * num15);
-			result[1, 3] = (double)(num17 * num4 + num18 * num8 + num19 * num12 + num20 * num16);
-			num17 = b[8];
-			num18 = b[9];
-			num19 = b[10];
-			num20 = b[11];
-			result[2, 0] = (double)(num17 * num + num18 * num5 + num19 * num9 + num20 * num13);
-			result[2, 1] = (double)(num17 * num2 + num18 * num6 + num19 * num10 + num20 * num14);
-			result[2, 2] = (double)(num17 * num3 + num18 * num7 + num19 * num11 + num20 * num15);
-			result[2, 3] = (double)(num17 * num4 + num18 * num8 + num19 * num12 + num20 * num16);
-			num17 = b[12];
-			num18 = b[13];
-			num19 = b[14];
-			num20 = b[15];
-			result[3, 0] = (double)(num17 * num + num18 * num5 + num19 * num9 + num20 * num13);
-			result[3, 1] = (double)(num17 * num2 + num18 * num6 + num19 * num10 + num20 * num14);
-			result[3, 2] = (double)(num17 * num3 + num18 * num7 + num19 * num11 + num20 * num15);
-			result[3, 3] = (double)(num17 * num4 + num18 * num8 + num19 * num12 + num20 * num16);
+			result[0, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
+			result[0, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
+			result[0, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
+			result[0, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
+			b0 = b[4];
+			b1 = b[5];
+			b2 = b[6];
+			b3 = b[7];
+			result[1, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
+			result[1, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
+			result[1, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
+			result[1, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
+			b0 = b[8];
+			b1 = b[9];
+			b2 = b[10];
+			b3 = b[11];
+			result[2, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
+			result[2, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
+			result[2, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
+			result[2, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
+			b0 = b[12];
+			b1 = b[13];
+			b2 = b[14];
+			b3 = b[15];
+			result[3, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
+			result[3, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
+			result[3, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
+			result[3, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
 			return result;
 		}
 
 		public Point3d TransformPoint(Point3d result, Point3d point, Transform xform)
 		{
-			double num = point[0];
-			double num2 = point[1];
-			double num3 = point[2];
+			double x = point[0];
+			double y = point[1];
+			double z = point[2];
 			// Column-vector convention: the point is xform times (x, y, z, 1). The M3? row gives
 			// the homogeneous w, and M?3 holds the translation.
-			double num4 = xform.M30 * num + xform.M31 * num2 + xform.M32 * num3 + xform.M33;
+			double w = xform.M30 * x + xform.M31 * y + xform.M32 * z + xform.M33;
 			// A zero w is replaced by 1 so the divide cannot produce infinity. The point is then
 			// returned unprojected, not rejected.
-			if (num4 == 0.0)
+			if (w == 0.0)
 			{
-				num4 = 1.0;
+				w = 1.0;
 			}
-			result[0] = (xform.M00 * num + xform.M01 * num2 + xform.M02 * num3 + xform.M03) / num4;
-			result[1] = (xform.M10 * num + xform.M11 * num2 + xform.M12 * num3 + xform.M13) / num4;
-			result[2] = (xform.M20 * num + xform.M21 * num2 + xform.M22 * num3 + xform.M23) / num4;
+			result[0] = (xform.M00 * x + xform.M01 * y + xform.M02 * z + xform.M03) / w;
+			result[1] = (xform.M10 * x + xform.M11 * y + xform.M12 * z + xform.M13) / w;
+			result[2] = (xform.M20 * x + xform.M21 * y + xform.M22 * z + xform.M23) / w;
 			return result;
 		}
 
@@ -248,37 +248,37 @@ namespace ClayTools
 		public void TransformPoint(out double[] result, double[] vector, double[,] matrix)
 		{
 			result = new double[4];
-			double num = vector[0];
-			double num2 = vector[1];
-			double num3 = vector[2];
-			double num4 = vector[3];
-			result[0] = matrix[0, 0] * num + matrix[1, 0] * num2 + matrix[2, 0] * num3 + matrix[3, 0] * num4;
-			result[1] = matrix[0, 1] * num + matrix[1, 1] * num2 + matrix[2, 1] * num3 + matrix[3, 1] * num4;
-			result[2] = matrix[0, 2] * num + matrix[1, 2] * num2 + matrix[2, 2] * num3 + matrix[3, 2] * num4;
-			result[3] = matrix[0, 3] * num + matrix[1, 3] * num2 + matrix[2, 3] * num3 + matrix[3, 3] * num4;
+			double x = vector[0];
+			double y = vector[1];
+			double z = vector[2];
+			double w = vector[3];
+			result[0] = matrix[0, 0] * x + matrix[1, 0] * y + matrix[2, 0] * z + matrix[3, 0] * w;
+			result[1] = matrix[0, 1] * x + matrix[1, 1] * y + matrix[2, 1] * z + matrix[3, 1] * w;
+			result[2] = matrix[0, 2] * x + matrix[1, 2] * y + matrix[2, 2] * z + matrix[3, 2] * w;
+			result[3] = matrix[0, 3] * x + matrix[1, 3] * y + matrix[2, 3] * z + matrix[3, 3] * w;
 		}
 
 		public void TransformPoint(out float[] result, float[] vector, float[] matrix)
 		{
 			result = new float[4];
-			float num = vector[0];
-			float num2 = vector[1];
-			float num3 = vector[2];
-			float num4 = vector[3];
+			float x = vector[0];
+			float y = vector[1];
+			float z = vector[2];
+			float w = vector[3];
 			// Same product as the double[,] overload, with the matrix flattened row-major: element
 			// [i,j] is at 4i+j.
-			result[0] = matrix[0] * num + matrix[4] * num2 + matrix[8] * num3 + matrix[12] * num4;
-			result[1] = matrix[1] * num + matrix[5] * num2 + matrix[9] * num3 + matrix[13] * num4;
-			result[2] = matrix[2] * num + matrix[6] * num2 + matrix[10] * num3 + matrix[14] * num4;
-			result[3] = matrix[3] * num + matrix[7] * num2 + matrix[11] * num3 + matrix[15] * num4;
+			result[0] = matrix[0] * x + matrix[4] * y + matrix[8] * z + matrix[12] * w;
+			result[1] = matrix[1] * x + matrix[5] * y + matrix[9] * z + matrix[13] * w;
+			result[2] = matrix[2] * x + matrix[6] * y + matrix[10] * z + matrix[14] * w;
+			result[3] = matrix[3] * x + matrix[7] * y + matrix[11] * z + matrix[15] * w;
 		}
 
 		public double SquaredDistance(Point3d a, Point3d b)
 		{
-			double num = b[0] - a[0];
-			double num2 = b[1] - a[1];
-			double num3 = b[2] - a[2];
-			return num * num + num2 * num2 + num3 * num3;
+			double dx = b[0] - a[0];
+			double dy = b[1] - a[1];
+			double dz = b[2] - a[2];
+			return dx * dx + dy * dy + dz * dz;
 		}
 
 		public Point3d Scale(Point3d result, Point3d point, double factor)
@@ -304,60 +304,60 @@ namespace ClayTools
 		/// </summary>
 		public double[,] InvertMatrix(double[,] result, double[,] matrix)
 		{
-			double num = matrix[0, 0];
-			double num2 = matrix[0, 1];
-			double num3 = matrix[0, 2];
-			double num4 = matrix[0, 3];
-			double num5 = matrix[1, 0];
-			double num6 = matrix[1, 1];
-			double num7 = matrix[1, 2];
-			double num8 = matrix[1, 3];
-			double num9 = matrix[2, 0];
-			double num10 = matrix[2, 1];
-			double num11 = matrix[2, 2];
-			double num12 = matrix[2, 3];
-			double num13 = matrix[3, 0];
-			double num14 = matrix[3, 1];
-			double num15 = matrix[3, 2];
-			double num16 = matrix[3, 3];
+			double m00 = matrix[0, 0];
+			double m01 = matrix[0, 1];
+			double m02 = matrix[0, 2];
+			double m03 = matrix[0, 3];
+			double m10 = matrix[1, 0];
+			double m11 = matrix[1, 1];
+			double m12 = matrix[1, 2];
+			double m13 = matrix[1, 3];
+			double m20 = matrix[2, 0];
+			double m21 = matrix[2, 1];
+			double m22 = matrix[2, 2];
+			double m23 = matrix[2, 3];
+			double m30 = matrix[3, 0];
+			double m31 = matrix[3, 1];
+			double m32 = matrix[3, 2];
+			double m33 = matrix[3, 3];
 			// 2x2 minors of rows 0-1 and rows 2-3. The determinant is their Laplace expansion on
 			// the next lines.
-			double num17 = num * num6 - num2 * num5;
-			double num18 = num * num7 - num3 * num5;
-			double num19 = num * num8 - num4 * num5;
-			double num20 = num2 * num7 - num3 * num6;
-			double num21 = num2 * num8 - num4 * num6;
-			double num22 = num3 * num8 - num4 * num7;
-			double num23 = num9 * num14 - num10 * num13;
-			double num24 = num9 * num15 - num11 * num13;
-			double num25 = num9 * num16 - num12 * num13;
-			double num26 = num10 * num15 - num11 * num14;
-			double num27 = num10 * num16 - num12 * num14;
-			double num28 = num11 * num16 - num12 * num15;
-			double num29 = num17 * num28 - num18 * num27 + num19 * num26 + num20 * num25 - num21 * num24 + num22 * num23;
+			double s0 = m00 * m11 - m01 * m10;
+			double s1 = m00 * m12 - m02 * m10;
+			double s2 = m00 * m13 - m03 * m10;
+			double s3 = m01 * m12 - m02 * m11;
+			double s4 = m01 * m13 - m03 * m11;
+			double s5 = m02 * m13 - m03 * m12;
+			double c0 = m20 * m31 - m21 * m30;
+			double c1 = m20 * m32 - m22 * m30;
+			double c2 = m20 * m33 - m23 * m30;
+			double c3 = m21 * m32 - m22 * m31;
+			double c4 = m21 * m33 - m23 * m31;
+			double c5 = m22 * m33 - m23 * m32;
+			double det = s0 * c5 - s1 * c4 + s2 * c3 + s3 * c2 - s4 * c1 + s5 * c0;
 			// Only an exactly zero determinant returns null, and result is left untouched.
 			// Near-singular matrices still invert, with huge entries.
-			if (num29 == 0.0)
+			if (det == 0.0)
 			{
 				return null;
 			}
-			num29 = 1.0 / num29;
-			result[0, 0] = (num6 * num28 - num7 * num27 + num8 * num26) * num29;
-			result[0, 1] = (num3 * num27 - num2 * num28 - num4 * num26) * num29;
-			result[0, 2] = (num14 * num22 - num15 * num21 + num16 * num20) * num29;
-			result[0, 3] = (num11 * num21 - num10 * num22 - num12 * num20) * num29;
-			result[1, 0] = (num7 * num25 - num5 * num28 - num8 * num24) * num29;
-			result[1, 1] = (num * num28 - num3 * num25 + num4 * num24) * num29;
-			result[1, 2] = (num15 * num19 - num13 * num22 - num16 * num18) * num29;
-			result[1, 3] = (num9 * num22 - num11 * num19 + num12 * num18) * num29;
-			result[2, 0] = (num5 * num27 - num6 * num25 + num8 * num23) * num29;
-			result[2, 1] = (num2 * num25 - num * num27 - num4 * num23) * num29;
-			result[2, 2] = (num13 * num21 - num14 * num19 + num16 * num17) * num29;
-			result[2, 3] = (num10 * num19 - num9 * num21 - num12 * num17) * num29;
-			result[3, 0] = (num6 * num24 - num5 * num26 - num7 * num23) * num29;
-			result[3, 1] = (num * num26 - num2 * num24 + num3 * num23) * num29;
-			result[3, 2] = (num14 * num18 - num13 * num20 - num15 * num17) * num29;
-			result[3, 3] = (num9 * num20 - num10 * num18 + num11 * num17) * num29;
+			det = 1.0 / det;
+			result[0, 0] = (m11 * c5 - m12 * c4 + m13 * c3) * det;
+			result[0, 1] = (m02 * c4 - m01 * c5 - m03 * c3) * det;
+			result[0, 2] = (m31 * s5 - m32 * s4 + m33 * s3) * det;
+			result[0, 3] = (m22 * s4 - m21 * s5 - m23 * s3) * det;
+			result[1, 0] = (m12 * c2 - m10 * c5 - m13 * c1) * det;
+			result[1, 1] = (m00 * c5 - m02 * c2 + m03 * c1) * det;
+			result[1, 2] = (m32 * s2 - m30 * s5 - m33 * s1) * det;
+			result[1, 3] = (m20 * s5 - m22 * s2 + m23 * s1) * det;
+			result[2, 0] = (m10 * c4 - m11 * c2 + m13 * c0) * det;
+			result[2, 1] = (m01 * c2 - m00 * c4 - m03 * c0) * det;
+			result[2, 2] = (m30 * s4 - m31 * s2 + m33 * s0) * det;
+			result[2, 3] = (m21 * s2 - m20 * s4 - m23 * s0) * det;
+			result[3, 0] = (m11 * c1 - m10 * c3 - m12 * c0) * det;
+			result[3, 1] = (m00 * c3 - m01 * c1 + m02 * c0) * det;
+			result[3, 2] = (m31 * s1 - m30 * s3 - m32 * s0) * det;
+			result[3, 3] = (m20 * s3 - m21 * s1 + m22 * s0) * det;
 			return result;
 		}
 
@@ -367,39 +367,39 @@ namespace ClayTools
 		/// </summary>
 		public void FindRunBounds(List<int> values, int index, out int start, out int current, out int previous)
 		{
-			int num = index;
+			int position = index;
 			// Clamping to 0 makes index 0 compare with itself.
-			int num2 = (num - 1 < 0) ? 0 : (num - 1);
-			current = (values[num] - 1 < 0) ? 0 : (values[num] - 1);
-			previous = ((values[num2] - 1 < 0) ? 0 : (values[num2] - 1));
-			bool flag = true;
-			while (flag)
+			int previousPosition = (position - 1 < 0) ? 0 : (position - 1);
+			current = (values[position] - 1 < 0) ? 0 : (values[position] - 1);
+			previous = ((values[previousPosition] - 1 < 0) ? 0 : (values[previousPosition] - 1));
+			bool searching = true;
+			while (searching)
 			{
 				if (previous != current)
 				{
-					flag = false;
+					searching = false;
 					continue;
 				}
 				// A 0 value ends the backward walk even when previous still equals current.
-				if (previous == 0 || num2 == 0)
+				if (previous == 0 || previousPosition == 0)
 				{
-					flag = false;
+					searching = false;
 					continue;
 				}
-				num--;
-				num2 = ((num - 1 < 0) ? 0 : (num - 1));
-				previous = ((values[num2] - 1 < 0) ? 0 : (values[num2] - 1));
+				position--;
+				previousPosition = ((position - 1 < 0) ? 0 : (position - 1));
+				previous = ((values[previousPosition] - 1 < 0) ? 0 : (values[previousPosition] - 1));
 			}
 			start = index;
 			start = ((start - 1 < 0) ? 0 : (start - 1));
-			flag = true;
-			while (flag)
+			searching = true;
+			while (searching)
 			{
 				// Moves start left while values[start]-1 equals current. It stops at index 0
 				// without testing that slot.
 				if (start == 0 || values[start] - 1 != current)
 				{
-					flag = false;
+					searching = false;
 				}
 				else
 				{
@@ -410,13 +410,12 @@ namespace ClayTools
 
 		public void FindRunBoundsBackward(List<int> values, int index, out int start, out int current, out int previous)
 		{
-			int num = index;
 			// current is the last value minus 1 and is not clamped, so a trailing 0 gives -1.
 			current = values[values.Count - 1] - 1;
 			previous = ((values[0] - 1 < 0) ? 0 : (values[0] - 1));
-			bool flag = true;
+			bool searching = true;
 			int i;
-			for (i = values.Count - 1; i > num; i--)
+			for (i = values.Count - 1; i > index; i--)
 			{
 				// The scan from the end stops at the first raw 0 above index.
 				if (values[i] == 0)
@@ -425,17 +424,17 @@ namespace ClayTools
 				}
 				current = ((values[i] - 1 < 0) ? 0 : (values[i] - 1));
 			}
-			int num2 = (i < 0) ? 0 : i;
-			previous = ((i < 0) ? 0 : ((values[num2] - 1 < 0) ? 0 : (values[num2] - 1)));
-			while (flag)
+			int previousIndex = (i < 0) ? 0 : i;
+			previous = ((i < 0) ? 0 : ((values[previousIndex] - 1 < 0) ? 0 : (values[previousIndex] - 1)));
+			while (searching)
 			{
 				if (previous != current)
 				{
-					flag = false;
+					searching = false;
 				}
 				else if (i <= 0)
 				{
-					flag = false;
+					searching = false;
 				}
 				else
 				{
@@ -443,19 +442,19 @@ namespace ClayTools
 					previous = ((values[i] - 1 < 0) ? 0 : (values[i] - 1));
 				}
 			}
-			flag = true;
+			searching = true;
 			start = index;
-			while (flag)
+			while (searching)
 			{
 				// start moves right while it matches values[index]. It never passes Count-1, so it
 				// stays a valid index.
 				if (start >= values.Count - 1)
 				{
-					flag = false;
+					searching = false;
 				}
-				else if (values[start] != values[num])
+				else if (values[start] != values[index])
 				{
-					flag = false;
+					searching = false;
 				}
 				else
 				{
