@@ -36,45 +36,45 @@ namespace ClayTools
         /// </summary>
         private void Inflate(float strength, double radius, Point3d center)
         {
-            float[] target_normals = target.host.surfaces.Positions;
+            float[] targetPositions = target.host.surfaces.Positions;
             float[] positions =  target.host.surfaces.GetSmoothedPositions();
             float[] normals = target.host.surfaces.GetNormals();
             radius = Math.Sqrt(radius);
             // Push distance scales with the linear radius, so a wider brush inflates further per
             // stroke.
-            float num4 = (float)(strength * radius * 0.1);
+            float pushDistance = (float)(strength * radius * 0.1);
             if (this.invertDirection)
             {
-                num4 = -num4;
+                pushDistance = -pushDistance;
             }
             double x = center[0];
             double y = center[1];
             double z = center[2];
 
-            int num9 = this.affectedIndices.Count;
-            for (int i = 0; i < num9; i++)
+            int count = this.affectedIndices.Count;
+            for (int i = 0; i < count; i++)
             {
-                int num11 = ((int)this.affectedIndices[i]) * 3;
-                double num12 = positions[num11] - x;
-                double num13 = positions[num11 + 1] - y;
-                double num14 = positions[num11 + 2] - z;
-                float num15 = ((float)Math.Sqrt((((num12 * num12) + (num13 * num13)) + (num14 * num14)))) / ((float)radius);
+                int offset = ((int)this.affectedIndices[i]) * 3;
+                double dx = positions[offset] - x;
+                double dy = positions[offset + 1] - y;
+                double dz = positions[offset + 2] - z;
+                float ratio = ((float)Math.Sqrt((((dx * dx) + (dy * dy)) + (dz * dz)))) / ((float)radius);
                 // Written as !(v >= 1) so a NaN distance also passes; vertices at or past the
                 // radius are left untouched.
-                if (!(num15 >= 1f))
+                if (!(ratio >= 1f))
                 {
-                    float num16 = num15 * num15;
-                    num16 = ((3f * num16) * num16) - ((4f * num16) * num15) + 1f;
-                    num16 = num4 * num16;
-                    float num17 = normals[num11];
-                    float num18 = normals[num11 + 1];
-                    float num19 = normals[num11 + 2];
+                    float falloff = ratio * ratio;
+                    falloff = ((3f * falloff) * falloff) - ((4f * falloff) * ratio) + 1f;
+                    falloff = pushDistance * falloff;
+                    float nx = normals[offset];
+                    float ny = normals[offset + 1];
+                    float nz = normals[offset + 2];
                     // Divides by the normal length so the displacement uses a unit direction
                     // whatever the stored normal's scale; a zero normal gives infinities.
-                    num16 /= (float)Math.Sqrt((double)(((num17 * num17) + (num18 * num18)) + (num19 * num19)));
-                    target_normals[num11] += num17 * num16;
-                    target_normals[num11 + 1] += num18 * num16;
-                    target_normals[num11 + 2] += num19 * num16;
+                    falloff /= (float)Math.Sqrt((double)(((nx * nx) + (ny * ny)) + (nz * nz)));
+                    targetPositions[offset] += nx * falloff;
+                    targetPositions[offset + 1] += ny * falloff;
+                    targetPositions[offset + 2] += nz * falloff;
                 }
             }
         }
@@ -84,41 +84,41 @@ namespace ClayTools
         /// </summary>
         private void SmoothTangential(float strength)
         {
-            float[] numArray = target.host.surfaces.Positions;
+            float[] positions = target.host.surfaces.Positions;
             float[] normals = target.host.surfaces.GetNormals();
-            int num3 = this.affectedIndices.Count;
-            List<float> normalsNew = new List<float>(0);
+            int count = this.affectedIndices.Count;
+            List<float> neighborAverages = new List<float>(0);
             // One x,y,z slot per affected vertex, indexed by list position j rather than by mesh
             // vertex index.
-            for (int i = 0; i < (num3 * 3); i++)
+            for (int i = 0; i < (count * 3); i++)
             {
-                normalsNew.Add(0);
+                neighborAverages.Add(0);
             }
-            this.ComputeNeighborAverages(normalsNew);
-            for (int j = 0; j < num3; j++)
+            this.ComputeNeighborAverages(neighborAverages);
+            for (int j = 0; j < count; j++)
             {
-                int num5 = ((int)this.affectedIndices[j]) * 3;
-                float num6 = numArray[num5];
-                float num7 = numArray[num5 + 1];
-                float num8 = numArray[num5 + 2];
-                float num9 = normals[num5];
-                float num10 = normals[num5 + 1];
-                float num11 = normals[num5 + 2];
-                float num12 = (float)(1.0 / Math.Sqrt((double)(((num9 * num9) + (num10 * num10)) + (num11 * num11))));
-                num9 *= num12;
-                num10 *= num12;
-                num11 *= num12;
-                int num13 = j * 3;
-                float num14 = normalsNew[num13];
-                float num15 = normalsNew[num13 + 1];
-                float num16 = normalsNew[num13 + 2];
-                float num17 = ((num9 * (num14 - num6)) + (num10 * (num15 - num7))) + (num11 * (num16 - num8));
-                num6 += ((num14 - (num9 * num17)) - num6) * strength;
-                num7 += ((num15 - (num10 * num17)) - num7) * strength;
-                num8 += ((num16 - (num11 * num17)) - num8) * strength;
-                numArray[num5] = num6;
-                numArray[num5 + 1] = num7;
-                numArray[num5 + 2] = num8;
+                int offset = ((int)this.affectedIndices[j]) * 3;
+                float px = positions[offset];
+                float py = positions[offset + 1];
+                float pz = positions[offset + 2];
+                float nx = normals[offset];
+                float ny = normals[offset + 1];
+                float nz = normals[offset + 2];
+                float inverseLength = (float)(1.0 / Math.Sqrt((double)(((nx * nx) + (ny * ny)) + (nz * nz))));
+                nx *= inverseLength;
+                ny *= inverseLength;
+                nz *= inverseLength;
+                int averageOffset = j * 3;
+                float ax = neighborAverages[averageOffset];
+                float ay = neighborAverages[averageOffset + 1];
+                float az = neighborAverages[averageOffset + 2];
+                float normalDistance = ((nx * (ax - px)) + (ny * (ay - py))) + (nz * (az - pz));
+                px += ((ax - (nx * normalDistance)) - px) * strength;
+                py += ((ay - (ny * normalDistance)) - py) * strength;
+                pz += ((az - (nz * normalDistance)) - pz) * strength;
+                positions[offset] = px;
+                positions[offset + 1] = py;
+                positions[offset + 2] = pz;
             }
         }
     }
