@@ -52,17 +52,17 @@ namespace ClayTools
         	float[] verticesTargetFinal = target.host.surfaces.Positions;
         	float[] vertices = target.host.surfaces.GetSmoothedPositions();
         	uint[] groups = target.host.surfaces.GetVisitMarks();
-            int num2 = target.settings.ActiveGroup;
-            int num3 = indices.Count;
-            for (int i = 0; i < num3; i++)
+            int activeGroup = target.settings.ActiveGroup;
+            int count = indices.Count;
+            for (int i = 0; i < count; i++)
             {
-                uint num5 = indices[i];
-                if ((groups[num5]) != num2)
+                uint vertex = indices[i];
+                if ((groups[vertex]) != activeGroup)
                 {
-                    uint num6 = num5 * 3;
-                    vertices[num6] = verticesTargetFinal[num6];
-                    vertices[num6 + 1] = verticesTargetFinal[num6 + 1];
-                    vertices[num6 + 2] = verticesTargetFinal[num6 + 2];
+                    uint offset = vertex * 3;
+                    vertices[offset] = verticesTargetFinal[offset];
+                    vertices[offset + 1] = verticesTargetFinal[offset + 1];
+                    vertices[offset + 2] = verticesTargetFinal[offset + 2];
                 }
             }
         }
@@ -92,13 +92,13 @@ namespace ClayTools
         /// </summary>
         protected List<uint> FilterFrontFacing(List<uint> indices, Rhino.Geometry.Vector3d direction)
         {
-            int num = indices.Count;
+            int count = indices.Count;
             List<uint> list = new List<uint>(0);
             float[] verticesTargetFinal = target.host.surfaces.GetNormals();
             double x = direction[0];
             double y = direction[1];
             double z = direction[2];
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < count; i++)
             {
                 uint item = indices[i];
                 uint index = item * 3;
@@ -122,24 +122,24 @@ namespace ClayTools
         protected Rhino.Geometry.Vector3d ComputeAverageNormal(List<uint> indices)
         {
             float[] verticesTargetFinal = target.host.surfaces.GetNormals();
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
+            double sumX = 0.0;
+            double sumY = 0.0;
+            double sumZ = 0.0;
             int count = indices.Count;
             for (int i = 0; i < count; i++)
             {
                 uint index = indices[i] * 3;
-                num += verticesTargetFinal[index];
-                num2 += verticesTargetFinal[index + 1];
-                num3 += verticesTargetFinal[index + 2];
+                sumX += verticesTargetFinal[index];
+                sumY += verticesTargetFinal[index + 1];
+                sumZ += verticesTargetFinal[index + 2];
             }
-            double num5 = Math.Sqrt((((num * num) + (num2 * num2)) + (num3 * num3)));
-            if (num5 == 0.0)
+            double length = Math.Sqrt((((sumX * sumX) + (sumY * sumY)) + (sumZ * sumZ)));
+            if (length == 0.0)
             {
                 return Rhino.Geometry.Vector3d.Unset;
             }
-            num5 = 1.0 / num5;
-            return new Rhino.Geometry.Vector3d((num * num5), (num2 * num5), (num3 * num5));
+            length = 1.0 / length;
+            return new Rhino.Geometry.Vector3d((sumX * length), (sumY * length), (sumZ * length));
         }
 
         /// <summary>
@@ -149,17 +149,17 @@ namespace ClayTools
         {
             float[] verticesTargetFinal = target.host.surfaces.Positions;
             int count = indices.Count;
-            double num5 = 0.0;
-            double num6 = 0.0;
-            double num7 = 0.0;
+            double sumX = 0.0;
+            double sumY = 0.0;
+            double sumZ = 0.0;
             for (int i = 0; i < count; i++)
             {
                 uint index = indices[i] * 3;
-                num5 += verticesTargetFinal[index];
-                num6 += verticesTargetFinal[index + 1];
-                num7 += verticesTargetFinal[index + 2];
+                sumX += verticesTargetFinal[index];
+                sumY += verticesTargetFinal[index + 1];
+                sumZ += verticesTargetFinal[index + 2];
             }
-            return new Rhino.Geometry.Point3d((num5 / ((double)count)), (num6 / ((double)count)), (num7 / ((double)count)));
+            return new Rhino.Geometry.Point3d((sumX / ((double)count)), (sumY / ((double)count)), (sumZ / ((double)count)));
         }
 
         /// <summary>
@@ -169,67 +169,67 @@ namespace ClayTools
         /// </summary>
         protected void ComputeNeighborAverages(List<float> averages)
         {
-            uint[] numArray = target.host.surfaces.GetAdjacencyRanges();
-            uint[] numArray2 = target.host.surfaces.GetNeighborList();
-            uint[] numArray3 = target.host.surfaces.GetBoundaryFlags();
-            float[] numArray4 = target.host.surfaces.Positions;
-            int num = this.affectedIndices.Count;
+            uint[] adjacencyRanges = target.host.surfaces.GetAdjacencyRanges();
+            uint[] neighborList = target.host.surfaces.GetNeighborList();
+            uint[] boundaryFlags = target.host.surfaces.GetBoundaryFlags();
+            float[] positions = target.host.surfaces.Positions;
+            int affectedCount = this.affectedIndices.Count;
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < affectedCount; i++)
             {
                 int index = i * 3;
-                uint num4 = this.affectedIndices[i];
-                uint num5 = numArray[num4 * 2];
-                uint num6 = num5 + numArray[(num4 * 2) + 1];
-                double num7 = 0.0;
-                double num8 = 0.0;
-                double num9 = 0.0;
-                int num10 = 0;
-                int num11 = 0;
+                uint vertex = this.affectedIndices[i];
+                uint firstNeighbor = adjacencyRanges[vertex * 2];
+                uint endNeighbor = firstNeighbor + adjacencyRanges[(vertex * 2) + 1];
+                double sumX = 0.0;
+                double sumY = 0.0;
+                double sumZ = 0.0;
+                int n = 0;
+                int neighborVertex = 0;
                 // A boundary vertex averages only boundary neighbours so open edges slide along
                 // the border instead of shrinking inward.
-                if (numArray3[num4] == 1)
+                if (boundaryFlags[vertex] == 1)
                 {
-                    int num12 = 0;
-                    num10 = (int)num5;
-                    while (num10 < num6)
+                    int boundaryCount = 0;
+                    n = (int)firstNeighbor;
+                    while (n < endNeighbor)
                     {
-                        num11 = (int)numArray2[num10];
-                        if (numArray3[num11] == 1)
+                        neighborVertex = (int)neighborList[n];
+                        if (boundaryFlags[neighborVertex] == 1)
                         {
-                            num11 *= 3;
-                            num7 += numArray4[num11];
-                            num8 += numArray4[num11 + 1];
-                            num9 += numArray4[num11 + 2];
-                            num12++;
+                            neighborVertex *= 3;
+                            sumX += positions[neighborVertex];
+                            sumY += positions[neighborVertex + 1];
+                            sumZ += positions[neighborVertex + 2];
+                            boundaryCount++;
                         }
-                        num10++;
+                        n++;
                     }
                     // With fewer than two boundary neighbours the sums are reset and it falls back
                     // to all neighbours.
-                    if (num12 >= 2)
+                    if (boundaryCount >= 2)
                     {
-                        averages[index] = ((float)num7) / ((float)num12);
-                        averages[index + 1] = ((float)num8) / ((float)num12);
-                        averages[index + 2] = ((float)num9) / ((float)num12);
+                        averages[index] = ((float)sumX) / ((float)boundaryCount);
+                        averages[index + 1] = ((float)sumY) / ((float)boundaryCount);
+                        averages[index + 2] = ((float)sumZ) / ((float)boundaryCount);
                         continue;
                     }
-                    num9 = num8 = num7 = 0.0;
+                    sumZ = sumY = sumX = 0.0;
                 }
-                num10 = (int)num5;
-                while (num10 < num6)
+                n = (int)firstNeighbor;
+                while (n < endNeighbor)
                 {
-                    num11 = ((int)numArray2[num10]) * 3;
-                    num7 += numArray4[num11];
-                    num8 += numArray4[num11 + 1];
-                    num9 += numArray4[num11 + 2];
-                    num10++;
+                    neighborVertex = ((int)neighborList[n]) * 3;
+                    sumX += positions[neighborVertex];
+                    sumY += positions[neighborVertex + 1];
+                    sumZ += positions[neighborVertex + 2];
+                    n++;
                 }
                 // A vertex with no neighbours divides by zero and gets NaN.
-                num10 = (int)(num6 - num5);
-                averages[index] = ((float)num7) / ((float)num10);
-                averages[index + 1] = ((float)num8) / ((float)num10);
-                averages[index + 2] = ((float)num9) / ((float)num10);
+                n = (int)(endNeighbor - firstNeighbor);
+                averages[index] = ((float)sumX) / ((float)n);
+                averages[index + 1] = ((float)sumY) / ((float)n);
+                averages[index + 2] = ((float)sumZ) / ((float)n);
             }
         }
     }
