@@ -48,21 +48,21 @@ namespace ClayTools
         private void SmoothLaplacian(float strength)
         {
             float[] vertices = target.host.surfaces.Positions;
-            int num2 = this.affectedIndices.Count;
-            List<float> list = new List<float>(0);
-            for (int i = 0; i < (num2 * 3); i++)
+            int count = this.affectedIndices.Count;
+            List<float> neighborAverages = new List<float>(0);
+            for (int i = 0; i < (count * 3); i++)
             {
-                list.Add(0f);
+                neighborAverages.Add(0f);
             }
-            this.ComputeNeighborAverages(list);
-            float num4 = 1f - strength;
-            for (int j = 0; j < num2; j++)
+            this.ComputeNeighborAverages(neighborAverages);
+            float keep = 1f - strength;
+            for (int j = 0; j < count; j++)
             {
                 int index = ((int)this.affectedIndices[j]) * 3;
-                int num6 = j * 3;
-                vertices[index] = (vertices[index] * num4) + (list[num6] * strength);
-                vertices[index + 1] = (vertices[index + 1] * num4) + (list[num6 + 1] * strength);
-                vertices[index + 2] = (vertices[index + 2] * num4) + (list[num6 + 2] * strength);
+                int averageOffset = j * 3;
+                vertices[index] = (vertices[index] * keep) + (neighborAverages[averageOffset] * strength);
+                vertices[index + 1] = (vertices[index + 1] * keep) + (neighborAverages[averageOffset + 1] * strength);
+                vertices[index + 2] = (vertices[index + 2] * keep) + (neighborAverages[averageOffset + 2] * strength);
             }
         }
 
@@ -71,38 +71,38 @@ namespace ClayTools
             ModelContext context = this.target;
             float[] vertices = context.host.surfaces.Positions;
             float[] normals = context.host.surfaces.GetNormals();
-            int num3 = this.affectedIndices.Count;
-            List<float> list = new List<float>(0);
-            for (int i = 0; i < (num3 * 3); i++)
+            int count = this.affectedIndices.Count;
+            List<float> neighborAverages = new List<float>(0);
+            for (int i = 0; i < (count * 3); i++)
             {
-                list.Add(0f);
+                neighborAverages.Add(0f);
             }
-            this.ComputeNeighborAverages(list);
-            for (int j = 0; j < num3; j++)
+            this.ComputeNeighborAverages(neighborAverages);
+            for (int j = 0; j < count; j++)
             {
                 int index = ((int)this.affectedIndices[j]) * 3;
-                float num5 = vertices[index];
-                float num6 = vertices[index + 1];
-                float num7 = vertices[index + 2];
-                float num8 = normals[index];
-                float num9 = normals[index + 1];
-                float num10 = normals[index + 2];
-                float num11 = (float)(1.0 / Math.Sqrt((double)(((num8 * num8) + (num9 * num9)) + (num10 * num10))));
-                num8 *= num11;
-                num9 *= num11;
-                num10 *= num11;
-                int num12 = j * 3;
-                float num13 = list[num12];
-                float num14 = list[num12 + 1];
-                float num15 = list[num12 + 2];
+                float px = vertices[index];
+                float py = vertices[index + 1];
+                float pz = vertices[index + 2];
+                float nx = normals[index];
+                float ny = normals[index + 1];
+                float nz = normals[index + 2];
+                float inverseLength = (float)(1.0 / Math.Sqrt((double)(((nx * nx) + (ny * ny)) + (nz * nz))));
+                nx *= inverseLength;
+                ny *= inverseLength;
+                nz *= inverseLength;
+                int averageOffset = j * 3;
+                float ax = neighborAverages[averageOffset];
+                float ay = neighborAverages[averageOffset + 1];
+                float az = neighborAverages[averageOffset + 2];
                 // Distance of the neighbour average along the unit normal; subtracting that part
                 // keeps the motion in the tangent plane and preserves volume better than plain
                 // Laplacian smoothing.
-                float num16 = ((num8 * (num13 - num5)) + (num9 * (num14 - num6))) + (num10 * (num15 - num7));
+                float normalDistance = ((nx * (ax - px)) + (ny * (ay - py))) + (nz * (az - pz));
                 
-                vertices[index] = num5 + ((num13 - (num8 * num16)) - num5) * strength;
-                vertices[index + 1] = num6 + ((num14 - (num9 * num16)) - num6) * strength;
-                vertices[index + 2] = num7 + ((num15 - (num10 * num16)) - num7) * strength;
+                vertices[index] = px + ((ax - (nx * normalDistance)) - px) * strength;
+                vertices[index + 1] = py + ((ay - (ny * normalDistance)) - py) * strength;
+                vertices[index + 2] = pz + ((az - (nz * normalDistance)) - pz) * strength;
             }
         }
     }
