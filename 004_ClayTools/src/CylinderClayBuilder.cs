@@ -84,7 +84,7 @@ namespace ClayTools
             int num = this.columns + 1;
             int num2 = this.rows + 1;
             Point3f[] pointfArray = new Point3f[num * num2];
-            double num3 = 6.2831853071795862 / ((double)this.columns);
+            double num3 = Rhino.RhinoMath.TwoPI / ((double)this.columns);
             Vector3d zZXScale = new Vector3d(this.plane.XAxis);
             // The X axis and the normal are unitized so that Depth and Height are true distances
             // however long the plane axes are.

@@ -375,7 +375,7 @@ namespace ClayTools
             bool frustumLine = e.Viewport.GetFrustumLine(
                 (double)windowPoint.X, (double)windowPoint.Y, out line);
             Point3d cameraLocation = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraLocation;
-            double num = 1.7976931348623157E+308;
+            double num = double.MaxValue;
 
             this.IsVertex = false;
             // In the curves display style there may be no visible surfaces, so the view ray is
@@ -417,7 +417,7 @@ namespace ClayTools
                 // Otherwise the ray is hit against the meshes, and the hit nearest the camera is
                 // kept so edges behind the visible surface are not picked.
                 Point3d empty = Point3d.Unset;
-                double num3 = 1.7976931348623157E+308;
+                double num3 = double.MaxValue;
                 int num4 = -1;
                 for (int k = 0; k < this.meshes.Count; k++)
                 {
@@ -438,7 +438,7 @@ namespace ClayTools
                 // Only the clay that was hit is searched for the edge closest to the hit point.
                 if (empty != Point3d.Unset)
                 {
-                    num = 1.7976931348623157E+308;
+                    num = double.MaxValue;
                     List<Curve> list = this.edgeCurves[num4];
 
                     for (int j = 0; j < list.Count; j++)
@@ -466,7 +466,7 @@ namespace ClayTools
             // search is used as a fallback.
             if (this.EdgeIndex < 0)
             {
-                double nn2 = 1.7976931348623157E+308;
+                double nn2 = double.MaxValue;
                 for (int k = 0; k < this.meshes.Count; k++)
                 {
                     Point3d point3d;
@@ -525,7 +525,7 @@ namespace ClayTools
                         {
                             // With a map there is only list 0. The nearest midpoint among all
                             // candidate edges is taken instead of indexing by edge number.
-                            double num9 = 1.7976931348623157E+308;
+                            double num9 = double.MaxValue;
                             foreach (Curve current in this.edgeCurves[0])
                             {
                                 Point3d pt = (current.PointAtStart + current.PointAtEnd) / 2.0;

@@ -211,7 +211,7 @@ namespace ClayTools
             ZCircle = new Circle(XZPlane, Scale * 0.8);
             XCircle = new Circle(XYPlane, Scale * 0.8);
 
-            Interval interval = new Interval(0.0, 6.2831853071795862);
+            Interval interval = new Interval(0.0, RhinoMath.TwoPI);
 
             XArc = new Arc(XCircle, interval);
             ZArc = new Arc(ZCircle, interval);
@@ -497,9 +497,9 @@ namespace ClayTools
             // The snap is measured from a fixed direction offset from the origin along the other
             // plane's normal, not from the previous drag point.
             double angle = Vector3d.VectorAngle(NewPt - WorkPlane.Origin, V1, p);
-            while (angle > 6.2831853071795862)
+            while (angle > RhinoMath.TwoPI)
             {
-                angle -= 6.2831853071795862;
+                angle -= RhinoMath.TwoPI;
             }
 
             // Rounds to the nearest multiple of the ortho angle. With OrthoAngle = 15° (0.2618

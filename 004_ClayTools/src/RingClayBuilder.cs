@@ -59,7 +59,7 @@ namespace ClayTools
         /// <returns></returns>
         private Point3f[] CreatePoints(double depth, int columns, int rows)
         {
-            double num = 6.2831853071795862 / ((double)columns);
+            double num = Rhino.RhinoMath.TwoPI / ((double)columns);
             Point3d origin = Plane.WorldXY.Origin;
             Vector3d normal = Plane.WorldXY.Normal;
             int num2 = columns + 1;

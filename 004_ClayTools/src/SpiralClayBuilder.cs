@@ -78,7 +78,7 @@ namespace ClayTools
             Point3f[] pointfArray = new Point3f[num * num2];
             // The angle step is a full turn over Columns, so column Columns returns to angle 2π
             // and overlaps column 0.
-            double num3 = 6.2831853071795862 / ((double)columns);
+            double num3 = Rhino.RhinoMath.TwoPI / ((double)columns);
             // The radius shrinks linearly from Width at the bottom to Thickness at the top, for
             // example Width 10, Thickness 2 and 4 rows give radii 10, 8, 6, 4 and 2.
             double num4 = (this.settings.Width - this.settings.Thickness) / ((double)rows);

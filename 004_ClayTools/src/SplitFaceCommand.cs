@@ -117,7 +117,7 @@ namespace ClayTools
             // double.MaxValue keeps Min from throwing when there are no selected edge lines.
             double num = this.selectedEdgeLines.Select(item => item.ClosestPoint(e.Point)).Select(point => point.DistanceTo(e.Point)).Concat(new double[]
             {
-                1.7976931348623157E+308
+                double.MaxValue
             }).Min();
             // The points are rebuilt on every mouse move. DivideConnectedFaces receives whatever
             // the last move produced before the click.

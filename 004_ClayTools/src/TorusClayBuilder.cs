@@ -63,8 +63,8 @@ namespace ClayTools
             Point3f[] pointfArray = new Point3f[num * num2];
             // The angle around the main axis is split into PointCount parts, and the angle around
             // the tube is split into StepCount parts.
-            double num3 = 6.2831853071795862 / ((double)this.pointCount);
-            double num4 = 6.2831853071795862 / ((double)this.stepCount);
+            double num3 = RhinoMath.TwoPI / ((double)this.pointCount);
+            double num4 = RhinoMath.TwoPI / ((double)this.stepCount);
             Vector3f vectorf = new Vector3f(Convert.ToSingle(this.plane.XAxis.X), Convert.ToSingle(this.plane.XAxis.Y), Convert.ToSingle(this.plane.XAxis.Z));
             bool deal = vectorf.Unitize();
             Point3f point3f = new Point3f(Convert.ToSingle(this.plane.Origin.X), Convert.ToSingle(this.plane.Origin.Y), Convert.ToSingle(this.plane.OriginZ));

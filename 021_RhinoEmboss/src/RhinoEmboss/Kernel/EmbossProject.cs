@@ -195,11 +195,11 @@ namespace RhinoEmboss.Kernel
 			this._projectCapType = capType;
 			// Non-positive sizes (anything below the smallest positive double, so zero or
 			// negative) fall back to a 100 x 100 mm relief.
-			if (x < 4.94065645841247E-324)
+			if (x < double.Epsilon)
 			{
 				x = 100.0;
 			}
-			if (y < 4.94065645841247E-324)
+			if (y < double.Epsilon)
 			{
 				y = 100.0;
 			}
