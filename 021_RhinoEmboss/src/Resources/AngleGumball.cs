@@ -168,7 +168,7 @@ namespace Resources
             double t, fx = 1;
             if (e.Viewport.GetWorldToScreenScale(m_startPoint, out t))
             {
-                if (t > 1.490116119385e-08)
+                if (t > RhinoMath.SqrtEpsilon)
                 {
                     // The radius is 2 times 20 pixels' worth of world units, so the circle keeps a
                     // steady on-screen size, about 40 pixels, at any zoom; e.g. a scale of 10

@@ -373,7 +373,7 @@ namespace RhinoEmboss.Kernel.Gumballs
             {
                 // Guards against a near-zero scale before dividing; the capture radius stays near
                 // 20 pixels at any zoom.
-                if (wp > 1.490116119385e-08)
+                if (wp > RhinoMath.SqrtEpsilon)
                 {
                     double factor = 20 / wp;
                     _capturePointSize = factor;
