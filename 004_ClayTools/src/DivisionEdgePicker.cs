@@ -375,7 +375,7 @@ namespace ClayTools
             bool frustumLine = e.Viewport.GetFrustumLine(
                 (double)windowPoint.X, (double)windowPoint.Y, out line);
             Point3d cameraLocation = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraLocation;
-            double num = double.MaxValue;
+            double nearestDistance = double.MaxValue;
 
             this.IsVertex = false;
             // In the curves display style there may be no visible surfaces, so the view ray is
@@ -387,20 +387,20 @@ namespace ClayTools
                     Point3d point3d;
                     Point3d point3d2;
 
-                    int num5;
+                    int curveIndex;
 
                     // The out index is the position in the curve list. It is mapped to an edge
                     // index only when edgeIndexMap exists.
-                    if (line.ToNurbsCurve().ClosestPoints(this.edgeCurves[j], out point3d, out point3d2, out num5))
+                    if (line.ToNurbsCurve().ClosestPoints(this.edgeCurves[j], out point3d, out point3d2, out curveIndex))
                     {
-                        double num2 = point3d.DistanceTo(point3d2);
+                        double distance = point3d.DistanceTo(point3d2);
 
-                        if (num2 < num)
+                        if (distance < nearestDistance)
                         {
-                            num = num2;
+                            nearestDistance = distance;
                             this.SurfaceIndex = j;
-                            this.EdgeIndex = ((this.edgeIndexMap == null) ? num5 :
-                                this.edgeIndexMap[num5]);
+                            this.EdgeIndex = ((this.edgeIndexMap == null) ? curveIndex :
+                                this.edgeIndexMap[curveIndex]);
                             this.VertexPoint3d = point3d2;
                         }
                     }
@@ -416,9 +416,9 @@ namespace ClayTools
             {
                 // Otherwise the ray is hit against the meshes, and the hit nearest the camera is
                 // kept so edges behind the visible surface are not picked.
-                Point3d empty = Point3d.Unset;
-                double num3 = double.MaxValue;
-                int num4 = -1;
+                Point3d hitPoint = Point3d.Unset;
+                double nearestCameraDistance = double.MaxValue;
+                int hitMeshIndex = -1;
                 for (int k = 0; k < this.meshes.Count; k++)
                 {
                     int[] numArray;
@@ -426,33 +426,33 @@ namespace ClayTools
                     Point3d[] pt = Intersection.MeshLine(this.meshes[k], line, out numArray);
                     foreach (Point3d point3d3 in pt)
                     {
-                        double num5 = point3d3.DistanceTo(cameraLocation);
-                        if (num5 < num3)
+                        double cameraDistance = point3d3.DistanceTo(cameraLocation);
+                        if (cameraDistance < nearestCameraDistance)
                         {
-                            num3 = num5;
-                            empty = point3d3;
-                            num4 = k;
+                            nearestCameraDistance = cameraDistance;
+                            hitPoint = point3d3;
+                            hitMeshIndex = k;
                         }
                     }
                 }
                 // Only the clay that was hit is searched for the edge closest to the hit point.
-                if (empty != Point3d.Unset)
+                if (hitPoint != Point3d.Unset)
                 {
-                    num = double.MaxValue;
-                    List<Curve> list = this.edgeCurves[num4];
+                    nearestDistance = double.MaxValue;
+                    List<Curve> curves = this.edgeCurves[hitMeshIndex];
 
-                    for (int j = 0; j < list.Count; j++)
+                    for (int j = 0; j < curves.Count; j++)
                     {
-                        Curve curve = list[j];
-                        double num6;
-                        if (curve.ClosestPoint(empty, out num6))
+                        Curve curve = curves[j];
+                        double curveParameter;
+                        if (curve.ClosestPoint(hitPoint, out curveParameter))
                         {
-                            Point3d point3d4 = curve.PointAt(num6);
-                            double num7 = point3d4.DistanceTo(empty);
-                            if (num7 < num)
+                            Point3d point3d4 = curve.PointAt(curveParameter);
+                            double distance = point3d4.DistanceTo(hitPoint);
+                            if (distance < nearestDistance)
                             {
-                                num = num7;
-                                this.SurfaceIndex = num4;
+                                nearestDistance = distance;
+                                this.SurfaceIndex = hitMeshIndex;
                                 this.EdgeIndex = ((this.edgeIndexMap == null) ? j :
                                     this.edgeIndexMap[j]);
                                 this.VertexPoint3d = point3d4;
@@ -474,11 +474,11 @@ namespace ClayTools
                     int nn1;
                     if (line.ToNurbsCurve().ClosestPoints(this.edgeCurves[k], out point3d, out point3d2, out nn1))
                     {
-                        double num2 = point3d2.DistanceTo(point3d);
+                        double distance = point3d2.DistanceTo(point3d);
 
-                        if (num2 < nn2)
+                        if (distance < nn2)
                         {
-                            nn2 = num2;
+                            nn2 = distance;
                             this.SurfaceIndex = k;
                             this.EdgeIndex = ((this.edgeIndexMap == null) ? nn1 :
                                 this.edgeIndexMap[nn1]);
@@ -497,13 +497,13 @@ namespace ClayTools
                     || Rhino.ApplicationSettings.ModelAidSettings.OsnapModes.HasFlag(
                         Rhino.ApplicationSettings.OsnapModes.Vertex))
                 {
-                    int num8 = this.pointClouds[this.SurfaceIndex].ClosestPoint(this.VertexPoint3d);
-                    Point3d location = this.pointClouds[this.SurfaceIndex][num8].Location;
+                    int nearestVertex = this.pointClouds[this.SurfaceIndex].ClosestPoint(this.VertexPoint3d);
+                    Point3d location = this.pointClouds[this.SurfaceIndex][nearestVertex].Location;
                     if (location.DistanceTo(this.VertexPoint3d) < this.snapDistance)
                     {
                         this.IsVertex = true;
-                        this.CandidateVertexIndex = num8;
-                        this.VertexPoint3d = this.pointClouds[this.SurfaceIndex][num8].Location;
+                        this.CandidateVertexIndex = nearestVertex;
+                        this.VertexPoint3d = this.pointClouds[this.SurfaceIndex][nearestVertex].Location;
                     }
                 }
                 // Midpoint snap may override a vertex snap, because it runs afterwards and
@@ -513,36 +513,36 @@ namespace ClayTools
                     if (Rhino.ApplicationSettings.ModelAidSettings.OsnapModes.HasFlag(
                         Rhino.ApplicationSettings.OsnapModes.Midpoint))
                     {
-                        Point3d empty2 = Point3d.Unset;
+                        Point3d midpoint = Point3d.Unset;
                         if (this.edgeIndexMap == null)
                         {
                             // Without a map, EdgeIndex is also the curve position, so the hovered
                             // edge's own midpoint is used.
                             Curve curve = this.edgeCurves[this.SurfaceIndex][this.EdgeIndex];
-                            empty2 = (curve.PointAtEnd + curve.PointAtStart) / 2.0;
+                            midpoint = (curve.PointAtEnd + curve.PointAtStart) / 2.0;
                         }
                         else
                         {
                             // With a map there is only list 0. The nearest midpoint among all
                             // candidate edges is taken instead of indexing by edge number.
-                            double num9 = double.MaxValue;
+                            double nearestMidpointDistance = double.MaxValue;
                             foreach (Curve current in this.edgeCurves[0])
                             {
                                 Point3d pt = (current.PointAtStart + current.PointAtEnd) / 2.0;
-                                double num10 = pt.DistanceTo(this.VertexPoint3d);
-                                if (num10 < num9)
+                                double midpointDistance = pt.DistanceTo(this.VertexPoint3d);
+                                if (midpointDistance < nearestMidpointDistance)
                                 {
-                                    num9 = num10;
-                                    empty2 = pt;
+                                    nearestMidpointDistance = midpointDistance;
+                                    midpoint = pt;
                                 }
                             }
                         }
-                        if (empty2 != Point3d.Unset)
+                        if (midpoint != Point3d.Unset)
                         {
                             Point3d left = this.VertexPoint3d;
-                            if (left.DistanceTo(empty2) < this.snapDistance)
+                            if (left.DistanceTo(midpoint) < this.snapDistance)
                             {
-                                this.VertexPoint3d = empty2;
+                                this.VertexPoint3d = midpoint;
                             }
                         }
                     }
