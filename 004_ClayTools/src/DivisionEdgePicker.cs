@@ -231,7 +231,7 @@ namespace ClayTools
                 // With a clay chosen, there is a single curve list holding only the edges around
                 // the previous break, and edgeIndexMap turns curve position into edge index.
                 this.edgeCurves = new List<List<Curve>>();
-                List<Curve> list = new List<Curve>();
+                List<Curve> curves = new List<Curve>();
 
                 this.edgeIndexMap = new Dictionary<int, int>();
                 // For an edge break, the candidates are the edges of the faces on either side of
@@ -239,83 +239,83 @@ namespace ClayTools
                 // neighbouring edge.
                 if (!this.Parameters.IsVertex2)
                 {
-                    List<int> list2 = new List<int>();
+                    List<int> breakFaces = new List<int>();
                     for (int j = 0; j < this.Parameters.Clay.Edges[this.Parameters.EdgeIndex2].FacesAdj; j++)
                     {
-                        list2.Add(this.Parameters.Clay.Edges[this.Parameters.EdgeIndex2].Faces[j]);
+                        breakFaces.Add(this.Parameters.Clay.Edges[this.Parameters.EdgeIndex2].Faces[j]);
                     }
-                    HashSet<int> hashSet = new HashSet<int>();
-                    foreach (int current in list2)
+                    HashSet<int> candidateEdges = new HashSet<int>();
+                    foreach (int current in breakFaces)
                     {
                         for (int k = 0; k < this.Parameters.Clay.Faces[current].CurrentEdges; k++)
                         {
-                            hashSet.Add(this.Parameters.Clay.Faces[current].Edges[k]);
+                            candidateEdges.Add(this.Parameters.Clay.Faces[current].Edges[k]);
                         }
                     }
                     // The break edge is removed here so it can never be picked as its own partner.
-                    hashSet.Remove(this.Parameters.EdgeIndex2);
-                    List<PolylineCurve> list3 = this.GetSelectedEdgeCurves(this.Parameters.Clay, hashSet);
-                    int num = 0;
+                    candidateEdges.Remove(this.Parameters.EdgeIndex2);
+                    List<PolylineCurve> candidateCurves = this.GetSelectedEdgeCurves(this.Parameters.Clay, candidateEdges);
+                    int position = 0;
                     // The curves and the map both come from enumerating the same unchanged set, so
-                    // they share one order and position num matches list3[num].
-                    foreach (var current2 in hashSet)
+                    // they share one order and position matches candidateCurves[position].
+                    foreach (var current2 in candidateEdges)
                     {
-                        this.edgeIndexMap.Add(num, current2);
-                        list.Add(list3[num].ToNurbsCurve());
-                        num++;
+                        this.edgeIndexMap.Add(position, current2);
+                        curves.Add(candidateCurves[position].ToNurbsCurve());
+                        position++;
                     }
-                    this.edgeCurves.Add(list);
+                    this.edgeCurves.Add(curves);
                 }
                 else
                 {
                     // For a vertex break, the candidates are all edges of the faces around the
                     // vertex, minus the edges that touch the vertex.
-                    List<int> list4 = new List<int>();
+                    List<int> vertexEdges = new List<int>();
 
                     for (int l = 0; l < this.Parameters.Clay.Vertices[this.Parameters.VertexIndex2].CurrentEdges; l++)
                     {
-                        list4.Add(this.Parameters.Clay.Vertices[this.Parameters.VertexIndex2].Edges[l]);
+                        vertexEdges.Add(this.Parameters.Clay.Vertices[this.Parameters.VertexIndex2].Edges[l]);
                     }
-                    List<int> list5 = new List<int>();
-                    foreach (int current3 in list4)
+                    List<int> vertexFaces = new List<int>();
+                    foreach (int current3 in vertexEdges)
                     {
                         for (int m = 0; m < this.Parameters.Clay.Edges[current3].FacesAdj; m++)
                         {
-                            list5.Add(this.Parameters.Clay.Edges[current3].Faces[m]);
+                            vertexFaces.Add(this.Parameters.Clay.Edges[current3].Faces[m]);
                         }
                     }
 
-                    HashSet<int> hashSet2 = new HashSet<int>();
-                    foreach (int current4 in list5)
+                    HashSet<int> candidateEdges = new HashSet<int>();
+                    foreach (int current4 in vertexFaces)
                     {
                         for (int n = 0; n < this.Parameters.Clay.Faces[current4].CurrentEdges; n++)
                         {
-                            hashSet2.Add(this.Parameters.Clay.Faces[current4].Edges[n]);
+                            candidateEdges.Add(this.Parameters.Clay.Faces[current4].Edges[n]);
                         }
                     }
 
-                    for (int l = 0; l < list4.Count; l++)
+                    for (int l = 0; l < vertexEdges.Count; l++)
                     {
-                        hashSet2.Remove(list4[l]);
+                        candidateEdges.Remove(vertexEdges[l]);
                     }
 
-                    List<PolylineCurve> list6 = this.GetSelectedEdgeCurves(this.Parameters.Clay, hashSet2);
+                    List<PolylineCurve> candidateCurves = this.GetSelectedEdgeCurves(this.Parameters.Clay, candidateEdges);
 
-                    int num2 = 0;
-                    foreach (var current5 in hashSet2)
+                    int position = 0;
+                    foreach (var current5 in candidateEdges)
                     {
-                        this.edgeIndexMap.Add(num2, current5);
-                        list.Add(list6[num2].ToNurbsCurve());
-                        num2++;
+                        this.edgeIndexMap.Add(position, current5);
+                        curves.Add(candidateCurves[position].ToNurbsCurve());
+                        position++;
                     }
-                    this.edgeCurves.Add(list);
+                    this.edgeCurves.Add(curves);
                 }
             }
             // Ortho and object snaps are off because snapping is done by hand in OnMouseMove from
             // the clay's own vertices and edge midpoints.
             this.getPoint = new GetPoint();
             this.getPoint.SetCommandPrompt(Localization.Localize.sPick_a_point_to_divide);
-            bool flag = this.getPoint.ConstrainToConstructionPlane(false);
+            this.getPoint.ConstrainToConstructionPlane(false);
             this.getPoint.PermitOrthoSnap(false);
             this.getPoint.PermitObjectSnap(false);
             // One point cloud per clay, in vertex order, so a cloud index is a clay vertex index
@@ -323,13 +323,13 @@ namespace ClayTools
             this.pointClouds = new List<PointCloud>();
             for (int i = 0; i < this.clays.Count; i++)
             {
-                Point3d[] array = new Point3d[this.clays[i].Vertices.Length];
+                Point3d[] vertices = new Point3d[this.clays[i].Vertices.Length];
                 for (int j = 0; j < this.clays[i].Vertices.Length; j++)
                 {
-                    array[j] = this.clays[i].Vertices[j].Location;
+                    vertices[j] = this.clays[i].Vertices[j].Location;
                 }
-                PointCloud item = new PointCloud(array);
-                this.pointClouds.Add(item);
+                PointCloud cloud = new PointCloud(vertices);
+                this.pointClouds.Add(cloud);
             }
             this.getPoint.MouseMove += new EventHandler<GetPointMouseEventArgs>(
                 OnMouseMove);
