@@ -112,10 +112,10 @@ namespace ClayTools
                 // The direction counts as opposite to the axis only when each component of axis +
                 // direction is below the model tolerance. Example: axis (0,0,1) and direction
                 // (0,0,-1) sum to zero, so the distance is negative.
-                bool flag3 = Math.Abs(this.axis.X + this.moveDirection.X) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
-                bool flag4 = Math.Abs(this.axis.Y + this.moveDirection.Y) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
-                bool flag5 = Math.Abs(this.axis.Z + this.moveDirection.Z) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
-                if (flag3 && flag4 && flag5)
+                bool oppositeX = Math.Abs(this.axis.X + this.moveDirection.X) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
+                bool oppositeY = Math.Abs(this.axis.Y + this.moveDirection.Y) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
+                bool oppositeZ = Math.Abs(this.axis.Z + this.moveDirection.Z) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
+                if (oppositeX && oppositeY && oppositeZ)
                 {
                     // When the point sits on the base point, Unitize fails and the direction stays
                     // zero. The sum then equals the axis, so the distance comes out as +0.
@@ -164,10 +164,10 @@ namespace ClayTools
                 this.moveDirection = this.dragPoint - this.basePoint;
                 bool x = this.moveDirection.Unitize();
 
-                bool flag3 = Math.Abs(this.axis.X + this.moveDirection.X) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
-                bool flag4 = Math.Abs(this.axis.Y + this.moveDirection.Y) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
-                bool flag5 = Math.Abs(this.axis.Z + this.moveDirection.Z) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
-                if (flag3 && flag4 && flag5)
+                bool oppositeX = Math.Abs(this.axis.X + this.moveDirection.X) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
+                bool oppositeY = Math.Abs(this.axis.Y + this.moveDirection.Y) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
+                bool oppositeZ = Math.Abs(this.axis.Z + this.moveDirection.Z) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
+                if (oppositeX && oppositeY && oppositeZ)
                 {
                     this.signedDistance = -this.dragPoint.DistanceTo(this.basePoint);
                 }

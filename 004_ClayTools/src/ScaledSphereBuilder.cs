@@ -71,47 +71,47 @@ namespace ClayTools
             Interval interval2 = surface.Domain(1);
             // Parameter step per cell, for example a domain of 0 to 4 with u = 4 gives a step of
             // 1.0.
-            double num = (domain.Max - domain.Min) / ((double)this.u);
-            double num2 = (interval2.Max - interval2.Min) / ((double)this.v);
+            double uStep = (domain.Max - domain.Min) / ((double)this.u);
+            double vStep = (interval2.Max - interval2.Min) / ((double)this.v);
             // One row is looped per segment, so the last row ends at the domain maximum.
-            int num3 = this.u;
-            int num4 = this.v;
+            int uCount = this.u;
+            int vCount = this.v;
             Mesh mesh = new Mesh();
-            for (int i = 0; i < num3; i++)
+            for (int i = 0; i < uCount; i++)
             {
                 //顶点坐标
-                double num6 = domain.Min + (num * i);
+                double u0 = domain.Min + (uStep * i);
                 // The far edge of the cell is taken one step further on and is clamped to the
                 // domain end only on the last row.
-                double num7 = num6 + num;
+                double u1 = u0 + uStep;
                 //如果计算的值等于 u  则解蛋的边界值
                 if (i == this.u - 1)
                 {
-                    num7 = domain.Max;
+                    u1 = domain.Max;
                 }
-                for (int j = 0; j < num4; j++)
+                for (int j = 0; j < vCount; j++)
                 {
-                    double num9 = interval2.Min + (num2 * j);
-                    double num10 = num9 + num2;
+                    double v0 = interval2.Min + (vStep * j);
+                    double v1 = v0 + vStep;
                     if (j == this.v - 1)
                     {
-                        num10 = interval2.Max;
+                        v1 = interval2.Max;
                     }
-                    Point3d item = surface.PointAt(num6, num9);
-                    Point3d point3d2 = surface.PointAt(num7, num9);
-                    Point3d point3d3 = surface.PointAt(num7, num10);
-                    Point3d point3d4 = surface.PointAt(num6, num10);
+                    Point3d corner00 = surface.PointAt(u0, v0);
+                    Point3d corner10 = surface.PointAt(u1, v0);
+                    Point3d corner11 = surface.PointAt(u1, v1);
+                    Point3d corner01 = surface.PointAt(u0, v1);
                     // Each cell adds four separate vertices, so neighbouring quads do not share
                     // indices until the weld below.
-                    int num11 = mesh.Vertices.Add(item);
-                    int num12 = mesh.Vertices.Add(point3d2);
-                    int num13 = mesh.Vertices.Add(point3d3);
-                    int num14 = mesh.Vertices.Add(point3d4);
-                    mesh.Faces.AddFace(num11, num12, num13, num14);
+                    int index00 = mesh.Vertices.Add(corner00);
+                    int index10 = mesh.Vertices.Add(corner10);
+                    int index11 = mesh.Vertices.Add(corner11);
+                    int index01 = mesh.Vertices.Add(corner01);
+                    mesh.Faces.AddFace(index00, index10, index11, index01);
                 }
             }
             //拿到所有出进行焊接
-            bool flag = mesh.Vertices.CombineIdentical(true, true);
+            mesh.Vertices.CombineIdentical(true, true);
             // Only meshes that still have open edges after welding are passed to JoinMesh.
             if (mesh.GetNakedEdges() != null)
             {
