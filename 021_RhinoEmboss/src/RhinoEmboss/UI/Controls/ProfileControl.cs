@@ -187,10 +187,10 @@ namespace RhinoEmboss.UI.Controls
 			SortPoints();
 			// Sorting first matters: segments are cut in X order, so each break point closes one
 			// segment and also opens the next, sharing its end point.
-			SplitSegments(Points, out List<SD.PointF[]> list2);
+			SplitSegments(Points, out List<SD.PointF[]> segments);
 			SD.Drawing2D.GraphicsPath gp2 = new GraphicsPath();
 			
-			foreach (SD.PointF[] pf in list2)
+			foreach (SD.PointF[] pf in segments)
 			{
 				// A one-point segment is skipped because there is nothing to draw; two points get
 				// a straight line, since a cardinal spline needs at least two and adds nothing
@@ -278,7 +278,7 @@ namespace RhinoEmboss.UI.Controls
 		
 		private void ProfileControl_MouseUp(object sender, MouseEventArgs e)
 		{
-			bool flag = (Control.ModifierKeys & Keys.Shift) != Keys.None;
+			bool isBreak = (Control.ModifierKeys & Keys.Shift) != Keys.None;
 			SD.PointF pf = new SD.PointF((float) e.Location.X / (float) Width,
 			                          (float) e.Location.Y / (float) Height);
 			
@@ -286,7 +286,7 @@ namespace RhinoEmboss.UI.Controls
 			// larger movement is treated as a drag and adds nothing.
 			if (Distance(pf, mouseDownPoint) < 1f / Width)
 			{
-				ProfilePoint profilePoint = new ProfilePoint {Pt = pf, IsBreak = flag};
+				ProfilePoint profilePoint = new ProfilePoint {Pt = pf, IsBreak = isBreak};
 				SaveUndoState();
 				AddPoint(profilePoint);
 			}
@@ -321,33 +321,33 @@ namespace RhinoEmboss.UI.Controls
 			}
 			else
 			{
-				int num1 = -1;
+				int hitIndex = -1;
 				for (int i = 0; i < Points.Count; i++)
 				{
 					// The first point within about five pixels wins, so when points overlap the
 					// leftmost in list order is picked.
 					if (Distance(pf, Points[i].Pt) < 5f / Width)
 					{
-						num1 = i;
+						hitIndex = i;
 						break;
 					}
 				}
 				
-				if (selectedIndex != num1)
+				if (selectedIndex != hitIndex)
 				{
-					if (num1 > -1)
+					if (hitIndex > -1)
 					{
 						// The end points at (1, 0) and (0, 1) are never selected, so they cannot
 						// be dragged or deleted with the right button.
-						if (Points[num1].Pt != new SD.PointF(1, 0) && Points[num1].Pt != new SD.PointF(0, 1))
+						if (Points[hitIndex].Pt != new SD.PointF(1, 0) && Points[hitIndex].Pt != new SD.PointF(0, 1))
 						{
-							selectedIndex = num1;
+							selectedIndex = hitIndex;
 							Refresh();
 						}
 					}
 					else
 					{
-						selectedIndex = num1;
+						selectedIndex = hitIndex;
 						Refresh();
 					}
 				}
@@ -405,9 +405,9 @@ namespace RhinoEmboss.UI.Controls
 		
 		private float Distance(SD.PointF first, SD.PointF second)
 		{
-			float num1 = second.X - first.X;
-			float num2 = second.Y - first.Y;
-			return (float) Math.Sqrt(num1 * num1 + num2 * num2);
+			float dx = second.X - first.X;
+			float dy = second.Y - first.Y;
+			return (float) Math.Sqrt(dx * dx + dy * dy);
 		}
 		
 		public void MakeUndo()
