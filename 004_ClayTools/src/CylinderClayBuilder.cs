@@ -81,35 +81,35 @@ namespace ClayTools
         /// <returns></returns>
         private Point3f[] CreatePoints()
         {
-            int num = this.columns + 1;
-            int num2 = this.rows + 1;
-            Point3f[] pointfArray = new Point3f[num * num2];
-            double num3 = Rhino.RhinoMath.TwoPI / ((double)this.columns);
+            int columnCount = this.columns + 1;
+            int rowCount = this.rows + 1;
+            Point3f[] pointfArray = new Point3f[columnCount * rowCount];
+            double angleStep = Rhino.RhinoMath.TwoPI / ((double)this.columns);
             Vector3d zZXScale = new Vector3d(this.plane.XAxis);
             // The X axis and the normal are unitized so that Depth and Height are true distances
             // however long the plane axes are.
             zZXScale.Unitize();
             Vector3d v = new Vector3d(this.plane.Normal);
             v.Unitize();
-            Point3f item = new Point3f((float)this.plane.Origin.X, (float)this.plane.Origin.Y, (float)this.plane.Origin.Z);
+            Point3f basePoint = new Point3f((float)this.plane.Origin.X, (float)this.plane.Origin.Y, (float)this.plane.Origin.Z);
             // Depth is the radius: the seed point sits Depth along the plane X axis from the
             // origin.
-            item.Transform(Transform.Translation(zZXScale * this.depth));
-            double num4 = this.height / ((double)this.rows);
-            for (int indexV = 0; indexV < num2; indexV++)
+            basePoint.Transform(Transform.Translation(zZXScale * this.depth));
+            double heightStep = this.height / ((double)this.rows);
+            for (int indexV = 0; indexV < rowCount; indexV++)
             {
-                Point3f point3f2 = new Point3f(item.X, item.Y, item.Z);
+                Point3f rowStart = new Point3f(basePoint.X, basePoint.Y, basePoint.Z);
                 // Each row rises by Height / Rows, for example Height 10 and 5 rows give steps of
                 // 2.
-                point3f2.Transform(Transform.Translation(v * num4 * indexV));
-                for (int indexU = 0; indexU < num; indexU++)
+                rowStart.Transform(Transform.Translation(v * heightStep * indexV));
+                for (int indexU = 0; indexU < columnCount; indexU++)
                 {
-                    Point3f point3f = new Point3f(point3f2.X, point3f2.Y, point3f2.Z);
-                    Transform xf = Transform.Rotation((num3 * indexU), v, this.plane.Origin);
+                    Point3f point3f = new Point3f(rowStart.X, rowStart.Y, rowStart.Z);
+                    Transform xf = Transform.Rotation((angleStep * indexU), v, this.plane.Origin);
                     point3f.Transform(xf);
                     // Points are stored row by row, so entry indexU + indexV·(Columns + 1) matches
                     // the column count given to ClayCreator.
-                    int index = indexU + (indexV * num);
+                    int index = indexU + (indexV * columnCount);
                     pointfArray[index] = point3f;
                 }
             }

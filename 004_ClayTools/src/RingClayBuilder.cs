@@ -59,31 +59,31 @@ namespace ClayTools
         /// <returns></returns>
         private Point3f[] CreatePoints(double depth, int columns, int rows)
         {
-            double num = Rhino.RhinoMath.TwoPI / ((double)columns);
+            double angleStep = Rhino.RhinoMath.TwoPI / ((double)columns);
             Point3d origin = Plane.WorldXY.Origin;
             Vector3d normal = Plane.WorldXY.Normal;
-            int num2 = columns + 1;
-            int num3 = rows + 1;
-            Point3f[] pointfArray = new Point3f[num2 * num3];
+            int columnCount = columns + 1;
+            int rowCount = rows + 1;
+            Point3f[] pointfArray = new Point3f[columnCount * rowCount];
             // The radius shrinks by Depth / Rows per row, for example Depth 6 and 3 rows give
             // radii 6, 4 and 2.
-            float num4 = Convert.ToSingle((double)(depth / ((double)rows)));
-            double num5 = this.settings.Height / ((double)rows);
-            int num6 = 0;
+            float depthStep = Convert.ToSingle((double)(depth / ((double)rows)));
+            double heightStep = this.settings.Height / ((double)rows);
+            int pointIndex = 0;
             // The loop stops one row short, and that last row is filled below with a single point.
-            for (int i = 0; i < num3 - 1; i++)
+            for (int i = 0; i < rowCount - 1; i++)
             {
-                Point3f item = new Point3f((float)origin.X, (float)origin.Y, (float)origin.Z);
-                item.X += Convert.ToSingle((double)(depth - (num4 * i)));
-                for (int j = 0; j < num2; j++)
+                Point3f rowStart = new Point3f((float)origin.X, (float)origin.Y, (float)origin.Z);
+                rowStart.X += Convert.ToSingle((double)(depth - (depthStep * i)));
+                for (int j = 0; j < columnCount; j++)
                 {
-                    double a = num * j;
-                    Point3f point3f2 = new Point3f(item.X, item.Y, item.Z);
-                    point3f2.Transform(Transform.Rotation(a, normal, origin));
-                    Transform xf = Transform.Translation((i * num5) * normal);
-                    point3f2.Transform(xf);
-                    pointfArray[num6] = point3f2;
-                    num6++;
+                    double a = angleStep * j;
+                    Point3f point = new Point3f(rowStart.X, rowStart.Y, rowStart.Z);
+                    point.Transform(Transform.Rotation(a, normal, origin));
+                    Transform xf = Transform.Translation((i * heightStep) * normal);
+                    point.Transform(xf);
+                    pointfArray[pointIndex] = point;
+                    pointIndex++;
                 }
             }
             // Every point in the top row is the same point at Height on the axis, which closes the
@@ -91,7 +91,7 @@ namespace ClayTools
             Transform translation = Transform.Translation((double)this.settings.Height * normal);
             Point3f point3f3 = new Point3f(Convert.ToSingle(origin.X), Convert.ToSingle(origin.Y), Convert.ToSingle(origin.Z));
             point3f3.Transform(translation);
-            for (int k = 0; k < num2; k++)
+            for (int k = 0; k < columnCount; k++)
             {
                 // This fills the last Columns + 1 entries from the end of the array, which is
                 // exactly the row skipped above.

@@ -73,34 +73,34 @@ namespace ClayTools
             // Points are built on WorldXY and moved onto BasePlane only after the clay exists.
             Point3d origin = Plane.WorldXY.Origin;
             Vector3d normal = Plane.WorldXY.Normal;
-            int num = columns + 1;
-            int num2 = rows + 1;
-            Point3f[] pointfArray = new Point3f[num * num2];
+            int columnCount = columns + 1;
+            int rowCount = rows + 1;
+            Point3f[] pointfArray = new Point3f[columnCount * rowCount];
             // The angle step is a full turn over Columns, so column Columns returns to angle 2π
             // and overlaps column 0.
-            double num3 = Rhino.RhinoMath.TwoPI / ((double)columns);
+            double angleStep = Rhino.RhinoMath.TwoPI / ((double)columns);
             // The radius shrinks linearly from Width at the bottom to Thickness at the top, for
             // example Width 10, Thickness 2 and 4 rows give radii 10, 8, 6, 4 and 2.
-            double num4 = (this.settings.Width - this.settings.Thickness) / ((double)rows);
-            double num5 = this.settings.Height / ((double)rows);
-            int num6 = 0;
-            for (int i = 0; i < num2; i++)
+            double widthStep = (this.settings.Width - this.settings.Thickness) / ((double)rows);
+            double heightStep = this.settings.Height / ((double)rows);
+            int pointIndex = 0;
+            for (int i = 0; i < rowCount; i++)
             {
-                Point3f item = new Point3f((float)origin.X, (float)origin.Y, (float)origin.Z);
+                Point3f rowStart = new Point3f((float)origin.X, (float)origin.Y, (float)origin.Z);
                 // Only X is offset, so each row starts on the X axis at its own radius before it
                 // is rotated.
-                item.X += Convert.ToSingle((double)(this.settings.Width - (num4 * i)));
-                for (int j = 0; j < num; j++)
+                rowStart.X += Convert.ToSingle((double)(this.settings.Width - (widthStep * i)));
+                for (int j = 0; j < columnCount; j++)
                 {
-                    double a = num3 * j;
-                    Point3f point3f2 = new Point3f(item.X, item.Y, item.Z);
-                    point3f2.Transform(Transform.Rotation(a, normal, origin));
+                    double a = angleStep * j;
+                    Point3f point = new Point3f(rowStart.X, rowStart.Y, rowStart.Z);
+                    point.Transform(Transform.Rotation(a, normal, origin));
                     // Each row is raised by Height / Rows times its index, so the last row sits at
                     // Height.
-                    Transform xf = Transform.Translation((i * num5) * normal);
-                    point3f2.Transform(xf);
-                    pointfArray[num6] = point3f2;
-                    num6++;
+                    Transform xf = Transform.Translation((i * heightStep) * normal);
+                    point.Transform(xf);
+                    pointfArray[pointIndex] = point;
+                    pointIndex++;
                 }
             }
             return pointfArray;

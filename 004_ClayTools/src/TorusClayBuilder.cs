@@ -58,25 +58,25 @@ namespace ClayTools
         /// <returns></returns>
         private Point3f[] CreatePoints()
         {
-            int num = this.pointCount + 1;
-            int num2 = this.stepCount + 1;
-            Point3f[] pointfArray = new Point3f[num * num2];
+            int uCount = this.pointCount + 1;
+            int vCount = this.stepCount + 1;
+            Point3f[] pointfArray = new Point3f[uCount * vCount];
             // The angle around the main axis is split into PointCount parts, and the angle around
             // the tube is split into StepCount parts.
-            double num3 = RhinoMath.TwoPI / ((double)this.pointCount);
-            double num4 = RhinoMath.TwoPI / ((double)this.stepCount);
+            double uAngleStep = RhinoMath.TwoPI / ((double)this.pointCount);
+            double vAngleStep = RhinoMath.TwoPI / ((double)this.stepCount);
             Vector3f vectorf = new Vector3f(Convert.ToSingle(this.plane.XAxis.X), Convert.ToSingle(this.plane.XAxis.Y), Convert.ToSingle(this.plane.XAxis.Z));
             bool deal = vectorf.Unitize();
             Point3f point3f = new Point3f(Convert.ToSingle(this.plane.Origin.X), Convert.ToSingle(this.plane.Origin.Y), Convert.ToSingle(this.plane.OriginZ));
             // The start point is Spacing + LineWidth along the plane X axis, for example 3 + 1
             // gives a point 4 units out.
             point3f.Transform(Transform.Translation((Vector3d)Vector3f.Multiply((this.spacing + this.lineWidth), vectorf)));
-            for (int indexU = 0; indexU < num; indexU++)
+            for (int indexU = 0; indexU < uCount; indexU++)
             {
                 Point3f point3f2 = new Point3f(point3f.X, point3f.Y, point3f.Z);
                 Vector3d v = new Vector3d(this.plane.YAxis);
                 bool deal2 = v.Unitize();
-                Transform xf = Transform.Rotation(indexU * num3, this.plane.Normal, this.plane.Origin);
+                Transform xf = Transform.Rotation(indexU * uAngleStep, this.plane.Normal, this.plane.Origin);
                 point3f2.Transform(xf);
                 // The tube axis is the plane Y axis turned with the point, so it stays tangent to
                 // the main circle.
@@ -89,12 +89,12 @@ namespace ClayTools
                 point2.Transform(Transform.Translation((double)this.lineWidth * zzzz));
                 // Each ring begins at indexU times (StepCount + 1), so rings never overlap in the
                 // array.
-                int index = indexU * num2;
-                for (int i = 0; i < num2; i++)
+                int index = indexU * vCount;
+                for (int i = 0; i < vCount; i++)
                 {
-                    Point3f item = new Point3f(point3f2.X, point3f2.Y, point3f2.Z);
-                    item.Transform(Transform.Rotation(i * num4, v, (Point3d)point2));
-                    pointfArray[index + i] = item;
+                    Point3f point = new Point3f(point3f2.X, point3f2.Y, point3f2.Z);
+                    point.Transform(Transform.Rotation(i * vAngleStep, v, (Point3d)point2));
+                    pointfArray[index + i] = point;
                 }
             }
             return pointfArray;
