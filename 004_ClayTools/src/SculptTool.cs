@@ -540,7 +540,7 @@ namespace ClayTools
 				// Positions are packed x,y,z, so 300 floats give 100 vertices.
 				for (int i = 0; i < vertices.Length / 3; i++)
 				{
-					int num2 = mesh.Vertices.Add(vertices[(i * 3)], vertices[(i * 3) + 1], vertices[(i * 3) + 2]);
+					mesh.Vertices.Add(vertices[(i * 3)], vertices[(i * 3) + 1], vertices[(i * 3) + 2]);
 				}
 				
 				int subdivision = currentModel.GetStage();
@@ -551,7 +551,7 @@ namespace ClayTools
 				{
 					if ( subdivision == 3 )
 					{
-						int num4 = mesh.Faces.AddFace(faces[i4 * 4], faces[(i4 * 4) + 1], faces[(i4 * 4) + 2]);
+						mesh.Faces.AddFace(faces[i4 * 4], faces[(i4 * 4) + 1], faces[(i4 * 4) + 2]);
 					}
 					if ( subdivision == 4 )
 					{

@@ -58,7 +58,7 @@ namespace ClayTools
         {
           // The old plane is stored as the undo tag before the new one is set, so undo restores
           // the plane active before this run.
-          var flag = doc.AddCustomUndoEvent(Localization.Localize.sSetPlaneUndo, m_undoset, doc.Views.ActiveView.ActiveViewport.ConstructionPlane());
+          doc.AddCustomUndoEvent(Localization.Localize.sSetPlaneUndo, m_undoset, doc.Views.ActiveView.ActiveViewport.ConstructionPlane());
           doc.Views.ActiveView.ActiveViewport.SetConstructionPlane(getPlane.Plane);
           doc.Views.Redraw();
         }
@@ -73,7 +73,7 @@ namespace ClayTools
     /// </summary>
     private void m_undoset(object sender, CustomUndoEventArgs e)
     {
-      var flag = e.Document.AddCustomUndoEvent(Localization.Localize.sSetPlaneUndo, m_undoset, RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane());
+      e.Document.AddCustomUndoEvent(Localization.Localize.sSetPlaneUndo, m_undoset, RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane());
       RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.SetConstructionPlane((Plane) e.Tag);
       RhinoDoc.ActiveDoc.Views.Redraw();
     }

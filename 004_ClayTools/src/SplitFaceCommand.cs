@@ -98,7 +98,7 @@ namespace ClayTools
             // Attributes are copied, so the replacement keeps the source object's layer, colour
             // and other settings.
             meshObject.Attributes = this.sourceObject.Attributes.Duplicate();
-            bool flag = this.doc.Objects.Replace(new ObjRef(this.sourceObject.Id), meshObject);
+            this.doc.Objects.Replace(new ObjRef(this.sourceObject.Id), meshObject);
             // The selected edge indices are reapplied to the new object only when those edges were
             // kept.
             if (!boolean)

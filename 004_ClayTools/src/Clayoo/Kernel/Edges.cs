@@ -143,11 +143,11 @@ namespace Clayoo.Kernel
 			Edge var_edge = this.m_Edges[index];
 			bool bool_ret;
 			edgeKey var_key = new edgeKey(var_edge.EndVertex, var_edge.StartVertex, out bool_ret);
-			bool flag2 = this.edgeDirectory.Remove(var_key);
-			bool flag3 = this.vertexEdges[var_edge.StartVertex].Remove(index);
-			bool flag4 = this.vertexEdges[var_edge.EndVertex].Remove(index);
-			bool flag5 = this.m_Vertexs.connectedVertexs[var_edge.StartVertex].Remove(var_edge.EndVertex);
-			bool flag6 = this.m_Vertexs.connectedVertexs[var_edge.EndVertex].Remove(var_edge.StartVertex);
+			this.edgeDirectory.Remove(var_key);
+			this.vertexEdges[var_edge.StartVertex].Remove(index);
+			this.vertexEdges[var_edge.EndVertex].Remove(index);
+			this.m_Vertexs.connectedVertexs[var_edge.StartVertex].Remove(var_edge.EndVertex);
+			this.m_Vertexs.connectedVertexs[var_edge.EndVertex].Remove(var_edge.StartVertex);
 			this.m_Edges.RemoveAt(index);
 			Dictionary<edgeKey, int> var_newEdgeDirectory = new Dictionary<edgeKey, int>(new edgeKey.EqualityComparer());
 			foreach (var var_pair in this.edgeDirectory)

@@ -574,8 +574,8 @@ namespace Clayoo.Kernel
         internal void RemoveVertex(int id)
         {
 
-            bool flag1 = vertexFaces.Remove(id);
-            bool flag2 = connectedVertexs.Remove(id);
+            vertexFaces.Remove(id);
+            connectedVertexs.Remove(id);
             m_Vertexs.RemoveAt(id);
             Dictionary<int, List<int>> newCV = new Dictionary<int, List<int>>();
             foreach (KeyValuePair<int, List<int>> kvPair in connectedVertexs)
