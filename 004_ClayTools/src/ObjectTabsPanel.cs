@@ -56,11 +56,11 @@ namespace ClayTools
 
 		public void ShowObjectTab(Guid objectId)
 		{
-			int num;
-			for (num = 0; num < this.objectTabs.Tabs.Count && !(objectId == (Guid)this.objectTabs.Tabs[num].Tag); num++)
+			int tabIndex;
+			for (tabIndex = 0; tabIndex < this.objectTabs.Tabs.Count && !(objectId == (Guid)this.objectTabs.Tabs[tabIndex].Tag); tabIndex++)
 			{
 			}
-			if (num >= this.objectTabs.Tabs.Count)
+			if (tabIndex >= this.objectTabs.Tabs.Count)
 			{
 				// A known id reuses its stored number; an unknown one gets the next number.
 				if (this.objectNumbers.ContainsKey(objectId))
@@ -72,7 +72,7 @@ namespace ClayTools
 					this.AddObjectTab(objectId);
 				}
 			}
-			this.objectTabs.SelectedTabIndex = num;
+			this.objectTabs.SelectedTabIndex = tabIndex;
 		}
 
 		private void AddObjectTab(Guid objectId)
@@ -144,10 +144,10 @@ namespace ClayTools
 				return;
 			}
 			// Only the selected tab is baked.
-			int num = this.objectTabs.Tabs.IndexOf(this.objectTabs.SelectedTab);
-			if (this.objectTabs.Tabs[num].AttachedControl is SymmetryPanel)
+			int tabIndex = this.objectTabs.Tabs.IndexOf(this.objectTabs.SelectedTab);
+			if (this.objectTabs.Tabs[tabIndex].AttachedControl is SymmetryPanel)
 			{
-				(this.objectTabs.Tabs[num].AttachedControl as SymmetryPanel).BakeSymmetry();
+				(this.objectTabs.Tabs[tabIndex].AttachedControl as SymmetryPanel).BakeSymmetry();
 			}
 		}
 
@@ -231,15 +231,15 @@ namespace ClayTools
 			{
 				return;
 			}
-			int num = this.FindTabIndex(e.ObjectId);
+			int tabIndex = this.FindTabIndex(e.ObjectId);
 			// A tab still exists: refresh its symmetry settings if the restored object is
 			// symmetric, otherwise drop the tab.
-			if (num != this.objectTabs.Tabs.Count)
+			if (tabIndex != this.objectTabs.Tabs.Count)
 			{
 				if (e.TheObject is SymmetricClayObject)
 				{
 					SymmetricClayObject clayObject = e.TheObject as SymmetricClayObject;
-					SymmetryPanel symmetryPanel = this.objectTabs.Tabs[num].AttachedControl as SymmetryPanel;
+					SymmetryPanel symmetryPanel = this.objectTabs.Tabs[tabIndex].AttachedControl as SymmetryPanel;
 					if (symmetryPanel == null)
 					{
 						return;
@@ -248,7 +248,7 @@ namespace ClayTools
 				}
 				else
 				{
-					this.objectTabs.Tabs.RemoveAt(num);
+					this.objectTabs.Tabs.RemoveAt(tabIndex);
 				}
 			}
 			else if (e.TheObject is SymmetricClayObject)
@@ -269,12 +269,12 @@ namespace ClayTools
 
 		private void RemoveObjectTab(RhinoObjectEventArgs e)
 		{
-			int num = this.FindTabIndex(e.ObjectId);
-			if (num >= this.objectTabs.Tabs.Count)
+			int tabIndex = this.FindTabIndex(e.ObjectId);
+			if (tabIndex >= this.objectTabs.Tabs.Count)
 			{
 				return;
 			}
-			this.objectTabs.Tabs.RemoveAt(num);
+			this.objectTabs.Tabs.RemoveAt(tabIndex);
 			if (this.objectTabs.Tabs.Count == 0)
 			{
 				this.messagePanel.Visible = false;

@@ -52,10 +52,10 @@ namespace ClayTools
             splitSides.ConnectedEdges();
             this.edgesOfFace = splitSides.GetEdgesOfFace();
             this.faceEdgeCurves = BuildFaceEdgeCurves();
-            int num = CollectSelectedEdges();
-            // num is the number of neighbouring faces found. The selection is rejected when it has
+            int neighborFaceCount = CollectSelectedEdges();
+            // neighborFaceCount is the number of neighbouring faces found. The selection is rejected when it has
             // more than half that many edges, unless the two counts are equal.
-            if (value.Item1.Count > num / 2 && value.Item1.Count != num)
+            if (value.Item1.Count > neighborFaceCount / 2 && value.Item1.Count != neighborFaceCount)
             {
                 GumballManager.GetInstance().SetEnabled(true);
                 RhinoApp.WriteLine(Localize.sThe_selection_is_invalid);
@@ -115,7 +115,7 @@ namespace ClayTools
             this.previewCurves = new List<PolylineCurve>();
             // The offset width is the cursor's distance to the nearest selected edge. The appended
             // double.MaxValue keeps Min from throwing when there are no selected edge lines.
-            double num = this.selectedEdgeLines.Select(item => item.ClosestPoint(e.Point)).Select(point => point.DistanceTo(e.Point)).Concat(new double[]
+            double width = this.selectedEdgeLines.Select(item => item.ClosestPoint(e.Point)).Select(point => point.DistanceTo(e.Point)).Concat(new double[]
             {
                 double.MaxValue
             }).Min();
@@ -130,7 +130,7 @@ namespace ClayTools
                     // preview segments then meet at the same spot, as the final split does.
                     if (!this.movedPoints.ContainsKey(key))
                     {
-                        this.movedPoints.Add(key, this.GetEdgePoint(key, num));
+                        this.movedPoints.Add(key, this.GetEdgePoint(key, width));
                     }
                 }
                 // Each face contributes one segment, between the points on its first two listed
@@ -220,15 +220,15 @@ namespace ClayTools
                     Point3d location2 = this.sourceObject.ClayGeometry.Vertices[this.sourceObject.ClayGeometry.Edges[current.Value[0]].J].Location;
                     Point3d location3 = this.sourceObject.ClayGeometry.Vertices[this.sourceObject.ClayGeometry.Edges[current.Value[1]].I].Location;
                     Point3d location4 = this.sourceObject.ClayGeometry.Vertices[this.sourceObject.ClayGeometry.Edges[current.Value[1]].J].Location;
-                    double num = location.DistanceTo(location2);
-                    if (num < this.minEdgeLength)
+                    double edgeLength = location.DistanceTo(location2);
+                    if (edgeLength < this.minEdgeLength)
                     {
-                        this.minEdgeLength = num;
+                        this.minEdgeLength = edgeLength;
                     }
-                    num = location3.DistanceTo(location4);
-                    if (num < this.minEdgeLength)
+                    edgeLength = location3.DistanceTo(location4);
+                    if (edgeLength < this.minEdgeLength)
                     {
-                        this.minEdgeLength = num;
+                        this.minEdgeLength = edgeLength;
                     }
                     var list = new List<Point3d>();
                     var list2 = new List<Point3d>();
@@ -253,17 +253,17 @@ namespace ClayTools
         {
             Edge edge2 = this.sourceObject.ClayGeometry.Edges[edge];
             Line line = this.selectedVertices[edge2.I] ? new Line(this.sourceObject.ClayGeometry.Vertices[edge2.I].Location, this.sourceObject.ClayGeometry.Vertices[edge2.J].Location) : new Line(this.sourceObject.ClayGeometry.Vertices[edge2.J].Location, this.sourceObject.ClayGeometry.Vertices[edge2.I].Location);
-            double num = this.sourceObject.ClayGeometry.Vertices[edge2.I].Location.DistanceTo(this.sourceObject.ClayGeometry.Vertices[edge2.J].Location);
-            if (num < width)
+            double edgeLength = this.sourceObject.ClayGeometry.Vertices[edge2.I].Location.DistanceTo(this.sourceObject.ClayGeometry.Vertices[edge2.J].Location);
+            if (edgeLength < width)
             {
-                num = width + WidthOffset;
+                edgeLength = width + WidthOffset;
             }
             // The parameter is width divided by edge length, so the point sits width units from
             // the selected end. For example, width 2 on an edge of length 5 gives t = 0.4. If the
             // edge is shorter than width, the length becomes width + WidthOffset, so t stays just
             // under 1 and the point stays on the edge. For example, width 3 on an edge of length 2
             // gives t = 3 / 3.01 ≈ 0.997.
-            return line.PointAt(width / num);
+            return line.PointAt(width / edgeLength);
         }
 
         /// <summary>
