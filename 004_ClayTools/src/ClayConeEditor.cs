@@ -135,12 +135,12 @@ namespace ClayTools {
          if (!updatesEnabled) {
             return;
          }
-         int num = Convert.ToInt32(value);
+         int divisions = Convert.ToInt32(value);
          // Holding Ctrl while dragging either division slider sets columns and rows to the same
          // count; the sync runs with updates off, so it does not fire this handler again.
          if (Control.ModifierKeys == Keys.Control) {
-            this.settings.Columns = num;
-            this.settings.Rows = num;
+            this.settings.Columns = divisions;
+            this.settings.Rows = divisions;
             this.SyncSlidersFromSettings();
          }
          this.RefreshFromSliders();

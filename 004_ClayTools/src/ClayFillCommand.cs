@@ -77,7 +77,7 @@ namespace ClayTools {
 							// Copying the attributes carries layer, colour and name over to the
 							// replacement object.
 							obj2.Attributes = clay2.Attributes.Duplicate();
-                            bool flag = RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(clay2.Id), obj2);
+                            RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(clay2.Id), obj2);
                         }
                     }
                 }

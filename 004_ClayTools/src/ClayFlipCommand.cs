@@ -76,7 +76,7 @@ namespace ClayTools {
                                 ClayooPlugIn.Session.UserSettings.SmoothLevel,
                                 current.GetSymmetry(), true);
                             clay3.Attributes = current.Attributes.Duplicate();
-                            bool flag = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(current.Id), clay3);
+                            Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(current.Id), clay3);
                             break;
                         }
                         case SelectionMode.Edge:

@@ -53,7 +53,7 @@ namespace ClayTools {
             if (panel == null) {
                 return Result.Failure;
             }
-            bool flag = false;
+            bool closeOtherPanel = false;
             List<SubdivisionMeshObject> selectedClayVolumeList;
             // Running the command while an inset panel is open commits it: an undo event is
             // registered for the panel's objects and the panel closes with true. Any other dialog
@@ -73,12 +73,12 @@ namespace ClayTools {
                         control2.ClosePanel(true);
                         return Result.Success;
                     }
-                    flag = true;
+                    closeOtherPanel = true;
                 }
-                else flag = true;
+                else closeOtherPanel = true;
 
             }
-            if (flag) {
+            if (closeOtherPanel) {
                 ClayDialogPanel panel2 = (ClayDialogPanel)panel.Controls[0];
                 if (panel2 != null) {
                     panel2.ClosePanel(false);

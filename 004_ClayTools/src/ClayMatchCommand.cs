@@ -184,7 +184,7 @@ namespace ClayTools
 	    GumballManager gumball = GumballManager.GetInstance();
 	    gumball.SetEnabled(false);
 
-	    int num = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+	    RhinoDoc.ActiveDoc.Objects.UnselectAll();
 	    // These fields must be cleared. CheckSelection assigns them with ??, so values left over
 	    // from a previous run would win over the new selection.
 	    this.first = this.second = null;

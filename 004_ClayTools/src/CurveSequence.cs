@@ -227,17 +227,17 @@ namespace ClayTools
             if (curves == null || curves.Count < 2)
                 return false;
 
-            bool flag = true;
+            bool allClosed = true;
             foreach (var curve in curves)
             {
                 // Stops at the first open curve. A null entry in the list would throw here.
                 if (!curve.IsClosed)
                 {
-                    flag = false;
+                    allClosed = false;
                     break;
                 }
             }
-            return flag;
+            return allClosed;
         }
     }
 }

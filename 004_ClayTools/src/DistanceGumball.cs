@@ -91,10 +91,10 @@ namespace ClayTools
                     e.Cancel = true;
                     this.isActive = true;
 
-                    double num;
+                    double lineParameter;
 
-                    bool success = Rhino.Geometry.Intersect.Intersection.LinePlane(base.PickLine, base.WorkPlane, out num);
-                    Point3d m = base.PickLine.PointAt(num);
+                    bool success = Rhino.Geometry.Intersect.Intersection.LinePlane(base.PickLine, base.WorkPlane, out lineParameter);
+                    Point3d m = base.PickLine.PointAt(lineParameter);
                     // The grab offset along the drag line is remembered so the handle doesn't jump
                     // to the cursor when the drag starts.
                     this.dragStart = this.dragLine.ClosestPoint(m, false);
@@ -151,10 +151,10 @@ namespace ClayTools
             if (this.WorkPlane != Rhino.Geometry.Plane.Unset)
             {
 
-                double num;
+                double lineParameter;
 
-                bool success = Rhino.Geometry.Intersect.Intersection.LinePlane(base.PickLine, base.WorkPlane, out num);
-                Point3d m = base.PickLine.PointAt(num);
+                bool success = Rhino.Geometry.Intersect.Intersection.LinePlane(base.PickLine, base.WorkPlane, out lineParameter);
+                Point3d m = base.PickLine.PointAt(lineParameter);
                 // Only the movement along the drag line is applied. dragStart moves with the
                 // handle, so each step applies just the change since the last event.
                 Transform xform = Transform.Translation(this.dragLine.ClosestPoint(m, false) - this.dragStart);

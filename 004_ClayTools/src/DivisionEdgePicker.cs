@@ -554,15 +554,15 @@ namespace ClayTools
         /// </summary>
         private void OnDynamicDraw(object sender, GetPointDrawEventArgs e)
         {
-            double num;
+            double pixelsPerUnit;
             // The tiny lower bound keeps a near-zero or failed scale from producing a huge or
             // infinite snap distance.
-            if (e.Viewport.GetWorldToScreenScale(Plane.WorldXY.Origin, out num) && num > 1.49011611938477E-08)
+            if (e.Viewport.GetWorldToScreenScale(Plane.WorldXY.Origin, out pixelsPerUnit) && pixelsPerUnit > 1.49011611938477E-08)
             {
                 // This is 15 screen pixels converted to world units. For example, at 2 pixels per
                 // unit it gives 60 / 2 / 4 = 7.5 units. Until the first draw it stays 0, so no
                 // snapping happens before then.
-                this.snapDistance = 60.0 / num / 4.0;
+                this.snapDistance = 60.0 / pixelsPerUnit / 4.0;
             }
             // A larger marker shows that the point has snapped to a vertex.
             if (this.IsVertex)

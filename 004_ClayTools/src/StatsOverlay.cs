@@ -93,18 +93,18 @@ namespace ClayTools
 		/// </summary>
 		private void OnDrawOverlay(object sender, DrawEventArgs e)
 		{
-			int num = 0;
+			int width = 0;
 			int height = 0;
-			num = e.Viewport.Size.Width;
+			width = e.Viewport.Size.Width;
 			height = e.Viewport.Size.Height;
-			e.Display.Draw2dText(IXVANORGlobal.sBasic, Color.DodgerBlue, new Point2d(num - 160, height - 60), false);
-			e.Display.Draw2dText(IXVANORGlobal.sSmooth, Color.DodgerBlue, new Point2d(num - 80, height - 60), false);
-			e.Display.Draw2dText(IXVANORGlobal.sPolys, Color.DodgerBlue, new Point2d(num - 240, height - 40), false);
-			e.Display.Draw2dText(this.basePolygonCount, Color.DodgerBlue, new Point2d(num - 160, height - 40), false);
-			e.Display.Draw2dText(this.smoothPolygonCount, Color.DodgerBlue, new Point2d(num - 80, height - 40), false);
-			e.Display.Draw2dText(IXVANORGlobal.sVerts, Color.DodgerBlue, new Point2d(num - 240, height - 20), false);
-			e.Display.Draw2dText(this.baseVertexCount, Color.DodgerBlue, new Point2d(num - 160, height - 20), false);
-			e.Display.Draw2dText(this.smoothVertexCount, Color.DodgerBlue, new Point2d(num - 80, height - 20), false);
+			e.Display.Draw2dText(IXVANORGlobal.sBasic, Color.DodgerBlue, new Point2d(width - 160, height - 60), false);
+			e.Display.Draw2dText(IXVANORGlobal.sSmooth, Color.DodgerBlue, new Point2d(width - 80, height - 60), false);
+			e.Display.Draw2dText(IXVANORGlobal.sPolys, Color.DodgerBlue, new Point2d(width - 240, height - 40), false);
+			e.Display.Draw2dText(this.basePolygonCount, Color.DodgerBlue, new Point2d(width - 160, height - 40), false);
+			e.Display.Draw2dText(this.smoothPolygonCount, Color.DodgerBlue, new Point2d(width - 80, height - 40), false);
+			e.Display.Draw2dText(IXVANORGlobal.sVerts, Color.DodgerBlue, new Point2d(width - 240, height - 20), false);
+			e.Display.Draw2dText(this.baseVertexCount, Color.DodgerBlue, new Point2d(width - 160, height - 20), false);
+			e.Display.Draw2dText(this.smoothVertexCount, Color.DodgerBlue, new Point2d(width - 80, height - 20), false);
 		}
 
         #endregion Methods

@@ -132,7 +132,7 @@ namespace ClayTools
             // Selected
             if ( obj.IsSelected ( false ) > 0 )
             {
-                int num = obj.Select ( false ); // Unselect
+                obj.Select ( false ); // Unselect
                 Rhino.RhinoDoc.ActiveDoc.Views.Redraw ();
             }
         }

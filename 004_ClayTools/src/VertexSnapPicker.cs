@@ -262,16 +262,16 @@ namespace ClayTools
             // Every mesh is tested and the nearest one hit along the ray wins.
             for (int i = 0; i < listMeshes.Count; i++)
             {
-                var num = Intersection.MeshRay(listMeshes[i] , ray);
+                var rayParameter = Intersection.MeshRay(listMeshes[i] , ray);
 
                 // The ray parameter is positive only when the ray hits the mesh in front of its
                 // origin.
-                if (num > 0.0 && num < nearest)
+                if (rayParameter > 0.0 && rayParameter < nearest)
                 {
                     //point was on this (surface) mesh
-                    nearest = num;
+                    nearest = rayParameter;
                     surfaceIndex = i;
-                    VertexPoint3D = ray.PointAt(num);
+                    VertexPoint3D = ray.PointAt(rayParameter);
                 }
             }
 

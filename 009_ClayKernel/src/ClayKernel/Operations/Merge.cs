@@ -151,14 +151,14 @@ namespace ClayKernel.Operations
         /// </summary>
         private int CountEdges()
         {
-            var num = 0;
+            var edgeCount = 0;
             _edgeOffsets = new int[_sources.Length];
             for (var i = 0; i < _sources.Length; i++)
             {
-                _edgeOffsets[i] = num;
-                num += _sources[i].Edges.Length;
+                _edgeOffsets[i] = edgeCount;
+                edgeCount += _sources[i].Edges.Length;
             }
-            return num;
+            return edgeCount;
         }
 
         /// <summary>
@@ -166,14 +166,14 @@ namespace ClayKernel.Operations
         /// </summary>
         private int CountFaces()
         {
-            var num = 0;
+            var faceCount = 0;
             _faceOffsets = new int[_sources.Length];
             for (var i = 0; i < _sources.Length; i++)
             {
-                _faceOffsets[i] = num;
-                num += _sources[i].Faces.Length;
+                _faceOffsets[i] = faceCount;
+                faceCount += _sources[i].Faces.Length;
             }
-            return num;
+            return faceCount;
         }
 
         /// <summary>
