@@ -90,12 +90,12 @@ namespace ClayTools
             // at the parameter nearest that start.
             if (this.Session.IsRailClosed)
             {
-                bool result1 = this.Session.rail.ClosestPoint(start, out k);
-                bool result2 = this.Session.rail.ChangeClosedCurveSeam(k);
+                this.Session.rail.ClosestPoint(start, out k);
+                this.Session.rail.ChangeClosedCurveSeam(k);
                 return;
             }
             this.Session.rail.ClosestPoint(start, out k);
-            bool result3 = this.Session.rail.SetStartPoint(this.Session.rail.PointAt(k));
+            this.Session.rail.SetStartPoint(this.Session.rail.PointAt(k));
         }
 
         private void AlignSeams()

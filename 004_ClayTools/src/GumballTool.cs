@@ -185,7 +185,7 @@ namespace ClayTools
             if (!XZPlaneHovered)
             {
                 Point3d pt1, pt2;
-                bool result2 = curve.ClosestPoints(new LineCurve(frustumLine), out pt1, out pt2);
+                curve.ClosestPoints(new LineCurve(frustumLine), out pt1, out pt2);
 
                 // This distance is subtracted again while dragging along an axis.
                 m_mouse_vector_original_distance = WorkPlane.Origin.DistanceTo(pt1);

@@ -769,13 +769,13 @@ namespace RhinoGoldRenderStudio.Presets
                 return;
 
             var fileNames = Directory.GetFiles(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathResolutions, $"*.{EmbeddedStringTable.ReadString(8680)}");
-            int num = 0;
-            while (num < fileNames.Length)
+            int fileIndex = 0;
+            while (fileIndex < fileNames.Length)
             {
                 Resolution res;
                 // A file that fails to load adds no image, so image indexes stay aligned with list
                 // items.
-                if (Resolution.Load(fileNames[num], out res))
+                if (Resolution.Load(fileNames[fileIndex], out res))
                 {
                     this.imageList.Images.Add(res.Thumbnail);
                     ListViewItem listViewItem = this.listViewResolution.Items.Add(new ListViewItem(res.Name, this.imageList.Images.Count - 1) { Tag = res });
@@ -791,7 +791,7 @@ namespace RhinoGoldRenderStudio.Presets
                     }
                 }
 
-                ++num;
+                ++fileIndex;
             }
 
             // When the remembered name is not found, the first item is selected and its name is

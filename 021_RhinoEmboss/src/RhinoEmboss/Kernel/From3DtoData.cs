@@ -96,7 +96,7 @@ namespace RhinoEmboss.Kernel
                             double y = ((double)j) * SessionState.Instance.Project.PixelSizeMmY + SessionState.Instance.Project.Translation.Y;
                             var point = new g::Point3d(x, y, 0);
                             float closestZ;
-                            bool flag = ComputeRaytracing(this._mesh, point, out closestZ);
+                            ComputeRaytracing(this._mesh, point, out closestZ);
                             int position = SessionState.Instance.Project.Get1DPositionFrom2D(i, j);
                             data[position] = closestZ;
                         }

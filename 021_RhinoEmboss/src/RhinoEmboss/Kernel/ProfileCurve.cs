@@ -43,14 +43,14 @@ namespace RhinoEmboss.Kernel
                     }
                     for (int j = 0; j < cPoints.Count; j++)
                     {
-                        bool flag = false;
+                        bool isBreak = false;
                         // the first point of every segment after the first repeats the previous end point
                         if ((i > 0) && (j == 0))
                             continue;
                         // - new profile (last point of segment followed by a discontinuity)
                         if (j == cPoints.Count - 1)
                         {
-                            flag = true;
+                            isBreak = true;
                             // is the last segment of the new profile parallel with the next profile of the poly
                             if (i <= polyCurve.SegmentCount - 2)
                             {
@@ -60,11 +60,11 @@ namespace RhinoEmboss.Kernel
                                     Vector3d v1 = cSegment.TangentAtEnd;
                                     
                                     if (v1.IsParallelTo(next.TangentAtStart) == 1)
-                                        flag = false;
+                                        isBreak = false;
                                 }
                             }
                         }
-                        ProfilePointsList.Add(new ProfilePoint(new System.Drawing.PointF((float)cPoints[j].X, (float)(1 - cPoints[j].Y)), flag));
+                        ProfilePointsList.Add(new ProfilePoint(new System.Drawing.PointF((float)cPoints[j].X, (float)(1 - cPoints[j].Y)), isBreak));
                     }
                 }
             }
