@@ -217,7 +217,7 @@ namespace ClayTools
             Vector3d v2 = StartPoint - WorkPlane.Origin;
             if (IsPressed)
             {
-                bool b1 = ZAxisCurve.ClosestPoints(lc, out p1, out p2);
+                ZAxisCurve.ClosestPoints(lc, out p1, out p2);
                 currentPoint = p1;
                 Vector3d v1 = currentPoint - WorkPlane.Origin;
                 rotationAngle = Vector3d.VectorAngle(v2, v1, XYPlane);
@@ -292,7 +292,7 @@ namespace ClayTools
             {
                 IsPressed = true;
                 // 求出屏幕点击处的线和导引线的最近点坐标
-                bool b1 = ZAxisCurve.ClosestPoints(lf, out pressPoint, out p2);
+                ZAxisCurve.ClosestPoints(lf, out pressPoint, out p2);
                 Point3d pw = new Point3d(pressPoint);
                 pw.Transform(Transform.PlanarProjection(XYPlane));
                 StartPoint = pressPoint;

@@ -344,7 +344,7 @@ namespace ClayTools
                 if (this.weldEdges)
                 {
                     // Remove the second object, because it is part of the first in this case.
-                    var b1 = doc.Objects.Delete(((RhinoObject)second).Id, true);
+                    doc.Objects.Delete(((RhinoObject)second).Id, true);
                 }
                 else
                 {
