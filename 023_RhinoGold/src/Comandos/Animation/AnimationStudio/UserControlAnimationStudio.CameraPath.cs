@@ -68,7 +68,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 this.isDirty = true;
             }
             Bitmap bitmap;
-            Graphical.GetPreview((List<Guid>)null, PreviewWidth, PreviewHeight, out bitmap, true);
+            Graphical.GetPreview(null, PreviewWidth, PreviewHeight, out bitmap, true);
             if (isPreviewEnabled)
             {
                 this.isDirty = false;

@@ -477,7 +477,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
 
             Plane plane = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane();
 
-            var point = onjRef.Point() as Rhino.Geometry.Point;
+            var point = onjRef.Point();
             if (point == null)
                 return;
             var bb = point.GetBoundingBox(true);

@@ -123,7 +123,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             var bval2 = template.GetDefaultSizes(out gemSize);
             // The new cut's default proportions are rescaled to the current girdle width, so
             // switching template keeps the stone's width.
-            gemSize.SetSize((double)(System.Convert.ToDouble(GirdleXNumeric.Value)));
+            gemSize.SetSize(System.Convert.ToDouble(GirdleXNumeric.Value));
 
             if (gemSelection.Items.Count > 0)
             {
@@ -200,7 +200,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             if (controlName == StringTable2.ReadString(257786))
             {
                 // Weight
-                double dWeight = (double)((decimal)WeightNumeric.Value);
+                double dWeight = (double)WeightNumeric.Value;
                 bool b = gem.SetSizesByWeight(dWeight, gemSelection.Material);
                 oGemSize = gem.GemSizes;
 

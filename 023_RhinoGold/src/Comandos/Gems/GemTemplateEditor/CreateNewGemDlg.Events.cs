@@ -220,13 +220,13 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 gemTemplate.Thumbnail = CaptureViewBitmaps();
 
                 //load the images in the form
-                thumbnailBox1.Image = (Image)gemTemplate.Thumbnail[0];
+                thumbnailBox1.Image = gemTemplate.Thumbnail[0];
                 // The capture list order is not the box order: entry 1 goes to box 4, entry 2 to
                 // box 3, entry 3 to box 2. The browse handlers use the same list slots, 1 for
                 // bottom and 3 for front.
-                thumbnailBox4.Image = (Image)gemTemplate.Thumbnail[1];
-                thumbnailBox3.Image = (Image)gemTemplate.Thumbnail[2];
-                thumbnailBox2.Image = (Image)gemTemplate.Thumbnail[3];
+                thumbnailBox4.Image = gemTemplate.Thumbnail[1];
+                thumbnailBox3.Image = gemTemplate.Thumbnail[2];
+                thumbnailBox2.Image = gemTemplate.Thumbnail[3];
             }
 
 

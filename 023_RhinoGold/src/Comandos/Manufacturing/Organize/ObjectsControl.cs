@@ -87,7 +87,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
 					{
 						case ObjectType.Mesh:
 							{
-								Icons.GeometryDrawer.DrawObjects((GeometryBase)(rhobj.Geometry as Mesh), e, displayMaterial);
+								Icons.GeometryDrawer.DrawObjects(rhobj.Geometry as Mesh, e, displayMaterial);
 							}
 							break;
 						case ObjectType.Brep:
@@ -97,7 +97,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
 							break;
 						case ObjectType.Extrusion:
 							{
-								Icons.GeometryDrawer.DrawObjects((GeometryBase)(rhobj.Geometry as Extrusion), e, displayMaterial);
+								Icons.GeometryDrawer.DrawObjects(rhobj.Geometry as Extrusion, e, displayMaterial);
 							}
 							break;
 					}

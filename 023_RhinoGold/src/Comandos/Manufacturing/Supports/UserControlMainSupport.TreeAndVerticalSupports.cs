@@ -64,7 +64,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                 // This is a placeholder at the origin with height 10 and one top point at Z 20.
                 // Its position, height and top are replaced when picking ends.
-                currentSupport = new TreeSupportObject(new Point3d(0, 0, 0), (double)10, odblRadiusBase.CurrentValue, odblRadiusMiddle.CurrentValue, odblRound.CurrentValue, odblRadiusEnds.CurrentValue, new List<Point3d>() { new Point3d(0, 0, 20) });
+                currentSupport = new TreeSupportObject(new Point3d(0, 0, 0), 10, odblRadiusBase.CurrentValue, odblRadiusMiddle.CurrentValue, odblRound.CurrentValue, odblRadiusEnds.CurrentValue, new List<Point3d>() { new Point3d(0, 0, 20) });
 
                 GetResult get_result;
                 // The loop repeats only while a point is picked or an option is changed. Any other
@@ -273,7 +273,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                 if (targetMesh != null) pointPicker.Constrain(targetMesh, true);
 
-                currentSupport = new VerticalSupportObject(new Point3d(0, 0, 0), (double)10, odblRadiusBase_Vertical.CurrentValue,
+                currentSupport = new VerticalSupportObject(new Point3d(0, 0, 0), 10, odblRadiusBase_Vertical.CurrentValue,
                     odblRadiusMiddle_Vertical.CurrentValue, odblRound.CurrentValue, odblRadiusEnds_Vertical.CurrentValue,
                     new List<Point3d>() { new Point3d(0, 0, 20) });
 
