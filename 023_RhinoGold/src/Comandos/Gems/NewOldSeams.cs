@@ -76,11 +76,11 @@ namespace RhinoGold.Comandos.Gems
                         // source template.
                         var gt2 = new GemTemplate(gt, oldCrv.PointAtStart);
                         // Leaves a point in the document at the start point used.
-                        var guid = RhinoDoc.ActiveDoc.Objects.AddPoint(oldCrv.PointAtStart);
+                        RhinoDoc.ActiveDoc.Objects.AddPoint(oldCrv.PointAtStart);
                         // Saved under the temp path, so files in the library folder are not
                         // touched.
                         var fileName = System.IO.Path.Combine(tempDir, gt.Name + Icons.StringTable2.ReadString(242139));
-                        var isOk = gt2.SaveAs(fileName);
+                        gt2.SaveAs(fileName);
                         RhinoApp.WriteLine(RGLocalization.Localize.sSaved_new_gemTemplate_in_ + fileName);
                     }
                 }

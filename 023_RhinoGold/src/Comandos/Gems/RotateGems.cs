@@ -62,7 +62,7 @@ namespace RhinoGold.Comandos.Gems
                 RhinoDoc.ActiveDoc.Objects.ModifyAttributes(guidMesh, attributes, true);
                 RhinoDoc.ActiveDoc.Objects.ModifyAttributes(guidCrv, attributes, true);
                 // The group keeps each template's mesh and curve together.
-                var i2= RhinoDoc.ActiveDoc.Groups.Add(new[] { guidMesh, guidCrv});
+                RhinoDoc.ActiveDoc.Groups.Add(new[] { guidMesh, guidCrv});
             }
 
             return Result.Success;

@@ -71,7 +71,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 if (loc_failedListToDelete.Any())
                 {
                     string combinedErrorList = loc_failedListToDelete.Aggregate(string.Empty, (text, line) => text + Environment.NewLine + line);
-                    DialogResult dialogResult = MessageBox.Show(string.Format(Localize.sThe_following_presets_could_not_be_deleted_ + combinedErrorList));
+                    MessageBox.Show(string.Format(Localize.sThe_following_presets_could_not_be_deleted_ + combinedErrorList));
                 }
             }
             LoadPresets();

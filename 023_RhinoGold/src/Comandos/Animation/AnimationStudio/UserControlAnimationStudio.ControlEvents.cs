@@ -109,7 +109,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 return false;
             // The picked curve is hidden in the document, and a duplicate is kept so later changes
             // never touch the document object.
-            var rc2 = Document.ActiveDoc.Objects.Hide(objRef, true);
+            Document.ActiveDoc.Objects.Hide(objRef, true);
             selectedLine = objRef.Curve().DuplicateCurve();
             return true;
         }
@@ -154,15 +154,15 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 // is removed before a new one is added.
                 if (lastObjectId != Guid.Empty)
                 {
-                    var s1 = Rhino.RhinoDoc.ActiveDoc.Objects.Show(lastObjectId, true);
-                    var del = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(lastObjectId, true);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Show(lastObjectId, true);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Delete(lastObjectId, true);
                 }
                 var crv = targetCurve.DuplicateCurve();
                 if (crv != null && crv.IsValid)
                 {
                     // The id is stored so that the next pick can remove this copy.
                     lastObjectId = RhinoDoc.ActiveDoc.Objects.AddCurve(crv);
-                    var hide2 = RhinoDoc.ActiveDoc.Objects.Hide(lastObjectId, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(lastObjectId, true);
                 }
             }
             UpdateTargetModeChecks(TargetMode.Curve);

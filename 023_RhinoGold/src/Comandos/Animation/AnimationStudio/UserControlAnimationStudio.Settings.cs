@@ -184,9 +184,9 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 					var cameraLensAngleKeyString = $"_{i}_CameraLensAngle";
 
 					var sValueKey = Document.ActiveDoc.Strings.SetString(sPrefix, cameraLensAngleKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraLensAngle.X, cameraLensAngle.Y, cameraLensAngle.Z));
-					var sValueKeyaa = Document.ActiveDoc.Strings.SetString(sPrefix, cameraLocationKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Location.X, cameraRec.Location.Y, cameraRec.Location.Z));
-					var sValueKey2 = Document.ActiveDoc.Strings.SetString(sPrefix, cameraUpKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Up.X, cameraRec.Up.Y, cameraRec.Up.Z));
-					var sValueKey3 = Document.ActiveDoc.Strings.SetString(sPrefix, cameraTargetKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Target.X, cameraRec.Target.Y, cameraRec.Target.Z));
+					Document.ActiveDoc.Strings.SetString(sPrefix, cameraLocationKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Location.X, cameraRec.Location.Y, cameraRec.Location.Z));
+					Document.ActiveDoc.Strings.SetString(sPrefix, cameraUpKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Up.X, cameraRec.Up.Y, cameraRec.Up.Z));
+					Document.ActiveDoc.Strings.SetString(sPrefix, cameraTargetKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Target.X, cameraRec.Target.Y, cameraRec.Target.Z));
 				}
 			}
 		}
@@ -224,7 +224,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 			}
 
 			AnimationParameters ap = BuildAnimationParameters();
-			bool bSaved = ap.Save(nombrePreset);
+			ap.Save(nombrePreset);
 		}
 
 		/// <summary>

@@ -217,10 +217,10 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation
             for (int i = 0; i < corners.Length; i++)
             {
                 var corner = corners[i];
-                var r1 = dict.Set($@"{sBox}_{i}", corner);
+                dict.Set($@"{sBox}_{i}", corner);
             }
 
-            var r2 = dict.Set(sId, this.Id);
+            dict.Set(sId, this.Id);
             archive.WriteDictionary(dict);
 
             return true;

@@ -136,8 +136,8 @@ namespace RhinoGold.Comandos.Animation.Web3D
             // Flag is raised only while the script runs and lowered right after.
             RhinoGoldPlugIn.KeepRGUserControlOpen = true;
             string script = String.Format(@"_-SetShapeverseJsonData ""{0}""", shapeverseJsonData2RGProfile);
-            var result = RhinoApp.RunScript(script, false);
-            var unselectAll = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoApp.RunScript(script, false);
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
             RhinoGoldPlugIn.KeepRGUserControlOpen = false;
         }
 
@@ -162,7 +162,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                         var folderPath = Path.Combine(folder, filename);
                         // Output goes into a folder named after the file, beside it; an existing
                         // folder is reused.
-                        var folderInfo = Directory.CreateDirectory(folderPath);
+                        Directory.CreateDirectory(folderPath);
                         ImportModelFile(file);
                         RenderWebAnimation(folderPath, false, out animateInParallel);
                         // Caption pass runs only when the first render finished in line and the
@@ -179,7 +179,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                     var anim = RenderWebAnimation(string.Empty, false, out animateInParallel);
                     if (!animateInParallel && captionBoldSwitch.Value)
                     {
-                        var anim2 = RenderWebAnimation(anim, true, out animateInParallel);
+                        RenderWebAnimation(anim, true, out animateInParallel);
                     }
                 }
                 // When rendering continues in parallel, the panel must stay open.
@@ -188,7 +188,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
             catch (Exception error)
             {
                 // On error the panel stays open so settings can be changed and run again.
-                var resultError = MessageBox.Show(error.Message);
+                MessageBox.Show(error.Message);
             }
         }
 

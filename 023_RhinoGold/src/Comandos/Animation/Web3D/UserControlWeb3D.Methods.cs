@@ -327,7 +327,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 {
                     Filter = Localize.Image_Files_____BMP___JPG___TIF______jpg___png___tif
                 };
-                DialogResult result = imageLoadder.ShowDialog();
+                imageLoadder.ShowDialog();
 
                 // A cancelled dialog leaves FileName empty, so the switch is turned back off.
                 if (string.IsNullOrEmpty(imageLoadder.FileName))

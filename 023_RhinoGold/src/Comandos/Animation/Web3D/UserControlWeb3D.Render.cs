@@ -50,7 +50,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                     var isWrittable = IsWritableDirectory(sFolderSelected);
                     if (!isWrittable)
                     {
-                        DialogResult questions = System.Windows.Forms.MessageBox.Show(Localize.sSelected_directory_is_not_writtable);
+                        System.Windows.Forms.MessageBox.Show(Localize.sSelected_directory_is_not_writtable);
                         return sFolderSelected;
                     }
                 }
@@ -417,7 +417,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
             object rsPlugin = RhinoApp.GetPlugInObject("Rhino Render");
 
             // The two enters accept the command's default prompts.
-            bool done = RhinoApp.RunScript("_-RenderNow _enter _enter", false);
+            RhinoApp.RunScript("_-RenderNow _enter _enter", false);
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
 

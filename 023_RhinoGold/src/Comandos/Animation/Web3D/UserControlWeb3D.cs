@@ -178,7 +178,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 "{23}",
                 parameters);
 
-            bool succeeded = global::IXVANOR.Register.SaveOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ParamsKeyName, savedVersion);
+            global::IXVANOR.Register.SaveOnCu(EvroTra.RhinoGoldSettings.ProductAndVersionKey, ParamsKeyName, savedVersion);
         }
 
         protected void SetPreview(string xmlStr)
@@ -352,7 +352,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
             nurbsCircle.ChangeClosedCurveSeam(t);
             // The circle need not pass through the camera, for example when the view target is off
             // the box centre. Translating it puts the first sample exactly on the camera.
-            bool moveFlag = nurbsCircle.Translate(cameraPos - nurbsCircle.PointAtStart);
+            nurbsCircle.Translate(cameraPos - nurbsCircle.PointAtStart);
 
             // On a closed curve the shared end is not repeated: 8 samples give 8 points 45 degrees
             // apart, the first at the camera.

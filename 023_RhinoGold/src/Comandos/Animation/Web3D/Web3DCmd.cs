@@ -57,7 +57,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
         {
             // Runs SelId before the panel opens. The leading ! cancels any active command, and
             // false keeps the script from echoing to the command line.
-            var state = RhinoApp.RunScript("!SelId", false);
+            RhinoApp.RunScript("!SelId", false);
             // Mostrar Contenido.
             return CommandManager.RunCommand<UserControlWeb3D>(new UserControlWeb3D(), false) ? Rhino.Commands.Result.Success : Rhino.Commands.Result.Failure;
         }

@@ -106,7 +106,7 @@ namespace RhinoGold.Comandos.Gems.Cabochon
                 if (System.IO.File.Exists(path))
                 {
                     _material = new Rhino.DocObjects.Material();
-                    bool scb = _material.SetBitmapTexture(path);
+                    _material.SetBitmapTexture(path);
                 }
             }
 
@@ -170,11 +170,11 @@ namespace RhinoGold.Comandos.Gems.Cabochon
                             attributes.MaterialSource = ObjectMaterialSource.MaterialFromObject;
                             attributes.LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex;
 
-                            bool success = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newCabochon, attributes, quiet: true);
+                            RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newCabochon, attributes, quiet: true);
                         }
                     }
 
-                    bool endUndo = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+                    RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                     // Sizes are stored only when a stone was committed. Cancel and an empty
                     // preview leave the stored sizes unchanged.
                     SaveOnCu();

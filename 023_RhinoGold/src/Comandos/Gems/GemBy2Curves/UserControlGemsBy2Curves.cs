@@ -231,7 +231,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
                             LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex,
                         };
                         attributes.AddToGroup(group);
-                        var modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, attributes, true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, attributes, true);
 
                     }
                     RhinoDoc.ActiveDoc.Views.Redraw();
@@ -419,7 +419,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
             {
                 ComboItem item = (ComboItem)comboBoxMaterial.SelectedItem;
                 RhinoGoldMaterial rgMaterial;
-                bool undone = Kernel.LibraryMaterial.GetMaterialFromId((Guid)item.Tag, out rgMaterial);
+                Kernel.LibraryMaterial.GetMaterialFromId((Guid)item.Tag, out rgMaterial);
                 _parameters.Material = rgMaterial;
                 return true;
             }
@@ -454,7 +454,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
                         TextAlignment = StringAlignment.Center,
                         BackColor = Color.White
                     };
-                    var r = comboBoxMaterial.Items.Add(item);
+                    comboBoxMaterial.Items.Add(item);
                     if (RhinoGoldSettings.Settings.DefaultGemMaterial != null &&
                         rgMaterial.Name == RhinoGoldSettings.Settings.DefaultGemMaterial.Name)
                         comboBoxMaterial.SelectedIndex = i;

@@ -221,7 +221,7 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 			// ignored.
 			if (rhObjs.FirstOrDefault(obj => obj is CustomGemBrep) is CustomGemBrep rhObj)
 			{
-				var fue =  RhinoDoc.ActiveDoc.Objects.Hide(rhObj, true);
+				RhinoDoc.ActiveDoc.Objects.Hide(rhObj, true);
 
 				// Kept so KillControl can show the object again and replace it in place, keeping
 				// its id.
@@ -362,7 +362,7 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 				newAttr.MaterialIndex = materialIndex;
 				var a =  RhinoDoc.ActiveDoc.Objects.ModifyAttributes(rhObj, newAttr, true);
 			}
-			var b =  RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+			RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
 			base.KillControl(addToDoc);
 		}
 

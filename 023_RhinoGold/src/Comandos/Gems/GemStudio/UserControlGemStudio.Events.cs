@@ -90,7 +90,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, attributes, true);
 
                 // Select gem to show that this is the active body being edited/viewed.
-                var i = gemObject.Select(true);
+                gemObject.Select(true);
 
                 gemSelection.ApplyMaterial(selectedMaterial);
                 gemSelection.Items.Add(new GemEditItem(gemObject));
@@ -117,10 +117,10 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
             var id = new Guid(item.Tag.ToString());
             EvroTra.Geometry.GemTemplate template;
-            var bool1 = EvroTra.Kernel.LibraryGemTemplates.FindByID(id, out template);
+            EvroTra.Kernel.LibraryGemTemplates.FindByID(id, out template);
 
             EvroTra.Geometry.GemSize gemSize;
-            var bval2 = template.GetDefaultSizes(out gemSize);
+            template.GetDefaultSizes(out gemSize);
             // The new cut's default proportions are rescaled to the current girdle width, so
             // switching template keeps the stone's width.
             gemSize.SetSize(System.Convert.ToDouble(GirdleXNumeric.Value));
@@ -137,7 +137,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             // handlers read from it.
             gem.GemTemplate = template;
 
-            var bval3 = gem.SetSizes(gemSize);
+            gem.SetSizes(gemSize);
 
             try
             {
@@ -201,7 +201,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             {
                 // Weight
                 double dWeight = (double)WeightNumeric.Value;
-                bool b = gem.SetSizesByWeight(dWeight, gemSelection.Material);
+                gem.SetSizesByWeight(dWeight, gemSelection.Material);
                 oGemSize = gem.GemSizes;
 
                 // isUpdating stays set while the dependent controls are written, so their
@@ -250,7 +250,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 // the template defaults and rescales them to the new width, so earlier manual
                 // edits to depth or table are lost.
                 oGemSize = defSize;
-                bool b3 = oGemSize.SetSize(dXGirdle);
+                oGemSize.SetSize(dXGirdle);
 
                 isUpdating = true;
                 decimal dd = System.Convert.ToDecimal(oGemSize.YGirdle);
@@ -370,7 +370,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
             // After any branch, the weight is recomputed from the final sizes. It is written under
             // isUpdating so the weight branch does not fire again.
-            var res2 = gem.SetSizes(oGemSize);
+            gem.SetSizes(oGemSize);
 
             isUpdating = true;
             double ct = gem.GetWeightInQt(GetSelectedMaterial());

@@ -301,7 +301,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
             var lPoints = objrefs.Select(x => x.Point().Location).ToList();
 
-            var rc1 = RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_surfaces, false, ObjectType.Surface, out var objrefs1);
+            RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_surfaces, false, ObjectType.Surface, out var objrefs1);
 
             // The hint stays up through both selections and is removed only after the surfaces are
             // chosen.
@@ -422,8 +422,8 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                                 // Replace keeps the object's id, so actualRef.ObjectId still names
                                 // the replaced object, and its attributes are then set on the new
                                 // GemObject.
-                                var rcEdit = RhinoDoc.ActiveDoc.Objects.Replace(actualRef, actualGem);
-                                var rcAtts = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(actualGem, atts, true);
+                                RhinoDoc.ActiveDoc.Objects.Replace(actualRef, actualGem);
+                                RhinoDoc.ActiveDoc.Objects.ModifyAttributes(actualGem, atts, true);
 
                                 objectHistoryIDs.Add(actualRef.ObjectId);
                             }
@@ -547,7 +547,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
             if (!Directory.Exists(Settings.FolderPresetsCustomGems))
             {
-                var info = Directory.CreateDirectory(Settings.FolderPresetsCustomGems);
+                Directory.CreateDirectory(Settings.FolderPresetsCustomGems);
             }
 
             var name = gem.GemTemplate.Name;

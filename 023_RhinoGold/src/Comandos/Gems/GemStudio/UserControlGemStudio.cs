@@ -157,8 +157,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
 
                                 // Replacing the document object with the stored original restores
                                 // its geometry and data as they were before editing.
-                                var replace =
-                                    RhinoDoc.ActiveDoc.Objects.Replace(
+                                RhinoDoc.ActiveDoc.Objects.Replace(
                                         new ObjRef(rGold.OriginalGemObject),
                                         rGold.OriginalGemObject);
 
@@ -187,8 +186,8 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                                     var findIt = RhinoDoc.ActiveDoc.Objects.Find(gemObj.Id);
                                     if (findIt != null)
                                     {
-                                        var show = RhinoDoc.ActiveDoc.Objects.Show(findIt.Id, true);
-                                        var b = RhinoDoc.ActiveDoc.Objects.Delete(findIt, true);
+                                        RhinoDoc.ActiveDoc.Objects.Show(findIt.Id, true);
+                                        RhinoDoc.ActiveDoc.Objects.Delete(findIt, true);
                                     }
                                 }
                                 catch (Exception)
@@ -305,7 +304,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                     TextAlignment = StringAlignment.Center,
                     BackColor = Color.White
                 };
-                var addIndex = this.materialComboBox.Items.Add(item);
+                this.materialComboBox.Items.Add(item);
             }
             return true;
         }
@@ -357,18 +356,18 @@ namespace RhinoGold.Comandos.Gems.GemStudio
                 MaterialIndex = idxMaterial,
                 LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex,
             };
-            var modify = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(rGemObject, attribs, true);
+            RhinoDoc.ActiveDoc.Objects.ModifyAttributes(rGemObject, attribs, true);
             // When true, the gem is selected and joins the edit set so later control changes apply
             // to it.
             if (toCollectionToEdit)
             {
-                var justSelectIt = rGemObject.Select(true);
+                rGemObject.Select(true);
                 gemSelection.Items.Add(new GemEditItem(rGemObject));
             }
             // Every created gem is tracked, whether or not it joins the edit set, so Cancel can
             // delete it.
             createdGemObjects.Add(rGemObject);
-            var endUndo = RhinoDoc.ActiveDoc.EndUndoRecord(UndoRedo);
+            RhinoDoc.ActiveDoc.EndUndoRecord(UndoRedo);
 
         }
 

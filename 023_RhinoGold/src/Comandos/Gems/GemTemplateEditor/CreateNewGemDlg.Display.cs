@@ -257,7 +257,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                         upMesh.Faces.AddFace(v1, v2, v3);
                     }
 
-                    bool computeNormals = upMesh.Normals.ComputeNormals();
+                    upMesh.Normals.ComputeNormals();
                 }
 
                 e.Display.DrawMeshShaded(upMesh, dMat);

@@ -227,7 +227,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 
                 //AfterLoad
                 var res = gemTemplate.GetMesh(out GemMesh);
-                var mId = RhinoDoc.ActiveDoc.Objects.AddMesh(GemMesh);
+                RhinoDoc.ActiveDoc.Objects.AddMesh(GemMesh);
 
                 PopulateControls();
                 RhinoDoc.ActiveDoc.Views.Redraw();
@@ -391,7 +391,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             if (GemMesh == null)
                 return;
 
-            var isCanceled = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             var res = RhinoGet.GetMultipleObjects(Localize
                     .sSelect_border_table_crown_Vertices, false, ObjectType.MeshVertex, out tableCrownBorderVertex);
 
@@ -438,11 +438,11 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             GemMesh.Compact();
             GemMesh.Vertices.CullUnused();
 
-            var unifyNormalsReport = GemMesh.UnifyNormals();
+            GemMesh.UnifyNormals();
             GemMesh.Normals.ComputeNormals();
-            var tNormalsUpdated = GemMesh.FaceNormals.ComputeFaceNormals();
+            GemMesh.FaceNormals.ComputeFaceNormals();
 
-            var deletedSuccesfully = RhinoDoc.ActiveDoc.Objects.Delete(meshObjectId, true);
+            RhinoDoc.ActiveDoc.Objects.Delete(meshObjectId, true);
             meshObjectId = RhinoDoc.ActiveDoc.Objects.AddMesh(GemMesh);
 
             if (gemTemplate == null)

@@ -204,7 +204,7 @@ namespace RhinoGold.Comandos.Gems.GemsRecovery
                     foreach (int vi in vConnected)
                     {
                         Point3d pPlane;
-                        bool p = plane.RemapToPlaneSpace(mesh.Vertices[vi], out pPlane);
+                        plane.RemapToPlaneSpace(mesh.Vertices[vi], out pPlane);
 
                         if (pPlane.Z > zmax)
                             zmax = pPlane.Z;
@@ -257,9 +257,9 @@ namespace RhinoGold.Comandos.Gems.GemsRecovery
                     Point3d pa;
                     plane.RemapToPlaneSpace(mesh.Vertices[mesh.Faces[i].A], out pa);
                     Point3d pb;
-                    bool p1 = plane.RemapToPlaneSpace(mesh.Vertices[mesh.Faces[i].B], out pb);
+                    plane.RemapToPlaneSpace(mesh.Vertices[mesh.Faces[i].B], out pb);
                     Point3d pc;
-                    bool p2 = plane.RemapToPlaneSpace(mesh.Vertices[mesh.Faces[i].C], out pc);
+                    plane.RemapToPlaneSpace(mesh.Vertices[mesh.Faces[i].C], out pc);
 
                     if (pa.X > xmax)
                         xmax = pa.X;
@@ -292,7 +292,7 @@ namespace RhinoGold.Comandos.Gems.GemsRecovery
                     if (mesh.Faces[i].IsQuad)
                     {
                         Point3d pd;
-                        bool p3 = plane.RemapToPlaneSpace(mesh.Vertices[mesh.Faces[i].D], out pd);
+                        plane.RemapToPlaneSpace(mesh.Vertices[mesh.Faces[i].D], out pd);
 
                         if (pd.X > xmax)
                             xmax = pd.X;

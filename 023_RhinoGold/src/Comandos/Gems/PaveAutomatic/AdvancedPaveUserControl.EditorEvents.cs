@@ -73,10 +73,10 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 {
                     // The existing pave is shown again before it is replaced by a fresh PaveObject
                     // built from the edited one.
-                    var b1 = RhinoDoc.ActiveDoc.Objects.Show(existingPaveObject.Id, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(existingPaveObject.Id, true);
                     var objref = new ObjRef(existingPaveObject);
                     pave = new PaveObject(pave);
-                    var b2 = RhinoDoc.ActiveDoc.Objects.Replace(objref, pave);
+                    RhinoDoc.ActiveDoc.Objects.Replace(objref, pave);
                 }
 
                 BuildPaveObjects(pave);
@@ -113,7 +113,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 return;
             }
 
-            var bReleased = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
 
             if (advancedPave == null) return;
 

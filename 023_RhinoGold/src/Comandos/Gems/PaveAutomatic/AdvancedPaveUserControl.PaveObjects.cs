@@ -110,7 +110,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             if (lstGemObjects.Count > lstNewGems.Count)
             {
                 gemGroupIndex = RhinoDoc.ActiveDoc.Groups.Find(GemGroup, false);
-                var recorder = RhinoDoc.ActiveDoc.Groups.AddToGroup(gemGroupIndex, lstNewGems);
+                RhinoDoc.ActiveDoc.Groups.AddToGroup(gemGroupIndex, lstNewGems);
             }
 
             pave.GemGroupName = GemGroup;
@@ -222,7 +222,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                     // The rails group reuses the gem suffix, so the gem and rail groups of one
                     // pave share a reference name.
                     var RailsGroup = StringTable2.ReadString(251816) + refNameGem;
-                    int prongIndex = RhinoDoc.ActiveDoc.Groups.Add(RailsGroup, lstSifts);
+                    RhinoDoc.ActiveDoc.Groups.Add(RailsGroup, lstSifts);
                     pave.RailsGroupName = RailsGroup;
 
                     #endregion

@@ -205,7 +205,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             SetGemSizeDlg wndl = new SetGemSizeDlg(gemSizes);
             using (wndl)
             {
-                DialogResult dlgRes = wndl.ShowDialog();
+                wndl.ShowDialog();
                 gemSizes = wndl.GemList;
             }
             gemSizesLabel.Text = string.Empty;

@@ -271,7 +271,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             // taken from the given object, with subIndex -1 by default.
             if (surface == Guid.Empty)
             {
-                var j = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+                RhinoDoc.ActiveDoc.Objects.UnselectAll();
                 if (!MeshSelectionHelper.TrySelectMeshes(out m, out selectedGeometryIds))
                     return;
             }

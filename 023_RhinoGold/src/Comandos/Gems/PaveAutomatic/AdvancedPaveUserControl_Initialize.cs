@@ -283,7 +283,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 DrawNodeLabels(e, n, cp, Selected || isRailsPreviewShown);
             }
             // Runs for every node not skipped by the facing test.
-            int deselectObjects = RhinoDoc.ActiveDoc.Objects.UnselectAll(false);
+            RhinoDoc.ActiveDoc.Objects.UnselectAll(false);
         }
 
         void DrawToolbarSprite(DrawEventArgs e)

@@ -303,13 +303,13 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 bool rc = Intersection.LinePlane(a, m_calc_plane, out t);
                 Point3d aInt = a.PointAt(t);
 
-                bool rc3 = Intersection.LinePlane(c, m_calc_plane, out t);
+                Intersection.LinePlane(c, m_calc_plane, out t);
                 Point3d cInt = c.PointAt(t);
 
-                bool rc4 = Intersection.LinePlane(d, m_calc_plane, out t);
+                Intersection.LinePlane(d, m_calc_plane, out t);
                 Point3d dInt = d.PointAt(t);
 
-                bool rc2 = Intersection.LinePlane(b, m_calc_plane, out t);
+                Intersection.LinePlane(b, m_calc_plane, out t);
                 Point3d bInt = b.PointAt(t);
 
                 // The order a, d, b, c walks the corners around the box, and the repeated a closes

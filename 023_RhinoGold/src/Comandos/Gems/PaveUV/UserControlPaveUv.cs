@@ -133,7 +133,7 @@ namespace RhinoGold.Comandos.Gems.PaveUV
                     for (var i = 0; i < paveUv.PaveLines.Count; i++)
                     {
                         List<Gem> gems;
-                        var result = paveUv.PaveLines[i].GetGems(out gems);
+                        paveUv.PaveLines[i].GetGems(out gems);
 
                         foreach (var gem in gems)
                         {
@@ -205,7 +205,7 @@ namespace RhinoGold.Comandos.Gems.PaveUV
             }
 
             var gp = new GetPoint();
-            var option = gp.AddOption(RGLocalization.Localize.sCenter);
+            gp.AddOption(RGLocalization.Localize.sCenter);
             // The picked point is constrained to the base surface.
             gp.Constrain(Surface, false);
             gp.DynamicDraw += TemplateArc_DynamicDraw;
@@ -340,7 +340,7 @@ namespace RhinoGold.Comandos.Gems.PaveUV
                 // material. For example, 40 gems at 0.013 g each show as "0.520 g".
                 GemSize size;
                 recommendedTemplate.GetDefaultSizes(out size);
-                var resp = size.SetSize(t.Key);
+                size.SetSize(t.Key);
                 var gem = new Gem(recommendedTemplate, size);
                 var weight = gem.GetWeightInMm(surfaceSelectGeometryMaterial.Material);
 
@@ -476,7 +476,7 @@ namespace RhinoGold.Comandos.Gems.PaveUV
             getBrepFace.SubObjectSelect = true;
             getBrepFace.GeometryFilter = ObjectType.Surface;
             // Minimum and maximum of 1 force a single pick.
-            var preselectedObjects = getBrepFace.GetMultiple(1, 1);
+            getBrepFace.GetMultiple(1, 1);
 
             if (getBrepFace.CommandResult() != Rhino.Commands.Result.Success)
                 return Guid.Empty;

@@ -154,7 +154,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
 
 			if (computedIds.Count > 1)
 			{
-				var grp = Rhino.RhinoDoc.ActiveDoc.Groups.Add(computedIds);
+				Rhino.RhinoDoc.ActiveDoc.Groups.Add(computedIds);
 			}
 
 			Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
@@ -721,7 +721,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
 						distance = curve.PointAt(closestPoint).DistanceTo(pointToCheck);
 						// The curve frame's X axis follows the tangent at the nearest point, and
 						// its Z axis becomes the pearl's axis.
-						var framePlane = curve.FrameAt(closestPoint, out plane);
+						curve.FrameAt(closestPoint, out plane);
 
 						// Frames whose normal points down are turned upward. Flip swaps X and Y
 						// and reverses Z. The 90° turn about the new normal then puts X back on

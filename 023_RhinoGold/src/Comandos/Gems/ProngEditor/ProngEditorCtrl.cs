@@ -147,10 +147,10 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 									objectAttributes.MaterialIndex = materialIndex;
 									objectAttributes.MaterialSource = ObjectMaterialSource.MaterialFromObject;
 									objectAttributes.LayerIndex = layerIndex;
-									bool modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongObject.Id, objectAttributes, true);
+									RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongObject.Id, objectAttributes, true);
 									if (commonGroup != -1)
 									{
-										bool grouped = RhinoDoc.ActiveDoc.Groups.AddToGroup(commonGroup, prongObject.Id);
+										RhinoDoc.ActiveDoc.Groups.AddToGroup(commonGroup, prongObject.Id);
 									}
 								}
 							}
@@ -162,7 +162,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 					{
 						this._originalProng.ForEach(id => RhinoDoc.ActiveDoc.Objects.Delete(id, true));
 					}
-					bool undoEnded = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecordSerialNumber);
+					RhinoDoc.ActiveDoc.EndUndoRecord(undoRecordSerialNumber);
 					ContentManager.Lock = false;
 					RhinoDoc.ActiveDoc.Views.RedrawEnabled = true;
 				}

@@ -67,7 +67,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
                 RhinoNestObject nestingData = RhinoNestObject.RhinoNestObjectFromRhinoObjectGroup(objects);
                 // The nesting may rotate this part freely.
                 nestingData.Parameters.Orientation = ObjectOrientation.Free;
-                var xnewId = _ResultKernels.Add(nestingData);
+                _ResultKernels.Add(nestingData);
 
 
                 DisplayPipeline.PostDrawObjects -= OnPostDrawObjects;
@@ -192,7 +192,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
             if (this.InvokeRequired)
             {
                 AddNestResultsDelegate d = new AddNestResultsDelegate(ProcessResult);
-                var xindex = this.Invoke(d, new object[] { nestingInformation });
+                this.Invoke(d, new object[] { nestingInformation });
                 
             }
             else
@@ -212,10 +212,10 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
                     foreach (GeometryBase xgeometry in xPerPlate.Geometries)
                     {
                         Guid xinstanceOriginal = RhinoDoc.ActiveDoc.Objects.Add(xgeometry);
-                        bool xisAddedToOrganizeGroup = RhinoDoc.ActiveDoc.Groups.AddToGroup(xgroupMark, xinstanceOriginal);
+                        RhinoDoc.ActiveDoc.Groups.AddToGroup(xgroupMark, xinstanceOriginal);
                         // The bed shift applies first, then the centring. With SizeX = 100, a copy
                         // at x = 20 on bed 1 ends at 20 + 110 − 50 = 80.
-                        Guid xisNewMoved = RhinoDoc.ActiveDoc.Objects.Transform(xinstanceOriginal, _BedTransform * xPerPlate.Transform, true);
+                        RhinoDoc.ActiveDoc.Objects.Transform(xinstanceOriginal, _BedTransform * xPerPlate.Transform, true);
                         // These ids are what Cancel deletes and what DeletePreviousObjects removes
                         // before the next run.
                         _GeneratedObjectsIds.Add(xinstanceOriginal);

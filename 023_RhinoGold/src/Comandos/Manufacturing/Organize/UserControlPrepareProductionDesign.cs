@@ -447,7 +447,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
                                                           {
                                                               GeometryBase xinstanceOriginal = xgeometry.Duplicate();
                                                               xinstanceOriginal.Transform(xlistTrans[x]);
-                                                              bool xisTransformed = xinstanceOriginal.Transform(xnestingData.GetZCompensation);
+                                                              xinstanceOriginal.Transform(xnestingData.GetZCompensation);
                                                               xnewGeoms.Add(xinstanceOriginal);
                                                           });
 

@@ -129,7 +129,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 					}
 					else
 					{
-						DialogResult rr = MessageBox.Show(RGLocalization.Localize.sThere_is_a_problem_creating_the_SLC_file, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(RGLocalization.Localize.sThere_is_a_problem_creating_the_SLC_file, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 		}
@@ -360,8 +360,8 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 			    string.IsNullOrEmpty(comboHeight.SelectedItem.ToString())) return;
 
 			// Save in registry last selection to use as default.
-			bool ok = global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, KeyPrinter, comboPrinters.SelectedItem.ToString());
-			bool oh = global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, KeyHeight, comboHeight.SelectedItem.ToString());
+			global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, KeyPrinter, comboPrinters.SelectedItem.ToString());
+			global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, KeyHeight, comboHeight.SelectedItem.ToString());
 		}
 
 

@@ -80,8 +80,8 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             // Indices in facesToDelete were collected from mesh but applied to o_mesh, which works
             // because o_mesh started empty and received mesh by one Append, so both keep the same
             // face order.
-            var cnt = o_mesh.Faces.DeleteFaces(facesToDelete);
-            var gd=Rhino.RhinoDoc.ActiveDoc.Objects.AddMesh(o_mesh);
+            o_mesh.Faces.DeleteFaces(facesToDelete);
+            Rhino.RhinoDoc.ActiveDoc.Objects.AddMesh(o_mesh);
 
             // Each naked edge loop of the kept copy outlines one support region.
             var vertex = o_mesh.GetNakedEdges();

@@ -255,7 +255,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                 pointPicker.DynamicDraw += OnDynamicDraw;
                 pointPicker.MouseMove += OnDirectMouseMove;
                 pointPicker.MouseDown += CommitSupport;
-                var flag1 = RhinoApp.ReleaseMouseCapture();
+                RhinoApp.ReleaseMouseCapture();
                 while (true)
                 {
                     // Options are rebuilt on every pass because the set depends on arrowMode.
@@ -508,7 +508,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                                                             }
                                                         }
 
-                                                        var isEnded = RhinoDoc.ActiveDoc.EndUndoRecord(idUndoRecord);
+                                                        RhinoDoc.ActiveDoc.EndUndoRecord(idUndoRecord);
                                                     }
 
                                                     // The point picker was disposed above, so the loop ends here.

@@ -169,7 +169,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             // The normal is flattened to the XY plane, so the base is offset only horizontally,
             // away from the surface.
             var vectorDirectionNoEfects = new Vector3d(normals.X, normals.Y, 0);
-            var resUnit = vectorDirectionNoEfects.Unitize();
+            vectorDirectionNoEfects.Unitize();
 
 
             var targetPoint = new Point3d(StarPoint);

@@ -255,7 +255,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                     int iMidOp = pointPicker.AddOptionDouble(Localize.sMid, ref _mid);
                     int iBottomOp = pointPicker.AddOptionDouble(Localize.sBottom, ref _bottom);
                     int iEndsOp = pointPicker.AddOptionToggle(Localize.sEnds, ref _rounded);
-                    int iUndoOp = pointPicker.AddOption(Localize.sUndo);
+                    pointPicker.AddOption(Localize.sUndo);
 
                     // Passing true makes the get complete on mouse up, so the MouseDown commit has
                     // already run by the time it returns.
@@ -440,7 +440,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                                         // Closes the record opened before the curve loop. This is
                                         // reached only when a number was entered.
-                                        var any2 = RhinoDoc.ActiveDoc.EndUndoRecord(recordUndo);
+                                        RhinoDoc.ActiveDoc.EndUndoRecord(recordUndo);
                                     }
                                 }
 

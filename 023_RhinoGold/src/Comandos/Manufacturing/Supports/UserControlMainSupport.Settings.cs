@@ -299,18 +299,15 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
         /// </summary>
         private void SaveSettings()
         {
-            var bres =
-                           Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                                "StackHoleDistance",
                                length.ToString());
 
-            var bres2 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "MarkingTextHeight",
                     bendWidth.ToString());
 
-            var bres3 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "MarkingTextScale",
                     bottom.ToString());
             Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
@@ -319,55 +316,44 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
             Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                 "BTextEngrave",
                 roundedEnds.ToString());
-            var bres4 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "ItemCountRatio",
                     segmentCount.ToString(CultureInfo.InvariantCulture));
-            var bres5 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "IsHollow",
                     arrowMode.ToString());
-            var bres6 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "TopVeltness",
                     maximumHeight.ToString());
-            var bres7 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "CornerVeltness",
                     baseOffset.ToString());
-            var bres8 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "EdgeVeltness",
                     defaultOffset.ToString());
             Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                 "SupportHeight",
                 lineScale.ToString());
-            var bres9 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "InteriorHeight",
                     clipMargin.ToString());
-            var bres10 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "WallThickness",
                     baseRadius.ToString());
 
 
-            var bres12 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "SupportClearance",
                     middleRadius.ToString());
-            var bres13 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "EdgeDistance",
                     columnSpacing.ToString());
-            var bres14 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "SupportAngle",
                     fixedHeight.ToString());
 
 
-            var bres15 =
-                Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
+            Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey,
                     "BottomWallThickness",
                     edgeMargin.ToString());
 

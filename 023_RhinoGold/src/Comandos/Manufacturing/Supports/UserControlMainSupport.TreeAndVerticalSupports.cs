@@ -391,7 +391,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
 
                             RhinoDoc.ActiveDoc.Objects.AddRhinoObject((MeshObject)currentSupport, mesh);
 
-                            var hashResult = createdIds.Add(currentSupport.Id);
+                            createdIds.Add(currentSupport.Id);
 
                             if (autoSelectButton.Checked && supportItems != null)
                             {

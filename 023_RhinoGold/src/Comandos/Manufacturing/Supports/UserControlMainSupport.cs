@@ -209,7 +209,7 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                         // shared edges into one connected base mesh.
                         mFinal.Vertices.CombineIdentical(false, true);
 
-                        Guid meshId = RhinoDoc.ActiveDoc.Objects.AddMesh(mFinal);
+                        RhinoDoc.ActiveDoc.Objects.AddMesh(mFinal);
                     }
                 }
             }

@@ -2207,7 +2207,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 
             if (!KeyFrameTools.GetCameraFromFile(out cameraMesh))
             {
-                DialogResult selectedResult = MessageBox.Show(Localize.sThere_is_a_problem_with_camera_geometry);
+                MessageBox.Show(Localize.sThere_is_a_problem_with_camera_geometry);
             }
 
             // The check is on the field, not on the out parameter. Callers pass the field as the
@@ -2225,7 +2225,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
             // Up is taken perpendicular to the world Z axis and the view direction, so the placed
             // mesh stays level.
             Vector3d cameraUp = Vector3d.CrossProduct(Plane.WorldXY.Normal, direction);
-            bool res2 = cameraUp.Unitize();
+            cameraUp.Unitize();
             Plane objectLocation = new Plane(cameraLocation, direction, cameraUp);
             if (kfs == null)
             {
@@ -2246,10 +2246,10 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                                                normalizedValue, kfs.TraceCurve).Plane;
             }
             GeometryBase tempMesh = _cameraMeshOriginal.Duplicate();
-            bool result = tempMesh.Transform(Transform.PlaneToPlane(Plane.WorldXY, objectLocation));
+            tempMesh.Transform(Transform.PlaneToPlane(Plane.WorldXY, objectLocation));
             KeyFrameObject keyFrameObject = new KeyFrameObject();
             keyFrameObject.CurrentPlane = objectLocation;
-            bool addUserData = tempMesh.UserData.Add(keyFrameObject);
+            tempMesh.UserData.Add(keyFrameObject);
             var attributes = new ObjectAttributes();
             Rhino.Display.DisplayModeDescription[] displayModeDescriptions = Rhino.Display.DisplayModeDescription.GetDisplayModes();
             Rhino.Display.DisplayModeDescription selectedDisplayModeDescription = null;
