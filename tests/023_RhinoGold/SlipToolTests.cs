@@ -388,7 +388,7 @@ namespace Tests.RhinoGold
             }), editor.Open, editor.Input(c =>
             {
                 PanelInput.Field<DevComponents.Editors.DoubleInput>(c, "textBoxCapHeight").Value = 0.5;
-                PanelInput.Field<DevComponents.DotNetBar.Controls.CheckBoxX>(c, "checkBoxX2").Checked = true;
+                PanelInput.Field<DevComponents.DotNetBar.Controls.CheckBoxX>(c, "smoothCapCheckBox").Checked = true;
             }), editor.Accept, new Action(() => edited = Added<ProngObject>()));
             Assert.NotEmpty(edited);
             Assert.All(edited, o =>

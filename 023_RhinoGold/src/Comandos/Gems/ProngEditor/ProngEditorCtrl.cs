@@ -78,23 +78,23 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.labelX13.Text = RGLocalization.Localize.sHeight;
 			this.labelX18.Text = RGLocalization.Localize.sCap_Height;
 			this.labelX17.Text = RGLocalization.Localize.sBottom;
-			this.checkBoxX2.Text = RGLocalization.Localize.sSmooth_Cap;
+			this.smoothCapCheckBox.Text = RGLocalization.Localize.sSmooth_Cap;
 			base.SetTopic(RGLocalization.Localize.sProng_Editor);
 			System.Windows.Forms.ToolTip toolTip = new System.Windows.Forms.ToolTip();
 			toolTip.AutoPopDelay = 5000;
 			toolTip.InitialDelay = 500;
 			toolTip.ReshowDelay = 500;
 			toolTip.ShowAlways = true;
-			toolTip.SetToolTip(this.buttonX2, RGLocalization.Localize.sOK);
-			toolTip.SetToolTip(this.buttonX3, RGLocalization.Localize.sHelp);
-			toolTip.SetToolTip(this.buttonX4, RGLocalization.Localize.sCancel);
+			toolTip.SetToolTip(this.okButton, RGLocalization.Localize.sOK);
+			toolTip.SetToolTip(this.helpButton, RGLocalization.Localize.sHelp);
+			toolTip.SetToolTip(this.cancelButton, RGLocalization.Localize.sCancel);
 			toolTip.SetToolTip(this.buttonX1, RGLocalization.Localize.sAdd);
 		}
 
 		public override void KillControl(bool addToDoc = true)
 		{
-			this.selectGeometry1.UnlockObjects();
-			this.selectGeometry1.ResetControl();
+			this.prongSelector.UnlockObjects();
+			this.prongSelector.ResetControl();
 			if (this._originalProng == null)
 			{
 				if (this._pe != null)
@@ -111,7 +111,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				if (addToDoc)
 				{
 					RhinoDoc.ActiveDoc.Views.RedrawEnabled = false;
-					int materialIndex = EvroTra.Kernel.LibraryMaterial.GetRhinoIndexMaterialByMaterial(this.selectGeometry3.Material, true);
+					int materialIndex = EvroTra.Kernel.LibraryMaterial.GetRhinoIndexMaterialByMaterial(this.metalSelector.Material, true);
 					// Computed before the loop below, because that loop removes ids from
 					// _originalProng as it replaces them.
 					int commonGroup = this.GetCommonGroup(this._originalProng);
@@ -174,9 +174,9 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				bool shown = RhinoDoc.ActiveDoc.Objects.Show(guid, true);
 			}
 			ProngMouseTool.ParametersChanged -= this.pe_UpdatePoingParameters;
-			this.selectGeometry4.FinishSelecting -= this.selectGeometry4_FinishSelecting;
-			this.selectGeometry4.StartSelecting -= this.selectGeometry4_StartSelecting;
-			this.selectGeometry1.StartSelecting -= this.selectGeometry1_StartSelecting;
+			this.targetSelector.FinishSelecting -= this.targetSelector_FinishSelecting;
+			this.targetSelector.StartSelecting -= this.targetSelector_StartSelecting;
+			this.prongSelector.StartSelecting -= this.prongSelector_StartSelecting;
 			base.KillControl(addToDoc);
 		}
 
@@ -198,17 +198,17 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this._pe.RebuildProngs(parameters, false, false);
 		}
 
-		private void buttonX4_Click(object sender, EventArgs e)
+		private void cancelButton_Click(object sender, EventArgs e)
 		{
 			this.KillControl(false);
 		}
 
-		private void buttonX3_Click(object sender, EventArgs e)
+		private void helpButton_Click(object sender, EventArgs e)
 		{
 			EvroTra.Tools.Help.RunHelp(StringTable2.ReadString(249433));
 		}
 
-		private void buttonX2_Click(object sender, EventArgs e)
+		private void okButton_Click(object sender, EventArgs e)
 		{
 			this.KillControl(true);
 		}
@@ -255,8 +255,8 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				RadiusMid = this.textBoxMidsize.Value / 2.0,
 				RadiusTop = this.textBoxTopsize.Value / 2.0,
 				PavillionHeight = this.textBoxHeight.Value,
-				Shape = this.selectGeometry2.BaseCurve,
-				SmoothCap = this.checkBoxX2.Checked,
+				Shape = this.baseCurveSelector.BaseCurve,
+				SmoothCap = this.smoothCapCheckBox.Checked,
 				TableHeight = this.textBoxHeadHeigth.Value - this.textBoxHeight.Value,
 				CapHeight = this.textBoxCapHeight.Value
 			};
@@ -267,7 +267,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 		/// pe_UpdatePoing fills the panel. Storing the current widths as _prev* sets the baseline
 		/// for the next linked-size delta.
 		/// </summary>
-		private void checkBoxX2_CheckedChanged(object sender, EventArgs e)
+		private void OnParametersChanged(object sender, EventArgs e)
 		{
 			if (this._pe == null)
 			{
@@ -289,7 +289,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 		{
 			if (e.KeyCode == Keys.Return)
 			{
-				this.checkBoxX2_CheckedChanged(sender, null);
+				this.OnParametersChanged(sender, null);
 			}
 		}
 
@@ -315,10 +315,10 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 		private void ProngEditorCtrl_Load(object sender, EventArgs e)
 		{
 			ProngMouseTool.ParametersChanged += this.pe_UpdatePoingParameters;
-			this.selectGeometry4.FinishSelecting += this.selectGeometry4_FinishSelecting;
-			this.selectGeometry4.StartSelecting += this.selectGeometry4_StartSelecting;
-			this.selectGeometry1.StartSelecting += this.selectGeometry1_StartSelecting;
-			this.selectGeometry1.LoadRhinoPreSelectedGeometry(null, true);
+			this.targetSelector.FinishSelecting += this.targetSelector_FinishSelecting;
+			this.targetSelector.StartSelecting += this.targetSelector_StartSelecting;
+			this.prongSelector.StartSelecting += this.prongSelector_StartSelecting;
+			this.prongSelector.LoadRhinoPreSelectedGeometry(null, true);
 			List<ProngObject> prongs = (from o in RhinoDoc.ActiveDoc.Objects.GetObjectList(new ObjectEnumeratorSettings
 			{
 				ActiveObjects = true,
@@ -452,7 +452,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				this.textBoxTopsize.Value += this._sizeDelta;
 				this._setAllValues = false;
 			}
-			this.checkBoxX2_CheckedChanged(null, null);
+			this.OnParametersChanged(null, null);
 		}
 
 		private void textBoxMidsize_ValueChanged(object sender, EventArgs e)
@@ -469,7 +469,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				this.textBoxTopsize.Value += this._sizeDelta;
 				this._setAllValues = false;
 			}
-			this.checkBoxX2_CheckedChanged(null, null);
+			this.OnParametersChanged(null, null);
 		}
 
 		private void textBoxTopsize_ValueChanged(object sender, EventArgs e)
@@ -486,7 +486,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				this.textBoxBottomSize.Value += this._sizeDelta;
 				this._setAllValues = false;
 			}
-			this.checkBoxX2_CheckedChanged(null, null);
+			this.OnParametersChanged(null, null);
 		}
 
 		/// <summary>
@@ -494,7 +494,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 		/// is disposed and the list is cleared. At least one prong must be picked. Cancelling the
 		/// pick closes the panel without writing anything.
 		/// </summary>
-		private void selectGeometry1_StartSelecting(object sender, EventArgs e)
+		private void prongSelector_StartSelecting(object sender, EventArgs e)
 		{
 			if (this._originalProng == null || this._originalProng.Count == 0)
 			{
@@ -507,7 +507,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this._pe.Dispose();
 			this._pe = null;
 			this._originalProng.Clear();
-			this.selectGeometry1.ResetControl();
+			this.prongSelector.ResetControl();
 			GetObject getObject = new GetObject();
 			getObject.SetCustomGeometryFilter(new GetObjectGeometryFilter(ProngEditorCtrl.Predicate));
 			getObject.AcceptNothing(false);
@@ -522,15 +522,15 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			}
 		}
 
-		private void selectGeometry1_SelectedGeometry(object sender, GeometryArgs e)
+		private void prongSelector_SelectedGeometry(object sender, GeometryArgs e)
 		{
-			if (this.selectGeometry1.ProngsID == null || this.selectGeometry1.ProngsID.Count < 1)
+			if (this.prongSelector.ProngsID == null || this.prongSelector.ProngsID.Count < 1)
 			{
 				return;
 			}
 			// The ids are copied, so later changes to the picker's list do not affect the prongs
 			// being edited.
-			this._originalProng = new List<Guid>(this.selectGeometry1.ProngsID);
+			this._originalProng = new List<Guid>(this.prongSelector.ProngsID);
 			RhinoGoldMaterial material;
 			RhinoObject rhinoObject = RhinoDoc.ActiveDoc.Objects.Find(this._originalProng[0]);
 			if (!(rhinoObject is ProngObject))
@@ -547,7 +547,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				Guid id = new Guid(userString);
 				if (EvroTra.Kernel.LibraryMaterial.GetMaterialFromId(id, out material))
 				{
-					this.selectGeometry3.Material = material;
+					this.metalSelector.Material = material;
 				}
 				else
 				{
@@ -574,21 +574,21 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			}
 			// Target priority is none, then the first mesh, then the first brep, then the first
 			// surface; a target of none of these kinds is treated as none.
-			if (this.selectGeometry4.RhinoObjects.Count == 0)
+			if (this.targetSelector.RhinoObjects.Count == 0)
 			{
 				this._pe = new ProngMouseTool(prongs, true);
 			}
-			else if (this.selectGeometry4.Meshes.Count != 0)
+			else if (this.targetSelector.Meshes.Count != 0)
 			{
-				this._pe = new ProngMouseTool(prongs, this.selectGeometry4.Meshes[0], true);
+				this._pe = new ProngMouseTool(prongs, this.targetSelector.Meshes[0], true);
 			}
-			else if (this.selectGeometry4.Breps.Count != 0)
+			else if (this.targetSelector.Breps.Count != 0)
 			{
-				this._pe = new ProngMouseTool(prongs, this.selectGeometry4.Breps[0], true);
+				this._pe = new ProngMouseTool(prongs, this.targetSelector.Breps[0], true);
 			}
-			else if (this.selectGeometry4.Surfaces.Count != 0)
+			else if (this.targetSelector.Surfaces.Count != 0)
 			{
-				this._pe = new ProngMouseTool(prongs, this.selectGeometry4.Surfaces[0], true);
+				this._pe = new ProngMouseTool(prongs, this.targetSelector.Surfaces[0], true);
 			}
 			else
 			{
@@ -612,15 +612,15 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			}
 		}
 
-		private void selectGeometry2_SelectedGeometry(object sender, GeometryArgs e)
+		private void baseCurveSelector_SelectedGeometry(object sender, GeometryArgs e)
 		{
-			this.checkBoxX2_CheckedChanged(null, null);
+			this.OnParametersChanged(null, null);
 		}
 
 		/// <summary>
 		/// The tool is paused while a target is being picked and resumed afterwards.
 		/// </summary>
-		private void selectGeometry4_FinishSelecting(object sender, EventArgs e)
+		private void targetSelector_FinishSelecting(object sender, EventArgs e)
 		{
 			if (this._pe != null)
 			{
@@ -628,7 +628,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			}
 		}
 
-		private void selectGeometry4_StartSelecting(object sender, EventArgs e)
+		private void targetSelector_StartSelecting(object sender, EventArgs e)
 		{
 			if (this._pe != null)
 			{
@@ -636,13 +636,13 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			}
 		}
 
-		private void selectGeometry4_SelectedGeometry(object sender, GeometryArgs e)
+		private void targetSelector_SelectedGeometry(object sender, GeometryArgs e)
 		{
-			if (this.selectGeometry4.RhinoObjects.Count == 0)
+			if (this.targetSelector.RhinoObjects.Count == 0)
 			{
 				return;
 			}
-			if (this.selectGeometry4.BrepsID.Count == 0 && this.selectGeometry4.Meshes.Count == 0 && this.selectGeometry4.Surfaces.Count == 0)
+			if (this.targetSelector.BrepsID.Count == 0 && this.targetSelector.Meshes.Count == 0 && this.targetSelector.Surfaces.Count == 0)
 			{
 				return;
 			}
@@ -653,9 +653,9 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			// Breps and surfaces are meshed coarsely. Picked meshes are used only when there are no
 			// breps or surfaces.
 			Mesh mesh = new Mesh();
-			if (this.selectGeometry4.Breps.Any<Brep>() || this.selectGeometry4.Surfaces.Any<Surface>())
+			if (this.targetSelector.Breps.Any<Brep>() || this.targetSelector.Surfaces.Any<Surface>())
 			{
-				foreach (Brep geometry in this.selectGeometry4.Breps.Concat(this.selectGeometry4.Surfaces.Select(surface => surface.ToBrep())))
+				foreach (Brep geometry in this.targetSelector.Breps.Concat(this.targetSelector.Surfaces.Select(surface => surface.ToBrep())))
 				{
 					Mesh[] source = Mesh.CreateFromBrep(geometry, MeshingParameters.Coarse);
 					if (source != null && source.Any<Mesh>())
@@ -667,15 +667,15 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 					}
 				}
 			}
-			else if (this.selectGeometry4.Meshes.Any<Mesh>())
+			else if (this.targetSelector.Meshes.Any<Mesh>())
 			{
-				foreach (Mesh selectedMesh in this.selectGeometry4.Meshes)
+				foreach (Mesh selectedMesh in this.targetSelector.Meshes)
 				{
 					mesh.Append(selectedMesh);
 				}
 			}
 			// The first picked object's id is passed to every ProngObject created on commit.
-			this._objectId = this.selectGeometry4.ObjectsID[0];
+			this._objectId = this.targetSelector.ObjectsID[0];
 			this._pe.SetTargetMesh(mesh);
 		}
 
@@ -701,8 +701,8 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.textBoxHeight.Value = value - p.TableHeight;
 			this.textBoxPropOrientation.Value = RhinoMath.ToDegrees(p.Orientation);
 			this.textBoxCapHeight.Value = p.CapHeight;
-			this.selectGeometry2.BaseCurve = p.Shape;
-			this.checkBoxX2.Checked = p.SmoothCap;
+			this.baseCurveSelector.BaseCurve = p.Shape;
+			this.smoothCapCheckBox.Checked = p.SmoothCap;
 			this._forceUpdateValues = false;
 		}
 
@@ -718,18 +718,18 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 		private void InitializeComponent()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(ProngEditorCtrl));
-			this.selectGeometry1 = new SelectGeometry();
-			this.selectGeometry2 = new SelectGeometry();
-			this.selectGeometry3 = new SelectGeometry();
-			this.buttonX3 = new ButtonX();
-			this.buttonX4 = new ButtonX();
-			this.buttonX2 = new ButtonX();
+			this.prongSelector = new SelectGeometry();
+			this.baseCurveSelector = new SelectGeometry();
+			this.metalSelector = new SelectGeometry();
+			this.helpButton = new ButtonX();
+			this.cancelButton = new ButtonX();
+			this.okButton = new ButtonX();
 			this.textBoxTopsize = new DoubleInput();
 			this.textBoxMidsize = new DoubleInput();
 			this.textBoxBottomSize = new DoubleInput();
 			this.textBoxPropOrientation = new DoubleInput();
 			this.textBoxCapHeight = new DoubleInput();
-			this.checkBoxX2 = new CheckBoxX();
+			this.smoothCapCheckBox = new CheckBoxX();
 			this.labelX18 = new LabelX();
 			this.labelX15 = new LabelX();
 			this.labelX16 = new LabelX();
@@ -747,7 +747,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.tableLayoutPanel5 = new TableLayoutPanel();
 			this.tableLayoutPanel3 = new TableLayoutPanel();
 			this.checkBoxX1 = new CheckBoxX();
-			this.selectGeometry4 = new SelectGeometry();
+			this.targetSelector = new SelectGeometry();
 			this.buttonX1 = new ButtonX();
 			this.tableLayoutPanel1 = new TableLayoutPanel();
 			this.tableLayoutPanel2 = new TableLayoutPanel();
@@ -772,163 +772,163 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.panel1.SuspendLayout();
 			this.panel2.SuspendLayout();
 			base.SuspendLayout();
-			this.selectGeometry1.BackColor = Color.Transparent;
-			this.selectGeometry1.BackgroundImage = (Image)resources.GetObject("selectGeometry1.BackgroundImage");
-			this.selectGeometry1.BailCurve = null;
-			this.selectGeometry1.BaseCurve = null;
-			this.selectGeometry1.ChannelProfile = null;
-			this.selectGeometry1.CurveType = CurveType.Any;
-			this.selectGeometry1.CustomDisplayText = null;
-			this.selectGeometry1.CustomToolTipBottomLeftText = null;
-			this.selectGeometry1.CustomToolTipBottomRightText = null;
-			this.selectGeometry1.CustomToolTipMainText = null;
-			this.selectGeometry1.CustomToolTipTopLeftText = null;
-			this.selectGeometry1.CustomToolTipTopRightText = null;
-			this.selectGeometry1.Dock = DockStyle.Fill;
-			this.selectGeometry1.Flash = true;
-			this.selectGeometry1.Flip = false;
-			this.selectGeometry1.GemTemplate = null;
-			this.selectGeometry1.GeometryType = GeometryType.Prong;
-			this.selectGeometry1.HideElements = true;
-			this.selectGeometry1.HideMainButton = false;
-			this.selectGeometry1.ImagePath = null;
-			this.selectGeometry1.IsSelecting = false;
-			this.selectGeometry1.LoadDefaultElement = true;
-			this.selectGeometry1.Location = new Point(3, 3);
-			this.selectGeometry1.LockElements = true;
-			this.selectGeometry1.Material = null;
-			this.selectGeometry1.Name = "selectGeometry1";
-			this.selectGeometry1.Profile = null;
-			this.selectGeometry1.QuantityInterval = false;
-			this.selectGeometry1.QuantityToSelect = 0U;
-			this.selectGeometry1.Required = true;
-			this.selectGeometry1.RhinoMold = false;
-			this.selectGeometry1.SecondRing = null;
-			this.selectGeometry1.ShankCurve = null;
-			this.selectGeometry1.ShowAddButton = false;
-			this.selectGeometry1.ShowFlipButton = false;
-			this.selectGeometry1.ShowTextInViewport = true;
-			this.selectGeometry1.SideCurve = null;
-			this.selectGeometry1.SignetTopCurve = null;
-			this.selectGeometry1.Size = new Size(168, 76);
-			this.selectGeometry1.SubObjectSelection = false;
-			this.selectGeometry1.TabIndex = 1;
-			this.selectGeometry1.Texture = null;
-			this.selectGeometry1.WorkAsButton = false;
-			this.selectGeometry1.SelectedGeometry += this.selectGeometry1_SelectedGeometry;
-			this.selectGeometry2.BackColor = Color.Transparent;
-			this.selectGeometry2.BackgroundImage = (Image)resources.GetObject("selectGeometry2.BackgroundImage");
-			this.selectGeometry2.BailCurve = null;
-			this.selectGeometry2.BaseCurve = null;
-			this.selectGeometry2.ChannelProfile = null;
-			this.selectGeometry2.CurveType = CurveType.Any;
-			this.selectGeometry2.CustomDisplayText = null;
-			this.selectGeometry2.CustomToolTipBottomLeftText = null;
-			this.selectGeometry2.CustomToolTipBottomRightText = null;
-			this.selectGeometry2.CustomToolTipMainText = null;
-			this.selectGeometry2.CustomToolTipTopLeftText = null;
-			this.selectGeometry2.CustomToolTipTopRightText = null;
-			this.selectGeometry2.Dock = DockStyle.Fill;
-			this.selectGeometry2.Flash = true;
-			this.selectGeometry2.Flip = false;
-			this.selectGeometry2.GemTemplate = null;
-			this.selectGeometry2.GeometryType = GeometryType.BaseCurve;
-			this.selectGeometry2.HideElements = false;
-			this.selectGeometry2.HideMainButton = false;
-			this.selectGeometry2.ImagePath = null;
-			this.selectGeometry2.IsSelecting = false;
-			this.selectGeometry2.LoadDefaultElement = true;
-			this.selectGeometry2.Location = new Point(177, 3);
-			this.selectGeometry2.LockElements = true;
-			this.selectGeometry2.Material = null;
-			this.selectGeometry2.Name = "selectGeometry2";
-			this.selectGeometry2.Profile = null;
-			this.selectGeometry2.QuantityInterval = false;
-			this.selectGeometry2.QuantityToSelect = 0U;
-			this.selectGeometry2.Required = true;
-			this.selectGeometry2.RhinoMold = false;
-			this.selectGeometry2.SecondRing = null;
-			this.selectGeometry2.ShankCurve = null;
-			this.selectGeometry2.ShowAddButton = false;
-			this.selectGeometry2.ShowFlipButton = false;
-			this.selectGeometry2.ShowTextInViewport = true;
-			this.selectGeometry2.SideCurve = null;
-			this.selectGeometry2.SignetTopCurve = null;
-			this.selectGeometry2.Size = new Size(168, 76);
-			this.selectGeometry2.SubObjectSelection = false;
-			this.selectGeometry2.TabIndex = 2;
-			this.selectGeometry2.Texture = null;
-			this.selectGeometry2.WorkAsButton = false;
-			this.selectGeometry2.SelectedGeometry += this.selectGeometry2_SelectedGeometry;
-			this.selectGeometry3.BackColor = Color.Transparent;
-			this.selectGeometry3.BackgroundImage = (Image)resources.GetObject("selectGeometry3.BackgroundImage");
-			this.selectGeometry3.BailCurve = null;
-			this.selectGeometry3.BaseCurve = null;
-			this.selectGeometry3.ChannelProfile = null;
-			this.selectGeometry3.CurveType = CurveType.Any;
-			this.selectGeometry3.CustomDisplayText = null;
-			this.selectGeometry3.CustomToolTipBottomLeftText = null;
-			this.selectGeometry3.CustomToolTipBottomRightText = null;
-			this.selectGeometry3.CustomToolTipMainText = null;
-			this.selectGeometry3.CustomToolTipTopLeftText = null;
-			this.selectGeometry3.CustomToolTipTopRightText = null;
-			this.selectGeometry3.Flash = true;
-			this.selectGeometry3.Flip = false;
-			this.selectGeometry3.GemTemplate = null;
-			this.selectGeometry3.GeometryType = GeometryType.MaterialMetal;
-			this.selectGeometry3.HideElements = false;
-			this.selectGeometry3.HideMainButton = false;
-			this.selectGeometry3.ImagePath = null;
-			this.selectGeometry3.IsSelecting = false;
-			this.selectGeometry3.LoadDefaultElement = true;
-			this.selectGeometry3.Location = new Point(3, 3);
-			this.selectGeometry3.LockElements = true;
-			this.selectGeometry3.Material = null;
-			this.selectGeometry3.Name = "selectGeometry3";
-			this.selectGeometry3.Profile = null;
-			this.selectGeometry3.QuantityInterval = false;
-			this.selectGeometry3.QuantityToSelect = 0U;
-			this.selectGeometry3.Required = true;
-			this.selectGeometry3.RhinoMold = false;
-			this.selectGeometry3.SecondRing = null;
-			this.selectGeometry3.ShankCurve = null;
-			this.selectGeometry3.ShowAddButton = false;
-			this.selectGeometry3.ShowFlipButton = false;
-			this.selectGeometry3.ShowTextInViewport = true;
-			this.selectGeometry3.SideCurve = null;
-			this.selectGeometry3.SignetTopCurve = null;
-			this.selectGeometry3.Size = new Size(71, 75);
-			this.selectGeometry3.SubObjectSelection = false;
-			this.selectGeometry3.TabIndex = 3;
-			this.selectGeometry3.Texture = null;
-			this.selectGeometry3.WorkAsButton = false;
-			this.buttonX3.AccessibleRole = AccessibleRole.PushButton;
-			this.buttonX3.ColorTable = (eButtonColor)8;
-			this.buttonX3.Image = Resources.help;
-			this.buttonX3.Location = new Point(70, 4);
-			this.buttonX3.Name = "buttonX3";
-			this.buttonX3.Size = new Size(25, 30);
-			this.buttonX3.Style = (eDotNetBarStyle)9;
-			this.buttonX3.TabIndex = 82;
-			this.buttonX3.Click += this.buttonX3_Click;
-			this.buttonX4.AccessibleRole = AccessibleRole.PushButton;
-			this.buttonX4.ColorTable = (eButtonColor)8;
-			this.buttonX4.Image = Resources.delete;
-			this.buttonX4.Location = new Point(36, 3);
-			this.buttonX4.Name = "buttonX4";
-			this.buttonX4.Size = new Size(25, 30);
-			this.buttonX4.Style = (eDotNetBarStyle)9;
-			this.buttonX4.TabIndex = 81;
-			this.buttonX4.Click += this.buttonX4_Click;
-			this.buttonX2.AccessibleRole = AccessibleRole.PushButton;
-			this.buttonX2.ColorTable = (eButtonColor)8;
-			this.buttonX2.Image = Resources.ICO_ACCEPT;
-			this.buttonX2.Location = new Point(3, 3);
-			this.buttonX2.Name = "buttonX2";
-			this.buttonX2.Size = new Size(25, 30);
-			this.buttonX2.Style = (eDotNetBarStyle)9;
-			this.buttonX2.TabIndex = 80;
-			this.buttonX2.Click += this.buttonX2_Click;
+			this.prongSelector.BackColor = Color.Transparent;
+			this.prongSelector.BackgroundImage = (Image)resources.GetObject("selectGeometry1.BackgroundImage");
+			this.prongSelector.BailCurve = null;
+			this.prongSelector.BaseCurve = null;
+			this.prongSelector.ChannelProfile = null;
+			this.prongSelector.CurveType = CurveType.Any;
+			this.prongSelector.CustomDisplayText = null;
+			this.prongSelector.CustomToolTipBottomLeftText = null;
+			this.prongSelector.CustomToolTipBottomRightText = null;
+			this.prongSelector.CustomToolTipMainText = null;
+			this.prongSelector.CustomToolTipTopLeftText = null;
+			this.prongSelector.CustomToolTipTopRightText = null;
+			this.prongSelector.Dock = DockStyle.Fill;
+			this.prongSelector.Flash = true;
+			this.prongSelector.Flip = false;
+			this.prongSelector.GemTemplate = null;
+			this.prongSelector.GeometryType = GeometryType.Prong;
+			this.prongSelector.HideElements = true;
+			this.prongSelector.HideMainButton = false;
+			this.prongSelector.ImagePath = null;
+			this.prongSelector.IsSelecting = false;
+			this.prongSelector.LoadDefaultElement = true;
+			this.prongSelector.Location = new Point(3, 3);
+			this.prongSelector.LockElements = true;
+			this.prongSelector.Material = null;
+			this.prongSelector.Name = "selectGeometry1";
+			this.prongSelector.Profile = null;
+			this.prongSelector.QuantityInterval = false;
+			this.prongSelector.QuantityToSelect = 0U;
+			this.prongSelector.Required = true;
+			this.prongSelector.RhinoMold = false;
+			this.prongSelector.SecondRing = null;
+			this.prongSelector.ShankCurve = null;
+			this.prongSelector.ShowAddButton = false;
+			this.prongSelector.ShowFlipButton = false;
+			this.prongSelector.ShowTextInViewport = true;
+			this.prongSelector.SideCurve = null;
+			this.prongSelector.SignetTopCurve = null;
+			this.prongSelector.Size = new Size(168, 76);
+			this.prongSelector.SubObjectSelection = false;
+			this.prongSelector.TabIndex = 1;
+			this.prongSelector.Texture = null;
+			this.prongSelector.WorkAsButton = false;
+			this.prongSelector.SelectedGeometry += this.prongSelector_SelectedGeometry;
+			this.baseCurveSelector.BackColor = Color.Transparent;
+			this.baseCurveSelector.BackgroundImage = (Image)resources.GetObject("selectGeometry2.BackgroundImage");
+			this.baseCurveSelector.BailCurve = null;
+			this.baseCurveSelector.BaseCurve = null;
+			this.baseCurveSelector.ChannelProfile = null;
+			this.baseCurveSelector.CurveType = CurveType.Any;
+			this.baseCurveSelector.CustomDisplayText = null;
+			this.baseCurveSelector.CustomToolTipBottomLeftText = null;
+			this.baseCurveSelector.CustomToolTipBottomRightText = null;
+			this.baseCurveSelector.CustomToolTipMainText = null;
+			this.baseCurveSelector.CustomToolTipTopLeftText = null;
+			this.baseCurveSelector.CustomToolTipTopRightText = null;
+			this.baseCurveSelector.Dock = DockStyle.Fill;
+			this.baseCurveSelector.Flash = true;
+			this.baseCurveSelector.Flip = false;
+			this.baseCurveSelector.GemTemplate = null;
+			this.baseCurveSelector.GeometryType = GeometryType.BaseCurve;
+			this.baseCurveSelector.HideElements = false;
+			this.baseCurveSelector.HideMainButton = false;
+			this.baseCurveSelector.ImagePath = null;
+			this.baseCurveSelector.IsSelecting = false;
+			this.baseCurveSelector.LoadDefaultElement = true;
+			this.baseCurveSelector.Location = new Point(177, 3);
+			this.baseCurveSelector.LockElements = true;
+			this.baseCurveSelector.Material = null;
+			this.baseCurveSelector.Name = "selectGeometry2";
+			this.baseCurveSelector.Profile = null;
+			this.baseCurveSelector.QuantityInterval = false;
+			this.baseCurveSelector.QuantityToSelect = 0U;
+			this.baseCurveSelector.Required = true;
+			this.baseCurveSelector.RhinoMold = false;
+			this.baseCurveSelector.SecondRing = null;
+			this.baseCurveSelector.ShankCurve = null;
+			this.baseCurveSelector.ShowAddButton = false;
+			this.baseCurveSelector.ShowFlipButton = false;
+			this.baseCurveSelector.ShowTextInViewport = true;
+			this.baseCurveSelector.SideCurve = null;
+			this.baseCurveSelector.SignetTopCurve = null;
+			this.baseCurveSelector.Size = new Size(168, 76);
+			this.baseCurveSelector.SubObjectSelection = false;
+			this.baseCurveSelector.TabIndex = 2;
+			this.baseCurveSelector.Texture = null;
+			this.baseCurveSelector.WorkAsButton = false;
+			this.baseCurveSelector.SelectedGeometry += this.baseCurveSelector_SelectedGeometry;
+			this.metalSelector.BackColor = Color.Transparent;
+			this.metalSelector.BackgroundImage = (Image)resources.GetObject("selectGeometry3.BackgroundImage");
+			this.metalSelector.BailCurve = null;
+			this.metalSelector.BaseCurve = null;
+			this.metalSelector.ChannelProfile = null;
+			this.metalSelector.CurveType = CurveType.Any;
+			this.metalSelector.CustomDisplayText = null;
+			this.metalSelector.CustomToolTipBottomLeftText = null;
+			this.metalSelector.CustomToolTipBottomRightText = null;
+			this.metalSelector.CustomToolTipMainText = null;
+			this.metalSelector.CustomToolTipTopLeftText = null;
+			this.metalSelector.CustomToolTipTopRightText = null;
+			this.metalSelector.Flash = true;
+			this.metalSelector.Flip = false;
+			this.metalSelector.GemTemplate = null;
+			this.metalSelector.GeometryType = GeometryType.MaterialMetal;
+			this.metalSelector.HideElements = false;
+			this.metalSelector.HideMainButton = false;
+			this.metalSelector.ImagePath = null;
+			this.metalSelector.IsSelecting = false;
+			this.metalSelector.LoadDefaultElement = true;
+			this.metalSelector.Location = new Point(3, 3);
+			this.metalSelector.LockElements = true;
+			this.metalSelector.Material = null;
+			this.metalSelector.Name = "selectGeometry3";
+			this.metalSelector.Profile = null;
+			this.metalSelector.QuantityInterval = false;
+			this.metalSelector.QuantityToSelect = 0U;
+			this.metalSelector.Required = true;
+			this.metalSelector.RhinoMold = false;
+			this.metalSelector.SecondRing = null;
+			this.metalSelector.ShankCurve = null;
+			this.metalSelector.ShowAddButton = false;
+			this.metalSelector.ShowFlipButton = false;
+			this.metalSelector.ShowTextInViewport = true;
+			this.metalSelector.SideCurve = null;
+			this.metalSelector.SignetTopCurve = null;
+			this.metalSelector.Size = new Size(71, 75);
+			this.metalSelector.SubObjectSelection = false;
+			this.metalSelector.TabIndex = 3;
+			this.metalSelector.Texture = null;
+			this.metalSelector.WorkAsButton = false;
+			this.helpButton.AccessibleRole = AccessibleRole.PushButton;
+			this.helpButton.ColorTable = (eButtonColor)8;
+			this.helpButton.Image = Resources.help;
+			this.helpButton.Location = new Point(70, 4);
+			this.helpButton.Name = "buttonX3";
+			this.helpButton.Size = new Size(25, 30);
+			this.helpButton.Style = (eDotNetBarStyle)9;
+			this.helpButton.TabIndex = 82;
+			this.helpButton.Click += this.helpButton_Click;
+			this.cancelButton.AccessibleRole = AccessibleRole.PushButton;
+			this.cancelButton.ColorTable = (eButtonColor)8;
+			this.cancelButton.Image = Resources.delete;
+			this.cancelButton.Location = new Point(36, 3);
+			this.cancelButton.Name = "buttonX4";
+			this.cancelButton.Size = new Size(25, 30);
+			this.cancelButton.Style = (eDotNetBarStyle)9;
+			this.cancelButton.TabIndex = 81;
+			this.cancelButton.Click += this.cancelButton_Click;
+			this.okButton.AccessibleRole = AccessibleRole.PushButton;
+			this.okButton.ColorTable = (eButtonColor)8;
+			this.okButton.Image = Resources.ICO_ACCEPT;
+			this.okButton.Location = new Point(3, 3);
+			this.okButton.Name = "buttonX2";
+			this.okButton.Size = new Size(25, 30);
+			this.okButton.Style = (eDotNetBarStyle)9;
+			this.okButton.TabIndex = 80;
+			this.okButton.Click += this.okButton_Click;
 			this.textBoxTopsize.BackgroundStyle.Class = "DateTimeInputBackground";
 			this.textBoxTopsize.BackgroundStyle.CornerType = eCornerType.Square;
 			this.textBoxTopsize.ButtonFreeText.Checked = true;
@@ -995,7 +995,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.textBoxPropOrientation.ShowUpDown = true;
 			this.textBoxPropOrientation.Size = new Size(337, 20);
 			this.textBoxPropOrientation.TabIndex = 91;
-			this.textBoxPropOrientation.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxPropOrientation.ValueChanged += this.OnParametersChanged;
 			this.textBoxPropOrientation.KeyUp += this.textBoxOrientation_KeyUp;
 			this.textBoxCapHeight.BackgroundStyle.Class = "DateTimeInputBackground";
 			this.textBoxCapHeight.BackgroundStyle.CornerType = eCornerType.Square;
@@ -1012,19 +1012,19 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.textBoxCapHeight.Size = new Size(337, 20);
 			this.textBoxCapHeight.TabIndex = 92;
 			this.textBoxCapHeight.Value = 0.2;
-			this.textBoxCapHeight.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxCapHeight.ValueChanged += this.OnParametersChanged;
 			this.textBoxCapHeight.KeyUp += this.textBoxOrientation_KeyUp;
-			this.checkBoxX2.BackColor = Color.Transparent;
-			this.checkBoxX2.BackgroundStyle.CornerType = eCornerType.Square;
-			this.checkBoxX2.Dock = DockStyle.Fill;
-			this.checkBoxX2.Location = new Point(3, 212);
-			this.checkBoxX2.Name = "checkBoxX2";
-			this.checkBoxX2.RightToLeft = RightToLeft.Yes;
-			this.checkBoxX2.Size = new Size(512, 15);
-			this.checkBoxX2.Style = (eDotNetBarStyle)9;
-			this.checkBoxX2.TabIndex = 93;
-			this.checkBoxX2.Text = "Smooth Cap: ";
-			this.checkBoxX2.CheckedChanged += this.checkBoxX2_CheckedChanged;
+			this.smoothCapCheckBox.BackColor = Color.Transparent;
+			this.smoothCapCheckBox.BackgroundStyle.CornerType = eCornerType.Square;
+			this.smoothCapCheckBox.Dock = DockStyle.Fill;
+			this.smoothCapCheckBox.Location = new Point(3, 212);
+			this.smoothCapCheckBox.Name = "checkBoxX2";
+			this.smoothCapCheckBox.RightToLeft = RightToLeft.Yes;
+			this.smoothCapCheckBox.Size = new Size(512, 15);
+			this.smoothCapCheckBox.Style = (eDotNetBarStyle)9;
+			this.smoothCapCheckBox.TabIndex = 93;
+			this.smoothCapCheckBox.Text = "Smooth Cap: ";
+			this.smoothCapCheckBox.CheckedChanged += this.OnParametersChanged;
 			this.labelX18.BackColor = Color.Transparent;
 			this.labelX18.BackgroundStyle.CornerType = eCornerType.Square;
 			this.labelX18.Dock = DockStyle.Fill;
@@ -1103,7 +1103,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.textBoxHeight.Size = new Size(337, 20);
 			this.textBoxHeight.TabIndex = 100;
 			this.textBoxHeight.Value = 0.5;
-			this.textBoxHeight.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxHeight.ValueChanged += this.OnParametersChanged;
 			this.textBoxHeight.KeyUp += this.textBoxOrientation_KeyUp;
 			this.textBoxHeadHeigth.BackgroundStyle.Class = "DateTimeInputBackground";
 			this.textBoxHeadHeigth.BackgroundStyle.CornerType = eCornerType.Square;
@@ -1120,7 +1120,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.textBoxHeadHeigth.Size = new Size(337, 20);
 			this.textBoxHeadHeigth.TabIndex = 99;
 			this.textBoxHeadHeigth.Value = 1.0;
-			this.textBoxHeadHeigth.ValueChanged += this.checkBoxX2_CheckedChanged;
+			this.textBoxHeadHeigth.ValueChanged += this.OnParametersChanged;
 			this.textBoxHeadHeigth.KeyUp += this.textBoxOrientation_KeyUp;
 			this.groupPanel2.CanvasColor = SystemColors.Control;
 			this.groupPanel2.ColorSchemeStyle = eDotNetBarStyle.Office2007;
@@ -1155,7 +1155,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
 			this.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel6, 0, 1);
 			this.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel7, 0, 0);
-			this.tableLayoutPanel4.Controls.Add(this.checkBoxX2, 0, 2);
+			this.tableLayoutPanel4.Controls.Add(this.smoothCapCheckBox, 0, 2);
 			this.tableLayoutPanel4.Dock = DockStyle.Fill;
 			this.tableLayoutPanel4.Location = new Point(0, 0);
 			this.tableLayoutPanel4.Name = "tableLayoutPanel4";
@@ -1189,7 +1189,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.tableLayoutPanel7.ColumnCount = 2;
 			this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 77f));
 			this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 98f));
-			this.tableLayoutPanel7.Controls.Add(this.selectGeometry3, 0, 0);
+			this.tableLayoutPanel7.Controls.Add(this.metalSelector, 0, 0);
 			this.tableLayoutPanel7.Controls.Add(this.panel3, 1, 0);
 			this.tableLayoutPanel7.Dock = DockStyle.Fill;
 			this.tableLayoutPanel7.Location = new Point(3, 3);
@@ -1246,50 +1246,50 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.checkBoxX1.Size = new Size(26, 23);
 			this.checkBoxX1.Style = (eDotNetBarStyle)9;
 			this.checkBoxX1.TabIndex = 103;
-			this.selectGeometry4.BackColor = Color.Transparent;
-			this.selectGeometry4.BackgroundImage = (Image)resources.GetObject("selectGeometry4.BackgroundImage");
-			this.selectGeometry4.BailCurve = null;
-			this.selectGeometry4.BaseCurve = null;
-			this.selectGeometry4.ChannelProfile = null;
-			this.selectGeometry4.CurveType = CurveType.Any;
-			this.selectGeometry4.CustomDisplayText = null;
-			this.selectGeometry4.CustomToolTipBottomLeftText = null;
-			this.selectGeometry4.CustomToolTipBottomRightText = null;
-			this.selectGeometry4.CustomToolTipMainText = null;
-			this.selectGeometry4.CustomToolTipTopLeftText = null;
-			this.selectGeometry4.CustomToolTipTopRightText = null;
-			this.selectGeometry4.Dock = DockStyle.Fill;
-			this.selectGeometry4.Flash = true;
-			this.selectGeometry4.Flip = false;
-			this.selectGeometry4.GemTemplate = null;
-			this.selectGeometry4.GeometryType = GeometryType.Any;
-			this.selectGeometry4.HideElements = false;
-			this.selectGeometry4.HideMainButton = false;
-			this.selectGeometry4.ImagePath = null;
-			this.selectGeometry4.IsSelecting = false;
-			this.selectGeometry4.LoadDefaultElement = true;
-			this.selectGeometry4.Location = new Point(351, 3);
-			this.selectGeometry4.LockElements = true;
-			this.selectGeometry4.Material = null;
-			this.selectGeometry4.Name = "selectGeometry4";
-			this.selectGeometry4.Profile = null;
-			this.selectGeometry4.QuantityInterval = false;
-			this.selectGeometry4.QuantityToSelect = 1U;
-			this.selectGeometry4.Required = false;
-			this.selectGeometry4.RhinoMold = false;
-			this.selectGeometry4.SecondRing = null;
-			this.selectGeometry4.ShankCurve = null;
-			this.selectGeometry4.ShowAddButton = false;
-			this.selectGeometry4.ShowFlipButton = false;
-			this.selectGeometry4.ShowTextInViewport = true;
-			this.selectGeometry4.SideCurve = null;
-			this.selectGeometry4.SignetTopCurve = null;
-			this.selectGeometry4.Size = new Size(170, 76);
-			this.selectGeometry4.SubObjectSelection = false;
-			this.selectGeometry4.TabIndex = 104;
-			this.selectGeometry4.Texture = null;
-			this.selectGeometry4.WorkAsButton = false;
-			this.selectGeometry4.SelectedGeometry += this.selectGeometry4_SelectedGeometry;
+			this.targetSelector.BackColor = Color.Transparent;
+			this.targetSelector.BackgroundImage = (Image)resources.GetObject("selectGeometry4.BackgroundImage");
+			this.targetSelector.BailCurve = null;
+			this.targetSelector.BaseCurve = null;
+			this.targetSelector.ChannelProfile = null;
+			this.targetSelector.CurveType = CurveType.Any;
+			this.targetSelector.CustomDisplayText = null;
+			this.targetSelector.CustomToolTipBottomLeftText = null;
+			this.targetSelector.CustomToolTipBottomRightText = null;
+			this.targetSelector.CustomToolTipMainText = null;
+			this.targetSelector.CustomToolTipTopLeftText = null;
+			this.targetSelector.CustomToolTipTopRightText = null;
+			this.targetSelector.Dock = DockStyle.Fill;
+			this.targetSelector.Flash = true;
+			this.targetSelector.Flip = false;
+			this.targetSelector.GemTemplate = null;
+			this.targetSelector.GeometryType = GeometryType.Any;
+			this.targetSelector.HideElements = false;
+			this.targetSelector.HideMainButton = false;
+			this.targetSelector.ImagePath = null;
+			this.targetSelector.IsSelecting = false;
+			this.targetSelector.LoadDefaultElement = true;
+			this.targetSelector.Location = new Point(351, 3);
+			this.targetSelector.LockElements = true;
+			this.targetSelector.Material = null;
+			this.targetSelector.Name = "selectGeometry4";
+			this.targetSelector.Profile = null;
+			this.targetSelector.QuantityInterval = false;
+			this.targetSelector.QuantityToSelect = 1U;
+			this.targetSelector.Required = false;
+			this.targetSelector.RhinoMold = false;
+			this.targetSelector.SecondRing = null;
+			this.targetSelector.ShankCurve = null;
+			this.targetSelector.ShowAddButton = false;
+			this.targetSelector.ShowFlipButton = false;
+			this.targetSelector.ShowTextInViewport = true;
+			this.targetSelector.SideCurve = null;
+			this.targetSelector.SignetTopCurve = null;
+			this.targetSelector.Size = new Size(170, 76);
+			this.targetSelector.SubObjectSelection = false;
+			this.targetSelector.TabIndex = 104;
+			this.targetSelector.Texture = null;
+			this.targetSelector.WorkAsButton = false;
+			this.targetSelector.SelectedGeometry += this.targetSelector_SelectedGeometry;
 			this.buttonX1.AccessibleRole = AccessibleRole.PushButton;
 			this.buttonX1.ColorTable = (eButtonColor)3;
 			this.buttonX1.Dock = DockStyle.Fill;
@@ -1321,9 +1321,9 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
 			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
 			this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
-			this.tableLayoutPanel2.Controls.Add(this.selectGeometry1, 0, 0);
-			this.tableLayoutPanel2.Controls.Add(this.selectGeometry2, 1, 0);
-			this.tableLayoutPanel2.Controls.Add(this.selectGeometry4, 2, 0);
+			this.tableLayoutPanel2.Controls.Add(this.prongSelector, 0, 0);
+			this.tableLayoutPanel2.Controls.Add(this.baseCurveSelector, 1, 0);
+			this.tableLayoutPanel2.Controls.Add(this.targetSelector, 2, 0);
 			this.tableLayoutPanel2.Dock = DockStyle.Fill;
 			this.tableLayoutPanel2.Location = new Point(3, 3);
 			this.tableLayoutPanel2.Name = "tableLayoutPanel2";
@@ -1332,9 +1332,9 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.tableLayoutPanel2.Size = new Size(524, 82);
 			this.tableLayoutPanel2.TabIndex = 0;
 			this.panel1.BackColor = Color.Transparent;
-			this.panel1.Controls.Add(this.buttonX2);
-			this.panel1.Controls.Add(this.buttonX3);
-			this.panel1.Controls.Add(this.buttonX4);
+			this.panel1.Controls.Add(this.okButton);
+			this.panel1.Controls.Add(this.helpButton);
+			this.panel1.Controls.Add(this.cancelButton);
 			this.panel1.Dock = DockStyle.Bottom;
 			this.panel1.Location = new Point(0, 840);
 			this.panel1.Name = "panel1";
@@ -1406,17 +1406,17 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 
 		private IContainer components = null;
 
-		private SelectGeometry selectGeometry1;
+		private SelectGeometry prongSelector;
 
-		private SelectGeometry selectGeometry2;
+		private SelectGeometry baseCurveSelector;
 
-		private SelectGeometry selectGeometry3;
+		private SelectGeometry metalSelector;
 
-		private ButtonX buttonX3;
+		private ButtonX helpButton;
 
-		private ButtonX buttonX4;
+		private ButtonX cancelButton;
 
-		private ButtonX buttonX2;
+		private ButtonX okButton;
 
 		private DoubleInput textBoxTopsize;
 
@@ -1428,7 +1428,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 
 		private DoubleInput textBoxCapHeight;
 
-		private CheckBoxX checkBoxX2;
+		private CheckBoxX smoothCapCheckBox;
 
 		private LabelX labelX18;
 
@@ -1450,7 +1450,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 
 		private GroupPanel groupPanel2;
 
-		private SelectGeometry selectGeometry4;
+		private SelectGeometry targetSelector;
 
 		private ButtonX buttonX1;
 
