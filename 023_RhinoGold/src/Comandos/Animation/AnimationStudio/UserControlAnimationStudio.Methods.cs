@@ -122,13 +122,13 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         /// Sets the progressbar maximum value.
         /// </summary>
         /// <param name="value">The value.</param>
-        private void SetProgressMaximum2(int value)
+        private void SetSliderMaximum(int value)
         {
             // Called from the worker thread as well. Invoke blocks until the UI thread has set the
             // value.
             if (progressSlider.InvokeRequired)
             {
-                var reset = new IntSetter(SetProgressMaximum2);
+                var reset = new IntSetter(SetSliderMaximum);
                 var returned = Invoke(reset, value);
                 return;
             }

@@ -275,7 +275,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                   {
                      // This is a plain delegate call, so it runs on the current thread, not
                      // through Control.Invoke.
-                     IntSetter setter = new IntSetter(SetProgressMaximum2);
+                     IntSetter setter = new IntSetter(SetSliderMaximum);
                      setter.Invoke(e.ProgressPercentage);
                   }
                   else progressSlider.Maximum = e.ProgressPercentage;

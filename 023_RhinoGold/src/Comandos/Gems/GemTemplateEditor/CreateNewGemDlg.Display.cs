@@ -155,7 +155,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 return;
             }
 
-            if (editMode == DisplayMode2.Standard)
+            if (editMode == DisplayMode.Standard)
             {
                 // Standard mode labels every vertex with its index. Invariant culture keeps the
                 // digits the same in any locale.
@@ -164,7 +164,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                     e.Display.DrawDot(GemMesh.Vertices[i], i.ToString(CultureInfo.InvariantCulture));
                 }
             }
-            else if (editMode == DisplayMode2.Custom)
+            else if (editMode == DisplayMode.Custom)
             {
                 // Custom mode reads vertices 0 to 3 directly, so the mesh must have at least four
                 // vertices here.

@@ -13,7 +13,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
         /// Members have explicit values 0 to 2, so reordering them does not change what a stored or
         /// cast integer means.
         /// </summary>
-        private enum DisplayMode2
+        private enum DisplayMode
         {
             Standard = 0,
             Alternate = 1,

@@ -350,19 +350,19 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 
             // Each click cycles Alternate, then Standard, then Custom, then back to Alternate. Any
             // other value also restarts at Alternate.
-            if (editMode == DisplayMode2.Alternate)
+            if (editMode == DisplayMode.Alternate)
             {
-                editMode = DisplayMode2.Standard;
+                editMode = DisplayMode.Standard;
                 showVerticesIndexButton.Text = Localize.Show_all_vertices;
             }
-            else if (editMode == DisplayMode2.Standard)
+            else if (editMode == DisplayMode.Standard)
             {
-                editMode = DisplayMode2.Custom;
+                editMode = DisplayMode.Custom;
                 showVerticesIndexButton.Text = Localize.Show_four_vertices;
             }
             else
             {
-                editMode = DisplayMode2.Alternate;
+                editMode = DisplayMode.Alternate;
                 showVerticesIndexButton.Text = Localize.Show_none;
             }
             RhinoDoc.ActiveDoc.Views.Redraw();

@@ -108,7 +108,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
         private readonly Color orangeColor = Color.DarkOrange;
 
         private GemTemplate gemTemplate = new GemTemplate();
-        private DisplayMode2 editMode = DisplayMode2.Alternate;
+        private DisplayMode editMode = DisplayMode.Alternate;
 
         private string documentName = string.Empty;
         private System.ComponentModel.IContainer components = null;

@@ -399,8 +399,8 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 if (result == MeshSelectionHelper.SelectionResult.ExistingPave)
                 {
                     LoadPaveObject(existingPaveObject);
-                    gemGroupIndex2 = RhinoDoc.ActiveDoc.Groups.Find(existingPaveObject.GemGroupName, true);
-                    RhinoDoc.ActiveDoc.Groups.Hide(gemGroupIndex2);
+                    existingGemGroupIndex = RhinoDoc.ActiveDoc.Groups.Find(existingPaveObject.GemGroupName, true);
+                    RhinoDoc.ActiveDoc.Groups.Hide(existingGemGroupIndex);
                     RhinoDoc.ActiveDoc.Objects.Hide(existingPaveObject.Id, true);
                     // Bounds are recomputed only when border computing is checked.
                     if (borderComputeCheckBox.Checked)

@@ -80,7 +80,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
 
         private double gemGapSize;
 
-        private int gemGroupIndex2;
+        private int existingGemGroupIndex;
 
         private double defaultGemScale;
 
