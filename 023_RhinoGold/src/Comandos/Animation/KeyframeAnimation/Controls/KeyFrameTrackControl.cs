@@ -759,7 +759,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 				}
 				foreach (KeyFrameState keyFrameState in keyFrameStates.States)
 				{
-					if (Math.Abs(keyFrameState.Position - pos) < 0.005)
+					if (Math.Abs(keyFrameState.Position - pos) < SnapTolerance)
 					{
 						num = keyFrameState.Position;
 						break;
@@ -770,7 +770,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 			{
 				foreach (KeyFrameState keyFrameState2 in this.FramesCameraSorted)
 				{
-					if (Math.Abs(keyFrameState2.Position - pos) < 0.005)
+					if (Math.Abs(keyFrameState2.Position - pos) < SnapTolerance)
 					{
 						num = keyFrameState2.Position;
 						break;
@@ -787,7 +787,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 				for (float num4 = 0f; num4 < num2; num4 += num3)
 				{
 					float num5 = num4 / num2;
-					if (Math.Abs(num5 - pos) < 0.005)
+					if (Math.Abs(num5 - pos) < SnapTolerance)
 					{
 						num = (double)num5;
 						break;
@@ -803,7 +803,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 		/// </summary>
 		private double SnapToGrid(double pos)
 		{
-			if (Math.Abs(this.Position - pos) < 0.005)
+			if (Math.Abs(this.Position - pos) < SnapTolerance)
 			{
 				return this.Position;
 			}
@@ -812,7 +812,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 			for (float num3 = 0f; num3 < num; num3 += num2)
 			{
 				float num4 = num3 / num;
-				if (Math.Abs(num4 - pos) < 0.005)
+				if (Math.Abs(num4 - pos) < SnapTolerance)
 				{
 					return (double)num4;
 				}
@@ -1506,7 +1506,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 							// earlier interval matched.
 							if (i == states.Count - 2)
 							{
-								if (this.Position - keyFrameState2.Position < 0.02)
+								if (this.Position - keyFrameState2.Position < FrameOffsetTolerance)
 								{
 									list.Add(new KeyFrameStates
 									{
