@@ -36,7 +36,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserControlGemsBy2Curves));
-            this.selectGeometry1 = new SelectGeometry();
+            this.curvesSelector = new SelectGeometry();
             this.groupPanelMaterials = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.comboBoxMaterial = new GemComboBox();
             this.groupPanelFlips = new DevComponents.DotNetBar.Controls.GroupPanel();
@@ -66,53 +66,53 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
             this.panelScrolleable.SuspendLayout();
             this.SuspendLayout();
             // 
-            // selectGeometry1
+            // curvesSelector
             // 
-            this.selectGeometry1.BackColor = System.Drawing.Color.Transparent;
-            this.selectGeometry1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("selectGeometry1.BackgroundImage")));
-            this.selectGeometry1.BailCurve = null;
-            this.selectGeometry1.BaseCurve = null;
-            this.selectGeometry1.ChannelProfile = null;
-            this.selectGeometry1.CurveType = RhinoGold.IXVANOR.Controls.SelectGeometry.CurveType.Any;
-            this.selectGeometry1.CustomDisplayText = "Select 2 curves";
-            this.selectGeometry1.CustomToolTipBottomLeftText = null;
-            this.selectGeometry1.CustomToolTipBottomRightText = null;
-            this.selectGeometry1.CustomToolTipMainText = null;
-            this.selectGeometry1.CustomToolTipTopLeftText = null;
-            this.selectGeometry1.CustomToolTipTopRightText = null;
-            this.selectGeometry1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.selectGeometry1.Flash = true;
-            this.selectGeometry1.Flip = false;
-            this.selectGeometry1.GemTemplate = null;
-            this.selectGeometry1.GeometryType = RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryType.Curve;
-            this.selectGeometry1.HideElements = false;
-            this.selectGeometry1.HideMainButton = false;
-            this.selectGeometry1.ImagePath = null;
-            this.selectGeometry1.IsSelecting = false;
-            this.selectGeometry1.LoadDefaultElement = true;
-            this.selectGeometry1.Location = new System.Drawing.Point(3, 3);
-            this.selectGeometry1.LockElements = true;
-            this.selectGeometry1.Material = null;
-            this.selectGeometry1.Name = "selectGeometry1";
-            this.selectGeometry1.Profile = null;
-            this.selectGeometry1.QuantityInterval = false;
-            this.selectGeometry1.QuantityToSelect = ((uint)(2u));
-            this.selectGeometry1.Required = true;
-            this.selectGeometry1.RhinoMold = false;
-            this.selectGeometry1.SecondRing = null;
-            this.selectGeometry1.ShankCurve = null;
-            this.selectGeometry1.ShowAddButton = false;
-            this.selectGeometry1.ShowFlipButton = true;
-            this.selectGeometry1.ShowTextInViewport = true;
-            this.selectGeometry1.SideCurve = null;
-            this.selectGeometry1.SignetTopCurve = null;
-            this.selectGeometry1.Size = new System.Drawing.Size(1304, 74);
-            this.selectGeometry1.SubObjectSelection = false;
-            this.selectGeometry1.TabIndex = 0;
-            this.selectGeometry1.Texture = null;
-            this.selectGeometry1.WorkAsButton = false;
-            this.selectGeometry1.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.selectGeometry1_SelectedGeometry);
-            this.selectGeometry1.OnFlipChanged += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.selectGeometry1_OnFlipChanged);
+            this.curvesSelector.BackColor = System.Drawing.Color.Transparent;
+            this.curvesSelector.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("selectGeometry1.BackgroundImage")));
+            this.curvesSelector.BailCurve = null;
+            this.curvesSelector.BaseCurve = null;
+            this.curvesSelector.ChannelProfile = null;
+            this.curvesSelector.CurveType = RhinoGold.IXVANOR.Controls.SelectGeometry.CurveType.Any;
+            this.curvesSelector.CustomDisplayText = "Select 2 curves";
+            this.curvesSelector.CustomToolTipBottomLeftText = null;
+            this.curvesSelector.CustomToolTipBottomRightText = null;
+            this.curvesSelector.CustomToolTipMainText = null;
+            this.curvesSelector.CustomToolTipTopLeftText = null;
+            this.curvesSelector.CustomToolTipTopRightText = null;
+            this.curvesSelector.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.curvesSelector.Flash = true;
+            this.curvesSelector.Flip = false;
+            this.curvesSelector.GemTemplate = null;
+            this.curvesSelector.GeometryType = RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryType.Curve;
+            this.curvesSelector.HideElements = false;
+            this.curvesSelector.HideMainButton = false;
+            this.curvesSelector.ImagePath = null;
+            this.curvesSelector.IsSelecting = false;
+            this.curvesSelector.LoadDefaultElement = true;
+            this.curvesSelector.Location = new System.Drawing.Point(3, 3);
+            this.curvesSelector.LockElements = true;
+            this.curvesSelector.Material = null;
+            this.curvesSelector.Name = "selectGeometry1";
+            this.curvesSelector.Profile = null;
+            this.curvesSelector.QuantityInterval = false;
+            this.curvesSelector.QuantityToSelect = ((uint)(2u));
+            this.curvesSelector.Required = true;
+            this.curvesSelector.RhinoMold = false;
+            this.curvesSelector.SecondRing = null;
+            this.curvesSelector.ShankCurve = null;
+            this.curvesSelector.ShowAddButton = false;
+            this.curvesSelector.ShowFlipButton = true;
+            this.curvesSelector.ShowTextInViewport = true;
+            this.curvesSelector.SideCurve = null;
+            this.curvesSelector.SignetTopCurve = null;
+            this.curvesSelector.Size = new System.Drawing.Size(1304, 74);
+            this.curvesSelector.SubObjectSelection = false;
+            this.curvesSelector.TabIndex = 0;
+            this.curvesSelector.Texture = null;
+            this.curvesSelector.WorkAsButton = false;
+            this.curvesSelector.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.curvesSelector_SelectedGeometry);
+            this.curvesSelector.OnFlipChanged += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(this.curvesSelector_OnFlipChanged);
             // 
             // groupPanelMaterials
             // 
@@ -350,7 +350,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
             this.tableLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.selectGeometry1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.curvesSelector, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.groupPanelMaterials, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.progressBar, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.groupPanelFlips, 0, 2);
@@ -424,7 +424,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
 
         #endregion
 
-        private SelectGeometry selectGeometry1;
+        private SelectGeometry curvesSelector;
         private GroupPanel groupPanelMaterials;
         private GemComboBox comboBoxMaterial;
         private GroupPanel groupPanelFlips;

@@ -186,9 +186,9 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
             ScreenTools.ReleaseAll();
             // While a selection is in progress, this only cancels it. Nothing is added and the
             // panel is not torn down.
-            if (selectGeometry1.IsSelecting)
+            if (curvesSelector.IsSelecting)
             {
-                selectGeometry1.CancelSelection();
+                curvesSelector.CancelSelection();
             }
             else
             {
@@ -252,7 +252,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
                 // keeps drawing and keeps this control referenced.
                 EnableConduit(false);
                 RhinoDoc.ActiveDoc.Views.Redraw();
-                selectGeometry1.Dispose();
+                curvesSelector.Dispose();
                 base.KillControl(addToDoc);
             }
         }
@@ -318,12 +318,12 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
             if (_curveId1 != Guid.Empty && _curveId2 != Guid.Empty) ScreenTools.MakeButtonFlash(buttonPreview);
         }
 
-        private void selectGeometry1_SelectedGeometry(object sender, GeometryArgs e)
+        private void curvesSelector_SelectedGeometry(object sender, GeometryArgs e)
         {
             // Anything other than exactly two curves is ignored and keeps the previous curve IDs.
-            if (selectGeometry1.CurvesID == null || selectGeometry1.CurvesID.Count != 2) return;
-            _curveId1 = selectGeometry1.CurvesID[0];
-            _curveId2 = selectGeometry1.CurvesID[1];
+            if (curvesSelector.CurvesID == null || curvesSelector.CurvesID.Count != 2) return;
+            _curveId1 = curvesSelector.CurvesID[0];
+            _curveId2 = curvesSelector.CurvesID[1];
             if (SetParameters())
             {
                 // The gem object is created once, on the first valid selection. Its handlers are
@@ -342,7 +342,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
             if (_curveId1 != Guid.Empty && _curveId2 != Guid.Empty) ScreenTools.MakeButtonFlash(buttonPreview);
         }
 
-        private void selectGeometry1_OnFlipChanged(object sender, GeometryArgs e)
+        private void curvesSelector_OnFlipChanged(object sender, GeometryArgs e)
         {
             if (_parametricGem != null) _parametricGem.Parameters.Reverse = e.Flip;
             // The worker is only started when idle. A flip made while a run is busy only changes
@@ -365,7 +365,7 @@ namespace RhinoGold.Comandos.Gems.GemBy2Curves
                 return;
             }
             EnableConduit(true);
-            selectGeometry1.LoadRhinoPreSelectedGeometry(null, true);
+            curvesSelector.LoadRhinoPreSelectedGeometry(null, true);
         }
 
         #endregion

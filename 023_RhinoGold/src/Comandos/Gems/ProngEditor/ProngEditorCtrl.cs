@@ -88,7 +88,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			toolTip.SetToolTip(this.okButton, RGLocalization.Localize.sOK);
 			toolTip.SetToolTip(this.helpButton, RGLocalization.Localize.sHelp);
 			toolTip.SetToolTip(this.cancelButton, RGLocalization.Localize.sCancel);
-			toolTip.SetToolTip(this.buttonX1, RGLocalization.Localize.sAdd);
+			toolTip.SetToolTip(this.addButton, RGLocalization.Localize.sAdd);
 		}
 
 		public override void KillControl(bool addToDoc = true)
@@ -188,7 +188,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			return rhinoObject is ProngObject;
 		}
 
-		private void buttonX1_Click(object sender, EventArgs e)
+		private void addButton_Click(object sender, EventArgs e)
 		{
 			if (this._pe == null)
 			{
@@ -445,7 +445,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				return;
 			}
 			this._sizeDelta = this.textBoxBottomSize.Value - this._prevBottomSize;
-			if (this.checkBoxX1.Checked)
+			if (this.lockSizesCheckBox.Checked)
 			{
 				this._setAllValues = true;
 				this.textBoxMidsize.Value += this._sizeDelta;
@@ -462,7 +462,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				return;
 			}
 			this._sizeDelta = this.textBoxMidsize.Value - this._prevMidSize;
-			if (this.checkBoxX1.Checked)
+			if (this.lockSizesCheckBox.Checked)
 			{
 				this._setAllValues = true;
 				this.textBoxBottomSize.Value += this._sizeDelta;
@@ -479,7 +479,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 				return;
 			}
 			this._sizeDelta = this.textBoxTopsize.Value - this._prevTopsize;
-			if (this.checkBoxX1.Checked)
+			if (this.lockSizesCheckBox.Checked)
 			{
 				this._setAllValues = true;
 				this.textBoxMidsize.Value += this._sizeDelta;
@@ -746,9 +746,9 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.panel3 = new Panel();
 			this.tableLayoutPanel5 = new TableLayoutPanel();
 			this.tableLayoutPanel3 = new TableLayoutPanel();
-			this.checkBoxX1 = new CheckBoxX();
+			this.lockSizesCheckBox = new CheckBoxX();
 			this.targetSelector = new SelectGeometry();
-			this.buttonX1 = new ButtonX();
+			this.addButton = new ButtonX();
 			this.tableLayoutPanel1 = new TableLayoutPanel();
 			this.tableLayoutPanel2 = new TableLayoutPanel();
 			this.panel1 = new Panel();
@@ -1210,7 +1210,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 32f));
 			this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
 			this.tableLayoutPanel5.Controls.Add(this.tableLayoutPanel3, 1, 0);
-			this.tableLayoutPanel5.Controls.Add(this.checkBoxX1, 0, 0);
+			this.tableLayoutPanel5.Controls.Add(this.lockSizesCheckBox, 0, 0);
 			this.tableLayoutPanel5.Dock = DockStyle.Fill;
 			this.tableLayoutPanel5.Location = new Point(0, 0);
 			this.tableLayoutPanel5.Name = "tableLayoutPanel5";
@@ -1236,16 +1236,16 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 33.33333f));
 			this.tableLayoutPanel3.Size = new Size(389, 69);
 			this.tableLayoutPanel3.TabIndex = 105;
-			this.checkBoxX1.Anchor = AnchorStyles.None;
-			this.checkBoxX1.BackColor = Color.Transparent;
-			this.checkBoxX1.BackgroundStyle.CornerType = eCornerType.Square;
-			this.checkBoxX1.CheckBoxImageChecked = Resources.buttonLockLock_Image;
-			this.checkBoxX1.CheckBoxImageUnChecked = Resources.buttonLockUnlock_Image;
-			this.checkBoxX1.Location = new Point(3, 26);
-			this.checkBoxX1.Name = "checkBoxX1";
-			this.checkBoxX1.Size = new Size(26, 23);
-			this.checkBoxX1.Style = (eDotNetBarStyle)9;
-			this.checkBoxX1.TabIndex = 103;
+			this.lockSizesCheckBox.Anchor = AnchorStyles.None;
+			this.lockSizesCheckBox.BackColor = Color.Transparent;
+			this.lockSizesCheckBox.BackgroundStyle.CornerType = eCornerType.Square;
+			this.lockSizesCheckBox.CheckBoxImageChecked = Resources.buttonLockLock_Image;
+			this.lockSizesCheckBox.CheckBoxImageUnChecked = Resources.buttonLockUnlock_Image;
+			this.lockSizesCheckBox.Location = new Point(3, 26);
+			this.lockSizesCheckBox.Name = "checkBoxX1";
+			this.lockSizesCheckBox.Size = new Size(26, 23);
+			this.lockSizesCheckBox.Style = (eDotNetBarStyle)9;
+			this.lockSizesCheckBox.TabIndex = 103;
 			this.targetSelector.BackColor = Color.Transparent;
 			this.targetSelector.BackgroundImage = (Image)resources.GetObject("selectGeometry4.BackgroundImage");
 			this.targetSelector.BailCurve = null;
@@ -1290,23 +1290,23 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 			this.targetSelector.Texture = null;
 			this.targetSelector.WorkAsButton = false;
 			this.targetSelector.SelectedGeometry += this.targetSelector_SelectedGeometry;
-			this.buttonX1.AccessibleRole = AccessibleRole.PushButton;
-			this.buttonX1.ColorTable = (eButtonColor)3;
-			this.buttonX1.Dock = DockStyle.Fill;
-			this.buttonX1.Image = (Image)resources.GetObject("buttonX1.Image");
-			this.buttonX1.Location = new Point(3, 348);
-			this.buttonX1.Name = "buttonX1";
-			this.buttonX1.Size = new Size(524, 37);
-			this.buttonX1.SplitButton = true;
-			this.buttonX1.Style = (eDotNetBarStyle)9;
-			this.buttonX1.TabIndex = 105;
-			this.buttonX1.Click += this.buttonX1_Click;
+			this.addButton.AccessibleRole = AccessibleRole.PushButton;
+			this.addButton.ColorTable = (eButtonColor)3;
+			this.addButton.Dock = DockStyle.Fill;
+			this.addButton.Image = (Image)resources.GetObject("buttonX1.Image");
+			this.addButton.Location = new Point(3, 348);
+			this.addButton.Name = "buttonX1";
+			this.addButton.Size = new Size(524, 37);
+			this.addButton.SplitButton = true;
+			this.addButton.Style = (eDotNetBarStyle)9;
+			this.addButton.TabIndex = 105;
+			this.addButton.Click += this.addButton_Click;
 			this.tableLayoutPanel1.BackColor = Color.Transparent;
 			this.tableLayoutPanel1.ColumnCount = 1;
 			this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
 			this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 0);
 			this.tableLayoutPanel1.Controls.Add(this.groupPanel2, 0, 1);
-			this.tableLayoutPanel1.Controls.Add(this.buttonX1, 0, 2);
+			this.tableLayoutPanel1.Controls.Add(this.addButton, 0, 2);
 			this.tableLayoutPanel1.Dock = DockStyle.Top;
 			this.tableLayoutPanel1.Location = new Point(0, 0);
 			this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -1452,9 +1452,9 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 
 		private SelectGeometry targetSelector;
 
-		private ButtonX buttonX1;
+		private ButtonX addButton;
 
-		private CheckBoxX checkBoxX1;
+		private CheckBoxX lockSizesCheckBox;
 
 		private Panel panel1;
 
