@@ -144,7 +144,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         /// </summary>
         private void btnQ_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnQ.DoDragDrop(lettersNames.q,
+            btnQ.DoDragDrop(lettersNames.q,
        DragDropEffects.Copy | DragDropEffects.Move);
         }
 
@@ -171,7 +171,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         }
         private void btnw_MouseDown_1(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnw.DoDragDrop(lettersNames.w,
+            btnw.DoDragDrop(lettersNames.w,
        DragDropEffects.Copy | DragDropEffects.Move);
         }
 
@@ -184,43 +184,43 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
 
         private void btne_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btne.DoDragDrop(lettersNames.e,
+            btne.DoDragDrop(lettersNames.e,
      DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btna_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btna.DoDragDrop(lettersNames.a,
+            btna.DoDragDrop(lettersNames.a,
  DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btns_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btns.DoDragDrop(lettersNames.s,
+            btns.DoDragDrop(lettersNames.s,
  DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnd_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnd.DoDragDrop(lettersNames.d,
+            btnd.DoDragDrop(lettersNames.d,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnz_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnz.DoDragDrop(lettersNames.z,
+            btnz.DoDragDrop(lettersNames.z,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnx_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnx.DoDragDrop(lettersNames.x,
+            btnx.DoDragDrop(lettersNames.x,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnc_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnc.DoDragDrop(lettersNames.c,
+            btnc.DoDragDrop(lettersNames.c,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
@@ -229,133 +229,133 @@ DragDropEffects.Copy | DragDropEffects.Move);
         /// </summary>
         private void btn7l_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btn7l.DoDragDrop(lettersNames.l7,
+            btn7l.DoDragDrop(lettersNames.l7,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btn8l_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btn8l.DoDragDrop(lettersNames.l8,
+            btn8l.DoDragDrop(lettersNames.l8,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnu_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnu.DoDragDrop(lettersNames.u,
+            btnu.DoDragDrop(lettersNames.u,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btni_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btni.DoDragDrop(lettersNames.i,
+            btni.DoDragDrop(lettersNames.i,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnj_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnj.DoDragDrop(lettersNames.j,
+            btnj.DoDragDrop(lettersNames.j,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnk_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnk.DoDragDrop(lettersNames.k,
+            btnk.DoDragDrop(lettersNames.k,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnm_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnm.DoDragDrop(lettersNames.m,
+            btnm.DoDragDrop(lettersNames.m,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btncoma_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btncoma.DoDragDrop(lettersNames.coma,
+            btncoma.DoDragDrop(lettersNames.coma,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btn9l_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btn9l.DoDragDrop(lettersNames.l9,
+            btn9l.DoDragDrop(lettersNames.l9,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btn0l_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btn0l.DoDragDrop(lettersNames.l0,
+            btn0l.DoDragDrop(lettersNames.l0,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btno_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btno.DoDragDrop(lettersNames.o,
+            btno.DoDragDrop(lettersNames.o,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnp_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnp.DoDragDrop(lettersNames.p,
+            btnp.DoDragDrop(lettersNames.p,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnl_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnl.DoDragDrop(lettersNames.l,
+            btnl.DoDragDrop(lettersNames.l,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnpunticoma_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnpunticoma.DoDragDrop(lettersNames.punticoma,
+            btnpunticoma.DoDragDrop(lettersNames.punticoma,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnpunt_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnpunt.DoDragDrop(lettersNames.punt,
+            btnpunt.DoDragDrop(lettersNames.punt,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnslash_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnslash.DoDragDrop(lettersNames.slash,
+            btnslash.DoDragDrop(lettersNames.slash,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnr_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnr.DoDragDrop(lettersNames.r,
+            btnr.DoDragDrop(lettersNames.r,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnf_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnf.DoDragDrop(lettersNames.f,
+            btnf.DoDragDrop(lettersNames.f,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btnv_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btnv.DoDragDrop(lettersNames.v,
+            btnv.DoDragDrop(lettersNames.v,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btn4l_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btn4l.DoDragDrop(lettersNames.l4,
+            btn4l.DoDragDrop(lettersNames.l4,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btn5l_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btn5l.DoDragDrop(lettersNames.l5,
+            btn5l.DoDragDrop(lettersNames.l5,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void btng_MouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects dde = btng.DoDragDrop(lettersNames.g,
+            btng.DoDragDrop(lettersNames.g,
 DragDropEffects.Copy | DragDropEffects.Move);
         }
     }

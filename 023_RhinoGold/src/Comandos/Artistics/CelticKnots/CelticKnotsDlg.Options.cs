@@ -18,99 +18,83 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         {
             // The lettersNames value is the drag payload, passed as Object. DoDragDrop blocks
             // until the user drops or cancels, so this handler returns only after the drag ends.
-            Object objects = (Object)lettersNames.t;
             // Both Copy and Move are offered, so the drop target decides which effect applies.
-            tButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            tButton.DoDragDrop(lettersNames.t, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnHButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.h;
-            DragDropEffects dde1 = hButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            hButton.DoDragDrop(lettersNames.h, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnLetter6ButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.l6;
-            letter6Button.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            letter6Button.DoDragDrop(lettersNames.l6, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnBButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.b;
-            DragDropEffects dde1 = bButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            bButton.DoDragDrop(lettersNames.b, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnYButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.y;
-            yButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            yButton.DoDragDrop(lettersNames.y, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnNButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.n;
-            DragDropEffects dde1 = nButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            nButton.DoDragDrop(lettersNames.n, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnEqualsButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.igual;
-            DragDropEffects dde1 = equalsButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            equalsButton.DoDragDrop(lettersNames.igual, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnCloseTextButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.tancarcortxet;
-            DragDropEffects dde1 = closeTextButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            closeTextButton.DoDragDrop(lettersNames.tancarcortxet, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnHyphenButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.guio;
-            DragDropEffects dde1 = hyphenButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            hyphenButton.DoDragDrop(lettersNames.guio, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnOpenTextButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.obrircortxet;
-            DragDropEffects dde1 = openTextButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            openTextButton.DoDragDrop(lettersNames.obrircortxet, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnDegreeButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.grado;
-            DragDropEffects dde1 = degreeButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            degreeButton.DoDragDrop(lettersNames.grado, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnLetter2ButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.l2;
-            DragDropEffects dde1 = letter2Button.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            letter2Button.DoDragDrop(lettersNames.l2, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnLetter1ButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.l1;
-            DragDropEffects dde1 = letter1Button.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            letter1Button.DoDragDrop(lettersNames.l1, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnLetter3ButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.l3;
-            DragDropEffects dde1 = letter3Button.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            letter3Button.DoDragDrop(lettersNames.l3, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnApostropheButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.apostrof;
-            apostropheButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            apostropheButton.DoDragDrop(lettersNames.apostrof, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnBlankButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Object objects = (Object)lettersNames.blank;
-            DragDropEffects dde1 = blankButton.DoDragDrop(objects, DragDropEffects.Copy | DragDropEffects.Move);
+            blankButton.DoDragDrop(lettersNames.blank, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
         private void OnFormLoad(object sender, EventArgs e)

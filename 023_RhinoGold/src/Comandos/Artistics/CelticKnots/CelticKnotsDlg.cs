@@ -49,7 +49,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             {
                 // The grid is read row-major, 12 cells per row. For example, i = 27 gives row 2,
                 // col 3.
-                int row = (int)(i / 12);
+                int row = i / 12;
                 int col = i - row * 12;
                 string filepath = Icones[i].ToString();
                 if (filepath == "")

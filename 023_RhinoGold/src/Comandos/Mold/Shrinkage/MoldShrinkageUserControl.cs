@@ -269,9 +269,9 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
                 // The field holds a percentage added to full size: factor = 1 + value / 100. With
                 // 5, a 20 mm dimension becomes 20 × 1.05 = 21 mm; with -2.5 it becomes 19.5 mm.
                 // The field minimum of -100 gives a factor of 0, which flattens that axis.
-                double x = 1.0 + (double)(double)scaleWithLinkX.Value / 100;
-                double y = 1.0 + (double)(double)scaleWithLinkY.Value / 100;
-                double z = 1.0 + (double)(double)uisScalePercentageZ.Value / 100;
+                double x = 1.0 + (double)scaleWithLinkX.Value / 100;
+                double y = 1.0 + (double)scaleWithLinkY.Value / 100;
+                double z = 1.0 + (double)uisScalePercentageZ.Value / 100;
 
                 Transform t = Transform.Scale(xyPlane, x, y, z);
                 mTransformations.Add(t);
