@@ -461,7 +461,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
             Margin = new System.Windows.Forms.Padding(4);
             Name = "UserControlAdvancedRingCurve";
             Size = new System.Drawing.Size(1153, 797);
-            Load += EarringCurve_Load;
+            Load += UserControlAdvancedRingCurve_Load;
             Controls.SetChildIndex(uiBottomButtonsPanel, 0);
             Controls.SetChildIndex(mainTableLayoutPanel, 0);
             uiGroupPanelEdit.ResumeLayout(false);

@@ -612,7 +612,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
         /// <summary>
         /// When the control is loaded, the edited object's preset is restored and we activate all the events we need
         /// </summary>
-        private void EarringCurve_Load(object sender, EventArgs e)
+        private void UserControlAdvancedRingCurve_Load(object sender, EventArgs e)
         {
             var radius = ringControl.GetRadius();
             designControl.SetRadius(radius);

@@ -510,7 +510,7 @@ namespace RhinoGold.Comandos.Drawing.PatternStudio
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = ResourceStrings.StringTable2.ReadString(118823);
             this.Size = new System.Drawing.Size(1153, 797);
-            this.Load += new System.EventHandler(this.OpenClick);
+            this.Load += new System.EventHandler(this.UserControlPatternStudio_Load);
             this.Controls.SetChildIndex(this.pnlButtons, 0);
             this.Controls.SetChildIndex(this.pnlContent, 0);
             this.grpParameters.ResumeLayout(false);

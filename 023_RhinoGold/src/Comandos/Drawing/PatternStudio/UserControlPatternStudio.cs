@@ -296,7 +296,7 @@ namespace RhinoGold.Comandos.Drawing.PatternStudio
             KillControl();
         }
 
-        private void OpenClick(object sender, EventArgs e)
+        private void UserControlPatternStudio_Load(object sender, EventArgs e)
         {
             // This is wired to the panel's Load event, so a curve selected before the panel opened
             // is picked up at once.

@@ -528,7 +528,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "MoldDraftAngleUserControl";
             this.Size = new System.Drawing.Size(1125, 821);
-            this.Load += new System.EventHandler(this.UserControl1_Shown);
+            this.Load += new System.EventHandler(this.MoldDraftAngleUserControl_Load);
             this.Controls.SetChildIndex(this.tableLayoutPanel1, 0);
             this.groupAngle.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);

@@ -161,7 +161,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
             ProgressBarx1.Visible = !enable;
         }
 
-        private void UserControl1_Shown(object sender, EventArgs e)
+        private void MoldDraftAngleUserControl_Load(object sender, EventArgs e)
         {
             // The worker handlers are attached on Load, not in the constructor, so they are
             // attached once for each Load.

@@ -339,7 +339,7 @@ namespace RhinoGold.Comandos.Mold.DynamicSection
         /// Loads any preselected objects, defaults to all axes, and hooks the display events that
         /// KillControl unhooks.
         /// </summary>
-        private void m_BrepSelect_Load(object sender, EventArgs e)
+        private void MoldSectionUserControl_Load(object sender, EventArgs e)
         {
             //Predefined Selected BRep 
             m_BrepSelect.LoadRhinoPreSelectedGeometry(null, true);
@@ -722,7 +722,7 @@ namespace RhinoGold.Comandos.Mold.DynamicSection
             Controls.Add(m_MainTableLayout);
             Name = StringTable2.ReadString(111129);
             Size = new System.Drawing.Size(1125, 821);
-            Load += m_BrepSelect_Load;
+            Load += MoldSectionUserControl_Load;
             Controls.SetChildIndex(m_MainTableLayout, 0);
             m_groupPanel4.ResumeLayout(false);
             m_ParametersTableLayout.ResumeLayout(false);

@@ -669,7 +669,7 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
             this.Controls.Add(this.tableLayoutPanel7);
             this.Name = "MoldShrinkageUserControl";
             this.Size = new System.Drawing.Size(1239, 528);
-            this.Load += new System.EventHandler(this.selectGeometryControl1_Load);
+            this.Load += new System.EventHandler(this.MoldShrinkageUserControl_Load);
             this.Controls.SetChildIndex(this.tableLayoutPanel7, 0);
 
             this.groupLowerPanel.ResumeLayout(false);

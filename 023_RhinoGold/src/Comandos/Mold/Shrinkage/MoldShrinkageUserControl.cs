@@ -234,7 +234,7 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
             ThemeColors.SetForegroundColor(label9);
             ThemeColors.SetForegroundColor(label8);
         }
-        private void selectGeometryControl1_Load(object sender, EventArgs e)
+        private void MoldShrinkageUserControl_Load(object sender, EventArgs e)
         {
             this.selectGeometryControl1.LoadRhinoPreSelectedGeometry(null, true);
         }

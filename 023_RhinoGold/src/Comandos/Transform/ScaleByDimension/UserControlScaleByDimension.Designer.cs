@@ -477,7 +477,7 @@ namespace RhinoGold.Comandos.Transform.ScaleByDimension
             this.Controls.Add(this.tableLayoutPanelMain);
             this.Name = "UserControlScaleByDimension";
             this.Size = new System.Drawing.Size(1125, 821);
-            this.Load += new System.EventHandler(this.MainRhinoGoldUserControl_Load);
+            this.Load += new System.EventHandler(this.UserControlScaleByDimension_Load);
             this.Controls.SetChildIndex(this.tableLayoutPanelMain, 0);
             ((System.ComponentModel.ISupportInitialize)(this.numericOriginalY)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericOriginalZ)).EndInit();

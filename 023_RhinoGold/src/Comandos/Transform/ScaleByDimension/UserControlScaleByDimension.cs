@@ -112,7 +112,7 @@ namespace RhinoGold.Comandos.Transform.ScaleByDimension
 
         #region - Methods
 
-        private void MainRhinoGoldUserControl_Load(object sender, EventArgs e)
+        private void UserControlScaleByDimension_Load(object sender, EventArgs e)
         {
             selectGeometry1.LoadRhinoPreSelectedGeometry();
             DisplayPipeline.PostDrawObjects += drawJig;
