@@ -181,7 +181,6 @@ namespace RhinoGold.Comandos.File.MigratorAssistant
             // With no folder chosen, the earlier list and label stay as they were.
             if (String.IsNullOrEmpty(_folderPath))
                 return;
-            SearchOption searchOption = SearchOption.AllDirectories;
             // GetFiles walks every subfolder before filtering. EndsWith here is case-sensitive, so
             // "RING.3DM" is not listed.
             var fileNames = GetAccessibleFiles(_folderPath).Where(

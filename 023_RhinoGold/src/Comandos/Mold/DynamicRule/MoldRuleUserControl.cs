@@ -179,9 +179,6 @@ namespace RhinoGold.Comandos.Mold.DynamicRule
             // objrefs is null when the prompt is cancelled, and the ruler is then left as it was.
             if (objrefs != null)
             {
-                var list_1 = new List<ObjRef>();
-                list_1.AddRange(objrefs);
-
                 // Mostrar la geometria seleccionada en el control 
                 var idList = objrefs.Select(m => m.ObjectId).ToList();
 

@@ -15,7 +15,6 @@ using EvroTra.Tools;
 using EvroTra.Objects;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using EvroTra.Objects;
 using Rhino.Geometry.Collections;
 using RGLocalization;
 
