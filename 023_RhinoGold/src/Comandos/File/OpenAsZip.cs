@@ -91,7 +91,7 @@ namespace RhinoGold.Comandos.File
         // The leading "!" cancels any running command, and the quotes keep a path with spaces as
         // one argument.
         string script1 = $"! _Open \"{fileOpen}\" ";
-        bool result1 = RhinoApp.RunScript(script1, true);
+        RhinoApp.RunScript(script1, true);
       }
       else RhinoApp.WriteLine(Localize.sThere_is_a_problem_opening_the_file__0_, fileOpen);
 

@@ -133,8 +133,7 @@ namespace RhinoGold.Comandos.Mold.Split {
             attachBottomButton.Image = GroupTwoIds.Any() ? Resources.ICO_MOLD_CLIP_ON : Resources.ICO_MOLD_CLIP_OFF;
             buttonClose.Image = PartitionIds.Any() ? Resources.ICO_MOLD_CLIP_ON : Resources.ICO_MOLD_CLIP_OFF;
             var controls = GetSliderControls();
-            foreach (var i1 in controls) {
-                var splitSlider = i1;
+            foreach (var splitSlider in controls) {
                 splitSlider.buttonAttachBreps.Image = splitSlider.BrepIds.Any() ? Resources.ICO_MOLD_CLIP_ON : Resources.ICO_MOLD_CLIP_OFF;
             }
         }

@@ -554,7 +554,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
                 else foreach (var obj in mGeometry)
                         RhinoDoc.ActiveDoc.Objects.Add(obj);
             }
-            var i3 = RhinoDoc.ActiveDoc.EndUndoRecord(value);
+            RhinoDoc.ActiveDoc.EndUndoRecord(value);
         }
 
         /// <summary>
