@@ -98,13 +98,13 @@ namespace RhinoGold.Comandos.Elements
                 var newName = baseName + "_WF.3dm";
 
                 //Sistem can open the file many times.
-                int num = 1;
+                int copyNumber = 1;
                 // Probes "_WF1", "_WF2" and so on until a free name is found, so earlier copies
                 // that may still be open are never overwritten.
                 while (System.IO.File.Exists(newName))
                 {
-                    newName = baseName + string.Format("_WF{0}.3dm", num);
-                    num++;
+                    newName = baseName + string.Format("_WF{0}.3dm", copyNumber);
+                    copyNumber++;
                 }
 
                 // Overwrite is requested, but the loop above already guarantees the target name

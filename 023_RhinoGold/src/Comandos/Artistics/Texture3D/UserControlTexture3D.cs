@@ -197,7 +197,7 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
             {
                 // Every document change below sits inside this one undo record, so a single undo
                 // reverts the whole commit.
-                uint num = RhinoDoc.ActiveDoc.BeginUndoRecord(RGLocalization.Localize.comTexture3D);
+                uint undoRecord = RhinoDoc.ActiveDoc.BeginUndoRecord(RGLocalization.Localize.comTexture3D);
 
                 if (_ObjIDBase != Guid.Empty)
                 {
@@ -237,7 +237,7 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
                     else
                     {
                         var dr = MessageBox.Show(RGLocalization.Localize.sPlease_click_to_preview_, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        RhinoDoc.ActiveDoc.EndUndoRecord(num);
+                        RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                         _IsDisposed = false;
                         RhinoDoc.ActiveDoc.Objects.Hide(_ObjIDBase, true);
                         return;
@@ -254,7 +254,7 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
                         }
                     }
                 }
-                RhinoDoc.ActiveDoc.EndUndoRecord(num);
+                RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
 
             }
 

@@ -293,10 +293,10 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
                 }
                 else//Si no tiene mesh se lo creamos para luego añadirselo a nuestra geometria
                 {
-                    int num = obj.Object().CreateMeshes(Rhino.Geometry.MeshType.Analysis, Rhino.Geometry.MeshingParameters.Default, false);
+                    int meshCount = obj.Object().CreateMeshes(Rhino.Geometry.MeshType.Analysis, Rhino.Geometry.MeshingParameters.Default, false);
                     // An object that yields no mesh is skipped rather than ending the whole
                     // selection.
-                    if (num == 0)
+                    if (meshCount == 0)
                         continue;
 
                     Rhino.Geometry.Mesh[] m = obj.Object().GetMeshes(Rhino.Geometry.MeshType.Analysis);

@@ -556,14 +556,14 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		    Plane p = Plane.WorldXY;
 		    p.OriginX = -(sizeModelX/2);
 		    p.OriginY = -(sizeModelY/2);
-		    bool result2 = p.Transform(translation);
+		    p.Transform(translation);
 		    // pt1 is the rectangle corner opposite the plane origin. Together with the origin, it
 		    // spans the whole image area.
 		    Point3d pt1 = new Point3d(p.OriginX + sizeModelX, p.OriginY + sizeModelY, 0);
 		    string imageFilePath = Path.Combine(RhinoGoldSettings.Settings.FolderUserFolder, Folders.ThemeResources, Folders.Logo, _logo);
 		    // The trace image keeps the logo's aspect ratio inside the detail. See SizeImage.
 		    Size sizeImage = SizeImage(imageFilePath, sizeModelX, sizeModelY);
-		    bool result3 = detailViewObject.Viewport.SetTraceImage(imageFilePath, p, sizeImage.Width, sizeImage.Height, false, false);
+		    detailViewObject.Viewport.SetTraceImage(imageFilePath, p, sizeImage.Width, sizeImage.Height, false, false);
 		    // Every visible object is hidden and two temporary points are added at the image
 		    // corners. ZoomExtents then frames only the logo rectangle. The objects are shown
 		    // again afterwards and the points are deleted, so the document keeps its visible set.
@@ -573,15 +573,15 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		        if (!current.IsHidden)
 		        {
 		            oldObjectIds.Add(current.Id);
-		            bool result4 = RhinoDoc.ActiveDoc.Objects.Hide(current, false);
+		            RhinoDoc.ActiveDoc.Objects.Hide(current, false);
 		        }
 		    }
-		    Guid item = RhinoDoc.ActiveDoc.Objects.AddPoint(p.Origin);
-		    Guid item2 = RhinoDoc.ActiveDoc.Objects.AddPoint(pt1);
+		    Guid originPointId = RhinoDoc.ActiveDoc.Objects.AddPoint(p.Origin);
+		    Guid cornerPointId = RhinoDoc.ActiveDoc.Objects.AddPoint(pt1);
 		    detailViewObject.Viewport.ZoomExtents();
-		    foreach (Guid current2 in oldObjectIds)
+		    foreach (Guid objectId in oldObjectIds)
 		    {
-		        bool result5 = RhinoDoc.ActiveDoc.Objects.Show(current2, true);
+		        RhinoDoc.ActiveDoc.Objects.Show(objectId, true);
 		    }
 		    if (displayMode != null)
 		    {
@@ -589,9 +589,9 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		        detailViewObject.Viewport.DisplayMode = displayMode;
 		    }
 
-		    bool result6 = detailViewObject.CommitViewportChanges();
-		    bool result7 = RhinoDoc.ActiveDoc.Objects.Delete(item, true);
-		    RhinoDoc.ActiveDoc.Objects.Delete(item2, true);
+		    detailViewObject.CommitViewportChanges();
+		    RhinoDoc.ActiveDoc.Objects.Delete(originPointId, true);
+		    RhinoDoc.ActiveDoc.Objects.Delete(cornerPointId, true);
 		    rhinoLayout.SetPageAsActive();
 		    RhinoDoc.ActiveDoc.Views.ActiveView = rhinoLayout;
 		    RhinoDoc.ActiveDoc.Views.Redraw();

@@ -60,7 +60,7 @@ namespace RhinoGold.Comandos.Engraving.ChangeObjectColor
                 if (btnObjectRefs == null)
                     return Result.Failure;
 
-                Color b;
+                Color color;
                 System.Windows.Forms.ColorDialog dlg = new ColorDialog();
 
                 dlg.AllowFullOpen = true;
@@ -71,7 +71,7 @@ namespace RhinoGold.Comandos.Engraving.ChangeObjectColor
 
                 if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    b = dlg.Color;
+                    color = dlg.Color;
                 }
                 else
                 {
@@ -84,7 +84,7 @@ namespace RhinoGold.Comandos.Engraving.ChangeObjectColor
                     // The colour source must be switched to object, or the new colour would be
                     // stored but the layer colour would still be shown.
                     attributes.ColorSource = Rhino.DocObjects.ObjectColorSource.ColorFromObject;
-                    attributes.ObjectColor = b;
+                    attributes.ObjectColor = color;
 
                     // The third argument keeps the change quiet; the returned flag is not checked,
                     // so an object that cannot be modified is skipped with no message.
@@ -98,11 +98,11 @@ namespace RhinoGold.Comandos.Engraving.ChangeObjectColor
 
                 // Minus one stands for no answer, so an empty or cancelled prompt ends the command
                 // before anything is selected.
-                int num = -1;
+                int colorNumber = -1;
                 var res = RhinoGet.GetInteger(
-                    "GoldCAM Color: 1:Yellow 2:Orange 3:Pink 4:Red 5:Green 6:DarkGreen 7:Blue 8:Purple 9:Dark Blue 10: Brown 11: Black", false, ref num);
+                    "GoldCAM Color: 1:Yellow 2:Orange 3:Pink 4:Red 5:Green 6:DarkGreen 7:Blue 8:Purple 9:Dark Blue 10: Brown 11: Black", false, ref colorNumber);
 
-                if (num == -1)
+                if (colorNumber == -1)
                 {
                     return Result.Failure;
                 }
@@ -118,43 +118,43 @@ namespace RhinoGold.Comandos.Engraving.ChangeObjectColor
                 
                 // White is the fallback, so any number outside 1 to 11, such as 0 or 12, colours
                 // the objects white.
-                System.Drawing.Color b = System.Drawing.Color.White;
+                System.Drawing.Color color = System.Drawing.Color.White;
                 // The cases follow the order given in the prompt text; keep both in step if the
                 // palette changes.
-                switch (num)
+                switch (colorNumber)
                 {
                     case 1:
-                        b = System.Drawing.Color.Yellow;
+                        color = System.Drawing.Color.Yellow;
                         break;
                     case 2:
-                        b = System.Drawing.Color.Orange;
+                        color = System.Drawing.Color.Orange;
                         break;
                     case 3:
-                        b = System.Drawing.Color.DeepPink;
+                        color = System.Drawing.Color.DeepPink;
                         break;
                     case 4:
-                        b = System.Drawing.Color.Red;
+                        color = System.Drawing.Color.Red;
                         break;
                     case 5:
-                        b = System.Drawing.Color.LimeGreen;
+                        color = System.Drawing.Color.LimeGreen;
                         break;
                     case 6:
-                        b = System.Drawing.Color.SeaGreen;
+                        color = System.Drawing.Color.SeaGreen;
                         break;
                     case 7:
-                        b = System.Drawing.Color.DodgerBlue;
+                        color = System.Drawing.Color.DodgerBlue;
                         break;
                     case 8:
-                        b = System.Drawing.Color.Purple;
+                        color = System.Drawing.Color.Purple;
                         break;
                     case 9:
-                        b = System.Drawing.Color.Blue;
+                        color = System.Drawing.Color.Blue;
                         break;
                     case 10:
-                        b = System.Drawing.Color.Brown;
+                        color = System.Drawing.Color.Brown;
                         break;
                     case 11:
-                        b = System.Drawing.Color.Black;
+                        color = System.Drawing.Color.Black;
                         break;
                 }
 
@@ -163,7 +163,7 @@ namespace RhinoGold.Comandos.Engraving.ChangeObjectColor
                     var attributes = objRef.Object().Attributes;
                     attributes.ColorSource = Rhino.DocObjects.ObjectColorSource.ColorFromObject;
 
-                    attributes.ObjectColor = b;
+                    attributes.ObjectColor = color;
                     var bool4 = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(objRef, attributes, true);
                 }
 

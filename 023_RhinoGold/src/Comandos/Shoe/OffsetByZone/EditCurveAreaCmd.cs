@@ -31,12 +31,12 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
         /// The preview arc, rebuilt on every mouse move. RunCommand splices in whatever this holds
         /// when the third point is picked, not a curve built from the picked point itself.
         /// </summary>
-        Curve plane;
+        Curve previewArc;
         /// <summary>
         /// A copy of the picked curve. The handlers measure against it and the trim cuts it, so the
         /// document curve is not touched until it is deleted.
         /// </summary>
-        Curve sHeight;
+        Curve baseCurve;
         OptionToggle oPt1Opt;
         OptionToggle oPt2Opt;
 
@@ -125,7 +125,7 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
 
             // node 1 end
             // node 2 is base curve
-            this.sHeight = crv1.DuplicateCurve();
+            this.baseCurve = crv1.DuplicateCurve();
 
             GetPoint gp2 = new GetPoint();
 
@@ -140,7 +140,7 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
 
             double v;
             Curve bb = gp2.PointOnCurve(out v);
-            this.vtt2 = sHeight.TangentAt(v);
+            this.vtt2 = baseCurve.TangentAt(v);
 
             // node 2 end
 
@@ -189,14 +189,14 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
                     loop = false;
             }
             
-            if(this.plane != null)
+            if(this.previewArc != null)
             {
                 if(this.oTrimOpt.CurrentValue)
                 {
                     double a, b;
 
-                    bool f1 = sHeight.ClosestPoint(plane.PointAtStart, out a);
-                    bool f2 = sHeight.ClosestPoint(plane.PointAtEnd, out b);
+                    bool f1 = baseCurve.ClosestPoint(previewArc.PointAtStart, out a);
+                    bool f2 = baseCurve.ClosestPoint(previewArc.PointAtEnd, out b);
 
                     // Sort so that a is the lower parameter, because the arc's start can lie
                     // further along the base curve than its end. For example, a = 7 and b = 2
@@ -208,16 +208,16 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
                         a = temp;
                     }
                     
-                    // h1 is curve of curve without plane overlay
-                    var h1 = sHeight.Trim(sHeight.Domain.Min, a);
-                    var h2 = sHeight.Trim(b, sHeight.Domain.Max);
+                    // h1 is curve of curve without previewArc overlay
+                    var h1 = baseCurve.Trim(baseCurve.Domain.Min, a);
+                    var h2 = baseCurve.Trim(b, baseCurve.Domain.Max);
                     var ls = new List<Curve>();
 
                     if (h1 != null && h1.IsValid)
                         ls.Add(h1);
                     if (h2 != null && h2.IsValid)
                         ls.Add(h2);
-                    ls.Add(plane);
+                    ls.Add(previewArc);
 
                     // Joining can give more than one curve. Each one is added with the original
                     // object's attributes, then the original is deleted.
@@ -233,7 +233,7 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
 
                 }
                 else
-                    doc.Objects.AddCurve(plane);
+                    doc.Objects.AddCurve(previewArc);
             }
 
 
@@ -249,24 +249,24 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
         private void OnDynamicDraw(object sender, GetPointDrawEventArgs e)
         {
 
-            if (this.plane != null)
+            if (this.previewArc != null)
             {
-                e.Display.DrawCurve(this.plane, Color.Purple, 2);
+                e.Display.DrawCurve(this.previewArc, Color.Purple, 2);
 
-                if (this.sHeight != null)
+                if (this.baseCurve != null)
                 {
-                    double hh;
+                    double t;
 
-                    var aqq = this.sHeight.ClosestPoint(e.CurrentPoint, out hh);
-                    Point3d qqq = this.sHeight.PointAt(hh);
-                    Point3d ccc = e.CurrentPoint;
+                    this.baseCurve.ClosestPoint(e.CurrentPoint, out t);
+                    Point3d closestPoint = this.baseCurve.PointAt(t);
+                    Point3d cursorPoint = e.CurrentPoint;
 
-                    e.Display.DrawLine(new Line(qqq, ccc), Color.White, 2);
+                    e.Display.DrawLine(new Line(closestPoint, cursorPoint), Color.White, 2);
 
-                    double distance = qqq.DistanceTo(ccc);
+                    double distance = closestPoint.DistanceTo(cursorPoint);
 
-                    var str6 = string.Format(IXVANOR.Localization.Messages.LbMessage104270, distance);
-                    e.Display.Draw2dText(str6, Color.White, qqq, false, 12);
+                    var distanceText = string.Format(IXVANOR.Localization.Messages.LbMessage104270, distance);
+                    e.Display.Draw2dText(distanceText, Color.White, closestPoint, false, 12);
                 }
             }
         }
@@ -278,7 +278,7 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
         private void OnMouseMove(object sender, GetPointMouseEventArgs e)
         {
             // quick exit point
-            if (this.sHeight == null) { return; }
+            if (this.baseCurve == null) { return; }
 
             // generate curve area
 
@@ -298,7 +298,7 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
                 var ff2 = f2.Reverse();
             }
 
-            this.plane = Curve.CreateInterpolatedCurve(clPts, 3, CurveKnotStyle.Uniform, f1, f2);
+            this.previewArc = Curve.CreateInterpolatedCurve(clPts, 3, CurveKnotStyle.Uniform, f1, f2);
 
             // Redraw so that DynamicDraw shows the new arc.
             RhinoDoc.ActiveDoc.Views.Redraw();

@@ -827,12 +827,12 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
         /// </summary>
         void ValueChanged(object sender, EventArgs e)
         {
-            decimal num;
+            decimal angle;
             // Convert.ToDecimal throws for NaN, infinity or out-of-range doubles, and such angles
             // are ignored.
             try
             {
-                num = Convert.ToDecimal(_gumball.Angle);
+                angle = Convert.ToDecimal(_gumball.Angle);
             }
             catch
             {
@@ -841,11 +841,11 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
 
             // The angle input only accepts 0 to 360, and assigning a value outside that range
             // would throw.
-            if(num > 360 || num < 0)
+            if(angle > 360 || angle < 0)
                 return;
 
             _ignoreEvents = true;
-            angleInput.Value = num;
+            angleInput.Value = angle;
             _ignoreEvents = false;
 
             DynamicPolarArrayParameters parameters = GetParameters();
