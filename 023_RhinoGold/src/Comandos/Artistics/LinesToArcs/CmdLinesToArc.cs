@@ -85,7 +85,7 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
                     Angle = ops2.CurrentValue;
                     DeleteOriginal = ops3.CurrentValue;
 
-                    var aa = Preview();
+                    Preview();
                 }
                 else if (r == GetResult.Cancel)
                 {
@@ -191,7 +191,7 @@ namespace RhinoGold.Comandos.Artistics.LinesToArcs
             //Return ***********************************************
             if (_selectedObject == null) return Result.Failure;
 
-            var aa = _selectedObject.Object().Select(true);
+            _selectedObject.Object().Select(true);
 
             Original = _selectedObject;
             // Work on a copy so the original object's geometry is never changed.

@@ -120,7 +120,7 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
 
             // 1.1 Store curve direction
             double u;
-            Curve aa = gp1.PointOnCurve(out u);
+            gp1.PointOnCurve(out u);
             this.vtt1 = crv1.TangentAt(u);
 
             // node 1 end
@@ -139,7 +139,7 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
             this.ptRef = gp2.Point();
 
             double v;
-            Curve bb = gp2.PointOnCurve(out v);
+            gp2.PointOnCurve(out v);
             this.vtt2 = baseCurve.TangentAt(v);
 
             // node 2 end
@@ -173,9 +173,9 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
             gp3.DynamicDraw += new EventHandler<GetPointDrawEventArgs>(OnDynamicDraw);
 
             // block 2 - add curve options
-            int oi1 = gp3.AddOptionToggle(Localize.sFlipStart, ref this.oPt1Opt);
-            int oi2 = gp3.AddOptionToggle(Localize.sFlipEnd, ref this.oPt2Opt);
-            int oi4 = gp3.AddOptionToggle(Localize.sTrim, ref this.oTrimOpt);
+            gp3.AddOptionToggle(Localize.sFlipStart, ref this.oPt1Opt);
+            gp3.AddOptionToggle(Localize.sFlipEnd, ref this.oPt2Opt);
+            gp3.AddOptionToggle(Localize.sTrim, ref this.oTrimOpt);
 
             bool loop = true;
 
@@ -195,8 +195,8 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
                 {
                     double a, b;
 
-                    bool f1 = baseCurve.ClosestPoint(previewArc.PointAtStart, out a);
-                    bool f2 = baseCurve.ClosestPoint(previewArc.PointAtEnd, out b);
+                    baseCurve.ClosestPoint(previewArc.PointAtStart, out a);
+                    baseCurve.ClosestPoint(previewArc.PointAtEnd, out b);
 
                     // Sort so that a is the lower parameter, because the arc's start can lie
                     // further along the base curve than its end. For example, a = 7 and b = 2
@@ -226,10 +226,10 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
 
                     foreach (var curve in curvess)
                     {
-                        var guid16 = doc.Objects.AddCurve(curve, att1);
+                        doc.Objects.AddCurve(curve, att1);
                     }
 
-                    bool del2 = doc.Objects.Delete(curveObj, true);
+                    doc.Objects.Delete(curveObj, true);
 
                 }
                 else
@@ -290,12 +290,12 @@ namespace RhinoGold.Comandos.Shoe.OffsetByZone
 
             if (this.oPt1Opt.CurrentValue)
             {
-                var ff1 = f1.Reverse();
+                f1.Reverse();
             }
 
             if (this.oPt2Opt.CurrentValue)
             {
-                var ff2 = f2.Reverse();
+                f2.Reverse();
             }
 
             this.previewArc = Curve.CreateInterpolatedCurve(clPts, 3, CurveKnotStyle.Uniform, f1, f2);
