@@ -262,7 +262,7 @@ namespace RhinoGold.Comandos.Braverio.Control
       y1 = 175;
       x1 += 22;
       y1 += 22;
-      int yyy = 0;
+      int groupOffsetY = 0;
       // When there is no availability array, one is created with every entry false, so every cell
       // is drawn white and none reacts to a click.
       if (BraverioProduct.myArray == null || BraverioProduct.myArray.Length == 0)
@@ -291,16 +291,16 @@ namespace RhinoGold.Comandos.Braverio.Control
           {
             label.BackColor = Color.White;
           }
-          // yyy adds the same 22 px per finished group as the material labels' extra gap, so each
-          // cell row stays level with its material label.
-          label.Location = new Point(x1 + 2 + 2 * j + 20 * j, y1 + 2 + 2 * i + 20 * i + yyy);
+          // groupOffsetY adds the same 22 px per finished group as the material labels' extra gap, so
+          // each cell row stays level with its material label.
+          label.Location = new Point(x1 + 2 + 2 * j + 20 * j, y1 + 2 + 2 * i + 20 * i + groupOffsetY);
           // The tag is "size;material", which Button_Click splits to find the clicked cell.
           label.Tag = string.Format("{0};{1}", j, i);
           Controls.Add(label);
         }
         if (BraverioProduct.Materials[i].EndOfGroup)
         {
-          yyy += 22;
+          groupOffsetY += 22;
         }
       }
       #endregion Interface
