@@ -31,9 +31,9 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
     public class ParametricIsoCurve : Command
     {
         /// <summary>
-        /// Passed as the line thickness in pixels to every DrawCurve call, not as a count.
+        /// The line thickness in pixels passed to every DrawCurve call.
         /// </summary>
-        private const int MAX_CURVES = 2;
+        private const int CurveThickness = 2;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ParametricIsoCurve" /> class.
@@ -224,7 +224,7 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
 
         private void GpPostDrawObjects(object sender, DrawEventArgs e)
         {
-            if (_theIsoCurve != null) e.Display.DrawCurve(_theIsoCurve, ApplicationSettings.AppearanceSettings.SelectedObjectColor, MAX_CURVES);
+            if (_theIsoCurve != null) e.Display.DrawCurve(_theIsoCurve, ApplicationSettings.AppearanceSettings.SelectedObjectColor, CurveThickness);
         }
 
         /// <summary>
@@ -235,12 +235,12 @@ namespace RhinoGold.Comandos.Modelling.ParametricIsoCurve
         {
             foreach (var item in _cutters)
             {
-                if (item != null) e.Display.DrawCurve(item, ApplicationSettings.AppearanceSettings.DefaultLayerColor, MAX_CURVES);
+                if (item != null) e.Display.DrawCurve(item, ApplicationSettings.AppearanceSettings.DefaultLayerColor, CurveThickness);
             }
 
             foreach (var item in _previewCurves)
             {
-                if (item != null) e.Display.DrawCurve(item, ApplicationSettings.AppearanceSettings.SelectedObjectColor, MAX_CURVES);
+                if (item != null) e.Display.DrawCurve(item, ApplicationSettings.AppearanceSettings.SelectedObjectColor, CurveThickness);
             }
         }
 
