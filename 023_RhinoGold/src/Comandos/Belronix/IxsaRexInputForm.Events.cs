@@ -276,12 +276,12 @@ namespace RhinoGold.Comandos.Belronix
       this.diameterLabel.Visible = false;
     }
 
-    private void OnInfoPanelEnter(object sender, EventArgs e)
+    private void OnMatchingBandCheckedChanged(object sender, EventArgs e)
     {
       progressPanel.Visible = true;
     }
 
-    private void OnInfoPanelLeave(object sender, EventArgs e)
+    private void OnMatchingNoCheckedChanged(object sender, EventArgs e)
     {
       progressPanel.Visible = false;
     }
@@ -340,12 +340,12 @@ namespace RhinoGold.Comandos.Belronix
       }
     }
 
-    private void OnImagesPanelShown(object sender, EventArgs e)
+    private void OnAdditionalEngravingCheckedChanged(object sender, EventArgs e)
     {
       navigationPanel.Visible = true;
     }
 
-    private void OnImagesPanelHidden(object sender, EventArgs e)
+    private void OnEngravingNoCheckedChanged(object sender, EventArgs e)
     {
       navigationPanel.Visible = false;
     }    

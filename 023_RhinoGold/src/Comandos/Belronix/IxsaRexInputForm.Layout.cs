@@ -630,8 +630,9 @@ namespace RhinoGold.Comandos.Belronix
       this.camIdBox.WatermarkText = StringTable2.ReadString(134746);
       // matchingBandRadio and matchingNoRadio share pendantOptionsPanel, so they form one
       // exclusive group. CheckedChanged fires on the radio that is cleared as well as the one that
-      // is checked. One click therefore runs both OnInfoPanelEnter and OnInfoPanelLeave, and each
-      // handler has to read Checked to know which way the switch went.
+      // is checked. One click therefore runs both OnMatchingBandCheckedChanged and
+      // OnMatchingNoCheckedChanged, and each handler has to read Checked to know which way the
+      // switch went.
       this.pendantOptionsPanel.Controls.Add(this.matchingBandRadio);
       this.pendantOptionsPanel.Controls.Add(this.matchingNoRadio);
       this.pendantOptionsPanel.Dock = System.Windows.Forms.DockStyle.Left;
@@ -647,7 +648,7 @@ namespace RhinoGold.Comandos.Belronix
       this.matchingBandRadio.TabStop = true;
       this.matchingBandRadio.Text = StringTable2.ReadString(42532);
       this.matchingBandRadio.UseVisualStyleBackColor = true;
-      this.matchingBandRadio.CheckedChanged += new System.EventHandler(this.OnInfoPanelEnter);
+      this.matchingBandRadio.CheckedChanged += new System.EventHandler(this.OnMatchingBandCheckedChanged);
       this.matchingNoRadio.Checked = true;
       this.matchingNoRadio.Font = new System.Drawing.Font(StringTable2.ReadString(42095), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       this.matchingNoRadio.Location = new System.Drawing.Point(236, 17);
@@ -657,7 +658,7 @@ namespace RhinoGold.Comandos.Belronix
       this.matchingNoRadio.TabStop = true;
       this.matchingNoRadio.Text = StringTable2.ReadString(42506);
       this.matchingNoRadio.UseVisualStyleBackColor = true;
-      this.matchingNoRadio.CheckedChanged += new System.EventHandler(this.OnInfoPanelLeave);
+      this.matchingNoRadio.CheckedChanged += new System.EventHandler(this.OnMatchingNoCheckedChanged);
       // The four picture radios render as push buttons 96 px square at x 300, 434, 568 and 702,
       // which is 134 px apart. Each has a caption below at y 107 = 10 + 96 + 1. They share this
       // panel, so they are exclusive, and since none starts checked, no type is chosen until the
@@ -1034,8 +1035,8 @@ namespace RhinoGold.Comandos.Belronix
       this.cadModificationPanel.Size = new System.Drawing.Size(1087, 124);
       this.cadModificationPanel.TabIndex = 2;
       // engravingNoRadio and additionalEngravingRadio are one exclusive group. Every switch
-      // between them raises CheckedChanged on both, so OnImagesPanelShown and OnImagesPanelHidden
-      // both run on each change.
+      // between them raises CheckedChanged on both, so OnAdditionalEngravingCheckedChanged and
+      // OnEngravingNoCheckedChanged both run on each change.
       this.engravingOptionsPanel.Controls.Add(this.engravingNoRadio);
       this.engravingOptionsPanel.Controls.Add(this.additionalEngravingRadio);
       this.engravingOptionsPanel.Controls.Add(this.laserEngravingTextBox);
@@ -1054,7 +1055,7 @@ namespace RhinoGold.Comandos.Belronix
       this.engravingNoRadio.TabStop = true;
       this.engravingNoRadio.Text = StringTable2.ReadString(42506);
       this.engravingNoRadio.UseVisualStyleBackColor = true;
-      this.engravingNoRadio.CheckedChanged += new System.EventHandler(this.OnImagesPanelHidden);
+      this.engravingNoRadio.CheckedChanged += new System.EventHandler(this.OnEngravingNoCheckedChanged);
       this.additionalEngravingRadio.AutoSize = true;
       this.additionalEngravingRadio.Font = new System.Drawing.Font(StringTable2.ReadString(42095), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
       this.additionalEngravingRadio.Location = new System.Drawing.Point(165, 39);
@@ -1063,7 +1064,7 @@ namespace RhinoGold.Comandos.Belronix
       this.additionalEngravingRadio.TabIndex = 18;
       this.additionalEngravingRadio.Text = StringTable2.ReadString(42532);
       this.additionalEngravingRadio.UseVisualStyleBackColor = true;
-      this.additionalEngravingRadio.CheckedChanged += new System.EventHandler(this.OnImagesPanelShown);
+      this.additionalEngravingRadio.CheckedChanged += new System.EventHandler(this.OnAdditionalEngravingCheckedChanged);
       this.laserEngravingTextBox.BackColor = System.Drawing.SystemColors.Window;
       this.laserEngravingTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
       this.laserEngravingTextBox.Font = new System.Drawing.Font(StringTable2.ReadString(42095), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);

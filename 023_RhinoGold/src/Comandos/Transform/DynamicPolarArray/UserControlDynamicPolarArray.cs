@@ -578,7 +578,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
         /// Raised by SelectedGeometry. It rebuilds the array, the gumball and the history for the
         /// new selection. Union is offered only when every object is a closed solid.
         /// </summary>
-        void buttonX1_Click(object sender, EventArgs e)
+        void selectGeometry_SelectedGeometry(object sender, EventArgs e)
         {
             // If no objects selected form
             if(selectGeometry.ObjectsID.Count < 1)
@@ -1132,7 +1132,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
             this.selectGeometry.TabIndex = 103;
             this.selectGeometry.Texture = null;
             this.selectGeometry.WorkAsButton = false;
-            this.selectGeometry.SelectedGeometry += this.buttonX1_Click;
+            this.selectGeometry.SelectedGeometry += this.selectGeometry_SelectedGeometry;
             // 
             // buttonXControlButtonHelp
             // 
