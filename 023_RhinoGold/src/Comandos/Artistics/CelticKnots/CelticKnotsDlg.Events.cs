@@ -301,12 +301,12 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         {
         }
 
-        private void OnFirstActionClick(object sender, EventArgs e)
+        private void OnUncheckAllClick(object sender, EventArgs e)
         {
             UncheckAll();
         }
 
-        private void OnSecondActionClick(object sender, EventArgs e)
+        private void OnToggleAllClick(object sender, EventArgs e)
         {
             ToggleAll();
         }
@@ -437,7 +437,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             openDlog.Dispose();
         }
 
-        private void OnThirdActionClick(object sender, EventArgs e)
+        private void OnCheckAllClick(object sender, EventArgs e)
         {
             CheckAll();
         }

@@ -136,7 +136,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             this.checkAllButton.Text = "All";
             this.checkAllButton.Location = new Point(396, 8);
             this.checkAllButton.Size = new Size(56, 40);
-            this.checkAllButton.Click += new System.EventHandler(this.OnThirdActionClick);
+            this.checkAllButton.Click += new System.EventHandler(this.OnCheckAllClick);
             // 
             // uncheckAllButton
             // 
@@ -145,7 +145,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             this.uncheckAllButton.Text = "None";
             this.uncheckAllButton.Location = new Point(456, 8);
             this.uncheckAllButton.Size = new Size(56, 40);
-            this.uncheckAllButton.Click += new System.EventHandler(this.OnFirstActionClick);
+            this.uncheckAllButton.Click += new System.EventHandler(this.OnUncheckAllClick);
             // 
             // toggleButton
             // 
@@ -154,7 +154,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             this.toggleButton.Text = "Invert";
             this.toggleButton.Location = new Point(516, 8);
             this.toggleButton.Size = new Size(56, 40);
-            this.toggleButton.Click += new System.EventHandler(this.OnSecondActionClick);
+            this.toggleButton.Click += new System.EventHandler(this.OnToggleAllClick);
             // 
             // clearButton
             // 
