@@ -44,7 +44,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
         private NumericUpDown nudSize;
         private DevComponents.DotNetBar.LabelX lblRadius;
         private DevComponents.DotNetBar.LabelX lblPreserve;
-        private DevComponents.DotNetBar.Controls.SwitchButton swReverseInfinite;
+        private DevComponents.DotNetBar.Controls.SwitchButton swPreserve;
         private DevComponents.DotNetBar.LabelX lblInfinite;
         private DevComponents.DotNetBar.Controls.SwitchButton swInfinite;
         private DevComponents.DotNetBar.LabelX lblFlat;
@@ -251,7 +251,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
         /// Wired to the swap switch. It exchanges the axis ends and the gumball parameters, then
         /// moves the size gumball so its origin follows the new end gumball.
         /// </summary>
-        private void swInfinite_ValueChanged(object sender, EventArgs e)
+        private void swAxisRotate_ValueChanged(object sender, EventArgs e)
         {
             // Does nothing until a pick has created the parameters and all three gumballs.
             if (mDynamicTaper == null || mGumbEnd == null || mGumbStart == null || mGumbSize == null)
@@ -274,7 +274,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
         /// Wired to the infinite switch. The axis gumballs take the switch's Enabled state, and the
         /// parameter is only updated once both gumballs exist.
         /// </summary>
-        private void swReverseInfinite_Click(object sender, EventArgs e)
+        private void swInfinite_ValueChanged(object sender, EventArgs e)
         {
             if (mGumbEnd != null && mGumbStart != null)
             {
@@ -292,7 +292,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
         /// </summary>
         private void swPreserve_ValueChanged(object sender, EventArgs e)
         {
-            mDynamicTaper.PreserveStructure = swReverseInfinite.Value;
+            mDynamicTaper.PreserveStructure = swPreserve.Value;
             RenderDynamicTaper(false);
         }
         private void swAxisFlip_ValueChanged(object sender, EventArgs e)
@@ -610,7 +610,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
             this.lblFlat = new DevComponents.DotNetBar.LabelX();
             this.swInfinite = new DevComponents.DotNetBar.Controls.SwitchButton();
             this.swAxisFlip = new DevComponents.DotNetBar.Controls.SwitchButton();
-            this.swReverseInfinite = new DevComponents.DotNetBar.Controls.SwitchButton();
+            this.swPreserve = new DevComponents.DotNetBar.Controls.SwitchButton();
             this.btnHelp = new DevComponents.DotNetBar.ButtonX();
             this.btnClose = new DevComponents.DotNetBar.ButtonX();
             this.btnOk = new DevComponents.DotNetBar.ButtonX();
@@ -724,7 +724,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
             this.panel.Controls.Add(this.lblFlat, 0, 1);
             this.panel.Controls.Add(this.swInfinite, 1, 2);
             this.panel.Controls.Add(this.swAxisFlip, 1, 4);
-            this.panel.Controls.Add(this.swReverseInfinite, 1, 5);
+            this.panel.Controls.Add(this.swPreserve, 1, 5);
             this.panel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel.Location = new System.Drawing.Point(0, 0);
             this.panel.Name = "panel";
@@ -818,7 +818,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
             this.swAxisRotate.Size = new System.Drawing.Size(65, 20);
             this.swAxisRotate.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.swAxisRotate.TabIndex = 114;
-            this.swAxisRotate.ValueChanged += new System.EventHandler(this.swInfinite_ValueChanged);
+            this.swAxisRotate.ValueChanged += new System.EventHandler(this.swAxisRotate_ValueChanged);
             // 
             // swRigid
             // 
@@ -900,7 +900,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
             this.swInfinite.Size = new System.Drawing.Size(65, 20);
             this.swInfinite.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.swInfinite.TabIndex = 2;
-            this.swInfinite.ValueChanged += new System.EventHandler(this.swReverseInfinite_Click);
+            this.swInfinite.ValueChanged += new System.EventHandler(this.swInfinite_ValueChanged);
             // 
             // swAxisFlip
             // 
@@ -915,17 +915,17 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
             this.swAxisFlip.Value = true;
             this.swAxisFlip.ValueChanged += new System.EventHandler(this.swAxisFlip_ValueChanged);
             // 
-            // swReverseInfinite
+            // swPreserve
             // 
-            this.swReverseInfinite.BackColor = System.Drawing.Color.Transparent;
-            this.swReverseInfinite.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.swReverseInfinite.Location = new System.Drawing.Point(556, 127);
-            this.swReverseInfinite.Margin = new System.Windows.Forms.Padding(2);
-            this.swReverseInfinite.Name = "swReverseInfinite";
-            this.swReverseInfinite.Size = new System.Drawing.Size(65, 20);
-            this.swReverseInfinite.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.swReverseInfinite.TabIndex = 4;
-            this.swReverseInfinite.ValueChanged += new System.EventHandler(this.swPreserve_ValueChanged);
+            this.swPreserve.BackColor = System.Drawing.Color.Transparent;
+            this.swPreserve.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.swPreserve.Location = new System.Drawing.Point(556, 127);
+            this.swPreserve.Margin = new System.Windows.Forms.Padding(2);
+            this.swPreserve.Name = "swReverseInfinite";
+            this.swPreserve.Size = new System.Drawing.Size(65, 20);
+            this.swPreserve.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.swPreserve.TabIndex = 4;
+            this.swPreserve.ValueChanged += new System.EventHandler(this.swPreserve_ValueChanged);
             // 
             // btnHelp
             // 
