@@ -636,7 +636,7 @@ namespace ClayKernel
                     }
                 }
             }
-            var normalsComputed = rhinoMesh.Normals.ComputeNormals();
+            rhinoMesh.Normals.ComputeNormals();
             return rhinoMesh;
         }
 
@@ -843,7 +843,7 @@ namespace ClayKernel
                 newNormal.Z = newNormal.Z + ((vid0.X - vid1.X) * (vid0.Y + vid1.Y));
             }
 
-            var result = newNormal.Unitize();
+            newNormal.Unitize();
             return newNormal;
         }
 
@@ -865,7 +865,7 @@ namespace ClayKernel
             Vector3f normal = Vector3f.CrossProduct(V, W);
             // Unitize fails on a zero vector from degenerate corners. The result is ignored, so a
             // zero normal may be returned.
-            var succeed = normal.Unitize();
+            normal.Unitize();
 
             return normal;
         }
@@ -877,8 +877,8 @@ namespace ClayKernel
             mesh.Vertices.CombineIdentical(true, true);
             // Triangle pairs are merged into quads when the angle between them is within 15
             // degrees, using a ratio bound of 1.0.
-            bool convertedToQuads = mesh.Faces.ConvertTrianglesToQuads(RhinoMath.ToRadians(15), 1.0);
-            var compacted = mesh.Compact();
+            mesh.Faces.ConvertTrianglesToQuads(RhinoMath.ToRadians(15), 1.0);
+            mesh.Compact();
         }
         #endregion
 

@@ -164,7 +164,7 @@ namespace App.MeshSubdivision
 						{
 							Interval domain = new Interval(_curvesPostSelfIntersection[i].Domain);
 							// change seam and recover to original domain
-							var r = _curvesPostSelfIntersection[i].ChangeClosedCurveSeam(Math.Round(ici_test[0].ParameterA ,3 ));
+							_curvesPostSelfIntersection[i].ChangeClosedCurveSeam(Math.Round(ici_test[0].ParameterA ,3 ));
 							_curvesPostSelfIntersection[i].Domain = domain;
 							isClosedIntersected[i] = true;
 							checkCrossingSeam = false;

@@ -184,7 +184,7 @@ namespace App.MeshSubdivision
             {
                 for (int j = 0; j < clay.Edges[i].FacesAdj; j++)
                 {
-                    bool newadd = fgroup.Add(clay.Edges[i].Faces[j]);
+                    fgroup.Add(clay.Edges[i].Faces[j]);
                 }
             }
 

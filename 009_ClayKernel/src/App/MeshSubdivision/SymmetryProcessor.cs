@@ -92,7 +92,7 @@ namespace App.MeshSubdivision {
                 ReAssignDeleteInfo(removed);
             }
             merge = new Merge(claysToMerge.ToArray());
-            Merge.MergeResult result = merge.MergeSurfaces(info.Merge);
+            merge.MergeSurfaces(info.Merge);
             clayReference = merge.Result;
         }
 

@@ -273,7 +273,7 @@ namespace ClayKernel.Ctor
           distance /= (v - 1);
           var unitary = new Point3f(layerPoints[j].X, layerPoints[j].Y, layerPoints[j].Z);
           var direction = new Vector3d(center - unitary);
-          var u1 = direction.Unitize();
+          direction.Unitize();
 
           unitary.Transform(Transform.Translation(direction * distance * i));
           var index = i * u + j;

@@ -45,7 +45,7 @@ namespace ClayKernel.Operations
 			foreach (var item in m_oldMesh.Faces)
 			{
 				// Triangles still pass through because C equals D for a triangle face.
-				int meshFaceIndex = newMesh.Faces.AddFace(newVerticesIndex[item.A], newVerticesIndex[item.B], newVerticesIndex[item.C], newVerticesIndex[item.D]);
+				newMesh.Faces.AddFace(newVerticesIndex[item.A], newVerticesIndex[item.B], newVerticesIndex[item.C], newVerticesIndex[item.D]);
 			}
 
 			return newMesh;

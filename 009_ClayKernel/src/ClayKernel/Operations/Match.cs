@@ -208,7 +208,7 @@ namespace ClayKernel.Operations
 				BitArray tempBitArray;
 				// Welding works on vertices, so the edge selection of both sides is turned into a
 				// vertex bit mask first.
-				List<int> tempVertex = Selection.Selection.GetSelectedVertex(m_baseClayObj, SelectionMode.Edge, rSel, out tempBitArray);
+				Selection.Selection.GetSelectedVertex(m_baseClayObj, SelectionMode.Edge, rSel, out tempBitArray);
 				baseMerge.SetSelection(tempBitArray);
 				baseMerge.DoWeld();
 				m_resultA = baseMerge.GetResult();

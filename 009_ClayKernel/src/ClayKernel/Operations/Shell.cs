@@ -58,7 +58,7 @@ namespace ClayKernel.Operations
             var merge = new Merge(_source, original);
             // Merged without welding so the two layers stay apart and the index offsets stay
             // predictable.
-            Merge.MergeResult result = merge.MergeSurfaces(false);
+            merge.MergeSurfaces(false);
             var clay = merge.Result;
             var list = new List<List<Q>>();
             int edgesCount = _source.Edges.Length;

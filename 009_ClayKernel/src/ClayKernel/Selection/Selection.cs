@@ -883,7 +883,7 @@ namespace ClayKernel.Selection
                     int faceN = surface.Edges[edge].Faces[f];
                     if (surface.Faces[faceN].Tag != tagF)
                     {
-                        bool b = faces.Add(faceN);
+                        faces.Add(faceN);
                         surface.Faces[faceN].Tag = tagF;
                     }
                 }

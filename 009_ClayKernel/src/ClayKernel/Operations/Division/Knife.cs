@@ -97,7 +97,7 @@ namespace ClayKernel.Operations.Division
                 var v1 = new Point3d(_source.Vertices[edge.I].Location);
                 var v2 = new Point3d(_source.Vertices[edge.J].Location);
                 var crv = new PolyCurve();
-                var appendSuccessful = crv.Append(new Line(v1, v2));
+                crv.Append(new Line(v1, v2));
                 // A null result means the edge does not meet the plane; only the first
                 // intersection is used.
                 var ccx = Rhino.Geometry.Intersect.Intersection.CurvePlane(crv, _plane, epsilon);
@@ -105,10 +105,10 @@ namespace ClayKernel.Operations.Division
                     continue;
                 var point = ccx[0].PointA;
                 Point3d planePoint;
-                var remapSuccessful = _plane.RemapToPlaneSpace(point, out planePoint);
+                _plane.RemapToPlaneSpace(point, out planePoint);
                 Point3d p1, p2;
                 _plane.RemapToPlaneSpace(v1, out p1);
-                var r = _plane.RemapToPlaneSpace(v2, out p2);
+                _plane.RemapToPlaneSpace(v2, out p2);
                 // Hits are kept only when their plane-space X is strictly inside the open range
                 // (0, planeLimit), bounding the knife on that axis.
                 if (Math.Abs(planePoint.X) <= 0)

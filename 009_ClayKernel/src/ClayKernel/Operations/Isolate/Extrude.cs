@@ -644,7 +644,7 @@ namespace ClayKernel.Operations.Isolate
 
         public void FlipCurve()
         {
-            bool value = currentCurve.Reverse();
+            currentCurve.Reverse();
             calculate();
         }
     }

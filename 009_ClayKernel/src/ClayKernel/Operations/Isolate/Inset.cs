@@ -67,7 +67,7 @@ namespace ClayKernel.Operations.Isolate
             // split.
             LoopSubdivider subdivider = new LoopSubdivider(isolate.GetResult(), isolate.EdgeNewEdge, isolate.VertNewVert, 1, 4, uint.MaxValue);
 
-            List<List<int>> edgeRings = subdivider.GetSubdividedGroups(false, false);
+            subdivider.GetSubdividedGroups(false, false);
 
 			_result = subdivider.GetResultClay();
 

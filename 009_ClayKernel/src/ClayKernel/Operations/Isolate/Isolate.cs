@@ -107,7 +107,7 @@ namespace ClayKernel.Operations.Isolate
             List<List<int>> edgeGroups;
             // edgeGroups holds the boundary edges of each region, and the result is sized from
             // them alone.
-            List<List<int>> regions = Connectivity.Connectivity.GetConnectedFaceGroups(_source, out edgeGroups, selSelection, selection, _source.GetTag());
+            Connectivity.Connectivity.GetConnectedFaceGroups(_source, out edgeGroups, selSelection, selection, _source.GetTag());
 
             int edgecount = 0;
 
@@ -221,7 +221,7 @@ namespace ClayKernel.Operations.Isolate
             _updatedEdge = new BitArray(_source.Edges.Length);
 
             List<int> _boundaryVerts = Selection.Selection.GetSelectedVertex(_source, SelectionMode.Face, selSelection, out _);
-            List<int> _wholeEdgeSelectionHolder = Selection.Selection.GetSelectedGeometry(_source, SelectionMode.Edge, _boundaryVerts, out _wholeEdgeSelection);
+            Selection.Selection.GetSelectedGeometry(_source, SelectionMode.Edge, _boundaryVerts, out _wholeEdgeSelection);
 
             // UpdateVertices reads _wholeEdgeSelection, so it must be built first.
             foreach(int v in vertsForBits)
