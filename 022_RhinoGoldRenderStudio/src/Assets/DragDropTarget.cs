@@ -83,7 +83,7 @@ namespace Assets {
 			RhinoGoldRenderStudio.Kernel.Materials.MaterialTools.SetMaterial( sMaterialPath, Ids);
 			 // Selection is cleared after the material is applied, then the views are redrawn so
 			 // the change shows at once.
-			 var unSel = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+			 RhinoDoc.ActiveDoc.Objects.UnselectAll();
 			RhinoDoc.ActiveDoc.Views.Redraw();
 			return true;
 		}

@@ -166,7 +166,7 @@ namespace Assets {
 
 		public static Boolean OpenUserFolder() {
 			var bWindowsExplorer = new Process( ) {StartInfo = {FileName = "explorer", Arguments = "\"" + RhinoGoldSettings.Settings.FolderUserFolder + "\""}};
-			var bRun = bWindowsExplorer.Start( );
+			bWindowsExplorer.Start( );
 			return true;
 		}
 

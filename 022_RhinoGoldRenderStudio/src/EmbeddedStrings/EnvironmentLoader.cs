@@ -34,7 +34,7 @@ namespace EmbeddedStrings
 			// The cached environment is added again if the active document no longer contains it.
 			if (!RhinoDoc.ActiveDoc.RenderEnvironments.Contains(_environment))
 			{
-				bool t = RhinoDoc.ActiveDoc.RenderEnvironments.Add(_environment);
+				RhinoDoc.ActiveDoc.RenderEnvironments.Add(_environment);
 			}
 			return _environment;
 		}

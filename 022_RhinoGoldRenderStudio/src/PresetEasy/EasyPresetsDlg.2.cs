@@ -112,7 +112,7 @@ namespace RhinoGoldRenderStudio.PresetEasy
 					_selected_resolution = listV_resolutions.Items[0].Tag as Resolution;
 					if (_selected_resolution != null)
 					{
-						var register = Register.SaveOnCU(AppCommon.RG_SelectedResolution, _selected_resolution.Name);
+						Register.SaveOnCU(AppCommon.RG_SelectedResolution, _selected_resolution.Name);
 					}
 				}
 			}
@@ -130,7 +130,7 @@ namespace RhinoGoldRenderStudio.PresetEasy
 				if (!Rhino.Render.Utilities.SafeFrameEnabled)
 				{
 					// _SafeFrame toggles the frame, so it is run only when the frame is off.
-					var runReplay = Rhino.RhinoApp.RunScript("! -_SafeFrame", false);
+					Rhino.RhinoApp.RunScript("! -_SafeFrame", false);
 				}
 
 				RhinoDoc.ActiveDoc.Views.Redraw();
@@ -162,7 +162,7 @@ namespace RhinoGoldRenderStudio.PresetEasy
 				// The material name is the list key, the image key and the dictionary key, so all
 				// three are removed by it.
 				var key = ((ListViewItem)item).ImageKey;
-				var value = _materials.Remove(key);
+				_materials.Remove(key);
 				listV_materials.Items.RemoveByKey(key);
 				imgList_materials.Images.RemoveByKey(key);
 				listV_materials.Refresh();
@@ -176,7 +176,7 @@ namespace RhinoGoldRenderStudio.PresetEasy
 			if (string.IsNullOrEmpty(path) && _materials.Count > 0) return;
 			if (_ar == null)
 			{
-				var message = MessageBox.Show(Localize.sThere_is_a_problem_with_arion,Common.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(Localize.sThere_is_a_problem_with_arion,Common.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			// The pass count is set once, before the loop, so every exported scene gets the same
@@ -230,7 +230,7 @@ namespace RhinoGoldRenderStudio.PresetEasy
 			}
 
 			// The name is saved so the next opening of the dialog preselects it.
-			var register = Register.SaveOnCU(AppCommon.RG_SelectedResolution, _selected_resolution.Name);
+			Register.SaveOnCU(AppCommon.RG_SelectedResolution, _selected_resolution.Name);
 			UpdateResolution();
 		}
 

@@ -403,7 +403,7 @@ namespace RhinoGoldRenderStudio.Presets
                     {
                             if (lI.MaterialName != "")
                             {
-                                bool r = MaterialTools.SetMaterial(Path.Combine(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, Path.ChangeExtension(lI.Path, ".rmtl")), new List<Guid>(){obj.Attributes.ObjectId});
+                                MaterialTools.SetMaterial(Path.Combine(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, Path.ChangeExtension(lI.Path, ".rmtl")), new List<Guid>(){obj.Attributes.ObjectId});
                             }
                     }
                 }

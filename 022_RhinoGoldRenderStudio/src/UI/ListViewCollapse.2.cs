@@ -110,14 +110,14 @@ namespace RhinoGoldRenderStudio.UI
 		protected override void OnHandleCreated(EventArgs e) {
 			base.OnHandleCreated(e);
 			// The "explorer" theme gives the list the system's modern visual style.
-			int retval = SetWindowTheme( this.Handle, "explorer", null );
+			SetWindowTheme( this.Handle, "explorer", null );
 		}
 
 		protected override void OnEnter(EventArgs e) {
 			base.OnEnter(e);
 			// 0x127 with 0x00010001 hides the focus rectangle; it is sent again on each selection
 			// change, where it may reappear.
-			int ss = SendMessage(Handle, 0x127, 0x00010001, 0);
+			SendMessage(Handle, 0x127, 0x00010001, 0);
 		}
 
 		protected override void WndProc(ref Message m) {

@@ -72,7 +72,7 @@ namespace RhinoGoldRenderStudio.UI
 					
 					// Persists the renderer's current settings for later sessions. The returned
 					// flag is not checked.
-					bool done  = ArionSettings.SaveToRegister(Arion.ArionRender.GetSettingsStatic());
+					ArionSettings.SaveToRegister(Arion.ArionRender.GetSettingsStatic());
 				}
 			}
 		}

@@ -272,10 +272,10 @@ namespace RhinoGoldRenderStudio.UI
             }
 
             rhinoSelectionController = new Assets.DragDropTarget();
-            var groupSelectAllowed = rhinoSelectionController.EnableGroupSelect(true);
-            var allowDropOnObject = rhinoSelectionController.EnableAllowDropOnObject(true);
+            rhinoSelectionController.EnableGroupSelect(true);
+            rhinoSelectionController.EnableAllowDropOnObject(true);
             rhinoSelectionController.EnableRhinoDropTarget(true);
-            var allowDropOnRhinoView = rhinoSelectionController.EnableAllowDropOnRhinoView(true);
+            rhinoSelectionController.EnableAllowDropOnRhinoView(true);
 
             //Set Spacing on Listviews
             Extension_Library.Controls.SetSpacing(collapseList, 65, 102);
@@ -301,7 +301,7 @@ namespace RhinoGoldRenderStudio.UI
             // A missing Arion renderer is only reported, and the panel still finishes loading.
             if (!arionRender.IsReady())
             {
-                DialogResult result = MessageBox.Show(RGLocalization.Localize.sArion_Render_is_not_loaded_please_load_Arion_in_order_to_use_RhinoGold_Render_Studio);
+                MessageBox.Show(RGLocalization.Localize.sArion_Render_is_not_loaded_please_load_Arion_in_order_to_use_RhinoGold_Render_Studio);
             }
 
             RefreshCameraPresets();
@@ -316,7 +316,7 @@ namespace RhinoGoldRenderStudio.UI
             // are loaded over them, so it never reflects a saved value.
             var settings = ArionSettings.Default();
             arionRender.SetSamplingSpecular(settings.Aovs_Sampling_Specular);
-            var ok = ArionSettings.LoadFromRegister(ref settings);
+            ArionSettings.LoadFromRegister(ref settings);
             arionRender.SetMateFloorEnabled(true);
 
             // Stored minutes are clamped into the control's Minimum..Maximum range before
@@ -414,15 +414,15 @@ namespace RhinoGoldRenderStudio.UI
                 }
                 // Clearing the user's selection first means SetMaterial touches only the ground
                 // meshes that are selected next.
-                int selUn = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll(false);
+                Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll(false);
                 if (!selected) objectIds = CreateGroundPlaneMeshes();
-                int selNum = Rhino.RhinoDoc.ActiveDoc.Objects.Select(objectIds);
+                Rhino.RhinoDoc.ActiveDoc.Objects.Select(objectIds);
                 // Alpha mode is switched off in ground mode, since a transparent background would
                 // hide the ground plane the material was just applied to.
                 alphaModeCheck.Checked = false;
             }
 
-            var OK = MaterialTools.SetMaterial(imagePath);
+            MaterialTools.SetMaterial(imagePath);
 
             // The ground meshes are unselected again afterwards, so they do not stay selected in
             // the viewport.

@@ -69,7 +69,7 @@ namespace RhinoGoldRenderStudio.UI
         }
         private void RunEditorScript(object sender, EventArgs e)
         {
-            bool b = Rhino.RhinoApp.RunScript("_RhinoGoldThumbnailRender", true);
+            Rhino.RhinoApp.RunScript("_RhinoGoldThumbnailRender", true);
             // Clearing isConstructed after the thumbnail render script runs makes the panel
             // rebuild on its next construction check.
             isConstructed = false;
@@ -169,7 +169,7 @@ namespace RhinoGoldRenderStudio.UI
         }
         private void RunLibraryScript(object sender, EventArgs e)
         {
-            bool b = Rhino.RhinoApp.RunScript("_RhinoGoldMaterialCreate", true);
+            Rhino.RhinoApp.RunScript("_RhinoGoldMaterialCreate", true);
         }
         private void SetIconSpacing(ListView listView, int horizontal, Int16 vertical)
         {
@@ -182,7 +182,7 @@ namespace RhinoGoldRenderStudio.UI
             IntPtr _LParam = new IntPtr(LParam);
             // Sends the packed spacing straight to the native list view. This needs the window
             // handle, so reading Handle creates the control's handle if it does not exist yet.
-            IntPtr result = SendMessage(listView.Handle, 0x1035, IntPtr.Zero, _LParam);
+            SendMessage(listView.Handle, 0x1035, IntPtr.Zero, _LParam);
         }
         private void RefreshCameraPresets()
         {
@@ -268,7 +268,7 @@ namespace RhinoGoldRenderStudio.UI
                     ids.Add(Rhino.RhinoDoc.ActiveDoc.Objects.Add(mesh));
                 }
             // All tiles go into one group, so selecting one tile selects the whole ground.
-            int groupIndex = Rhino.RhinoDoc.ActiveDoc.Groups.Add(ids);
+            Rhino.RhinoDoc.ActiveDoc.Groups.Add(ids);
             return ids;
         }
         private void ResetSceneAndClosePanel(object sender, EventArgs e)
@@ -355,7 +355,7 @@ namespace RhinoGoldRenderStudio.UI
             // records that state, and every other mode clears it.
             if (isLoaded)
                 RefreshMaterialList();
-            bool ok = collapseList.Focus();
+            collapseList.Focus();
             isLoaded = false;
         }
         private void SelectGroundMaterialType(object sender, EventArgs e)
@@ -367,7 +367,7 @@ namespace RhinoGoldRenderStudio.UI
             selectedMaterialType = RhinoGoldRenderStudio.Kernel.Materials.MaterialType.Ground;
             UpdateOptionsPanel();
             RefreshMaterialList();
-            bool ok = collapseList.Focus();
+            collapseList.Focus();
         }
         private void SelectMaterialTypeButton(object sender, EventArgs e)
         {
@@ -443,7 +443,7 @@ namespace RhinoGoldRenderStudio.UI
                 // already copied stay copied, and any failures collected so far are not reported.
                 if (string.IsNullOrEmpty(t)) return;
                 if (!File.Exists(t)) return;
-                bool ok = RhinoGoldRenderStudio.Kernel.Materials.MaterialTools.CopyMaterialFromResources(t);
+                RhinoGoldRenderStudio.Kernel.Materials.MaterialTools.CopyMaterialFromResources(t);
                 string fileName = Path.GetFileNameWithoutExtension(t);
                 string folder = Directory.GetParent(t).FullName;
                 string fileNameWithoutExtension = Path.Combine(folder, fileName);
@@ -454,7 +454,7 @@ namespace RhinoGoldRenderStudio.UI
                 string importFolder = Path.Combine(folder, "0_-_Imported");
                 if (!Directory.Exists(importFolder))
                 {
-                    DirectoryInfo di = Directory.CreateDirectory(importFolder);
+                    Directory.CreateDirectory(importFolder);
                 }
                 string newImporMat = Path.Combine(importFolder, newImportMat);
                 string newImporThumbnail = Path.Combine(importFolder, newImportThumbnail);

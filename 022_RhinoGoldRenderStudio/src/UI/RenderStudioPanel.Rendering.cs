@@ -369,7 +369,7 @@ namespace RhinoGoldRenderStudio.UI
 					draggedPath = string.Empty;
 				}
 				dataObject.SetData(new CTestDragDropData(draggedPath));
-				DragDropEffects dragDropEffects = collapseList.DoDragDrop(dataObject, DragDropEffects.Copy | DragDropEffects.Move);
+				collapseList.DoDragDrop(dataObject, DragDropEffects.Copy | DragDropEffects.Move);
 			}
 		}
 

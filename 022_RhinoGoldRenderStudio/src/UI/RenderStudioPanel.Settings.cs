@@ -75,7 +75,7 @@ namespace RhinoGoldRenderStudio.UI
 				bool checked2 = this.alphaModeCheck.Checked;
 				if (checked2)
 				{
-					int count = RhinoDoc.ActiveDoc.Objects.Delete(this.objectIds, true);
+					RhinoDoc.ActiveDoc.Objects.Delete(this.objectIds, true);
 					// Clearing the ids after deleting stops a later toggle from deleting the same
 					// objects again.
 					this.objectIds.Clear();

@@ -132,7 +132,7 @@ namespace RhinoGoldRenderStudio.UI
             }
 
             // update render
-            bool ret = Rhino.RhinoApp.RunScript("-DrawToBuffer=Refresh Enter", false);
+            Rhino.RhinoApp.RunScript("-DrawToBuffer=Refresh Enter", false);
             // Assumes a document is open.
             RhinoDoc.ActiveDoc.Views.Redraw();
         }

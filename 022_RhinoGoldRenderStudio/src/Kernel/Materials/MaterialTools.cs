@@ -280,7 +280,7 @@ namespace RhinoGoldRenderStudio.Kernel.Materials
             RenderMaterial m = RhinoDoc.ActiveDoc.RenderMaterials.ElementAt(contentIndex);
             foreach (RhinoObject t in rhinoObjects)
             {
-                bool mo = RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(t.Id, m);
+                RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(t.Id, m);
             }
 
             return true;

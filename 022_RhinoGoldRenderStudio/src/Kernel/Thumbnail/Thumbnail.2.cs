@@ -265,7 +265,7 @@ namespace RhinoGoldRenderStudio.Kernel.Thumbnail
 
 				int iPriority = 0;
 
-				int res = objExtract.GetLocation(pszThumbFile, pszThumbFile.Capacity, out iPriority, ref thumb, iColorDepth, ref flags);
+				objExtract.GetLocation(pszThumbFile, pszThumbFile.Capacity, out iPriority, ref thumb, iColorDepth, ref flags);
 
 				// A handler that throws during Extract is treated like one that returned no
 				// bitmap, so the code falls through to the icon path.
