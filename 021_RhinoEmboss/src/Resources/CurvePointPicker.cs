@@ -280,7 +280,7 @@ namespace Resources
             {
                 // The parameter is worked out again from the current position, because dragging
                 // moves thePosition without changing dPos. This also overwrites the stored dPos.
-                bool bSuccess = theOutlineCurve.ClosestPoint(thePosition, out dPos);
+                theOutlineCurve.ClosestPoint(thePosition, out dPos);
                 return dPos;
             }
             set
@@ -533,7 +533,7 @@ namespace Resources
 
             System.Drawing.Point ptScreen = e.ViewportPoint;
             Rhino.Geometry.Line picking_line;
-            bool success = e.View.ActiveViewport.GetFrustumLine((double)ptScreen.X, ptScreen.Y, out picking_line);
+            e.View.ActiveViewport.GetFrustumLine((double)ptScreen.X, ptScreen.Y, out picking_line);
 
             // Starting a drag cancels the click so the host does not also treat it as a selection
             // or other pick.
@@ -543,7 +543,7 @@ namespace Resources
                 Point3d OnCurve;
                 Point3d OnLine;
                 LineCurve LC = new LineCurve(picking_line);
-                bool bClosestPoints = theTrimmedOutlineCurve.ClosestPoints(LC, out OnCurve, out OnLine);
+                theTrimmedOutlineCurve.ClosestPoints(LC, out OnCurve, out OnLine);
                 bPicking = true;
             }
             else if (bRedraw)

@@ -191,7 +191,7 @@ namespace Resources
             if (!Panels.IsPanelVisible(RhinoEmbossControl.Id))
             {   // make sure panel is visible before calling OpenPanel to bring it to focus.
                 Guid grasshopper_panel_id = new Guid(907067267, 1149, 20351, new byte[] { 147, 253, 22, 62, 163, 5, 180, 147 });
-                bool bSuccess = Panels.OpenPanelAsSibling(RhinoEmbossControl.Id, grasshopper_panel_id);
+                Panels.OpenPanelAsSibling(RhinoEmbossControl.Id, grasshopper_panel_id);
             }
             Panels.OpenPanel(EmbossControlId);
         }

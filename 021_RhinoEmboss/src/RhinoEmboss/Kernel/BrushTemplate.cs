@@ -89,7 +89,7 @@ namespace RhinoEmboss.Kernel
             }
             catch (Exception exc)
             {
-                DialogResult aResult = MessageBox.Show(string.Format(Localization.Localize.sThere_is_a_problem_in_RhinoEmboss_0, exc.ToString()));
+                MessageBox.Show(string.Format(Localization.Localize.sThere_is_a_problem_in_RhinoEmboss_0, exc.ToString()));
             }
         }
 

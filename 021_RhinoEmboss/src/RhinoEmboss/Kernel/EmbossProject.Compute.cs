@@ -280,7 +280,7 @@ namespace RhinoEmboss.Kernel
                     int index21 = pMesh.Vertices.Add(p21);
                     int index31 = pMesh.Vertices.Add(p31);
 
-                    int faceindex = pMesh.Faces.AddFace(index01, index11, index21, index31);
+                    pMesh.Faces.AddFace(index01, index11, index21, index31);
 
                     // Triangle indices refer to positions in the outline, so they are valid only
                     // for this outline's point order.
@@ -328,7 +328,7 @@ namespace RhinoEmboss.Kernel
                     }
 
                     // The faces are added with the outline indices mapped to mesh vertex indices.
-                    int[] newFaces = pMesh.Faces.AddFaces(capFaces);
+                    pMesh.Faces.AddFaces(capFaces);
                 }
             }
         }
@@ -508,7 +508,7 @@ namespace RhinoEmboss.Kernel
                 // One exception ends the loop, so later operations stay uncomputed and are shown
                 // in a message box.
                 _operationsComputeFailed = true;
-                var msgResult = MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 

@@ -658,7 +658,7 @@ namespace RhinoEmboss.Kernel
 
                 // get intersections
                 // intersections will be indicated in two lists, one with the intersection points and other with the mesh faces referenced
-                Point3d[] intersections = Intersection.MeshPolyline(meshCopy, polyLine, out faceIndices);
+                Intersection.MeshPolyline(meshCopy, polyLine, out faceIndices);
                 faceIndices = faceIndices.Distinct().ToArray();
 
                 // Only faces the polyline crosses are checked. Faces that lie entirely inside or
@@ -870,13 +870,13 @@ namespace RhinoEmboss.Kernel
             // face list, so the stored indices of the faces to delete still point at the original
             // faces.
             mesh.Faces.AddFaces(newFaces);
-            int unusedFaces = mesh.Faces.DeleteFaces(faceIndexToDelete);
+            mesh.Faces.DeleteFaces(faceIndexToDelete);
 
             // Combining identical vertices merges the boundary points that neighbouring faces
             // created separately at the same spot. Culling then removes vertices that only the
             // deleted faces used.
-            bool repeatedVertexes = mesh.Vertices.CombineIdentical(false, false);
-            int unusedVertices = mesh.Vertices.CullUnused();
+            mesh.Vertices.CombineIdentical(false, false);
+            mesh.Vertices.CullUnused();
 
             _meshGeometry = mesh;
         }

@@ -193,7 +193,7 @@ namespace RhinoEmboss.Kernel
 				for (int w = 0; w < 2; w++)
 					{
 					Point3d[] points;
-					double[] t1 = objCurve.DivideByLength(lengthDensity, false, out points);
+					objCurve.DivideByLength(lengthDensity, false, out points);
 					if (points == null)
 						continue;
 					if (!points.Any())

@@ -612,7 +612,7 @@ namespace RhinoEmboss.Kernel
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(string.Format(Localize.sThere_is_a_problem_in_RhinoEmboss_0, ex.ToString()), Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(Localize.sThere_is_a_problem_in_RhinoEmboss_0, ex.ToString()), Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -838,7 +838,7 @@ namespace RhinoEmboss.Kernel
             catch(Exception e)
             {
                 // Any exception makes the method return NaN, which callers skip when writing.
-                string prevXd = e.ToString();
+                e.ToString();
             }
             return float.NaN;
         }

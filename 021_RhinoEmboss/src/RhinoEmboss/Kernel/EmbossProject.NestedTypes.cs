@@ -120,7 +120,7 @@ namespace RhinoEmboss.Kernel
 						int divisionsX = exportDlg.DivisionsX;
 						int divisionsY = exportDlg.DivisionsY;
 
-						var resultBrep = Project.GenerateBrep(divisionsX, divisionsY);
+						Project.GenerateBrep(divisionsX, divisionsY);
 					}
 
 					if (Project.CanceledByUser)

@@ -194,7 +194,7 @@ namespace RhinoEmboss.Commands.Emboss
             getObject.GroupSelect = true;
             getObject.GeometryFilter = ObjectType.Curve;
             // A minimum and maximum of 0 let the user pick any number of curves.
-            GetResult getResult = getObject.GetMultiple(0, 0);
+            getObject.GetMultiple(0, 0);
 
             ObjRef[] objRef = getObject.Objects();
 

@@ -349,7 +349,7 @@ namespace RhinoEmboss.Commands.Emboss
 								{
 									if(stamp2.ParentIds.Contains(line.Id) == true)
 									{
-										bool removeWasSuccess = stamp2.ParentIds.Remove(line.Id);
+										stamp2.ParentIds.Remove(line.Id);
 									}
 								}
 							}
@@ -387,7 +387,7 @@ namespace RhinoEmboss.Commands.Emboss
 			{
 				UnionHighestOperation extrudeKey = currentOperation as UnionHighestOperation;
 				ObjRef[] objRefs;
-				Result res = RhinoGet.GetMultipleObjects(Localize.sSelect_objects, false, ObjectType.Surface | ObjectType.Brep | ObjectType.Mesh | ObjectType.Extrusion, out objRefs);
+				RhinoGet.GetMultipleObjects(Localize.sSelect_objects, false, ObjectType.Surface | ObjectType.Brep | ObjectType.Mesh | ObjectType.Extrusion, out objRefs);
 				// If the user cancels or picks nothing, the previous source ids are kept.
 				if((objRefs == null) || (objRefs.Length < 1))
 				{ return; }
@@ -399,7 +399,7 @@ namespace RhinoEmboss.Commands.Emboss
 				}
 				extrudeKey.SourceCurveIds = objectReferences;
 				Bitmap bitmap;
-				bool bitmapWasReturned = Graphical.GetPreviewImage(objectReferences, buttonCurve.Image.Width, buttonCurve.Image.Height, out bitmap);
+				Graphical.GetPreviewImage(objectReferences, buttonCurve.Image.Width, buttonCurve.Image.Height, out bitmap);
 				if(bitmap != null)
 				{ buttonCurve.Image = bitmap; }
 			}
@@ -422,7 +422,7 @@ namespace RhinoEmboss.Commands.Emboss
 				(currentOperation as EmbossOperationHeightField).BoundingBox = boundingBox;
 				if(boxGumball != null)
 				{
-					bool boundingBoxSettingSuccess = boxGumball.SetBoundingBox(boundingBox);
+					boxGumball.SetBoundingBox(boundingBox);
 				}
 			}
 			else

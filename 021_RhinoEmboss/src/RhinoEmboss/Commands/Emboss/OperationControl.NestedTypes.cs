@@ -324,7 +324,7 @@ namespace RhinoEmboss.Commands.Emboss
                 // Translate moves the brep in place, shifting its bounding box centre onto the
                 // cursor each frame. The brep is modified rather than copied, so after drawing it
                 // stays at the last cursor position.
-                bool moved = PreviewBrep.Translate( e.CurrentPoint - PreviewBrep.GetBoundingBox( false ).Center );
+                PreviewBrep.Translate( e.CurrentPoint - PreviewBrep.GetBoundingBox( false ).Center );
                 // Without a material the brep is still moved but not drawn.
                 if ( PreviewMaterial != null) {
                     e.Display.DrawBrepShaded( PreviewBrep, PreviewMaterial );

@@ -27,7 +27,7 @@ namespace RhinoEmboss.Commands.Emboss
             if (args.ExportSelected == false)
             {
                 // Everything is being saved!
-                string filename = SaveProject();
+                SaveProject();
                 return;
             }
             else
@@ -81,7 +81,7 @@ namespace RhinoEmboss.Commands.Emboss
                                         Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(embossObject);
                                         // Deleted with quiet set to true, replacing the plain brep
                                         // with the emboss object.
-                                        bool result = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(obj, true);
+                                        Rhino.RhinoDoc.ActiveDoc.Objects.Delete(obj, true);
                                     }
                                     else
                                         continue;

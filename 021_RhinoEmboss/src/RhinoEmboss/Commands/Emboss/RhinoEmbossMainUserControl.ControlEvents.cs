@@ -238,7 +238,7 @@ namespace RhinoEmboss.Commands.Emboss
                 // The controls are moved first and then the project list is swapped with the same
                 // indices, so both orders stay in step.
                 MoveOperation(dragFromIndex, closestIndex);
-                var isSwapped = SessionState.Instance.Project.SwapOperation(dragFromIndex, closestIndex);
+                SessionState.Instance.Project.SwapOperation(dragFromIndex, closestIndex);
                 dropLineY = -1; // We are not swaping so we delete the selected line, remove it from the display
                 operationsPanel.Refresh();
             }
@@ -320,7 +320,7 @@ namespace RhinoEmboss.Commands.Emboss
                 var sliceOp = new List<System.Guid>(((StampOperation) operation).ParentIds);
                 foreach (var id in sliceOp)
                 {
-                    var ret = RhinoDoc.ActiveDoc.Objects.Delete(id, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(id, true);
                 }
             }
             // Obtain the operation to delete and the ops to decrement (Position -1)
@@ -369,7 +369,7 @@ namespace RhinoEmboss.Commands.Emboss
             {
                 operationsPanel.Controls.Remove(controlToDelete);
             }
-            var isRemove = SessionState.Instance.Project.Operations.Remove(operation);
+            SessionState.Instance.Project.Operations.Remove(operation);
 
             OnResize();
             SessionState.Instance.Project.NeedToSave = true;
@@ -554,7 +554,7 @@ namespace RhinoEmboss.Commands.Emboss
             var operation = control.Operation.Duplicate();
 
             // The copy is added to the project first and then gets its own control.
-            var isAdd = SessionState.Instance.Project.AddOperation(operation);
+            SessionState.Instance.Project.AddOperation(operation);
             AddOperationControl(operation);
             OnResize();
             UpdateSecondaryAssist(false);

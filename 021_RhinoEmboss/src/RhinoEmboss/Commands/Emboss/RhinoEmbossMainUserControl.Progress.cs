@@ -43,7 +43,7 @@ namespace RhinoEmboss.Commands.Emboss
             // The texture is loaded from a file path, so the bitmap must be written out before
             // SetBitmapTexture is called; the same temp file is overwritten on every update.
             SessionState.Instance.Project.PlaceImageBitmapOriginal.Save(FilePath);
-            var placeTextureset = SessionState.Instance.Project.PlaceImageDisplayMaterial.SetBitmapTexture(FilePath, true);
+            SessionState.Instance.Project.PlaceImageDisplayMaterial.SetBitmapTexture(FilePath, true);
             double x, y;
             Plane plane = Plane.WorldXY;
             double newBitmapWidth, newBitmapHeight;
@@ -98,18 +98,18 @@ namespace RhinoEmboss.Commands.Emboss
             SessionState.Instance.Project.PlaceImageMesh.Vertices.Add(new Point3d(0, 0, 0));
             // The face below refers to vertices by position 0 to 3, so these four must be added in
             // this order to give a counter-clockwise quad.
-            int v2 = SessionState.Instance.Project.PlaceImageMesh.Vertices.Add(new Point3d(x, 0, 0));
-            int v3 = SessionState.Instance.Project.PlaceImageMesh.Vertices.Add(new Point3d(x, y, 0));
-            int v4 = SessionState.Instance.Project.PlaceImageMesh.Vertices.Add(new Point3d(0, y, 0));
-            int refId = SessionState.Instance.Project.PlaceImageMesh.Faces.AddFace(0, 1, 2, 3);
+            SessionState.Instance.Project.PlaceImageMesh.Vertices.Add(new Point3d(x, 0, 0));
+            SessionState.Instance.Project.PlaceImageMesh.Vertices.Add(new Point3d(x, y, 0));
+            SessionState.Instance.Project.PlaceImageMesh.Vertices.Add(new Point3d(0, y, 0));
+            SessionState.Instance.Project.PlaceImageMesh.Faces.AddFace(0, 1, 2, 3);
             // Move to center viewport.
             Transform transform = Transform.Translation(new Point3d(SessionState.Instance.Project.X / 2d, SessionState.Instance.Project.Y / 2d, 0) - SessionState.Instance.Project.PlaceImageMesh.GetBoundingBox(false).Center);
             // Move to center.
             transform *= Transform.Translation(SessionState.Instance.Project.Translation);
             // The mesh is first centred on the middle of the X by Y area and then moved by the
             // project translation; the plane is moved by the same transform.
-            var t = SessionState.Instance.Project.PlaceImageMesh.Transform(transform);
-            var tt = plane.Transform(transform);
+            SessionState.Instance.Project.PlaceImageMesh.Transform(transform);
+            plane.Transform(transform);
             // https://developer.rhino3d.com/samples/rhinocommon/vs2015-default-material-texture-mapping/
             var mapping = TextureMapping.CreatePlaneMapping(plane, new Interval(0, x), new Interval(0, y), new Interval(-20, 20));
             if (mapping != null)
@@ -485,7 +485,7 @@ namespace RhinoEmboss.Commands.Emboss
                     {
                         // An error in the draw callback is reported in a message box instead of
                         // escaping into the viewport's draw pipeline.
-                        DialogResult result = MessageBox.Show(string.Format(Localize.sThere_is_a_problem_in_RhinoEmboss_0, ex.ToString()), Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(string.Format(Localize.sThere_is_a_problem_in_RhinoEmboss_0, ex.ToString()), Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
             }

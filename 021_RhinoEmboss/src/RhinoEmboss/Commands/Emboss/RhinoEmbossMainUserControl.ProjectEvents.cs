@@ -312,7 +312,7 @@ namespace RhinoEmboss.Commands.Emboss {
               // The box is grown by 1 on each axis and lifted 1.1 along +Z so it encloses the
               // relief; subtracting the relief from it gives the cavity core.
               boundingBox.Inflate(1, 1, 1);
-              bool lResult = boundingBox.Transform(Transform.Translation(Plane.WorldXY.Normal * 1.1));
+              boundingBox.Transform(Transform.Translation(Plane.WorldXY.Normal * 1.1));
               Mesh meshBoundingBox = Mesh.CreateFromBox(boundingBox, 1, 1, 1);
               Mesh[] meshes = Mesh.CreateBooleanDifference(new List<Mesh> { meshBoundingBox }, new List<Mesh> { meshEmboss });
               if (meshes != null) {

@@ -520,7 +520,7 @@ namespace RhinoEmboss.Commands.Emboss
             SetControlsEnabled(false, true, true);
             SetCancelVisible(true);
 
-            bool update = SessionState.Instance.Project.Preview();
+            SessionState.Instance.Project.Preview();
             
         }        
         

@@ -109,7 +109,7 @@ namespace RhinoEmboss.Commands.Emboss
                 // show or restore any object.
                 if (!LoadEmbossData(rhinoObject))
                 {
-                    var res = MessageBox.Show(Localize.sA_problem_occurred_while_loading_the_project_some_operations_could_be_partially_loaded, Localize.sRhinoEmboss);
+                    MessageBox.Show(Localize.sA_problem_occurred_while_loading_the_project_some_operations_could_be_partially_loaded, Localize.sRhinoEmboss);
                 }
                 else
                 {
@@ -161,7 +161,7 @@ namespace RhinoEmboss.Commands.Emboss
                 {
                     if (RhinoDoc.ActiveDoc.Objects.Find(activeCurveId) != null)
                     {
-                        var isVisible = RhinoDoc.ActiveDoc.Objects.Show(activeCurveId, true);
+                        RhinoDoc.ActiveDoc.Objects.Show(activeCurveId, true);
                     }
                 }
 
@@ -266,7 +266,7 @@ namespace RhinoEmboss.Commands.Emboss
 
             // The operation is added even when nothing was selected, which gives an empty
             // operation with no curves or sources.
-            bool b = SessionState.Instance.Project.AddOperation(embossOp);
+            SessionState.Instance.Project.AddOperation(embossOp);
             AddOperationControl(embossOp);
 
             // Curves are sorted and gumballs shown only when at least one curve was selected.
@@ -327,7 +327,7 @@ namespace RhinoEmboss.Commands.Emboss
                 embossOp.NeedToBeCalculate = true;
                 
             }
-            var r = SessionState.Instance.Project.Preview();
+            SessionState.Instance.Project.Preview();
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace RhinoEmboss.Commands.Emboss
             // if the HeightsDataForShader is not yet calculated there is nothing to write
             if (SessionState.Instance.Project.HeightsDataForShader == null)
             {
-                var d = MessageBox.Show(Localize.sPleaseClickRefreshButton, Localize.sRhinoEmboss);
+                MessageBox.Show(Localize.sPleaseClickRefreshButton, Localize.sRhinoEmboss);
                 return;
             }
             SessionState.Instance.Project.GetBitmapGrayScale(sf.FileName, null, null);
@@ -362,7 +362,7 @@ namespace RhinoEmboss.Commands.Emboss
         {
             if (SessionState.Instance.Project != null)
             {
-                var d = MessageBox.Show(SaveProject());
+                MessageBox.Show(SaveProject());
             }
         }
 
@@ -378,7 +378,7 @@ namespace RhinoEmboss.Commands.Emboss
 
             // The gumballs come back before the controls are enabled again, so the user can edit
             // curves right after stopping.
-            var hiddenIndices = ToggleGumballs(true);
+            ToggleGumballs(true);
 
             SetControlsEnabled(true, true, true);
 

@@ -312,7 +312,7 @@ namespace RhinoEmboss.Commands.Raster2Vector
                 foreach (var crv in curves)
                 {
                     var newCrv = crv.DuplicateCurve();
-                    var success = newCrv.Transform(trans);
+                    newCrv.Transform(trans);
                     extents.Union(newCrv.GetBoundingBox(true));
                     flippedCurves.Add(newCrv);
                 }
@@ -398,7 +398,7 @@ namespace RhinoEmboss.Commands.Raster2Vector
             NurbsSurface nsrf = NurbsSurface.CreateFromCorners(p1, p2, p4, p3);
             // Centres the surface on the origin, e.g. a 400x200 image spans -200..200 by
             // -100..100.
-            var mov = nsrf.Transform(Rhino.Geometry.Transform.Translation(new Vector3d(-p4 / 2)));
+            nsrf.Transform(Rhino.Geometry.Transform.Translation(new Vector3d(-p4 / 2)));
             var boundingbox = nsrf.GetBoundingBox(true);
             _mesh_boundingbox = boundingbox;
             // A 10x10 face grid on WorldXY with the image's pixel extents.

@@ -224,7 +224,7 @@ namespace RhinoEmboss.Commands.Raster2Vector
 			{
 				// A file the tracer cannot load is reported and the picker is cleared so no broken
 				// path stays selected.
-				var result = MessageBox.Show(err.Message, Localize.sLoading_problem);
+				MessageBox.Show(err.Message, Localize.sLoading_problem);
 				_myTempImage = null;
 				SelectGeometry1.ResetControl();
 			}
@@ -375,7 +375,7 @@ namespace RhinoEmboss.Commands.Raster2Vector
 				if (_myRaster2Vector.MeshImage != null)
 				{
 					var dm = new Rhino.Display.DisplayMaterial();
-					bool c = dm.SetBitmapTexture(_myRaster2Vector.ImageFile, true);
+					dm.SetBitmapTexture(_myRaster2Vector.ImageFile, true);
 
 					e.Display.DrawMeshShaded(_myRaster2Vector.MeshImage, dm);
 				}

@@ -121,7 +121,7 @@ namespace RhinoEmboss.Commands.ResourcesManager
                 // Invalid stamps are left out of the list entirely.
                 if (!stamp.IsValid()) continue;
                 imageListStamps.Images.Add(stamp.Name, (Image)Graphical.GetThumbnail(stamp.Image, Color.White, 100, 100));
-                ListViewItem myItem = lvStamps.Items.Add(stamp.Name, stamp.Name);
+                lvStamps.Items.Add(stamp.Name, stamp.Name);
             }              
         }
 
@@ -138,7 +138,7 @@ namespace RhinoEmboss.Commands.ResourcesManager
                 // The brush bitmap is drawn at the image list size, 100 by 100, so no separate
                 // scaling is needed.
                 imageList.Images.Add(brushTemplate.Name, (Image)brushTemplate.GetBitmap(imageList.ImageSize));
-                ListViewItem myItem = lvBrushes.Items.Add(brushTemplate.Name, brushTemplate.Name);
+                lvBrushes.Items.Add(brushTemplate.Name, brushTemplate.Name);
             }
         }
 
@@ -291,7 +291,7 @@ namespace RhinoEmboss.Commands.ResourcesManager
 
             // The curve goes into the active document as a new object; the returned id is not used
             // further.
-            var guid = RhinoDoc.ActiveDoc.Objects.AddCurve(curve);
+            RhinoDoc.ActiveDoc.Objects.AddCurve(curve);
 
 
             RhinoDoc.ActiveDoc.Views.Redraw();

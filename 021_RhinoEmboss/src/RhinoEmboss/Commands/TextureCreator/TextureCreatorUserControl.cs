@@ -297,13 +297,13 @@ namespace RhinoEmboss.Commands.TextureCreator
                     if (dlg.IsTextureLibrary)
                     {
                         //  The Texture will be a texture in TextureLibrary
-                        var textureAdded = SessionState.Instance.TextureLibrary.AddNewTexture(filePath);
-                        DialogResult result = System.Windows.Forms.MessageBox.Show(Localize.sYour_texture_has_been_created, Localize.sRhinoEmboss);
+                        SessionState.Instance.TextureLibrary.AddNewTexture(filePath);
+                        System.Windows.Forms.MessageBox.Show(Localize.sYour_texture_has_been_created, Localize.sRhinoEmboss);
                     }
                     else
                     {
                         //  The Texture Creator will be a stamp
-                        var stampAdd = SessionState.Instance.StampsLibrary.AddNewTiff(filePath);
+                        SessionState.Instance.StampsLibrary.AddNewTiff(filePath);
                         System.Windows.Forms.MessageBox.Show(Localize.sYour_stamp_has_been_created, Localize.sRhinoEmboss);
                     }
                 }

@@ -441,7 +441,7 @@ namespace RhinoEmboss.Kernel.Gumballs
         e.View.ActiveViewport.GetFrustumLine(view.X, view.Y, out frustumLine);
 
         Point3d ptA, ptB;
-        bool rc = m_targetCurve.ClosestPoints(new LineCurve(frustumLine), out ptA, out ptB);
+        m_targetCurve.ClosestPoints(new LineCurve(frustumLine), out ptA, out ptB);
 
         // Offset between the grab point and the target, subtracted on every move so the handle
         // does not jump to the cursor.
@@ -494,7 +494,7 @@ namespace RhinoEmboss.Kernel.Gumballs
 
         if (m_targetCurve != null) {
           Point3d closestTarget, temp;
-          bool rc1 = m_targetCurve.ClosestPoints(new LineCurve(frustumLine), out closestTarget, out temp);
+          m_targetCurve.ClosestPoints(new LineCurve(frustumLine), out closestTarget, out temp);
 
           // Shifts the closest point back by the grab offset along the drag line so the target
           // keeps its position relative to the cursor.
@@ -552,7 +552,7 @@ namespace RhinoEmboss.Kernel.Gumballs
       Line line = new Line(m_origin, m_target);
 
       if (m_startDragging) {
-        Point3d middle = line.PointAt(0.5);
+        line.PointAt(0.5);
 
         Point2d distancePoint = e.Viewport.WorldToClient(m_target);
         // Text is offset 37.5 pixels right and 15 pixels up from the target on screen.
@@ -582,7 +582,7 @@ namespace RhinoEmboss.Kernel.Gumballs
       // small sphere marks its far end.
       if (GumballMode == Gumball1DMode.LengthFromMiddle || GumballMode == Gumball1DMode.Diameter) {
         Line leftLine = line;
-        bool rc = leftLine.Transform(Transform.Mirror(new Plane(m_origin, m_planeDirection)));
+        leftLine.Transform(Transform.Mirror(new Plane(m_origin, m_planeDirection)));
 
         e.Display.DrawDottedLine(leftLine, m_Color);
 

@@ -96,7 +96,7 @@ namespace RhinoEmboss.Kernel.Gumballs
             // place relative to the plane.
             _point1.Transform(trans);
             _point2.Transform(trans);
-            bool transformed = _plane.Transform(trans);
+            _plane.Transform(trans);
         }
 
         /// <summary>

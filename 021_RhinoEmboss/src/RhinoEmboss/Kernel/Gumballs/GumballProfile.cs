@@ -67,7 +67,7 @@ namespace RhinoEmboss.Kernel.Gumballs
 
             // This pulls m_offsetDistance and m_height back from the placed profile, so they match
             // its real extents rather than the starting 1.0 values.
-            bool isOffsetFinding = updateOffsetFromGumball();
+            updateOffsetFromGumball();
             
         }
 
@@ -128,7 +128,7 @@ namespace RhinoEmboss.Kernel.Gumballs
                 m_offsetDistance = value;
                 
                 findRectangle();
-                bool isUpdated = updateOffsetFromGumball();
+                updateOffsetFromGumball();
             }
         }
 
@@ -159,7 +159,7 @@ namespace RhinoEmboss.Kernel.Gumballs
                 m_height = Math.Abs(value);
                
                 findRectangle();
-                bool isUpdated = updateOffsetFromGumball();
+                updateOffsetFromGumball();
             }
         }
 
@@ -421,8 +421,8 @@ namespace RhinoEmboss.Kernel.Gumballs
             if (m_originalCurve != null)
             {
                 double tplane;
-                bool foundclosestPoint = m_originalCurve.ClosestPoint(m_startingOffsetPoint, out tplane);
-                bool cerateFrameAtCurveParameter = m_originalCurve.PerpendicularFrameAt(tplane, out m_plane);
+                m_originalCurve.ClosestPoint(m_startingOffsetPoint, out tplane);
+                m_originalCurve.PerpendicularFrameAt(tplane, out m_plane);
                 // X points from the anchor toward the direction point, flattened to Z = 0.
                 Vector3d planeXaxis = new Point3d(m_startingHeightPoint.X, m_startingHeightPoint.Y, 0) - m_startingOffsetPoint;//make X leading
                 planeXaxis.Unitize();
@@ -453,8 +453,8 @@ namespace RhinoEmboss.Kernel.Gumballs
                     // First the unit profile is moved into the plane, then it is stretched about
                     // the plane. Offset stretches plane X and height stretches plane Y, and 1.0
                     // keeps Z.
-                    bool trans = m_curveOperation.Transform(Transform.PlaneToPlane(WorldXPlane, m_plane));
-                    bool scale = m_curveOperation.Transform(Transform.Scale(m_plane, m_offsetDistance, m_height, 1.0f));
+                    m_curveOperation.Transform(Transform.PlaneToPlane(WorldXPlane, m_plane));
+                    m_curveOperation.Transform(Transform.Scale(m_plane, m_offsetDistance, m_height, 1.0f));
                 }
             }
             
@@ -473,7 +473,7 @@ namespace RhinoEmboss.Kernel.Gumballs
             {
                 // On an open operation curve the profile is turned half a turn about its own
                 // center, matching the half turn of the plane in getStretchPoints.
-                bool isBlocked = m_curveOperation.Rotate(RhinoMath.ToRadians(180), m_plane.YAxis, m_curveOperation.GetBoundingBox(true).Center);
+                m_curveOperation.Rotate(RhinoMath.ToRadians(180), m_plane.YAxis, m_curveOperation.GetBoundingBox(true).Center);
             }
             
             RhinoDoc.ActiveDoc.Views.Redraw();
@@ -529,8 +529,8 @@ namespace RhinoEmboss.Kernel.Gumballs
             m_startingOffsetPoint.Transform(trans);
             m_profileBoundingbox.Transform(trans);
 
-            bool transformed2 = m_lineOffset.Transform(trans);
-            bool transformed1 = m_lineHeight.Transform(trans);
+            m_lineOffset.Transform(trans);
+            m_lineHeight.Transform(trans);
 
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -550,7 +550,7 @@ namespace RhinoEmboss.Kernel.Gumballs
             Line ray;
 
             // get the view port direction line
-            bool foundFrustun = e.View.ActiveViewport.GetFrustumLine(pt.X, pt.Y, out ray);
+            e.View.ActiveViewport.GetFrustumLine(pt.X, pt.Y, out ray);
 
             //move the grabbed arrow tip along its axis
             if (m_leftMouseButtonDown)

@@ -72,7 +72,7 @@ namespace RhinoEmboss.Kernel.Operations
 
       // The polyline has at most 10 segments with 0.01 tolerances; if conversion fails the stored
       // polyline is left default.
-      bool polylineok = _scaledCircle.ToPolyline(0, 0, Math.PI, 10, 0, 0.01, 0.01, 10, true).TryGetPolyline(out _scaledCurvePolyLine);
+      _scaledCircle.ToPolyline(0, 0, Math.PI, 10, 0, 0.01, 0.01, 10, true).TryGetPolyline(out _scaledCurvePolyLine);
 
       _scaledShapePolyLine = _scaledCurvePolyLine;
     }

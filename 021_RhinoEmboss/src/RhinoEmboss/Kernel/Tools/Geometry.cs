@@ -808,12 +808,12 @@ namespace RhinoEmboss.Kernel.Tools
             if (isDeleteBase)
             {
                 targetMesh.Vertices.CombineIdentical(true, true);
-                bool bOk = targetMesh.Normals.ComputeNormals();
-                int nResult = targetMesh.UnifyNormals();
+                targetMesh.Normals.ComputeNormals();
+                targetMesh.UnifyNormals();
             }
             else
             {
-                int vertIndexesCulled = targetMesh.Vertices.CullUnused();
+                targetMesh.Vertices.CullUnused();
                 targetMesh.Vertices.CombineIdentical(true, true);
                 // Splits vertices again where adjacent faces meet at more than 15 degrees, so
                 // creases keep separate hard normals.
@@ -876,7 +876,7 @@ namespace RhinoEmboss.Kernel.Tools
         {
             // Quads are split first so every face has exactly three corners A, B and C, which are
             // the only ones read below. This changes the mesh that is passed in.
-            bool bConverted = mesh.Faces.ConvertQuadsToTriangles();
+            mesh.Faces.ConvertQuadsToTriangles();
             var vtkPoints = new vtkPoints();
             var vtkCellArray = new vtkCellArray();
             // Keyed by exact position, so a vertex shared by several faces becomes one VTK point,
@@ -928,7 +928,7 @@ namespace RhinoEmboss.Kernel.Tools
                 }
 
                 // One cell is inserted per face, so cell indices follow face indices.
-                long cellIndex = vtkCellArray.InsertNextCell(poly);
+                vtkCellArray.InsertNextCell(poly);
             }
 
             vtkPolyData polyData = vtkPolyData.New();

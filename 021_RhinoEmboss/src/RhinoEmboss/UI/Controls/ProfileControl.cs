@@ -173,7 +173,7 @@ namespace RhinoEmboss.UI.Controls
 
 			if (Points == null || !Points.Any() && brushTemplate != null)
 			{
-				bool b = ProfileCurve.FromRhinoCurve(brushTemplate.Curve);
+				ProfileCurve.FromRhinoCurve(brushTemplate.Curve);
 				Points = ProfileCurve.ProfilePointsList;
 			}
 			

@@ -151,7 +151,7 @@ namespace RhinoEmboss.Commands.Emboss.OutputImage
             }
             else
             {
-                DialogResult result = MessageBox.Show(Localize.sThereIsaProblemCreatingTheImage, Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Localize.sThereIsaProblemCreatingTheImage, Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             RhinoDoc.ActiveDoc.Views.Redraw();

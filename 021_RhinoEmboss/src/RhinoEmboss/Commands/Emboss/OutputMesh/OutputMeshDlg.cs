@@ -67,7 +67,7 @@ namespace RhinoEmboss.Commands.Emboss.OutputMesh
                 // Clear the flag before the message box so the user can close the dialog after a
                 // failure.
                 _continueProgress = false;
-                var result = MessageBox.Show(Localize.sThereIsaProblemCreatingTheGeometry, Localize.sRhinoEmboss);
+                MessageBox.Show(Localize.sThereIsaProblemCreatingTheGeometry, Localize.sRhinoEmboss);
                 return;
             }
 

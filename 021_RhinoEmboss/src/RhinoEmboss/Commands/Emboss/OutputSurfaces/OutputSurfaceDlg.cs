@@ -92,7 +92,7 @@ namespace RhinoEmboss.Commands.Emboss.OutputSurfaces {
                 var brep = mBrep[i];
                 var objectAttributes = new ObjectAttributes { WireDensity = -1, };
                 var newGuid = RhinoDoc.ActiveDoc.Objects.AddBrep(brep, objectAttributes);
-                var tmp = RhinoDoc.ActiveDoc.Objects.Lock(newGuid, true);
+                RhinoDoc.ActiveDoc.Objects.Lock(newGuid, true);
                 mAdded.Add(newGuid);
                 RhinoDoc.ActiveDoc.Views.Redraw();
             }
@@ -254,7 +254,7 @@ namespace RhinoEmboss.Commands.Emboss.OutputSurfaces {
             // Closing while pieces are being added or joined would leave locked temporary objects
             // in the document, so the close is cancelled after showing the message.
             if (mGenerateInProcess) {
-                var result = MessageBox.Show(Localize.sRhinoEmbossIsAddingTheSurfaceToRhino, Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(Localize.sRhinoEmbossIsAddingTheSurfaceToRhino, Localize.sRhinoEmboss, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 e.Cancel = true;
             }
         }

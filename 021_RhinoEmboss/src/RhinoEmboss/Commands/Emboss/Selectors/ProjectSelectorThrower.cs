@@ -23,7 +23,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
                 if (rhinoObjects.Any())
                 {
                     var selectorProjectDl = new SelectorProjectDlg(rhinoObjects);
-                    DialogResult result = selectorProjectDl.ShowDialog(RhinoApp.MainApplicationWindow);
+                    selectorProjectDl.ShowDialog(RhinoApp.MainApplicationWindow);
                     executeRhinoEmboss = selectorProjectDl.ExecuteRhinoEmboss;
                     return selectorProjectDl.SelectedRhinohObject;
                 }

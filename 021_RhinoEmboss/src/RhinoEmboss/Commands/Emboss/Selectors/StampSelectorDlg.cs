@@ -58,13 +58,13 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
                 {
                     // The library deletes by the item text, which Refresh sets to the stamp name.
                     string nameTexture = listViewEx1.SelectedItems[0].Text;
-                    bool bResult = SessionState.Instance.StampsLibrary.DeleteByName(nameTexture);
+                    SessionState.Instance.StampsLibrary.DeleteByName(nameTexture);
                     Refresh();
                 }
             }
             else
             {
-                var result = MessageBox.Show(Localize.sPlease_select_the_texture_to_delete);
+                MessageBox.Show(Localize.sPlease_select_the_texture_to_delete);
             }
         }
         private void OnDragEnter(object sender, DragEventArgs e)
@@ -136,7 +136,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
                     // Thumbnails are 100 by 100 on white to match the image list's ImageSize;
                     // invalid stamps get no thumbnail and no item.
                     largeImageList.Images.Add(item.Name, Graphical.GetThumbnail(item.Image, Color.White, 100,100));
-                    ListViewItem element = listViewEx1.Items.Add(item.Name,item.Name);
+                    listViewEx1.Items.Add(item.Name,item.Name);
                 }
             }
         }

@@ -63,7 +63,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
 
             if (openFileDialog1.ShowDialog() != DialogResult.OK)
             {
-                DialogResult warningResult = MessageBox.Show(LocalizationGlobal.Localization.Localize.sThere_is_a_problem_with_this_texture_file);
+                MessageBox.Show(LocalizationGlobal.Localization.Localize.sThere_is_a_problem_with_this_texture_file);
                 return;
             }
 
@@ -93,7 +93,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
             // the text and the image key.
             String name = textureFilesList.SelectedItems[0].Text;
 
-            Boolean success = SessionState.Instance.TextureLibrary.DeleteByName(name);
+            SessionState.Instance.TextureLibrary.DeleteByName(name);
 
             // The list is rebuilt whether or not the delete worked, so it always shows the
             // library's current contents.
@@ -186,7 +186,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
                 // Thumbnails are 100 by 100 to match imageLibrary.ImageSize, so the list shows
                 // them at full size.
                 imageLibrary.Images.Add(texture.Name, Graphical.GetThumbnail(texture.Bitmap, Color.White, 100, 100));
-                ListViewItem listViewItem = textureFilesList.Items.Add(texture.Name, texture.Name);
+                textureFilesList.Items.Add(texture.Name, texture.Name);
             }
         }
 
