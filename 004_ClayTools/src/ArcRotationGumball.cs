@@ -103,7 +103,7 @@ namespace ClayTools
         private void OnPostDrawObjects(object sender, DrawEventArgs e)
         {
             base.OnDrawOverlay(sender, e);
-            bool picked = CanPick();
+            CanPick();
             if (!IsPointPicked)
             {
                 e.Display.DrawArc(guideArc,
@@ -127,7 +127,7 @@ namespace ClayTools
         protected override void OnDrawOverlay(object sender, DrawEventArgs e)
         {
             base.OnDrawOverlay(sender, e);
-            bool picked = CanPick();
+            CanPick();
             if (!IsPointPicked)
             {
                 e.Display.DrawArc(guideArc,
@@ -280,7 +280,7 @@ namespace ClayTools
             MouseCallbackEventArgs e1 = e as MouseCallbackEventArgs;
             System.Drawing.Point p = e1.ViewportPoint;
             // 求出屏幕点击处在3D空间中对应的线
-            bool b = e1.View.ActiveViewport.GetFrustumLine(p.X, p.Y, out Line l);
+            e1.View.ActiveViewport.GetFrustumLine(p.X, p.Y, out Line l);
             LineCurve lf = new Rhino.Geometry.LineCurve(l);
 
             IsPressed = false;

@@ -95,8 +95,8 @@ namespace ClayTools
                 _currentDoc.Objects.AddRhinoObject(subD, subD.GetMesh());
                 // Attributes are applied after the object is in the table, because
                 // ModifyAttributes needs an object that has already been added.
-                var res = _currentDoc.Objects.ModifyAttributes(subD, attributes, true);
-                var undoRecordCompleted = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+                _currentDoc.Objects.ModifyAttributes(subD, attributes, true);
+                RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
 
                 _currentDoc.Views.Redraw();
             }

@@ -72,7 +72,7 @@ namespace ClayTools
                 
                 // The preview shading engine needs vertex normals, and a mesh read back from
                 // storage may not have them.
-                bool result = meshGeometry.Normals.ComputeNormals();
+                meshGeometry.Normals.ComputeNormals();
 
                 this.mesh = meshGeometry;
 
@@ -95,7 +95,7 @@ namespace ClayTools
                 // The bounding box must be up to date before BuildBoxMesh reads it. LoadMaterials
                 // runs last so the textures follow the image paths of the new parameters.
                 this.parameters.UpdateBoundingBox();
-                bool result = BuildBoxMesh();
+                BuildBoxMesh();
                 this.LoadMaterials();
             }
         }
@@ -153,36 +153,36 @@ namespace ClayTools
             int o = meshbox.Vertices.Add(pt6);
             int p = meshbox.Vertices.Add(pt7);
 
-            int t0 = meshbox.Faces.AddFace(m, n, o, p); // right
+            meshbox.Faces.AddFace(m, n, o, p); // right
 
             int q = meshbox.Vertices.Add(pt7);
             int r = meshbox.Vertices.Add(pt6);
             int s = meshbox.Vertices.Add(pt5);
             int v = meshbox.Vertices.Add(pt4);
 
-            int t1 = meshbox.Faces.AddFace(q, r, s, v);  // back
+            meshbox.Faces.AddFace(q, r, s, v);  // back
 
             int w = meshbox.Vertices.Add(pt0);
             int x = meshbox.Vertices.Add(pt1);
             int y = meshbox.Vertices.Add(pt5);
             int z = meshbox.Vertices.Add(pt4);
 
-            int t2 = meshbox.Faces.AddFace(w, x, y, z);  // left
+            meshbox.Faces.AddFace(w, x, y, z);  // left
 
             int aa = meshbox.Vertices.Add(pt3);
             int ab = meshbox.Vertices.Add(pt7);
             int ac = meshbox.Vertices.Add(pt4);
             int ad = meshbox.Vertices.Add(pt0);
-            int t3 = meshbox.Faces.AddFace(aa, ab, ac, ad);  // top
+            meshbox.Faces.AddFace(aa, ab, ac, ad);  // top
 
             int ae = meshbox.Vertices.Add(pt2);
             int af = meshbox.Vertices.Add(pt6);
             int ag = meshbox.Vertices.Add(pt5);
             int ah = meshbox.Vertices.Add(pt1);
-            int t4 = meshbox.Faces.AddFace(ae, af, ag, ah);  // bottom
+            meshbox.Faces.AddFace(ae, af, ag, ah);  // bottom
 
             // Compute normals, the preview shading engine will need them.
-            var ComputeNormals = meshbox.Normals.ComputeNormals();
+            meshbox.Normals.ComputeNormals();
 
             // Delete all texture coordinates.  In the next step we're going to
             // use box mapping to set the texture coordinates, but first we need
@@ -202,7 +202,7 @@ namespace ClayTools
                     true));
 
             // rotate 90 degrees about the Z axis
-            bool transform = meshbox.Transform(Transform.Rotation(RhinoMath.ToRadians(90), Vector3d.ZAxis, Point3d.Origin));
+            meshbox.Transform(Transform.Rotation(RhinoMath.ToRadians(90), Vector3d.ZAxis, Point3d.Origin));
             
             // center of the rotated box
             Point3d bbox2nd = meshbox.GetBoundingBox(false).Center;
@@ -213,7 +213,7 @@ namespace ClayTools
             // Z was zeroed first, so this moves the box only in X and Y. For example, a center of
             // (5, 3, 2) gives a translation of (-5, -3, 0). The box ends up centered on the world
             // origin in plan, and its height stays the same.
-            bool moved = meshbox.Translate(new Point3d() - bbox2nd);
+            meshbox.Translate(new Point3d() - bbox2nd);
             
             // We're done, keep the new 3D mesh box.  
             this.mesh = meshbox;
@@ -256,7 +256,7 @@ namespace ClayTools
             // so the mesh must have at least six faces.
             if (this.MeshGeometry.FaceNormals.Count == 0)
             {
-                bool faceNormals = this.MeshGeometry.FaceNormals.ComputeFaceNormals();
+                this.MeshGeometry.FaceNormals.ComputeFaceNormals();
             }
 
             // vector of the view
@@ -421,24 +421,24 @@ namespace ClayTools
             if (!String.IsNullOrEmpty(this.parameters.ImageFileFront))
             {
                 this.frontMaterial = new DisplayMaterial() { IsTwoSided = true };
-                bool frontSet = frontMaterial.SetBitmapTexture(parameters.ImageFileFront, true);
+                frontMaterial.SetBitmapTexture(parameters.ImageFileFront, true);
                 // The front material is two-sided. Its front face shows ImageFileFront and its
                 // back face shows ImageFileBack. Top and side use one image on both sides.
-                bool result = frontMaterial.SetBitmapTexture(parameters.ImageFileBack, false);
+                frontMaterial.SetBitmapTexture(parameters.ImageFileBack, false);
             }
 
             if (!String.IsNullOrEmpty(this.parameters.ImageFileTop))
             {
                 this.topMaterial = new DisplayMaterial() { IsTwoSided = true };
-                bool topFrontSet = topMaterial.SetBitmapTexture(parameters.ImageFileTop, true);
-                bool topBackSet = topMaterial.SetBitmapTexture(parameters.ImageFileTop, false);
+                topMaterial.SetBitmapTexture(parameters.ImageFileTop, true);
+                topMaterial.SetBitmapTexture(parameters.ImageFileTop, false);
             }
 
             if (!String.IsNullOrEmpty(this.parameters.ImageFileSide))
             {
                 this.sideMaterial = new DisplayMaterial() { IsTwoSided = true };
-                bool sideFrontSet = sideMaterial.SetBitmapTexture(parameters.ImageFileSide, true);
-                bool sideBackSet = sideMaterial.SetBitmapTexture(parameters.ImageFileSide, false);
+                sideMaterial.SetBitmapTexture(parameters.ImageFileSide, true);
+                sideMaterial.SetBitmapTexture(parameters.ImageFileSide, false);
             }
         }
 

@@ -123,8 +123,8 @@ namespace ClayTools
 			Point3d verticalClosest = PickLine.ClosestPoint(verticalPoint, false);
 			// A handle latches when the pick ray passes within a fifth of the matching dimension;
 			// a zero width or height can never latch.
-			bool horizontalChanged = ToggleLatch(horizontalClosest.DistanceTo(horizontalPoint) < this.width / 5.0, out this.NeedsRedraw, ref this.horizontalSelected);
-			bool verticalChanged = ToggleLatch(verticalClosest.DistanceTo(verticalPoint) < this.height / 5.0, out this.NeedsRedraw, ref this.verticalSelected);
+			ToggleLatch(horizontalClosest.DistanceTo(horizontalPoint) < this.width / 5.0, out this.NeedsRedraw, ref this.horizontalSelected);
+			ToggleLatch(verticalClosest.DistanceTo(verticalPoint) < this.height / 5.0, out this.NeedsRedraw, ref this.verticalSelected);
 			// Forced after the latches so a redraw happens even when neither latch reports a
 			// change.
 			this.NeedsRedraw = true;
@@ -133,7 +133,7 @@ namespace ClayTools
 		{
 			Point3d curvePoint;
 			Point3d linePoint;
-			bool found = curve.ClosestPoints(PickLine.ToNurbsCurve(), out curvePoint, out linePoint);
+			curve.ClosestPoints(PickLine.ToNurbsCurve(), out curvePoint, out linePoint);
 			// With no closest point on the curve the drag is ignored and both sizes keep their
 			// values.
 			if (curvePoint == Point3d.Unset)
@@ -142,11 +142,11 @@ namespace ClayTools
 			}
 			if (this.horizontalSelected)
 			{
-				bool horizontalFound = this.horizontalGuide.ClosestPoints(PickLine.ToNurbsCurve(), out this.horizontalPoint, out linePoint);
+				this.horizontalGuide.ClosestPoints(PickLine.ToNurbsCurve(), out this.horizontalPoint, out linePoint);
 			}
 			else if (this.verticalSelected)
 			{
-				bool verticalFound = this.verticalGuide.ClosestPoints(PickLine.ToNurbsCurve(), out this.verticalPoint, out linePoint);
+				this.verticalGuide.ClosestPoints(PickLine.ToNurbsCurve(), out this.verticalPoint, out linePoint);
 			}
 			// Distances are unsigned, so dragging a handle past the origin still yields a positive
 			// size.

@@ -81,7 +81,7 @@ namespace ClayTools
 			Rhino.Geometry.BoundingBox box = new Rhino.Geometry.BoundingBox(max, min);
 			// MakeValid swaps corners that are out of order, so negative sizes still give a usable
 			// box.
-			bool valid = box.MakeValid();
+			box.MakeValid();
 
 			ClayKernel.Clay result = CreateClay(box);
 			// The mesh is built around world XY and each vertex is then moved onto the base plane.
@@ -133,7 +133,7 @@ namespace ClayTools
 			                                                                          out double depth)
 			{
 				Rhino.Geometry.Vector3d direction = new Rhino.Geometry.Vector3d(point);
-				bool unitized = direction.Unitize();
+				direction.Unitize();
 				double angle = Rhino.Geometry.Vector3d.VectorAngle(Rhino.Geometry.Vector3d.ZAxis, direction,
 																		   Rhino.Geometry.Plane.WorldZX);
 				double t, widthFrom, widthTo, depthFrom, depthTo;

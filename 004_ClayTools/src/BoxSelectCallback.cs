@@ -64,7 +64,7 @@ namespace ClayTools
         PickContext PickContext(MouseCallbackEventArgs e)
         {
             Line line;
-            var result = e.View.ActiveViewport.GetFrustumLine(_pt1.X, _pt1.Y, out line);
+            e.View.ActiveViewport.GetFrustumLine(_pt1.X, _pt1.Y, out line);
 
             // Dragging right to left gives a crossing pick, left to right a window pick.
             PickStyle pickStyle =  _pt1.X > _pt2.X ? PickStyle.CrossingPick : PickStyle.WindowPick;
@@ -94,7 +94,7 @@ namespace ClayTools
         System.Collections.Generic.List<SubdivisionMeshObject> FindpickedBlocks()
         {
             Line line1; 
-            var result = Rhino.RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetFrustumLine(_pt1.X, _pt1.Y, out line1);
+            Rhino.RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetFrustumLine(_pt1.X, _pt1.Y, out line1);
             Line line2;
             Rhino.RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetFrustumLine(_pt2.X, _pt2.Y, out line2);
 

@@ -605,7 +605,7 @@ namespace ClayTools
             {
                 // Unchecking removes the arc from the document. Clearing Use a curve then drops
                 // the curve from the bridge.
-                bool b = RhinoDoc.ActiveDoc.Objects.Delete(tangentCurveGuid, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(tangentCurveGuid, true);
 
                 cb_UseCurve.Checked = false;
             }

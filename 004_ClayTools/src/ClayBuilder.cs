@@ -96,7 +96,7 @@ namespace ClayTools
             // Spacing between stacked rows; with tolerance 1 and degree 2, rows sit 0.5 apart, so
             // degree + 1 rows span exactly the tolerance.
             float offset = (float)(_values.Tolerance / _values.Degree);
-            double[] par = _values.Rail.DivideByCount(_values.PointCount, true, out centrePointsPerRing);
+            _values.Rail.DivideByCount(_values.PointCount, true, out centrePointsPerRing);
             // On a closed rail the first point is repeated at the end so the last column closes
             // the ring and the point count stays at v.
             if (_values.Rail.IsClosed)

@@ -157,15 +157,15 @@ namespace ClayTools
             Point3d[] divWall = new Point3d[n + 1];
             Point3d[] divFloor = new Point3d[n + 1];
 
-            double[] paraqCurve = curve.DivideByCount(n, true, out divWall);
-            double[] parainQCurve = curveFlattened.DivideByCount(n, true, out divFloor);
+            curve.DivideByCount(n, true, out divWall);
+            curveFlattened.DivideByCount(n, true, out divFloor);
 
             //Tragetories of points that lay on the target objects' surface
             for (int i = 1; i < plane.Length - 1; i++)
             {
                 double outPQ;
 
-                bool isPointCloser = curveFlattened.ClosestPoint(divWall[i], out outPQ);
+                curveFlattened.ClosestPoint(divWall[i], out outPQ);
 
                 // The probe line is as long as the gap between the first curve's division point
                 // and the second curve. It is shifted back by half that length so that it
@@ -180,7 +180,7 @@ namespace ClayTools
 
                 curve.ClosestPoints(intersectDir.ToNurbsCurve(), out a, out b);
                 pts[i] = a;
-                bool bsol = curveFlattened.ClosestPoints(intersectDir.ToNurbsCurve(), out a, out b);
+                curveFlattened.ClosestPoints(intersectDir.ToNurbsCurve(), out a, out b);
                 ptsFlattened[i] = a;
             }
 
@@ -677,7 +677,7 @@ namespace ClayTools
                     }
 
                     //New divs for this fragment / sub curve
-                    double[] tempParam = tempCropCurve.DivideByCount(tempDivsU, true, out emptyDiv);
+                    tempCropCurve.DivideByCount(tempDivsU, true, out emptyDiv);
                     tempCropCurveFlattened.DivideByCount(tempDivsU, true, out emptyDivflattened);
 
                     // Each piece gets its own row-major grid with tempDivsU + 1 columns, which is

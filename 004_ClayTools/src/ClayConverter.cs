@@ -92,13 +92,13 @@ namespace ClayTools
       var clay = ToClay(surface);
       if (ClayooPlugIn.Session.Options.CreaseAngle == default(EnabledState))
       {
-        Mesh plainMesh = clay.GetRhinoMesh(out int[] plainMap);
+        clay.GetRhinoMesh(out int[] plainMap);
       }
       else
       {
         var subd = new ClaySubd(ref clay);
         subd.SetSmoothingLevel(ClayooPlugIn.Session.UserSettings.SmoothLevel);
-        Mesh smoothMesh = subd.GetMesh().GetRhinoMesh(out int[] smoothMap);
+        subd.GetMesh().GetRhinoMesh(out int[] smoothMap);
       }
 
       return CreateClayObject(clay, ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel);

@@ -39,7 +39,7 @@ namespace ClayTools
       protected override Result ExecuteOnPanel(SharedPanel panel)
       {
          ObjRef objref;
-         var input = RhinoGet.GetOneObject(Localization.Localize.sSelect_a_Curve, false, ObjectType.Curve, out objref);
+         RhinoGet.GetOneObject(Localization.Localize.sSelect_a_Curve, false, ObjectType.Curve, out objref);
          // Only a null reference is checked here; a null reference ends the command before
          // anything is added to the panel.
          if (objref == null)

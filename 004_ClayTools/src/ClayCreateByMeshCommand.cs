@@ -39,12 +39,12 @@ namespace ClayTools
         protected override Result ExecuteOnPanel(SharedPanel panel)
         {
             ObjRef[] ppRefObjs;
-            var result = RhinoGet.GetMultipleObjects(Localize.sSelect_Meshes, false, ObjectType.Mesh, out ppRefObjs);
+            RhinoGet.GetMultipleObjects(Localize.sSelect_Meshes, false, ObjectType.Mesh, out ppRefObjs);
             // Only a null array aborts. An empty selection still returns Success with nothing
             // replaced.
             if (ppRefObjs == null) return Result.Failure;
             // Selection is cleared before the meshes are replaced.
-            int number = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
             foreach (ObjRef rhobj in ppRefObjs)
             {
                 if (rhobj != null)
@@ -59,7 +59,7 @@ namespace ClayTools
                         clayObject = ClayConverter.CreateClayObject(new ClayKernel.Clay(_mesh), ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, null, true);
 
 
-                        bool rv = RhinoDoc.ActiveDoc.Objects.Replace(rhobj, clayObject);
+                        RhinoDoc.ActiveDoc.Objects.Replace(rhobj, clayObject);
                     }
                 }
             }

@@ -60,7 +60,7 @@ namespace ClayTools
             ///生成的柱体的curve轮廓
             curve = getCurves.ResultCurve ;
             ///生成物件编辑用到的轮廓
-            Guid obid = RhinoDoc.ActiveDoc.Objects.AddCurve(curve);
+            RhinoDoc.ActiveDoc.Objects.AddCurve(curve);
 
             Plane plane;
             // Falls back to the active view's construction plane when the curve is null, not

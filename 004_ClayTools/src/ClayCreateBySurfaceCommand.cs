@@ -38,7 +38,7 @@ namespace ClayTools
         protected override Result ExecuteOnPanel(SharedPanel panel)
         {
             ObjRef[] ppRefObjs;
-            var result = RhinoGet.GetMultipleObjects(Localize.Select_Surfaces, false, ObjectType.Brep, out ppRefObjs);
+            RhinoGet.GetMultipleObjects(Localize.Select_Surfaces, false, ObjectType.Brep, out ppRefObjs);
             
             // Only a null array aborts. Every selected object goes into a single BrepDivider.
             if (ppRefObjs == null) return Result.Failure;

@@ -57,7 +57,7 @@ namespace ClayTools {
 
 						// A clay object with nothing selected is left in the document.
 						if(selectedTopologyEdge.Item1.Count > 0) {
-							bool rm = Rhino.RhinoDoc.ActiveDoc.Objects.Delete( current, true );
+							Rhino.RhinoDoc.ActiveDoc.Objects.Delete( current, true );
 						}
 
 					} else {
@@ -71,7 +71,7 @@ namespace ClayTools {
 
 						SubdivisionMeshObject geom = ClayConverter.CreateClayObject( ClayKernel.Operations.Delete.DeleteSelection( df, selectedTopologyEdge, ClayooPlugIn.Session.Options.CurrentSelectionMode ), ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, current.GetSymmetry(), true );
 						geom.Attributes = current.Attributes.Duplicate();
-						var res = Rhino.RhinoDoc.ActiveDoc.Objects.Replace( new ObjRef( current.Id ), geom );
+						Rhino.RhinoDoc.ActiveDoc.Objects.Replace( new ObjRef( current.Id ), geom );
 
 						// Deselects through the old id, which Replace keeps for the new object.
 						doc.Objects.Select( current.Id, false, false, false );

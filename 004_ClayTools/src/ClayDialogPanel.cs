@@ -389,7 +389,7 @@ namespace ClayTools
         private void m_btnDestroyHelp_Click(object sender, System.EventArgs e)
         {
             // The result is ignored; a failure to open help leaves the panel unchanged.
-            bool b = HelpLauncher.OpenHelp(helpTopic);
+            HelpLauncher.OpenHelp(helpTopic);
         }
         /// <summary>
         /// ヘルプボタンフォーカス取得

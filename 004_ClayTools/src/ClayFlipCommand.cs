@@ -64,7 +64,7 @@ namespace ClayTools {
                             // Copying the attributes keeps layer and display settings on the
                             // replacement object.
                             clay2.Attributes = current.Attributes.Duplicate();
-                            bool res = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(current.Id), clay2);
+                            Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(current.Id), clay2);
                             break;
                         }
                         case SelectionMode.Face:

@@ -89,7 +89,7 @@ namespace ClayTools
 
                 CreateAndMergeFinalMesh();
 
-                bool b = _doc.EndUndoRecord(undoSN);
+                _doc.EndUndoRecord(undoSN);
 
             }
             // Only on OK is the first input deleted; on Cancel it is shown again.
@@ -179,7 +179,7 @@ namespace ClayTools
                 {
                     foreach (ObjRef r in _settings.BrepsRefs)
                     {
-                        bool b = _doc.Objects.Delete(r, true);
+                        _doc.Objects.Delete(r, true);
                     }
                 }
 
@@ -207,11 +207,11 @@ namespace ClayTools
             // inputs stay visible during the preview.
             if(_settings.DeleteInput)
             {
-                bool aa = _doc.Objects.Hide(_settings.BrepsRefs[0].ObjectId, true);
+                _doc.Objects.Hide(_settings.BrepsRefs[0].ObjectId, true);
             }
             else
             {
-                bool bb = _doc.Objects.Show(_settings.BrepsRefs[0].ObjectId, true);
+                _doc.Objects.Show(_settings.BrepsRefs[0].ObjectId, true);
             }
             // Slider values are doubles; Convert.ToInt32 rounds to the nearest integer, so 7.5
             // becomes 8 and 8.5 also becomes 8.

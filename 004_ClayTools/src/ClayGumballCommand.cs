@@ -41,10 +41,10 @@ namespace ClayTools
             // Rotate 3 and None 4; the switch below depends on this order.
             GetOption go = new GetOption();
             go.SetCommandPrompt(Localization.Localize.Select_gumball_mode);
-            int idx0 = go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Move, LocalizationGlobal.Localization.Localize.Move));
-            int idx1 = go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Scale, LocalizationGlobal.Localization.Localize.Scale)); 
-            int idx2 = go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Rotate, LocalizationGlobal.Localization.Localize.Rotate)); 
-            int idx3 = go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.None, LocalizationGlobal.Localization.Localize.sNone)); 
+            go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Move, LocalizationGlobal.Localization.Localize.Move));
+            go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Scale, LocalizationGlobal.Localization.Localize.Scale)); 
+            go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.Rotate, LocalizationGlobal.Localization.Localize.Rotate)); 
+            go.AddOption(new Rhino.UI.LocalizeStringPair(LocalizationGlobal.Localization.Common.None, LocalizationGlobal.Localization.Localize.sNone)); 
             if (go.Get() != GetResult.Option)
                 return go.CommandResult();
             int opt = go.OptionIndex();

@@ -139,7 +139,7 @@ namespace ClayTools
 		    // The new object takes over the original's Id slot and a copy of its attributes, so
 		    // layer and other attributes stay as they were.
 		    var original = new ObjRef(((RhinoObject)this.first).Id);
-		    var replaced = doc.Objects.Replace(original, (RhinoObject)clay);
+		    doc.Objects.Replace(original, (RhinoObject)clay);
                 }
                 else
                 {
@@ -480,7 +480,7 @@ namespace ClayTools
                 this.componentAEdgeIndices = connectionGroups[0];
                 this.componentBEdgeIndices = connectionGroups[1];
 
-                uint thisTag = this.first.ClayGeometry.GetTag();
+                this.first.ClayGeometry.GetTag();
 
                 LoopAnalysis clayLoopType1 = ClayKernel.Connectivity.Connectivity.CheckEdgeLoop(this.first.ClayGeometry, this.componentAEdgeIndices, true);
                 LoopAnalysis clayLoopType2 = ClayKernel.Connectivity.Connectivity.CheckEdgeLoop(this.first.ClayGeometry, this.componentBEdgeIndices, true);
@@ -743,8 +743,8 @@ namespace ClayTools
 	    var choice_average = new OptionToggle(average, LocalizationGlobal.Localization.Localize.sNO, LocalizationGlobal.Localization.Localize.sYes);
 	    var go = new GetObject { AlreadySelectedObjectSelect = true };
 	    go.SetCommandPrompt(prompt);
-	    var idx_weld = go.AddOptionToggle(LocalizationGlobal.Localization.Localize.sWeld, ref choice_weld);
-	    var idx_average = go.AddOptionToggle(LocalizationGlobal.Localization.Localize.sAverage, ref choice_average);
+	    go.AddOptionToggle(LocalizationGlobal.Localization.Localize.sWeld, ref choice_weld);
+	    go.AddOptionToggle(LocalizationGlobal.Localization.Localize.sAverage, ref choice_average);
 
 	    GetResult rc;
 	    while (true)

@@ -139,7 +139,7 @@ namespace ClayTools
                     _curves[v].ClosestPoint(_bbx_min, out _minParameter);
                     // Moves the seam of a closed curve to the point nearest the box minimum, so
                     // the start points of consecutive closed curves sit near each other.
-                    bool _done1 = _curves[v].ChangeClosedCurveSeam(_minParameter);
+                    _curves[v].ChangeClosedCurveSeam(_minParameter);
 
                     //-->For close curve, the plane return from BoundingBox is normally a World XY Plane even if
                     // the planar curve is not lies on World XY plane.
@@ -152,7 +152,7 @@ namespace ClayTools
                     if (_curves[v].ClosedCurveOrientation(_plane)
                         == CurveOrientation.CounterClockwise)
                     {
-                        bool _done3 = _curves[v].Reverse();
+                        _curves[v].Reverse();
                     }
                 }
                 else
@@ -163,7 +163,7 @@ namespace ClayTools
                     if (_getbbx.Min.DistanceTo(_curves[v].PointAtStart)
                         > _getbbx.Min.DistanceTo(_curves[v].PointAtEnd))
                     {
-                        bool _done = _curves[v].Reverse();
+                        _curves[v].Reverse();
                     }
                 }
             }
@@ -178,8 +178,8 @@ namespace ClayTools
 
             // Both curves are divided into the same number of segments, so sample u on one curve
             // pairs with sample u on the other.
-            double[] _t1 = _crv1.DivideByCount(_segmentsU, true, out _point_array1);
-            double[] _t2 = _crv2.DivideByCount(_segmentsU, true, out _point_array2);
+            _crv1.DivideByCount(_segmentsU, true, out _point_array1);
+            _crv2.DivideByCount(_segmentsU, true, out _point_array2);
             //----for closed crv, need one more point for generating final serrated edges-->
             if (_crv1.IsClosed)
             {

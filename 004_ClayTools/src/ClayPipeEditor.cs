@@ -295,7 +295,7 @@ namespace ClayTools
             // Runs on both commit and cancel, so the source curves are always shown again.
             foreach (ObjRef objRef in objRefs)
             {
-                bool shown = rhinoDoc.Objects.Show(objRef, false);
+                rhinoDoc.Objects.Show(objRef, false);
             }
 
             EnableOverlay(false);
@@ -818,17 +818,17 @@ namespace ClayTools
                     break;
 
                 case MultiplePipeCurves.Type.EndFree:
-                    bool openStartFound = pipeCurve.InCurve.LengthParameter(pipeCurve.RadiusStart * 2 + pipeCurve.DistStart, out startParameter);
-                    bool openEndFound = pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - pipeCurve.DistEnd, out endParameter);
+                    pipeCurve.InCurve.LengthParameter(pipeCurve.RadiusStart * 2 + pipeCurve.DistStart, out startParameter);
+                    pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - pipeCurve.DistEnd, out endParameter);
                     break;
 
                 case MultiplePipeCurves.Type.BothFree:
-                    bool ogStartFound = pipeCurve.InCurve.LengthParameter(pipeCurve.DistStart, out startParameter);
-                    bool ogEndFound = pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - pipeCurve.DistEnd, out endParameter);
+                    pipeCurve.InCurve.LengthParameter(pipeCurve.DistStart, out startParameter);
+                    pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - pipeCurve.DistEnd, out endParameter);
                     break;
 
                 case MultiplePipeCurves.Type.BothIntersected:
-                    bool lineStartFound = pipeCurve.InCurve.LengthParameter(pipeCurve.RadiusStart * 2 + pipeCurve.DistStart, out startParameter);
+                    pipeCurve.InCurve.LengthParameter(pipeCurve.RadiusStart * 2 + pipeCurve.DistStart, out startParameter);
                     pipeCurve.InCurve.LengthParameter(pipeCurve.InCurve.GetLength() - (pipeCurve.RadiusEnd * 2 + pipeCurve.DistEnd), out endParameter);
                     break;
             }
@@ -858,7 +858,7 @@ namespace ClayTools
                 directionC = pipe.Vertex[pipe.inputCurves[index].StartVertices[0]] - pipe.inputCurves[index].Planes[1].Origin;
             }
 
-            bool startPlaneSet = radiusHandles[index].Item1.SetPlane(new Plane(pipe.inputCurves[index].Planes[1].Origin, directionC));
+            radiusHandles[index].Item1.SetPlane(new Plane(pipe.inputCurves[index].Planes[1].Origin, directionC));
 
             radiusHandles[index].Item1.Distance = radius;
 
@@ -874,7 +874,7 @@ namespace ClayTools
             }
 
 
-            bool endPlaneSet = radiusHandles[index].Item2.SetPlane(new Plane(pipe.inputCurves[index].Planes[pipe.inputCurves[index].Planes.Count - 2].Origin, directionC));
+            radiusHandles[index].Item2.SetPlane(new Plane(pipe.inputCurves[index].Planes[pipe.inputCurves[index].Planes.Count - 2].Origin, directionC));
 
             radiusHandles[index].Item2.Distance = radius;
         }

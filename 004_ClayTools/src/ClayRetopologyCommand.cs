@@ -40,7 +40,7 @@ namespace ClayTools
          Mesh inputmesh = new Mesh();
          ObjRef[] refmesh;
 
-         var rc = RhinoGet.GetMultipleObjects(Localization.Localize.sSelect_Meshes, false, ObjectType.Mesh, out refmesh);
+         RhinoGet.GetMultipleObjects(Localization.Localize.sSelect_Meshes, false, ObjectType.Mesh, out refmesh);
          // A cancelled or empty pick ends the command as a success without creating anything.
          if (refmesh == null)
             return Result.Success;

@@ -23,7 +23,7 @@ namespace ClayTools
         protected override Result ExecuteOnPanel(SharedPanel custom)
         {
             ObjRef ofr;
-            var result = RhinoGet.GetOneObject(Localize.sSelect_a_Curve, false, ObjectType.Curve, out ofr);
+            RhinoGet.GetOneObject(Localize.sSelect_a_Curve, false, ObjectType.Curve, out ofr);
             // A cancelled pick leaves the reference null.
             if(ofr == null)
                 return Result.Failure;

@@ -174,7 +174,7 @@ namespace ClayTools
 		private bool ClayMehGet()
 		{
 			Rhino.DocObjects.ObjRef[] objRs;
-			var rc = RhinoGet.GetMultipleObjects(Localization.Localize.sSelect_objects, false, Rhino.DocObjects.ObjectType.AnyObject, out objRs);
+			RhinoGet.GetMultipleObjects(Localization.Localize.sSelect_objects, false, Rhino.DocObjects.ObjectType.AnyObject, out objRs);
 			
 			if (objRs == null)
 				return false;
@@ -223,7 +223,7 @@ namespace ClayTools
 
 			// The LoadMesh result is ignored; once objects were selected, this method returns
 			// true.
-			bool b = ClayooPlugIn.Session.SculptTool.LoadMesh(meshes, m_objectIds);
+			ClayooPlugIn.Session.SculptTool.LoadMesh(meshes, m_objectIds);
 			return true;
 		}
 	}

@@ -56,7 +56,7 @@ namespace ClayTools
 			}
 
 			Sphere sph = new Sphere(Plane.WorldXY, _radios);
-			bool t = sph.Transform(Transform.PlaneToPlane(Plane.WorldXY, _plane));
+			sph.Transform(Transform.PlaneToPlane(Plane.WorldXY, _plane));
 
 			Mesh sMesh = Mesh.CreateFromSphere(sph, _divisions, _thichness);
 
@@ -83,21 +83,21 @@ namespace ClayTools
 
 			// Gira las copias para obtener el resto de caras
 			Transform rotMesh1 = Transform.Rotation(RhinoMath.ToRadians(90), Vector3d.ZAxis, Point3d.Origin);
-			bool c1 = mesh1.Transform(rotMesh1);
+			mesh1.Transform(rotMesh1);
 
 			Transform rotMesh2 = Transform.Rotation(RhinoMath.ToRadians(180), Vector3d.ZAxis, Point3d.Origin);
-			bool c2 = mesh2.Transform(rotMesh2);
+			mesh2.Transform(rotMesh2);
 
 			Transform rotMesh3 = Transform.Rotation(RhinoMath.ToRadians(270), Vector3d.ZAxis, Point3d.Origin);
-			bool c3 = mesh3.Transform(rotMesh3);
+			mesh3.Transform(rotMesh3);
 
 			// Rotations about Z give the four side faces; the two rotations about X give the top
 			// and bottom faces.
 			Transform rotMesh4 = Transform.Rotation(RhinoMath.ToRadians(90), Vector3d.XAxis, Point3d.Origin);
-			bool c4 = mesh4.Transform(rotMesh4);
+			mesh4.Transform(rotMesh4);
 
 			Transform rotMesh5 = Transform.Rotation(RhinoMath.ToRadians(270), Vector3d.XAxis, Point3d.Origin);
-			bool c5 = mesh5.Transform(rotMesh5);
+			mesh5.Transform(rotMesh5);
 
 			initMesh.Append(mesh1);
 			initMesh.Append(mesh2);
@@ -106,7 +106,7 @@ namespace ClayTools
 			initMesh.Append(mesh5);
 
 			///RepairsUnweldedVertices
-			var count1 = initMesh.Vertices.CombineIdentical(true, true);
+			initMesh.Vertices.CombineIdentical(true, true);
 
 			var nakedl = initMesh.GetNakedEdges();
 
@@ -169,9 +169,9 @@ namespace ClayTools
 					double magn4 = dir4.Length;
 
 					dir1.Unitize();
-					bool d2 = dir2.Unitize();
-					bool d3 = dir3.Unitize();
-					bool d4 = dir4.Unitize();
+					dir2.Unitize();
+					dir3.Unitize();
+					dir4.Unitize();
 
 					// A positive value means the corner is farther than radio, so moving along the
 					// unit vector toward the origin pulls it in. For example the corner (-r,-r,-r)

@@ -66,7 +66,7 @@ namespace ClayTools
             // A new builder is made for each rebuild. If it produces no mesh, the preview keeps
             // the last clay object.
             this.meshBuilder = new SurfaceMeshBuilder(this.Session);
-            bool result = this.meshBuilder.BuildMesh();
+            this.meshBuilder.BuildMesh();
             if (this.meshBuilder.Mesh == null)
                 return;
             Clay a = new Clay(this.meshBuilder.Mesh);

@@ -39,7 +39,7 @@ namespace ClayTools
         /// </summary>
         protected override Rhino.Commands.Result ExecuteOnPanel(SharedPanel panel)
         {
-            int unselectedCount = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
 
             PairedRail rails;
             if (!SelectRails(out rails))
@@ -77,7 +77,7 @@ namespace ClayTools
             Curve firstCurve = objRef.CurveParameter(out firstParameter);
 
             // Clears the selection left by the first pick before prompting for the second rail.
-            int unselectedCount = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
             if (RhinoGet.GetOneObject("Select path curve 2", false, ObjectType.Curve, out objRef) != Result.Success)
                 return false;
 

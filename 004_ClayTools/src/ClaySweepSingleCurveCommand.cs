@@ -39,7 +39,7 @@ namespace ClayTools
         /// </summary>
         protected override Rhino.Commands.Result ExecuteOnPanel(SharedPanel panel)
         {
-            int unselectedCount = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
 
             RailSet rails;
             if (!SelectRail(out rails))

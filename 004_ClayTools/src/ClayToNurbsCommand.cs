@@ -124,7 +124,7 @@ namespace ClayTools
             {
                 if (MessageBox.Show(LocalizationGlobal.Localization.Localize.Do_you_want_to_DELETE_original_, LocalizationGlobal.Localization.Localize.Clayoo, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    int deletedCount = doc.Objects.Delete(originalIds, true);
+                    doc.Objects.Delete(originalIds, true);
                 }
             }
 

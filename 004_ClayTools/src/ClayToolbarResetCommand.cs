@@ -33,7 +33,7 @@ namespace ClayTools
                 if (toolbar.Name.Contains(Package._PackageName))
                 {
                     pathes.Add(toolbar.Path);
-                    var closed = toolbar.Close(false);
+                    toolbar.Close(false);
                 }
             }
 

@@ -198,17 +198,17 @@ namespace ClayTools
     {
       GetOption getOption = new GetOption();
       getOption.SetCommandPrompt(Localization.Localize.sPress_enter_wrap_geometry);
-      int modeIndex = getOption.AddOptionToggle(Localization.Localize.sWrap_Mode, ref modeToggle);
+      getOption.AddOptionToggle(Localization.Localize.sWrap_Mode, ref modeToggle);
       if (modeToggle.CurrentValue)
       {
         getOption.AddOptionInteger(Localization.Localize.sIterations, ref iterationsOption);
       }
-      int autoCenterIndex = getOption.AddOptionToggle(Localization.Localize.sAuto_Center, ref autoCenterToggle);
+      getOption.AddOptionToggle(Localization.Localize.sAuto_Center, ref autoCenterToggle);
       if (autoCenterToggle.CurrentValue)
       {
-        int autoSizeIndex = getOption.AddOptionToggle(Localization.Localize.sAuto_Size, ref autoSizeToggle);
+        getOption.AddOptionToggle(Localization.Localize.sAuto_Size, ref autoSizeToggle);
       }
-      int copyIndex = getOption.AddOptionToggle(Localization.Localize.sCopy, ref copyToggle);
+      getOption.AddOptionToggle(Localization.Localize.sCopy, ref copyToggle);
       return getOption;
     }
 

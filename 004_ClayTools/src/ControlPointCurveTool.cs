@@ -224,7 +224,7 @@ namespace ClayTools
         protected override void OnMouseMove(MouseCallbackEventArgs e)
         {
             Line sightLine;
-            var sd = e.View.ActiveViewport.GetFrustumLine(e.ViewportPoint.X, e.ViewportPoint.Y, out sightLine);
+            e.View.ActiveViewport.GetFrustumLine(e.ViewportPoint.X, e.ViewportPoint.Y, out sightLine);
 
 
             if (isDragging)
@@ -239,7 +239,7 @@ namespace ClayTools
 
                 // The hit parameter is used whether or not the intersection succeeded, so a sight
                 // line parallel to the plane still moves the point.
-                bool rc = Intersection.LinePlane(sightLine, plane, out projectParam);
+                Intersection.LinePlane(sightLine, plane, out projectParam);
                 Point3d sspt = sightLine.PointAt(projectParam);
 
                 controlPoints[selectedIndex] = sspt;

@@ -214,7 +214,7 @@ namespace ClayTools
         }
         protected override void OnDrawOverlay(object sender, DrawEventArgs e)
         {
-            bool scaled = base.TryUpdateScale(e);
+            base.TryUpdateScale(e);
 
             if (showPoint)
                 e.Display.DrawPoint(anchorPoint, PointStyle.Simple, 5, ActiveState ? ColorPointOver : Color);
@@ -265,7 +265,7 @@ namespace ClayTools
         protected override void OnPointRejected()
         {
            // Hover is latched when the ray passes within 60 pixels of the anchor.
-           bool latched = ToggleLatch(PickLine.MinimumDistanceTo(anchorPoint) < SizeOf60Pixels, out NeedsRedraw, ref ActiveState);
+           ToggleLatch(PickLine.MinimumDistanceTo(anchorPoint) < SizeOf60Pixels, out NeedsRedraw, ref ActiveState);
 
             double arrowDistance = double.MaxValue;
             double pointDistance = PickLine.ClosestPoint(anchorPoint, false).DistanceTo(anchorPoint);
@@ -280,7 +280,7 @@ namespace ClayTools
             {
                 if (showDirection) 
                 {
-                    bool arrowLatched = ToggleLatch(arrowDistance < SizeOf60Pixels, out NeedsRedraw, ref showPreview);
+                    ToggleLatch(arrowDistance < SizeOf60Pixels, out NeedsRedraw, ref showPreview);
                 }
             }
             // A hidden point never stays in the active state.

@@ -47,7 +47,7 @@ namespace ClayTools
         /// </summary>
         public override void ClosePanel(bool commit)
         {
-            var shown = doc.Objects.Show(settings.FirstId, true);
+            doc.Objects.Show(settings.FirstId, true);
             doc.Objects.Show(settings.SecondId, true);
 
             ApplyToDocument(commit, Localize._ClayLoft, null);
@@ -130,7 +130,7 @@ namespace ClayTools
             // The source curves are hidden while the preview is shown; ClosePanel shows them
             // again.
             doc.Objects.Hide(settings.FirstId, true);
-            var hidden = doc.Objects.Hide(settings.SecondId, true);
+            doc.Objects.Hide(settings.SecondId, true);
 
             ReadSettings();
             UpdateClay();

@@ -35,7 +35,7 @@ namespace ClayTools
         {
             if (!Directory.Exists(targetPath))
             {
-                DirectoryInfo startDir = Directory.CreateDirectory(targetPath);
+                Directory.CreateDirectory(targetPath);
             }
 
 

@@ -40,7 +40,7 @@ namespace ClayTools
             this.anchorPoint = origin;
             this.axis = direction;
             // The axis is unitized here, so Distance is measured in model units along it.
-            bool x = this.axis.Unitize();
+            this.axis.Unitize();
             this.basePoint = origin;
             base.WorkPlane = Rhino.Geometry.Plane.WorldXY;
             base.WorkPlane.Origin = origin;
@@ -93,7 +93,7 @@ namespace ClayTools
 
                     double lineParameter;
 
-                    bool success = Rhino.Geometry.Intersect.Intersection.LinePlane(base.PickLine, base.WorkPlane, out lineParameter);
+                    Rhino.Geometry.Intersect.Intersection.LinePlane(base.PickLine, base.WorkPlane, out lineParameter);
                     Point3d m = base.PickLine.PointAt(lineParameter);
                     // The grab offset along the drag line is remembered so the handle doesn't jump
                     // to the cursor when the drag starts.
@@ -107,7 +107,7 @@ namespace ClayTools
             {
                 this.dragPoint = this.anchorPoint;
                 this.moveDirection = this.dragPoint - this.basePoint;
-                bool x = this.moveDirection.Unitize();
+                this.moveDirection.Unitize();
 
                 // The direction counts as opposite to the axis only when each component of axis +
                 // direction is below the model tolerance. Example: axis (0,0,1) and direction
@@ -215,7 +215,7 @@ namespace ClayTools
                 e.Display.DrawDottedLine(new Rhino.Geometry.Line(this.anchorPoint, this.basePoint), Options.BaseColor);
             }
             Vector3d u = this.axis;
-            bool succ = u.Unitize();
+            u.Unitize();
             e.Display.DrawArrow(new Line(this.anchorPoint, u * divisionLength), this.ActiveState ? Options.ActiveColor : Options.InactiveColor, 20, 2);
             e.Display.DrawArrow(new Line(this.anchorPoint, -u * divisionLength), this.ActiveState ? Options.ActiveColor : Options.InactiveColor, 20, 2);
 

@@ -38,7 +38,7 @@ namespace ClayTools
             UpdateFromPlane();
 
             previewBitmap = new DisplayBitmap(AppResources.TOOLTIP_GUMBALL);
-            bool state = CanPick();
+            CanPick();
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace ClayTools
         {
             WorkPlane = plane;
             UpdateFromPlane();
-            bool state = CanPick();
+            CanPick();
 
             // Any open popup holds a value for the old plane, so it is hidden.
             if (PopupWindow != null)
@@ -106,7 +106,7 @@ namespace ClayTools
         {
             // Returns a unit copy; the stored normal keeps its length, which is the distance.
             Vector3d gumBallNorm = normal;
-            bool unitize = gumBallNorm.Unitize();
+            gumBallNorm.Unitize();
             return gumBallNorm;
         }
 
@@ -138,13 +138,13 @@ namespace ClayTools
                         newDistance /= 2;
                     }
                     Vector3d vectorNormal = normal;
-                    bool unitize = vectorNormal.Unitize();
+                    vectorNormal.Unitize();
                     // The length of normal always carries the distance, so the unit direction is
                     // rescaled here rather than storing the value separately.
                     normal = vectorNormal * newDistance;
                     planePointDistance = newDistance;
                     // Moves the tip so it follows the new length.
-                    bool state = CanPick();
+                    CanPick();
                 }
             }
         }
@@ -205,7 +205,7 @@ namespace ClayTools
                 normalLine = new LineCurve(new Line(anchorPoint, normal * len * 2));
                 Rhino.Geometry.Point3d pt0;
                 Rhino.Geometry.Point3d pt1;
-                bool intersection = normalLine.ClosestPoints(new LineCurve(PickLine), out pt0, out pt1);
+                normalLine.ClosestPoints(new LineCurve(PickLine), out pt0, out pt1);
                 // Remembers how far along the axis the grab point lies from the tip, so the drag
                 // keeps that gap and the tip does not jump to the cursor.
                 axisOffset = AnchorPoint.DistanceTo(pt0);
@@ -226,7 +226,7 @@ namespace ClayTools
             vectorGumball.Transform(Rhino.Geometry.Transform.Translation(vectorNormal * (SizeOf60Pixels / 2)));
 
             // Sets the highlight state and a redraw flag when the hover state changes.
-            bool state = ToggleLatch(pointAlongMouseLine.DistanceTo(vectorGumball) < SizeOf60Pixels / 2, out NeedsRedraw, ref ActiveState);
+            ToggleLatch(pointAlongMouseLine.DistanceTo(vectorGumball) < SizeOf60Pixels / 2, out NeedsRedraw, ref ActiveState);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace ClayTools
             // Continue with standard handling
             base.OnFrustumUpdated(sender, e);
             // Recalculate gumball position
-            bool state = CanPick();
+            CanPick();
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace ClayTools
                 if (pixelsPerUnit > RhinoMath.SqrtEpsilon)
                 {
                     vectorNormal = normal;
-                    bool unitize = vectorNormal.Unitize();
+                    vectorNormal.Unitize();
                     // Converts 60 pixels to world units at the origin: at 3 pixels per unit the
                     // arrow is 20 units long. The result is also kept for the hover test.
                     toolTipScale = 60 / pixelsPerUnit;
@@ -382,7 +382,7 @@ namespace ClayTools
             }
 
             vectorNormal = normal;
-            bool state = vectorNormal.Unitize();
+            vectorNormal.Unitize();
             // The arrow starts at the tip and points along the normal, highlighted while the hover
             // test is active.
             e.Display.DrawArrow(new Line(AnchorPoint, vectorNormal * toolTipScale), ActiveState ? GumballColors.GUMBALL_HIGHLIGHT : GumballColors.GUMBALL_ARROW, 20, 2);
@@ -445,14 +445,14 @@ namespace ClayTools
                 if (pixelsPerUnit > RhinoMath.SqrtEpsilon)
                 {
                     vectorNormal = normal;
-                    bool unitize = vectorNormal.Unitize();
+                    vectorNormal.Unitize();
                     toolTipScale = 60 / pixelsPerUnit;
                     SizeOf60Pixels = toolTipScale;
                 }
             }
 
             vectorNormal = normal;
-            bool state = vectorNormal.Unitize();
+            vectorNormal.Unitize();
             e.Display.DrawArrow(new Line(AnchorPoint, vectorNormal * toolTipScale), ActiveState ? GumballColors.GUMBALL_HIGHLIGHT : GumballColors.GUMBALL_ARROW, 20, 2);
         }
 

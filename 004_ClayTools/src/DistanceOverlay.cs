@@ -209,7 +209,7 @@ namespace ClayTools
         private void CalculateBBox(object sender, CalculateBoundingBoxEventArgs e)
         {
             Rebuild();
-            bool res = ComputeProjections();
+            ComputeProjections();
             if (Lines != null)
                 foreach (var item in Lines)
                 {

@@ -52,7 +52,7 @@ namespace ClayTools
 
             // The result of CanPick is discarded; the call is made only for whatever it does
             // inside.
-            bool result = CanPick();
+            CanPick();
         }
 
 

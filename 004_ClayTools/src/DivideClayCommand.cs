@@ -69,7 +69,7 @@ namespace ClayTools
 
             // Leaves the document with nothing selected, so the replaced objects do not keep a
             // stale selection.
-            int unselectedCount = doc.Objects.UnselectAll();
+            doc.Objects.UnselectAll();
 
             GumballManager.GetInstance().SetEnabled(true);
 
@@ -355,7 +355,7 @@ namespace ClayTools
 
                             SubdivisionMeshObject dividedObject = ClayConverter.CreateClayObject(multipleDivision.GetResult(), ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, entry.Key.GetSymmetry(), true);
                             dividedObject.Attributes = entry.Key.Attributes.Duplicate();
-                            bool isReplaced = doc.Objects.Replace(new Rhino.DocObjects.ObjRef(entry.Key.Id), dividedObject);
+                            doc.Objects.Replace(new Rhino.DocObjects.ObjRef(entry.Key.Id), dividedObject);
                         }
                         continue;
                     }
@@ -366,7 +366,7 @@ namespace ClayTools
 
                 SubdivisionMeshObject newObject = ClayConverter.CreateClayObject(edgeDivision.GetResult(), ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, entry.Key.GetSymmetry(), true);
                 newObject.Attributes = entry.Key.Attributes.Duplicate();
-                bool replaced = doc.Objects.Replace(new Rhino.DocObjects.ObjRef(entry.Key.Id), newObject);
+                doc.Objects.Replace(new Rhino.DocObjects.ObjRef(entry.Key.Id), newObject);
 
             }
 
@@ -400,7 +400,7 @@ namespace ClayTools
 
                     var targetObject = clayObjects[divisionCommand.SurfaceIndex];
                     SubdivisionMeshObject newObject = ClayConverter.CreateClayObject(multipleDivision.GetResult(), ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, targetObject.GetSymmetry(), true);
-                    bool replaced = doc.Objects.Replace(new Rhino.DocObjects.ObjRef(targetObject.Id), newObject);
+                    doc.Objects.Replace(new Rhino.DocObjects.ObjRef(targetObject.Id), newObject);
                     return Result.Success;
                 }
                 // Failure is returned both when collection is cancelled and when no points were
@@ -476,7 +476,7 @@ namespace ClayTools
                 var targetObject = clayObjects[surfaceIndex];
                 SubdivisionMeshObject newObject = ClayConverter.CreateClayObject(parameters.Clay, ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, targetObject.GetSymmetry(), true);
                 newObject.Attributes = targetObject.Attributes.Duplicate();
-                bool replaced = doc.Objects.Replace(new Rhino.DocObjects.ObjRef(targetObject.Id), newObject);
+                doc.Objects.Replace(new Rhino.DocObjects.ObjRef(targetObject.Id), newObject);
             }
         }
 

@@ -40,7 +40,7 @@ namespace ClayTools
         }
         protected override void OnDrawOverlay(object sender, Rhino.Display.DrawEventArgs e)
         {
-            bool bHit = base.TryUpdateScreenScale(e);
+            base.TryUpdateScreenScale(e);
 
             // Active handles draw with the option colours so the user can see which one a click
             // will edit.

@@ -180,7 +180,7 @@ namespace ClayTools
             Gl.glGetIntegerv(Gl.GL_CURRENT_PROGRAM, out currentElementProgram);
             Gl.glGetIntegerv(Gl.GL_ARRAY_BUFFER_BINDING, out currentArrayBuffer);
             Gl.glGetIntegerv(Gl.GL_ELEMENT_ARRAY_BUFFER_BINDING, out currentElementArrayBuffer);
-            String cload = GlErrorReporter.GetGlErrorMessage();
+            GlErrorReporter.GetGlErrorMessage();
         }
 
         void RestoreProgramEnv()
@@ -192,7 +192,7 @@ namespace ClayTools
             DisableVertexArrays();
 
             // Restore the program
-            String cload = GlErrorReporter.GetGlErrorMessage();
+            GlErrorReporter.GetGlErrorMessage();
             // Attributes are disabled before the saved program is reinstated.
             Gl.glUseProgram(currentElementProgram);
 

@@ -222,7 +222,7 @@ namespace ClayTools
 
             // PickLine is overwritten on every move, even when the call fails, so OnFrustumUpdated
             // and the pick handlers always see the line for the current cursor position.
-            Boolean ok = e.View.ActiveViewport.GetFrustumLine(e.ViewportPoint.X, e.ViewportPoint.Y, out PickLine);
+            e.View.ActiveViewport.GetFrustumLine(e.ViewportPoint.X, e.ViewportPoint.Y, out PickLine);
 
             OnFrustumUpdated(sender, e);
 

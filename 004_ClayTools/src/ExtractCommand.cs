@@ -157,7 +157,7 @@ namespace ClayTools
 			// Clay stays off while selections change and sources are replaced. It is set back on
 			// after the deletion pass.
 			ClayooPlugIn.Session.Options.IsClayEnabled = false;
-			int unselected = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
+			Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
 
 			GumballManager.GetInstance().SetEnabled(true);
 
@@ -165,7 +165,7 @@ namespace ClayTools
 			{
 				List<int> selection = new List<int>();
 				// The extracted objects become the active selection.
-				bool clickedNextMesh = Rhino.RhinoDoc.ActiveDoc.Objects.Select(mesh.Id);
+				Rhino.RhinoDoc.ActiveDoc.Objects.Select(mesh.Id);
 
 				Tuple<List<int>, BitArray> currentSelection = mesh.GetSelection();
 				for (int i = 0; i < currentSelection.Item2.Length; i++)
@@ -192,7 +192,7 @@ namespace ClayTools
 							ClayooPlugIn.Session.UserSettings.SmoothLevel,
 							mesh.GetSymmetry(), true);
 
-						bool ok = doc.Objects.Replace(new ObjRef(item), newMeshGeometry);
+						doc.Objects.Replace(new ObjRef(item), newMeshGeometry);
 					}
 				}
 			}

@@ -226,7 +226,7 @@ namespace ClayTools
 						ClayooPlugIn.Session.Options.CreaseAngle,
 						ClayooPlugIn.Session.UserSettings.SmoothLevel, mesh.GetSymmetry(), true);
 					
-					bool ok = doc.Objects.Replace(new ObjRef(mesh.Id), newMeshGeometry);
+					doc.Objects.Replace(new ObjRef(mesh.Id), newMeshGeometry);
 					// The extruded edges are selected on the new object, after it has replaced the
 					// old one.
 					newMeshGeometry.SetSelection(extrude.GetEdgeSelection(), false);

@@ -112,7 +112,7 @@ namespace ClayTools
                     this.direction = SelectionGeometry.GetAverageNormal(objects[0].ClayGeometry, groups[0], ClayKernel.SelectionMode.Face);
                 }
                 Vector3d unitDirection = new Vector3d(this.direction) { };
-                bool unitized = unitDirection.Unitize();
+                unitDirection.Unitize();
                 double value = this.distanceSlider.Value;
                 this.offset = unitDirection * value;
                 extrude.DoExtrude();
@@ -253,7 +253,7 @@ namespace ClayTools
             GumballManager.GetInstance().SetEnabled(false);
             foreach (SubdivisionMeshObject source in this.sourceObjects)
             {
-                bool hidden = RhinoDoc.ActiveDoc.Objects.Hide(source.Id, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(source.Id, true);
             }
             int index = 0;
             foreach (KeyValuePair<SubdivisionMeshObject, Extrude> pair in this.extrusions)
@@ -398,7 +398,7 @@ namespace ClayTools
                 // The handles are removed and mouse capture released before the modal curve pick,
                 // so that the pick gets the clicks.
                 this.SetupGizmos(false);
-                bool released = RhinoApp.ReleaseMouseCapture();
+                RhinoApp.ReleaseMouseCapture();
                 RhinoApp.SetFocusToMainWindow();
                 // Select a Curve_
                 Rhino.DocObjects.ObjRef curveRef;
@@ -473,7 +473,7 @@ namespace ClayTools
             this.closing = true;
             foreach (SubdivisionMeshObject source in this.sourceObjects)
             {
-                bool shown = RhinoDoc.ActiveDoc.Objects.Show(source.Id, true);
+                RhinoDoc.ActiveDoc.Objects.Show(source.Id, true);
             }
             this.doc.Views.Redraw();
             this.SetDisplayHooks(false);
@@ -491,7 +491,7 @@ namespace ClayTools
                     index++;
                 }
                 this.doc.Views.Redraw();
-                bool ended = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+                RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                 ExtrudeDefaults.DefaultDistance = this.distanceSlider.Value;
             }
             else if (ClayooPlugIn.Session.Options.CreaseAngle != this.initialDisplayMode)
@@ -645,7 +645,7 @@ namespace ClayTools
             point.Transform(Transform.Translation(movement));
             this.gumball.MoveOrigin(point, false);
             Vector3d projection = new Vector3d(movement);
-            bool unitized = projection.Unitize();
+            projection.Unitize();
             // A component-wise product with the direction. The sign comes from the sum of its
             // components, which is the dot product.
             projection.X = projection.X * this.direction.X;

@@ -326,7 +326,7 @@ namespace ClayTools
 		public virtual bool SetPlane(Plane plane)
 		{
 			this.WorkPlane = plane;
-			bool temp_bool = this.CanPick();
+			this.CanPick();
 
 			if (this.PopupWindow != null)
 			{
@@ -356,7 +356,7 @@ namespace ClayTools
 				this.WorkPlane.Origin = point;
 			}
 
-			bool bd = this.CanPick();
+			this.CanPick();
 		}
 
 		public Vector3d GetTotalOffset()

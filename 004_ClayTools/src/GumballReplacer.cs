@@ -436,7 +436,7 @@ namespace ClayTools
                         ObjRef replaceObj = new ObjRef(pair.SourceObject.Id);
                         // The working copy is rebuilt before it replaces the document object.
                         pair.WorkingObject.Rebuild(true);
-                        var hasFind = doc.Objects.Replace(replaceObj, pair.WorkingObject);
+                        doc.Objects.Replace(replaceObj, pair.WorkingObject);
 
                         //重新設定linkedpoint(undo到原本狀態後紀錄已替換的linkedpoint編號會改變喔)
                         var linkedPointIds = pair.ResolveEdgeSelection();

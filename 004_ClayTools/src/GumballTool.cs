@@ -176,11 +176,11 @@ namespace ClayTools
             XZPlaneHovered = false;
 
             Curve curve;
-            PlaneGumball.HandleKind mouseplane = PickAxis(e, out curve, out m_custom_axis);
+            PickAxis(e, out curve, out m_custom_axis);
             Line frustumLine;
             var screenCoordinates = e.ViewportPoint;
 
-            bool result = e.View.ActiveViewport.GetFrustumLine(screenCoordinates.X, screenCoordinates.Y, out frustumLine);
+            e.View.ActiveViewport.GetFrustumLine(screenCoordinates.X, screenCoordinates.Y, out frustumLine);
 
             if (!XZPlaneHovered)
             {
@@ -213,7 +213,7 @@ namespace ClayTools
         {
             base.OnDrawOverlay(sender, e);
 
-            bool enableisDrawValid = CanPick();
+            CanPick();
             DrawGizmo(ref e);
 
 

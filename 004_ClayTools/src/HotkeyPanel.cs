@@ -309,7 +309,7 @@ namespace ClayTools
                                 if (Localize.sNone != grid.Rows[i].Cells[1].FormattedValue as string)
                                 {
                                     string commandDuplicated = grid.Rows[i].Cells[0].FormattedValue as string;
-                                    DialogResult result = MessageBox.Show(string.Format(Localize.sThe_HotKey_0_shift_is_1_and_control_is_2_for_the_command_3_it_s_duplicated_with_4__, keyString, shift ? Localize.schecked : Localize.sunchecked, ctrl ? Localize.schecked : Localize.sunchecked,commandString, commandDuplicated));
+                                    MessageBox.Show(string.Format(Localize.sThe_HotKey_0_shift_is_1_and_control_is_2_for_the_command_3_it_s_duplicated_with_4__, keyString, shift ? Localize.schecked : Localize.sunchecked, ctrl ? Localize.schecked : Localize.sunchecked,commandString, commandDuplicated));
                                     return true;
                                 }
                                    
@@ -406,7 +406,7 @@ namespace ClayTools
                 grid = DataGridViewHotkeysClass;
             }
             var keyStrgenter = e.KeyCode.ToString();
-            bool b = this.Focus();
+            this.Focus();
             var textColumn = (DataGridViewTextBoxEditingControl)sender;
             int row = textColumn.EditingControlRowIndex;
 
@@ -423,7 +423,7 @@ namespace ClayTools
             else if (ctrl && (keyStrgenter == Keys.Z.ToString() || keyStrgenter == Keys.Y.ToString()))
             {
                 textColumn.Text = lastHotKey;
-                DialogResult result = MessageBox.Show(string.Format(Localize.sControl_0_is_system_reserved_key_so_please_select_other_one, keyStrgenter));
+                MessageBox.Show(string.Format(Localize.sControl_0_is_system_reserved_key_so_please_select_other_one, keyStrgenter));
             }
             else if (WarnIfDuplicated(grid, commandString, keyStrgenter, shift, ctrl))
             {
@@ -435,7 +435,7 @@ namespace ClayTools
             }
 
             grid.Refresh();
-            bool r = grid.EndEdit();
+            grid.EndEdit();
 
         }
 
@@ -445,7 +445,7 @@ namespace ClayTools
             // "Tab".
             if (e.KeyCode == Keys.Tab)
             {
-                bool b = this.Focus();
+                this.Focus();
                 var textColumn = (DataGridViewTextBoxEditingControl)sender;
                 textColumn.Text = Keys.Tab.ToString();
             }
@@ -512,11 +512,11 @@ namespace ClayTools
                         grid.EndEdit();
                         grid.Rows[e.RowIndex].Cells[2].Value = shiftVal;
                         grid.Rows[e.RowIndex].Cells[3].Value = ctrlVal;
-                        DialogResult result = MessageBox.Show(string.Format(Localize.sControl_0_is_system_reserved_key_so_please_select_other_one, keyString));
+                        MessageBox.Show(string.Format(Localize.sControl_0_is_system_reserved_key_so_please_select_other_one, keyString));
                     }
                     else if (WarnIfDuplicated(grid, commandString, keyString, shiftValue, ctrlValue))
                     {
-                        bool b = grid.EndEdit();
+                        grid.EndEdit();
                         grid.Rows[e.RowIndex].Cells[2].Value = shiftVal;
                         grid.Rows[e.RowIndex].Cells[3].Value = ctrlVal;
                     }

@@ -54,7 +54,7 @@ namespace ClayTools
             curves[3].Reverse();
             // Reversing both curves makes the closing loft run in the same direction as the first
             // patch's start edge, so their boundary vertices line up.
-            bool reversed = curves[0].Reverse(); // to match ends            
+            curves[0].Reverse(); // to match ends            
             Rhino.Geometry.Collections.BrepFaceList qf = Rhino.Geometry.Brep.CreateFromLoft(new System.Collections.Generic.List<Rhino.Geometry.
             Curve>(new Rhino.Geometry.Curve[2] {
                     curves[0],
@@ -69,7 +69,7 @@ namespace ClayTools
             m1.Append(m4);
 
             // clean duplicate
-            bool combined = m1.Vertices.CombineIdentical(true, true);
+            m1.Vertices.CombineIdentical(true, true);
 
             // GetNakedEdges returns null when there are no naked edges, so the join only runs when
             // open seams remain after welding.

@@ -224,7 +224,7 @@ namespace ClayTools
                 Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(mesh, mesh.MeshGeometry);
             else
             {
-                var ok = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(Cpm_ObjectToMatch, mesh);
+                Rhino.RhinoDoc.ActiveDoc.Objects.Replace(Cpm_ObjectToMatch, mesh);
             }
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
         }

@@ -76,8 +76,8 @@ namespace ClayTools
                     doc.Objects.Delete(clayoosList[i].Id, true);
                 }
 
-                var ok = doc.Objects.Replace(new Rhino.DocObjects.ObjRef(clayoosList[0].Id), fusionClayoo);
-                int opok = fusionClayoo.Select(false);
+                doc.Objects.Replace(new Rhino.DocObjects.ObjRef(clayoosList[0].Id), fusionClayoo);
+                fusionClayoo.Select(false);
             }
             else
             {

@@ -78,7 +78,7 @@ namespace ClayTools
             }
             catch (Exception exception)
             {
-                DialogResult result = MessageBox.Show(exception.ToString());
+                MessageBox.Show(exception.ToString());
                 this.ResetDefaults();
             }
         }

@@ -465,7 +465,7 @@ namespace ClayTools {
                                                                         normals[id * 3 + 2]);
 
                 Vector3d direction = line.Direction;
-                bool unitized = direction.Unitize();
+                direction.Unitize();
 
                 normal.Unitize();
                 double angle = Vector3d.VectorAngle(normal, direction);
@@ -517,7 +517,7 @@ namespace ClayTools {
 
             //レイと三角形が交差するかを判定する・交差するなら真、交差しないなら偽を返す
             double lineParameter;
-            bool onPlane = Intersection.LinePlane(line, new Plane(a, b, c), out lineParameter);
+            Intersection.LinePlane(line, new Plane(a, b, c), out lineParameter);
 
             // The hit point is taken on the infinite line through the triangle's plane, so it may
             // lie beyond either end of the segment.

@@ -488,7 +488,7 @@ namespace ClayTools
 
             // The rebuilt point loop is added as a new face through the vertex list.
             var facevertex = _mCurrentMeshSurface.Vertices.AddPoints(newFacepoints, 0);
-            int nifrom = _mCurrentMeshSurface.Faces.AddFaceByVertices(facevertex);
+            _mCurrentMeshSurface.Faces.AddFaceByVertices(facevertex);
 
         }
 
@@ -552,7 +552,7 @@ namespace ClayTools
             // selected indices. The clicked vertex is not appended again.
             if (_mCurrentSelection.Contains(VID))
             {
-                int id = _mCurrentMeshSurface.Faces.AddFaceByVertices(_mCurrentSelection);
+                _mCurrentMeshSurface.Faces.AddFaceByVertices(_mCurrentSelection);
                 _mCurrentSelection.Clear();
             }
             else
@@ -600,14 +600,14 @@ namespace ClayTools
             foreach (var facevertexs in vertsinface)
             {
                 var vertice = _mCurrentMeshSurface.Vertices.AddPoints(facevertexs, 0);
-                var id = _mCurrentMeshSurface.Faces.AddFaceByVertices(vertice);
+                _mCurrentMeshSurface.Faces.AddFaceByVertices(vertice);
             }
 
             
             //then delete vertex
             if(_mCurrentSelection.Contains(deletevertex_index))
             {
-              bool vertindexdel  =_mCurrentSelection.Remove(deletevertex_index);
+              _mCurrentSelection.Remove(deletevertex_index);
             }
 
         }
@@ -621,7 +621,7 @@ namespace ClayTools
 
             // reverse the direction so that the ray points out from the screen position.
             Vector3d direction = fline.To - fline.From;
-            bool unitized = direction.Unitize();
+            direction.Unitize();
 
             Ray3d ray = new Ray3d(fline.To, -fline.UnitTangent);
         }

@@ -330,7 +330,7 @@ namespace ClayTools
                     if (!closest.IsValid)
                         break;
                     Rhino.Geometry.Vector3d dir = closest - points[i];
-                        bool res = dir.Unitize();
+                        dir.Unitize();
                     double divider = closestDist / j;
 
                     // Each step goes through Point3f, so the result is rounded to float precision.
@@ -407,7 +407,7 @@ namespace ClayTools
                     double radius = (Math.Abs(bbox.Max.X) + Math.Abs(bbox.Min.X)) / 2.0;
                     double factor = 1 + CCData.Distance / radius;
 
-                    bool test = refCurve.Transform(Rhino.Geometry.Transform.Scale(pln, factor, factor, factor));
+                    refCurve.Transform(Rhino.Geometry.Transform.Scale(pln, factor, factor, factor));
                     offset = new Rhino.Geometry.Curve[] { refCurve };
                 }
             }

@@ -116,7 +116,7 @@ namespace ClayTools
             // Do a hit test
             Point clPt = e.ViewportPoint;
             Line mouseLine;
-            bool worked = e.View.ActiveViewport.GetFrustumLine(clPt.X, clPt.Y, out mouseLine);
+            e.View.ActiveViewport.GetFrustumLine(clPt.X, clPt.Y, out mouseLine);
 
 
             LineCurve c = new LineCurve(mouseLine);
@@ -228,7 +228,7 @@ namespace ClayTools
             (object sender, DrawEventArgs e)
         {
             base.OnDrawOverlay(sender, e);
-            bool worked = CanPick();
+            CanPick();
             if (IsLocked)
             {
                 Line lX = new Line(WorkPlane.Origin, XHandle);

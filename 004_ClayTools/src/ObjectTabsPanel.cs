@@ -173,8 +173,8 @@ namespace ClayTools
 					// The clay geometry is rebuilt with the session crease angle and smooth level,
 					// giving an object without symmetry.
 					SubdivisionMeshObject newObject = ClayConverter.CreateClayObject(meshObject.ClayGeometry, ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, null, true);
-					bool replaced = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef((Guid)selectedTab.Tag), (RhinoObject)newObject);
-					bool recorded = Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+					Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef((Guid)selectedTab.Tag), (RhinoObject)newObject);
+					Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
 					if (this.objectTabs.Tabs.Count == 0)
 					{
 						this.ClosePanel(false);

@@ -227,7 +227,7 @@ namespace ClayTools
         /// </summary>
         public void MoveHandle(Vector3d direction, double distance)
         {
-            bool unitized = direction.Unitize();
+            direction.Unitize();
 
             switch (activeHandle)
             {
@@ -494,7 +494,7 @@ namespace ClayTools
             base.OnDrawOverlay(sender, e);
 
             // Called here only to refresh freeHandlePoint before it is drawn.
-            bool canPick = CanPick();
+            CanPick();
             e.Display.DrawLine(WorkPlane.Origin, XHandle,
                                                                GumballColors.XAxisColor, 3);
             e.Display.DrawLine(WorkPlane.Origin, YHandle,

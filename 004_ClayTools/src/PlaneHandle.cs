@@ -58,7 +58,7 @@ namespace ClayTools
             // This is the distance from the mouse ray to the origin, used for the hover latch.
             Point3d pointOnAxis = PickLine.ClosestPoint(WorkPlane.Origin,false);
 
-            bool latched = ToggleLatch(pointOnAxis.DistanceTo(WorkPlane.Origin) < SizeOf60Pixels,out NeedsRedraw,ref ActiveState);
+            ToggleLatch(pointOnAxis.DistanceTo(WorkPlane.Origin) < SizeOf60Pixels,out NeedsRedraw,ref ActiveState);
         }
 
 

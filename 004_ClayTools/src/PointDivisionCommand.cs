@@ -306,7 +306,7 @@ namespace ClayTools
 
             Line line;
 
-            bool b = e.Viewport.GetFrustumLine(winPoint.X, winPoint.Y, out line);
+            e.Viewport.GetFrustumLine(winPoint.X, winPoint.Y, out line);
 
             var r = new Ray3d(line.To, -line.UnitTangent);
 

@@ -98,7 +98,7 @@ namespace ClayTools
                  // Copying the attributes keeps the layer, name and other object settings through
                  // the replace.
                  newMesh.Attributes = clayoo.Attributes.Duplicate();
-                 var ok = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(clayoo.Id), newMesh);
+                 Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(clayoo.Id), newMesh);
                  newMesh.Select(false);
              }
             ClayooPlugIn.Session.Options.IsClayEnabled = true;

@@ -195,8 +195,8 @@ namespace ClayTools
             m_XY.Vertices.AddVertices(new Point3d[] { pt1, pt2, pt3, pt4 });
             // The same quad is added with both windings so the shaded square shows from either
             // side of the plane.
-            int f1 = m_XY.Faces.AddFace(0, 1, 2, 3);
-            int f2 = m_XY.Faces.AddFace(3, 2, 1, 0);
+            m_XY.Faces.AddFace(0, 1, 2, 3);
+            m_XY.Faces.AddFace(3, 2, 1, 0);
 
             // YZ and ZX are copies of the XY square moved by PlaneToPlane, so all three have the
             // same size and centre on the origin, and OnMouseMove can test each hit against
@@ -204,12 +204,12 @@ namespace ClayTools
             m_YZ = m_XY.DuplicateMesh();
             m_YZ.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane.WorldYZ));
             m_perimetryYZ = m_perimetryMesh.DuplicatePolyCurve();
-            bool bYZ = m_perimetryYZ.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane.WorldYZ));
+            m_perimetryYZ.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane.WorldYZ));
 
             m_ZX = m_XY.DuplicateMesh();
-            bool bZX = m_ZX.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane.WorldZX));
+            m_ZX.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane.WorldZX));
             m_perimetryZX = m_perimetryMesh.DuplicatePolyCurve();
-            bool bZXp = m_perimetryZX.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane.WorldZX));
+            m_perimetryZX.Transform(Transform.PlaneToPlane(Plane.WorldXY, Plane.WorldZX));
         }
         void OnCalculateBoundingBox(object /*Rhino.Display.DisplayPipeline*/ sender, Rhino.Display.CalculateBoundingBoxEventArgs e)
         {
@@ -252,21 +252,21 @@ namespace ClayTools
                 {
                     type = 0;
                     Point3d pt0 = l.PointAt(param0);
-                    bool bValid0 = Rhino.Geometry.Plane.WorldXY.RemapToPlaneSpace(pt0, out ptAL);
+                    Rhino.Geometry.Plane.WorldXY.RemapToPlaneSpace(pt0, out ptAL);
                 }
 
                 if (Rhino.Geometry.Intersect.Intersection.LinePlane(l, Rhino.Geometry.Plane.WorldYZ, out param1))
                 {
                     type = 1;
                     Point3d pt1 = l.PointAt(param1);
-                    bool bValid1 = Rhino.Geometry.Plane.WorldYZ.RemapToPlaneSpace(pt1, out ptWYZ);
+                    Rhino.Geometry.Plane.WorldYZ.RemapToPlaneSpace(pt1, out ptWYZ);
                 }
 
                 if (Rhino.Geometry.Intersect.Intersection.LinePlane(l, Rhino.Geometry.Plane.WorldZX, out param2))
                 {
                     type = 2;
                     Point3d pt2 = l.PointAt(param2);
-                    bool bValid2 = Rhino.Geometry.Plane.WorldZX.RemapToPlaneSpace(pt2, out ptZX);
+                    Rhino.Geometry.Plane.WorldZX.RemapToPlaneSpace(pt2, out ptZX);
                 }
 
                 if (type >= 0)

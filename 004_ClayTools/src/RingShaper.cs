@@ -145,7 +145,7 @@ namespace ClayTools
                                 outerVertices.Add(index);
                                 Vector3d direction
                                     = new Vector3d(projected.X, 0, projected.Z);
-                                bool unitized = direction.Unitize();
+                                direction.Unitize();
                                 // Example: with radius 8, thickness 1.5 and a vertex at distance
                                 // 10, the offset is -0.5, so the vertex moves 0.5 toward the axis.
                                 var offset = (radius + thickness - distance);

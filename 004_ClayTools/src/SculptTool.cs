@@ -300,7 +300,7 @@ namespace ClayTools
         {
             // Compact runs on the copy, so the caller's mesh is never changed.
             SourceMesh = mesh.DuplicateMesh();
-            bool compact = SourceMesh.Compact();
+            SourceMesh.Compact();
 
             if ( SourceMesh == null || !SourceMesh.IsValid  ) return false;
 
@@ -558,7 +558,7 @@ namespace ClayTools
 						mesh.Faces.AddFace(faces[i4 * subdivision], faces[(i4 * subdivision) + 1], faces[(i4 * subdivision) + 2], faces[(i4 * subdivision) + 3]);
 					}					
 				}
-				bool normals = mesh.Normals.ComputeNormals();
+				mesh.Normals.ComputeNormals();
 				mesh.Compact();
 			}
 			return mesh;

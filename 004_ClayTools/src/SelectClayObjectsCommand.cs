@@ -37,7 +37,7 @@ namespace ClayTools
             // Clearing the selection first means the count below covers only what this command
             // selects.
             doc.Objects.UnselectAll();
-            bool isClayNakedPipesEnabled = RhinoApp.RunScript("_-Options R P", false);
+            RhinoApp.RunScript("_-Options R P", false);
 
             if (doc.Objects.GetSelectedObjects(false, false).Any() == false)
             {

@@ -26,7 +26,7 @@ namespace ClayTools
         {
             // The script name is the package prefix plus the localized command. Its result is
             // ignored and Success is always returned.
-            bool ret = RhinoApp.RunScript(Package._PackageName + Localize._ClaySetFrame720p, false);
+            RhinoApp.RunScript(Package._PackageName + Localize._ClaySetFrame720p, false);
             return Result.Success;
         }
     }

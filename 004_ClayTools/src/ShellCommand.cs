@@ -115,7 +115,7 @@ namespace ClayTools
             tup = new Tuple<List<int>, BitArray>(selectedFaces, selectedfaceindices);
             // The original is hidden so that only the preview is visible while the distance is
             // edited. It is shown again on cancel and before it is replaced.
-            bool ci = doc.Objects.Hide(clayObject, true);
+            doc.Objects.Hide(clayObject, true);
 
             shellOperation = new Shell(clay, tup);
             // The first shell uses the starting distance. Later changes go through ApplyDistance
@@ -178,7 +178,7 @@ namespace ClayTools
                 }
                 else if (res == GetResult.Cancel)
                 {
-                    bool shown = RhinoDoc.ActiveDoc.Objects.Show(clayObject.Id, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(clayObject.Id, true);
                     SetPreviewEnabled(false);
                     distanceGumball.Enabled = false;
                     distanceGumball.Enabled = false;
@@ -230,9 +230,9 @@ namespace ClayTools
             meshres.Attributes = selectedObjects[0].Attributes.Duplicate();
 
             // The hidden original is shown before Replace, so the replacement is not left hidden.
-            var res3 = doc.Objects.Show(selectedObjects[0].Id, true);
+            doc.Objects.Show(selectedObjects[0].Id, true);
 
-            var res2 = doc.Objects.Replace(new ObjRef(selectedObjects[0].Id), meshres);
+            doc.Objects.Replace(new ObjRef(selectedObjects[0].Id), meshres);
 
             SetPreviewEnabled(false);
 

@@ -51,7 +51,7 @@ namespace ClayTools
     {
       var getopt = new GetOption();
       getopt.SetCommandPrompt(Localization.Localize.sSmooth_Level);
-      int xOp = getopt.AddOption(Localization.Localize.sGoUp);
+      getopt.AddOption(Localization.Localize.sGoUp);
       getopt.AddOption(Localization.Localize.sGoDown);
       // Anything other than an option pick, such as cancel, skips both scripts but still redraws
       // and returns Success.

@@ -151,7 +151,7 @@ namespace ClayTools
                 // Replacing the Rhino mesh also refreshes VertexMap, so the old selection tool may
                 // hold indices into the previous mesh; clearing it makes the next use build a new
                 // one.
-                Mesh meshTemp = this.SetMesh(BaseMesh.GetRhinoMesh(out VertexMap));
+                this.SetMesh(BaseMesh.GetRhinoMesh(out VertexMap));
                 Selection = null; //reinitialize the component
             }
         }
@@ -160,7 +160,7 @@ namespace ClayTools
             PrimitiveKind selectionMode = PrimitiveKind.Cylinder)
         {
             if (Selection == null) Selection = new ClaySelectionTool(this);
-            bool bPicked = Selection.PickObjects(context, selectionMode);
+            Selection.PickObjects(context, selectionMode);
 
             // The whole object is selected in the document once any component is picked, so that
             // component picks register as a document selection.
@@ -168,7 +168,7 @@ namespace ClayTools
             {
                 if (0 == IsSelected(false))
                 {
-                    int nLayer = this.Select(true);
+                    this.Select(true);
                 }
             }
         }
@@ -315,7 +315,7 @@ namespace ClayTools
         {
             if (ClayooPlugIn.Session.State.PreviewEnabled)
             {
-                var clayObjectPastSelected = this.HasSelectedVertices();
+                this.HasSelectedVertices();
                 // Objects that are no longer selected in the document lose their component
                 // selections.
                 ClearUnselectedObjects();

@@ -30,7 +30,7 @@ namespace ClayTools
             // The closed point list becomes the vertex set of one new surface, and the returned
             // indices define its single face.
             vertexIndices = surface.Vertices.AddPoints(points, 0.0);
-            int faceIndex = surface.Faces.AddFaceByVertices(vertexIndices);
+            surface.Faces.AddFaceByVertices(vertexIndices);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace ClayTools
                     int n2 = mesh.Vertices.Add(nurbs.PointAt(uDomain.ParameterAt(u0), vDomain.ParameterAt(v1)));
                     int n3 = mesh.Vertices.Add(nurbs.PointAt(uDomain.ParameterAt(u1), vDomain.ParameterAt(v1)));
                     int n4 = mesh.Vertices.Add(nurbs.PointAt(uDomain.ParameterAt(u1), vDomain.ParameterAt(v0)));
-                    int faceIndex = mesh.Faces.AddFace(n1, n2, n3, n4);
+                    mesh.Faces.AddFace(n1, n2, n3, n4);
                 }
             }
         }
@@ -110,21 +110,21 @@ namespace ClayTools
             // Top and bottom planes sit at Z = ±Diameter / 2 and the outer plane at X = Diameter /
             // 2, all on the rail circle.
             topPlane.Origin= new Point3d(0.0, 0.0, dimensions.Diameter / 2.0);
-            bool topMirrored = topRect.Transform(Transform.Mirror(Plane.WorldXY.Origin, Vector3d.XAxis));
+            topRect.Transform(Transform.Mirror(Plane.WorldXY.Origin, Vector3d.XAxis));
 
             //外：2
             Plane outerPlane = Plane.WorldXY;
-            bool outerRotated = outerPlane.Rotate(-RhinoMath.ToRadians(90.0), outerPlane.Normal);
+            outerPlane.Rotate(-RhinoMath.ToRadians(90.0), outerPlane.Normal);
             outerPlane.Origin = new Point3d(dimensions.Diameter / 2.0, 0.0, 0.0);
 
             //底面
             Plane bottomPlane = Plane.WorldYZ;
             bottomPlane.Origin = new Point3d(0.0, 0.0, -(dimensions.Diameter / 2.0));
-            bool bottomRotated = bottomPlane.Rotate(RhinoMath.ToRadians(180.0), bottomPlane.Normal);
+            bottomPlane.Rotate(RhinoMath.ToRadians(180.0), bottomPlane.Normal);
 
-            bool topTransformed = topRect.Transform(Transform.PlaneToPlane(Plane.WorldXY, topPlane));
-            bool middleTransformed = middleRect.Transform(Transform.PlaneToPlane(Plane.WorldXY, outerPlane));
-            bool bottomTransformed = bottomRect.Transform(Transform.PlaneToPlane(Plane.WorldXY, bottomPlane));
+            topRect.Transform(Transform.PlaneToPlane(Plane.WorldXY, topPlane));
+            middleRect.Transform(Transform.PlaneToPlane(Plane.WorldXY, outerPlane));
+            bottomRect.Transform(Transform.PlaneToPlane(Plane.WorldXY, bottomPlane));
 
             planeList.Add(topPlane);
             planeList.Add(outerPlane);
@@ -174,11 +174,11 @@ namespace ClayTools
                         double vMax = sweptSurface.Domain(1).Max;
                         Curve isoMin = sweptSurface.IsoCurve(0, vMin);
                         Curve isoMinMirror = isoMin.DuplicateCurve();
-                        bool minMirrored = isoMinMirror.Transform(Transform.Mirror(Plane.WorldYZ));
+                        isoMinMirror.Transform(Transform.Mirror(Plane.WorldYZ));
 
                         Curve isoMax = sweptSurface.IsoCurve(0, vMax);
                         Curve isoMaxMirror = isoMax.DuplicateCurve();
-                        bool maxMirrored = isoMaxMirror.Transform(Transform.Mirror(Plane.WorldYZ));
+                        isoMaxMirror.Transform(Transform.Mirror(Plane.WorldYZ));
 
                         Curve[] joinedMin = Curve.JoinCurves(new List<Curve>() { isoMin, isoMinMirror });
                         Curve[] joinedMax = Curve.JoinCurves(new List<Curve>() { isoMax, isoMaxMirror });

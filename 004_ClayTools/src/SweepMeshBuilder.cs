@@ -12,7 +12,7 @@ namespace ClayTools
                 return;
             }
             settings = railSettings;
-            bool built = Build();
+            Build();
         }
         public Rhino.Geometry.Mesh Mesh
         {

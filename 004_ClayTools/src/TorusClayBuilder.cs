@@ -66,7 +66,7 @@ namespace ClayTools
             double uAngleStep = RhinoMath.TwoPI / ((double)this.pointCount);
             double vAngleStep = RhinoMath.TwoPI / ((double)this.stepCount);
             Vector3f vectorf = new Vector3f(Convert.ToSingle(this.plane.XAxis.X), Convert.ToSingle(this.plane.XAxis.Y), Convert.ToSingle(this.plane.XAxis.Z));
-            bool deal = vectorf.Unitize();
+            vectorf.Unitize();
             Point3f point3f = new Point3f(Convert.ToSingle(this.plane.Origin.X), Convert.ToSingle(this.plane.Origin.Y), Convert.ToSingle(this.plane.OriginZ));
             // The start point is Spacing + LineWidth along the plane X axis, for example 3 + 1
             // gives a point 4 units out.
@@ -75,14 +75,14 @@ namespace ClayTools
             {
                 Point3f point3f2 = new Point3f(point3f.X, point3f.Y, point3f.Z);
                 Vector3d v = new Vector3d(this.plane.YAxis);
-                bool deal2 = v.Unitize();
+                v.Unitize();
                 Transform xf = Transform.Rotation(indexU * uAngleStep, this.plane.Normal, this.plane.Origin);
                 point3f2.Transform(xf);
                 // The tube axis is the plane Y axis turned with the point, so it stays tangent to
                 // the main circle.
                 v.Transform(xf);
                 Vector3d zzzz = (this.plane.Origin - (Point3d)point3f2);
-                bool deal3 = zzzz.Unitize();
+                zzzz.Unitize();
                 Point3f point2 = new Point3f(point3f2.X, point3f2.Y, point3f2.Z);
                 // The tube centre is LineWidth in toward the plane origin, so the circle radius is
                 // LineWidth and its inner edge lies Spacing from the origin.

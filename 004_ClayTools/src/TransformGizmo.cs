@@ -263,7 +263,7 @@ namespace ClayTools
             var scale = Rhino.Geometry.Transform.Scale(Plane.WorldXY, Scale / 8, Scale / 8, Scale / 40);
             Vector3d viewDirection = args.Viewport.CameraTarget - args.Viewport.CameraLocation;
             // Unitize works in place. Its success flag is not needed here.
-            var notused = viewDirection.Unitize();
+            viewDirection.Unitize();
             // Each draw also rebuilds XYPlane, YZPlane and XZPlane, which PickAxis later
             // intersects against, so the gizmo must be drawn before it is picked.
             DrawXyHandle(scale, ref args, viewDirection);
@@ -451,7 +451,7 @@ namespace ClayTools
             Point3d handlePoint = XYPlane.Origin;
             handlePoint.Transform(Rhino.Geometry.Transform.Translation((XYPlane.YAxis + XYPlane.XAxis) * Scale / 2));
             XyMesh = CylinderMesh.DuplicateMesh();
-            var notused = XyMesh.Transform(Rhino.Geometry.Transform.Translation(handlePoint - WorkPlane.Origin) * Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, XYPlane) * scale);
+            XyMesh.Transform(Rhino.Geometry.Transform.Translation(handlePoint - WorkPlane.Origin) * Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, XYPlane) * scale);
             args.Display.DrawMeshShaded(XyMesh, XAxisActive ? OpaqueMaterial : TranslucentMaterial);
             XyHandlePoint = handlePoint;
         }

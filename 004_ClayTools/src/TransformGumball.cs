@@ -101,15 +101,15 @@ namespace ClayTools
                 double lineParameter;
                 if (this.IsPressed)
                 {
-                    bool xyHit = Rhino.Geometry.Intersect.Intersection.LinePlane(this.PickLine, this.XYPlane, out lineParameter);
+                    Rhino.Geometry.Intersect.Intersection.LinePlane(this.PickLine, this.XYPlane, out lineParameter);
                 }
                 else if (this.IsPlaneLocked)
                 {
-                    bool yzHit = Rhino.Geometry.Intersect.Intersection.LinePlane(this.PickLine, this.YZPlane, out lineParameter);
+                    Rhino.Geometry.Intersect.Intersection.LinePlane(this.PickLine, this.YZPlane, out lineParameter);
                 }
                 else if (this.IsAxisLocked)
                 {
-                    bool xzHit = Rhino.Geometry.Intersect.Intersection.LinePlane(this.PickLine, this.XZPlane, out lineParameter);
+                    Rhino.Geometry.Intersect.Intersection.LinePlane(this.PickLine, this.XZPlane, out lineParameter);
                 }
                 else
                 {
@@ -168,7 +168,7 @@ namespace ClayTools
             Curve curve;
             // PickAxis fills pickOffset, which the in-plane branch of OnPointPicked subtracts
             // later.
-            PlaneGumball.HandleKind handleKind = this.PickAxis(e, out curve, out this.pickOffset);
+            this.PickAxis(e, out curve, out this.pickOffset);
             Line frustumLine;
             Point viewportPoint = e.ViewportPoint;
             e.View.ActiveViewport.GetFrustumLine(viewportPoint.X, viewportPoint.Y, out frustumLine);
@@ -176,7 +176,7 @@ namespace ClayTools
             {
                 Point3d curvePoint;
                 Point3d linePoint;
-                bool found = curve.ClosestPoints(new LineCurve(frustumLine), out curvePoint, out linePoint);
+                curve.ClosestPoints(new LineCurve(frustumLine), out curvePoint, out linePoint);
                 // The grab distance is the distance from the origin to the handle point nearest
                 // the mouse ray. OnPointPicked subtracts it along the axis.
                 this.grabDistance = this.WorkPlane.Origin.DistanceTo(curvePoint);
@@ -245,7 +245,7 @@ namespace ClayTools
                     break;
                 case PlaneGumball.HandleKind.ZAxisPoint:
                     move = this.WorkPlane.ZAxis;
-                    bool unitized = move.Unitize();
+                    move.Unitize();
                     move.X = move.X * distance;
                     move.Y = move.Y * distance;
                     move.Z = move.Z * distance;
@@ -254,13 +254,13 @@ namespace ClayTools
                     move = offset;
                     break;
             }
-            bool transformed = this.WorkPlane.Transform(Transform.Translation(move));
+            this.WorkPlane.Transform(Transform.Translation(move));
             return Transform.PlaneToPlane(this.startPlane, this.WorkPlane);
         }
         protected override void OnDrawOverlay(object sender, Rhino.Display.DrawEventArgs e)
         {
             base.OnDrawOverlay(sender, e);
-            bool canPick = this.CanPick();
+            this.CanPick();
             this.DrawGizmo(ref e);
             Line xLine;
             Line yLine;

@@ -163,8 +163,8 @@ namespace ClayTools {
          // its normal, lifted along Z by Height. This must be redone whenever Height or BasePlane
          // changes.
          Rhino.Geometry.Plane refPlaneHeight = new Rhino.Geometry.Plane(settings.BasePlane.Origin, settings.BasePlane.YAxis);
-         bool translated = refPlaneHeight.Translate(settings.BasePlane.ZAxis * settings.Height);
-         bool planeSet = topRadiusHandle.SetPlane (refPlaneHeight);
+         refPlaneHeight.Translate(settings.BasePlane.ZAxis * settings.Height);
+         topRadiusHandle.SetPlane (refPlaneHeight);
 
          topRadiusHandle.Distance = settings.Thickness;
 
@@ -245,7 +245,7 @@ namespace ClayTools {
          settings.Height = heightHandle.Distance;
          Rhino.Geometry.Plane refPlaneHeight = new Rhino.Geometry.Plane(settings.BasePlane.Origin, settings.BasePlane.YAxis);
          refPlaneHeight.Translate(settings.BasePlane.ZAxis * settings.Height);
-         bool planeSet = topRadiusHandle.SetPlane (refPlaneHeight);
+         topRadiusHandle.SetPlane (refPlaneHeight);
 
          // Setting the distance again after SetPlane keeps the top radius at settings.Thickness on
          // the moved plane.

@@ -42,7 +42,7 @@ namespace ClayTools
             brushNormal = pickContext.GetDirection();
             // Unitized so the rotation axis is a unit direction; a zero direction stays zero and
             // returns false.
-            bool unitize = brushNormal.Unitize();
+            brushNormal.Unitize();
 
             int mouseX = ClayooPlugIn.Session.SculptTool.CurrentPoint.X;
             int mouseY = ClayooPlugIn.Session.SculptTool.CurrentPoint.Y;
@@ -72,12 +72,12 @@ namespace ClayTools
             if (currentDirection.Length < 10) //minimum distance from the anchor
                 return;
 
-            bool re = currentDirection.Unitize();
+            currentDirection.Unitize();
 
             Vector3d surfNormal = brushNormal;
             Vector3d previousDirection = new Vector3d(previousX - screenPt.X,
                                                       previousY - screenPt.Y, 0);
-            bool ree = previousDirection.Unitize();
+            previousDirection.Unitize();
             // Difference of the two screen angles, in (-2π, 2π); for example 0.3 - 0.1 gives a
             // sweep of 0.2 radians.
             double angle = Math.Atan2(currentDirection.Y, currentDirection.X) - Math.Atan2(previousDirection.Y, previousDirection.X);

@@ -130,7 +130,7 @@ namespace ClayTools
         {
             Point windowPoint = e.WindowPoint;
             Line frustumLine;
-            bool ok = e.Viewport.GetFrustumLine(windowPoint.X, windowPoint.Y, out frustumLine);
+            e.Viewport.GetFrustumLine(windowPoint.X, windowPoint.Y, out frustumLine);
 
             for (int i = 0; i < divisionUvParameters.Count; i++ )
             {

@@ -251,7 +251,7 @@ namespace ClayTools
             System.Drawing.Point point = e.WindowPoint;
 
             Line line;
-            bool kk = e.Viewport.GetFrustumLine(point.X , point.Y , out line);
+            e.Viewport.GetFrustumLine(point.X , point.Y , out line);
             Ray3d ray = new Ray3d(line.To , -line.UnitTangent);
             // Cleared on each move so a vertex found earlier is not kept once the cursor leaves
             // snap range.

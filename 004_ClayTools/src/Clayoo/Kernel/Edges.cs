@@ -207,7 +207,7 @@ namespace Clayoo.Kernel
 			}
 			else if (l_edgeIndicies.Count == 1)
 			{
-				bool key = this.RemoveEdge(l_edgeIndicies.First<int>());
+				this.RemoveEdge(l_edgeIndicies.First<int>());
 				return;
 			}
 			else
@@ -216,7 +216,7 @@ namespace Clayoo.Kernel
 				{
 					int var_edgeFirst = l_edgeIndicies.First<int>();
 					l_edgeIndicies.RemoveAt(0);
-					bool key2 = this.RemoveEdge(var_edgeFirst);
+					this.RemoveEdge(var_edgeFirst);
 					for (int var_j = 0; var_j < l_edgeIndicies.Count; var_j++)
 					{
 						if (l_edgeIndicies[var_j] > var_edgeFirst)

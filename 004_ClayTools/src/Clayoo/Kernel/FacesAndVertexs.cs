@@ -362,7 +362,7 @@ namespace Clayoo.Kernel
             Vector3d P = new Vector3d(p3 - Origin);
             m_Normal = Vector3d.CrossProduct(L, P);
 
-            bool temp = m_Normal.Unitize();
+            m_Normal.Unitize();
         }
 
 

@@ -56,11 +56,11 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
 
             // The return values are never read. Both calls change rhinoMesh itself, which is why
             // the vertices and faces read below are the merged, quad-converted ones.
-            var combined = rhinoMesh.Vertices.CombineIdentical(true, true);
+            rhinoMesh.Vertices.CombineIdentical(true, true);
 
             // Triangle pairs are merged when their angle is within 15 degrees and their ratio is
             // within 1.0.
-            var converted = rhinoMesh.Faces.ConvertTrianglesToQuads(Rhino.RhinoMath.ToRadians(15), 1.0);
+            rhinoMesh.Faces.ConvertTrianglesToQuads(Rhino.RhinoMath.ToRadians(15), 1.0);
 
             _mVertexs = new Vertexs();
             _mEdges = new Edges(ref _mVertexs);

@@ -159,7 +159,7 @@ namespace  Clayoo.Kernel.Geometry.BaseGeometry
             _mNormal = Vector3d.CrossProduct(ab, bc);
             // Unitize returns false and leaves the vector unchanged when the three points are
             // collinear or coincide.
-            Boolean rb = _mNormal.Unitize();
+            _mNormal.Unitize();
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Clayoo.Kernel.SubD.Parameters
 
 			// The result is not checked, so when no image could be read the bounding box keeps its
 			// default value.
-			var isValid = UpdateBoundingBox();
+			UpdateBoundingBox();
 		}
 
 		public BoundingBox BoundingBox { get; set; }
