@@ -194,7 +194,7 @@ namespace App.MeshSubdivision
                 ba[i] = true;
             }
 
-            List<List<int>> adjfaces = Connectivity.GetConnectedFaceGroups(clay, out af,
+            Connectivity.GetConnectedFaceGroups(clay, out af,
                 new List<int>(fgroup), ba, clay.GetTag());
             foreach (var i in af)
             {
