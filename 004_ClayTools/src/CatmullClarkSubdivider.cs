@@ -221,7 +221,7 @@ namespace ClayTools
             // This call must come before BuildQuadTopology. It fills slots 0 up to the vertex
             // count, and BuildQuadTopology appends new points after them into the same array.
             ComputeVertexPositions(source, target.host.surfaces.Positions);
-            int[] gNewVertex = BuildQuadTopology(source,
+            BuildQuadTopology(source,
                 target.host.surfaces.Positions,
                 target.host.curves.GetQuadIndices());
             target.Refresh();

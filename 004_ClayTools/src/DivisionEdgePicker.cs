@@ -372,7 +372,7 @@ namespace ClayTools
             System.Drawing.Point windowPoint = e.WindowPoint;
 
             Line line;
-            bool frustumLine = e.Viewport.GetFrustumLine(
+            e.Viewport.GetFrustumLine(
                 (double)windowPoint.X, (double)windowPoint.Y, out line);
             Point3d cameraLocation = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraLocation;
             double nearestDistance = double.MaxValue;

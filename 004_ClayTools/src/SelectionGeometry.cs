@@ -96,17 +96,17 @@ namespace ClayTools
         {
             // Each axis is added to the document as a separate coloured line, red X, green Y, blue
             // Z.
-            Guid guid = Rhino.RhinoDoc.ActiveDoc.Objects.AddLine(new Line(plane.Origin, plane.XAxis), new ObjectAttributes
+            Rhino.RhinoDoc.ActiveDoc.Objects.AddLine(new Line(plane.Origin, plane.XAxis), new ObjectAttributes
             {
                 ObjectColor = Color.Red,
                 ColorSource = ObjectColorSource.ColorFromObject
             });
-            Guid guid2 = Rhino.RhinoDoc.ActiveDoc.Objects.AddLine(new Line(plane.Origin, plane.YAxis), new ObjectAttributes
+            Rhino.RhinoDoc.ActiveDoc.Objects.AddLine(new Line(plane.Origin, plane.YAxis), new ObjectAttributes
             {
                 ObjectColor = Color.Green,
                 ColorSource = ObjectColorSource.ColorFromObject
             });
-            Guid guid3 = Rhino.RhinoDoc.ActiveDoc.Objects.AddLine(new Line(plane.Origin, plane.ZAxis), new ObjectAttributes
+            Rhino.RhinoDoc.ActiveDoc.Objects.AddLine(new Line(plane.Origin, plane.ZAxis), new ObjectAttributes
             {
                 ObjectColor = Color.Blue,
                 ColorSource = ObjectColorSource.ColorFromObject
