@@ -139,7 +139,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
             // rejected paths are listed one per line.
             if (textureFileCounter == acceptedTextureFileCounter)
             {
-                DialogResult result = MessageBox.Show(
+                MessageBox.Show(
                     string.Format("{0}, {1} {2}", LocalizationGlobal.Localization.Localize.sCongratulations, textureFileCounter,
                                   LocalizationGlobal.Localization.Localize.sFiles_added_to_the_library), LocalizationGlobal.Localization.Localize.sRhinoEmboss);
             }
@@ -149,7 +149,7 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
                 foreach (String file in rejectedFiles)
                     fileList += file + Environment.NewLine;
 
-                DialogResult result1 = MessageBox.Show(
+                MessageBox.Show(
                     string.Format("{0}\n\n{1}",
                                   LocalizationGlobal.Localization.Localize.sAll_the_files_are_added_except,
                                   fileList),
