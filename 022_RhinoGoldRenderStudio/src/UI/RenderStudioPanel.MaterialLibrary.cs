@@ -63,7 +63,7 @@ namespace RhinoGoldRenderStudio.UI
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(ex.ToString(),
+                MessageBox.Show(ex.ToString(),
                     RGLocalization.Localize.sRhinoGoldRenderStudio, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -80,14 +80,14 @@ namespace RhinoGoldRenderStudio.UI
             // The suggested name reuses the nearest folder's name with a ".rg3dm" suffix. Whatever
             // text is confirmed becomes the new folder's name, created next to that folder.
             string fName = Path.GetFileNameWithoutExtension(fileName) + ".rg3dm";
-            bool result = Rhino.UI.Dialogs.ShowEditBox(RGLocalization.Localize.sFamily_Name + "",
+            Rhino.UI.Dialogs.ShowEditBox(RGLocalization.Localize.sFamily_Name + "",
                 RGLocalization.Localize.sRhinoGoldRenderStudio, fName, false, out fName);
             if (string.IsNullOrEmpty(fName)) return;
             if (string.IsNullOrEmpty(fileName)) return;
             var directoryPath = Path.Combine(Directory.GetParent(fileName).FullName, fName);
             if (Directory.Exists(directoryPath))
             {
-                DialogResult dr = MessageBox.Show(RGLocalization.Localize.sAlready_exists_a_folder_with_this_name,
+                MessageBox.Show(RGLocalization.Localize.sAlready_exists_a_folder_with_this_name,
                     RGLocalization.Localize.sRhinoGoldRenderStudio, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
