@@ -461,8 +461,7 @@ namespace ClayKernel.Operations
             // Find the edges to delete
             List<List<int>> borderItems;
 
-            bool success = GetSelectedBorderItems(ref inClay, selectedEdges, result, out borderItems, out vertexToRemove, out edgeToRemove, out faceToRemove);
-            if (success)
+            if (GetSelectedBorderItems(ref inClay, selectedEdges, result, out borderItems, out vertexToRemove, out edgeToRemove, out faceToRemove))
             {
                 foreach (var e in borderItems)
                     faceElimList.Add(new List<List<int>>() {e});
