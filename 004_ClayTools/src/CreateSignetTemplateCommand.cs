@@ -544,11 +544,7 @@ namespace ClayTools
 
 
                         // The template name is written exactly as shown into the stored data.
-                        var template = new Template { Items = malepart, Name = "Signett" };
-
-
-
-                        return template;
+                        return new Template { Items = malepart, Name = "Signett" };
 
                     }
 

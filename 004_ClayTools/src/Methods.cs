@@ -367,9 +367,7 @@ namespace ClayTools
             crvs.Add(offsetCrv);
 
             ClayMeshBuilder rc = new ClayMeshBuilder(new CurveSequence(crvs) { SampleCount = CCData.DivisionsX, CurveCount = CCData.DivisionsY });
-            ClayKernel.Clay outPut = rc.GetClay();
-
-            return outPut;
+            return rc.GetClay();
         }
 
         private static Rhino.Geometry.Curve MakeOffsetCurve(Rhino.Geometry.Curve target, CurveArrayParameters CCData)

@@ -301,9 +301,7 @@ namespace Clayoo.Kernel.Geometry.BaseGeometry
             var j = new Point3d(_mVertexs[_mEdges[edgeIndex].EndVertex].MPoint);
 
             // Average of the two endpoints, e.g. (0,0,0) and (2,4,6) give (1,2,3).
-            var x = (i + j) / 2;
-
-            return x;
+            return (i + j) / 2;
         }
 
 
