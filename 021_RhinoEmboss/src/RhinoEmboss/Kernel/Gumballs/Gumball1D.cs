@@ -471,9 +471,7 @@ namespace RhinoEmboss.Kernel.Gumballs
         // target, along the arrow.
         detectionPoint.Transform(Transform.Translation(v * m_pickRadius / 2));
 
-        bool test = frustumClosest.DistanceTo(detectionPoint) < m_pickRadius / 2;
-
-        if (test) {
+        if (frustumClosest.DistanceTo(detectionPoint) < m_pickRadius / 2) {
           if (!MouseOver) {
             MouseOver = true;
             e.View.Redraw();

@@ -340,8 +340,7 @@ namespace RhinoEmboss.Kernel.Gumballs
 
             double dminy = Math.Min(P1.Y, P2.Y);
             double dmaxy = Math.Max(P1.Y, P2.Y);
-            BoundingBox bb = new BoundingBox(new Point3d(dminx, dminy, 0), new Point3d(dmaxx, dmaxy, 0));
-            return bb;
+            return new BoundingBox(new Point3d(dminx, dminy, 0), new Point3d(dmaxx, dmaxy, 0));
         }
         #endregion Bounding Box
 

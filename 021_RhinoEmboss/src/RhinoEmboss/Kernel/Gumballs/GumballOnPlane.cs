@@ -133,8 +133,7 @@ namespace RhinoEmboss.Kernel.Gumballs
                 // The cursor ray is intersected with the current plane. Since only the origin
                 // moves, the plane keeps its orientation during the drag.
                 double p = 0;
-                bool ok = Intersection.LinePlane(frustum, m_PlaneOnOrigin, out p);
-                if(ok)
+                if(Intersection.LinePlane(frustum, m_PlaneOnOrigin, out p))
                 {
                     Point3d pt = frustum.PointAt(p);
                     m_PlaneOnOrigin.Origin = pt;

@@ -248,10 +248,7 @@ namespace RhinoEmboss.Kernel.Operations
 
       var tCuverDomain = profile.PointAt(tCuver);
 
-      var res = tCuverDomain.Y * Height;
-
-
-      return res;
+      return tCuverDomain.Y * Height;
     }
   }
 }

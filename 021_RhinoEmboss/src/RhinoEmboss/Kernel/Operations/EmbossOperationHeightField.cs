@@ -413,10 +413,7 @@ namespace RhinoEmboss.Kernel.Operations
       // Integer division gives 0 for every channel value below 255 and 1 only at 255.
       int pixelColorR = pixelColorToWork.R / 255;
 
-      double finalHeight = Height * (pixelColorR);
-
-
-      return finalHeight;
+      return Height * (pixelColorR);
     }
 
     private void UpdateBoundingBox(BoundingBox boundingBox)

@@ -122,11 +122,9 @@ namespace RhinoEmboss.Kernel.Tools
             }
 
             // perform actual curve flow
-            List<Curve> crvsFlow = rotatedCurves.Where(mc.Morph).ToList();
-
             // Curves whose morph returned false are left out, so the result can be shorter than
             // the input. An empty input gives an empty list.
-            return crvsFlow;
+            return rotatedCurves.Where(mc.Morph).ToList();
         }
 
         /// <summary>
@@ -352,10 +350,8 @@ namespace RhinoEmboss.Kernel.Tools
             mc.QuickPreview = false;
 
             // perform actual flow
-            List<Brep> brepsFlow = breps.Where(mc.Morph).ToList();
-
             // Breps whose morph returned false are left out of the result.
-            return brepsFlow;
+            return breps.Where(mc.Morph).ToList();
         }
 
         /// <summary>
@@ -438,10 +434,8 @@ namespace RhinoEmboss.Kernel.Tools
             }
 
             // perform actual curve flow
-            List<Curve> crvsFlow = rotatedCurves.Where(mc.Morph).ToList();
-
             // Curves whose morph returned false are left out of the result.
-            return crvsFlow;
+            return rotatedCurves.Where(mc.Morph).ToList();
         }
         #endregion
 
