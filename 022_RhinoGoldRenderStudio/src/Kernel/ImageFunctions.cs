@@ -174,8 +174,7 @@ namespace RhinoGoldRenderStudio.Kernel
 			Graphics graphics = Graphics.FromImage(image3);
 			graphics.DrawImage(image3, new Rectangle(0, 0, image3.Width, image3.Height), 0, 0, image3.Width, image3.Height, GraphicsUnit.Pixel, imageAttributes);
 			graphics.Dispose();
-			Bitmap result = (Bitmap)image3;
-			return result;
+			return (Bitmap)image3;
 		}
 
 		public static Bitmap Pixelate(Bitmap bm, int squaresize)

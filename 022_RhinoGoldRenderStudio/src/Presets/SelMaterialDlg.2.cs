@@ -122,10 +122,8 @@ namespace RhinoGoldRenderStudio.Presets
                 {
                     Bitmap ThumbnailBmp;
 
-                    bool QCreateThmb = Thumbnail.CreateThumbNail(ItemTRMA, out ThumbnailBmp);
-
                     // If creation fails, the material gets no list item at all.
-                    if (QCreateThmb)
+                    if (Thumbnail.CreateThumbNail(ItemTRMA, out ThumbnailBmp))
                     {
                         ThumbnailBmp.Save(CreateThumbNails);
                         thumbnailFiles.Add(CreateThumbNails);

@@ -72,8 +72,7 @@ namespace RhinoGoldRenderStudio.UI
 				// The alpha checkbox both sets transparent output and decides whether the helper
 				// objects are deleted.
 				this.arionRender.SetAlphaMode(default(AlphaMode), this.alphaModeCheck.Checked);
-				bool checked2 = this.alphaModeCheck.Checked;
-				if (checked2)
+				if (this.alphaModeCheck.Checked)
 				{
 					RhinoDoc.ActiveDoc.Objects.Delete(this.objectIds, true);
 					// Clearing the ids after deleting stops a later toggle from deleting the same

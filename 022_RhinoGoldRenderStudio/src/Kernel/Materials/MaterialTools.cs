@@ -108,8 +108,7 @@ namespace RhinoGoldRenderStudio.Kernel.Materials
             if (File.Exists(matPreviewPath))
             {
                 var image = new Bitmap(matPreviewPath);
-                var bitmap = new Bitmap(image, 32, 32);
-                return bitmap;
+                return new Bitmap(image, 32, 32);
             }
             return null;
         }
@@ -233,8 +232,7 @@ namespace RhinoGoldRenderStudio.Kernel.Materials
             int contentIndex = GetMaterialIndex(path);
             if (contentIndex < 0 || contentIndex >= RhinoDoc.ActiveDoc.RenderMaterials.Count)
                 return false;
-            bool assignResult = SetMaterial(path, new List<Guid>() { gco });
-            return assignResult;
+            return SetMaterial(path, new List<Guid>() { gco });
         }
 
         #region implementation
