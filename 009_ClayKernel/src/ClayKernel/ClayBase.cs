@@ -833,8 +833,8 @@ namespace ClayKernel
             Vector3f newNormal = new Vector3f(0.0f, 0.0f, 0.0f);
             for (int i = 0; i < face.Vertices.Length; i++)
             {
-                var vid0 = ((Vertex)_vertices[face.Vertices[i]]).Location;
-                var vid1 = ((Vertex)_vertices[face.Vertices[(i + 1) % face.Vertices.Length]]).Location;
+                var vid0 = _vertices[face.Vertices[i]].Location;
+                var vid1 = _vertices[face.Vertices[(i + 1) % face.Vertices.Length]].Location;
                 // This is Newell's method: it sums edge-wise cross terms, giving the area-weighted
                 // normal even for concave or non-planar faces. The vertex order decides which way
                 // the normal points.

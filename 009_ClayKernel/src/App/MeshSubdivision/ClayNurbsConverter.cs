@@ -179,7 +179,7 @@ namespace App.MeshSubdivision
                                 {
                                     if (face.Vertices[i] != nextFace.Vertices[1] && face.Vertices[i] != nextFace.Vertices[2])
                                     {
-                                        opposite = (int)face.Vertices[i];
+                                        opposite = face.Vertices[i];
                                     }
                                 }
                                 merged.Add(opposite);

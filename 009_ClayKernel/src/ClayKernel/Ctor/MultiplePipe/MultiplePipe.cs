@@ -350,7 +350,7 @@ namespace ClayKernel.Ctor.MultiplePipe
             var rot = inputCurves[identifier].RotationStart;
             // The rotation step uses the full frame count while the radius step below uses the
             // trimmed count, so the two steps differ when an end is skipped.
-            var roatationPath = (inputCurves[identifier].RotationEnd - inputCurves[identifier].RotationStart) / (double)planes.Count;
+            var roatationPath = (inputCurves[identifier].RotationEnd - inputCurves[identifier].RotationStart) / planes.Count;
 
             var prvPts = 0;
             var planesCount = planes.Count;
@@ -366,7 +366,7 @@ namespace ClayKernel.Ctor.MultiplePipe
             }
 
             inputCurves[identifier].Faces = new List<List<int>>();
-            var thicknessPath = (inputCurves[identifier].RadiusEnd - inputCurves[identifier].RadiusStart) / (double)planesCount;
+            var thicknessPath = (inputCurves[identifier].RadiusEnd - inputCurves[identifier].RadiusStart) / planesCount;
 
 
             for (var i = prvPts; i < planesCount; i++)

@@ -44,7 +44,7 @@ namespace ClayKernel.Operations.Division
                 int i = 0;
                 while (i < _surface.Edges[vertedge].FacesAdj)
                 {
-                    _connectedFaces[(int)_surface.Edges[vertedge].Faces[i]] = true;
+                    _connectedFaces[_surface.Edges[vertedge].Faces[i]] = true;
                     i++;
                 }
                 k++;
@@ -76,7 +76,7 @@ namespace ClayKernel.Operations.Division
                         {
                             // An edge is kept once it touches any face flagged by ConnectedFaces,
                             // so that method must run before this one.
-                            if (_connectedFaces[(int)_surface.Edges[edge].Faces[face]])
+                            if (_connectedFaces[_surface.Edges[edge].Faces[face]])
                             {
                                 _connectedEdges.Add(edge);
                                 break;
