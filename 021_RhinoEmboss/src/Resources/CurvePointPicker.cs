@@ -457,7 +457,7 @@ namespace Resources
 
             System.Drawing.Point ptScreen = e.ViewportPoint;
             Rhino.Geometry.Line picking_line;
-            bool success = e.View.ActiveViewport.GetFrustumLine((double)ptScreen.X, ptScreen.Y, out picking_line);
+            bool success = e.View.ActiveViewport.GetFrustumLine(ptScreen.X, ptScreen.Y, out picking_line);
             double dHotPointDistance = picking_line.ClosestPoint(thePosition, false).DistanceTo(thePosition);
             // theArrowLineSegment is only set while drawing with the arrow shown. Before that it
             // is the default line, and the distance found here is ignored unless ShowArrow is on.
@@ -533,7 +533,7 @@ namespace Resources
 
             System.Drawing.Point ptScreen = e.ViewportPoint;
             Rhino.Geometry.Line picking_line;
-            e.View.ActiveViewport.GetFrustumLine((double)ptScreen.X, ptScreen.Y, out picking_line);
+            e.View.ActiveViewport.GetFrustumLine(ptScreen.X, ptScreen.Y, out picking_line);
 
             // Starting a drag cancels the click so the host does not also treat it as a selection
             // or other pick.

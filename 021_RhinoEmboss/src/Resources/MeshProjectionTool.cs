@@ -151,7 +151,7 @@ namespace Resources
                         }
                         else
                         {
-                            p.Z = (double)SessionState.Instance.Project.HeightsDataForShader[i1];
+                            p.Z = SessionState.Instance.Project.HeightsDataForShader[i1];
                         }
                         _boundedShapePolyline[i] = p;
                     }

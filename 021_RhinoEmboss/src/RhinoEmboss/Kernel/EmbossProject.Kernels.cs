@@ -760,7 +760,7 @@ namespace RhinoEmboss.Kernel
             System.Drawing.Point twoD = Get2DPositionFrom1D(oneD);
             double x = (double)twoD.X * _pixelSizeMm + SessionState.Instance.Project.Translation.X;
             double y = (double)twoD.Y * _pixelSizeMm + SessionState.Instance.Project.Translation.Y;
-            double z = (double)_heightsDataForShader[oneD];
+            double z = _heightsDataForShader[oneD];
             return new Point3d(x, y, z);
         }
 

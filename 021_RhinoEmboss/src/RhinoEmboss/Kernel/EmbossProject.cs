@@ -225,14 +225,14 @@ namespace RhinoEmboss.Kernel
 			{
 				// Here the value is rounded through float, while SetParameters keeps full double
 				// precision, so the same inputs can give slightly different pixel sizes.
-				this._pixelSizeMm = (float)(x / (double)bitmapX);
+				this._pixelSizeMm = (float)(x / bitmapX);
 			}
 			else
 			{
-				this._pixelSizeMm = (float)(y / (double)bitmapY);
+				this._pixelSizeMm = (float)(y / bitmapY);
 			}
-			this.PixelSizeMmX = x / (double)bitmapX;
-			this.PixelSizeMmY = y / (double)bitmapY;
+			this.PixelSizeMmX = x / bitmapX;
+			this.PixelSizeMmY = y / bitmapY;
 			// The translation moves the relief rectangle, which is built from (0,0) to (x,y), so
 			// the chosen corner or centre lands on the world origin. For example, Centered with
 			// 100 x 60 mm gives (-50, -30, 0). Any other enum value leaves the translation at
@@ -366,9 +366,9 @@ namespace RhinoEmboss.Kernel
 			this._bitmapX = bitmapX;
 			this._bitmapY = bitmapY;
 			// Same rule as the constructor: the uniform pixel size comes from the longer side.
-			this._pixelSizeMm = ((x > y) ? (x / (double)bitmapX) : (y / (double)bitmapY));
-			this.PixelSizeMmX = x / (double)bitmapX;
-			this.PixelSizeMmY = y / (double)bitmapY;
+			this._pixelSizeMm = ((x > y) ? (x / bitmapX) : (y / bitmapY));
+			this.PixelSizeMmX = x / bitmapX;
+			this.PixelSizeMmY = y / bitmapY;
 			this._projectCapType = capType;
 			this._deleteBase = deleteBase;
 			switch (projectPosition)
@@ -480,7 +480,7 @@ namespace RhinoEmboss.Kernel
 			// The inverse of GetPoint2DOnBitmapFromPoint3D, which also uses the uniform pixel
 			// size. It is not an exact inverse of GetPointOnBitmapFromPoint3D when x and y pixel
 			// sizes differ.
-			return new Point3d((double)x * this._pixelSizeMm + this._translation.X, (double)y * this._pixelSizeMm + this._translation.Y, 0.0);
+			return new Point3d(x * this._pixelSizeMm + this._translation.X, y * this._pixelSizeMm + this._translation.Y, 0.0);
 		}
 
 		#region Properties

@@ -92,8 +92,8 @@ namespace RhinoEmboss.Kernel
                     {
                         if (i < SessionState.Instance.Project.BitmapX && j < SessionState.Instance.Project.BitmapY)
                         {
-                            double x = ((double)i) * SessionState.Instance.Project.PixelSizeMmX + SessionState.Instance.Project.Translation.X;
-                            double y = ((double)j) * SessionState.Instance.Project.PixelSizeMmY + SessionState.Instance.Project.Translation.Y;
+                            double x = i * SessionState.Instance.Project.PixelSizeMmX + SessionState.Instance.Project.Translation.X;
+                            double y = j * SessionState.Instance.Project.PixelSizeMmY + SessionState.Instance.Project.Translation.Y;
                             var point = new g::Point3d(x, y, 0);
                             float closestZ;
                             ComputeRaytracing(this._mesh, point, out closestZ);

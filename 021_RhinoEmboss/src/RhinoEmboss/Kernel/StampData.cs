@@ -88,8 +88,8 @@ namespace RhinoEmboss.Kernel
 
             // Rounds to the nearest sample. y is flipped, so y = 0 reads the last row. For
             // example, with a 101-sample axis, y = 0.25 gives index round(100 × 0.75) = 75.
-            ix = System.Convert.ToInt32(Math.Round((Double)xRes*x, 0));
-            iy = System.Convert.ToInt32(Math.Round((Double)yRes*(1-y), 0));
+            ix = System.Convert.ToInt32(Math.Round(xRes*x, 0));
+            iy = System.Convert.ToInt32(Math.Round(yRes*(1-y), 0));
 
             return System.Convert.ToDouble(Data[ix, iy]) * factor;
         }

@@ -152,7 +152,7 @@ namespace RhinoEmboss.Commands.Emboss
                     this.currentProgress = 0;
                     return;
                 }
-                StringAction dele = (StringAction)SetProgressTextValue;
+                StringAction dele = SetProgressTextValue;
                 // Invoke blocks the worker thread until the UI thread has applied the text, and
                 // the call re-enters this method on the UI thread.
                 Invoke(dele, new object[] { value });
@@ -179,7 +179,7 @@ namespace RhinoEmboss.Commands.Emboss
                     this.currentProgress = 0;
                     return;
                 }
-                BoolAction dele = (BoolAction)SetCloseDialog;
+                BoolAction dele = SetCloseDialog;
                 // Closing must run on the control's own thread; the same retry limit as the
                 // progress setters applies, so a dropped call leaves the dialog open.
                 object res = Invoke(dele, new object[] { value });
@@ -203,7 +203,7 @@ namespace RhinoEmboss.Commands.Emboss
                     this.currentProgress = 0;
                     return;
                 }
-                IntAction dele = (IntAction)SetProgressCurrentValue;
+                IntAction dele = SetProgressCurrentValue;
                 object res = Invoke(dele, new object[] { value });
             }
             else
@@ -226,7 +226,7 @@ namespace RhinoEmboss.Commands.Emboss
                     this.currentProgress = 0;
                     return;
                 }
-                IntAction dele = (IntAction)SetProgressMaxValue;
+                IntAction dele = SetProgressMaxValue;
                 object res = Invoke(dele, new object[] { value });
             }
             else
@@ -250,7 +250,7 @@ namespace RhinoEmboss.Commands.Emboss
                     this.currentProgress = 0;
                     return;
                 }
-                BoolAction dele = (BoolAction)SetProgressVisibleValue;
+                BoolAction dele = SetProgressVisibleValue;
                 object res = Invoke(dele, new object[] { value });
             }
             else
@@ -279,7 +279,7 @@ namespace RhinoEmboss.Commands.Emboss
             dialogClosed = true;
             if (buttonShowRelief.InvokeRequired)
             {
-                UiInvoker ObjUT = (UiInvoker)EnableMeshVisualization;
+                UiInvoker ObjUT = EnableMeshVisualization;
                 object res = Invoke(ObjUT);
             }
             else

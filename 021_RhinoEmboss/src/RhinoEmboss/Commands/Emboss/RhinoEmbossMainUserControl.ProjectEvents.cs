@@ -175,7 +175,7 @@ namespace RhinoEmboss.Commands.Emboss {
         if (control is OperationControl) {
           OperationControl controlOperation = control as OperationControl;
           if (controlOperation.Operation is EmbossOperationMouse) {
-            controlOperation.buttonOnOff.BackgroundImage = (Image)ImageResources2.off;
+            controlOperation.buttonOnOff.BackgroundImage = ImageResources2.off;
             controlOperation.buttonOnOff.Tag = false;
             controlOperation.buttonXUndo.Visible = false;
             if (controlOperation.Operation == tool.Operation) {
@@ -223,7 +223,7 @@ namespace RhinoEmboss.Commands.Emboss {
       // When finishes show the controls
       dialogClosed = true;
       drawBoundsEnabled = true;
-      buttonShowRelief.Image = (Image)ImageResources2.ReliefVisibleOn;
+      buttonShowRelief.Image = ImageResources2.ReliefVisibleOn;
       SetControlsEnabled(true, true, true);
 
       if (hiddenGumballIndices != null) {

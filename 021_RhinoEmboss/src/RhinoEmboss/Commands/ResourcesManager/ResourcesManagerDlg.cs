@@ -103,7 +103,7 @@ namespace RhinoEmboss.Commands.ResourcesManager
             {
                 // Thumbnails are scaled to 100 by 100 on a white background to match the 100 by
                 // 100 ImageSize of the list.
-                imageListTextures.Images.Add(texture.Name,(Image)Graphical.GetThumbnail(texture.Bitmap,Color.White,100,100));
+                imageListTextures.Images.Add(texture.Name,Graphical.GetThumbnail(texture.Bitmap,Color.White,100,100));
                 lvTextures.Items.Add(texture.Name, texture.Name);
             }
         }
@@ -120,7 +120,7 @@ namespace RhinoEmboss.Commands.ResourcesManager
             {
                 // Invalid stamps are left out of the list entirely.
                 if (!stamp.IsValid()) continue;
-                imageListStamps.Images.Add(stamp.Name, (Image)Graphical.GetThumbnail(stamp.Image, Color.White, 100, 100));
+                imageListStamps.Images.Add(stamp.Name, Graphical.GetThumbnail(stamp.Image, Color.White, 100, 100));
                 lvStamps.Items.Add(stamp.Name, stamp.Name);
             }              
         }
@@ -137,7 +137,7 @@ namespace RhinoEmboss.Commands.ResourcesManager
             {
                 // The brush bitmap is drawn at the image list size, 100 by 100, so no separate
                 // scaling is needed.
-                imageList.Images.Add(brushTemplate.Name, (Image)brushTemplate.GetBitmap(imageList.ImageSize));
+                imageList.Images.Add(brushTemplate.Name, brushTemplate.GetBitmap(imageList.ImageSize));
                 lvBrushes.Items.Add(brushTemplate.Name, brushTemplate.Name);
             }
         }

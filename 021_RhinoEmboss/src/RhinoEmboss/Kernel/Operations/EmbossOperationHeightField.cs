@@ -285,7 +285,7 @@ namespace RhinoEmboss.Kernel.Operations
       // Rotation is applied about the box centre, as in the preview; the computed
       // rotationCenter is shifted above but not used here.
       Point boxCenterInBitmap = SessionState.Instance.Project.GetPointOnBitmapFromPoint3D(new Point3d(m_BoundingBox.Center));
-      graphical.TranslateTransform((float)boxCenterInBitmap.X, (float)boxCenterInBitmap.Y);
+      graphical.TranslateTransform(boxCenterInBitmap.X, boxCenterInBitmap.Y);
       graphical.RotateTransform((float)Angle);
       graphical.TranslateTransform(-(float)boxCenterInBitmap.X, -(float)boxCenterInBitmap.Y);
 

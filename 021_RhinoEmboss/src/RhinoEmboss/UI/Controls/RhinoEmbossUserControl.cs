@@ -46,7 +46,7 @@ namespace RhinoEmboss.UI.Controls
       if (InvokeRequired)
       {
         KillDelegate method = _KillControl;
-        object result = (object)Invoke(method);
+        object result = Invoke(method);
         return;
       }
 
