@@ -58,13 +58,13 @@ namespace RhinoGoldRenderStudio.Kernel
             {
                 var factor = resolutionY / (double)resolutionX;
                 var rat = rc.Width * factor;
-                yPercentage = (int)((rat / (double)rc.Height) * 100);
+                yPercentage = (int)((rat / rc.Height) * 100);
             }
             else
             {
                 var factor = resolutionX / (double)resolutionY;
                 var rat = rc.Height * factor;
-                xPercentage = (int)((rat / (double)rc.Width) * 100);
+                xPercentage = (int)((rat / rc.Width) * 100);
             }
 
             return true;
