@@ -86,9 +86,9 @@ namespace ClayTools
 			ClayKernel.Clay result = CreateClay(box);
 			// The mesh is built around world XY and each vertex is then moved onto the base plane.
 			Rhino.Geometry.Transform toBasePlane = Rhino.Geometry.Transform.PlaneToPlane(Rhino.Geometry.Plane.WorldXY, settings.BasePlane);
-			for (int i = 0; i < ((ClayKernel.ClayBase)result).Vertices.Length; i++)
+			for (int i = 0; i < result.Vertices.Length; i++)
 			{
-				((ClayKernel.ClayBase)result).Vertices[i].Location.Transform(toBasePlane);
+				result.Vertices[i].Location.Transform(toBasePlane);
 			}
 			clay = result;
 		}

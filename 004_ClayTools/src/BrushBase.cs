@@ -159,7 +159,7 @@ namespace ClayTools
                 sumY += verticesTargetFinal[index + 1];
                 sumZ += verticesTargetFinal[index + 2];
             }
-            return new Rhino.Geometry.Point3d((sumX / ((double)count)), (sumY / ((double)count)), (sumZ / ((double)count)));
+            return new Rhino.Geometry.Point3d((sumX / count), (sumY / count), (sumZ / count));
         }
 
         /// <summary>
@@ -209,9 +209,9 @@ namespace ClayTools
                     // to all neighbours.
                     if (boundaryCount >= 2)
                     {
-                        averages[index] = ((float)sumX) / ((float)boundaryCount);
-                        averages[index + 1] = ((float)sumY) / ((float)boundaryCount);
-                        averages[index + 2] = ((float)sumZ) / ((float)boundaryCount);
+                        averages[index] = ((float)sumX) / boundaryCount;
+                        averages[index + 1] = ((float)sumY) / boundaryCount;
+                        averages[index + 2] = ((float)sumZ) / boundaryCount;
                         continue;
                     }
                     sumZ = sumY = sumX = 0.0;
@@ -227,9 +227,9 @@ namespace ClayTools
                 }
                 // A vertex with no neighbours divides by zero and gets NaN.
                 n = (int)(endNeighbor - firstNeighbor);
-                averages[index] = ((float)sumX) / ((float)n);
-                averages[index + 1] = ((float)sumY) / ((float)n);
-                averages[index + 2] = ((float)sumZ) / ((float)n);
+                averages[index] = ((float)sumX) / n;
+                averages[index + 1] = ((float)sumY) / n;
+                averages[index + 2] = ((float)sumZ) / n;
             }
         }
     }

@@ -359,7 +359,7 @@ namespace ClayTools
                         continue;
                     }
 
-                    gamma = 0.25 / (double)(npntc);
+                    gamma = 0.25 / npntc;
                     delta = 0.75;
 
                     newPositions[pos] = (float)(pnts[pos] * delta + fx * gamma);

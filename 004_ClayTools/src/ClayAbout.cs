@@ -77,7 +77,7 @@ namespace ClayTools
     private void AboutClayoo_Load(object sender, EventArgs e)
     {
       // Invariant culture keeps the version text the same regardless of the user's locale.
-      lblversion.Text = (ClayooPlugIn.Session.Version.ToString((IFormatProvider) System.Globalization.CultureInfo.InvariantCulture));
+      lblversion.Text = (ClayooPlugIn.Session.Version.ToString(System.Globalization.CultureInfo.InvariantCulture));
     }
 
     /// <summary>

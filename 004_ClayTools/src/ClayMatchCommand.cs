@@ -607,7 +607,7 @@ namespace ClayTools
 			indexList.Add(sel[0].GetSelection().Item1);
 			// Show all the selected lines.
 			foreach (int iEdge in sel[0].GetSelection().Item1)
-			    lines.Add(new Line((Rhino.Geometry.Point3d)((ClayKernel.ClayBase)sel[0].ClayGeometry).Vertices[((ClayKernel.ClayBase)sel[0].ClayGeometry).Edges[iEdge].I].Location, (Rhino.Geometry.Point3d)((ClayKernel.ClayBase)sel[0].ClayGeometry).Vertices[((ClayKernel.ClayBase)sel[0].ClayGeometry).Edges[iEdge].J].Location));
+			    lines.Add(new Line((Rhino.Geometry.Point3d)sel[0].ClayGeometry.Vertices[sel[0].ClayGeometry.Edges[iEdge].I].Location, (Rhino.Geometry.Point3d)sel[0].ClayGeometry.Vertices[sel[0].ClayGeometry.Edges[iEdge].J].Location));
                 
 			objects.Add(sel[0]);
 		    }
@@ -652,7 +652,7 @@ namespace ClayTools
 				    objects.RemoveAt(index);
 				}
 			    }
-			    Line xL = new Line((Rhino.Geometry.Point3d)((ClayKernel.ClayBase)sel[0].ClayGeometry).Vertices[((ClayKernel.ClayBase)sel[0].ClayGeometry).Edges[sel[0].GetSelection().Item1[0]].I].Location, (Rhino.Geometry.Point3d)((ClayKernel.ClayBase)sel[0].ClayGeometry).Vertices[((ClayKernel.ClayBase)sel[0].ClayGeometry).Edges[sel[0].GetSelection().Item1[0]].J].Location);
+			    Line xL = new Line((Rhino.Geometry.Point3d)sel[0].ClayGeometry.Vertices[sel[0].ClayGeometry.Edges[sel[0].GetSelection().Item1[0]].I].Location, (Rhino.Geometry.Point3d)sel[0].ClayGeometry.Vertices[sel[0].ClayGeometry.Edges[sel[0].GetSelection().Item1[0]].J].Location);
 			    // Only the display line of the first picked edge is removed.
 			    if (lines.Contains(xL))
 			    {
@@ -674,7 +674,7 @@ namespace ClayTools
 			    indexList[index] = iL;
 			    // Show all the selected lines.
 			    foreach (int iFloek in sel[0].GetSelection().Item1)
-				lines.Add(new Line((Rhino.Geometry.Point3d)((ClayKernel.ClayBase)sel[0].ClayGeometry).Vertices[((ClayKernel.ClayBase)sel[0].ClayGeometry).Edges[iFloek].I].Location, (Rhino.Geometry.Point3d)((ClayKernel.ClayBase)sel[0].ClayGeometry).Vertices[((ClayKernel.ClayBase)sel[0].ClayGeometry).Edges[iFloek].J].Location));
+				lines.Add(new Line((Rhino.Geometry.Point3d)sel[0].ClayGeometry.Vertices[sel[0].ClayGeometry.Edges[iFloek].I].Location, (Rhino.Geometry.Point3d)sel[0].ClayGeometry.Vertices[sel[0].ClayGeometry.Edges[iFloek].J].Location));
                         }
 
                     }
@@ -720,7 +720,7 @@ namespace ClayTools
 		for (int i = 0; i < this.objects.Count; i++)
 		    foreach (int iE in this.indexList[i])
 		    {
-			Rhino.Geometry.Point3d p = (Rhino.Geometry.Point3d)((ClayKernel.ClayBase)objects[i].ClayGeometry).Vertices[iE].Location;
+			Rhino.Geometry.Point3d p = (Rhino.Geometry.Point3d)objects[i].ClayGeometry.Vertices[iE].Location;
 			e.Display.DrawPoint(p, ClayooPlugIn.Session.UserSettings.ColorSelected);
 		    }
 	    }

@@ -43,7 +43,7 @@ namespace ClayTools
 		public void SetSelection(List<int> indices)
 		{
 			this.SelectedIndices = indices;
-			ClayBase clay = (ClayBase)this.WorkingClay;
+			ClayBase clay = this.WorkingClay;
 			switch (ClayooPlugIn.Session.Options.CurrentSelectionMode)
 			{
 			case SelectionMode.Object:
@@ -83,7 +83,7 @@ namespace ClayTools
 			System.Collections.BitArray vertexFlags;
 			// Any mode converts to another by going through the vertices it touches, e.g. a
 			// selected quad face yields its four vertices.
-			List<int> selectedVertex = Selection.GetSelectedVertex((ClayBase)this.WorkingClay, fromMode, this.SelectedIndices, out vertexFlags);
+			List<int> selectedVertex = Selection.GetSelectedVertex(this.WorkingClay, fromMode, this.SelectedIndices, out vertexFlags);
 			if (selectedVertex.Count == 0)
 			{
 				// With no vertices left the selection is reset for the current session mode before
@@ -93,7 +93,7 @@ namespace ClayTools
 			this.SyncPoints(this.GetEditTarget());
 			if (toMode != SelectionMode.Vertex)
 			{
-				this.SelectedIndices = Selection.GetSelectedGeometry((ClayBase)this.WorkingClay, toMode, selectedVertex, out this.SelectionFlags, false);
+				this.SelectedIndices = Selection.GetSelectedGeometry(this.WorkingClay, toMode, selectedVertex, out this.SelectionFlags, false);
 				// An empty result still leaves flags sized for the target mode, so later index
 				// lookups stay in range.
 				if (this.SelectedIndices.Count == 0)
@@ -101,10 +101,10 @@ namespace ClayTools
 					switch (toMode)
 					{
 					case SelectionMode.Face:
-						this.SelectionFlags = new System.Collections.BitArray(((ClayBase)this.WorkingClay).Faces.Length);
+						this.SelectionFlags = new System.Collections.BitArray(this.WorkingClay.Faces.Length);
 						return;
 					case SelectionMode.Edge:
-						this.SelectionFlags = new System.Collections.BitArray(((ClayBase)this.WorkingClay).Edges.Length);
+						this.SelectionFlags = new System.Collections.BitArray(this.WorkingClay.Edges.Length);
 						return;
 					case SelectionMode.Object:
 						this.SelectionFlags = new System.Collections.BitArray(1);
@@ -164,16 +164,16 @@ namespace ClayTools
 				this.SelectionFlags = new System.Collections.BitArray(1);
 				return;
 			case SelectionMode.Face:
-				this.SelectedIndices = new List<int>(((ClayBase)this.WorkingClay).Faces.Length);
-				this.SelectionFlags = new System.Collections.BitArray(((ClayBase)this.WorkingClay).Faces.Length);
+				this.SelectedIndices = new List<int>(this.WorkingClay.Faces.Length);
+				this.SelectionFlags = new System.Collections.BitArray(this.WorkingClay.Faces.Length);
 				return;
 			case SelectionMode.Edge:
-				this.SelectedIndices = new List<int>(((ClayBase)this.WorkingClay).Edges.Length);
-				this.SelectionFlags = new System.Collections.BitArray(((ClayBase)this.WorkingClay).Edges.Length);
+				this.SelectedIndices = new List<int>(this.WorkingClay.Edges.Length);
+				this.SelectionFlags = new System.Collections.BitArray(this.WorkingClay.Edges.Length);
 				return;
 			case SelectionMode.Vertex:
-				this.SelectedIndices = new List<int>(((ClayBase)this.WorkingClay).Vertices.Length);
-				this.SelectionFlags = new System.Collections.BitArray(((ClayBase)this.WorkingClay).Vertices.Length);
+				this.SelectedIndices = new List<int>(this.WorkingClay.Vertices.Length);
+				this.SelectionFlags = new System.Collections.BitArray(this.WorkingClay.Vertices.Length);
 				return;
 			default:
 				return;
@@ -185,7 +185,7 @@ namespace ClayTools
 		/// </summary>
 		protected override void ApplyToWorking()
 		{
-			ClayBase clay = (ClayBase)this.WorkingClay;
+			ClayBase clay = this.WorkingClay;
 			int count = 0;
 			foreach (int face in this.SelectedIndices)
 			{
@@ -222,7 +222,7 @@ namespace ClayTools
 			// Each smooth level splits a face into four, so level 2 gives 1 << 4 = 16 faces per
 			// base face.
 			int subdivisions = 1 << ClayooPlugIn.Session.UserSettings.SmoothLevel * 2;
-			if (((ClayBase)this.WorkingClay).ClayType == ClayMeshType.RhinoMesh)
+			if (this.WorkingClay.ClayType == ClayMeshType.RhinoMesh)
 			{
 				this.ResultIndices = new int[this.SelectedIndices.Count * subdivisions];
 				for (int i = 0; i < this.SelectedIndices.Count; i++)
@@ -275,7 +275,7 @@ namespace ClayTools
 			}
 			if (vertexMode)
 			{
-				this.SelectionFlags = new System.Collections.BitArray(((ClayBase)this.WorkingClay).Vertices.Length);
+				this.SelectionFlags = new System.Collections.BitArray(this.WorkingClay.Vertices.Length);
 			}
 			for (int i = 0; i < this.CachedPoints.Length; i++)
 			{
@@ -292,7 +292,7 @@ namespace ClayTools
 			{
 				// Crossing picks pass true, letting elements that are only partly inside the
 				// window count.
-				this.SelectedIndices = Selection.GetSelectedGeometry((ClayBase)this.WorkingClay, ClayooPlugIn.Session.Options.CurrentSelectionMode, list, out this.SelectionFlags, context.PickStyle == PickStyle.CrossingPick);
+				this.SelectedIndices = Selection.GetSelectedGeometry(this.WorkingClay, ClayooPlugIn.Session.Options.CurrentSelectionMode, list, out this.SelectionFlags, context.PickStyle == PickStyle.CrossingPick);
 			}
 			else
 			{

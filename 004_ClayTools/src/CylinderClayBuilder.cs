@@ -84,7 +84,7 @@ namespace ClayTools
             int columnCount = this.columns + 1;
             int rowCount = this.rows + 1;
             Point3f[] pointfArray = new Point3f[columnCount * rowCount];
-            double angleStep = Rhino.RhinoMath.TwoPI / ((double)this.columns);
+            double angleStep = Rhino.RhinoMath.TwoPI / this.columns;
             Vector3d zZXScale = new Vector3d(this.plane.XAxis);
             // The X axis and the normal are unitized so that Depth and Height are true distances
             // however long the plane axes are.
@@ -95,7 +95,7 @@ namespace ClayTools
             // Depth is the radius: the seed point sits Depth along the plane X axis from the
             // origin.
             basePoint.Transform(Transform.Translation(zZXScale * this.depth));
-            double heightStep = this.height / ((double)this.rows);
+            double heightStep = this.height / this.rows;
             for (int indexV = 0; indexV < rowCount; indexV++)
             {
                 Point3f rowStart = new Point3f(basePoint.X, basePoint.Y, basePoint.Z);

@@ -373,7 +373,7 @@ namespace ClayTools
 
             Line line;
             e.Viewport.GetFrustumLine(
-                (double)windowPoint.X, (double)windowPoint.Y, out line);
+                windowPoint.X, windowPoint.Y, out line);
             Point3d cameraLocation = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraLocation;
             double nearestDistance = double.MaxValue;
 

@@ -231,10 +231,10 @@ namespace ClayTools
         private float[] SetColors(System.Drawing.Color InnerColor)
         {
             float[] normalizedColors = new float[4];
-            normalizedColors[0] = (float)InnerColor.R / 255.0f;
-            normalizedColors[1] = (float)InnerColor.G / 255.0f;
-            normalizedColors[2] = (float)InnerColor.B / 255.0f;
-            normalizedColors[3] = (float)InnerColor.A / 255.0f;
+            normalizedColors[0] = InnerColor.R / 255.0f;
+            normalizedColors[1] = InnerColor.G / 255.0f;
+            normalizedColors[2] = InnerColor.B / 255.0f;
+            normalizedColors[3] = InnerColor.A / 255.0f;
             return normalizedColors;
         }
 
@@ -263,9 +263,9 @@ namespace ClayTools
                 {
                     int j = i * 3;
 
-                    ve[j + 0] = (float)Mesh.Vertices[i].Location.X;
-                    ve[j + 1] = (float)Mesh.Vertices[i].Location.Y;
-                    ve[j + 2] = (float)Mesh.Vertices[i].Location.Z;
+                    ve[j + 0] = Mesh.Vertices[i].Location.X;
+                    ve[j + 1] = Mesh.Vertices[i].Location.Y;
+                    ve[j + 2] = Mesh.Vertices[i].Location.Z;
                     
                     i++;
                 }

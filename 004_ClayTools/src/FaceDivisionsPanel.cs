@@ -98,7 +98,7 @@ namespace ClayTools
             {
                 // Subscribers get the panel as sender and null event args, so they must read state
                 // through GetDivisionMode.
-                DivisionsChanged((object)this, (System.EventArgs)null);
+                DivisionsChanged(this, null);
             }
         }
 
@@ -110,7 +110,7 @@ namespace ClayTools
             SetFaceOptionsEnabled(CapCheckBox.Checked);
             if (DivisionsChanged != null)
             {
-                DivisionsChanged((object)this, (System.EventArgs)null);
+                DivisionsChanged(this, null);
             }
         }
 
@@ -124,7 +124,7 @@ namespace ClayTools
         {
             if (DivisionsChanged != null)
             {
-                DivisionsChanged((object)this, (System.EventArgs)null);
+                DivisionsChanged(this, null);
             }
         }
 

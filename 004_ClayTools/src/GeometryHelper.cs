@@ -190,34 +190,34 @@ namespace ClayTools
 			float b3 = b[3];
 			// Row 0 of the result uses row 0 of b. The same pattern repeats for rows 1 to 3,
 			// reloading b four values at a time.
-			result[0, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
-			result[0, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
-			result[0, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
-			result[0, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
+			result[0, 0] = b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30;
+			result[0, 1] = b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31;
+			result[0, 2] = b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32;
+			result[0, 3] = b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33;
 			b0 = b[4];
 			b1 = b[5];
 			b2 = b[6];
 			b3 = b[7];
-			result[1, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
-			result[1, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
-			result[1, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
-			result[1, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
+			result[1, 0] = b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30;
+			result[1, 1] = b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31;
+			result[1, 2] = b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32;
+			result[1, 3] = b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33;
 			b0 = b[8];
 			b1 = b[9];
 			b2 = b[10];
 			b3 = b[11];
-			result[2, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
-			result[2, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
-			result[2, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
-			result[2, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
+			result[2, 0] = b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30;
+			result[2, 1] = b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31;
+			result[2, 2] = b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32;
+			result[2, 3] = b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33;
 			b0 = b[12];
 			b1 = b[13];
 			b2 = b[14];
 			b3 = b[15];
-			result[3, 0] = (double)(b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30);
-			result[3, 1] = (double)(b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31);
-			result[3, 2] = (double)(b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32);
-			result[3, 3] = (double)(b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33);
+			result[3, 0] = b0 * a00 + b1 * a10 + b2 * a20 + b3 * a30;
+			result[3, 1] = b0 * a01 + b1 * a11 + b2 * a21 + b3 * a31;
+			result[3, 2] = b0 * a02 + b1 * a12 + b2 * a22 + b3 * a32;
+			result[3, 3] = b0 * a03 + b1 * a13 + b2 * a23 + b3 * a33;
 			return result;
 		}
 

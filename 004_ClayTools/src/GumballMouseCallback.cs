@@ -150,7 +150,7 @@ namespace ClayTools
             Line pickLine;
             // Builds the world pick line through the cursor from the near to the far plane of the
             // frustum.
-            e.View.ActiveViewport.GetFrustumLine(e.ViewportPoint.X, (double)e.ViewportPoint.Y, out  pickLine);
+            e.View.ActiveViewport.GetFrustumLine(e.ViewportPoint.X, e.ViewportPoint.Y, out  pickLine);
 
             // Create the object to perform the picking operation
             PickContext pickContext = new PickContext();

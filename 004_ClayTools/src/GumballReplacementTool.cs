@@ -167,7 +167,7 @@ namespace ClayTools
                 var kmObject = kmObjects[i];
                 // Stops at the first object whose selection does not fit the current selection
                 // mode. Objects before it keep their handles.
-                if (!Selection.CheckSelection((ClayBase)kmObject.ClayGeometry, kmObject.GetSelectionData(), ClayooPlugIn.Session.Options.CurrentSelectionMode))
+                if (!Selection.CheckSelection(kmObject.ClayGeometry, kmObject.GetSelectionData(), ClayooPlugIn.Session.Options.CurrentSelectionMode))
                 {
                     return;
                 }
@@ -190,11 +190,11 @@ namespace ClayTools
                 // plane. The session here wraps the copy made above.
                 if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Object)
                 {
-                    var numverts = ((ClayBase)kmObject.ClayGeometry).Vertices.Length;
+                    var numverts = kmObject.ClayGeometry.Vertices.Length;
                     var vertlist = new int[numverts];
                     for (var j = 0; j < numverts; j++)
                         vertlist[j] = j;
-                    var centerPoint = SelectionGeometry.GetCentroid((ClayBase)kmObject.ClayGeometry, vertlist.ToList(), SelectionMode.Vertex);
+                    var centerPoint = SelectionGeometry.GetCentroid(kmObject.ClayGeometry, vertlist.ToList(), SelectionMode.Vertex);
                     plane = new Plane(centerPoint, new Vector3d(0, 0, 1));
 
                     var gumball = GreateGumball(plane);
@@ -215,8 +215,8 @@ namespace ClayTools
                         {
                             var pts = group.Value;
 
-                            var centralPoint = SelectionGeometry.GetCentroid((ClayBase)kmObject.ClayGeometry, pts);
-                            var normal = SelectionGeometry.GetAverageNormal((ClayBase)kmObject.ClayGeometry, pts);
+                            var centralPoint = SelectionGeometry.GetCentroid(kmObject.ClayGeometry, pts);
+                            var normal = SelectionGeometry.GetAverageNormal(kmObject.ClayGeometry, pts);
                             plane = GetDrawPlane(centralPoint, normal);
                             // A degenerate average normal, such as opposite faces cancelling out,
                             // gives an invalid plane. The fallback is a world-Z plane at the
@@ -258,7 +258,7 @@ namespace ClayTools
             {
                 // In object mode a single group holding component id 1 stands in for the whole
                 // object.
-                var normal = SelectionGeometry.GetAverageNormal((ClayBase)kmObject.ClayGeometry, new List<int> { 1 });
+                var normal = SelectionGeometry.GetAverageNormal(kmObject.ClayGeometry, new List<int> { 1 });
                 var group = new Dictionary<Vector3d, List<int>>(customComparer);
                 group.Add(normal, new List<int> { 1 });
                 GroupNormalPts[index].Add(group);
@@ -270,13 +270,13 @@ namespace ClayTools
             var connectionType = ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Face
                 ? Connectivity.ConnectionType.Edge
                 : Connectivity.ConnectionType.Face;
-            foreach (var connectedGroup in Connectivity.GetConnectedSelectedGroups((ClayBase)kmObject.ClayGeometry, drawablevertices, connectionType))
+            foreach (var connectedGroup in Connectivity.GetConnectedSelectedGroups(kmObject.ClayGeometry, drawablevertices, connectionType))
             {
                 GroupNormalPts[index].Add(new Dictionary<Vector3d, List<int>>(customComparer));
                 var last = GroupNormalPts[index].Count - 1;
                 foreach (var id in connectedGroup)
                 {
-                    var normal = SelectionGeometry.GetAverageNormal((ClayBase)kmObject.ClayGeometry, new List<int> { id });
+                    var normal = SelectionGeometry.GetAverageNormal(kmObject.ClayGeometry, new List<int> { id });
                     // The comparer can match an existing key that is not identical to this normal.
                     // The id then joins the group stored under the first normal seen.
                     if (GroupNormalPts[index][last].ContainsKey(normal))
@@ -385,7 +385,7 @@ namespace ClayTools
 
                 if (ClayooPlugIn.Session.Options.CurrentSelectionMode == SelectionMode.Object)
                 {
-                    var numverts = ((ClayBase)kmObject.ClayGeometry).Vertices.Length;
+                    var numverts = kmObject.ClayGeometry.Vertices.Length;
                     var vertlist = new int[numverts];
                     for (var j = 0; j < numverts; j++)
                         vertlist[j] = j;
@@ -394,7 +394,7 @@ namespace ClayTools
                     // centroid.
                     if (undoGumballMapping[index].Item2[0] == null)
                     {
-                        var centerPoint = SelectionGeometry.GetCentroid((ClayBase)kmObject.ClayGeometry, vertlist.ToList(), SelectionMode.Vertex);
+                        var centerPoint = SelectionGeometry.GetCentroid(kmObject.ClayGeometry, vertlist.ToList(), SelectionMode.Vertex);
                         plane = new Plane(centerPoint, new Vector3d(0, 0, 1));
                     }
                     else
@@ -414,8 +414,8 @@ namespace ClayTools
                         foreach (var group in normalGroups)
                         {
                             var pts = group.Value;
-                            var centerPoint = SelectionGeometry.GetCentroid((ClayBase)kmObject.ClayGeometry, pts);
-                            var normal = SelectionGeometry.GetAverageNormal((ClayBase)kmObject.ClayGeometry, pts);
+                            var centerPoint = SelectionGeometry.GetCentroid(kmObject.ClayGeometry, pts);
+                            var normal = SelectionGeometry.GetAverageNormal(kmObject.ClayGeometry, pts);
                             var plane = GetDrawPlane(centerPoint, normal);
                             if (!plane.IsValid)
                                 plane = new Plane(centerPoint, new Vector3d(0, 0, 1));
@@ -541,7 +541,7 @@ namespace ClayTools
             }
             for (int i = 0; i < kmObjects.Count; i++)
             {
-                if (((ClayBase)kmObjects[i].ClayGeometry).Vertices[0] != ((ClayBase)_undoSelObjs[i].ClayGeometry).Vertices[0]) //not sure how long it takes to comair this much
+                if (kmObjects[i].ClayGeometry.Vertices[0] != _undoSelObjs[i].ClayGeometry.Vertices[0]) //not sure how long it takes to comair this much
                 {
                     return true;
                 }

@@ -87,7 +87,7 @@ namespace ClayTools
             if (objCount == 0)
                 return;
 
-            p /= (double)objCount;
+            p /= objCount;
 
             // The pivot plane always has a world Z normal, whatever the orientation of the
             // selected faces.
@@ -230,7 +230,7 @@ namespace ClayTools
             }
             // Unlike SelActivateGumball, every object counts here, even one with an unset
             // centroid.
-            p /= (double)claySelObjs.Count;
+            p /= claySelObjs.Count;
 
             /////////////////////////////////////////////////////////////////////////
             #endregion

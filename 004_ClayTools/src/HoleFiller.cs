@@ -79,7 +79,7 @@ namespace ClayTools
             // 统计邻接边——查找应该保留的边
             int[] vArray = mesh.host.curves.GetQuadIndices();
             List<GraphNode> lineList = new List<GraphNode>(0);
-            int count0 = (int)mesh.host.curves.GetFaceCount();
+            int count0 = mesh.host.curves.GetFaceCount();
             int[] na = mesh.host.meshes.adjacency;
             for (int i = 0; i < count0; ++i)
             {

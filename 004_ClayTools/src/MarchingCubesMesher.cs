@@ -135,10 +135,10 @@ namespace ClayTools
 					}
 				}
 			}
-			double weight = 1.0 / (double)edgeCount;
+			double weight = 1.0 / edgeCount;
 			for (int k = 0; k < 3; k++)
 			{
-				vertex[k] = scale[k] * ((double)cell[k] + weight * vertex[k]) + shift[k];
+				vertex[k] = scale[k] * (cell[k] + weight * vertex[k]) + shift[k];
 			}
 			vertices.Add((float)vertex[0]);
 			vertices.Add((float)vertex[1]);
@@ -187,7 +187,7 @@ namespace ClayTools
 			Point3d shift = new Point3d(0.0, 0.0, 0.0);
 			for (int i = 0; i < 3; i++)
 			{
-				scale[i] = (max[i] - min[i]) / (double)dims[i];
+				scale[i] = (max[i] - min[i]) / dims[i];
 				shift[i] = min[i];
 			}
 			List<float> vertices = new List<float>();

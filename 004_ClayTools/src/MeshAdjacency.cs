@@ -314,7 +314,7 @@ namespace ClayTools
                 }
 
                 // Divides by the number of incident faces: four faces give a factor of 0.25.
-                var scale = 1f / (float)(end - start);
+                var scale = 1f / (end - start);
                 vertex *= 3;
                 vertexNormals[vertex] = x * scale;
                 vertexNormals[vertex + 1] = y * scale;

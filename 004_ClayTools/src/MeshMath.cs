@@ -480,7 +480,7 @@ namespace ClayTools
                         + sParam * edge0[1] + tParam * edge1[1]);
                     result[2] = (float)(basePoint[2]
                         + sParam * edge0[2] + tParam * edge1[2]);
-                    result[3] = (float)region;
+                    result[3] = region;
                 }
             }
             return sqrDistance;

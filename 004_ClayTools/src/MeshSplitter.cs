@@ -191,7 +191,7 @@ namespace ClayTools
 
             for (int i = 0; i < outClays.Count; i++)
             {
-                Clay clayData = (Clay)outClays[i];
+                Clay clayData = outClays[i];
 
                 for (int k = 0; k < clayData.Vertices.Length; k++)
                 {

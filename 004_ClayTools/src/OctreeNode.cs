@@ -224,7 +224,7 @@ namespace ClayTools
                         // Indices are inserted at position found, so earlier results stay at the
                         // front. Anything the caller already had in buffer is pushed past them and
                         // left out of the returned copy.
-                        buffer.InsertRange(found, (IEnumerable<uint>)leafIndices);
+                        buffer.InsertRange(found, leafIndices);
                         found += leafIndices.Count;
                     }
                 }

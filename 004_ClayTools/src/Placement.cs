@@ -78,7 +78,7 @@ namespace ClayTools
         /// </summary>
         public double GetAngle()
         {
-            return (double) this.angle;
+            return this.angle;
         }
 
         public Transform GetTransform()
@@ -88,7 +88,7 @@ namespace ClayTools
 
         public double GetScale()
         {
-            return (double) this.scale;
+            return this.scale;
         }
 
         public Vector3d GetDirection()

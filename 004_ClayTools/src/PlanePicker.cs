@@ -174,7 +174,7 @@ namespace ClayTools
         private void OnMouseMove(object sender, GetPointMouseEventArgs e)
         {
             Line frustumLine;
-            e.Viewport.GetFrustumLine((double)e.WindowPoint.X, (double)e.WindowPoint.Y, out frustumLine);
+            e.Viewport.GetFrustumLine(e.WindowPoint.X, e.WindowPoint.Y, out frustumLine);
             // The ray starts at the frustum line's To end and points back along the line, so hits
             // are measured from that end.
             Ray3d ray = new Ray3d(frustumLine.To, -frustumLine.UnitTangent);

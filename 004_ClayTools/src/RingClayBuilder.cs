@@ -59,7 +59,7 @@ namespace ClayTools
         /// <returns></returns>
         private Point3f[] CreatePoints(double depth, int columns, int rows)
         {
-            double angleStep = Rhino.RhinoMath.TwoPI / ((double)columns);
+            double angleStep = Rhino.RhinoMath.TwoPI / columns;
             Point3d origin = Plane.WorldXY.Origin;
             Vector3d normal = Plane.WorldXY.Normal;
             int columnCount = columns + 1;
@@ -67,8 +67,8 @@ namespace ClayTools
             Point3f[] pointfArray = new Point3f[columnCount * rowCount];
             // The radius shrinks by Depth / Rows per row, for example Depth 6 and 3 rows give
             // radii 6, 4 and 2.
-            float depthStep = Convert.ToSingle((double)(depth / ((double)rows)));
-            double heightStep = this.settings.Height / ((double)rows);
+            float depthStep = Convert.ToSingle((double)(depth / rows));
+            double heightStep = this.settings.Height / rows;
             int pointIndex = 0;
             // The loop stops one row short, and that last row is filled below with a single point.
             for (int i = 0; i < rowCount - 1; i++)

@@ -71,8 +71,8 @@ namespace ClayTools
             Interval interval2 = surface.Domain(1);
             // Parameter step per cell, for example a domain of 0 to 4 with u = 4 gives a step of
             // 1.0.
-            double uStep = (domain.Max - domain.Min) / ((double)this.u);
-            double vStep = (interval2.Max - interval2.Min) / ((double)this.v);
+            double uStep = (domain.Max - domain.Min) / this.u;
+            double vStep = (interval2.Max - interval2.Min) / this.v;
             // One row is looped per segment, so the last row ends at the domain maximum.
             int uCount = this.u;
             int vCount = this.v;

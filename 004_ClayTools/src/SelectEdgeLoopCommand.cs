@@ -52,7 +52,7 @@ namespace ClayTools
           var clayLoop = clayObj.GetSelection();
           // Only Item1 of the current selection is used; the sides found by the builder then
           // replace the object's selection.
-          ISelectionBuilder uvsel = new SelectionBuilder((ClayBase) clayObj.ClayGeometry, clayLoop.Item1);
+          ISelectionBuilder uvsel = new SelectionBuilder(clayObj.ClayGeometry, clayLoop.Item1);
           uvsel.Do();
           clayObj.SetSelection(uvsel.NewVerticesBySides, false);
         }

@@ -50,7 +50,7 @@ namespace ClayTools
           var clayLoop = clayObj.GetSelection();
           // The active selection mode is passed through to the ring search, so the same command
           // acts on whichever mode is current.
-          var verticesl = Selection.SelectEdgeRingEdges((ClayBase) clayObj.ClayGeometry, clayLoop, out IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode);
+          var verticesl = Selection.SelectEdgeRingEdges(clayObj.ClayGeometry, clayLoop, out IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode);
           clayObj.SetSelection(verticesl, IsSingleMesh, false);
         }
       }

@@ -43,7 +43,7 @@ namespace ClayTools
       {
         var clayLoop = object1.GetSelection();
         // RingDirection.Both is passed whatever the current selection mode is.
-        var verticesl = SelectUV.Select((ClayBase) object1.ClayGeometry, clayLoop, out IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode, RingDirection.UV);
+        var verticesl = SelectUV.Select(object1.ClayGeometry, clayLoop, out IsSingleMesh, ClayooPlugIn.Session.Options.CurrentSelectionMode, RingDirection.UV);
         object1.SetSelection(verticesl, IsSingleMesh, false);
       }
       Rhino.RhinoDoc.ActiveDoc.Views.Redraw();

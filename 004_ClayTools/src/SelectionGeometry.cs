@@ -40,9 +40,9 @@ namespace ClayTools
                 point3f.Y += clay.Vertices[index].Location.Y;
                 point3f.Z += clay.Vertices[index].Location.Z;
             }
-            point3f.X /= (float)selectedVertex.Count;
-            point3f.Y /= (float)selectedVertex.Count;
-            point3f.Z /= (float)selectedVertex.Count;
+            point3f.X /= selectedVertex.Count;
+            point3f.Y /= selectedVertex.Count;
+            point3f.Z /= selectedVertex.Count;
             return new Point3d(point3f);
         }
 
@@ -71,9 +71,9 @@ namespace ClayTools
                 vector3f.Z += faceNormal.Z;
             }
             // With no faces this divides zero by zero and gives NaN components.
-            vector3f.X /= (float)list.Count;
-            vector3f.Y /= (float)list.Count;
-            vector3f.Z /= (float)list.Count;
+            vector3f.X /= list.Count;
+            vector3f.Y /= list.Count;
+            vector3f.Z /= list.Count;
             // Dividing by the count does not change direction; the unitize sets the length to one.
             vector3f.Unitize();
             return vector3f;

@@ -78,11 +78,11 @@ namespace ClayTools
             Point3f[] pointfArray = new Point3f[columnCount * rowCount];
             // The angle step is a full turn over Columns, so column Columns returns to angle 2π
             // and overlaps column 0.
-            double angleStep = Rhino.RhinoMath.TwoPI / ((double)columns);
+            double angleStep = Rhino.RhinoMath.TwoPI / columns;
             // The radius shrinks linearly from Width at the bottom to Thickness at the top, for
             // example Width 10, Thickness 2 and 4 rows give radii 10, 8, 6, 4 and 2.
-            double widthStep = (this.settings.Width - this.settings.Thickness) / ((double)rows);
-            double heightStep = this.settings.Height / ((double)rows);
+            double widthStep = (this.settings.Width - this.settings.Thickness) / rows;
+            double heightStep = this.settings.Height / rows;
             int pointIndex = 0;
             for (int i = 0; i < rowCount; i++)
             {

@@ -182,7 +182,7 @@ namespace ClayTools
                 result.Add(new Tuple<List<int>, BitArray>(list, bitArray));
             }
             // CheckEdgeLoop returns a code, and zero means the group is not an acceptable loop.
-            return result.All(group => (int)Connectivity.CheckEdgeLoop(clay, group.Item1, group.Item2, firstEndPoints) != 0);
+            return result.All(group => Connectivity.CheckEdgeLoop(clay, group.Item1, group.Item2, firstEndPoints) != 0);
         }
 
         private int CollectSelectedEdges()

@@ -20,15 +20,15 @@ namespace ClayTools
         /// </summary>
         public ToolHost() : base(new System.Drawing.Size(315, 40))
         {
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Brush), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnBrushClick), 0, new ConditionalItem.StateCheck(IsBrushActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Crease), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnCreaseClick), 35, new ConditionalItem.StateCheck(IsCreaseActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Flatten), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnFlattenClick), 70, new ConditionalItem.StateCheck(IsFlattenActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Inflate), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnInflateClick), 105, new ConditionalItem.StateCheck(IsInflateActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Pinch), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnPinchClick), 140, new ConditionalItem.StateCheck(IsPinchActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Smooth), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnSmoothClick), 175, new ConditionalItem.StateCheck(IsSmoothActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Twist), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnTwistClick), 210, new ConditionalItem.StateCheck(IsTwistActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.Drag), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnDragClick), 245, new ConditionalItem.StateCheck(IsDragActive)));
-            Items.Add((ImageItem)new ConditionalItem(new DisplayBitmap(AppResources.hotkeys_icon1), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnHotkeysClick), 285, new ConditionalItem.StateCheck(IsHotkeysShown)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Brush), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnBrushClick), 0, new ConditionalItem.StateCheck(IsBrushActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Crease), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnCreaseClick), 35, new ConditionalItem.StateCheck(IsCreaseActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Flatten), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnFlattenClick), 70, new ConditionalItem.StateCheck(IsFlattenActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Inflate), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnInflateClick), 105, new ConditionalItem.StateCheck(IsInflateActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Pinch), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnPinchClick), 140, new ConditionalItem.StateCheck(IsPinchActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Smooth), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnSmoothClick), 175, new ConditionalItem.StateCheck(IsSmoothActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Twist), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnTwistClick), 210, new ConditionalItem.StateCheck(IsTwistActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.Drag), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnDragClick), 245, new ConditionalItem.StateCheck(IsDragActive)));
+            Items.Add(new ConditionalItem(new DisplayBitmap(AppResources.hotkeys_icon1), default(System.Drawing.Rectangle), new ImageItem.ClickHandler(OnHotkeysClick), 285, new ConditionalItem.StateCheck(IsHotkeysShown)));
         }
 
         private void OnBrushClick(MouseCallbackEventArgs e)

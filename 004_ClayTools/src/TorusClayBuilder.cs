@@ -63,8 +63,8 @@ namespace ClayTools
             Point3f[] pointfArray = new Point3f[uCount * vCount];
             // The angle around the main axis is split into PointCount parts, and the angle around
             // the tube is split into StepCount parts.
-            double uAngleStep = RhinoMath.TwoPI / ((double)this.pointCount);
-            double vAngleStep = RhinoMath.TwoPI / ((double)this.stepCount);
+            double uAngleStep = RhinoMath.TwoPI / this.pointCount;
+            double vAngleStep = RhinoMath.TwoPI / this.stepCount;
             Vector3f vectorf = new Vector3f(Convert.ToSingle(this.plane.XAxis.X), Convert.ToSingle(this.plane.XAxis.Y), Convert.ToSingle(this.plane.XAxis.Z));
             vectorf.Unitize();
             Point3f point3f = new Point3f(Convert.ToSingle(this.plane.Origin.X), Convert.ToSingle(this.plane.Origin.Y), Convert.ToSingle(this.plane.OriginZ));
@@ -86,7 +86,7 @@ namespace ClayTools
                 Point3f point2 = new Point3f(point3f2.X, point3f2.Y, point3f2.Z);
                 // The tube centre is LineWidth in toward the plane origin, so the circle radius is
                 // LineWidth and its inner edge lies Spacing from the origin.
-                point2.Transform(Transform.Translation((double)this.lineWidth * zzzz));
+                point2.Transform(Transform.Translation(this.lineWidth * zzzz));
                 // Each ring begins at indexU times (StepCount + 1), so rings never overlap in the
                 // array.
                 int index = indexU * vCount;

@@ -298,7 +298,7 @@ namespace ClayTools
             // the plane unchanged and ends the drag without any reset events.
             if (this.PopupWindow.DialogResult != DialogResult.OK || Math.Abs(this.PopupWindow.Distance) <= Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
                 return;
-            this.RaiseOffsetReset(this, (EventArgs)null);
+            this.RaiseOffsetReset(this, null);
             Point3d newOrigin;
             newOrigin = new Point3d(this.WorkPlane.Origin);
             if (this.XAxisDragging)
@@ -323,10 +323,10 @@ namespace ClayTools
             if (this.XAxisDragging || this.XAxisPicked || this.YAxisDragging || this.ZAxisDragging)
             {
                 this.WorkPlane.Origin = new Point3d(newOrigin);
-                this.RaiseChanged(this, (EventArgs)null);
+                this.RaiseChanged(this, null);
                 this.startPlane = this.WorkPlane;
             }
-            this.RaiseDragEnded(this, (EventArgs)null);
+            this.RaiseDragEnded(this, null);
         }
         private void ApplyMove(Point3d target)
         {
@@ -342,10 +342,10 @@ namespace ClayTools
                 // Alt together with another modifier takes the Changed path.
                 if (Form.ModifierKeys == Keys.Alt)
                 {
-                    this.RaiseReleased(this, (EventArgs)null);
+                    this.RaiseReleased(this, null);
                 }
                 else
-                    this.RaiseChanged(this, (EventArgs)null);
+                    this.RaiseChanged(this, null);
                 this.startPlane = this.WorkPlane;
             }
         }

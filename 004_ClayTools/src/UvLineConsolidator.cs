@@ -63,7 +63,7 @@ namespace ClayTools
                 
                 for(int i = 0; i < divisionUvParameters.Count; i++)
                 {
-                    DivisionUvParameters para = (DivisionUvParameters)divisionUvParameters[i];
+                    DivisionUvParameters para = divisionUvParameters[i];
                     // XOR toggles each direction the cursor is over, so clicking a lit line again
                     // removes it and clicking where both lines are hovered flips both.
                     para.Direction = para.Direction ^ para.OverDirection;
@@ -134,7 +134,7 @@ namespace ClayTools
 
             for (int i = 0; i < divisionUvParameters.Count; i++ )
             {
-                DivisionUvParameters para = (DivisionUvParameters)divisionUvParameters[i];
+                DivisionUvParameters para = divisionUvParameters[i];
 
                 bool horizontalOver = para.Lines[0].MinimumDistanceTo(frustumLine) < dis;
                 bool verticalOver = para.Lines[1].MinimumDistanceTo(frustumLine) < dis;

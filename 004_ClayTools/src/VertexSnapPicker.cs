@@ -51,7 +51,7 @@ namespace ClayTools
             this.listClay = new List<ClayBase>();
             foreach (SubdivisionMeshObject cp in listClayObjects)
             {
-                listClay.Add((ClayBase)cp.ClayGeometry);
+                listClay.Add(cp.ClayGeometry);
             }
             // Must run after listClay is filled, because it builds the meshes and point clouds
             // from that list.
