@@ -103,7 +103,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
                     // least two vertices. Unitize rescales the vector in place, so the stored
                     // vector has unit length.
                     Vector3f p_oVn = (objRef.Mesh().Vertices[1] - objRef.Mesh().Vertices[0]);
-                    var v = p_oVn.Unitize();
+                    p_oVn.Unitize();
                     p_oNormals.Add(p_oVn);                    
                 }
             }
@@ -130,12 +130,12 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
             // A picked face is copied into its own Brep without render meshes.
             if(objRefall is BrepFace p_oFace)
                 objRefall = p_oFace.DuplicateFace(false);
-            int i = doc.Objects.UnselectAll();
+            doc.Objects.UnselectAll();
 
             var p_oGetSelMesh = RhinoGet.GetMultipleObjects("Select base mesh", false,
                      ObjectType.Curve, out ObjRef[] p_oObjRefs2);
 
-            int j = doc.Objects.UnselectAll();
+            doc.Objects.UnselectAll();
 
                 double p_oLenghtY = 0.05;
                 // Only Cancel ends the command. Any other result keeps the default shown, here

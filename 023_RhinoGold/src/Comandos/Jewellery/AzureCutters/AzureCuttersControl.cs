@@ -137,7 +137,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
 
             if (!Directory.Exists(_lastPreset))
             {
-                var t = Directory.CreateDirectory(_lastPreset);
+                Directory.CreateDirectory(_lastPreset);
             }
 
             LoadElements();
@@ -236,7 +236,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
                 foreach (var brep in m_AzureCutters.BrepCutters)
                 {
                     if (brep == null) continue;
-                    var a = RhinoDoc.ActiveDoc.Groups.AddToGroup(ida, RhinoDoc.ActiveDoc.Objects.Add(brep));
+                    RhinoDoc.ActiveDoc.Groups.AddToGroup(ida, RhinoDoc.ActiveDoc.Objects.Add(brep));
 
                 }
             }
@@ -249,12 +249,12 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
                 {
                     if (cutter == null) continue;
 
-                    var b = RhinoDoc.ActiveDoc.Groups.AddToGroup(idb, RhinoDoc.ActiveDoc.Objects.Add(cutter));
+                    RhinoDoc.ActiveDoc.Groups.AddToGroup(idb, RhinoDoc.ActiveDoc.Objects.Add(cutter));
 
                 }
             }
 
-            var ended = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+            RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
         }
         #endregion
 
@@ -388,7 +388,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
 
             if (m_Surface == null)
             {
-                var a1 = System.Windows.Forms.MessageBox.Show(NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()), Localize.sPlease_select_a_surface_before_selecting_a_boundary_curve, Localize.sRhinoGold);
+                System.Windows.Forms.MessageBox.Show(NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()), Localize.sPlease_select_a_surface_before_selecting_a_boundary_curve, Localize.sRhinoGold);
                 return;
             }
 
@@ -416,7 +416,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
                         selectedCurves[i] = objectRefs[i].Geometry() as Curve;
                         var id = objectRefs[i].ObjectId;
                         idList.Add(id);
-                        var a1 = RhinoDoc.ActiveDoc.Objects.Select(id);
+                        RhinoDoc.ActiveDoc.Objects.Select(id);
                     }
 
                     // Joining lets a chain of open pieces count as one curve; for example, four
@@ -719,7 +719,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
         /// </summary>
         private void selectGeometry_Surface_SelectedGeometry(object sender, GeometryArgs e)
         {
-            var a = Rhino.RhinoApp.ReleaseMouseCapture();
+            Rhino.RhinoApp.ReleaseMouseCapture();
 
             ObjRef[] objectRefs;
             var result = RhinoGet.GetMultipleObjects(Localize.sSelect_a_surface, false, ObjectType.Surface, out objectRefs);
@@ -737,7 +737,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
 
                 if (resultGo as BrepFace != null) resultGo = (resultGo as BrepFace).DuplicateFace(false);
 
-                var a1 = RhinoDoc.ActiveDoc.Objects.Select(idGo);
+                RhinoDoc.ActiveDoc.Objects.Select(idGo);
 
                 m_Surface = resultGo;
                 selectGeometry_Surface.SetBrepIDs(new List<Guid>() { idGo });
@@ -808,7 +808,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
             if (InvokeRequired)
             {
                 var d = new ProgressUpdateDelegate(SetValues);
-                var o = Invoke(d, text, value);
+                Invoke(d, text, value);
             }
             else
             {
