@@ -654,7 +654,7 @@ namespace RhinoGold.Comandos.Jewellery.Bail
 
             BailPreset preset = new BailPreset(name, RhinoGoldSettings.Settings.FolderPresetsBail, image, _parameters);
 
-            bool added = preset.Save();
+            preset.Save();
 
             LoadPresets();
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
