@@ -212,7 +212,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
                         if (_bandObject.GemIds != null)
                             foreach (Guid guid in _bandObject.GemIds)
                             {
-                                var lNB = RhinoDoc.ActiveDoc.Objects.Hide(guid, true);
+                                RhinoDoc.ActiveDoc.Objects.Hide(guid, true);
                             }
 
                         break;
@@ -238,7 +238,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
 
             // The preview is built before the display handlers are attached. The bounding-box
             // handler reads the builder's DisplayMesh without a null check.
-            BandBuilder.BandBuildResult step =  _rhythmGeneratorBand.UpdateBand(true);
+            _rhythmGeneratorBand.UpdateBand(true);
 
             DisplayPipeline.CalculateBoundingBox+= DisplayPipeline_CalculateBoundingBox;
             // Zoom extents uses the same handler, so zooming to extents also frames the preview
@@ -272,7 +272,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
 
             if (!Directory.Exists(RhinoGoldSettings.Settings.FolderPresetsBands))
             {
-                DirectoryInfo info = Directory.CreateDirectory(RhinoGoldSettings.Settings.FolderPresetsBands);
+                Directory.CreateDirectory(RhinoGoldSettings.Settings.FolderPresetsBands);
             }
 
             string name = StringTable2.ReadString(174516);
@@ -328,7 +328,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
         private  void LoadButtonOnClick(object sender, EventArgs eventArgs)
         {
             var sel = new SelectorPresetsDlg(RhinoGoldObjectTypes.Band);
-            DialogResult result = sel.ShowDialog();
+            sel.ShowDialog();
 
             var preset = sel.Selected as BandPreset;
 
@@ -444,11 +444,11 @@ namespace RhinoGold.Comandos.Jewellery.Band
             // replaces the band and deletes the old gems.
             if (_bandObject != null)
             {
-                bool l = RhinoDoc.ActiveDoc.Objects.Show(_bandObject, true);
+                RhinoDoc.ActiveDoc.Objects.Show(_bandObject, true);
                 if (_bandObject.GemIds != null)
                     foreach (Guid guid in _bandObject.GemIds)
                     {
-                        var lNB = RhinoDoc.ActiveDoc.Objects.Show(guid, true);
+                        RhinoDoc.ActiveDoc.Objects.Show(guid, true);
                     }
             }
 
@@ -510,7 +510,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
 
             // Attributes are applied after adding, because the object's Id only refers to a
             // document object once it has been added.
-            bool result = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(objectToAdd.Id, objAttributes, true);
+            RhinoDoc.ActiveDoc.Objects.ModifyAttributes(objectToAdd.Id, objAttributes, true);
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
 
                 RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemObj);
 
-                bool result = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObj.Id, rhAtt, true);
+                RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObj.Id, rhAtt, true);
 
                 guids.Add(gemObj.Id);
             }
@@ -566,7 +566,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
             if (_rhythmGeneratorBand == null ||
                 _rhythmGeneratorBand.GeometryFront == null && _rhythmGeneratorBand.GeometryBack == null) return;
 
-            BandBuilder.BandBuildResult result = _rhythmGeneratorBand.UpdateBand(false);
+            _rhythmGeneratorBand.UpdateBand(false);
 
             // All deletions and additions sit inside one Rhino undo record, so a single undo in
             // Rhino reverses the whole confirm.
@@ -608,7 +608,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
                 AddBandToDoc(false, attributes);
             }
 
-            bool end = RhinoDoc.ActiveDoc.EndUndoRecord(undo);
+            RhinoDoc.ActiveDoc.EndUndoRecord(undo);
         }
 
         /// <summary>
@@ -621,7 +621,7 @@ namespace RhinoGold.Comandos.Jewellery.Band
 
             _rhythmGeneratorBand.Parameters = GetFormParameters();
 
-            BandBuilder.BandBuildResult result = _rhythmGeneratorBand.UpdateBand(true);
+            _rhythmGeneratorBand.UpdateBand(true);
 
             AddParametersToHistory(_rhythmGeneratorBand.Parameters);
 
