@@ -211,7 +211,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
             if (undoRedoStack.Index >= undoRedoStack.Count - 1)
                 return;
 
-            var dummy = undoRedoStack.MoveNext();
+            undoRedoStack.MoveNext();
             // If the move leaves no current entry, nothing is loaded and both buttons keep their
             // state.
             if (undoRedoStack.Current == null)
@@ -237,7 +237,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
             if (undoRedoStack.Index < 0)
                 return;
 
-            var dummy = undoRedoStack.MovePrevious();
+            undoRedoStack.MovePrevious();
             if (undoRedoStack.Current == null)
                 return;
 

@@ -95,7 +95,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                     // The mother object becomes the only selection right before the geometry
                     // selector loads the pre-selected geometry.
                     Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
-                    var result = Rhino.RhinoDoc.ActiveDoc.Objects.Select(mother.Id);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Select(mother.Id);
 
                     // Select mother component
                     geometrySelector.LoadRhinoPreSelectedGeometry(null, true);
@@ -157,7 +157,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
         {
             // This runs on the worker thread, so it touches no controls. A null e.Result is how
             // OnBasketComputed learns that the compute failed.
-            var computed = basket.Compute();
+            basket.Compute();
             if (basket.GeometryResult == null)
             {
                 e.Result = null;
@@ -236,12 +236,12 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                         // Material is applied only to new baskets; a replaced basket gets none
                         // here.
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(basketObject);
-                        bool assigned = ThemeColors.ApplyMaterial(basketObject, RhinoGoldSettings.Settings.DefaultMetalMaterial);
+                        ThemeColors.ApplyMaterial(basketObject, RhinoGoldSettings.Settings.DefaultMetalMaterial);
                     }
                     // Render meshes are built before CommitChanges.
                     int meshes = basketObject.CreateMeshes(MeshType.Render,new MeshingParameters(), false);
                     // Commit Changes
-                    bool commit = basketObject.CommitChanges();
+                    basketObject.CommitChanges();
                 }
                 catch
                 {
@@ -290,7 +290,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
         {
             // This is the preview mode compute. A null result is still stored for the conduit, and
             // ValidateGeometry reports it.
-            var hasUpdated = basket.Compute(ComputeMode.Preview);
+            basket.Compute(ComputeMode.Preview);
 
             // Store in conduit
             geometry = basket.GeometryResult;
