@@ -215,7 +215,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
                     // keeps the original's look.
                     Rhino.DocObjects.Material material = RhinoDoc.ActiveDoc.Objects.Find(objectBended.Key).GetMaterial(true);
                     var objectBendedMaterial = new Rhino.Display.DisplayMaterial(material);
-                    bool hide1 = RhinoDoc.ActiveDoc.Objects.Hide(objectBended.Key, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(objectBended.Key, true);
                     bendedObjectsMaterial.Add(objectBended.Value, objectBendedMaterial);
                 }
 
@@ -226,7 +226,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
                     Brep bendedObject = Brep.TryConvertBrep(rhinoGoldObject.Value.Geometry);
                     Rhino.DocObjects.Material material = RhinoDoc.ActiveDoc.Objects.Find(rhinoGoldObject.Key).GetMaterial(true);
                     var objectBendedMaterial = new Rhino.Display.DisplayMaterial(material);
-                    bool hide1 = RhinoDoc.ActiveDoc.Objects.Hide(rhinoGoldObject.Key, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(rhinoGoldObject.Key, true);
                     bendedObjectsMaterial.Add(bendedObject, objectBendedMaterial);
                 }
             }
@@ -237,13 +237,13 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
                 {
                     // Originals hidden by an earlier preview are shown again before the undo
                     // record begins. This keeps the showing out of the undoable replacement.
-                    bool show1 = RhinoDoc.ActiveDoc.Objects.Show(item, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(item, true);
                 }
 
                 // Show all objects that has been hidden
                 foreach (var item in bendedRhinoGoldObjects.Keys)
                 {
-                    bool show1 = RhinoDoc.ActiveDoc.Objects.Show(item, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(item, true);
                 }
 
 
@@ -260,7 +260,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
                     // Objects deleted from the document since the bend are skipped.
                     if (objToReplace != null)
                     {
-                        bool test = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(key.Key), key.Value);
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(key.Key), key.Value);
                     }
                 }
 
@@ -273,7 +273,7 @@ namespace RhinoGold.Comandos.Jewellery.BendForRing
 
                     if (objToReplace != null)
                     {
-                        bool test = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(key.Key), key.Value);
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(key.Key), key.Value);
                     }
                 }
 
