@@ -180,7 +180,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             {
                 foreach (var item in gems)
                 {
-                    var x = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(item.GetId(), true);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Delete(item.GetId(), true);
                 }
 
                 geometrySelector.SetObjectsIDs(new List<Guid>());
@@ -232,7 +232,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     currentBezelIndex = 0;
                 }
 
-                var x = bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.Bottom, intermediatePoint1Switch.Value);
+                bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.Bottom, intermediatePoint1Switch.Value);
             }
 
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
@@ -256,7 +256,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     currentBezelIndex = 0;
                 }
 
-                var x = bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.Out, intermediatePoint2Switch.Value);
+                bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.Out, intermediatePoint2Switch.Value);
             }
 
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
@@ -280,7 +280,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     currentBezelIndex = 0;
                 }
 
-                var x = bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.In, autoSizeSwitch.Value);
+                bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.In, autoSizeSwitch.Value);
             }
 
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
@@ -304,7 +304,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     currentBezelIndex = 0;
                 }
 
-                var x = bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.Top, intermediatePoint0Switch.Value);
+                bezelUIs[currentBezelIndex].EnableIntermediatePoint(EvroTra.UI.Geometry.IntermediatePoint.Top, intermediatePoint0Switch.Value);
             }
 
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();

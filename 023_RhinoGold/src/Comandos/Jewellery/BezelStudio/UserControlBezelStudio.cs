@@ -148,7 +148,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     // commit and cancel paths split.
                     foreach (Guid guid in bezelObjectIds)
                     {
-                        var success = RhinoDoc.ActiveDoc.Objects.Show(guid, false);
+                        RhinoDoc.ActiveDoc.Objects.Show(guid, false);
                     }
                 }
 
@@ -196,7 +196,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
 
                                     // The object is shown before Replace so the replaced bezel
                                     // ends up visible.
-                                    var success = RhinoDoc.ActiveDoc.Objects.Show(bezelObjectIds[i], true);
+                                    RhinoDoc.ActiveDoc.Objects.Show(bezelObjectIds[i], true);
 
                                     RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(bezelObjectIds[i]),
                                         bezelObject);
@@ -220,7 +220,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                                 {
                                     foreach (var cutter in bezelUi.Bezel.Cutters)
                                     {
-                                        var id = RhinoDoc.ActiveDoc.Objects.Add(cutter);
+                                        RhinoDoc.ActiveDoc.Objects.Add(cutter);
                                     }
                                 }
                             }
@@ -237,7 +237,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     {
                         foreach (var gem in gems)
                         {
-                            var result = RhinoDoc.ActiveDoc.Objects.Delete(gem.GetId(), true);
+                            RhinoDoc.ActiveDoc.Objects.Delete(gem.GetId(), true);
                         }
                     }
                 }
@@ -330,7 +330,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                 {
                     if (mainGemObject != null)
                     {
-                        var deleted = RhinoDoc.ActiveDoc.Objects.Delete(mainGemObject.Id, true);
+                        RhinoDoc.ActiveDoc.Objects.Delete(mainGemObject.Id, true);
                     }
                 }
                 catch (DocumentCollectedException)
@@ -405,7 +405,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
                     try
                     {
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemObject);
-                        var modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, objectAttributes, quiet: true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, objectAttributes, quiet: true);
                     }
                     catch (DocumentCollectedException)
                     {
@@ -481,7 +481,7 @@ namespace RhinoGold.Comandos.Jewellery.BezelStudio
             }
             else
             {
-                var replaced = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(mainGemObject.Id), gemObject);
+                RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(mainGemObject.Id), gemObject);
             }
 
             gems.Add(mainGemObject);
