@@ -24,7 +24,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
         // This expects a gem button to be checked, because CreateGemFromSelection returns null
         // when no template is found.
         var Gm = CreateGemFromSelection();
-        var Success = Gm.SetSizesByWeight(Convert.ToDouble(rightValueInput.Value), RhinoGoldSettings.Settings.DefaultGemMaterial);
+        Gm.SetSizesByWeight(Convert.ToDouble(rightValueInput.Value), RhinoGoldSettings.Settings.DefaultGemMaterial);
         cathedral.Parameters.GemSize = Gm.GemSizes;
         UpdateFromGemSize(Gm.GemSizes);
       }
@@ -91,7 +91,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
 
     private void ShowGemObject(object sender, EventArgs e)
     {
-      var Flag = Rhino.RhinoDoc.ActiveDoc.Objects.Show(hiddenGemId, true);
+      Rhino.RhinoDoc.ActiveDoc.Objects.Show(hiddenGemId, true);
       Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
     }
 
@@ -102,7 +102,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
 
       // The picked gem is hidden while the preview is shown. Its id is kept so ShowGemObject can
       // show it again.
-      var Flag = Rhino.RhinoDoc.ActiveDoc.Objects.Hide(selectGeometry.IGemsID[0], true);
+      Rhino.RhinoDoc.ActiveDoc.Objects.Hide(selectGeometry.IGemsID[0], true);
       hiddenGemId = selectGeometry.IGemsID[0];
 
       var G = selectGeometry.Gems[0].Gem;
@@ -253,7 +253,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
         if (To != null)
         {
           Rhino.RhinoDoc.ActiveDoc.Objects.Show(cathedralId, true);
-          var Flag = Rhino.RhinoDoc.ActiveDoc.Objects.Show(To.GetMotherID(), true);
+          Rhino.RhinoDoc.ActiveDoc.Objects.Show(To.GetMotherID(), true);
         }
 
         // Every document change below sits in one undo record, so a single undo reverts both the
@@ -269,7 +269,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
             // remains.
             if (!Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(To.GetMotherID()), NGem))
             {
-              var Flag = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(To.GetMotherID(), true);
+              Rhino.RhinoDoc.ActiveDoc.Objects.Delete(To.GetMotherID(), true);
               AddObjectToDocument(NGem, RhinoGoldSettings.Settings.DefaultGemMaterial);
             }
             
@@ -280,7 +280,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
           }
           else
           {
-            var Flag = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(To.GetMotherID(), true);
+            Rhino.RhinoDoc.ActiveDoc.Objects.Delete(To.GetMotherID(), true);
             AddObjectToDocument(NGem, RhinoGoldSettings.Settings.DefaultGemMaterial);
           }
 
@@ -315,9 +315,9 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
 
         // Render meshes are built before committing so the object can display straight away.
         FinalCathedral.CreateMeshes(Rhino.Geometry.MeshType.Render, new Rhino.Geometry.MeshingParameters(), false);
-        var IsAdded = FinalCathedral.CommitChanges();
+        FinalCathedral.CommitChanges();
 
-        var AUndo = Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(CUndo);
+        Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(CUndo);
       }
     }
 
@@ -393,7 +393,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
 
       cathedral.Parameters = Parameters;
 
-      var Result = cathedral.Compute(false);
+      cathedral.Compute(false);
 
       branchBreps.Clear();
       branchBreps.Add(cathedral.ShankGeometry);
@@ -475,7 +475,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
       Inc.XGirdle = (double)topValueInput.Value;
       Inc.YGirdle = (double)bottomValueInput.Value;
       Inc.ZCrown = (double)leftValueInput.Value;
-      var Succeeded = TemplatenName.SetSizes(Inc);
+      TemplatenName.SetSizes(Inc);
       return TemplatenName;
     }
   }

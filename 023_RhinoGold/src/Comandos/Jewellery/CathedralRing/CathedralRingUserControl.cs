@@ -326,8 +326,8 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
                     // Hides both the mother object and the existing cathedral while editing. The
                     // viewport then shows only the preview drawn by OnDrawCathedral, not the
                     // originals underneath.
-                    bool shankIdHide = RhinoDoc.ActiveDoc.Objects.Hide(cathedra.GetMotherID(), true);
-                    bool shankObjIdHide = RhinoDoc.ActiveDoc.Objects.Hide(cathedralId, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(cathedra.GetMotherID(), true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(cathedralId, true);
                     RhinoObject mother = RhinoDoc.ActiveDoc.Objects.Find(cathedra.GetMotherID());
                     // The parent switch follows whether the mother id still resolves to an object
                     // in the document. The gem material is taken from the mother only when it
