@@ -120,7 +120,7 @@ namespace RhinoGold.Comandos.Jewellery.Chain {
 						// the object in place. Transforming the shared link geometry instead would
 						// pile every transform onto one shape.
 						GeometryBase geometry = _chain.ChainGeometry.Duplicate();
-						bool transformed = geometry.Transform(t);
+						geometry.Transform(t);
 						ids.Add(RhinoDoc.ActiveDoc.Objects.Add(geometry, _attrib));
 					}
 					// The Guid suffix gives each accepted chain its own group name, so repeated
@@ -129,7 +129,7 @@ namespace RhinoGold.Comandos.Jewellery.Chain {
 					RhinoDoc.ActiveDoc.Groups.Add(groupName, ids);
 					// The record closes only after the group is added, so one undo removes the
 					// links and their group together.
-					bool ended = RhinoDoc.ActiveDoc.EndUndoRecord(record);
+					RhinoDoc.ActiveDoc.EndUndoRecord(record);
 				}
 			}
 			// Conduits
@@ -455,7 +455,7 @@ namespace RhinoGold.Comandos.Jewellery.Chain {
 						// BoundingBox.Transform changes the local box. Five transforms give five
 						// boxes added to the view bounds.
 						BoundingBox box = selectGeometry_ChainRails.Objects[0].GetBoundingBox(true);
-						bool transformed = box.Transform(t);
+						box.Transform(t);
 						e.IncludeBoundingBox(box);
 					}
 				}
