@@ -230,7 +230,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
                         if (gemIds != null && gemIds.Any())
                         {
                             var gemObj = new GemObject(gemObject.DuplicateGem());
-                            var modelIndex = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(gemIds[0]), gemObj);
+                            RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(gemIds[0]), gemObj);
                             gemMeshIDs.Add(RhinoDoc.ActiveDoc.Objects.Transform(gemIds[0], Transform.PlaneToPlane(Plane.WorldXY, posPlane), true));
                             att2.LayerIndex = gemObj.Attributes.LayerIndex;
 

@@ -201,14 +201,14 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 			var channelParameters = model.ChannelParameters;
 			var imageBitmap = Graphical.GetConduitObjectsPreview(model.multishapeToCreateChannelProfile.GetBoundingBox(false), true);
 			var preset2Save = new ChannelPreset(name, EvroTra.RhinoGoldSettings.Settings.FolderPresetsChannel, imageBitmap, channelParameters);
-            bool saved = preset2Save.Save();
+            preset2Save.Save();
 			RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
 		}
 
 		private void OpenPresetSelector(object sender, EventArgs e)
 		{
 			var lps = new SelectorPresetsDlg(RhinoGoldObjectTypes.kChannel);
-			var dr = lps.ShowDialog(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()));
+			lps.ShowDialog(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()));
 			var s = lps.Selected as ChannelPreset;
 			if (s != null)
 			{
@@ -288,8 +288,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
             // This is the spacing left once numGems girdles are laid along the length, split over
             // the numGems - 1 gaps. With a length of 20, an XGirdle of 2 and 5 gems, the result is
             // (20 - 10) / 4 = 2.5.
-            var rowOutsideFirst = (model.GetDistanceBetweenGems() - (model.ChannelParameters.ChannelFinalSurface.Grids.XGirdle * numGems )) / (numGems - 1);
-            return rowOutsideFirst;
+            return (model.GetDistanceBetweenGems() - (model.ChannelParameters.ChannelFinalSurface.Grids.XGirdle * numGems )) / (numGems - 1);
         }
         private void OnCurveChanged(object sender, EventArgs e)
 		{

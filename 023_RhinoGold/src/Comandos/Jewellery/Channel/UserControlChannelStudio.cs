@@ -334,8 +334,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 				if (obj3D != null && Kernel.LibraryMaterial != null && Kernel.LibraryMaterial.RhinoGoldMaterials.Count > 0)
 				{
 					string matID;
-					var hasMatID = Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(obj3D.Attributes.MaterialIndex, out matID);
-					if (hasMatID)
+					if (Kernel.LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(obj3D.Attributes.MaterialIndex, out matID))
 						Kernel.LibraryMaterial.GetMaterialFromId(new Guid(matID), out gemMaterial);
 				}
 			}
