@@ -87,7 +87,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
             {
                 // The object to cut was hidden by CutterObjectsSelectGeometry_FinishSelecting; it
                 // is shown again whether the panel commits or cancels.
-                var s = RhinoDoc.ActiveDoc.Objects.Show(ElementsToCutter.BrepsID[0], true);
+                RhinoDoc.ActiveDoc.Objects.Show(ElementsToCutter.BrepsID[0], true);
             }
 
             if (addToDoc)
@@ -111,7 +111,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
 
                     if (rbTransparent.Value)
                     {
-                        var guid = RhinoDoc.ActiveDoc.Objects.Add(_channelCutterManager.Cutter);
+                        RhinoDoc.ActiveDoc.Objects.Add(_channelCutterManager.Cutter);
                     }
 
                     if (rbResult.Value)
@@ -122,7 +122,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
                             // Replace only when the source object still exists in the document.
                             if (o != null)
                             {
-                                var rep = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(ElementsToCutter.BrepsID[0]), _channelCutterManager.ResultCut);
+                                RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(ElementsToCutter.BrepsID[0]), _channelCutterManager.ResultCut);
                             }
                         }
                     }
@@ -153,7 +153,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(prongObject, prongObject.BrepGeometry);
                         // Group, material and layer are applied after the object is added, through
                         // ModifyAttributes on the added object.
-                        var modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongObject, attr, true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongObject, attr, true);
                     }
                 }
 
@@ -191,7 +191,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
             {
                 if (hideObject)
                 {
-                    var r = RhinoDoc.ActiveDoc.Objects.Hide(f, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(f, true);
                     _hiddenObjs.Add(f);
                 }
                 else
@@ -647,7 +647,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
             if (_undooRedoChannelStack.Index >= _undooRedoChannelStack.Count - 1)
                 return;
 
-            var result = _undooRedoChannelStack.MoveNext();
+            _undooRedoChannelStack.MoveNext();
 
             redoButton.Enabled = _undooRedoChannelStack.Index <
                                  _undooRedoChannelStack.Count - 1;
@@ -663,7 +663,7 @@ namespace RhinoGold.Comandos.Jewellery.Channel_Cutter
             if (_undooRedoChannelStack.Index < 0)
                 return;
 
-            var result = _undooRedoChannelStack.MovePrevious();
+            _undooRedoChannelStack.MovePrevious();
 
             undoButton.Enabled = _undooRedoChannelStack.Index > 0;
             redoButton.Enabled = true;
