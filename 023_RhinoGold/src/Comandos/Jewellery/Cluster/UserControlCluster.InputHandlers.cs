@@ -348,7 +348,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 			}
 			catch (DynamicCapException)
 			{
-				var result = MessageBox.Show(DynamicCapException.ProngsMessage);
+				MessageBox.Show(DynamicCapException.ProngsMessage);
 				cluster.Parameters.ExternalProngProperties.CapHeight = 0;
 				cluster.Parameters.ExternalProngProperties.SmoothCap = false;
 				cluster.Parameters.InternalProngProperties.CapHeight = 0;
@@ -406,7 +406,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
 
             // Clearing the ID, selection, gumballs and cluster lets a second delete and the change
             // handlers return early.
-            var t = RhinoDoc.ActiveDoc.Objects.Delete(clusterId, true);
+            RhinoDoc.ActiveDoc.Objects.Delete(clusterId, true);
             clusterId = Guid.Empty;
 
             gemSelector.SetObjectsIDs(new List<Guid>());

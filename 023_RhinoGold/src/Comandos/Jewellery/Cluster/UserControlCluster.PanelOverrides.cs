@@ -51,20 +51,20 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                     var addCluster = new ClusterObject(dump, cluster.Parameters, groupIndex, idMainGem);
                     if (clusterObject != null)
                     {
-                        var rObj = RhinoDoc.ActiveDoc.Objects.Show(clusterObject.Id, true); //Show to be able to replace
-                        var rObjReplace = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(clusterObject.Id), addCluster);
+                        RhinoDoc.ActiveDoc.Objects.Show(clusterObject.Id, true); //Show to be able to replace
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(clusterObject.Id), addCluster);
                         // The attributes are duplicated and edited, then written back, so the
                         // replaced object takes the material chosen in the selector.
                         var attributes = clusterObject.Attributes.Duplicate();
                         attributes.MaterialIndex = LibraryMaterial.GetRhinoIndexMaterialByMaterial(
                             clusterMaterialSelector.Material, true);
-                        var attResult = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(clusterObject.Id, attributes, true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(clusterObject.Id, attributes, true);
                     }
                     else
                     {
                         EvroTra.Tools.Objects.AddObjectToTheDocument(addCluster, clusterMaterialSelector.Material);
                     }
-                    var rcStop = RhinoDoc.ActiveDoc.EndUndoRecord(rc);
+                    RhinoDoc.ActiveDoc.EndUndoRecord(rc);
                 }
                 else
                 {
@@ -96,7 +96,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                             errorMessage = Localize.sUnexpected_error;
                             break;
                     }
-                    var result = MessageBox.Show(errorMessage);
+                    MessageBox.Show(errorMessage);
                     RhinoDoc.SelectObjects += OnRhinoObjectsSelected;
                     return;
                 }
@@ -109,12 +109,12 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             if (!addToDoc)
             {
                 // to delete the gem
-                var result = RhinoDoc.ActiveDoc.Objects.Delete(clusterId, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(clusterId, true);
             }
             if (gemSelector.ObjectsID.Count > 0)
             {
                 //Unlock the main gem
-                var result = RhinoDoc.ActiveDoc.Objects.Unlock(gemSelector.ObjectsID[0], false);
+                RhinoDoc.ActiveDoc.Objects.Unlock(gemSelector.ObjectsID[0], false);
             }
 
             if (clusterObject != null)
@@ -128,7 +128,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                     var groupMembers = RhinoDoc.ActiveDoc.Groups.GroupMembers(gemsGroup);
                     foreach (var rhinoObject in groupMembers)
                     {
-                        var result = RhinoDoc.ActiveDoc.Objects.Delete(rhinoObject.Id, true);
+                        RhinoDoc.ActiveDoc.Objects.Delete(rhinoObject.Id, true);
                     }
                 }
             }
@@ -292,7 +292,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
                     // one.
                     if (clusterId != Guid.Empty)
                     {
-                        var result = RhinoDoc.ActiveDoc.Objects.Delete(clusterId, true);
+                        RhinoDoc.ActiveDoc.Objects.Delete(clusterId, true);
                     }
                     EvroTra.Tools.Objects.AddObjectToTheDocument(gem, EvroTra.RhinoGoldSettings.Settings.DefaultGemMaterial);
                     // The placeholder is tracked so that closing without adding deletes it.
@@ -359,7 +359,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             var gemsID =
                 cluster.GemTransforms.Select(transform => snowPav.TransformGem(transform))
                     .ToList();
-            var resul = RhinoDoc.ActiveDoc.Objects.Delete(snowPav.Gem, true);
+            RhinoDoc.ActiveDoc.Objects.Delete(snowPav.Gem, true);
             return gemsID;
         }
 
@@ -384,7 +384,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             }
             catch (DynamicCapException)
             {
-                var result = MessageBox.Show(DynamicCapException.ProngsMessage);
+                MessageBox.Show(DynamicCapException.ProngsMessage);
                 cluster.Parameters.ExternalProngProperties.CapHeight = 0;
                 cluster.Parameters.ExternalProngProperties.SmoothCap = false;
                 cluster.Parameters.InternalProngProperties.CapHeight = 0;
