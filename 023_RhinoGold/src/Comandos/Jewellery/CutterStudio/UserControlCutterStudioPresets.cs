@@ -158,7 +158,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
         private void baseCurveImage_Click(object sender, EventArgs e)
         {
             SelectorBaseCurvesDlg dlg = (_rgBaseCurve == null) ? new SelectorBaseCurvesDlg() : new SelectorBaseCurvesDlg(_rgBaseCurve);
-            DialogResult result = dlg.ShowDialog();
+            dlg.ShowDialog();
             RGCurve crv = dlg.BaseCurveSelected();
             // If the dialog returns no curve, the current base curve is kept.
             if (crv == null) return;
@@ -230,7 +230,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             // here.
             if (_cutterTempObject != Guid.Empty)
             {
-                bool deleted = RhinoDoc.ActiveDoc.Objects.Delete(_cutterTempObject, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(_cutterTempObject, true);
                 _cutterTempObject = Guid.Empty;
             }
 
@@ -283,7 +283,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             if (_listCuttersId.Count > 0)
                 foreach (Guid guiD in _listCuttersId)
                 {
-                    bool showed = RhinoDoc.ActiveDoc.Objects.Show(guiD, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(guiD, true);
                 }
 
 
@@ -314,7 +314,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                         {
                             if (i < _listCuttersId.Count)
                             {
-                                bool replaced = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(_listCuttersId[i]), temp);
+                                RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(_listCuttersId[i]), temp);
                             }
                             else
                             {
@@ -322,7 +322,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                                 ObjectAttributes aux = temp.Attributes;
                                 aux.AddToGroup(ndx);
                                 aux.LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex;
-                                bool modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(temp, aux, true);
+                                RhinoDoc.ActiveDoc.Objects.ModifyAttributes(temp, aux, true);
                             }
                         }
                         else
@@ -331,7 +331,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                             ObjectAttributes aux = temp.Attributes;
                             aux.AddToGroup(ndx);
                             aux.LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex;
-                            bool modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(temp, aux, true);
+                            RhinoDoc.ActiveDoc.Objects.ModifyAttributes(temp, aux, true);
                         }
                     }
 
@@ -349,18 +349,18 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                     {
                         foreach (CutterObject co in _cutterObjects)
                         {
-                            bool showed = RhinoDoc.ActiveDoc.Objects.Show(co,true);
+                            RhinoDoc.ActiveDoc.Objects.Show(co,true);
                         }
                     }
 
-                bool ended = RhinoDoc.ActiveDoc.EndUndoRecord(sn);
+                RhinoDoc.ActiveDoc.EndUndoRecord(sn);
             }
             else
             {
                 // Closing without commit removes the default gem added by PresetClick.
                 if (_cutterTempObject != Guid.Empty)
                 {
-                    bool deletedTemp = RhinoDoc.ActiveDoc.Objects.Delete(_cutterTempObject, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(_cutterTempObject, true);
                 }
             }
 
@@ -405,7 +405,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 
             Plane tempPlane = t.GetPlane();
 
-            bool translate = tempPlane.Translate(new Vector3d(-tempPlane.Normal * (tempR + tempF)));
+            tempPlane.Translate(new Vector3d(-tempPlane.Normal * (tempR + tempF)));
 
             return tempPlane;
         }
@@ -491,7 +491,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
             {
                 if (ct.Flag)
                 {
-                    bool display = RhinoDoc.ActiveDoc.Objects.Hide(ct.Identifier, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(ct.Identifier, true);
                 }
             }
         }
@@ -555,8 +555,8 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                     LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex
                 };
                 RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemObject);
-                bool modified = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, attributes, true);
-                int selected = gemObject.Select(true);
+                RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, attributes, true);
+                gemObject.Select(true);
                 gemSelector.LoadRhinoPreSelectedGeometry(null, true);
                 // The id is stored after the reload, so a selection event raised by that reload
                 // does not delete this gem.
@@ -865,7 +865,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
                     RhinoDoc.ActiveDoc.Objects.Show(mother, true);
 
                 // Selecting the mother lets the gem selector pick it up below.
-                bool select = RhinoDoc.ActiveDoc.Objects.Select(mother.Id);
+                RhinoDoc.ActiveDoc.Objects.Select(mother.Id);
 
                 _cutterObjects.Add(cO);
                 _listCuttersId.Add(cO.Id);
@@ -873,7 +873,7 @@ namespace RhinoGold.Comandos.Jewellery.CutterStudio
 
                 // The original cutter is hidden while the preview draws in its place. KillControl
                 // shows it again.
-                bool hide = RhinoDoc.ActiveDoc.Objects.Hide(cO, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(cO, true);
                 // The first cutter's parameters fill the inputs.
                 if (first)
                 {
