@@ -193,7 +193,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                 // gem's negative normal. For example, a girdle of 0.2 and a pavilion of 1.0 move
                 // it down by 1.1.
                 var moveZ = gem.GetGirdleZ() / 2 + gem.GetPavillionZ();
-                bool bTranlate=cutterPlane.Translate(-gemPlane.Normal * moveZ);
+                cutterPlane.Translate(-gemPlane.Normal * moveZ);
 
                 parameters.Plane = cutterPlane;
                 parameters.ReComputeCurve();

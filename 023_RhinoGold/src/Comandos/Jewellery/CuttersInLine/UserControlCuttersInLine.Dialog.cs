@@ -202,7 +202,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             // before any control is touched.
             if (this.InvokeRequired)
             {
-                object ss = this.Invoke(new GenericEventHandler(OnDistanceCheckedChanged), new object[] { sender, e });
+                this.Invoke(new GenericEventHandler(OnDistanceCheckedChanged), new object[] { sender, e });
             }
             else
             {

@@ -63,11 +63,11 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             {
                 if (value)
                 {
-                    bool res = Rhino.RhinoDoc.ActiveDoc.Objects.Lock(id, true);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Lock(id, true);
                 }
                 else
                 {
-                    bool res = Rhino.RhinoDoc.ActiveDoc.Objects.Unlock(id, true);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Unlock(id, true);
                 }
                 
             }
@@ -90,7 +90,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                 isUpdating = true;
                 numericWidthB.Value = 0;
                 numericWidthA.Value = 0;
-                int res2 = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
+                Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
                 switchMirror.Value = AreGemsInLine();
                 isUpdating = false;
                 // The old manager is released before RebuildCutters builds the preview from the
@@ -220,7 +220,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                         f1 = false;
                         CutterInLineObject rgcutter = (rg as CutterInLineObject);
                         objectIds.Add(rg.Id);
-                        bool res = Rhino.RhinoDoc.ActiveDoc.Objects.Hide(rgcutter.Id, true);
+                        Rhino.RhinoDoc.ActiveDoc.Objects.Hide(rgcutter.Id, true);
                         gemIds = rgcutter.Gems;
                         if (gemIds != null && gemIds.Any())
                         {
@@ -260,7 +260,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                     else
                     {
                         objectIds.Add(rg.Id);
-                        bool res = Rhino.RhinoDoc.ActiveDoc.Objects.Hide(rg.Id, true);
+                        Rhino.RhinoDoc.ActiveDoc.Objects.Hide(rg.Id, true);
                     }
                 }
             }
@@ -371,7 +371,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
         {
             if (groupPanelStraight.InvokeRequired)
             {
-                object o = Invoke(new BoolInvokeDelegate(SetTransEnabled), value);
+                Invoke(new BoolInvokeDelegate(SetTransEnabled), value);
             }
             else
             {

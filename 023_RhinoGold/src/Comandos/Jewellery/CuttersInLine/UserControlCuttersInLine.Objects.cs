@@ -270,7 +270,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 
             objectIds.ForEach(x=>RhinoDoc.ActiveDoc.Objects.Show(x, true));
 
-            int i1 = RhinoDoc.ActiveDoc.Objects.Delete(objectIds, false);
+            RhinoDoc.ActiveDoc.Objects.Delete(objectIds, false);
             if (gemSwitch.Value && cuttersManager != null)
             {
                 var cutters = cuttersManager.GetGemBrep().ToArray();
@@ -284,7 +284,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                             transversalParameters, mainSelector.IGemsID);
 
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemsetPlato);
-                        var ma1 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemsetPlato, atsAtributes, true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemsetPlato, atsAtributes, true);
                         list.Add(gemsetPlato.Id);
                     }
                 }
@@ -320,7 +320,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                         tertiaryCutterStart, transversalParameters, mainSelector.IGemsID);
 
                     RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemsetPlato);
-                    var ma1 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemsetPlato, atsAtributes, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemsetPlato, atsAtributes, true);
                     list.Add(gemsetPlato.Id);
                 }
             }
@@ -331,7 +331,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             // cutters just added are then deleted again, leaving only the brep replaced above.
             if (switchEnableA.Value && (!switchEnableA.Value || !switchEnableB.Value))
             {
-                var message = RhinoDoc.ActiveDoc.Objects.Delete(list, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(list, true);
             }
 
             // With only switchEnableB on, every object in idGroup is duplicated into a second
@@ -361,13 +361,13 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
                 foreach (var cloneObject in cloneObjects)
                 {
                     var duplicate = (RhinoDoc.ActiveDoc.Objects.Duplicate(cloneObject));
-                    var ma1 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(duplicate, identifier, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(duplicate, identifier, true);
                 }
             }
 
            
 
-            var finis = RhinoDoc.ActiveDoc.EndUndoRecord(idUndo);
+            RhinoDoc.ActiveDoc.EndUndoRecord(idUndo);
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
             // back.
             if (restoreStack.Index < 0) return;
 
-            bool hay = restoreStack.MovePrevious();
+            restoreStack.MovePrevious();
 
             buttonXUndo.Enabled = (restoreStack.Index > 0);
             buttonXRedo.Enabled = true;

@@ -166,7 +166,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 		private static Plane GetTangentPlane( IGem firstGem, Curve firstCurve )
 		{
 			double firstParamOnObjA;
-			bool first = firstCurve.ClosestPoint( firstGem.GetPlane().Origin, out firstParamOnObjA );
+			firstCurve.ClosestPoint( firstGem.GetPlane().Origin, out firstParamOnObjA );
 
 			Vector3d tangent = firstCurve.GetTangent( firstParamOnObjA );
 			Vector3d dup = Vector3d.CrossProduct( tangent, firstGem.GetPlane().ZAxis );
@@ -323,7 +323,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 			if ( rhObject.Geometry.HasBrepForm )
 			{
 				cutterBrepId = selectCutter.ObjectsID[ 0 ];
-				var hide = Rhino.RhinoDoc.ActiveDoc.Objects.Hide( cutterBrepId, true );
+				Rhino.RhinoDoc.ActiveDoc.Objects.Hide( cutterBrepId, true );
 				cuttersManager?.SetBrepToCut( cutterBrepId );
 			}
 		}
@@ -333,7 +333,7 @@ namespace RhinoGold.Comandos.Jewellery.CuttersInLine
 			// Guid.Empty means no body was hidden, so there is nothing to show.
 			if ( cutterBrepId != Guid.Empty )
 			{
-				var show = Rhino.RhinoDoc.ActiveDoc.Objects.Show( cutterBrepId, true );
+				Rhino.RhinoDoc.ActiveDoc.Objects.Show( cutterBrepId, true );
 			}
 
 			// Cleared before it is passed on, so the manager stops cutting any body.
