@@ -85,7 +85,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 					ids.Add(prongObj.Id);
 				}
 
-				int groupIndex = RhinoDoc.ActiveDoc.Groups.Add(ids);
+				RhinoDoc.ActiveDoc.Groups.Add(ids);
 
 				RhinoDoc.ActiveDoc.EndUndoRecord(fromIndex);
 				ContentManager.Lock = false;
@@ -122,7 +122,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 			// This also refuses a second placement while one is already running.
 			if (_selectGeometry.Objects.Count < 1 || _selectGeringAlreadyPressed)
 			{
-				var s = MessageBox.Show(RGLocalization.Localize.sPlease_select_the_orientation_object, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(RGLocalization.Localize.sPlease_select_the_orientation_object, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 
@@ -289,7 +289,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 				_radValue.Value = Convert.ToDecimal(parameters.Radius * 2);
 			};
 
-			object o = Invoke(invokeDynamicPropngChangePorpouse);
+			Invoke(invokeDynamicPropngChangePorpouse);
 		}
 
 		private void OnAfterSelect(object sender, GeometryArgs e)
@@ -402,7 +402,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 		private void SaveConfig()
 		{
 			//There is a mix between the terminology Diameter = Section Rdaius
-			var b = global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Diameter", _porpouseValue.Value.ToString(CultureInfo.InvariantCulture));
+			global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Diameter", _porpouseValue.Value.ToString(CultureInfo.InvariantCulture));
 			global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Depth", _targetRadiusValue.Value.ToString(CultureInfo.InvariantCulture));
 			//There is a mix between the terminology Depth = From Section Radius
 			var a = global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Height", _fromRadiusValue.Value.ToString(CultureInfo.InvariantCulture));
