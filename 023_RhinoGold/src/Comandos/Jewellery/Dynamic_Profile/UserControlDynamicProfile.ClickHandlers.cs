@@ -248,7 +248,7 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
         {
             if (!profiles.Any()) return;
             ObjRef objRef;
-            var rc = RhinoGet.GetOneObject(Localize.sSelect_an_object, true, ObjectType.Brep | ObjectType.Mesh, out objRef);
+            RhinoGet.GetOneObject(Localize.sSelect_an_object, true, ObjectType.Brep | ObjectType.Mesh, out objRef);
             if (objRef == null) return;
 
             foreach (var dynamicProfile in profiles)
@@ -297,7 +297,7 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
 
         private void OnRunScriptClick(object sender, EventArgs e)
         {
-            var result = RhinoApp.RunScript("IXVANORCommandCenter", true);
+            RhinoApp.RunScript("IXVANORCommandCenter", true);
         }
 
         private void OnPickCapPointClick(object sender, EventArgs e)
@@ -320,8 +320,7 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
                 {
                     // This handler runs on every mouse move during the pick, so selection and
                     // position follow the cursor live.
-                    var rc = ex.CurrentPoint.ClosestPoint(closedCurve, 0.001, out var t1);
-                    if (!rc) return;
+                    if (!ex.CurrentPoint.ClosestPoint(closedCurve, 0.001, out var t1)) return;
                     
                     foreach (var vProfile in profiles)
                         vProfile.UnselectAllProfiles();
@@ -387,7 +386,7 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
             var form = new SelectorDynamicProfilePresets();
             // Only PresetSelected decides whether to continue. A dialog closed without a choice
             // must leave it null.
-            DialogResult result = form.ShowDialog();
+            form.ShowDialog();
 
             if (form.PresetSelected == null) return;
 

@@ -332,7 +332,7 @@ namespace RhinoGold.Comandos.Jewellery.Dynamic_Profile
             // Nothing to undo when the history is empty.
             if (historyStack.Index < 0) return;
 
-            var u = historyStack.MovePrevious();
+            historyStack.MovePrevious();
             
             // After moving back, undo stays enabled only while an earlier entry remains. Redo is
             // always possible because we just stepped back.
