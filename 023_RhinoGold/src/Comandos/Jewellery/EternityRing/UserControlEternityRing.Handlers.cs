@@ -162,7 +162,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
 
             if (presetGuid != System.Guid.Empty)
             {
-                bool shown = Rhino.RhinoDoc.ActiveDoc.Objects.Show(presetGuid, true);
+                Rhino.RhinoDoc.ActiveDoc.Objects.Show(presetGuid, true);
             }
             gemIds?.ForEach(UserControlEternityRing.ObjectVisibility.ShowHandler ?? (UserControlEternityRing.ObjectVisibility.ShowHandler = new System.Action<System.Guid>(UserControlEternityRing.ObjectVisibility.Instance.ShowObject)));
 
@@ -266,8 +266,8 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                     Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemObject);
                     Rhino.DocObjects.ObjectAttributes attributes = gemObject.Attributes.Duplicate();
                     attributes.LayerIndex = layerIndex;
-                    bool modified = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes((Rhino.DocObjects.RhinoObject)gemObject, attributes, true);
-                    bool applied = Icons.ThemeColors.ApplyMaterial(gemObject, gemMaterial);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes((Rhino.DocObjects.RhinoObject)gemObject, attributes, true);
+                    Icons.ThemeColors.ApplyMaterial(gemObject, gemMaterial);
                 }
                 // Gems are built untransformed. ringTransform moves them to where the loaded ring
                 // sat, and it is the identity for a new ring.
@@ -278,14 +278,14 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                 Rhino.RhinoDoc.ActiveDoc.Objects.Delete(gemIds, true);
             // The gem ids are grouped and also stored on the ring object, which is how
             // OnSelectedObjectsLoaded finds the gems again through GemIds.
-            int groupIndex = Rhino.RhinoDoc.ActiveDoc.Groups.Add(gemObjectIds);
+            Rhino.RhinoDoc.ActiveDoc.Groups.Add(gemObjectIds);
             Rhino.Geometry.Brep brep = ringModel.GetBrep();
             Icons.EternityObject ringObject = new Icons.EternityObject(brep, ringModel.Parameters, gemObjectIds, ringSelector.GetRegion().Name, ringSelector.GetSize());
             // Replacing keeps the edited ring's id. If that ring is gone, or none was loaded, a
             // new object is added instead.
             if ((object)Rhino.RhinoDoc.ActiveDoc.Objects.Find(presetGuid) != null)
             {
-                bool ringReplaced = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(presetGuid), ringObject);
+                Rhino.RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(presetGuid), ringObject);
             }
             else
                 Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(ringObject);
@@ -298,8 +298,8 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             {
                 metalMaterial = EvroTra.Kernel.LibraryMaterial.GetRGeDefaultMaterialByRGMaterialType(EvroTra.Materials.RhinoGoldMaterialType.Metal, null);
             }
-            bool materialApplied = Icons.ThemeColors.ApplyMaterial(target, metalMaterial);
-            bool undoEnded = Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+            Icons.ThemeColors.ApplyMaterial(target, metalMaterial);
+            Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
         }
 
         private void AddParametersToHistory(EvroTra.Geometry.EternityRing.Parameters.EternityRingParameters parameters)

@@ -227,7 +227,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                 if (result == DialogResult.No) { return; }
             }
 
-            bool s = newPreset.SaveV2();
+            newPreset.SaveV2();
 
             // Reloads the list so the saved preset appears in it.
             LoadPresets();
@@ -237,7 +237,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             // Redo does nothing when Index already points at the last entry (Count - 1).
             if (undoRedoStack.Index >= undoRedoStack.Count - 1) { return; }
 
-            bool updated = undoRedoStack.MoveNext();
+            undoRedoStack.MoveNext();
             if (undoRedoStack.Current == null) { return; }
             // Redo stays available only while entries remain after the new position. Undo is
             // always possible right after a redo.
@@ -260,7 +260,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
         protected override void OnUndoClick()
         {
             if (undoRedoStack.Index < 0) { return; }
-            bool updated = undoRedoStack.MovePrevious();
+            undoRedoStack.MovePrevious();
             if (undoRedoStack.Current == null) { return; }
             // Undo is disabled once the first entry (Index 0) is reached.
             undoButton.Enabled = undoRedoStack.Index > 0;
@@ -395,8 +395,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             Gem gem = EvroTra.Kernel.LibraryGemTemplates.GetGem(GetSelectedGemTemplate(), 1.0);
 
             if (gem == null) { return; }
-            bool r = gem.SetSizesByWeight(Carats, materialSelector.Material);
-            if (!r) { return; }
+            if (!gem.SetSizesByWeight(Carats, materialSelector.Material)) { return; }
             isUpdating = true;
             girdleBox.Value = Math.Round(Convert.ToDecimal(gem.GemSizes.XGirdle), girdleBox.DecimalPlaces);
             girdleYBox.Value = Math.Round(Convert.ToDecimal(gem.GemSizes.YGirdle), girdleYBox.DecimalPlaces);
