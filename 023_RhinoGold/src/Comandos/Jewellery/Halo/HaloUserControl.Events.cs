@@ -55,8 +55,8 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             // preview gem stays in the document.
             if (SourceGem != null)
             {
-                var v = RhinoDoc.ActiveDoc.Objects.Show(SourceGem, true);
-                var d = RhinoDoc.ActiveDoc.Objects.Delete(SourceGem, true);
+                RhinoDoc.ActiveDoc.Objects.Show(SourceGem, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(SourceGem, true);
             }
 
             var gem = Kernel.LibraryGemTemplates.GetGem(halo.Parameters.Head.Shape, halo.Parameters.Head.Girdle.XGirdle);
@@ -313,7 +313,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             // The halo is dropped only when a preview mesh existed.
             if (PreviewMesh != null)
             {
-                var v = RhinoDoc.ActiveDoc.Objects.Delete(PreviewMesh.Id, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(PreviewMesh.Id, true);
                 PreviewMesh = null;
                 geometrySelector.SetObjectsIDs(new List<Guid>());
                 PreviewDisplayControl.PreviewHaloRailDir(false);
@@ -402,7 +402,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             else
             {
                 // The existing halo is hidden while editing so only the preview shows.
-                var v = RhinoDoc.ActiveDoc.Objects.Hide(HaloObjectId, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(HaloObjectId, true);
 
                 LoadFromChannel(halo.Parameters);
                 halo.Compute();

@@ -535,7 +535,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
         {
             string fileName = Localize.comHalo;
 
-            var result = InputBox.InputBoxTool(Localize.sSave, Localize.sSelect_a_Name, ref fileName);
+            InputBox.InputBoxTool(Localize.sSave, Localize.sSelect_a_Name, ref fileName);
 
             // An empty name ends the save, and so does a cancelled input box that leaves no name.
             if (string.IsNullOrEmpty(fileName))
@@ -599,7 +599,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             if (ParameterHistory.Index >= ParameterHistory.Count - 1)
                 return;
 
-            bool moveNext = ParameterHistory.MoveNext();
+            ParameterHistory.MoveNext();
 
             // Redo stays enabled only while entries remain ahead; for example, moving from 1 to 2
             // with Count 3 disables it.
@@ -620,7 +620,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                 return;
 
 
-            bool moveNext = ParameterHistory.MovePrevious();
+            ParameterHistory.MovePrevious();
 
             // Undo is disabled on reaching the first entry; for example, moving from Index 1 to 0
             // disables it.

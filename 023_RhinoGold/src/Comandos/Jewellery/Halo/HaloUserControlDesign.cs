@@ -91,8 +91,7 @@ namespace RhinoGold.Comandos.Jewellery.Halo
             // This also returns null for an IGem that is not a GemObject.
             if (!(item is IGem)) return null;
 
-            var it = item as GemObject;
-            return it;
+            return item as GemObject;
         }
 
         #endregion
