@@ -541,8 +541,8 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             // is 0.2/2.5 + 1 = 1.08.
             diamondCurve.Translate(Plane.WorldXY.Origin - gemPlane.Origin);
 
-            var r = diamondCurve.Scale(((factor / 2.5 + 1)));
-            var r2 = diamondCurve.Translate(gemPlane.Origin - Plane.WorldXY.Origin);
+            diamondCurve.Scale(((factor / 2.5 + 1)));
+            diamondCurve.Translate(gemPlane.Origin - Plane.WorldXY.Origin);
 
             // we have to recrate the curve
             GumballPosition.OnChange -= GumballPosition_OnChange;
@@ -1040,8 +1040,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
         {
             // The order is table, girdle (rowCurve set by SetCurveG), pavilion, which differs from
             // the parameter-list order.
-            List<Rhino.Geometry.Curve> l = new List<Curve>() { tableCurve, rowCurve, prongCurve };
-            return l;
+            return new List<Curve>() { tableCurve, rowCurve, prongCurve };
         }
 
         #endregion

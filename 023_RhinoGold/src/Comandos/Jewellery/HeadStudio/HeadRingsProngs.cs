@@ -571,15 +571,13 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             // click. The result is true if either one hit.
             if (psProngs != null)
             {
-                var ret = psProngs.RhinoView_MouseUp(e);
-                if (ret)
+                if (psProngs.RhinoView_MouseUp(e))
                     res = true;
             }
 
             if (psRings != null)
             {
-                var ret = psRings.HandleMouseDown(e);
-                if (ret)
+                if (psRings.HandleMouseDown(e))
                     res = true;
             }
 

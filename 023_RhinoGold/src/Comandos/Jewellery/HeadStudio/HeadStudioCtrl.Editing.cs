@@ -46,14 +46,14 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                     var oldHead = RhinoDoc.ActiveDoc.Objects.Find(oldGuid) as HeadObject;
                     // The head and its companion objects are shown again before they are deleted
                     // or replaced.
-                    var visHead = RhinoDoc.ActiveDoc.Objects.Show(oldGuid, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(oldGuid, true);
                     if (oldHead?.OtherObjects != null)
                     {
                         foreach (var oldOtherGuid in oldHead.OtherObjects)
                         {
-                            var vis = RhinoDoc.ActiveDoc.Objects.Show(oldOtherGuid, true);
+                            RhinoDoc.ActiveDoc.Objects.Show(oldOtherGuid, true);
                         }
-                        var delSuccess = RhinoDoc.ActiveDoc.Objects.Delete(oldHead.OtherObjects, true);
+                        RhinoDoc.ActiveDoc.Objects.Delete(oldHead.OtherObjects, true);
                     }
                     // New heads are taken from the front of the list, one per existing head id.
                     // With 3 existing ids and 5 new heads, 3 are replaced in place and the 2 left
@@ -61,7 +61,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                     // stay, but their companion objects are still deleted.
                     if (lstNewHeads.Any())
                     {
-                        var succ = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(externalObjectIds[i]), lstNewHeads.First());
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(externalObjectIds[i]), lstNewHeads.First());
                         lstNewHeads.RemoveAt(0);
                     }
                 }
@@ -81,7 +81,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                     var metalUsed = EvroTra.Kernel.LibraryMaterial.GetRhinoIndexMaterialByMaterial(cabochonSelector.Material, true);
                     newAttributes.MaterialIndex = metalUsed;
 
-                    var attSucc = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newHead.Id, newAttributes, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newHead.Id, newAttributes, true);
                     var ringId = newHead.GetMotherID();
                     if (dicRingHeads.ContainsKey(ringId))
                     {
@@ -109,7 +109,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                             if (newHead == otherHead) continue;
                             newHead.OtherObjects.Add(otherHead.Id);
                         }
-                        var groupId = RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(newHead.OtherObjects) { newHead.Id });
+                        RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(newHead.OtherObjects) { newHead.Id });
                     }
                 }
             }
@@ -145,7 +145,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                         att.LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex;
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(newGems[i] as GemObject);
                         // The id is read again after the add, because the gem had none before.
-                        var attSucc = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newGems[i].GetId(), att, true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newGems[i].GetId(), att, true);
                     }
                     gemObjectIds.Add(newGems[i].GetId());
                 }
@@ -171,7 +171,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                         {
                             if (i < removed.Count && removed[i])
                             {
-                                var succ = RhinoDoc.ActiveDoc.Objects.Delete(gemObjectIds[i], true);
+                                RhinoDoc.ActiveDoc.Objects.Delete(gemObjectIds[i], true);
                             }
                             return false;
                         }
@@ -202,7 +202,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                     newAttributes.MaterialIndex = metalUsed;
                     newAttributes.LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex;
 
-                    var attSucc = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newHead.Id, newAttributes, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(newHead.Id, newAttributes, true);
                     var ringId = newHead.GetMotherID();
                     if (dicRingHeads.ContainsKey(ringId))
                     {
@@ -232,7 +232,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                             if (newHead == otherHead) continue;
                             newHead.OtherObjects.Add(otherHead.Id);
                         }
-                        var groupId = RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(newHead.OtherObjects) { newHead.Id });
+                        RhinoDoc.ActiveDoc.Groups.Add(new List<Guid>(newHead.OtherObjects) { newHead.Id });
                     }
                     catch (DocumentCollectedException)
                     {
@@ -483,7 +483,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
             if (show)
             {
-                DialogResult dr = MessageBox.Show(DynamicCapException.ProngsMessage);
+                MessageBox.Show(DynamicCapException.ProngsMessage);
             }
 
             RhinoDoc.ActiveDoc.Views.Redraw();

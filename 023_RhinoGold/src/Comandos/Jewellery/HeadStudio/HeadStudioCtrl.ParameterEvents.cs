@@ -79,8 +79,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void OnElementsFlagCleared(object sender, EventArgs e)
 		{
-			bool fromElements = this.FromElements;
-			if (fromElements)
+			if (this.FromElements)
 			{
 				// The gems collected from the elements are temporary and are removed from the
 				// document before the panel resets.
@@ -302,8 +301,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 
 		private void OnRailsTabClicked(object sender, EventArgs e)
 		{
-			bool busy = this.isBusy;
-			if (!busy)
+			if (!this.isBusy)
 			{
 				if (this.headEditor != null)
 				{

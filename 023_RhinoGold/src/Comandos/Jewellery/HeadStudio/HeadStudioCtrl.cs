@@ -195,7 +195,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 // handler are left as they are.
                 if (!success)
                     {
-                    DialogResult dr = System.Windows.Forms.MessageBox.Show(RGLocalization.Localize.sInvalid_geometry);
+                    System.Windows.Forms.MessageBox.Show(RGLocalization.Localize.sInvalid_geometry);
                     headEditor?.Dispose();
                     return;
                     }
@@ -564,8 +564,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                         }
                     }
 
-                HeadPreset result = new HeadPreset(name, "", bim, hPar, info);
-                return result;
+                return new HeadPreset(name, "", bim, hPar, info);
                 }
             }
 

@@ -195,7 +195,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 						gemAttr.MaterialIndex = m_materialIndex;
 						gemAttr.LayerIndex = Rhino.RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex;
 						Rhino.RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gem);
-						bool rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gem.GetId(), gemAttr, true);
+						Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gem.GetId(), gemAttr, true);
 					}
 
 					m_gems.Add(gem);
@@ -246,14 +246,14 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 								t = EvroTra.Kernel.LibraryGemTemplates.GetDefaultTemplate();
 
 							Gem g = new Gem(t);
-							var rc = g.SetUnifiedSize(5);//Default Size
+							g.SetUnifiedSize(5);//Default Size
 							GemObject gemObject = new GemObject(g);
 							// The previous default stone is deleted first, so repeated preset
 							// clicks leave only one in the document. Its id is kept so a cancel
 							// can remove it.
 							if (m_DisplayPointId != Guid.Empty)
 							{
-								bool rcDel = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(m_DisplayPointId, true);
+								Rhino.RhinoDoc.ActiveDoc.Objects.Delete(m_DisplayPointId, true);
 							}
 							AddGemToDoc(gemObject);
 							m_DisplayPointId = gemObject.Id;
@@ -301,7 +301,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
 						{
 							string path = System.IO.Path.Combine(_elementsPresetsPath, string.Format(StringTable2.ReadString(189079), preset.Name));
 							preset.SetPath(path);
-							bool rc = preset.Save();
+							preset.Save();
 						}
 						LoadPresets();
 					}
