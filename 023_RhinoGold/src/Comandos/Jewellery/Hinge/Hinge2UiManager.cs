@@ -193,8 +193,8 @@ namespace RhinoGold.Comandos.Jewellery.Hinge
 
             // The inner-radius handle slides along the plane's Y axis, and the outer one along its
             // X axis.
-            var a = _gumballSmall.SetPlane(new Plane(Plane.Origin, Plane.YAxis));
-            var a2 = _gumballLarge.SetPlane(new Plane(Plane.Origin, Plane.XAxis));
+            _gumballSmall.SetPlane(new Plane(Plane.Origin, Plane.YAxis));
+            _gumballLarge.SetPlane(new Plane(Plane.Origin, Plane.XAxis));
          
              UpdateCircles();
         }
