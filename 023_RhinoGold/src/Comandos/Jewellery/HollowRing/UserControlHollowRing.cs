@@ -273,7 +273,7 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
       RhinoGold.UI.ScreenTools.ReleaseAll();
 
       // Shown first because UpdateHollowRing hides it. On cancel it stays visible and unchanged.
-      bool b = RhinoDoc.ActiveDoc.Objects.Show(startObjects, true);
+      RhinoDoc.ActiveDoc.Objects.Show(startObjects, true);
 
       // Add the ring to the current document
       if (addToDoc)
@@ -297,11 +297,11 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
           {
             foreach (Brep i in bre)
             {
-              Guid scs = RhinoDoc.ActiveDoc.Objects.AddBrep(i, oa);
+              RhinoDoc.ActiveDoc.Objects.AddBrep(i, oa);
             }
           }
         }
-        bool bp = RhinoDoc.ActiveDoc.EndUndoRecord(sn);
+        RhinoDoc.ActiveDoc.EndUndoRecord(sn);
       }
 
       // Handlers are removed whether or not anything was added.
@@ -502,11 +502,11 @@ namespace RhinoGold.Comandos.Jewellery.HollowRing
         c = new Circle(Plane.WorldZX, y2);
 
         nc = c.ToNurbsCurve();
-        bool bfg = nc.Reverse();
+        nc.Reverse();
 
         double t1;
         nc.ClosestPoint(new Point3d(0, 0, -y2), out t1);
-        bool rev = nc.ChangeClosedCurveSeam(t1);
+        nc.ChangeClosedCurveSeam(t1);
 
         // Create Gumball
         gumball1 = new GumballOnCurve(nc, nc.Domain.ParameterAt(0.15))
