@@ -18,8 +18,7 @@ namespace RhinoGold.Comandos.Jewellery.MetalPrices
       if (!m_Url.ToLower().StartsWith("http://") && !m_Url.ToLower().StartsWith("https://"))
         m_Url = "http://" + m_Url;
       // Download errors throw from here.
-      MemoryStream memoryStream = new MemoryStream(webClient.DownloadData(m_Url));
-      return memoryStream;
+      return new MemoryStream(webClient.DownloadData(m_Url));
     }
   }
 }
