@@ -100,7 +100,7 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain
             if (_isEditing)
                 foreach (var idObject in millgrainsID)
                 {
-                    var show = RhinoDoc.ActiveDoc.Objects.Show(idObject, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(idObject, true);
                 }
 
             if (addToDoc)
@@ -564,7 +564,7 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain
                 // Pass the same function to Invoke,
                 // but the call would come on the correct
                 // thread and InvokeRequired will be false.
-                var d = this.Invoke(new IncrementProgressHandler(Steps));
+                this.Invoke(new IncrementProgressHandler(Steps));
                 return;
             }
 
