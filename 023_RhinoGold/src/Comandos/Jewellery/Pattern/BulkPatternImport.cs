@@ -63,7 +63,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
 
             // The meter runs from zero to the file count. Every file, whether it loads or not,
             // must advance it by exactly one so the bar reaches the end.
-            int progressMeterID = StatusBar.ShowProgressMeter(0, files.Count(), "", false, true);
+            StatusBar.ShowProgressMeter(0, files.Count(), "", false, true);
 
             List<string> existingPatternFilePaths = new List<string>();
             List<string> existingPatterns = new List<string>();
@@ -103,7 +103,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                         }
                         else
                         {
-                            int newPatternID = LibraryPatterns.AddToLibrary(pat, pat.Name);
+                            LibraryPatterns.AddToLibrary(pat, pat.Name);
                         }
                     });
 

@@ -33,8 +33,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
         {
             // The thread box shows no decimals and has a minimum of 1; the int cast drops any
             // fraction.
-            RopeParametersV2 parameters = new RopeParametersV2((int)nudNoThreads.Value, (double)nudDiameter.Value, (double)nudCurv.Value);
-            return parameters;
+            return new RopeParametersV2((int)nudNoThreads.Value, (double)nudDiameter.Value, (double)nudCurv.Value);
         }
 
         private void OnValueChanged(object sender, EventArgs e)

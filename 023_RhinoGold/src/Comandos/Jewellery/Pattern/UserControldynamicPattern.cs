@@ -158,7 +158,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                     {
                         var guid = RhinoDoc.ActiveDoc.Objects.Add(geom_);
                         // Each object gets its own copy of the attributes.
-                        var result = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(guid, attributes.Duplicate(), true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(guid, attributes.Duplicate(), true);
                         list.Add(guid);
                     }
 
@@ -1594,7 +1594,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                     foreach (var item in m) mesh.Append(item);
                     // Identical vertices are merged so the appended pieces share vertices along
                     // their seams.
-                    var combined = mesh.Vertices.CombineIdentical(true, true);
+                    mesh.Vertices.CombineIdentical(true, true);
                     _resultingNakedContent?.Add(mesh);
                 }
 
