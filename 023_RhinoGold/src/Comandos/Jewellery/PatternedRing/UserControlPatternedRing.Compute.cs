@@ -30,7 +30,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             if (basket == null)
                 return;
 
-            bool computed = basket.Compute(ComputeMode.FinalOBJ);
+            basket.Compute(ComputeMode.FinalOBJ);
             if (basket.GeometryResult == null)
                 return;
 
@@ -77,15 +77,15 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
                     // place. Only a newly added ring gets the default metal material.
                     if (owner.uniqueId != System.Guid.Empty)
                     {
-                        bool replaced = RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(owner.uniqueId), clFrame);
+                        RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(owner.uniqueId), clFrame);
                     }
                     else
                     {
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(clFrame);
-                        bool materialApplied = ThemeColors.ApplyMaterial(clFrame, RhinoGoldSettings.Settings.DefaultMetalMaterial);
+                        ThemeColors.ApplyMaterial(clFrame, RhinoGoldSettings.Settings.DefaultMetalMaterial);
                     }
 
-                    bool undoEnded = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+                    RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
                 }
 
                 // The preview handlers are detached before the redraw so the preview is no longer

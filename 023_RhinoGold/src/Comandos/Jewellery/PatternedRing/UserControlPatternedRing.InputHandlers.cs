@@ -245,7 +245,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             isInitialized = true;
             // A negative index from AddToLibrary is reported as a failed save.
             var item = tresult >= 0 ? string.Format(Localize.File___0___saved_successful, name) : Localize.sError_saving_the_presets;
-            var itemsUpdated = MessageBox.Show(item);
+            MessageBox.Show(item);
             geometrySelector.SolidPatternItem = EvroTra.Kernel.LibrarySolidPatterns.GetLibraryItemByIndex(tresult);
 
             // The pattern is stored in the library even when no basket exists yet. Only the basket
@@ -348,7 +348,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
                 ShowParameters(bParameters);
                 isUpdating = false;
 
-                var visible = RhinoDoc.ActiveDoc.Objects.Hide(patternedRing, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(patternedRing, true);
 
                 previewMesh = patternedRing.Geometry.ToMesh(MeshingParameters.Default);
                 var region = patternedRing.GetRegion();

@@ -79,7 +79,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             if (parameterHistory.Index >= parameterHistory.Count - 1)
                 return;
 
-            bool bMoveNext = parameterHistory.MoveNext();
+            parameterHistory.MoveNext();
 
             if (parameterHistory.Current == null)
                 return;
@@ -101,7 +101,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             if ((parameterHistory.Index < 0) || (parameterHistory.Current == null))
                 return;
 
-            bool bMovePrevious = parameterHistory.MovePrevious();
+            parameterHistory.MovePrevious();
             // Undo is disabled once the first entry (index 0) is reached.
             undoButton.Enabled = parameterHistory.Index > 0;
             redoButton.Enabled = true;

@@ -131,8 +131,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
             if (basket?.GeometryResult == null) return null;
 
             var bbx = basket.GeometryResult.GetBoundingBox(false);
-            var _image = EvroTra.Tools.Graphical.GetConduitObjectsPreview(bbx, true);
-            return _image;
+            return EvroTra.Tools.Graphical.GetConduitObjectsPreview(bbx, true);
         }
 
 
@@ -145,7 +144,7 @@ namespace RhinoGold.Comandos.Jewellery.PatternedRing
         {
             var _circle = new Circle(Plane.WorldZX, ringSelector.GetRadius());
             var curve = _circle.ToNurbsCurve();
-            var _translate = curve.Translate(Plane.WorldXY.YAxis * (height / 2));
+            curve.Translate(Plane.WorldXY.YAxis * (height / 2));
             return curve;
         }
 
