@@ -168,7 +168,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 			ShowBails(true);
 
 			PendantByCurvePreset pendantByCurvePreset = new PendantByCurvePreset(name, RhinoGoldSettings.Settings.FolderPresetsPendantsByCurve, image, parameters);
-			var r = pendantByCurvePreset.Save();
+			pendantByCurvePreset.Save();
 
 			LoadPresets();
 		}
@@ -308,7 +308,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 					else //New Pendant
 					{
 						RhinoDoc.ActiveDoc.Objects.AddRhinoObject(pendantByCurveInstance, brep);
-						var r = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(pendantByCurveInstance, atts, true);
+						RhinoDoc.ActiveDoc.Objects.ModifyAttributes(pendantByCurveInstance, atts, true);
 					}
 				}
 			}
@@ -625,7 +625,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 			// Pendant thickness can only be edited when more than one curve is selected.
 			_numUpDownThicknessPendant.Enabled = curves.Count > 1;
 
-			bool r = PendantByCurve.CheckCurves(curves);
+			PendantByCurve.CheckCurves(curves);
 
 			_pendantByCurves.Parameters.Curves = curves;
 			_pendantByCurves.Parameters.CurvesIds = new List<Guid>(_areaCurve.CurvesID);
@@ -656,7 +656,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 		{
 			List<Curve> curves = new List<Curve>(areaHoleCurve.Curves);
 
-			bool r = PendantByCurve.CheckCurves(curves);
+			PendantByCurve.CheckCurves(curves);
 
 			_pendantByCurves.Parameters.Holes = curves;
 			_pendantByCurves.Parameters.HolesIds = new List<Guid>(areaHoleCurve.CurvesID);
@@ -717,7 +717,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 					if (LibraryMaterial.GetMaterialIdFromRhinoMaterialIndex(idMaterial, out diamondMaterialId))
 					{
 						RhinoGoldMaterial material;
-						var foundMaterial = LibraryMaterial.GetMaterialFromId(new Guid(diamondMaterialId), out material);
+						LibraryMaterial.GetMaterialFromId(new Guid(diamondMaterialId), out material);
 						_displayPendantMaterial.Material = material;
 					}
 				}
@@ -727,7 +727,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByCurves
 
 				// The original is hidden while editing. KillControl shows it again before
 				// replacing it.
-				var r = RhinoDoc.ActiveDoc.Objects.Hide(_idToReplace, true);
+				RhinoDoc.ActiveDoc.Objects.Hide(_idToReplace, true);
 
 				foreach (RoundBailParameters bail in _pendantByCurves.Parameters.Bails)
 					AddBail(bail);
