@@ -101,8 +101,8 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                     // The object must be in the document before its attributes and group can be
                     // set by Id.
                     RhinoDoc.ActiveDoc.Objects.AddRhinoObject((BrepObject)pront, ((BrepObject)pront).BrepGeometry);
-                    var modifyAttributes = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(pront.Id, att, true);
-                    var addedGroup = RhinoDoc.ActiveDoc.Groups.AddToGroup(groupId, pront.Id);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(pront.Id, att, true);
+                    RhinoDoc.ActiveDoc.Groups.AddToGroup(groupId, pront.Id);
                 }
 
                 RhinoDoc.ActiveDoc.EndUndoRecord(undoRecordSn);
@@ -257,7 +257,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
         private void _btn_PresetsSelector_Click(object sender, EventArgs e)
         {
            SelectorPresetsDlg dlg = new SelectorPresetsDlg(RhinoGoldObjectTypes.Prongs);
-           var returnvalue = dlg.ShowDialog();
+           dlg.ShowDialog();
            var selected = dlg.Selected as ProngPreset;
 
             if (selected == null || selected.Parameters == null) return;
@@ -699,7 +699,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             _shapeInput.BaseCurve = LibraryBaseCurves.FindByName(copyPreset.ShapeName);
 
             RhinoGoldMaterial metal;
-            var rs = LibraryMaterial.GetMaterialFromName(copyPreset.MetalMaterialName, out metal);
+            LibraryMaterial.GetMaterialFromName(copyPreset.MetalMaterialName, out metal);
 
             _metalInput.Material = metal;
 
@@ -779,7 +779,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                             _shapeInput.BaseCurve = LibraryBaseCurves.GetDefault();
                             if (_shapeInput.BaseCurve == null)
                             {
-                                var r = MessageBox.Show(Localize.sErrorOnParameters);
+                                MessageBox.Show(Localize.sErrorOnParameters);
                                 return;
                             }
                         }

@@ -199,12 +199,12 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                     // MaterialFromObject is needed for MaterialIndex to take effect. Every prong
                     // gets the metal chosen in selectGeometryTargetMetal and goes on the current
                     // layer.
-                    bool succes = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(item.Id, at, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(item.Id, at, true);
 
                     RhinoDoc.ActiveDoc.Groups.AddToGroup(index, item.Id);
                 }
 
-                bool succes1 = RhinoDoc.ActiveDoc.EndUndoRecord(urh);
+                RhinoDoc.ActiveDoc.EndUndoRecord(urh);
             }
 
             // Remove events
@@ -709,7 +709,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                                     selectGeomRelease.BaseCurve = LibraryBaseCurves.GetDefault();
                                     if (selectGeomRelease.BaseCurve == null)
                                     {
-                                        var msgResult = MessageBox.Show(Localize.sErrorOnParameters);
+                                        MessageBox.Show(Localize.sErrorOnParameters);
                                         return;
                                     }
                                 }
@@ -1196,7 +1196,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
         {
             // Gets the path for the preset.
             var name = Localize.sProng;
-            DialogResult resul = InputBox.InputBoxTool(Localize.sSaveProngPreset, Localize.sSelect_a_Name, ref name);
+            InputBox.InputBoxTool(Localize.sSaveProngPreset, Localize.sSelect_a_Name, ref name);
 
             // A cancelled or empty name saves nothing.
             if (string.IsNullOrEmpty(name))
@@ -1314,7 +1314,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             // Shape and metal are looked up by the names stored in the preset.
             selectGeomRelease.BaseCurve = LibraryBaseCurves.FindByName(ssParameters.ShapeName);
             RhinoGoldMaterial material;
-            bool isMaterialValid = LibraryMaterial.GetMaterialFromName(ssParameters.MetalMaterialName, out material);
+            LibraryMaterial.GetMaterialFromName(ssParameters.MetalMaterialName, out material);
             selectGeometryTargetMetal.Material = material;
 
             // This reapplies the shape, including the smooth-cap fallback, before the prongs are
