@@ -177,14 +177,14 @@ namespace RhinoGold.Comandos.Jewellery.ProngsInLine
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(prongGraph);
                         // Attributes can only be modified after the object has been added to the
                         // document.
-                        var res = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongGraph, attributes, true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongGraph, attributes, true);
                         grooupGuids.Add(prongGraph.Id);
                     }
                 }
 
                 // All prongs go into one group. Because the adds and the group sit inside the same
                 // undo record, one undo removes them together.
-                var groupId = RhinoDoc.ActiveDoc.Groups.Add(grooupGuids);
+                RhinoDoc.ActiveDoc.Groups.Add(grooupGuids);
 
                 RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
             }
@@ -452,7 +452,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngsInLine
             parameters = RhinoGoldSettings.ProductAndVersionKey;
             key = ProngsInLine_Parameters_HeightUnderGirdle;
             value = nudProngRadius.Value;
-            var saved = global::IXVANOR.Register.SaveOnCu(parameters, key, value.ToString(CultureInfo.InvariantCulture));
+            global::IXVANOR.Register.SaveOnCu(parameters, key, value.ToString(CultureInfo.InvariantCulture));
         }
 
         #endregion
