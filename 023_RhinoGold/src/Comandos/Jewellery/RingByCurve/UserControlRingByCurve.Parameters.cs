@@ -252,7 +252,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             Brep brep = this.currentRing.BrepRing.DuplicateBrep();
             // This must match the transform in OnDraw, or the viewport bounds would not hold the
             // drawn ring.
-            bool ok = brep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, this.ringPlane));
+            brep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, this.ringPlane));
 
             // draw only cube with the metal bbox region
             e.IncludeBoundingBox(brep.GetBoundingBox(false));
@@ -266,7 +266,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
         private void OnSavePreset(object sender, EventArgs e)
         {
             string presetName = Localize.sRing_by_Curve;
-            DialogResult inputResult = InputBox.InputBoxTool(Localize.sSaveProngPreset, Localize.sSelect_a_Name, ref presetName);
+            InputBox.InputBoxTool(Localize.sSaveProngPreset, Localize.sSelect_a_Name, ref presetName);
 
             // An empty name, including a cancelled box that leaves it empty, stops the save.
             if (string.IsNullOrEmpty(presetName))
@@ -301,7 +301,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
 
             RingByCurvePreset preset = new RingByCurvePreset(presetName, RhinoGoldSettings.Settings.FolderPresetsRingsByCurve, image, parameters);
 
-            bool result = preset.SaveV2();
+            preset.SaveV2();
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
         private void OnLoadPreset(object sender, EventArgs e)
         {
             SelectorPresetsDlg selector = new SelectorPresetsDlg(RhinoGoldObjectTypes.RingByCurve);
-            DialogResult result = selector.ShowDialog();
+            selector.ShowDialog();
 
             RingByCurvePreset selectedPreset = selector.Selected as RingByCurvePreset;
             if (selectedPreset == null)

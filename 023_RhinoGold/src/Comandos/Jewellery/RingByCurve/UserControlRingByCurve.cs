@@ -180,7 +180,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             if (undoStack.Index < 0 || undoStack.Current == null)
                 return;
 
-            bool result = undoStack.MovePrevious();
+            undoStack.MovePrevious();
             // Undo stays enabled only while the index is above 0, so the first stored entry is the
             // furthest the user can go back.
             this.buttonUndo.Enabled = undoStack.Index > 0;  // don't let them get to the initial stack value
@@ -203,7 +203,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             if (undoStack.Index >= undoStack.Count - 1)
                 return;
 
-            bool result = undoStack.MoveNext();
+            undoStack.MoveNext();
             if (undoStack.Current == null)
                 return;
             // Redo stays available only while later entries remain. For example, with 3 entries
