@@ -300,14 +300,14 @@ namespace RhinoGold.Comandos.Jewellery.RingByObject
 
                         if (_buttonItemDeleteOriginals.Value)
                         {
-                            var somethingDeleted = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(_selectGeometryControl.ObjectsID, true);
+                            Rhino.RhinoDoc.ActiveDoc.Objects.Delete(_selectGeometryControl.ObjectsID, true);
                         }
 
                         // A group is only made when there is more than one piece.
                         if (list.Count > 1)
                             Rhino.RhinoDoc.ActiveDoc.Groups.Add(list);
 
-                        var res = Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(record);
+                        Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(record);
 
 
 
@@ -345,7 +345,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByObject
             // Parameters are read fresh from the controls on every recompute, and the view is
             // redrawn to show the new preview.
             _ringByObjects.Parameters = GetParameters();
-            bool success = _ringByObjects.Compute(true);
+            _ringByObjects.Compute(true);
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
         }
 
@@ -358,8 +358,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByObject
             // The plane uses X and Z, so the circle lies in the XZ plane around the origin with
             // its normal along -Y.
             var plane = new Rhino.Geometry.Plane(Rhino.Geometry.Point3d.Origin, Rhino.Geometry.Vector3d.XAxis, Rhino.Geometry.Vector3d.ZAxis);
-            var c = new Rhino.Geometry.Circle(plane, radius).ToNurbsCurve();
-            return c;
+            return new Rhino.Geometry.Circle(plane, radius).ToNurbsCurve();
         }
 
         /// <summary>
