@@ -108,7 +108,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			// OK and Cancel.
 			if (m_RhinoObject != null)
 			{
-				bool v = RhinoDoc.ActiveDoc.Objects.Hide(m_RhinoObject, true);
+				RhinoDoc.ActiveDoc.Objects.Hide(m_RhinoObject, true);
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			if (m_RhinoObject != null)
 
 			{
-				bool v = RhinoDoc.ActiveDoc.Objects.Show(m_RhinoObject, true);
+				RhinoDoc.ActiveDoc.Objects.Show(m_RhinoObject, true);
 				atrib = m_RhinoObject.Attributes.Duplicate();
 			}
 
@@ -142,7 +142,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 					Brep bp = m_Generador.PreviewBrep;
 					// The brep is moved in place from world XY to rgPlane. This is done only here,
 					// because the panel is closing.
-					bool transformed = bp.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
+					bp.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
 
 					m_Generador.Parameters.RingPlane = rgPlane;
 					var pulsera = new TextRingObject(m_Generador.Parameters, RingSelector.GetRegion().Name, RingSelector.GetSize(), m_Generador.PreviewBrep);
@@ -153,14 +153,14 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 
 					if (m_RhinoObject != null)
 					{
-						bool replaced = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(m_RhinoObject), pulsera);
+						RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(m_RhinoObject), pulsera);
 					}
 					else
 						RhinoDoc.ActiveDoc.Objects.AddRhinoObject(pulsera, pulsera.BrepGeometry);
 
-					bool modif = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(pulsera.Id, atrib, true);
+					RhinoDoc.ActiveDoc.Objects.ModifyAttributes(pulsera.Id, atrib, true);
 
-					bool ended = RhinoDoc.ActiveDoc.EndUndoRecord(serial);
+					RhinoDoc.ActiveDoc.EndUndoRecord(serial);
 				}
 			}
 
@@ -260,7 +260,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 		private void btnOpenPreset_Click(object sender, EventArgs e)
 		{
 			var selectorPresetsDlg = new SelectorPresetsDlg(RhinoGoldObjectTypes.PulseraTexto);
-			System.Windows.Forms.DialogResult res = selectorPresetsDlg.ShowDialog(System.Windows.Forms.NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()));
+			selectorPresetsDlg.ShowDialog(System.Windows.Forms.NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()));
 			var selected = selectorPresetsDlg.Selected as TextRingPreset;
 			if (selected == null)
 				return;
@@ -270,7 +270,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			m_Generador.Parameters = selected.Parameters;
 			m_Generador.Parameters.Word = cUserControlText.SampleText;
 			m_Generador.Parameters.RingRadius = RingSelector.GetRadius();
-			RebuildResult profileLat = m_Generador.UpdatePreview();
+			m_Generador.UpdatePreview();
 			// false keeps the word box as typed. Word was just set from it anyway.
 			UpdateControls(false);
 			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
@@ -292,8 +292,8 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			UpdateForm(m_UndoManager.Current);
 			m_Generador.Parameters = m_UndoManager.Current.Duplicate();
 
-			RebuildResult profileLat = m_Generador.UpdateProfiles();
-			RebuildResult profile = m_Generador.UpdatePreview();
+			m_Generador.UpdateProfiles();
+			m_Generador.UpdatePreview();
 			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -305,15 +305,15 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			if (m_UndoManager.Index < 0)
 				return;
 
-			bool moved = m_UndoManager.MovePrevious();
+			m_UndoManager.MovePrevious();
 			PreviousButton.Enabled = m_UndoManager.Index > 0;
 			NextButton.Enabled = true;
 
 			UpdateForm(m_UndoManager.Current);
 			m_Generador.Parameters = m_UndoManager.Current.Duplicate();
 
-			RebuildResult profileLat = m_Generador.UpdateProfiles();
-			RebuildResult profile = m_Generador.UpdatePreview();
+			m_Generador.UpdateProfiles();
+			m_Generador.UpdatePreview();
 			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -324,7 +324,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			{
 				// Measured on a copy, so the preview brep itself stays in world XY.
 				Brep brep = m_Generador.PreviewBrep.DuplicateBrep();
-				bool transformed = brep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
+				brep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, rgPlane));
 				e.IncludeBoundingBox(brep.GetBoundingBox(true));
 			}
 		}
@@ -381,7 +381,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			m_Generador = new ProngObjectPlaceholder();
 			TextRingParameters currentParameters = GetTextRingParameters();
 			m_Generador.Parameters = currentParameters;
-			RebuildResult profileLat = m_Generador.UpdatePreview();
+			m_Generador.UpdatePreview();
 		}
 
 		private void LateralNumeric_ValueChanged(object sender, EventArgs e)
@@ -392,7 +392,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			m_Generador.Parameters.ProfileLateral.Height = (double)lateralHeightBox.Value;
 			m_Generador.Parameters.ProfileLateral.Width = (double)lateralWidthBox.Value;
 			// Profile edits rebuild only the profiles, not the full preview.
-			RebuildResult profile = m_Generador.UpdateProfiles();
+			m_Generador.UpdateProfiles();
 			AddToUndo(m_Generador.Parameters);
 			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
 		}
@@ -445,7 +445,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 
 			double percentage = GetPercentage();
 			m_Generador.Parameters.TextPercentage = percentage;
-			RebuildResult profile = m_Generador.UpdatePreview();
+			m_Generador.UpdatePreview();
 			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -464,7 +464,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 				{
 					Parameters = new TextRingParameters(m_RhinoObject.Parameters)
 				};
-				RebuildResult profileLat = m_Generador.UpdatePreview();
+				m_Generador.UpdatePreview();
 				UpdateControls(true);
 			}
 
@@ -554,7 +554,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 				double radius = RingSelector.GetRadius();
 				m_Generador.Parameters.RingRadius = radius;
 
-				RebuildResult profile = m_Generador.UpdatePreview();
+				m_Generador.UpdatePreview();
 				Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
 			}
 		}
@@ -564,7 +564,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			if (m_blockEvents) return;
 			m_Generador.Parameters.ProfileBottom.ProfileTemplateCurve = ProfileBottomSelector.Profile;
 
-			RebuildResult profile = m_Generador.UpdateProfiles();
+			m_Generador.UpdateProfiles();
 			AddToUndo(m_Generador.Parameters);
 
 
@@ -576,7 +576,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			if (m_blockEvents) return;
 			m_Generador.Parameters.ProfileLateral.ProfileTemplateCurve = SideProfileSelector.Profile;
 
-			RebuildResult profile = m_Generador.UpdateProfiles();
+			m_Generador.UpdateProfiles();
 			AddToUndo(m_Generador.Parameters);
 
 
