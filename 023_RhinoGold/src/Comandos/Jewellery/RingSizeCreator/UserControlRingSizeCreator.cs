@@ -353,7 +353,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSizeCreator
 			string strSize = ringSelectorSize.GetSize();
 			if (_gauge != null)
 				_gauge.Size = strSize;
-			bool save = Register.SaveOnCu(Localize.sIndexSize, strSize);
+			Register.SaveOnCu(Localize.sIndexSize, strSize);
 
 			// Sets up the diameter from the selected size
 			SetNewRegion();
