@@ -444,7 +444,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                     string size = _ringWizardRingSelector.GetSize();
                     // The preview geometry lives on WorldZX and is moved in place onto the origin
                     // plane. After this, _profile no longer matches the preview transform.
-                    var ret = _profile.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
+                    _profile.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldZX, _originPlane));
                     var wizard = new RingWizardObject(prof, region, size, _profile);
                     // When editing, the existing object is replaced so that its id is kept.
                     // Otherwise a new object is added.
@@ -463,7 +463,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                         MaterialIndex = LibraryMaterial.GetRhinoIndexMaterialByMaterial(_ringWizardSelectGeometryMetal.Material, true),
                         LayerIndex = RhinoDoc.ActiveDoc.Layers.CurrentLayerIndex
                     };
-                    var ret2 = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(wizard, attributes, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(wizard, attributes, true);
                     RhinoDoc.ActiveDoc.EndUndoRecord(undo);
                 }
             }
@@ -482,7 +482,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             // does not leave it hidden.
             if (ringWizardObjectID != Guid.Empty)
             {
-                var ret = RhinoDoc.ActiveDoc.Objects.Show(ringWizardObjectID, true);
+                RhinoDoc.ActiveDoc.Objects.Show(ringWizardObjectID, true);
             }
 
             base.KillControl(addToDoc);
@@ -572,7 +572,7 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
                 _profileSelector.Enabled = true;
                 // The object being edited is hidden while the preview stands in for it.
                 // KillControl shows it again whether or not the edit is kept.
-                var rhinoObject = RhinoDoc.ActiveDoc.Objects.Hide(ringWizardObjectID, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(ringWizardObjectID, true);
                 // RingPreviewChanged runs before the selected profile is loaded into the boxes, so
                 // the first undo entry holds the ring as loaded.
                 RingPreviewChanged();            
