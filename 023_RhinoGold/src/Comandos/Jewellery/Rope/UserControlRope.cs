@@ -160,7 +160,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
                     editedropeids.Add(robj.Id);
                     // The existing rope is hidden so that only the live preview is visible while
                     // editing.
-                    var success = RhinoDoc.ActiveDoc.Objects.Hide(robj.Id, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(robj.Id, true);
                    
                     // Only the first valid rope sets the controls and the material. The other
                     // edited ropes take those same values when committed.
@@ -176,7 +176,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
                     var mat = RhinoDoc.ActiveDoc.Materials[robj.Attributes.MaterialIndex];
                     if (mat.UserDictionary.ContainsKey("RhinoGoldUNIQUE_ID"))
                     {
-                        var success1 = LibraryMaterial.GetMaterialFromId(mat.UserDictionary.GetGuid("RhinoGoldUNIQUE_ID"), out var m);
+                        LibraryMaterial.GetMaterialFromId(mat.UserDictionary.GetGuid("RhinoGoldUNIQUE_ID"), out var m);
                         selectMaterial.Material = m;
                         Material = m;
                     }
@@ -234,7 +234,7 @@ namespace RhinoGold.Comandos.Jewellery.Rope
                         if (i < editedropeids.Count)
                         {
                             var objref = new ObjRef(editedropeids[i]);
-                            var successreplace = RhinoDoc.ActiveDoc.Objects.Replace(objref, obj);
+                            RhinoDoc.ActiveDoc.Objects.Replace(objref, obj);
                         }
                     }
                     else
@@ -242,12 +242,12 @@ namespace RhinoGold.Comandos.Jewellery.Rope
                         // The template is applied after the add, so the object's own material is
                         // used and it goes on the current layer.
                         RhinoDoc.ActiveDoc.Objects.AddRhinoObject(obj, obj.BrepGeometry);
-                        var success = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(obj, otempl, true);//Copy Template in New Element
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(obj, otempl, true);//Copy Template in New Element
 
                     }
                 }
                 
-                var success1 = RhinoDoc.ActiveDoc.EndUndoRecord(index);
+                RhinoDoc.ActiveDoc.EndUndoRecord(index);
             }
             selectCurves?.Dispose();
             selectMaterial.Dispose();
