@@ -104,7 +104,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             this.UpdatePart();
             this.SetRegion();
             // Saves the chosen size under CommonItems each time the selector changes.
-            bool registered = Register.SaveOnCu(@"\CommonItems", this.ringSelector1.GetSize());
+            Register.SaveOnCu(@"\CommonItems", this.ringSelector1.GetSize());
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             if (this.InvokeRequired)
             {
                 SetProgressControlCallbackValue d = this.SetProgressControl;
-                object objecto = this.Invoke(d, new object[] { val });
+                this.Invoke(d, new object[] { val });
                 return;
             }
             this.progressBarX1.Value = val;
@@ -223,7 +223,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
                 // file export removes its temporary objects again.
                 if (this._recordSerial != 0)
                 {
-                    bool end_undo_record = RhinoDoc.ActiveDoc.EndUndoRecord(this._recordSerial);
+                    RhinoDoc.ActiveDoc.EndUndoRecord(this._recordSerial);
                     this._recordSerial = 0;
                 }
                 RhinoDoc.ActiveDoc.Views.Redraw();
@@ -263,7 +263,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
                     // is closed without adding the preview mesh.
                     if (this._recordSerial != 0)
                     {
-                        bool end_undo_record = RhinoDoc.ActiveDoc.EndUndoRecord(this._recordSerial);
+                        RhinoDoc.ActiveDoc.EndUndoRecord(this._recordSerial);
                         this._recordSerial = 0;
                     }
                     this.KillControl(false);
@@ -434,10 +434,10 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
                     Mesh ringMesh = this._ringPart.Mesh;
                     if (ringMesh != null)
                     {
-                        Guid id = RhinoDoc.ActiveDoc.Objects.Add(ringMesh);
+                        RhinoDoc.ActiveDoc.Objects.Add(ringMesh);
                     }
                 }
-                bool end_undo_record = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+                RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
             }
 
             if (this._ringPart != null)
@@ -501,7 +501,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             if (this.InvokeRequired)
             {
                 SetProgressControlCallback d = this.PositionProgressControl;
-                object objecto = this.Invoke(d);
+                this.Invoke(d);
                 return;
             }
 
@@ -521,7 +521,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             if (this.InvokeRequired)
             {
                 SetProgressControlCallback d = this.UpdateAngleControl;
-                object objecto = this.Invoke(d);
+                this.Invoke(d);
                 return;
             }
             this.UpdateAngleFromPart();
@@ -532,7 +532,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             if (this.InvokeRequired)
             {
                 SetProgressControlCallbackText d = this.SetTextOfProgressControl;
-                object objecto = this.Invoke(d, new object[] { val });
+                this.Invoke(d, new object[] { val });
                 return;
             }
             this.progressBarX1.Text = val;
@@ -647,7 +647,7 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
             Color color = Color.FromArgb(random.Next(255), random.Next(255), random.Next(255));
 
             int indexLayer = RhinoDoc.ActiveDoc.Layers.Add(fileName, color);
-            bool set_current_layer = RhinoDoc.ActiveDoc.Layers.SetCurrentLayerIndex(indexLayer, false);
+            RhinoDoc.ActiveDoc.Layers.SetCurrentLayerIndex(indexLayer, false);
 
             RhinoDoc.ActiveDoc.Objects.Add(this._ringPart.Mesh);
         }
@@ -662,13 +662,13 @@ namespace RhinoGold.Comandos.Jewellery.ScaleRingPart
 
             // Clearing the selection first means the export covers only the newly added mesh.
             RhinoDoc.ActiveDoc.Objects.UnselectAll();
-            bool select = RhinoDoc.ActiveDoc.Objects.Select(guid2);
+            RhinoDoc.ActiveDoc.Objects.Select(guid2);
             string command = string.Format(@"! _-export ""{0}{1}"" _Enter _Enter _Enter",
                 Path.Combine(this._folderPath, this._fileName + @"," + this._ringPart.Parameters.Region.Name + @"," + this._ringPart.Parameters.Size),
                 @".stl");
 
             RhinoApp.RunScript(command + @" _SelNone", false);
-            bool delete = RhinoDoc.ActiveDoc.Objects.Delete(guid2, true);
+            RhinoDoc.ActiveDoc.Objects.Delete(guid2, true);
         }
 
         private delegate void SetProgressControlCallbackText(string val);
