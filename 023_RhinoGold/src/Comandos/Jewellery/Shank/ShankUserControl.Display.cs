@@ -212,7 +212,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
             if (undoRedoStack.Index < 0) return; // No hay más operaciones en el historial
 
             // Ir al índice anterior
-            bool sePuedeDeshacer = undoRedoStack.MovePrevious();
+            undoRedoStack.MovePrevious();
 
             // Actualizar los botones de Undo y Redo
             this.undoButton.Enabled = undoRedoStack.Index > 0; // Desactivar el botón de deshacer si estamos en el primer elemento

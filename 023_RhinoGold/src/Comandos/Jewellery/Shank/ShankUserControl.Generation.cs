@@ -368,7 +368,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 						gems.Add(gemObject.Id);
 					}
 
-					int gemGroupId = RhinoDoc.ActiveDoc.Groups.Add(gems);
+					RhinoDoc.ActiveDoc.Groups.Add(gems);
 				}
 
 				//Prongs
@@ -376,7 +376,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 				{
 					geometry.Prongs.ForEach(placement.PlaceProngs);
 
-					int prongsGroupId = RhinoDoc.ActiveDoc.Groups.Add(placement.CreatedIds);
+					RhinoDoc.ActiveDoc.Groups.Add(placement.CreatedIds);
 				}
 
 				// create shankobject

@@ -29,8 +29,8 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 		/// </summary>
 		internal static void ShowAndDeleteObject(System.Guid objectId)
 		{
-			bool shown = Rhino.RhinoDoc.ActiveDoc.Objects.Show(objectId, true);
-			bool deleted = Rhino.RhinoDoc.ActiveDoc.Objects.Delete(objectId, true);
+			Rhino.RhinoDoc.ActiveDoc.Objects.Show(objectId, true);
+			Rhino.RhinoDoc.ActiveDoc.Objects.Delete(objectId, true);
 		}
 
 		[System.Serializable]
@@ -67,7 +67,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 
 			internal void HideObject(System.Guid id)
 			{
-				bool hidden = Rhino.RhinoDoc.ActiveDoc.Objects.Hide(id, true);
+				Rhino.RhinoDoc.ActiveDoc.Objects.Hide(id, true);
 			}
 
 			internal void HideObjectDirect(System.Guid id)
@@ -98,7 +98,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 				// is ignored, so ProngMesh can still be null afterwards.
 				if (prong.ProngMesh == null)
 				{
-					bool computed = prong.ComputeMesh();
+					prong.ComputeMesh();
 				}
 			}
 		}
