@@ -958,8 +958,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             if (!obj.IsPlanar()) return null;
             if (obj.IsClosed && isOpen) return null;
             if (!obj.IsClosed && !isOpen) return null;
-            var curveAdded = ParseArmTopCurve(obj.ToNurbsCurve());
-            return curveAdded;
+            return ParseArmTopCurve(obj.ToNurbsCurve());
         }
 
         /// <summary>
