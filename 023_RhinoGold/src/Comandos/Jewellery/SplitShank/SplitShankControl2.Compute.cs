@@ -33,14 +33,14 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 			// is added.
 			if (objectGuid != Guid.Empty)
 			{
-				bool result = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(objectGuid), placingObject);
+				RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(objectGuid), placingObject);
 			}
 			else
 			   RhinoDoc.ActiveDoc.Objects.AddRhinoObject(placingObject);
 			// Attributes are applied after the object is in the table, and the render mesh is
 			// built before changes are committed.
 			RhinoDoc.ActiveDoc.Objects.ModifyAttributes(placingObject, attr, true);
-			int newrenderMesh = placingObject.CreateMeshes(MeshType.Render, new MeshingParameters(), false);
+			placingObject.CreateMeshes(MeshType.Render, new MeshingParameters(), false);
 			placingObject.CommitChanges();
 			return placingObject.Id;
 
@@ -99,7 +99,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 				return;
 
             currentPiece.Parameters = GetParametersFromContros();
-			bool result = currentPiece.BuildParametricEdges(false);
+			currentPiece.BuildParametricEdges(false);
 			// The breps list is cleared and refilled so that it holds only the latest build.
 			breps.Clear();
 			breps.AddRange(currentPiece.Breps);
@@ -121,7 +121,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
 			// and blocks until it has finished.
 			if (InvokeRequired)
 			{
-				object ps = Invoke(new SetProgressBarVisDelegate(SetProgressBarVis), vis, text);
+				Invoke(new SetProgressBarVisDelegate(SetProgressBarVis), vis, text);
 			}
 			else
 			{

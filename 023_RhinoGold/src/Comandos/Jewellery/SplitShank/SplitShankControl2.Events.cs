@@ -397,7 +397,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 double value = current.Value;
                 Gem gem = new Gem(gemTemplate);
                 GemSize gemSize;
-                bool defaultSizes = gemTemplate.GetDefaultSizes(out gemSize);
+                gemTemplate.GetDefaultSizes(out gemSize);
                 // The position's value is doubled before it is used as the size. For example, 0.75
                 // gives a size of 1.5.
                 gemSize.SetSize(value * 2.0);

@@ -239,14 +239,14 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
                 {
                     // The second argument ignores layer mode, so the object is shown even if its
                     // layer state would normally block it. The returned flags are not used.
-                    var b1 = RhinoDoc.ActiveDoc.Objects.Show(objectGuid, true);
+                    RhinoDoc.ActiveDoc.Objects.Show(objectGuid, true);
                     foreach (var item in curveGuids)
                     {
-                        var b2 = Rhino.RhinoDoc.ActiveDoc.Objects.Show(item, true);
+                        Rhino.RhinoDoc.ActiveDoc.Objects.Show(item, true);
                     }
                     foreach (var item in secondaryGuids)
                     {
-                        var b3 = Rhino.RhinoDoc.ActiveDoc.Objects.Show(item, true);
+                        Rhino.RhinoDoc.ActiveDoc.Objects.Show(item, true);
                     }
                 }
                 // The base cleanup runs only after the hidden objects are visible again.

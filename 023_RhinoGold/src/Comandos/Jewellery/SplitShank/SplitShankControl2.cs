@@ -387,7 +387,7 @@ namespace RhinoGold.Comandos.Jewellery.SplitShank
             var img = Graphical.GetConduitObjectsPreview(Extension_Library.RhinoObjects.GetBoundingBox(currentPiece.Breps, false), true);
 
             var otherPreset = new SplitShankAdvancedPreset(newPresetName, RhinoGoldSettings.Settings.FolderPresetsSplitShankAdvanced, img, channelParameters);
-            var resultSave = otherPreset.Save();
+            otherPreset.Save();
             // Reloads the list so the preset just written appears without reopening the panel.
             LoadPresets();
             RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
