@@ -284,7 +284,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
             }
             else
             {
-                DialogResult r = MessageBoxEx.Show(RGLocalization.Localize.sThere_is_a_problem_joining_the_geometry);
+                MessageBoxEx.Show(RGLocalization.Localize.sThere_is_a_problem_joining_the_geometry);
             }
 
         }
@@ -456,7 +456,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
         {
             _textPendantData.TextPendantParameters.Curvature = CurvatureGumballDistance();
             SetControlSettings(_textPendantData.TextPendantParameters);
-            bool i = _textPendantData.UpdateCurvature();
+            _textPendantData.UpdateCurvature();
             this.Refresh();
         }
 
@@ -600,7 +600,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
             // object.
             _textPendantData.TextPendantParameters = new TextPendantParameters(myPreset.Parameters);
 
-            bool i = _textPendantData.CreatePendantLetter();
+            _textPendantData.CreatePendantLetter();
             CreateGumballs(true);
 
             SetGumballsLocation(_textPendantData.TextPendantParameters);
@@ -673,7 +673,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
 
         private void btnPreview_Click(object sender, EventArgs e)
         {
-            bool calculated = _textPendantData.Calculate(false);
+            _textPendantData.Calculate(false);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -757,7 +757,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
                 _textPendantData.TextPendantParameters.BailParameters[i] = bp;
             }
 
-            bool i1 = _textPendantData.CreateBails();
+            _textPendantData.CreateBails();
 
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -775,7 +775,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
 
                 Rhino.Geometry.Transform xform = Rhino.Geometry.Transform.PlaneToPlane(BailPlane, currentPlane);
 
-                bool hasMoved = _textPendantData.BailBreps[i].Transform(xform);
+                _textPendantData.BailBreps[i].Transform(xform);
                 _textPendantData.SetBailMovedTransform(i, _myPlaneGumballs[i].CurrentPlane);
             }
         }
@@ -821,7 +821,7 @@ namespace RhinoGold.Comandos.Jewellery.TextPendant
                 currentNumber++;
             }
 
-            bool i = _textPendantData.CreateBails();
+            _textPendantData.CreateBails();
 
             // When the count is zero, the gumballs are disabled rather than created.
             CreateGumballButton(textsNumber > 0);
