@@ -312,9 +312,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                 return null;
             }
 
-            var tempImage = RGGraphics.GetConduitObjectsPreview(obj.GetBoundingBox(true));
-
-            return tempImage;
+            return RGGraphics.GetConduitObjectsPreview(obj.GetBoundingBox(true));
         }
 
         private void UnsubscribeDisplayEvents()

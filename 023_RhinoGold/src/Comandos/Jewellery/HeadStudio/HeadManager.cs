@@ -303,9 +303,7 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
             ho.ResetHighlights();
 
           HeadRingsProngs selectedHead;
-          bool intersect = _octree.Intersection(line, out selectedHead);
-
-          if (intersect)
+          if (_octree.Intersection(line, out selectedHead))
           {
             selectedHead.MouseMove(line.ToNurbsCurve(), e);
             _overHead = selectedHead;

@@ -1227,10 +1227,8 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
             Image image = GetPreviewImage();
             var preset = new ProngPreset(name, RhinoGoldSettings.Settings.FolderPresetsProngs, image, parameters);
 
-            bool saveresult = preset.Save();
-
             // The preset list is reloaded only after a successful save, so the new entry shows up.
-            if (saveresult)
+            if (preset.Save())
             {
                 LoadPresets();
             }
