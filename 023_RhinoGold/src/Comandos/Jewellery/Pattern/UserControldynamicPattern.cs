@@ -107,10 +107,10 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
 
             AddTooltip();
 
-            ((ButtonX)btnPipe).Tag = typeof(UserControlPipe);
-            ((ButtonX)btnRope).Tag = typeof(UserControlRope);
-            ((ButtonX)btnMillgrain).Tag = typeof(UserControlMillgrain);
-            ((ButtonX)btnVeni).Tag = typeof(UserControlVeni);
+            btnPipe.Tag = typeof(UserControlPipe);
+            btnRope.Tag = typeof(UserControlRope);
+            btnMillgrain.Tag = typeof(UserControlMillgrain);
+            btnVeni.Tag = typeof(UserControlVeni);
 
             selectSurface.SelectedGeometry += new System.EventHandler<RhinoGold.IXVANOR.Controls.SelectGeometry.GeometryArgs>(SelectSurface_SelectedGeometry);
             // This is a static pipeline event. KillControl must detach it, or the panel keeps

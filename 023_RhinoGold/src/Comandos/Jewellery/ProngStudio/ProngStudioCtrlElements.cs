@@ -841,7 +841,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
 
                     var param = new ProngParameters
                                 {
-                                    GemInside = (int) numGemInside.Value,
+                                    GemInside = numGemInside.Value,
                                     TableHeight = tableHeight - tablePavillion,
                                     PavillionHeight = tablePavillion,
                                     RadiusTop = (double) numTopDiameter.Value / 2.0,
@@ -1274,8 +1274,8 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
                 parameters.MetalMaterialName = selectGeometryTargetMetal.Material.Name;
             }
 
-            parameters.GemInside = (int)numGemInside.Value;
-            parameters.ProngsNumber = (int)numSegments.Value;
+            parameters.GemInside = numGemInside.Value;
+            parameters.ProngsNumber = numSegments.Value;
             parameters.TotalHeight = numHeight.Value;
             parameters.DepthBellowGem = numCapDepth.Value;
             parameters.TopDiameter = numTopDiameter.Value;

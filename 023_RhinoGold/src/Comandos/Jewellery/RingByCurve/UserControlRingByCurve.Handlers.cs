@@ -228,11 +228,11 @@ namespace RhinoGold.Comandos.Jewellery.RingByCurve
             // Each value is written to its control only below 9999, the maximum the inputs are
             // given once setup ends. Larger values leave the control as it was.
             if (parameters.Top < 9999.0)
-                topInput.Value = (Decimal)Math.Round(parameters.Top + (double)(Decimal)profileTopHeightInput.Value, 2);
+                topInput.Value = (Decimal)Math.Round(parameters.Top + (double)profileTopHeightInput.Value, 2);
             if (parameters.Bottom < 9999.0)
-                bottomInput.Value = (Decimal)Math.Round(parameters.Bottom + (double)(Decimal)bottomHeightInput.Value, 2);
+                bottomInput.Value = (Decimal)Math.Round(parameters.Bottom + (double)bottomHeightInput.Value, 2);
             if (parameters.Lateral < 9999.0)
-                lateralInput.Value = (Decimal)Math.Round(parameters.Lateral + (double)(Decimal)profileSideHeightInput.Value, 2);
+                lateralInput.Value = (Decimal)Math.Round(parameters.Lateral + (double)profileSideHeightInput.Value, 2);
             if (parameters.SideTop < 9999.0)
                 sideTopInput.Value = (Decimal)Math.Round(parameters.SideTop, 2);
             if (parameters.SideBottom < 9999.0)
