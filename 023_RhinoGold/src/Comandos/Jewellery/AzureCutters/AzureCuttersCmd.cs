@@ -66,7 +66,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
             List<GemObject> p_oGemList = new List<GemObject>();
             GemObject p_oGemObject;
 
-            Result rc = RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_gems, false,
+            RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_gems, false,
                     ObjectType.Mesh, out ObjRef[] p_oObjRef);
             // A null array means no gems were picked, so the command ends with Nothing rather than
             // Cancel.
@@ -132,7 +132,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
                 objRefall = p_oFace.DuplicateFace(false);
             doc.Objects.UnselectAll();
 
-            var p_oGetSelMesh = RhinoGet.GetMultipleObjects("Select base mesh", false,
+            RhinoGet.GetMultipleObjects("Select base mesh", false,
                      ObjectType.Curve, out ObjRef[] p_oObjRefs2);
 
             doc.Objects.UnselectAll();

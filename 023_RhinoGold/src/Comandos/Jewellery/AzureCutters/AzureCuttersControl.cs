@@ -384,7 +384,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
         /// </summary>
         private void selectGeometry_Boundary_SelectedGeometry(object sender, GeometryArgs e)
         {
-            var a = Rhino.RhinoApp.ReleaseMouseCapture();
+            Rhino.RhinoApp.ReleaseMouseCapture();
 
             if (m_Surface == null)
             {
@@ -524,7 +524,7 @@ namespace RhinoGold.Comandos.Jewellery.AzureCutters
         /// </summary>
         private void selectGeometry_Elements_SelectedGeometry(object sender, GeometryArgs e)
         {
-            bool a = Rhino.RhinoApp.ReleaseMouseCapture();
+            Rhino.RhinoApp.ReleaseMouseCapture();
 
             if (selectGeometry_Elements.ObjectsID == null || selectGeometry_Elements.ObjectsID.Count < 2)
                 return;
