@@ -244,7 +244,7 @@ namespace RhinoGold.Comandos.Jewellery.CathedralRing
                     if (dr == DialogResult.No)
                         return;
                 }
-                bool saved = cathedralPreset.Save();
+                cathedralPreset.Save();
                 // Reloads the list so a newly saved or overwritten preset appears with its new
                 // thumbnail.
                 LoadPresets();
