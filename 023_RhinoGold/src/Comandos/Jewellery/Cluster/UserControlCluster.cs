@@ -245,8 +245,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster {
                 this.cluster.Compute(ClusterCompute.ComputeAllAndProngs, true);
             }
             catch (DynamicCapException) {
-                DialogResult dlgResult =
-                    MessageBox.Show(DynamicCapException.ProngsMessage);
+                MessageBox.Show(DynamicCapException.ProngsMessage);
 
                 this.cluster.Parameters.ExternalProngProperties.CapHeight = 0.0;
                 this.cluster.Parameters.ExternalProngProperties.SmoothCap = false;
