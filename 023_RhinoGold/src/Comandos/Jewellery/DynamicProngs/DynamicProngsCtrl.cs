@@ -114,7 +114,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 			// The depth must be below the height, because the prong height is their difference.
 			if (_fromRadiusValue.Value >= _targetRadiusValue.Value)
 			{
-				var s = MessageBox.Show(RGLocalization.Localize.sPlease_check_the_Depth_value_It_must_be_smaller_than_height, RGLocalization.Localize.AplicationTitle,
+				MessageBox.Show(RGLocalization.Localize.sPlease_check_the_Depth_value_It_must_be_smaller_than_height, RGLocalization.Localize.AplicationTitle,
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
@@ -405,7 +405,7 @@ namespace RhinoGold.Comandos.Jewellery.DynamicProngs
 			global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Diameter", _porpouseValue.Value.ToString(CultureInfo.InvariantCulture));
 			global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Depth", _targetRadiusValue.Value.ToString(CultureInfo.InvariantCulture));
 			//There is a mix between the terminology Depth = From Section Radius
-			var a = global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Height", _fromRadiusValue.Value.ToString(CultureInfo.InvariantCulture));
+			global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "DynamicProng_Parameters_Height", _fromRadiusValue.Value.ToString(CultureInfo.InvariantCulture));
 		}
 
 		protected override void Dispose(bool disposing)
