@@ -324,7 +324,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                 ringModel.Parameters.RailTop.Profile = EvroTra.Kernel.LibraryBaseCurves.GetDefault();
             int count;
             double distance;
-            bool refreshed = ringModel.Refresh(out count, out distance);
+            ringModel.Refresh(out count, out distance);
             // Refresh reports a count and a distance, and these feed the rail distance controls.
             UpdateRailDistances(count, distance);
             modelController.UpdateProngs();

@@ -372,7 +372,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             Gem gem2 = EvroTra.Kernel.LibraryGemTemplates.GetGem(GetSelectedGemTemplate(), Convert.ToDouble(girdleBox.Value));
             if (gem2 == null) { return; }
 
-            double weight = materialSelector.Material.GetWeight(gem2.GemMesh, true);
+            materialSelector.Material.GetWeight(gem2.GemMesh, true);
 
             isUpdating = true;
             // Only the weight is rewritten here. The girdle boxes keep the values the user typed.
