@@ -307,7 +307,7 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain
                 if (nudDistance.Value >= nudRadius.Value * 2) continue;
 
                 List<Transform> transform;
-                var breps = BrepConverter.ConvertCurveToBreps(nurbsCurve, Convert.ToDouble(nudRadius.Value),
+                BrepConverter.ConvertCurveToBreps(nurbsCurve, Convert.ToDouble(nudRadius.Value),
                     Convert.ToDouble(nudDistance.Value), swAdjust.Value, true, out transform);
                 transformsTemp.Add(transform);
             }
