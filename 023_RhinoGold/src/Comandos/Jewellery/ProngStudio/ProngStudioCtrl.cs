@@ -212,7 +212,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
         {
             string fileName = Localize.sProng;
 
-            var rs = InputBox.InputBoxTool(Localize.sSaveProngPreset,
+            InputBox.InputBoxTool(Localize.sSaveProngPreset,
                 Localize.sSelect_a_Name, ref fileName);
 
             // An empty name cancels the save.
@@ -971,7 +971,7 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
 
             global::IXVANOR.Register.SaveOnCu(topDiameter, _prongTopDiameterRegKey,
                 _topDiameter.Value.ToString(CultureInfo.InvariantCulture));
-            var saved = global::IXVANOR.Register.SaveOnCu(middleDiameter, _prongMidDiameterRegKey,
+            global::IXVANOR.Register.SaveOnCu(middleDiameter, _prongMidDiameterRegKey,
                 _midDiameter.Value.ToString(CultureInfo.InvariantCulture));
             global::IXVANOR.Register.SaveOnCu(bottomDiameter, _prongBottomDiameterRegKey,
                 _bottomDiameter.Value.ToString(CultureInfo.InvariantCulture));

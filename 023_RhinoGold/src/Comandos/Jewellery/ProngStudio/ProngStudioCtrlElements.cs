@@ -485,11 +485,11 @@ namespace RhinoGold.Comandos.Jewellery.ProngStudio
 
             // InvariantCulture makes the saved text parse back the same way in RefreshUi, whatever
             // the user's decimal separator is.
-            string parameterName = TopDiameterSetting; double numberOfSegments = numTopDiameter.Value; bool @bool = Register.SaveOnCu(parameterName, numberOfSegments.ToString(CultureInfo.InvariantCulture));
+            string parameterName = TopDiameterSetting; double numberOfSegments = numTopDiameter.Value; Register.SaveOnCu(parameterName, numberOfSegments.ToString(CultureInfo.InvariantCulture));
 
-            string parameterName1 = MiddleDiameterSetting; numberOfSegments = numMidDiameter.Value; bool bool1 = Register.SaveOnCu(parameterName1, numberOfSegments.ToString(CultureInfo.InvariantCulture));
+            string parameterName1 = MiddleDiameterSetting; numberOfSegments = numMidDiameter.Value; Register.SaveOnCu(parameterName1, numberOfSegments.ToString(CultureInfo.InvariantCulture));
 
-            string parameterName2 = BottomDiameterSetting; numberOfSegments = numBottomDiameter.Value; bool bool2 = Register.SaveOnCu(parameterName2, numberOfSegments.ToString(CultureInfo.InvariantCulture));
+            string parameterName2 = BottomDiameterSetting; numberOfSegments = numBottomDiameter.Value; Register.SaveOnCu(parameterName2, numberOfSegments.ToString(CultureInfo.InvariantCulture));
 
         }
 
