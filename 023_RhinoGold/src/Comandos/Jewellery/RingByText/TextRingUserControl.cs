@@ -249,7 +249,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			Image img = m_Generador.PreviewBrep == null ? null : Graphical.GetConduitObjectsPreview(m_Generador.PreviewBrep.GetBoundingBox(true), true);
 
 			var preset = new TextRingPreset(value, Settings.FolderPresetsTextRing, img, currentParameters);
-			bool saved = preset.Save();
+			preset.Save();
 		}
 
 		private void ButtonOk_Click(object sender, EventArgs e)
@@ -430,7 +430,7 @@ namespace RhinoGold.Comandos.Jewellery.RingByText
 			m_Generador.Parameters.Word = cUserControlText.SampleText;
 			m_Generador.Parameters.Font = cUserControlText.FontName;
 			m_Generador.Parameters.DistanceBetweenLetters = cUserControlText.LetterSpacing;
-			RebuildResult profile = m_Generador.UpdatePreview();
+			m_Generador.UpdatePreview();
 			AddToUndo(m_Generador.Parameters);
 			Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
 		}
