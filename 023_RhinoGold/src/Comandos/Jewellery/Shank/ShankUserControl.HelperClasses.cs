@@ -139,7 +139,7 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 				// Attributes is one shared instance, and its layer is overwritten on every call.
 				// Every prong therefore ends up on LayerIndex.
 				this.Attributes.LayerIndex = this.LayerIndex;
-				bool modified = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongObject, this.Attributes, true);
+				Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(prongObject, this.Attributes, true);
 				// Ids are collected in the same order as the input prongs.
 				this.CreatedIds.Add(prongObject.Id);
 			}
