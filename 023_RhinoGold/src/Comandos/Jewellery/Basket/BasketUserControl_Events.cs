@@ -85,7 +85,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                 isKilled = false;
                 // The basket being edited is hidden while its preview is drawn.
                 // AddBasketToDocument shows it again just before it is replaced.
-                var hidden = Rhino.RhinoDoc.ActiveDoc.Objects.Hide(basketObject, true);
+                Rhino.RhinoDoc.ActiveDoc.Objects.Hide(basketObject, true);
 
                 basketObject.OtherObjectsVisibility(false);
 
@@ -239,7 +239,7 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                         ThemeColors.ApplyMaterial(basketObject, RhinoGoldSettings.Settings.DefaultMetalMaterial);
                     }
                     // Render meshes are built before CommitChanges.
-                    int meshes = basketObject.CreateMeshes(MeshType.Render,new MeshingParameters(), false);
+                    basketObject.CreateMeshes(MeshType.Render,new MeshingParameters(), false);
                     // Commit Changes
                     basketObject.CommitChanges();
                 }
