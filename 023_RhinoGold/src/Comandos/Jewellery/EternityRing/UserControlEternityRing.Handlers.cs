@@ -106,7 +106,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
                     gemIds = eternityObject.GemIds;
                     // The stored ring and its gems are hidden while the panel draws its own
                     // preview. KillControl shows them again.
-                    bool hidden = Rhino.RhinoDoc.ActiveDoc.Objects.Hide(presetGuid, true);
+                    Rhino.RhinoDoc.ActiveDoc.Objects.Hide(presetGuid, true);
                     // The ?? caches the delegate in HideHandler on first use, so later calls reuse
                     // the same Action.
                     gemIds?.ForEach(UserControlEternityRing.ObjectVisibility.HideHandler ?? (UserControlEternityRing.ObjectVisibility.HideHandler = new System.Action<System.Guid>(UserControlEternityRing.ObjectVisibility.Instance.HideObject)));
