@@ -172,7 +172,7 @@ namespace RhinoGold.Comandos.Jewellery.Pattern
                         currentGroup = RhinoDoc.ActiveDoc.Groups.Add(groupName);
                     }
                     RhinoDoc.ActiveDoc.Groups.AddToGroup(currentGroup, list);
-                    var undo = RhinoDoc.ActiveDoc.EndUndoRecord(undoKey);
+                    RhinoDoc.ActiveDoc.EndUndoRecord(undoKey);
                 }
             }
             base.KillControl(addToDoc);
