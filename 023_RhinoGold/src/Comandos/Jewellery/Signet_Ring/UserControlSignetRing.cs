@@ -583,8 +583,7 @@ namespace RhinoGold.Comandos.Jewellery.Signet_Ring
             var geometry = objRef.Geometry();
             if (geometry.ObjectType != ObjectType.Curve) return null;
 
-            var curve = (Curve)geometry;
-            return curve;
+            return (Curve)geometry;
         }
 
         private void ShowGumball()
