@@ -55,7 +55,7 @@ namespace RhinoGold.Comandos.Belronix
                                 var get = objectsAndMetals.TryGetValue(material.IxvanorId, out actual);
 
                                 actual.Add(item.Id);
-                                var remove = objectsAndMetals.Remove(material.IxvanorId);
+                                objectsAndMetals.Remove(material.IxvanorId);
                                 objectsAndMetals.Add(material.IxvanorId, actual);
                             }
                             else

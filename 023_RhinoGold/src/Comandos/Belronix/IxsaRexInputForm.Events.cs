@@ -126,7 +126,7 @@ namespace RhinoGold.Comandos.Belronix
 
     private void OnLinkClicked(object sender, LinkClickedEventArgs e)
     {
-      var process = Process.Start(e.LinkText);
+      Process.Start(e.LinkText);
     }
 
     private void OnBackClicked(object sender, EventArgs e)
@@ -290,7 +290,7 @@ namespace RhinoGold.Comandos.Belronix
     {
       // Clears the selection so picking starts empty. The form is hidden while objects are picked
       // in the viewport and shown again on both paths.
-      var unselected = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
+      Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
       this.Visible = false;
       List<Rhino.DocObjects.RhinoObject> objects;
       var error = BelronixInputFormUtils.PickObjects(fillPanel.Controls, out objects);
@@ -378,7 +378,7 @@ namespace RhinoGold.Comandos.Belronix
     {
       if (string.IsNullOrEmpty(Rhino.RhinoDoc.ActiveDoc.Path))
       {
-        var result = MessageBox.Show(RGLocalization.Localize.sPlease_save_file_before_submit_);
+        MessageBox.Show(RGLocalization.Localize.sPlease_save_file_before_submit_);
         return;
       }
       publishTab.SelectedIndex = publishTab.TabCount - 1;
@@ -394,7 +394,7 @@ namespace RhinoGold.Comandos.Belronix
       // disk matches the model.
       if (Rhino.RhinoDoc.ActiveDoc.Modified)
       {
-        var execute = Rhino.RhinoApp.RunScript("-_Save \"" + Rhino.RhinoDoc.ActiveDoc.Path + "\"", false);
+        Rhino.RhinoApp.RunScript("-_Save \"" + Rhino.RhinoDoc.ActiveDoc.Path + "\"", false);
       }
       additionalInstructions = string.Empty;
       string errorFile;

@@ -25,7 +25,7 @@ namespace RhinoGold.Comandos.Belronix
         private void buttonWhatIsMyIP_Click(object sender, EventArgs e)
         {
             // Opens the IP lookup page with the system's default handler for web addresses.
-            Process p = Process.Start("http://www.whatismyip.com/");
+            Process.Start("http://www.whatismyip.com/");
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

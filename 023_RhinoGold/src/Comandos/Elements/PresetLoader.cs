@@ -447,7 +447,7 @@ namespace RhinoGold.Comandos.Elements
                 {
                     // The main gem is deleted apart from the list because AddMainGem never adds
                     // its id to _objectsInserted.
-                    bool check_object_deleted = RhinoDoc.ActiveDoc.Objects.Delete(_mainGem, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(_mainGem, true);
 
                     foreach (Guid obj in _objectsInserted)
                     {
@@ -526,7 +526,7 @@ namespace RhinoGold.Comandos.Elements
             }
 
             RhinoGoldMaterial metalMaterial;
-            int idxMetalMaterial = DocumentMaterials.GetMetalMaterialIndex(_metalMaterial, out metalMaterial);
+            DocumentMaterials.GetMetalMaterialIndex(_metalMaterial, out metalMaterial);
 
             RhinoGoldMaterial gemMaterial;
             int idxGemMaterial = DocumentMaterials.GetGemMaterialIndex(_gemMaterial, out gemMaterial);
@@ -785,7 +785,7 @@ namespace RhinoGold.Comandos.Elements
             // pavilion gives 9 + 0.5 + 2.0 = 11.5.
             var radius = _ringDiameter / 2 + param.GemCuletHeight + _mainGem.GetPavillionZ();
 
-            var resTransform = RhinoDoc.ActiveDoc.Objects.Transform(_mainGem, Rhino.Geometry.Transform.Translation(0, 0, radius), true);
+            RhinoDoc.ActiveDoc.Objects.Transform(_mainGem, Rhino.Geometry.Transform.Translation(0, 0, radius), true);
             // Transform with deleteOriginal true replaces the document object, so _mainGem is
             // looked up again by id to hold the current instance before its id is given to the
             // cathedral.
@@ -813,7 +813,7 @@ namespace RhinoGold.Comandos.Elements
             }
 
             BandBuilder bandBuilder = new BandBuilder(parameters);
-            BandBuilder.BandBuildResult buildB = bandBuilder.UpdateBand(false);
+            bandBuilder.UpdateBand(false);
             BandObject bandObject = null;
 
             // With BandSide.All, front and back are each built only if that geometry exists; when
@@ -917,7 +917,7 @@ namespace RhinoGold.Comandos.Elements
             if (build.Parameters.RingRadius == 0)
                 return false;
 
-            RebuildResult testA = build.UpdatePreview();
+            build.UpdatePreview();
             // Success depends on Letters being produced, not on the returned geometry.
             if (build.PreviewBrep != null)
             {
@@ -1296,7 +1296,7 @@ namespace RhinoGold.Comandos.Elements
                     foreach (Plane p in oHalo.ProngsInternal)
                     {
                         Brep dupBrep = internalBrep.DuplicateBrep();
-                        bool res2 = dupBrep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, p));
+                        dupBrep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, p));
                         ProngObject prongO = new ProngObject(dupBrep, oHalo.InternalProngGeometry.Parameters, Guid.Empty);
 
                         Guid prongGuid = AddRhinoObjectMetal(prongO, _metalMaterial);
@@ -1313,7 +1313,7 @@ namespace RhinoGold.Comandos.Elements
                     gem.Plane = centralPlane;
 
                     GemObject gemObject = new GemObject(gem);
-                    Guid idGem = AddRhinoGemObjectMetal(gemObject, _gemMaterial);
+                    AddRhinoGemObjectMetal(gemObject, _gemMaterial);
                     gems.Add(gemObject.Id);
                 }
 
@@ -1386,7 +1386,7 @@ namespace RhinoGold.Comandos.Elements
                         cCluster = new Cluster(cParams);
                         cCluster.Compute(ClusterCompute.All, false);
                         // The brep is built at a tenth of the model absolute tolerance.
-                        ClusterGeneration hayGeometria = cCluster.GetGeometryBrep(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance / 10, out brepGeometry);
+                        cCluster.GetGeometryBrep(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance / 10, out brepGeometry);
 
                         if (brepGeometry != null)
                         {
@@ -1397,7 +1397,7 @@ namespace RhinoGold.Comandos.Elements
                             var gem = LibraryGemTemplates.GetGem("BRILLIANT", cCluster.GemsParameters.Size);
                             gem.Plane = Plane.WorldXY;
                             var gemObject = new GemObject(gem, gem.GemMesh);
-                            var gemObjIdM = AddRhinoGemObjectMetal(gemObject, _gemMaterial);
+                            AddRhinoGemObjectMetal(gemObject, _gemMaterial);
 
                             foreach (Transform trans in cCluster.GemTransforms)
                             {
@@ -1406,7 +1406,7 @@ namespace RhinoGold.Comandos.Elements
                                 grupo.Add(RhinoDoc.ActiveDoc.Objects.Transform(gemObject, trans, false));
                             }
 
-                            bool Gem1_1_1_del = RhinoDoc.ActiveDoc.Objects.Delete(gemObject, true);
+                            RhinoDoc.ActiveDoc.Objects.Delete(gemObject, true);
                             int idCluster = RhinoDoc.ActiveDoc.Groups.Add(grupo);
                             ClusterObject clusterObj = new ClusterObject(brepGeometry, cCluster.Parameters, idCluster, idMainGem);
                             _objectsInserted.Add(AddRhinoObjectMetal(clusterObj, _metalMaterial));

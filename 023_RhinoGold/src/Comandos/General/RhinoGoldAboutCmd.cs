@@ -39,7 +39,7 @@ namespace RhinoGold.Comandos.General
             AboutDlg AboutForm = new AboutDlg();
             // The dialog is owned by the Rhino main window, so it stays modal over it. The dialog
             // result is ignored, so the command always succeeds.
-            var res = AboutForm.ShowDialog(System.Windows.Forms.NativeWindow.FromHandle(RhinoApp.MainWindowHandle()));
+            AboutForm.ShowDialog(System.Windows.Forms.NativeWindow.FromHandle(RhinoApp.MainWindowHandle()));
             return Result.Success;
         }
 

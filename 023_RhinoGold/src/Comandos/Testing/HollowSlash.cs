@@ -66,9 +66,9 @@ namespace RhinoGold.Comandos.Testing
         void ApplyRotations(Point3d origin)
         {
             var _plane = new Plane(origin, Vector3d.XAxis, Vector3d.YAxis);
-            var _rotateX = _plane.Transform(Transform.Rotation(Parameters.RotationX, Vector3d.XAxis, origin));
-            var _rotateY = _plane.Transform(Transform.Rotation(Parameters.RotationY, Vector3d.YAxis, origin));
-            var _rotateZ = _plane.Transform(Transform.Rotation(Parameters.RotationZ, Vector3d.ZAxis, origin));
+            _plane.Transform(Transform.Rotation(Parameters.RotationX, Vector3d.XAxis, origin));
+            _plane.Transform(Transform.Rotation(Parameters.RotationY, Vector3d.YAxis, origin));
+            _plane.Transform(Transform.Rotation(Parameters.RotationZ, Vector3d.ZAxis, origin));
             Plane = _plane;
         }
 
@@ -102,7 +102,7 @@ namespace RhinoGold.Comandos.Testing
             
             // The curve is duplicated so the caller's curve is not transformed.
             var _curve = curve.DuplicateCurve();
-            var _t = _curve.Transform(Transform.PlaneToPlane(Plane, Plane.WorldXY));
+            _curve.Transform(Transform.PlaneToPlane(Plane, Plane.WorldXY));
             var _box = _curve.GetBoundingBox(true);
             // The cut line lies at y = Min.Y + CutDistance. For example, Min.Y = -2 and
             // CutDistance = 1 give y = -1.
@@ -130,8 +130,8 @@ namespace RhinoGold.Comandos.Testing
             }
 
             // Definisco i parametri estremi
-            var _c1 = _curve.ClosestPoint(_maxVertex, out var _parameter1);
-            var _c2 = _curve.ClosestPoint(_minVertex, out var _parameter2);
+            _curve.ClosestPoint(_maxVertex, out var _parameter1);
+            _curve.ClosestPoint(_minVertex, out var _parameter2);
 
             // Dividing my curve introducing the intersections
             var _parameter = new Interval(_parameter1, _parameter2);

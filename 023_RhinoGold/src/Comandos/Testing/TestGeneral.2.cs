@@ -47,7 +47,7 @@ namespace RhinoGold.Comandos.Testing
             ObjRef[] Rupped;
             // Only curves can be picked, and the returned result is not checked; an empty or
             // missing selection ends with Failure.
-            var results = RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_closed_polysurfaces_or_block, false, ObjectType.Curve, out Rupped);
+            RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_closed_polysurfaces_or_block, false, ObjectType.Curve, out Rupped);
 
             if (Rupped == null || !Rupped.Any())
             {

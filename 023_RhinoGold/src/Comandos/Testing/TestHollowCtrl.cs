@@ -91,7 +91,7 @@ namespace RhinoGold.Comandos.Testing
 				// enough because a plane turned by π is the same plane.
 				double angle = Math.PI * (i / ((double) division));
 				var slashPlane = new Plane(newPlaneBase);
-				bool check = slashPlane.Rotate(angle, Vector3d.YAxis, slashPlane.Origin);
+				slashPlane.Rotate(angle, Vector3d.YAxis, slashPlane.Origin);
 				Curve[] res;
 				Point3d[] points;
 				if (Intersection.BrepPlane(modelBrep, slashPlane, 0.001, out res, out points))

@@ -92,7 +92,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
             var lparam = 0;
             lparam = ((height * 65536) + (width & 65535));
             var lParam = new IntPtr(lparam);
-            IntPtr result = SendMessage(listView.Handle, LvmSetIconSpacing, IntPtr.Zero, lParam);
+            SendMessage(listView.Handle, LvmSetIconSpacing, IntPtr.Zero, lParam);
         }
 
         private void listViewEx1_DoubleClick(object sender, EventArgs e)

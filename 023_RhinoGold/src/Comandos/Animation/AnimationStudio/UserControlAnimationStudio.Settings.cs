@@ -212,7 +212,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 			// CreateDirectory also creates any missing parent folders.
 			if (!Directory.Exists(RhinoGoldSettings.Settings.FolderPresetsAnimation))
 			{
-				DirectoryInfo dir = Directory.CreateDirectory(RhinoGoldSettings.Settings.FolderPresetsAnimation);
+				Directory.CreateDirectory(RhinoGoldSettings.Settings.FolderPresetsAnimation);
 			}
 
 			// An existing file is overwritten only after the user answers Yes.

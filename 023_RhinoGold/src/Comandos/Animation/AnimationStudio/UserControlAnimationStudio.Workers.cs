@@ -376,7 +376,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
          {
             // A finished recording replaces the saved cameras wholesale.
             cameraBackup = e.Result as List<Camera>;
-            System.Windows.Forms.DialogResult result = MessageBox.Show(RGLocalization.Localize.sRecording_Finished);
+            MessageBox.Show(RGLocalization.Localize.sRecording_Finished);
          }
       }
 

@@ -414,7 +414,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
         {
             var iTextureSize = (int)widthUpDown.Value;
             var iHeight = (int)heightUpDown.Value;
-            object rsPlugin = RhinoApp.GetPlugInObject("Rhino Render");
+            RhinoApp.GetPlugInObject("Rhino Render");
 
             // The two enters accept the command's default prompts.
             RhinoApp.RunScript("_-RenderNow _enter _enter", false);

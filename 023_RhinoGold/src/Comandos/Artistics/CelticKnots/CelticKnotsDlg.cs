@@ -31,7 +31,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             // The user may press Enter without picking. The result code is checked, and the
             // point is read from gp only after a pick.
             gp.AcceptNothing(true);
-            bool constrained = gp.ConstrainToConstructionPlane(false);
+            gp.ConstrainToConstructionPlane(false);
             // The dialog is hidden so the viewport is free for picking the centre point.
             this.Visible = false;
             GetResult res = gp.Get();
@@ -129,7 +129,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             for (int i = 0; i < AllBreps.Count; i++)
             {
                 bool bm = AllBreps[i].Transform(moveToCenter);
-                bool bn = AllBreps[i].Transform(moveToPt);
+                AllBreps[i].Transform(moveToPt);
             }
             // Joined pieces are added as separate objects, and each one is placed in the same
             // group.
@@ -139,7 +139,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
                 foreach (Curve tcrvs in crvs)
                 {
                     System.Guid objectGuid = RhinoDoc.ActiveDoc.Objects.AddCurve(tcrvs);
-                    bool btt = RhinoDoc.ActiveDoc.Groups.AddToGroup(groupIndex, objectGuid);
+                    RhinoDoc.ActiveDoc.Groups.AddToGroup(groupIndex, objectGuid);
                 }
             }
             // Joins use the model's absolute tolerance, so tiles that touch across cell edges
@@ -176,7 +176,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         /// </summary>
         private bool TryLoadGeometry(string templateTxt, out Curve[] knotCrvs, out Brep[] knotNrep)
         {
-            string filePath = System.IO.Path.GetFileName(templateTxt);
+            System.IO.Path.GetFileName(templateTxt);
             List<Brep> BrepPlan = new List<Brep>();
             List<Curve> crvs = new List<Curve>();
             try

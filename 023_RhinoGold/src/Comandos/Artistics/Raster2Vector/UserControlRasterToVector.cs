@@ -418,7 +418,7 @@ namespace RhinoGold.Comandos.Artistics.Raster2Vector
             }
             catch (Exception ex)
             {
-                var result = MessageBox.Show(ex.Message, Localize.RhinoGold_Loading_Problem);
+                MessageBox.Show(ex.Message, Localize.RhinoGold_Loading_Problem);
                 this.selectGeometry.ResetControl();
             }
         }
@@ -713,7 +713,7 @@ namespace RhinoGold.Comandos.Artistics.Raster2Vector
             if (this.buttonXImage.Checked && this.raster2Vector.MeshImage != null)
             {
                 var material = new DisplayMaterial();
-                var r = material.SetBitmapTexture(this.raster2Vector.ImageFile, true);
+                material.SetBitmapTexture(this.raster2Vector.ImageFile, true);
                 e.Display.DrawMeshShaded(this.raster2Vector.MeshImage, material);
             }
 

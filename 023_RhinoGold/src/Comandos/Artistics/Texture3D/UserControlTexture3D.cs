@@ -474,7 +474,7 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
             // pick in case the pick fails or chooses another object.
             if (_ObjIDBase != Guid.Empty)
             {
-                var rsul = RhinoDoc.ActiveDoc.Objects.Show(_ObjIDBase, true);
+                RhinoDoc.ActiveDoc.Objects.Show(_ObjIDBase, true);
             }
             
             _BrepToTexture = GetObject();
@@ -526,7 +526,7 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
 
             // The original object is hidden while its remaining faces and the preview are drawn by
             // the display conduit.
-            var hideobj = RhinoDoc.ActiveDoc.Objects.Hide(_ObjIDBase, true);
+            RhinoDoc.ActiveDoc.Objects.Hide(_ObjIDBase, true);
             if (!miTexture3D.Working)
             {
                 miTexture3D.Preview();

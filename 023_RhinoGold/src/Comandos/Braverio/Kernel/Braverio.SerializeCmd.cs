@@ -75,7 +75,7 @@ namespace RhinoGold.Comandos.Braverio.Kernel
                     // The file is opened through a script, and its breps are read from the document
                     // active afterward; a file that did not open leaves another document active and is
                     // skipped.
-                    bool value = Rhino.RhinoApp.RunScript(string.Format("-_Open \"{0}\" -Save -Enter", fileItem), true);
+                    Rhino.RhinoApp.RunScript(string.Format("-_Open \"{0}\" -Save -Enter", fileItem), true);
                     if (!string.Equals(RhinoDoc.ActiveDoc.Path, fileItem, StringComparison.OrdinalIgnoreCase))
                     {
                         MessageBox.Show(string.Format(RGLocalization.Localize.sError_on__, fileItem));
@@ -84,7 +84,7 @@ namespace RhinoGold.Comandos.Braverio.Kernel
                     IEnumerable<RhinoObject> swList = RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Brep);
                     if (swList == null)
                     {
-                        DialogResult dRes = MessageBox.Show(string.Format(RGLocalization.Localize.sError_on__, fileItem));
+                        MessageBox.Show(string.Format(RGLocalization.Localize.sError_on__, fileItem));
                         continue;
                     }
                     List<Brep> wbrepList = new List<Brep>();

@@ -151,7 +151,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
             if (lvi == null)
                 return;
             m_models_dragging_index = lvi.Index;
-            DragDropEffects dde1 = lvModels.DoDragDrop(e.Item, DragDropEffects.Move);
+            lvModels.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void OnDragOver(object sender, DragEventArgs e)

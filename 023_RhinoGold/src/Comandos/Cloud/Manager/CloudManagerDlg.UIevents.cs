@@ -156,7 +156,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
             // Does not check for index 0. Selecting "All Models" makes this index -1.
             int index = LvmModels.SelectedIndices[0] - 1;
             var dlg = new CloudEmbedDlg(m_categories[index].CatalogUrl);
-            var ds = dlg.ShowDialog(RhinoApp.MainApplicationWindow);
+            dlg.ShowDialog(RhinoApp.MainApplicationWindow);
         }
 
         private void TsCopySelectedCategoryUrlClick(object sender, EventArgs e)
@@ -372,7 +372,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 return;
             // Stored as a category index, not a list item index.
             m_categories_dragging_index = lvi.Index - 1;
-            DragDropEffects dde1 = LvmModels.DoDragDrop(e.Item, DragDropEffects.Move);
+            LvmModels.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void LvCategoryOnDragDrop(object sender, DragEventArgs e)

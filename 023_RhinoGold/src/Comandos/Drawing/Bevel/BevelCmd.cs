@@ -60,7 +60,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
 
             // A null selection counts as failure; a selection followed by a cancelled thickness
             // prompt counts as cancel.
-            Result rc = RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_plannar_open_curves, true, ObjectType.Curve, out objRefs);
+            RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_plannar_open_curves, true, ObjectType.Curve, out objRefs);
 
             if (objRefs == null)
                 return Result.Failure;
@@ -80,7 +80,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                 Curve auxCurve = BevelSimple.BevelSimpleA(crv, thinck);                               
                 if (auxCurve != null)
                 {
-                    var cid = Rhino.RhinoDoc.ActiveDoc.Objects.AddCurve(auxCurve);                    
+                    Rhino.RhinoDoc.ActiveDoc.Objects.AddCurve(auxCurve);                    
                 }               
             }
             // Redraw runs once, after all the curves have been added.
@@ -217,7 +217,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                 }
 
 
-                var id10 = RhinoDoc.ActiveDoc.Objects.AddBrep(unionBrep[0]);
+                RhinoDoc.ActiveDoc.Objects.AddBrep(unionBrep[0]);
 
                 return null;
             }
@@ -316,7 +316,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                 Vector3d v0 = new Vector3d(p_m - p_n);
                 Vector3d v1 = new Vector3d(p_m2 - p_n);
                 Transform trans = Transform.Rotation(v0, v1, p_n);
-                bool trRes = crv.Transform(trans);
+                crv.Transform(trans);
 
                
 

@@ -94,7 +94,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                         }
                     }
 
-                    bool res = RhinoDoc.ActiveDoc.EndUndoRecord(undoRecordSerialNumber);
+                    RhinoDoc.ActiveDoc.EndUndoRecord(undoRecordSerialNumber);
                 }
             }
             

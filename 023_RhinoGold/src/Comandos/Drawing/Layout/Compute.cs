@@ -179,7 +179,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
             //five
             calculatePoint_5Views(_pageSize, DefinedViewportProjection.Right, isScale1, scale1Size);
 
-            DetailViewObject detail5 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Right, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Right, _displayMode);
         }
 
         public static void Compute8Views(SizeF pageSize, bool buttonXModeVertical, int itemsCount, int selectedIndex, ComboBox.ObjectCollection items, bool isScale1 = false, SizeF scale1Size = new SizeF())
@@ -208,7 +208,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
             // The integer codes select cells in calculatePoint_8Views, not projections. Code 1
             // holds Back, 5 Front, 7 Right and 3 Left, and the corner codes 8, 2, 6 and 4 each
             // hold a perspective view.
-            DetailViewObject detail1 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Back, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Back, _displayMode);
             //Second
             calculatePoint_8Views(_pageSize, 5, isScale1, scale1Size);
             DetailViewObject detail2 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
@@ -225,13 +225,13 @@ namespace RhinoGold.Comandos.Drawing.Layout
             LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, point3dD, DefinedViewportProjection.Perspective, _displayMode);
             //Six
             calculatePoint_8Views(_pageSize, 2, isScale1, scale1Size);
-            DetailViewObject detail6 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, point3dA, DefinedViewportProjection.Perspective, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, point3dA, DefinedViewportProjection.Perspective, _displayMode);
             //Seven
             calculatePoint_8Views(_pageSize, 6, isScale1, scale1Size);
-            DetailViewObject detail7 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, point3dC, DefinedViewportProjection.Perspective, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, point3dC, DefinedViewportProjection.Perspective, _displayMode);
             //Eight
             calculatePoint_8Views(_pageSize, 4, isScale1, scale1Size);
-            DetailViewObject detail8 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, point3dB, DefinedViewportProjection.Perspective, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, point3dB, DefinedViewportProjection.Perspective, _displayMode);
         }
 
         /// <summary>

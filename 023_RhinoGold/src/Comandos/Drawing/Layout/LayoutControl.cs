@@ -203,7 +203,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
                     {
                         if (!p.PageName.Contains(Localize.sPageDELETE))
                         {
-                            bool c = p.Close();
+                            p.Close();
                         }
                     }
                 }

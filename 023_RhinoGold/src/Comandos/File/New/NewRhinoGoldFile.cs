@@ -40,7 +40,7 @@ namespace RhinoGold.Comandos.File.New
 			else
 				command = StringTable2.ReadString(281066);
 			// The script result is ignored, so the command always reports Success past this point.
-			var t = RhinoApp.RunScript(command, false);
+			RhinoApp.RunScript(command, false);
 
 			return Result.Success;
 		}

@@ -126,7 +126,7 @@ namespace RhinoGold.Comandos.File.TechReport
 
             if (detail != null)
             {
-                var change = pageView.SetActiveDetail(detail.Id);
+                pageView.SetActiveDetail(detail.Id);
             }
             else
             {

@@ -239,7 +239,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             //Check if templates path exist, if not create it
             if (!System.IO.Directory.Exists(EvroTra.RhinoGoldSettings.Settings.FolderGemTemplates))
             {
-                DirectoryInfo di = System.IO.Directory.CreateDirectory(EvroTra.RhinoGoldSettings.Settings.FolderGemTemplates);
+                System.IO.Directory.CreateDirectory(EvroTra.RhinoGoldSettings.Settings.FolderGemTemplates);
             }
             var route = System.IO.Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderGemTemplates, documentName);
             var saveResult = gemTemplate.SaveAs(route);

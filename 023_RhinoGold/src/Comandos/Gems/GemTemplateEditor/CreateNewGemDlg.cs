@@ -247,7 +247,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 
             foreach (var t in layersToUpdate)
             {
-                var layer = RhinoDoc.ActiveDoc.Objects.FindByLayer(t);
+                RhinoDoc.ActiveDoc.Objects.FindByLayer(t);
             }
 
             for (var z = 0; z < layersToUpdate.Length; z++)

@@ -123,7 +123,7 @@ namespace RhinoGold.Comandos.General.Tutorial
         public static System.Drawing.Rectangle GetRhinoWindowRectangle()
         {
             Rectangle rectangle;
-            int re = WinTools.GetWindowRect(Rhino.RhinoApp.MainWindowHandle(), out rectangle);
+            WinTools.GetWindowRect(Rhino.RhinoApp.MainWindowHandle(), out rectangle);
             // After the call, Width and Height are treated as the right and bottom edges. For
             // example, 100,50,1300,950 becomes X 105, Y 80, Width 1190, Height 865.
             rectangle.Width -= rectangle.X + 10;
@@ -160,7 +160,7 @@ namespace RhinoGold.Comandos.General.Tutorial
         public static void PrimarytMouseButtonClick(Point pt)
         {
             Rhino.RhinoApp.WriteLine(pt.ToString());
-            bool res = WinTools.SetCursorPos(pt.X, pt.Y);
+            WinTools.SetCursorPos(pt.X, pt.Y);
             if (SystemInformation.MouseButtonsSwapped)
             {
                 WinTools.mouse_event(MOUSEEVENTF_RIGHTDOWN, pt.X, pt.Y, 0, 0);

@@ -489,7 +489,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
 
             if (!Directory.Exists(RhinoGoldSettings.Settings.Folder3DPrinters))
             {
-                DirectoryInfo xDirInfo = Directory.CreateDirectory(RhinoGoldSettings.Settings.Folder3DPrinters);
+                Directory.CreateDirectory(RhinoGoldSettings.Settings.Folder3DPrinters);
             }
 
             // Combobox item i always describes _ListOfMachines[i]. The selection handler relies on

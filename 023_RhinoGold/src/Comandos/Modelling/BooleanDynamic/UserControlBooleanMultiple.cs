@@ -551,7 +551,7 @@ namespace RhinoGold.Comandos.Modelling.BooleanDynamic
                 }
             }
 
-            var res = RhinoDoc.ActiveDoc.EndUndoRecord(idks);
+            RhinoDoc.ActiveDoc.EndUndoRecord(idks);
 
         }
 

@@ -88,14 +88,14 @@ namespace RhinoGold.Comandos.Modelling.Cap
 
                     if (_gumballHeight != null)
                     {
-                        var set0 = _gumballHeight.SetPlane(plane);
+                        _gumballHeight.SetPlane(plane);
                     }                    
                 }
                 else
                 {
                     if (_gumballHeight != null)
                     {
-                        var set1 = _gumballHeight.SetPlane(new Plane(ThePlane));
+                        _gumballHeight.SetPlane(new Plane(ThePlane));
                     }                    
                 }
             }
@@ -132,7 +132,7 @@ namespace RhinoGold.Comandos.Modelling.Cap
             var newCurve = TheCurve.DuplicateCurve();
             if (_flip) newCurve.Reverse();
 
-            var succes = CapPlannarCurve.DynamicCapCurve(newCurve, Height, ref Midpoint, _sharp, _guidFirtInteraction, out capError, out CapGeometry);
+            CapPlannarCurve.DynamicCapCurve(newCurve, Height, ref Midpoint, _sharp, _guidFirtInteraction, out capError, out CapGeometry);
             if (capError == CapPlannarCurve.dynamicCapError.selfintersect) return;
 
             if (capError != CapPlannarCurve.dynamicCapError.failed) return;

@@ -276,7 +276,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
 					// The replacement carries the edited parameters and Brep onto the object found
 					// at the same index in _mLoteIdS.
 					ShellCurveObject editedCurve = new ShellCurveObject(curToEditInfo.CurveId, curToEditInfo.OriginalCurve.ToNurbsCurve(), curToEditInfo.Parameters, curToEditInfo.Brep);
-					bool curveReplaced = Rhino.RhinoDoc.ActiveDoc.Objects.Replace(curveEdit, editedCurve);
+					Rhino.RhinoDoc.ActiveDoc.Objects.Replace(curveEdit, editedCurve);
 				}
 				i++;
 			}
@@ -686,7 +686,7 @@ namespace RhinoGold.Comandos.Modelling.ShellCurve
 			Plane planePositive = new Plane(firstCurve.Plane);
 			if (firstCurve.Parameters.Flip != true)
 				planePositive.Flip();
-			bool changedPlane = _mGumHeight.SetPlane(planePositive);
+			_mGumHeight.SetPlane(planePositive);
 
 			_mGumHeight.Distance = parameters.Height;
 

@@ -312,7 +312,7 @@ namespace RhinoGold.Comandos.Mold.Compare {
             TreeNode pNode = sNode.Parent;
             // Clearing the selection first means only the objects of the clicked entry end up
             // selected.
-            var nohm = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
 
             if (pNode == null) {
                 if (sNode.Index == 0) {

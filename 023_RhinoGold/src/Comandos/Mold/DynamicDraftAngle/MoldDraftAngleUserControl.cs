@@ -379,7 +379,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
                 // Normals are cleared and then recomputed so there is exactly one normal per face
                 // of the merged mesh. The point pick indexes FaceNormals by FaceIndex.
                 finalMesh.FaceNormals.Clear();
-                bool computeFacesn = finalMesh.FaceNormals.ComputeFaceNormals();
+                finalMesh.FaceNormals.ComputeFaceNormals();
                 
                 lock (_drawLock)
                 {

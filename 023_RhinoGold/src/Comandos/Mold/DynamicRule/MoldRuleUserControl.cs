@@ -434,7 +434,7 @@ namespace RhinoGold.Comandos.Mold.DynamicRule
                 var obj = RhinoDoc.ActiveDoc.Objects.Find(id);
                 if (obj != null)
                 {
-                    var id2 = RhinoDoc.ActiveDoc.Objects.Transform(id, xformToWorld, true);
+                    RhinoDoc.ActiveDoc.Objects.Transform(id, xformToWorld, true);
                 }
             }
         }

@@ -140,7 +140,7 @@ namespace RhinoGold.Comandos.Mold.Split
                         if (!BrepIds.Contains(rhObj.ObjectId))
                         {
                             BrepIds.Add(rhObj.ObjectId);
-                            var status = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(rhObj, s, true);
+                            Rhino.RhinoDoc.ActiveDoc.Objects.ModifyAttributes(rhObj, s, true);
                         }
                     }
                 }

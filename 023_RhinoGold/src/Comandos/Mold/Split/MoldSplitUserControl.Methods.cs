@@ -126,12 +126,12 @@ namespace RhinoGold.Comandos.Mold.Split
 				{
 					// The true argument shows or hides the object regardless of layer mode. The
 					// views are redrawn once, after the whole list is handled.
-					var showObject = RhinoDoc.ActiveDoc.Objects.Show(idRPart, true);
+					RhinoDoc.ActiveDoc.Objects.Show(idRPart, true);
 				}
 			else
 				foreach (var idRPart in groupObjectsIds)
 				{
-					var hideObject = RhinoDoc.ActiveDoc.Objects.Hide(idRPart, true);
+					RhinoDoc.ActiveDoc.Objects.Hide(idRPart, true);
 				}
             RhinoDoc.ActiveDoc.Views.Redraw();
 		}

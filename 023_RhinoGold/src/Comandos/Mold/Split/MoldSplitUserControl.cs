@@ -216,7 +216,7 @@ namespace RhinoGold.Comandos.Mold.Split
         {
             // Mouse capture is released so the viewport can take the clicks of the object pick
             // started from this panel.
-            bool releaseMouse = Rhino.RhinoApp.ReleaseMouseCapture();
+            Rhino.RhinoApp.ReleaseMouseCapture();
             Rhino.DocObjects.ObjRef[] objRefs;
             Rhino.Commands.Result result = Rhino.Input.RhinoGet.GetMultipleObjects(Localize.sSelect_surfaces, false, Rhino.DocObjects.ObjectType.Brep, out objRefs);
             // Any non-empty selection is processed, whatever the command result.

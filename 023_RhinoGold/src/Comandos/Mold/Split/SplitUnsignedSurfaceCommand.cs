@@ -35,7 +35,7 @@ namespace RhinoGold.Comandos.Mold.Split
     {
 		// Selects surfaces
 		ObjRef[] objRefs;
-		Result rc= Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_surfaces, true, ObjectType.Surface, out objRefs);
+		Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_surfaces, true, ObjectType.Surface, out objRefs);
 		if (objRefs == null)
 			return Rhino.Commands.Result.Failure;
       

@@ -517,7 +517,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
         private double GetBoundingBoxArea(BoundingBox bbox, Vector3d dir)
         {
             var line = new Line(bbox.Center, dir * (bbox.Diagonal.Length));
-            var valid = Rhino.Geometry.Intersect.Intersection.LineBox(line, bbox, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, out var interval);
+            Rhino.Geometry.Intersect.Intersection.LineBox(line, bbox, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance, out var interval);
             var pWorld = bbox.Center;
             var tp =  line.PointAt(interval.T1);
             return pWorld.DistanceTo(tp);

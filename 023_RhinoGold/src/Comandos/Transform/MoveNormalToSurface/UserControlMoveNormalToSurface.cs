@@ -391,7 +391,7 @@ namespace RhinoGold.Comandos.Transform.MoveNormalToSurface
                             if (ro != null)
                             {
                                 var bbox = ro.Geometry.GetBoundingBox(true);
-                                var b = bbox.Transform(mover.Current.Tranform);
+                                bbox.Transform(mover.Current.Tranform);
                                 e.IncludeBoundingBox(bbox);
                             }
                         }

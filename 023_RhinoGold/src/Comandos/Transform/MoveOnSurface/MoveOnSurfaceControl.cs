@@ -292,7 +292,7 @@ namespace RhinoGold.Comandos.Transform.MoveOnSurface
 
             // Face normals must exist before CalculatePositionOffset, because it indexes
             // FaceNormals by the face found there.
-            var faceNormal = _mesh.FaceNormals.ComputeFaceNormals();
+            _mesh.FaceNormals.ComputeFaceNormals();
 
             if (gsGeometry.RhinoObjects.Count > 0) CalculatePositionOffset();         
         }            
