@@ -59,7 +59,7 @@ namespace RhinoGold.IXVANOR
 		protected override Result RunCommand(RhinoDoc doc, RunMode mode)
 		{
 			// Runs before reading selected objects so the document's materials are set up first.
-			bool n = RhinoApp.RunScript("AddMaterialsToRhinoFile", true);
+			RhinoApp.RunScript("AddMaterialsToRhinoFile", true);
 
 			// Only selected objects are processed; an empty selection still returns Success.
 			var objs = Rhino.RhinoDoc.ActiveDoc.Objects.GetSelectedObjects(false, false).ToArray();

@@ -200,9 +200,9 @@ namespace Icons
             double mouseParam, xParam = -1, yParam = -1, zParam = -1;
             double xMouseParam, yMouseParam;
 
-            var xHit = Intersection.LineLine(mouseLine, xAxisLine, out xMouseParam, out xParam);
-            var yHit = Intersection.LineLine(mouseLine, yAxisLine, out yMouseParam, out yParam);
-            var zHit = Intersection.LineLine(mouseLine, zAxisLine, out mouseParam, out zParam);
+            Intersection.LineLine(mouseLine, xAxisLine, out xMouseParam, out xParam);
+            Intersection.LineLine(mouseLine, yAxisLine, out yMouseParam, out yParam);
+            Intersection.LineLine(mouseLine, zAxisLine, out mouseParam, out zParam);
 
             var mousePoint = mouseLine.PointAt(mouseParam);
 
@@ -379,9 +379,9 @@ namespace Icons
                 new Point3d(bounds.Center.X, bounds.Max.Y, bounds.Min.Z)
             };
             xPlaneMesh.Vertices.AddVertices(xPlanePoints);
-            var xFaceIndex = xPlaneMesh.Faces.AddFace(0, 1, 2, 3);
+            xPlaneMesh.Faces.AddFace(0, 1, 2, 3);
             // Normals are needed for the shaded preview drawing.
-            var xNormalsComputed = xPlaneMesh.Normals.ComputeNormals();
+            xPlaneMesh.Normals.ComputeNormals();
 
             var yPlanePoints = new[]
             {
@@ -391,8 +391,8 @@ namespace Icons
                 new Point3d(bounds.Max.X, bounds.Center.Y, bounds.Min.Z)
             };
             yPlaneMesh.Vertices.AddVertices(yPlanePoints);
-            var yFaceIndex = yPlaneMesh.Faces.AddFace(0, 1, 2, 3);
-            var yNormalsComputed = yPlaneMesh.Normals.ComputeNormals();
+            yPlaneMesh.Faces.AddFace(0, 1, 2, 3);
+            yPlaneMesh.Normals.ComputeNormals();
 
             var zPlanePoints = new[]
             {
@@ -402,9 +402,9 @@ namespace Icons
                 new Point3d(bounds.Max.X, bounds.Min.Y, bounds.Center.Z)
             };
             zPlaneMesh.Vertices.AddVertices(zPlanePoints);
-            var zFaceIndex = zPlaneMesh.Faces.AddFace(0, 1, 2, 3);
-            var zFaceNormalsComputed = zPlaneMesh.FaceNormals.ComputeFaceNormals();
-            var zNormalsComputed = zPlaneMesh.Normals.ComputeNormals();
+            zPlaneMesh.Faces.AddFace(0, 1, 2, 3);
+            zPlaneMesh.FaceNormals.ComputeFaceNormals();
+            zPlaneMesh.Normals.ComputeNormals();
         }
 
         private double GetScreenScale()

@@ -284,7 +284,7 @@ namespace Icons
 
             bool translated = midPlane.Translate(Rhino.Geometry.Vector3d.ZAxis * bendSupport.GetHeight());
 
-            bool midPlaneSet = this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis));
+            this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis));
 
             this.radiusMidGumball.Distance = bendSupport.RadiusMid;
 
@@ -314,7 +314,7 @@ namespace Icons
 
             this.bendPointGumball.CurrentPlane = bendPlane;
 
-            bool topDistancePlaneSet = this.topDistanceGumball.SetPlane(new Rhino.Geometry.Plane(bendSupport.BendPoint, (bendSupport as EvroTra.Objects.Support.SupportObject).GetPositionTop() - bendSupport.BendPoint));
+            this.topDistanceGumball.SetPlane(new Rhino.Geometry.Plane(bendSupport.BendPoint, (bendSupport as EvroTra.Objects.Support.SupportObject).GetPositionTop() - bendSupport.BendPoint));
 
             this.topDistanceGumball.Distance = bendSupport.BendPoint.DistanceTo((bendSupport as EvroTra.Objects.Support.SupportObject).GetPositionTop());
 
@@ -384,7 +384,7 @@ namespace Icons
             // The mid-radius handle is placed at the copy's height along the base handle's normal.
             midPlane.Transform(Rhino.Geometry.Transform.Translation(positionPlane.Normal * bendSupport.GetHeight()));
 
-            bool heightPlaneSet = this.heightGumball.SetPlane(new Rhino.Geometry.Plane((bendSupport as EvroTra.Objects.Support.SupportObject).GetPosition(), Rhino.Geometry.Vector3d.ZAxis));
+            this.heightGumball.SetPlane(new Rhino.Geometry.Plane((bendSupport as EvroTra.Objects.Support.SupportObject).GetPosition(), Rhino.Geometry.Vector3d.ZAxis));
 
             this.radiusBottomGumball.SetPlane(new Rhino.Geometry.Plane((bendSupport as EvroTra.Objects.Support.SupportObject).GetPosition(), Rhino.Geometry.Vector3d.XAxis));
 

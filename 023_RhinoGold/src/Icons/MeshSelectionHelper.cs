@@ -142,7 +142,7 @@ namespace Icons
             gO.GeometryFilter = ObjectType.Surface | ObjectType.PolysrfFilter;
             gO.SubObjectSelect = true;
             gO.AcceptNothing(true);
-            bool rc0 = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             RhinoApp.SetFocusToMainWindow();
             // At least one object, with no upper limit.
             GetResult getResult = gO.GetMultiple(1, 0);

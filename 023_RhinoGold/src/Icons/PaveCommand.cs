@@ -50,7 +50,7 @@ namespace Icons
                     int i = 0;
                     while (i < m_PaveSnap.Nodes.Count)
                     {
-                        List<int> newgems = m_PaveSnap.SearchNodeNewConection(i);
+                        m_PaveSnap.SearchNodeNewConection(i);
                         i++;
                     }
                     return true;
@@ -62,11 +62,11 @@ namespace Icons
         {
             GetPoint gp = new GetPoint();
 
-            bool ok = gp.Constrain(m_PaveSnap.UserMesh, false);
-            int goto_center = gp.AddOption(sGoToCenter);
+            gp.Constrain(m_PaveSnap.UserMesh, false);
+            gp.AddOption(sGoToCenter);
             gp.AcceptPoint(true);
             // release the mouse so that the point and the option can be picked
-            bool rc0 = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             RhinoApp.SetFocusToMainWindow();
 
             Rhino.Input.GetResult res = gp.Get();

@@ -77,7 +77,7 @@ namespace Icons
             Curve crv = this.m_RubeGumball.Curve.DuplicateCurve();
             // Moving the seam to the gumball parameter moves where division starts, and that turns
             // the ring.
-            bool ok = crv.ChangeClosedCurveSeam(m_RubeGumball.T);
+            crv.ChangeClosedCurveSeam(m_RubeGumball.T);
 
             // Six points 60 degrees apart form a hexagon, whose side equals its radius. With
             // radius 0.5 and gap 0.1, the ring radius is 1.2 and neighbours are also 1.2 apart.

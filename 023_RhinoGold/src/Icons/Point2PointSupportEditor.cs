@@ -274,7 +274,7 @@ namespace Icons
 			Plane pbz           = new Plane(tapa, bz);
 
 			/* now we need to set pBZ to the mid point and maintain the orientation */
-			bool t0             = g2.SetPlane(new Plane(pbz.Origin, -pbz.XAxis));
+			g2.SetPlane(new Plane(pbz.Origin, -pbz.XAxis));
 
 			Point3d piso        = g4.GetValues().Value;
 			Vector3d fp         = initPoint - piso;
@@ -415,10 +415,10 @@ namespace Icons
 			plane1.Transform(Transform.Translation(sb));
 			Plane pMove2P = new Plane(p2p.MiddlePos, p.XAxis);
 
-			bool k = g1.SetPlane(new Plane(p.Origin, p.XAxis));
+			g1.SetPlane(new Plane(p.Origin, p.XAxis));
 			g1.Distance = p2p.GetRadius();
 
-			bool j = g2.SetPlane(new Plane(plane1.Origin, plane1.XAxis));
+			g2.SetPlane(new Plane(plane1.Origin, plane1.XAxis));
 			g2.Distance = p2p.GetRadiusTop();
 
 			g0.SetValues(new Point2d(pMove2P.Origin));

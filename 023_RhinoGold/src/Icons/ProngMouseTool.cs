@@ -149,7 +149,7 @@ namespace Icons
         public void SetTargetMesh(Mesh mesh)
         {
             targetMesh = mesh;
-            var normalsComputed = targetMesh.FaceNormals.ComputeFaceNormals();
+            targetMesh.FaceNormals.ComputeFaceNormals();
 
         }
 
@@ -379,7 +379,7 @@ namespace Icons
                         var hits = Intersection.MeshLine(targetMesh, frustumLine, out var faceIds);
 
                         var prongCenter = prongMeshes[hoverIndex].GetBoundingBox(true).Center;
-                        Point3d closestPoint = targetMesh.ClosestPoint(prongCenter);
+                        targetMesh.ClosestPoint(prongCenter);
                     }
 
                     // Modifiers are compared exactly. Shift adds, Control removes and no modifier
@@ -526,7 +526,7 @@ namespace Icons
 
                         Plane prongPlane = prongs[hoverIndex].Parameters.PlaneProng;
                         var faceNormal = (Vector3d)targetMesh.FaceNormals[faceIndex];
-                        var transformed = prongs[hoverIndex].Parameters.PlaneProng.Transform(Transform.Rotation(prongPlane.Normal, faceNormal, prongPlane.Origin));
+                        prongs[hoverIndex].Parameters.PlaneProng.Transform(Transform.Rotation(prongPlane.Normal, faceNormal, prongPlane.Origin));
 
                         var prongBrep = prongs[hoverIndex].ComputeProng();
                         bool meshComputed = prongs[hoverIndex].ComputeMesh();

@@ -49,7 +49,7 @@ namespace Icons
 
             Skin.Instance?.RestoreDefaultsOnRestart();
             settingsControl.LoadSettings();
-            var dialogResult = MessageBox.Show(string.Format(Localize.sThisChangeWillNotTakeEffectUntilYouRestart, Localize.AplicationTitle), Localize.AplicationTitle);
+            MessageBox.Show(string.Format(Localize.sThisChangeWillNotTakeEffectUntilYouRestart, Localize.AplicationTitle), Localize.AplicationTitle);
         }
 
         public override void OnSizeParent(int width, int height)

@@ -119,7 +119,7 @@ namespace Icons
                     var brep = objRef.Brep();
                     var isNull = object.ReferenceEquals(brep, null);
                     if (isNull) return;
-                    var transformed = brep.Transform(_transform);
+                    brep.Transform(_transform);
                     e.Display.DrawBrepWires(brep,
                         System.Drawing.Color.Black);
                 }

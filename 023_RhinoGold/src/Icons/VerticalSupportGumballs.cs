@@ -177,9 +177,9 @@ namespace Icons
             SupportCopy.UpdateMesh(redraw: true, unboolRhinoObject: false);
             Plane topPlane = new Plane(currentPlane);
             // The top handle follows the position handle's normal rather than world Z.
-            bool transformed = topPlane.Transform(Rhino.Geometry.Transform.Translation(currentPlane.Normal * supportCopy.GetHeight()));
-            bool bottomPlaneSet = bottomRadiusGumball.SetPlane(new Plane(currentPlane.Origin, currentPlane.XAxis));
-            bool topPlaneSet = topRadiusGumball.SetPlane(new Plane(topPlane.Origin, topPlane.XAxis));
+            topPlane.Transform(Rhino.Geometry.Transform.Translation(currentPlane.Normal * supportCopy.GetHeight()));
+            bottomRadiusGumball.SetPlane(new Plane(currentPlane.Origin, currentPlane.XAxis));
+            topRadiusGumball.SetPlane(new Plane(topPlane.Origin, topPlane.XAxis));
             UpdateBranchGumballs();
         }
 

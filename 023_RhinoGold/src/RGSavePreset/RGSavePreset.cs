@@ -64,7 +64,7 @@ namespace RGSavePreset
                 else
                     p = new EvroTra.Presets.EngagementPreset(outputPath, rbc, topElements);
 
-                bool c = p.Save();
+                p.Save();
             }
             else
             {
@@ -94,7 +94,7 @@ namespace RGSavePreset
                     else
                     {
                         PresetMultiple m = new PresetMultiple(outputPath, list);
-                        bool b = m.Save();
+                        m.Save();
                     }
                 }
             }

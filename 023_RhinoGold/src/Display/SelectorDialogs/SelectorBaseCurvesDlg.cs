@@ -78,7 +78,7 @@ namespace RhinoGold.Display.SelectorDialogs
                 _Images.Images.Add(Kernel.LibraryBaseCurves.Curves[i].Name, bmp);
                 // Items are added in library order, so a list index equals the index in
                 // Kernel.LibraryBaseCurves.Curves. The event handlers depend on this.
-                ListViewItem item = _ListProfiles.Items.Add(Kernel.LibraryBaseCurves.Curves[i].Name, Kernel.LibraryBaseCurves.Curves[i].Name);
+                _ListProfiles.Items.Add(Kernel.LibraryBaseCurves.Curves[i].Name, Kernel.LibraryBaseCurves.Curves[i].Name);
 
                 if (_ProfileSelected != null)
                 {
@@ -114,7 +114,7 @@ namespace RhinoGold.Display.SelectorDialogs
             // example, x = 80 and y = 60 give 60 * 65536 + 80 = 3932240.
             wParam = y * 65536 + (x & 65535);
             IntPtr lParam = new IntPtr(wParam);
-            IntPtr var = SendMessage(cListView.Handle, (uint)0x1065, IntPtr.Zero, lParam);
+            SendMessage(cListView.Handle, (uint)0x1065, IntPtr.Zero, lParam);
         }
 
         #endregion

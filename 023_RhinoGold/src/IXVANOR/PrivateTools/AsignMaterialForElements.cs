@@ -59,7 +59,7 @@ namespace RhinoGold.IXVANOR.PrivateTools
                 catch (Exception ex)
                 {
                     // One exception stops the whole batch; files already handled stay saved.
-                    DialogResult r = MessageBox.Show(ex.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
             }
             return Result.Success;

@@ -104,7 +104,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
             for (int i = 0; i < _InputIDs.Count; i++)
             {
                 Guid newID = _InputIDs[i];
-                bool replacementResult = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(newID), _InputObjects[i]);
+                RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(newID), _InputObjects[i]);
             }
             return Result.Success;
         }

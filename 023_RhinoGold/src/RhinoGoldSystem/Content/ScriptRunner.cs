@@ -9,7 +9,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
         public static void Run(string script, bool echo = false)
         {
             // With echo set to true the script is shown on the command line.
-            var ran = RhinoApp.RunScript(script, echo);
+            RhinoApp.RunScript(script, echo);
         }
     }
 }

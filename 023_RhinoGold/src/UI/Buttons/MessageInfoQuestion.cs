@@ -30,7 +30,7 @@ namespace RhinoGold.UI.Buttons
         {
             var dlg = new MessageInfoQuestion(title, description);
 
-            var res = dlg.ShowDialog(NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()));
+            dlg.ShowDialog(NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()));
             // A modal form is hidden, not disposed, on Close, so the box can still be read here.
             dontShowAgain = dlg.checkBoxDontShowAgain.Checked;
             return dlg.Result;

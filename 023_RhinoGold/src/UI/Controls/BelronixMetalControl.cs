@@ -104,7 +104,7 @@ namespace RhinoGold.UI.Controls
             foreach (string material in specificMaterials)
             {
                 // Items are plain strings, which SetCurrentSpecificMaterial compares by text.
-                var element = this.MaterialBelronixComboBox.Items.Add(material);
+                this.MaterialBelronixComboBox.Items.Add(material);
             }
         }
 
@@ -143,7 +143,7 @@ namespace RhinoGold.UI.Controls
                     // Without MaterialFromObject the object would keep its layer material and the
                     // new index would not show.
                     attr.MaterialSource = ObjectMaterialSource.MaterialFromObject;
-                    var result = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(g, attr, true);
+                    RhinoDoc.ActiveDoc.Objects.ModifyAttributes(g, attr, true);
                     Bitmap previewM;
                     // The preview covers all objects, so it is rebuilt once per object; only the
                     // last build remains.

@@ -430,7 +430,7 @@ namespace RhinoGold.UI.Controls
 
             if (File.Exists(unzipFile))
             {
-                var b = Zip.ExtractZip(unzipFile, directory);
+                Zip.ExtractZip(unzipFile, directory);
 
                 // For an element the path handed to the subclass is the unpacked folder, while for
                 // a preset it is the ".rgp" file itself; ElementClick and PresetClick rely on this

@@ -96,7 +96,7 @@ namespace RhinoGold.UI.Panels
                 RhAttributes.MaterialIndex = _intMaterialID;
                 RhAttributes.MaterialSource= ObjectMaterialSource.MaterialFromObject;
                 // quiet: true keeps Rhino from reporting an object that cannot be modified.
-                bool bolISModify = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(RhSelObject, RhAttributes, true);
+                RhinoDoc.ActiveDoc.Objects.ModifyAttributes(RhSelObject, RhAttributes, true);
             }
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -456,11 +456,11 @@ namespace RhinoGold.UI.Panels
 
             // DoDragDrop blocks until the drop ends or is cancelled. Afterwards the flag is
             // cleared and every object is unselected, whatever the outcome.
-            var dragEffect = listViewMaterials.DoDragDrop(draggedData, DragDropEffects.Copy | DragDropEffects.Move);
+            listViewMaterials.DoDragDrop(draggedData, DragDropEffects.Copy | DragDropEffects.Move);
             this.allowMouseMovementDrag = false;
             mouseDownLocation = Point.Empty;
 
-            int strID = Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            Rhino.RhinoDoc.ActiveDoc.Objects.UnselectAll();
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
         }
          /// <summary>

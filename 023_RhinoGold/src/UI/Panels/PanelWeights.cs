@@ -337,7 +337,7 @@ namespace RhinoGold.UI.Panels
             var dWT = EvroTra.RhinoGoldSettings.Settings.WeightUnit == WeightUnits.DWT;
             if (!dWT)
             {
-                int col3 = dataGrid.Columns.Add("Grams", _gramsStrings);
+                dataGrid.Columns.Add("Grams", _gramsStrings);
             }
             else dataGrid.Columns.Add("Grams", _DWTStrings);
 
@@ -365,7 +365,7 @@ namespace RhinoGold.UI.Panels
             var result = e.Result as VolumeResult;
             if (result == null || result.Error)
             {
-                var resu = MessageBox.Show(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()), Localize.sError_computing_the_exact_values__note_that_the_values_at_the_table_could_be_not_precise_, Localize.sRhinoGold, MessageBoxButtons.OK);
+                MessageBox.Show(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()), Localize.sError_computing_the_exact_values__note_that_the_values_at_the_table_could_be_not_precise_, Localize.sRhinoGold, MessageBoxButtons.OK);
             }
             else
             {

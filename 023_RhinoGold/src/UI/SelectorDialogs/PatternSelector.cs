@@ -172,7 +172,7 @@ namespace RhinoGold.UI.SelectorDialogs
             if (!Directory.Exists(EvroTra.RhinoGoldSettings.Settings.FolderPatterns))
             {
                 // The folder is created on first use so Directory.GetFiles below finds it.
-                var di = Directory.CreateDirectory(EvroTra.RhinoGoldSettings.Settings.FolderPatterns);
+                Directory.CreateDirectory(EvroTra.RhinoGoldSettings.Settings.FolderPatterns);
             }
 
             string[] files = Directory.GetFiles(EvroTra.RhinoGoldSettings.Settings.FolderPatterns);
@@ -180,7 +180,7 @@ namespace RhinoGold.UI.SelectorDialogs
             listView1.LargeImageList.Images.Add(RhinoGold.Properties.Resources.ICON_ADD);
             // Item 0 is the add tile and has no Tag. The delete, export and double-click handlers
             // skip it through their index 0 checks and their Tag checks.
-            var aux = listView1.Items.Add(global::RGLocalization.Localize.sAdd, 0);
+            listView1.Items.Add(global::RGLocalization.Localize.sAdd, 0);
 
             int i = 0;
 
@@ -504,7 +504,7 @@ namespace RhinoGold.UI.SelectorDialogs
                             // The stored Brep is added to the active document and selected. The
                             // dialog closes whether or not the file parsed.
                             var id = RhinoDoc.ActiveDoc.Objects.Add(obj);
-                            var mm = RhinoDoc.ActiveDoc.Objects.Select(id, true);
+                            RhinoDoc.ActiveDoc.Objects.Select(id, true);
                         }
                     }
                     this.Close();

@@ -54,7 +54,7 @@ namespace RhinoGold.UI.SelectorDialogs
             IntPtr lparam = new System.IntPtr(Value);
             // Reading lst.Handle creates the list view's window if it does not exist yet, so this
             // also works when called from the constructor.
-            IntPtr test1 = SendMessage(lst.Handle, LVM_SETICONSPACING, IntPtr.Zero, lparam);
+            SendMessage(lst.Handle, LVM_SETICONSPACING, IntPtr.Zero, lparam);
 
         }
         public void RefreshPresets()
@@ -76,7 +76,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 // duplicate names, items show the first image stored under that key.
                 ilDPCPreviewTiles.Images.Add(preset.Name, im);
                 var item = new ListViewItem(preset.Name, preset.Name);
-                ListViewItem l = lvPreview.Items.Add(item);
+                lvPreview.Items.Add(item);
             }
 
             SetListViewItemSpacing(lvPreview, 80, 120);
@@ -138,7 +138,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 if (lvPreview.Items.Count > index) lvPreview.SelectedIndices.Add(index);
                 else if (lvPreview.Items.Count > index - 1)
                 {
-                    var b = lvPreview.SelectedIndices.Add(index - 1);
+                    lvPreview.SelectedIndices.Add(index - 1);
                 }
             }
         }

@@ -53,7 +53,7 @@ namespace RhinoGold.UI.SelectorDialogs
             IntPtr lparam = new IntPtr(Value);
             // Reading lst.Handle creates the list view's window if needed, so this also works when
             // called from the constructor.
-            IntPtr test1 = SendMessage(lst.Handle, LVM_SETICONSPACING, IntPtr.Zero, lparam);
+            SendMessage(lst.Handle, LVM_SETICONSPACING, IntPtr.Zero, lparam);
 
         }
         public void RefreshGemPresets()
@@ -148,7 +148,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 if (lvPreview.Items.Count > index) lvPreview.SelectedIndices.Add(index);
                 else if (lvPreview.Items.Count > index - 1)
                 {
-                    var b = lvPreview.SelectedIndices.Add(index - 1);
+                    lvPreview.SelectedIndices.Add(index - 1);
                 }
             }
         }

@@ -103,7 +103,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 var bitmap = _library.Curves[i].GetBitmap(thumbSize, false);
                 var keyName = _library.Curves[i].Name;
                 _imageList1.Images.Add(keyName, bitmap);
-                var newItem = listView1.Items.Add(keyName, keyName);
+                listView1.Items.Add(keyName, keyName);
                 
                 // CurveSelected is set to null in the constructor and only set again when the
                 // dialog closes. So nothing is preselected on the first load.

@@ -48,7 +48,7 @@ namespace RhinoGold.UI.UserFolder
 
         protected override Result RunCommand(RhinoDoc doc, RunMode mode)
         {
-            var _b = EvroTra.Tools.UserFolder.OpenUserFolder();
+            EvroTra.Tools.UserFolder.OpenUserFolder();
             return Result.Success;
         }
     }

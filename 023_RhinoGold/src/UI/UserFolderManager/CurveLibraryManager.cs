@@ -235,7 +235,7 @@ namespace RhinoGold.UI.UserFolderManager
             // Only the first selected item is inserted. It is looked up by its displayed text.
             ListViewItem item = _items[0];
             
-            Guid _id = RhinoDoc.ActiveDoc.Objects.AddCurve(library.FindByName(item.Text).Curve);
+            RhinoDoc.ActiveDoc.Objects.AddCurve(library.FindByName(item.Text).Curve);
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
 

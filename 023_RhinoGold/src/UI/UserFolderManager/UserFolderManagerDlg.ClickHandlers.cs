@@ -462,7 +462,7 @@ namespace RhinoGold.UI.UserFolderManager
                 Gem gf = itemGemF.Tag as Gem;
                 if (gf == null)
                     continue;
-                Guid g=RhinoDoc.ActiveDoc.Objects.Add(gf.GemMesh);
+                RhinoDoc.ActiveDoc.Objects.Add(gf.GemMesh);
                 
             }
             RhinoDoc.ActiveDoc.Views.Redraw();
@@ -476,7 +476,7 @@ namespace RhinoGold.UI.UserFolderManager
         private void RunLastScriptAndClose(object sender, EventArgs e)
         {
             Visible = false;
-            bool o = RhinoApp.RunScript("_RGUserFolderManager", true);
+            RhinoApp.RunScript("_RGUserFolderManager", true);
             Close();
         }
 

@@ -725,7 +725,7 @@ namespace RhinoGold.UI.UserFolderManager
 			this.LoadSecondRings();
 			if (!flag)
 			{
-				DialogResult dialogResult5 = MessageBox.Show(RGLocalization.Localize.sERRORalgrabar);
+				MessageBox.Show(RGLocalization.Localize.sERRORalgrabar);
 			}
 			this.Visible = true;
 		}

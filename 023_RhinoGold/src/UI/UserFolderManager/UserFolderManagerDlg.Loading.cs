@@ -81,7 +81,7 @@ namespace RhinoGold.UI.UserFolderManager
             if (errores.Count > 0)
             {
                 string msg = string.Concat(errores);
-                DialogResult rslt = MessageBox.Show(msg, Localize.sRhinoGold_Error_Message);
+                MessageBox.Show(msg, Localize.sRhinoGold_Error_Message);
             }
         }
 
@@ -194,7 +194,7 @@ namespace RhinoGold.UI.UserFolderManager
             if (curve != null)
             {
                 // No es la curve, es un id
-                Guid objectId = RhinoDoc.ActiveDoc.Objects.AddCurve(curve.Curve);
+                RhinoDoc.ActiveDoc.Objects.AddCurve(curve.Curve);
 
                 RhinoDoc.ActiveDoc.Views.Redraw();
             }

@@ -85,7 +85,7 @@ namespace RhinoGold.UI.UserFolderManager
 
                 string key = patternListView.Items[listViewItemIndex].Tag as string;
 
-                bool errorDeletingTheseKeys = LibrarySolidPatterns.RemoveByName(key);
+                LibrarySolidPatterns.RemoveByName(key);
             }
             
             LoadSolidPatterns();
@@ -317,7 +317,7 @@ namespace RhinoGold.UI.UserFolderManager
             var _TreeID = listview.SelectedItems[0].Tag as RgMultipleCurve;
             if (_TreeID != null)
             {
-                var guids = _TreeID.Curves.AddToDoc();
+                _TreeID.Curves.AddToDoc();
             }
 
             RhinoDoc.ActiveDoc.Views.Redraw();
@@ -347,7 +347,7 @@ namespace RhinoGold.UI.UserFolderManager
             this.Visible = false;
             Guid id;
             var brep = PatternSelector.SelectBrepFromDoc(out id);
-            var response = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
 
             if (brep != null)
             {

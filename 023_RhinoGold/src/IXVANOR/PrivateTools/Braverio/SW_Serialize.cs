@@ -96,12 +96,12 @@ namespace RhinoGold.IXVANOR.PrivateTools.Braverio
                     Rhino.RhinoDoc.ActiveDoc.Objects.Delete(oldObj, true);
                 // The leading dash runs Import without its dialog, and the quotes keep paths that
                 // contain spaces together as one argument.
-                var b = Rhino.RhinoApp.RunScript(string.Format("-_Import _\"{0}\" _Enter", fileSTP), true);
+                Rhino.RhinoApp.RunScript(string.Format("-_Import _\"{0}\" _Enter", fileSTP), true);
                 var modelBreps = Rhino.RhinoDoc.ActiveDoc.Objects.GetObjectList(Rhino.DocObjects.ObjectType.Brep);
                 // A null list is reported by message box, and the loop moves on to the next file.
                 if (modelBreps == null)
                 {
-                    DialogResult diaR = MessageBox.Show(string.Format(RGLocalization.Localize.sError_on__, fileSTP));
+                    MessageBox.Show(string.Format(RGLocalization.Localize.sError_on__, fileSTP));
                     continue;
                 }
                 List<Brep> breps = new List<Brep>();

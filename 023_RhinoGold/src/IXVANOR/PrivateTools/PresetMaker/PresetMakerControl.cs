@@ -338,7 +338,7 @@ namespace RhinoGold.IXVANOR.PrivateTools.PresetMaker
                 // form without the file dialog. The path is quoted so spaces survive. The result
                 // is ignored, so the objects below come from whatever document is active
                 // afterwards.
-                bool res = RhinoApp.RunScript("'_-Open " + "\"" + file + "\"" + " __Enter", false);
+                RhinoApp.RunScript("'_-Open " + "\"" + file + "\"" + " __Enter", false);
 
 
                 RhinoObject[] objects = RhinoDoc.ActiveDoc.Objects.GetObjectList(typeof(IRhinoGoldObject)).ToArray();

@@ -129,7 +129,7 @@ namespace RhinoGold.IXVANOR.PrivateTools.ThreeDmMaker
 
             // The dialog result is not checked. When the dialog is cancelled, SelectedPath is
             // usually empty and Zip returns without doing anything.
-            DialogResult dialogResult = dialog.ShowDialog(RhinoApp.MainApplicationWindow);
+            dialog.ShowDialog(RhinoApp.MainApplicationWindow);
 
             this.txtFoldePath.Text = dialog.SelectedPath;
 

@@ -281,7 +281,7 @@ namespace RhinoGold.UI.Mold.Gumballs
         {
             double onscreen_pixels;
             // Returns pixels per world unit at the gumball centre in the active view.
-            var rc = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetWorldToScreenScale(Plane.Origin, out onscreen_pixels);
+            RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.GetWorldToScreenScale(Plane.Origin, out onscreen_pixels);
             return onscreen_pixels;
         }
 

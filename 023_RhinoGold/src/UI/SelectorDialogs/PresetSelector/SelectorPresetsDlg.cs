@@ -105,7 +105,7 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
             var intPtr = new IntPtr(iI);
             // 0x1000 + 53 is the Win32 list-view message LVM_SETICONSPACING, so this sets the
             // spacing between icons in pixels.
-            var result = SendMessage(lv.Handle, 0x1000 + 53, IntPtr.Zero, intPtr);
+            SendMessage(lv.Handle, 0x1000 + 53, IntPtr.Zero, intPtr);
         }
 
         /// <summary>
