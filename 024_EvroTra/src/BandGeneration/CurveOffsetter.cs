@@ -161,7 +161,7 @@ namespace BandGeneration {
         // Simple method to move the seam of the curve onto the X axis of the plane
         private void AlignSeamToPlane(Rhino.Geometry.Curve target) {
             BandGeneration.SeamAligner aligner = new BandGeneration.SeamAligner(target, plane);
-            Rhino.Geometry.Curve aligned = aligner.GetAlignedCurve();
+            aligner.GetAlignedCurve();
         }
     }
 }

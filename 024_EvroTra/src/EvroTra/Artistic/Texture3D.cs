@@ -119,7 +119,7 @@ namespace EvroTra.Artistic.Texture3D
         Vector3d Normal(double u, double v, Interval du, Interval dv)
         {
             double eu = du.Length * 1e-3, ev = dv.Length * 1e-3;
-            Point3d o = BaseSurface.PointAt(u, v);
+            BaseSurface.PointAt(u, v);
             Vector3d a = BaseSurface.PointAt(Math.Min(u + eu, du.Max), v) - BaseSurface.PointAt(Math.Max(u - eu, du.Min), v);
             Vector3d b = BaseSurface.PointAt(u, Math.Min(v + ev, dv.Max)) - BaseSurface.PointAt(u, Math.Max(v - ev, dv.Min));
             var n = Vector3d.CrossProduct(a, b);

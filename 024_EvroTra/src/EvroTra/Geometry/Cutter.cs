@@ -131,7 +131,7 @@ namespace EvroTra.Geometry
             double gemZ = this.Gem.GetZ();
             if (!outline.IsClosed)
             {
-                bool closed = outline.MakeClosed(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
+                outline.MakeClosed(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
             }
             double girdleZ = this.Gem.GetGirdleZ();
             // Drops the outline by half the girdle thickness along the normal, so every section
@@ -165,7 +165,7 @@ namespace EvroTra.Geometry
             upperCurve.Transform(upperScale);
             Vector3d upperOffset = new Vector3d(normal);
             upperOffset = upperOffset * (height2 + height3);
-            bool upperMoved = upperCurve.Translate(upperOffset);
+            upperCurve.Translate(upperOffset);
             Curve middleCurve = outline.DuplicateCurve();
             Vector3d middleOffset = new Vector3d(normal);
             middleOffset = middleOffset * height3;
@@ -175,18 +175,18 @@ namespace EvroTra.Geometry
             // A SizeBottom of 100 gives the identity transform, so the scaling step is skipped.
             if (bottomScale != Transform.Identity)
             {
-                bool lowerScaled = lowerCurve.Transform(bottomScale);
+                lowerCurve.Transform(bottomScale);
             }
             Vector3d lowerOffset = new Vector3d(normal);
             lowerOffset = lowerOffset * -height4;
-            bool lowerMoved = lowerCurve.Translate(lowerOffset);
+            lowerCurve.Translate(lowerOffset);
             BoundingBox lowerBox = lowerCurve.GetBoundingBox(plane);
             curves.Add(topCurve);
             curves.Add(upperCurve);
             curves.Add(middleCurve);
             curves.Add(outline);
             curves.Add(lowerCurve);
-            Transform rotation = Transform.Rotation(RhinoMath.ToRadians(this.parameters.Rotation), plane.ZAxis, origin);
+            Transform.Rotation(RhinoMath.ToRadians(this.parameters.Rotation), plane.ZAxis, origin);
             Vector3d bottomOffset = new Vector3d(normal);
             bottomOffset = bottomOffset * -(height4 + height5);
             // Only Z is set, so X and Y stay zero and the point lies on the normal through the
@@ -199,9 +199,9 @@ namespace EvroTra.Geometry
             // Makes the profile counter-clockwise in world XY before it is moved onto the plane.
             if (profileCurve.ClosedCurveOrientation(Plane.WorldXY) == CurveOrientation.Clockwise)
             {
-                bool reversed = profileCurve.Reverse();
+                profileCurve.Reverse();
             }
-            bool centered = profileCurve.Transform(centerProfile);
+            profileCurve.Transform(centerProfile);
             profileCurve.Transform(Transform.PlaneToPlane(Plane.WorldXY, plane));
             // The profile is scaled so its X width matches the lower section. With a lower width
             // of 4 and a profile box 2.002 wide, the 0.002 reduction gives a width of 2.0 and a
@@ -210,10 +210,10 @@ namespace EvroTra.Geometry
             double lowerWidth = lowerBox.Max.X - lowerBox.Min.X;
             double ratio = lowerWidth / profileWidth;
             Transform profileScale = Transform.Scale(plane, ratio, ratio, 1.0);
-            bool profileScaled = profileCurve.Transform(profileScale);
+            profileCurve.Transform(profileScale);
             if (!profileCurve.IsClosed)
             {
-                bool profileClosed = profileCurve.MakeClosed(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
+                profileCurve.MakeClosed(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
             }
             Plane lowerPlane = new Plane(lowerBox.Center, plane.Normal);
             Transform profileRotation = Transform.Rotation(RhinoMath.ToRadians(this.parameters.Rotation), lowerPlane.ZAxis, origin);
@@ -222,9 +222,9 @@ namespace EvroTra.Geometry
             // Tape is a percentage that shrinks the bottom profile in-plane before it is moved
             // down to the cutter's bottom depth.
             Transform taper = Transform.Scale(plane, Parameter.Tape / 100.0, Parameter.Tape / 100.0, 1);
-            bool tapered = bottomCurve.Transform(taper);
-            bool lowered = bottomCurve.Translate(bottomOffset);
-            bool shiftedX = bottomCurve.Translate(plane.XAxis * this.Parameter.OffsetXBottomPoint);
+            bottomCurve.Transform(taper);
+            bottomCurve.Translate(bottomOffset);
+            bottomCurve.Translate(plane.XAxis * this.Parameter.OffsetXBottomPoint);
             bottomCurve.Translate(plane.YAxis * this.Parameter.OffsetYBottomPoint);
             double totalHeight = parameters.Height1 + parameters.Height2 +
                            parameters.Height3 + parameters.Height4 +
@@ -235,7 +235,7 @@ namespace EvroTra.Geometry
             NurbsCurve seamLine = new Line(lowerCurve.PointAtStart, plane.Normal * totalHeight).ToNurbsCurve();
             bottomCurve.ClosestPoints(seamLine, out var pointOnBottom, out var pointOnLine);
             bottomCurve.ClosestPoint(pointOnBottom, out var seamParameter);
-            bool seamChanged = bottomCurve.ChangeClosedCurveSeam(seamParameter);
+            bottomCurve.ChangeClosedCurveSeam(seamParameter);
             Curve[] bottomCurves = new Curve[] { lowerCurve.DuplicateCurve(), bottomCurve.DuplicateCurve() };
             // Both closing curves must run in the same direction, otherwise the loft between them
             // folds over.

@@ -66,7 +66,7 @@ namespace EvroTra.Geometry
             // is not a single polyline.
             GemInfo.BaseCurve = GetPlaneProjection(GemInfo.GetMesh(GemInfo.GirdleIndices), GemInfo.Plane);
            
-            Guid planeID = GemInfo.BaseCurve.AddToDoc();
+            GemInfo.BaseCurve.AddToDoc();
 
             GemInfo.AddGeoToDoc();
         }
@@ -113,7 +113,7 @@ namespace EvroTra.Geometry
                 var id = new Point3d(p).AddToDoc();
             }
 
-            var pID = plane.AddToDoc();
+            plane.AddToDoc();
 
             Polyline[] intersection = Intersection.MeshPlane(mesh, plane);
             if (intersection == null || intersection.Count() != 1)

@@ -59,7 +59,7 @@ namespace EvroTra.Geometry
         {
             var baseCurve = curve.DuplicateCurve();
             Plane plane;
-            var result = baseCurve.TryGetPlane(out plane, 0.1);
+            baseCurve.TryGetPlane(out plane, 0.1);
             // The curve is moved onto world XY so that the later steps work in X and Y only.
             var res = baseCurve.Transform(Transform.PlaneToPlane(plane, Plane.WorldXY));
             var bbox = baseCurve.GetBoundingBox(true);

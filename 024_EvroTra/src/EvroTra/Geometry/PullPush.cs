@@ -78,7 +78,7 @@ namespace EvroTra.Geometry
 
             // The largest piece is dropped and the rest are returned, so the caller offsets the
             // smaller side of the split.
-            var removed = breps.Remove(temp);
+            breps.Remove(temp);
             if (breps.Count == 1)
             {
                 return breps[0];

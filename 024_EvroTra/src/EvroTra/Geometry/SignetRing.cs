@@ -131,7 +131,7 @@ namespace EvroTra.Geometry
       }
 
       m_Brep = null;
-      bool bresult = CreateRingSideShape();
+      CreateRingSideShape();
 
       #region Boolean the ring body and remove the extra bits inside the ring
 
@@ -268,7 +268,7 @@ namespace EvroTra.Geometry
       m_CurveLeftBottom = CreateRingBottom(new Point3d(m_4benddinds[m_4benddinds.Count - 1]), true);
 
       // left part and right part of the ring
-      bool bres = CreateLineParts();
+      CreateLineParts();
 
       return true;
     }
@@ -353,7 +353,7 @@ namespace EvroTra.Geometry
           Point3d ptStart = events[0].PointA;
           double remainder;
           resultWireframe.ClosestPoint(ptStart, out remainder);
-          bool bchangeseam = resultWireframe.ChangeClosedCurveSeam(remainder);
+          resultWireframe.ChangeClosedCurveSeam(remainder);
         }
         return resultWireframe;
       }
@@ -468,7 +468,7 @@ namespace EvroTra.Geometry
       {
         foreach (var ev in xplanecurvesli)
         {
-          Guid pid = RhinoDoc.ActiveDoc.Objects.AddPoint(ev.PointA);
+          RhinoDoc.ActiveDoc.Objects.AddPoint(ev.PointA);
         }
         return false;
       }
@@ -504,9 +504,9 @@ namespace EvroTra.Geometry
       LineCurve iz = new LineCurve(new Line(secondP, Vector3d.ZAxis, 5.0));
 
       Point3d mltStart = midLine.PointAtStart;
-      double d1 = mltStart.DistanceTo(ryCurve.PointAtStart);
+      mltStart.DistanceTo(ryCurve.PointAtStart);
       mltStart = midLine.PointAtEnd;
-      double d2 = mltStart.DistanceTo(ryCurve.PointAtStart);
+      mltStart.DistanceTo(ryCurve.PointAtStart);
 
       Curve left = Curve.CreateBlendCurve(midLine, midLine.Domain.T0, true,
                                            BlendContinuity.Tangency, ryCurve,

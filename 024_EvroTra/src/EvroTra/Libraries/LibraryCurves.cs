@@ -233,7 +233,7 @@ namespace EvroTra.Libraries
 		{
 			if (!Directory.Exists(_folder))
 			{
-				var info = Directory.CreateDirectory(_folder);
+				Directory.CreateDirectory(_folder);
 			}
 
 			var paths = Directory.GetFiles(_folder, "*." + EvroTra.Tools.Extensions.Curve, SearchOption.AllDirectories);
@@ -257,7 +257,7 @@ namespace EvroTra.Libraries
 					if (!RGCurveParser.TryParse(loadedObj, out curve)) continue;
 					File.Delete(path);
 					var userData = Path.GetDirectoryName(path);
-					var saved = curve.Save(userData == Extensions.UserCurvesPath);
+					curve.Save(userData == Extensions.UserCurvesPath);
 				}
 
 				if (curve.TheType == LibraryType) Curves.Add(curve);
@@ -331,7 +331,7 @@ namespace EvroTra.Libraries
 				if (File.Exists(path))
 				{
 					File.Delete(path);
-					var removed = _curves.Remove(curve);
+					_curves.Remove(curve);
 					LoadCurves();
 					return true;
 				}

@@ -123,7 +123,7 @@ namespace EvroTra.Libraries
             catch (Exception e1)
             {
                 // Unlike Add, a failure is shown to the user before returning false.
-                DialogResult result = MessageBox.Show(e1.Message);
+                MessageBox.Show(e1.Message);
                 return false;
             }
         }

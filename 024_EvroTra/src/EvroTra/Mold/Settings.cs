@@ -64,7 +64,7 @@ namespace EvroTra.Mold
                 var bSaved = RegistryAccess.Register.SaveOnCu(sSubkey, "ColorPositive", Settings.DraftAngle.ColorPositive.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
                 var bSaved2 = RegistryAccess.Register.SaveOnCu(sSubkey, "ColorWarningPositive", Settings.DraftAngle.ColorWarningPositive.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
                 var bSaved3 = RegistryAccess.Register.SaveOnCu(sSubkey, "ColorWarningNegative", Settings.DraftAngle.ColorWarningNegative.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
-                var bSaved4 = RegistryAccess.Register.SaveOnCu(sSubkey, "ColorNegative", Settings.DraftAngle.ColorNegative.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                RegistryAccess.Register.SaveOnCu(sSubkey, "ColorNegative", Settings.DraftAngle.ColorNegative.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             else if (type == Settings.SettingType.RULER)
             {

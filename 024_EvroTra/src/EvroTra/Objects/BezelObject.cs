@@ -66,7 +66,7 @@ namespace EvroTra.Objects
             GeometryBase geom = obj.Geometry;
             NewBezelParameters bezel = new NewBezelParameters();
             Guid parent = Guid.Empty;
-            bool isExist = geom.UserDictionary.TryGetGuid(GlobalStrings.Keys.Guids.Mother, out parent);
+            geom.UserDictionary.TryGetGuid(GlobalStrings.Keys.Guids.Mother, out parent);
             // The layout is told apart by whether a double is stored under the Heigth key. The
             // current layout has no such entry and goes down the first branch; the older layout
             // keeps it and goes down the else branch.

@@ -49,7 +49,7 @@ namespace EvroTra.Presets
         {
             // The load result is not stored; a failed load leaves the default or partly read
             // values.
-            bool validLoaded = Load();
+            Load();
             PresetType = this.GetType();
         }
 

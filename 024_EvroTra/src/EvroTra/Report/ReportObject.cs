@@ -304,11 +304,11 @@ namespace EvroTra.Report
 				return;
 			}
 			double quan;
-			var ok1 = double.TryParse(cad[0], out quan);
+			double.TryParse(cad[0], out quan);
 			Quantity = quan;
 			Description = cad[1];
 			double price;
-            var ok2 = double.TryParse(cad[2], out price);
+            double.TryParse(cad[2], out price);
             Unitprice = price;
 		}
 

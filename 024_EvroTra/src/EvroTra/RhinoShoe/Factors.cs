@@ -152,7 +152,7 @@ namespace EvroTra.RhinoShoe
 
             int val;
             double weights = 0;
-            bool parsed = Int32.TryParse(split[0], out val);
+            Int32.TryParse(split[0], out val);
 
             if (split.Length > 1)
             {

@@ -49,7 +49,7 @@ namespace EvroTra.Tools
               new ObjectAttributes() {ObjectColor = Color.Blue, ColorSource = ObjectColorSource.ColorFromObject}));
 
             // Groups the three axis lines so they select together; only the line ids are returned.
-            var planeGroupIndex = RhinoDoc.ActiveDoc.Groups.Add(planeGuids);
+            RhinoDoc.ActiveDoc.Groups.Add(planeGuids);
             return planeGuids;
         }
 
@@ -119,7 +119,7 @@ namespace EvroTra.Tools
 
         public static void ExecuteCommand(string command)
         {
-            bool isSuccess = RhinoApp.RunScript(command, false);
+            RhinoApp.RunScript(command, false);
         }
 
         public static void ExecuteCommandAsync(string command, bool echo)
@@ -178,16 +178,16 @@ namespace EvroTra.Tools
                 switch (item.ObjectType)
                 {
                     case global::Rhino.DocObjects.ObjectType.Curve:
-                        var replacedCurve = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Curve);
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Curve);
                         break;
                     case global::Rhino.DocObjects.ObjectType.Surface:
-                        var replacedSurface = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Surface);
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Surface);
                         break;
                     case global::Rhino.DocObjects.ObjectType.Brep:
-                        var replacedBrep = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Brep);
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Brep);
                         break;
                     case global::Rhino.DocObjects.ObjectType.Mesh:
-                        var replacedMesh = RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Mesh);
+                        RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(id), item as Mesh);
                         break;
                 }
             }

@@ -127,7 +127,7 @@ namespace EvroTra.Tools
             {
                 string temppath = Path.Combine(destDirName, file.Name);
                 // An existing file in the destination throws, and this method does not catch it.
-                FileInfo f = file.CopyTo(temppath, false);
+                file.CopyTo(temppath, false);
             }
 
             // If copying subdirectories, copy them and their contents to new location. 

@@ -186,7 +186,7 @@ namespace EvroTra.Tools
                     RobV35.Transform(RobS);
 
                     double RobUS, RobVS;
-                    bool RobNewTest = faces[17].ClosestPoint(faces[17].GetBoundingBox(true).Center, out RobUS, out RobVS);
+                    faces[17].ClosestPoint(faces[17].GetBoundingBox(true).Center, out RobUS, out RobVS);
                     Vector3d Robnormal = faces[17].NormalAt(RobUS, RobVS);
 
 
@@ -195,7 +195,7 @@ namespace EvroTra.Tools
                     if (Vector3d.VectorAngle(Robnormal, pla.Normal) > 0.1)
                     {
                         var RobR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var Robmoveplane = pla.Transform(RobR);
+                        pla.Transform(RobR);
                     }
 
                     return true;
@@ -217,7 +217,7 @@ namespace EvroTra.Tools
                     pla = new Plane(espV9, espV19, espV20);
 
                     double espUS, espVS;
-                    bool espNewAngle = brep.Faces[8].ClosestPoint(faces[8].GetBoundingBox(true).Center, out espUS, out espVS);
+                    brep.Faces[8].ClosestPoint(faces[8].GetBoundingBox(true).Center, out espUS, out espVS);
                     Vector3d espNormal2 = brep.Faces[8].NormalAt(espUS, espVS);
 
                     if (Vector3d.VectorAngle(espNormal2, pla.Normal) > 0.1)
@@ -242,12 +242,12 @@ namespace EvroTra.Tools
                     PentV39.Transform(PentS);
                     pla = new Plane(PentV30, PentV31, PentV39);
                     double PentUS, PentVS;
-                    bool PentNewTest = faces[24].ClosestPoint(faces[24].GetBoundingBox(true).Center, out PentUS, out PentVS);
+                    faces[24].ClosestPoint(faces[24].GetBoundingBox(true).Center, out PentUS, out PentVS);
                     Vector3d Pentnormal = faces[24].NormalAt(PentUS, PentVS);
                     if (Vector3d.VectorAngle(Pentnormal, pla.Normal) > 0.1)
                     {
                         var PentR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var Pentmoveplane = pla.Transform(PentR);
+                        pla.Transform(PentR);
                     }
                     break;
                 case 3: // Hexagonal
@@ -255,7 +255,7 @@ namespace EvroTra.Tools
                     Point3d HexV30 = (gemVertices[0] + gemVertices[2]) / 2;
                     Point3d HexV31 = (gemVertices[11] + gemVertices[7]) / 2;
                     double HexUS, HexVS;
-                    bool HexNewAngle = brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out HexUS, out HexVS);
+                    brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out HexUS, out HexVS);
                     Vector3d HexNormal = brep.Faces[32].NormalAt(HexUS, HexVS);
 
                     Point3d HexV17 = gemVertices[17];
@@ -269,7 +269,7 @@ namespace EvroTra.Tools
                     if (Vector3d.VectorAngle(HexNormal, pla.Normal) > 0.1)
                     {
                         var HexR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var HexMovePlane = pla.Transform(HexR);
+                        pla.Transform(HexR);
                     }
                     break;
                 case 4: // Octagonal
@@ -277,7 +277,7 @@ namespace EvroTra.Tools
                     Point3d v31 = (gemVertices[0] + gemVertices[2]) / 2;
                     Point3d v32 = (gemVertices[12] + gemVertices[7]) / 2;
                     double OctaUS, OctaVS;
-                    bool goldNewOcta = brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out OctaUS, out OctaVS);
+                    brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out OctaUS, out OctaVS);
                     Vector3d Octanormal = brep.Faces[32].NormalAt(OctaUS, OctaVS);
 
                     Point3d v25 = (gemVertices[18] + gemVertices[39]) / 2;
@@ -313,7 +313,7 @@ namespace EvroTra.Tools
                     SquareV56 = SquareV64;
 
                     double SquareUS, SquareVS;
-                    bool SquareNewTest = faces[15].ClosestPoint(faces[15].GetBoundingBox(true).Center, out SquareUS, out SquareVS);
+                    faces[15].ClosestPoint(faces[15].GetBoundingBox(true).Center, out SquareUS, out SquareVS);
                     Vector3d Squarenormal = faces[15].NormalAt(SquareUS, SquareVS);
 
                     pla = new Plane(SquareV48, SquareV52, SquareV56);
@@ -330,12 +330,12 @@ namespace EvroTra.Tools
                     Point3d MarV64 = gemVertices[54];
                     pla = new Plane(MarV39, MarV56, MarV64);
                     double MarUS, MarVS;
-                    bool MrNewMar = brep.Faces[0].ClosestPoint(faces[0].GetBoundingBox(true).Center, out MarUS, out MarVS);
+                    brep.Faces[0].ClosestPoint(faces[0].GetBoundingBox(true).Center, out MarUS, out MarVS);
                     Vector3d Marnormal = brep.Faces[0].NormalAt(MarUS, MarVS);
                     if (Vector3d.VectorAngle(Marnormal, pla.Normal) > 0.1)
                     {
                         var MarR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var Marmoveplane = pla.Transform(MarR);
+                        pla.Transform(MarR);
                     }
                     break;
                 case 7: // Heart
@@ -344,12 +344,12 @@ namespace EvroTra.Tools
                     Point3d HeartV63 = gemVertices[71];
                     pla = new Plane(HeartV41, HeartV58, HeartV63);
                     double HeartUS, HeartVS;
-                    bool HeantNew = brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out HeartUS, out HeartVS);
+                    brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out HeartUS, out HeartVS);
                     Vector3d Heartnormal = brep.Faces[32].NormalAt(HeartUS, HeartVS);
                     if (Vector3d.VectorAngle(Heartnormal, pla.Normal) > 0.1)
                     {
                         var HeartR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var Heartmoveplane = pla.Transform(HeartR);
+                        pla.Transform(HeartR);
                     }
                     break;
                 case 8: // Pear
@@ -358,12 +358,12 @@ namespace EvroTra.Tools
                     Point3d PearV63 = gemVertices[79];
                     pla = new Plane(PearV41, PearV56, PearV63);
                     double PearUS, PearVS;
-                    bool PearNew = brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out PearUS, out PearVS);
+                    brep.Faces[32].ClosestPoint(faces[32].GetBoundingBox(true).Center, out PearUS, out PearVS);
                     Vector3d Peartnormal = brep.Faces[32].NormalAt(PearUS, PearVS);
                     if (Vector3d.VectorAngle(Peartnormal, pla.Normal) > 0.1)
                     {
                         var PearR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var Pearmoveplane = pla.Transform(PearR);
+                        pla.Transform(PearR);
                     }
                     break;
                 case 9: // Emerald
@@ -375,12 +375,12 @@ namespace EvroTra.Tools
                     pla = new Plane(lineStart, emVertfin, emVertini);
 
                     double emUS, emVS;
-                    bool emNewTest = brep.Faces[20].ClosestPoint(faces[20].GetBoundingBox(true).Center, out emUS, out emVS);
+                    brep.Faces[20].ClosestPoint(faces[20].GetBoundingBox(true).Center, out emUS, out emVS);
                     Vector3d emnormal = brep.Faces[20].NormalAt(emUS, emVS);
                     if (Vector3d.VectorAngle(emnormal, pla.Normal) > 0.1)
                     {
                         var emR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var emmovePlane = pla.Transform(emR);
+                        pla.Transform(emR);
                     }
                     break;
                 case 10: // Cool Square
@@ -390,12 +390,12 @@ namespace EvroTra.Tools
                     Point3d CoolSquareV63 = (gemVertices[30] + gemVertices[31]) / 2;
                     pla = new Plane(CoolSquareV31, CoolSquareV63, CoolSquareV55);
                     double CoolSquareUS, CoolSquareVS;
-                    bool MarNew = brep.Faces[24].ClosestPoint(faces[24].GetBoundingBox(true).Center, out CoolSquareUS, out CoolSquareVS);
+                    brep.Faces[24].ClosestPoint(faces[24].GetBoundingBox(true).Center, out CoolSquareUS, out CoolSquareVS);
                     Vector3d CoolnSquarenormal = brep.Faces[24].NormalAt(CoolSquareUS, CoolSquareVS);
                     if (Vector3d.VectorAngle(CoolnSquarenormal, pla.Normal) > 0.1)
                     {
                         var CoolSquareR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var CoolSquaremoveplane = pla.Transform(CoolSquareR);
+                        pla.Transform(CoolSquareR);
                     }
                     break;
                 case 11: // Cushion
@@ -405,12 +405,12 @@ namespace EvroTra.Tools
                     Point3d CushV64 = (gemVertices[7] + gemVertices[20]) / 2;
                     pla = new Plane(CushV38, CushV57, CushV64);
                     double CushUS, CushVS;
-                    bool CushNewTest = brep.Faces[0].ClosestPoint(faces[0].GetBoundingBox(true).Center, out CushUS, out CushVS);
+                    brep.Faces[0].ClosestPoint(faces[0].GetBoundingBox(true).Center, out CushUS, out CushVS);
                     Vector3d Cushnormal = brep.Faces[0].NormalAt(CushUS, CushVS);
                     if (Vector3d.VectorAngle(Cushnormal, pla.Normal) > 0.1)
                     {
                         var CushR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var Cushmoveplane = pla.Transform(CushR);
+                        pla.Transform(CushR);
                     }
                     break;
                 case 12: // Asscher
@@ -420,12 +420,12 @@ namespace EvroTra.Tools
                     Point3d AshV64 = (gemVertices[11] + gemVertices[22]) / 2;
                     pla = new Plane(AshV8, AshV27, AshV64);
                     double AshUS, AshVS;
-                    bool AshNewTest = brep.Faces[18].ClosestPoint(faces[18].GetBoundingBox(true).Center, out AshUS, out AshVS);
+                    brep.Faces[18].ClosestPoint(faces[18].GetBoundingBox(true).Center, out AshUS, out AshVS);
                     Vector3d Ashnormal = brep.Faces[18].NormalAt(AshUS, AshVS);
                     if (Vector3d.VectorAngle(Ashnormal, pla.Normal) > 0.1)
                     {
                         var AshR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var Ashmoveplane = pla.Transform(AshR);
+                        pla.Transform(AshR);
                     }
                     break;
                 case 13: // Radiant
@@ -435,12 +435,12 @@ namespace EvroTra.Tools
                     Point3d ZCaY = (gemVertices[6] + gemVertices[9]) / 2;
                     pla = new Plane(XCaY, YCaY, ZCaY);
                     double RadUS, RadVS;
-                    bool RadiantNewTest = brep.Faces[0].ClosestPoint(faces[0].GetBoundingBox(true).Center, out RadUS, out RadVS);
+                    brep.Faces[0].ClosestPoint(faces[0].GetBoundingBox(true).Center, out RadUS, out RadVS);
                     Vector3d RadianttNormal = brep.Faces[0].NormalAt(RadUS, RadVS);
                     if (Vector3d.VectorAngle(RadianttNormal, pla.Normal) > 0.1)
                     {
                         var gemRadiantR = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var gemRadiantMove = pla.Transform(gemRadiantR);
+                        pla.Transform(gemRadiantR);
                     }
                     break;
                 case 14: // Ellipse
@@ -450,12 +450,12 @@ namespace EvroTra.Tools
                     Point3d ZCaYY = (gemVertices[13] + gemVertices[22]) / 2;
                     pla = new Plane(XCaYY, YCaYY, ZCaYY);
                     double ElipseUS, ElipseVS;
-                    bool EliNewTest = brep.Faces[15].ClosestPoint(faces[15].GetBoundingBox(true).Center, out ElipseUS, out ElipseVS);
+                    brep.Faces[15].ClosestPoint(faces[15].GetBoundingBox(true).Center, out ElipseUS, out ElipseVS);
                     Vector3d Elipsenormal = brep.Faces[15].NormalAt(ElipseUS, ElipseVS);
                     if (Vector3d.VectorAngle(Elipsenormal, pla.Normal) > 0.1)
                     {
                         var Elipse = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var MoveElipse = pla.Transform(Elipse);
+                        pla.Transform(Elipse);
                     }
                     break;
             }

@@ -106,10 +106,10 @@ namespace EvroTra.Display.Tripod
             Plane frustrumNearPlane;
             // The success flags of these viewport queries are not checked; on failure the default
             // planes are used as they are.
-            bool frustrumNearSuccess = dp.Viewport.GetFrustumNearPlane(out frustrumNearPlane);
+            dp.Viewport.GetFrustumNearPlane(out frustrumNearPlane);
             //Plano de recorte más alejado de la cámara
             Plane frustrumFarPlane;
-            bool frustrumFarSuccess = dp.Viewport.GetFrustumFarPlane(out frustrumFarPlane);
+            dp.Viewport.GetFrustumFarPlane(out frustrumFarPlane);
             //Plano de proyección, medio entre los dos de recorte
             PlaneProjection =
             new Plane
@@ -146,12 +146,12 @@ namespace EvroTra.Display.Tripod
             new Line(dp.Viewport.CameraLocation, ep) : new Line(ep, ep + dp.Viewport.CameraDirection);
             //Cálculo de la intersección con el plano de proyección
             double intersectionParameter;
-            bool intersectionSuccess = Intersection.LinePlane(line, PlaneProjection, out intersectionParameter);
+            Intersection.LinePlane(line, PlaneProjection, out intersectionParameter);
             //Punto de origen de los ejes; intersección entre la línea y el plano de proyección 
             PointOrigin = line.PointAt(intersectionParameter);
             //Determina el factor de escala para el viewport activo
             double worldScale;
-            bool screenSuccess = dp.Viewport.GetWorldToScreenScale(PointOrigin, out worldScale);
+            dp.Viewport.GetWorldToScreenScale(PointOrigin, out worldScale);
             // worldScale is pixels per world unit at the origin, so its inverse is world units per
             // pixel; 4 pixels per unit gives 0.25.
             ScaleFactor = 1 / worldScale;

@@ -326,7 +326,7 @@ namespace EvroTra.Geometry.EternityRing
             double start = angle / 2.0;
             if (invert)
             {
-                bool rotated = circle.Rotate(Math.PI, plane.Normal, plane.Origin);
+                circle.Rotate(Math.PI, plane.Normal, plane.Origin);
                 start = (Circumference - angle) / 2.0;
             }
 
@@ -427,7 +427,7 @@ namespace EvroTra.Geometry.EternityRing
             Plane gemPlane = Plane.WorldXY;
             gemPlane.Transform(Transform.Rotation(parameters.GemParameters.GemsRotation, gemPlane.ZAxis, gemPlane.Origin));
             var auxgem = new Gem(gemPlane, parameters.GemParameters.GemCut);
-            bool sizesSetted = auxgem.SetSizes(parameters.GemParameters.GemSize);
+            auxgem.SetSizes(parameters.GemParameters.GemSize);
             double size = (auxgem.GetBoundingBox().Max.X - auxgem.GetBoundingBox().Min.X);
             double distance = parameters.GemParameters.Distance + size;
 
@@ -456,7 +456,7 @@ namespace EvroTra.Geometry.EternityRing
             // with pitch 6 gives 8 divisions of 6.25.
             var dist1 = lengthTotal / modLength;
             Point3d[] pointsOnCurve;
-            double[] paramCurve = baseCurve.DivideByLength(dist1, true, out pointsOnCurve);
+            baseCurve.DivideByLength(dist1, true, out pointsOnCurve);
             if (pointsOnCurve == null)
             {
                 return gem;
@@ -478,9 +478,9 @@ namespace EvroTra.Geometry.EternityRing
             for (int i = 0; i < pointsAtEnd.Count; ++i)
             {
                 double t;
-                bool isClosestCurve = baseCurve.ClosestPoint(pointsAtEnd[i], out t);
+                baseCurve.ClosestPoint(pointsAtEnd[i], out t);
                 Plane xyPlane;
-                bool isFrameAt = baseCurve.FrameAt(t, out xyPlane);
+                baseCurve.FrameAt(t, out xyPlane);
 
                 // Turns the curve frame so its Z axis follows the frame's negative Y axis,
                 // standing each stone upright on the curve before the user rotation is applied.

@@ -153,7 +153,7 @@ namespace EvroTra.Geometry.Patterns
         {
             if (!bb.IsPointInside(p))
             {
-                Guid id = RhinoDoc.ActiveDoc.Objects.AddPoint(p);
+                RhinoDoc.ActiveDoc.Objects.AddPoint(p);
             }
         }
 

@@ -183,7 +183,7 @@ namespace EvroTra.Geometry.Prongs
                 lastGem = closestGem;
                 // The distance is reset so the next step searches afresh.
                 dist = double.MaxValue;
-                var remove = gemsLeft.Remove(closestGem);
+                gemsLeft.Remove(closestGem);
                 // Once no gems are left, closestGem stays the previous one, and this check keeps
                 // it from being added twice.
                 if (!result.Contains(closestGem))

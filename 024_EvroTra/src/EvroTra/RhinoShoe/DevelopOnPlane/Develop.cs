@@ -46,7 +46,7 @@ namespace EvroTra.RhinoShoe.DevelopOnPlane
             }
             // This copy is added to the document and is not removed at the end, unlike the two
             // helper curves.
-            Guid curveGuid = RhinoDoc.ActiveDoc.Objects.AddCurve(curve);
+            RhinoDoc.ActiveDoc.Objects.AddCurve(curve);
             // setup the first plane
             var pYZ = new Plane(bbox.Center, new Vector3d(1, 0, 0));
             var crvProjected = Curve.ProjectToPlane(curve, pYZ);
@@ -115,8 +115,8 @@ namespace EvroTra.RhinoShoe.DevelopOnPlane
                 results.Add(dupCurve);
             }
 
-            bool bdelete = RhinoDoc.ActiveDoc.Objects.Delete(newcurveGuid,true);
-            bool bdelete1 = RhinoDoc.ActiveDoc.Objects.Delete(newline1, true);
+            RhinoDoc.ActiveDoc.Objects.Delete(newcurveGuid,true);
+            RhinoDoc.ActiveDoc.Objects.Delete(newline1, true);
             return results.ToArray();
         }
     }

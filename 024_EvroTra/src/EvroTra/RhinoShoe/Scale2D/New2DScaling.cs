@@ -273,9 +273,9 @@ namespace EvroTra.RhinoShoe.Scale2D
             // shift of the centre and applies the normal scale's shift instead.
             var move = Transform.Translation(v1 - v2);
 
-            var moveDownRes = vert2.Transform(scale);
-            var moveUpRes = vert1.Transform(scaleCancel);
-            var moveFinalRes = vert1.Transform(move);
+            vert2.Transform(scale);
+            vert1.Transform(scaleCancel);
+            vert1.Transform(move);
 
             // The blends join bottom start to top end and bottom end to top start, with curvature
             // continuity, which closes the outline.

@@ -104,10 +104,10 @@ namespace EvroTra.RhinoShoe.Scale2D
             var bbox = c.GetBoundingBox(true);
             
             double param;
-            bool bmax = c.ClosestPoint(bbox.Max, out param);
+            c.ClosestPoint(bbox.Max, out param);
             // The result is not checked; if the seam cannot be moved, the copy keeps its own
             // start.
-            bool bchange = c.ChangeClosedCurveSeam(param);
+            c.ChangeClosedCurveSeam(param);
             return c.ToNurbsCurve();
         }
         /// <summary>

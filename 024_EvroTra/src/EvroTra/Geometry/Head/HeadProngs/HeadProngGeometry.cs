@@ -18,7 +18,7 @@ namespace EvroTra.Geometry.Head.HeadProngs
             _p = p;
             // Refreshes PlaneProng from NormalizedPosition, so the prong plane matches the gem
             // curve before the first Compute.
-            Transform test = _p.RecalculateProngPlane(p.NormalizedPosition);
+            _p.RecalculateProngPlane(p.NormalizedPosition);
         }
 
         private readonly HeadProngParameters _p;
@@ -77,7 +77,7 @@ namespace EvroTra.Geometry.Head.HeadProngs
             // `orientation` of the circle's length. So orientation 0.25 puts the seam a quarter
             // turn from the X axis.
             Point3d pAt = curve.PointAtNormalizedLength(0); 
-            bool suc2arg = circlecurve.ClosestPoint(pAt, out t2);
+            circlecurve.ClosestPoint(pAt, out t2);
             pAt = circlecurve.PointAt(t2);
             
             bool transformArgs = curve.Transform(Transform.Rotation(pAt - _p.PlaneProng.Origin, movedOrigin - _p.PlaneProng.Origin, gemPlane.Origin));
@@ -228,7 +228,7 @@ namespace EvroTra.Geometry.Head.HeadProngs
 
             {
                 //Recalculate the plane.
-                Transform tr = _p.RecalculateProngPlane(_p.NormalizedPosition);
+                _p.RecalculateProngPlane(_p.NormalizedPosition);
             }
 
             //Prongs
@@ -302,9 +302,9 @@ namespace EvroTra.Geometry.Head.HeadProngs
             curveP.Transform(Transform.Scale(Plane.WorldXY, scaleP, scaleP, 1));
 
             //Move to gem orientation
-            bool successT = curveT.Transform(trPlaneOrient);
-            bool successG = curveG.Transform(trPlaneOrient);
-            bool successP = curveP.Transform(trPlaneOrient);
+            curveT.Transform(trPlaneOrient);
+            curveG.Transform(trPlaneOrient);
+            curveP.Transform(trPlaneOrient);
 
 
             Plane _planeProng = _p.PlaneProng;
@@ -322,12 +322,12 @@ namespace EvroTra.Geometry.Head.HeadProngs
 
             _planeProngRotation.Transform(Transform.Rotation(_planeProngRotation.XAxis, _p.GemPlane.Origin - _planeProng.Origin, _planeProng.Origin));
             Vector3d _vecXProng = new Vector3d(_planeProngRotation.XAxis);
-            bool XUnitized = _vecXProng.Unitize();
+            _vecXProng.Unitize();
 
             // If the turn has flipped the normal, a half turn about X restores the gem normal.
             if (_planeProngRotation.Normal != _p.GemPlane.Normal)
             {
-                bool successR = _planeProngRotation.Transform(Transform.Rotation(System.Math.PI, _planeProngRotation.XAxis, _planeProngRotation.Origin));
+                _planeProngRotation.Transform(Transform.Rotation(System.Math.PI, _planeProngRotation.XAxis, _planeProngRotation.Origin));
             }
             
             OrientTableCurve(_planeProngRotation, _p.RadiusTable, ref curveT, _p.OrientationTable);
@@ -379,7 +379,7 @@ namespace EvroTra.Geometry.Head.HeadProngs
             Brep capBrep = null;
             if (_p.CapHeight > 0)
             {
-                var capSuccess = CapPlannarCurve.DynamicCapCurve(_prongT, _p.CapHeight, ref centerCurve, false, false, out CapPlannarCurve.dynamicCapError errorM, out capBrep);
+                CapPlannarCurve.DynamicCapCurve(_prongT, _p.CapHeight, ref centerCurve, false, false, out CapPlannarCurve.dynamicCapError errorM, out capBrep);
                 if (errorM == CapPlannarCurve.dynamicCapError.pointOutside){
                     if ((preCapBrep != null) && (preCapBrep.Length > 0))
                     {

@@ -48,7 +48,7 @@ namespace EvroTra.Mold.Weight.Model
         /// </summary>
         public static void SetDefaultDatabase()
         {
-            bool success = CopyDefaultDatabase();
+            CopyDefaultDatabase();
         }
         #endregion
 
@@ -301,7 +301,7 @@ namespace EvroTra.Mold.Weight.Model
 
                     // Returns straight after removal, since deleting during the live
                     // GetElementsByTagName enumeration would disturb further iteration.
-                    XmlNode node = document.DocumentElement.RemoveChild(item);
+                    document.DocumentElement.RemoveChild(item);
                     fs.Close();
                     document.Save(_mDatabasePath);
 
