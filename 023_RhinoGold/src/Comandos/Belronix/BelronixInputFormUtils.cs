@@ -52,7 +52,7 @@ namespace RhinoGold.Comandos.Belronix
                             if (objectsAndMetals.ContainsKey(material.IxvanorId))
                             {
                                 List<Guid> actual;
-                                var get = objectsAndMetals.TryGetValue(material.IxvanorId, out actual);
+                                objectsAndMetals.TryGetValue(material.IxvanorId, out actual);
 
                                 actual.Add(item.Id);
                                 objectsAndMetals.Remove(material.IxvanorId);
@@ -70,7 +70,7 @@ namespace RhinoGold.Comandos.Belronix
                         if (objectsAndMetals.ContainsKey(string.Empty))
                         {
                             List<Guid> actual;
-                            var get = objectsAndMetals.TryGetValue(string.Empty, out actual);
+                            objectsAndMetals.TryGetValue(string.Empty, out actual);
 
                             actual.Add(item.Id);
                             objectsAndMetals.Remove(string.Empty);

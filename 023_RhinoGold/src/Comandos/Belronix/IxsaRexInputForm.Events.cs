@@ -296,7 +296,7 @@ namespace RhinoGold.Comandos.Belronix
       var error = BelronixInputFormUtils.PickObjects(fillPanel.Controls, out objects);
       if (!string.IsNullOrEmpty(error))
       {
-        var messageErrors = MessageBox.Show(error, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK);
+        MessageBox.Show(error, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK);
       }
       else
         AddMetalGroups(objects);
@@ -402,7 +402,7 @@ namespace RhinoGold.Comandos.Belronix
       // returns. The progress indicator stays visible but stops.
       if (!ValidateInputs(out errorFile, out additionalInstructions))
       {
-        var messageErrors = MessageBox.Show(errorFile, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK);
+        MessageBox.Show(errorFile, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK);
         progressIndicator.IsRunning = false;
         thumbnailPictureBox.Visible = true;
         publishTab.SelectedIndex = publishTab.TabCount - 2;

@@ -522,14 +522,14 @@ namespace RhinoGold.Comandos.Elements
                     return false;
                 }
 
-                var setSize = gemSize.SetSize(_gemSize);
+                gemSize.SetSize(_gemSize);
             }
 
             RhinoGoldMaterial metalMaterial;
             DocumentMaterials.GetMetalMaterialIndex(_metalMaterial, out metalMaterial);
 
             RhinoGoldMaterial gemMaterial;
-            int idxGemMaterial = DocumentMaterials.GetGemMaterialIndex(_gemMaterial, out gemMaterial);
+            DocumentMaterials.GetGemMaterialIndex(_gemMaterial, out gemMaterial);
 
             EngagementBuildParameters buildParam = new EngagementBuildParameters(gemTemplate, gemSize, diameter, metalMaterial, gemMaterial);
 
@@ -775,7 +775,7 @@ namespace RhinoGold.Comandos.Elements
                 info.SizeInXGirdle = param.GemSize.XGirdle;
             }
 
-            var mainGem = AddMainGem(info);
+            AddMainGem(info);
             
             Cathedral cathedralObject = new Cathedral() { Parameters = param };
             cathedralObject.ComputeBooleanedGeometry(out Brep brepGeom);
@@ -1011,7 +1011,7 @@ namespace RhinoGold.Comandos.Elements
 
                 SignetRing signetring = new SignetRing();
                 signetring.Parameters = signetparam;
-                bool check = signetring.Compute();
+                signetring.Compute();
 
                 SignetRingObject signetobject = new SignetRingObject(signetring.Brep, signetring.Parameters);
                 _objectsInserted.Add(AddRhinoObjectMetal(signetobject, _metalMaterial));
@@ -1280,7 +1280,7 @@ namespace RhinoGold.Comandos.Elements
                         dupBrep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, p));
                         ProngObject prongO = new ProngObject(dupBrep, oHalo.ExternalProngGeometry.Parameters, Guid.Empty);
 
-                        Guid prongGuid = AddRhinoObjectMetal(prongO, _metalMaterial);
+                        AddRhinoObjectMetal(prongO, _metalMaterial);
 
                         // Prong ids go to the halo object, not to _objectsInserted, so rollback
                         // does not remove them directly.
@@ -1299,7 +1299,7 @@ namespace RhinoGold.Comandos.Elements
                         dupBrep.Transform(Rhino.Geometry.Transform.PlaneToPlane(Plane.WorldXY, p));
                         ProngObject prongO = new ProngObject(dupBrep, oHalo.InternalProngGeometry.Parameters, Guid.Empty);
 
-                        Guid prongGuid = AddRhinoObjectMetal(prongO, _metalMaterial);
+                        AddRhinoObjectMetal(prongO, _metalMaterial);
 
                         // Internal prongs are collected in the same list as external ones.
                         externalProngsId.Add(prongO.Id);
@@ -1415,7 +1415,7 @@ namespace RhinoGold.Comandos.Elements
 
                         // When no cluster geometry results, the main gem is deleted here before
                         // reporting failure.
-                        bool check = RhinoDoc.ActiveDoc.Objects.Delete(rhobj, true);
+                        RhinoDoc.ActiveDoc.Objects.Delete(rhobj, true);
                         return false;
                     }
 
@@ -1460,7 +1460,7 @@ namespace RhinoGold.Comandos.Elements
                 ObjectAttributes att = obj.Attributes.Duplicate();
                 att.MaterialIndex = idMetalMaterial;
                 att.MaterialSource = ObjectMaterialSource.MaterialFromObject;
-                bool mat = _doc.Objects.ModifyAttributes(obj.Id, att, true);
+                _doc.Objects.ModifyAttributes(obj.Id, att, true);
             }
 
             return obj.Id;

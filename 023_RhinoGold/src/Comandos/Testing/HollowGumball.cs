@@ -105,7 +105,7 @@ namespace RhinoGold.Comandos.Testing
                 return;
             }
 
-            bool b = pCrv.ClosestPoints(nc, out _anchorPoint, out p);
+            pCrv.ClosestPoints(nc, out _anchorPoint, out p);
         }
 
         public bool MouseUp()
@@ -138,7 +138,7 @@ namespace RhinoGold.Comandos.Testing
                 switch (_part)
                 {
                     case Part.X:
-                        bool b = _crvX.ClosestPoints(nc, out p, out r);
+                        _crvX.ClosestPoints(nc, out p, out r);
 
                         // The angle is signed about the ring's axis, so a quarter turn back from
                         // the anchor subtracts about 1.5708.

@@ -98,12 +98,12 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         private bool TryPickPathCurve(out Rhino.Geometry.Curve selectedLine)
         {
             selectedLine = null;
-            bool r = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             // The panel is hidden during the pick so the viewport can be clicked, then shown again
             // whether or not a curve was chosen.
             Visible = false;
             ObjRef objRef;
-            var rc = RhinoGet.GetOneObject(RGLocalization.Localize.sSelect_a_curve, true, ObjectType.Curve, out objRef);
+            RhinoGet.GetOneObject(RGLocalization.Localize.sSelect_a_curve, true, ObjectType.Curve, out objRef);
             Visible = true;
             if (objRef == null)
                 return false;
@@ -116,9 +116,9 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
         private void PickTargetObject(object sender, EventArgs e)
         {
-            bool r = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             ObjRef objRef;
-            Result rc = RhinoGet.GetOneObject(RGLocalization.Localize.sSelect_an_object, true, ObjectType.AnyObject, out objRef);
+            RhinoGet.GetOneObject(RGLocalization.Localize.sSelect_an_object, true, ObjectType.AnyObject, out objRef);
             if (objRef == null)
                 return;
             // Passing true asks for an accurate bounding box, and its centre becomes the camera
@@ -129,9 +129,9 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
         private void PickTargetPoint(object sender, EventArgs e)
         {
-            bool r = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             Point3d p;
-            Result rc = RhinoGet.GetPoint(RGLocalization.Localize.sSelect_a_point, true, out p);
+            RhinoGet.GetPoint(RGLocalization.Localize.sSelect_a_point, true, out p);
             // An unset point means the pick was cancelled, so the focus and target mode stay
             // unchanged.
             if (p == Point3d.Unset)
@@ -142,9 +142,9 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
         private void PickTargetCurve(object sender, EventArgs e)
         {
-            bool r = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             ObjRef objRef;
-            var rc = RhinoGet.GetOneObject(RGLocalization.Localize.sSelect_a_curve, true, Rhino.DocObjects.ObjectType.Curve, out objRef);
+            RhinoGet.GetOneObject(RGLocalization.Localize.sSelect_a_curve, true, Rhino.DocObjects.ObjectType.Curve, out objRef);
             if (objRef == null)
                 return;
             targetCurve = objRef.Curve();

@@ -115,7 +115,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         private static void RunRhinoScript(string script)
         {
             // The script is not echoed to the command line, and the result is ignored.
-            var res = RhinoApp.RunScript(script, false);
+            RhinoApp.RunScript(script, false);
         }
 
         /// <summary>

@@ -183,7 +183,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 					var cameraTargetKeyString = $"_{i}_CameraTarget";
 					var cameraLensAngleKeyString = $"_{i}_CameraLensAngle";
 
-					var sValueKey = Document.ActiveDoc.Strings.SetString(sPrefix, cameraLensAngleKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraLensAngle.X, cameraLensAngle.Y, cameraLensAngle.Z));
+					Document.ActiveDoc.Strings.SetString(sPrefix, cameraLensAngleKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraLensAngle.X, cameraLensAngle.Y, cameraLensAngle.Z));
 					Document.ActiveDoc.Strings.SetString(sPrefix, cameraLocationKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Location.X, cameraRec.Location.Y, cameraRec.Location.Z));
 					Document.ActiveDoc.Strings.SetString(sPrefix, cameraUpKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Up.X, cameraRec.Up.Y, cameraRec.Up.Z));
 					Document.ActiveDoc.Strings.SetString(sPrefix, cameraTargetKeyString, string.Format(CultureInfo.InvariantCulture, "[{0}, {1}, {2}]", cameraRec.Target.X, cameraRec.Target.Y, cameraRec.Target.Z));

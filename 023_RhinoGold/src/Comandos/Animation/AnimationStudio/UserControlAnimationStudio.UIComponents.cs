@@ -474,7 +474,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 foreach (var guids in cameraDotPositions.Keys)
                 {
                     // The second argument deletes quietly.
-                    var flag = RhinoDoc.ActiveDoc.Objects.Delete(guids, true);
+                    RhinoDoc.ActiveDoc.Objects.Delete(guids, true);
                 }
             }
             // Covers only the deletion events raised synchronously by the loop above.
@@ -507,7 +507,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 listViewShots.Items[pointIds.IndexOf(objectId)].BackColor = Color.SkyBlue;
             }
             // Moves focus to the list so the new selection is visible.
-            var flag2 = listViewShots.Focus();
+            listViewShots.Focus();
         }
 
         private void OnDocObjectDeleted(object sender, RhinoObjectEventArgs e)
@@ -550,7 +550,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     foreach (var objectGuid in cameraDotPositions.Keys)
                     {
                         // The second argument hides the dot regardless of its layer state.
-                        var flag = RhinoDoc.ActiveDoc.Objects.Hide(objectGuid, true);
+                        RhinoDoc.ActiveDoc.Objects.Hide(objectGuid, true);
                     }
                 }
             }
@@ -561,7 +561,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     isDirty = false;
                     foreach (var objectGuid in cameraDotPositions.Keys)
                     {
-                        var flag = RhinoDoc.ActiveDoc.Objects.Show(objectGuid, true);
+                        RhinoDoc.ActiveDoc.Objects.Show(objectGuid, true);
                     }
                 }
 

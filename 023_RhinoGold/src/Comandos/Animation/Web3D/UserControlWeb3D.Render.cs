@@ -215,7 +215,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                 {
                     // A failed frame reports its exception and the loop moves on to the next
                     // frame.
-                    var dr = MessageBox.Show(ex.ToString(), Localize.sWeb_3D);
+                    MessageBox.Show(ex.ToString(), Localize.sWeb_3D);
                 }
             }
 

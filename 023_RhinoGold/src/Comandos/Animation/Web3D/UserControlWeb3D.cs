@@ -424,7 +424,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
             }
 
             // Echo is off, so the command does not show in the command history.
-            bool result = RhinoApp.RunScript(cmdStr, false);
+            RhinoApp.RunScript(cmdStr, false);
         }
 
         #endregion

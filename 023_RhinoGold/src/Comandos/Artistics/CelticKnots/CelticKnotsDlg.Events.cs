@@ -62,7 +62,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             }
             catch
             {
-                DialogResult dR = MessageBox.Show(String.Format(Localize.There_is_a_problem_with_folder__0___Please_contact_to_support_ellevel_com, folder), Localize.AplicationTitle);
+                MessageBox.Show(String.Format(Localize.There_is_a_problem_with_folder__0___Please_contact_to_support_ellevel_com, folder), Localize.AplicationTitle);
             }
 
             return false;

@@ -124,11 +124,11 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
             for (int i = 0; i < AllCrvs.Count; i++)
             {
                 AllCrvs[i].Transform(moveToCenter);
-                bool bm = AllCrvs[i].Transform(moveToPt);
+                AllCrvs[i].Transform(moveToPt);
             }
             for (int i = 0; i < AllBreps.Count; i++)
             {
-                bool bm = AllBreps[i].Transform(moveToCenter);
+                AllBreps[i].Transform(moveToCenter);
                 AllBreps[i].Transform(moveToPt);
             }
             // Joined pieces are added as separate objects, and each one is placed in the same
@@ -157,7 +157,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
                         objectGuid = RhinoDoc.ActiveDoc.Objects.AddBrep(cover);
                     else
                         objectGuid = RhinoDoc.ActiveDoc.Objects.AddBrep(tbreps);
-                    bool br = RhinoDoc.ActiveDoc.Groups.AddToGroup(groupIndex, objectGuid);
+                    RhinoDoc.ActiveDoc.Groups.AddToGroup(groupIndex, objectGuid);
                 }
             }
 

@@ -59,13 +59,13 @@ namespace RhinoGold.Comandos.Cloud.Manager
         private void TsEmbeddedCodeClick(object sender, EventArgs e)
         {
             var dlg = new CloudEmbedDlg(m_my_ixvanor_session.Config.CatalogUrl);
-            var ds = dlg.ShowDialog(RhinoApp.MainApplicationWindow);
+            dlg.ShowDialog(RhinoApp.MainApplicationWindow);
         }
 
         private void TsCopyUrlClick(object sender, EventArgs e)
         {
             Clipboard.SetText(m_my_ixvanor_session.Config.CatalogUrl);
-            DialogResult show = MessageBox.Show(this, Localize.sThe_url_is_copied_to_your_clipboard, Localize.AplicationTitle, MessageBoxButtons.OK);
+            MessageBox.Show(this, Localize.sThe_url_is_copied_to_your_clipboard, Localize.AplicationTitle, MessageBoxButtons.OK);
         }
 
         private void TsOpenCatalogClick(object sender, EventArgs e)
@@ -424,7 +424,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 return;
             
             var dlg = new CloudEmbedDlg(m_models[lvModels.SelectedIndices[0]].PublicUrl);
-            var ds = dlg.ShowDialog(RhinoApp.MainApplicationWindow);
+            dlg.ShowDialog(RhinoApp.MainApplicationWindow);
         }
 
         private void TsChangeModelImageClick(object sender, EventArgs e)

@@ -351,13 +351,13 @@ namespace RhinoGold.Comandos.Cloud.Publish
                 ltName.ReadOnly = false;
                 ltName.Focus();
                 // The return values of ShowCaret and HideCaret are not used.
-                bool hide = ShowCaret(ltName.Handle);
+                ShowCaret(ltName.Handle);
                 ltName.SelectAll();
             }
             else
             {
                 ltName.ReadOnly = true;
-                bool hide = HideCaret(ltName.Handle);
+                HideCaret(ltName.Handle);
                 ltName.DeselectAll();
             }
         }

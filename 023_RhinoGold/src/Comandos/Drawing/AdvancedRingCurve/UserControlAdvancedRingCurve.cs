@@ -227,7 +227,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
                 }
                 if (showTubeModel.Value && this._tube != null)
                 {
-                    var id = RhinoDoc.ActiveDoc.Objects.Add(this._tube);
+                    RhinoDoc.ActiveDoc.Objects.Add(this._tube);
                 }
                 RhinoDoc.ActiveDoc.EndUndoRecord(sn);
             }
@@ -555,7 +555,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
         private void BtnPreset_Click(object sender, EventArgs e)
         {
             var preset = new AdvancedRingCurvePresetSelector();
-            var value = preset.ShowDialog();
+            preset.ShowDialog();
             var aux = preset.Selected;
             if (aux == null) return;
             // The loaded preset's ring values are overwritten with the current ring control
@@ -577,7 +577,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
         private void BtnAddPreset_Click(object sender, EventArgs e)
         {
             string text = Localize.sAdvancedRingCurvePreset;
-            var value = InputBox.InputBoxTool(Localize.sSavingAdvancedRingCurvePreset, Localize.sSelect_a_Name, ref text);
+            InputBox.InputBoxTool(Localize.sSavingAdvancedRingCurvePreset, Localize.sSelect_a_Name, ref text);
             if (string.IsNullOrEmpty(text)) return;
 
             var r = new RingRegionParameters

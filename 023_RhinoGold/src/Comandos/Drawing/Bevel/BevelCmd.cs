@@ -270,7 +270,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                 Vector3d vMove = new Vector3d(crv.PointAtEnd - curve.PointAtEnd);
                 // This returns false when the offset end lies on the original end, as with a zero
                 // start width.
-                bool resultMove = vMove.Unitize();
+                vMove.Unitize();
 
                 Point3d p_n = crv.PointAtStart;
                 Point3d p_m = crv.PointAtEnd;
@@ -304,7 +304,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                 // make the translation
 
                 Vector3d vMove = new Vector3d(crv.PointAtEnd - curve.PointAtEnd);
-                bool resultMove = vMove.Unitize();
+                vMove.Unitize();
 
                 Point3d p_n = crv.PointAtStart;
                 Point3d p_m = crv.PointAtEnd;

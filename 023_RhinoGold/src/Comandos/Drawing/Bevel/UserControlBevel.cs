@@ -89,7 +89,7 @@ namespace RhinoGold.Comandos.Drawing.Bevel
                                 // BevelObject built from the same curve. The stored object then
                                 // carries the bevel data under that id.
                                 Guid guid = Rhino.RhinoDoc.ActiveDoc.Objects.AddCurve(varia.CurveResult);
-                                var result = RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(guid), bevelObj);
+                                RhinoDoc.ActiveDoc.Objects.Replace(new Rhino.DocObjects.ObjRef(guid), bevelObj);
                             }
                         }
                     }

@@ -125,10 +125,10 @@ namespace RhinoGold.Comandos.Drawing.Layout
 
             //First
             calculatePoint_2Views(_pageSize, DefinedViewportProjection.Top, isScale1, scale1Size);
-            DetailViewObject detail = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Top, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Top, _displayMode);
             //Second
             calculatePoint_2Views(_pageSize, DefinedViewportProjection.Front, isScale1, scale1Size);
-            DetailViewObject detail2 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
         }
 
         public static void Compute4Views(SizeF pageSize, bool buttonXModeVertical, int itemsCount, int selectedIndex, ComboBox.ObjectCollection items, bool isScale1 = false, SizeF scale1Size = new SizeF())
@@ -144,13 +144,13 @@ namespace RhinoGold.Comandos.Drawing.Layout
             LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Top, _displayMode);
             //Second
             calculatePoint_4Views(_pageSize, DefinedViewportProjection.Perspective, isScale1, scale1Size);
-            DetailViewObject detail2 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Perspective, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Perspective, _displayMode);
             //Third
             calculatePoint_4Views(_pageSize, DefinedViewportProjection.Front, isScale1, scale1Size);
-            DetailViewObject detail3 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
             //Fourth
             calculatePoint_4Views(_pageSize, DefinedViewportProjection.Right, isScale1, scale1Size);
-            DetailViewObject detail4 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Right, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Right, _displayMode);
         }
 
         public static void Compute5Views(SizeF pageSize, bool buttonXModeVertical, int itemsCount, int selectedIndex, ComboBox.ObjectCollection items, bool isScale1 = false, SizeF scale1Size = new SizeF())
@@ -164,14 +164,14 @@ namespace RhinoGold.Comandos.Drawing.Layout
             //First
             calculatePoint_5Views(_pageSize, DefinedViewportProjection.Top, isScale1, scale1Size);
 
-            DetailViewObject detail = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Top, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Top, _displayMode);
             //Second
             calculatePoint_5Views(_pageSize, DefinedViewportProjection.Front, isScale1, scale1Size);
-            DetailViewObject detail2 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
             //Third
             calculatePoint_5Views(_pageSize, DefinedViewportProjection.Bottom, isScale1, scale1Size);
 
-            DetailViewObject detail3 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Bottom, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Bottom, _displayMode);
             //Fourth
             calculatePoint_5Views(_pageSize, DefinedViewportProjection.Left, isScale1, scale1Size);
 
@@ -211,13 +211,13 @@ namespace RhinoGold.Comandos.Drawing.Layout
             LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Back, _displayMode);
             //Second
             calculatePoint_8Views(_pageSize, 5, isScale1, scale1Size);
-            DetailViewObject detail2 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Front, _displayMode);
             //Third
             calculatePoint_8Views(_pageSize, 7, isScale1, scale1Size);
-            DetailViewObject detail3 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Right, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Right, _displayMode);
             //Fourth
             calculatePoint_8Views(_pageSize, 3, isScale1, scale1Size);
-            DetailViewObject detail4 = LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Left, _displayMode);
+            LayoutControl.AddDetail(pageView, _point2DAO, _point2DB, Point3d.Unset, DefinedViewportProjection.Left, _displayMode);
             //Five
             calculatePoint_8Views(_pageSize, 8, isScale1, scale1Size);
             // Only the perspective details get a camera point; the orthographic ones pass

@@ -546,7 +546,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		        return;
 		    }
 		    DetailViewObject detailViewObject = rhinoLayout.AddDetailView(Localize.sImage_, topLeft, bottomRight, DefinedViewportProjection.None);
-		    bool result = rhinoLayout.SetActiveDetail(detailViewObject.Id);
+		    rhinoLayout.SetActiveDetail(detailViewObject.Id);
 		    // The image plane is moved 1000 units down in Y, so the logo rectangle is centred at
 		    // (0, -1000) instead of the world origin.
 		    Transform translation = Transform.Translation(0, -1000, 0);
@@ -621,7 +621,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		                // The file is looked up by ImageKey, which is the file name, inside the
 		                // user background folder.
 		                string imageFilePath = Path.Combine(RhinoGoldSettings.Settings.FolderUserFolder, Folders.ThemeResources, Folders.HojaFondo, _background);
-		                bool result = current.MainViewport.SetTraceImage(imageFilePath, Plane.WorldXY, size.Width, size.Height, false, false);
+		                current.MainViewport.SetTraceImage(imageFilePath, Plane.WorldXY, size.Width, size.Height, false, false);
 		            }
 
 		            RhinoDoc.ActiveDoc.Views.Redraw();

@@ -293,7 +293,7 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 			// inputs show the curve-derived values rather than the previous ones.
 			this.customGem.Parameters = this.BuildGemParameters();
 			this.customGem.Parameters.SetSizesByCurve();
-			var a = this.customGem.Compute();
+			this.customGem.Compute();
 			this.LoadGemParameters(this.customGem.Parameters);
 			this.UpdateWeightLabel();
 		}
@@ -347,7 +347,7 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 				// the gem is added as a new object.
 				if (RhinoDoc.ActiveDoc.Objects.Find(this.hiddenObjectId) != null)
 				{
-					var replaced =  RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(this.hiddenObjectId), rhObj);
+					RhinoDoc.ActiveDoc.Objects.Replace(new ObjRef(this.hiddenObjectId), rhObj);
 				}
 				else
 				{
@@ -374,7 +374,7 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 			// The preview conduit holds this same CustomGem instance, so recomputing it and
 			// redrawing updates the preview.
 			this.customGem.Parameters = this.BuildGemParameters();
-			var a = this.customGem.Compute();
+			this.customGem.Compute();
 			RhinoDoc.ActiveDoc.Views.Redraw();
 		}
 
@@ -435,7 +435,7 @@ namespace RhinoGold.Comandos.Gems.GemCreator
 
 				if (this.gemCurveSelector.Flip)
 				{
-					var a =  curveDup.Reverse();
+					curveDup.Reverse();
 				}
 				param.SetCurve(curveDup);
 			}

@@ -459,7 +459,7 @@ namespace RhinoGold.Comandos.Gems.GemStudio
             // *****************************************
             // Duplicate and add to copy collection
             // *****************************************
-            var unselectedCount = RhinoDoc.ActiveDoc.Objects.UnselectAll();
+            RhinoDoc.ActiveDoc.Objects.UnselectAll();
 
             // Duplicate gem
             var gemCopy = new Gem(gem);

@@ -254,7 +254,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             }
             else
             {
-                var result = MessageBox.Show(Localize.sThere_is_a_problem_saving_the_gem_template, Localize.AplicationTitle, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Localize.sThere_is_a_problem_saving_the_gem_template, Localize.AplicationTitle, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -262,7 +262,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
         {
             if (gemTemplate == null)
             {
-                System.Windows.Forms.DialogResult result = MessageBox.Show(Localize.sLoad_or_select_a_gem_before_to_edit);
+                MessageBox.Show(Localize.sLoad_or_select_a_gem_before_to_edit);
                 return;
             }
 

@@ -187,7 +187,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 return;
             }
 
-            var mouseReleased = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             ObjRef go;
             if (RhinoGet.GetOneObject(
                 string.Format(Localize.sSelect__0__closed_curves, "base curve"),
@@ -226,7 +226,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 }
 
                 //AfterLoad
-                var res = gemTemplate.GetMesh(out GemMesh);
+                gemTemplate.GetMesh(out GemMesh);
                 RhinoDoc.ActiveDoc.Objects.AddMesh(GemMesh);
 
                 PopulateControls();
@@ -356,7 +356,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 return;
             }
 
-            var mouseReleased = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             var res = RhinoGet.GetMultipleObjects(Localize
                     .Select_Border_Crown_Gridle_Vertices, false, ObjectType.MeshVertex, out go);
 
@@ -384,7 +384,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 
             if (gemTemplate == null)
             {
-                var r = MessageBox.Show(Localize.sLoad_or_select_a_gem_before_to_edit);
+                MessageBox.Show(Localize.sLoad_or_select_a_gem_before_to_edit);
                 return;
             }
 
@@ -414,9 +414,9 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
 
         private void SelectGem(object sender, EventArgs e)
         {
-            var mouseReleased = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             ObjRef go;
-            var res = RhinoGet.GetOneObject(Localize.Select_Gem, false, ObjectType.Mesh, out go);
+            RhinoGet.GetOneObject(Localize.Select_Gem, false, ObjectType.Mesh, out go);
             if (go == null)
                 return;
 

@@ -369,7 +369,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
         void RefreshViewOnUi(object sender, EventArgs ea)
         {
             // Border updates are handed to the UI thread in the same way.
-            object invokeObject = this.Invoke(paveStyleSet);
+            this.Invoke(paveStyleSet);
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
 
             if (addDefaultRow)
             {
-                int id = gemGrid.Rows.Add(new object[] { 0, gemDiameterInput.Value, gapInput.Value });
+                gemGrid.Rows.Add(new object[] { 0, gemDiameterInput.Value, gapInput.Value });
             }
             else
             {
@@ -524,7 +524,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
 
                 foreach (double[] group in groups)
                 {
-                    int id = gemGrid.Rows.Add(new object[] { group[0], group[1], group[2] });
+                    gemGrid.Rows.Add(new object[] { group[0], group[1], group[2] });
                 }
             }
 

@@ -304,7 +304,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
             // The chosen gems are grouped and hidden so they can be handled together. On apply
             // they are deleted; on cancel they are shown and the group is removed.
             gemGroupIndex = RhinoDoc.ActiveDoc.Groups.Add(gems);
-            var i = RhinoDoc.ActiveDoc.Groups.Hide(gemGroupIndex);
+            RhinoDoc.ActiveDoc.Groups.Hide(gemGroupIndex);
 
             // The largest value from NodesInfoFromGems is doubled for the input, so 0.8 becomes
             // 1.6.

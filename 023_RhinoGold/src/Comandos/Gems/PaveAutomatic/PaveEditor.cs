@@ -300,7 +300,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
                 m_p_rect = new Polyline();
 
                 double t;
-                bool rc = Intersection.LinePlane(a, m_calc_plane, out t);
+                Intersection.LinePlane(a, m_calc_plane, out t);
                 Point3d aInt = a.PointAt(t);
 
                 Intersection.LinePlane(c, m_calc_plane, out t);

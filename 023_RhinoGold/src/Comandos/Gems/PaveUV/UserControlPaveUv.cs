@@ -310,7 +310,7 @@ namespace RhinoGold.Comandos.Gems.PaveUV
                     if (dictionary.ContainsKey(diameter))
                     {
                         int temp;
-                        var res = dictionary.TryGetValue(diameter, out temp);
+                        dictionary.TryGetValue(diameter, out temp);
                         temp += num;
                         dictionary[diameter] = temp;
                     }

@@ -779,7 +779,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
 				return;
 			}
 
-			var test = this.undoRedoStack.MovePrevious();
+			this.undoRedoStack.MovePrevious();
 
 			// Entry 0 is the initial state added in Load, so undo stays enabled only while there
 			// is an earlier entry to return to.
@@ -818,7 +818,7 @@ namespace RhinoGold.Comandos.Gems.Pearls
 				return;
 			}
 
-			var test = this.undoRedoStack.MoveNext();
+			this.undoRedoStack.MoveNext();
 
 			this.buttonXRedo.Enabled = this.undoRedoStack.Index < this.undoRedoStack.Count - 1;
 			this.buttonUndo.Enabled = true;

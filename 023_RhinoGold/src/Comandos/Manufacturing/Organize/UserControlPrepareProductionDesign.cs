@@ -350,7 +350,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
         /// </summary>
         private void DeletePreviousObjects()
         {
-            int xamount = RhinoDoc.ActiveDoc.Objects.Delete(_GeneratedObjectsIds, true);
+            RhinoDoc.ActiveDoc.Objects.Delete(_GeneratedObjectsIds, true);
             _GeneratedObjectsIds.Clear();
             _BedTransformList.Clear();
             RhinoDoc.ActiveDoc.Views.Redraw();
@@ -525,7 +525,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
                 foreach (var xmachine in _ListOfMachines)
                 {
                     string xmachineString = String.Format(RGLocalization.Localize.sName_BedSizeFormat, xmachine.Manufacturer, xmachine.MachineName); 
-                    var xresult = comboboxMachine.Items.Add(xmachineString);
+                    comboboxMachine.Items.Add(xmachineString);
                 }
             }
         }

@@ -98,7 +98,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 		{
 			if (_mySlicer == null)
 			{
-				DialogResult re = MessageBox.Show(RGLocalization.Localize.sPlease_click_Preview_button, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(RGLocalization.Localize.sPlease_click_Preview_button, RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 

@@ -63,7 +63,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
             Point3d pointOnRail1 = this.rail1.PointAt(parameterOnRail1);
             // Starts the rail2 handle at the point nearest the rail1 point, so the profile begins
             // roughly square to both rails.
-            bool found = this.rail2.ClosestPoint(pointOnRail1, out parameterOnRail2);
+            this.rail2.ClosestPoint(pointOnRail1, out parameterOnRail2);
             Compute();
         }
 
@@ -294,7 +294,7 @@ namespace RhinoGold.Comandos.Modelling.PlaceProfiles
             else
             {
                 Point3d pointOnRail1 = rail1.PointAt(parameterOnRail1);
-                bool found = rail2.ClosestPoint(pointOnRail1, out parameterOnRail2);
+                rail2.ClosestPoint(pointOnRail1, out parameterOnRail2);
                 rail2Gumball.T = parameterOnRail2;
                 Compute();
             }

@@ -295,17 +295,17 @@ namespace RhinoGold.Comandos.Modelling.PlanesAndCubes
                 // Bbox assignment below, so the geometry keeps its previous box.
                 if ((Math.Abs((bbox.Max.X - bbox.Min.X) - 0.0)) < Double.Epsilon)
                 {
-                    DialogResult result = MessageBox.Show(Localize.Must_be_3D_objects_to_use_this_command, Localize.AplicationTitle);
+                    MessageBox.Show(Localize.Must_be_3D_objects_to_use_this_command, Localize.AplicationTitle);
                     return;
                 }
                 else if ((Math.Abs((bbox.Max.Y - bbox.Min.Y) - 0.0)) < Double.Epsilon)
                 {
-                    DialogResult result = MessageBox.Show(Localize.Must_be_3D_objects_to_use_this_command, Localize.AplicationTitle);
+                    MessageBox.Show(Localize.Must_be_3D_objects_to_use_this_command, Localize.AplicationTitle);
                     return;
                 }
                 else if ((Math.Abs((bbox.Max.Z - bbox.Min.Z) - 0.0)) < Double.Epsilon)
                 {
-                    DialogResult result = MessageBox.Show(Localize.Must_be_3D_objects_to_use_this_command, Localize.AplicationTitle);
+                    MessageBox.Show(Localize.Must_be_3D_objects_to_use_this_command, Localize.AplicationTitle);
                     return;
                 }
                 double dx = bbox.Max.X - bbox.Min.X;

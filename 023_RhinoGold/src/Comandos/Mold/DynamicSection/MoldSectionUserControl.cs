@@ -77,8 +77,8 @@ namespace RhinoGold.Comandos.Mold.DynamicSection
             // is hidden while live, so it is shown again before being deleted.
             if (m_TransparentPlaneId != Guid.Empty)
             {
-                var revert = RhinoDoc.ActiveDoc.Objects.Show(m_TransparentPlaneId, true); 
-                var deleteClippingPlane = RhinoDoc.ActiveDoc.Objects.Delete(m_TransparentPlaneId, true);
+                RhinoDoc.ActiveDoc.Objects.Show(m_TransparentPlaneId, true); 
+                RhinoDoc.ActiveDoc.Objects.Delete(m_TransparentPlaneId, true);
             }
 
             var clippingPlane1 = new Plane(m_UserPlaneTool.ConstraintPlane);
@@ -89,7 +89,7 @@ namespace RhinoGold.Comandos.Mold.DynamicSection
             // The clipping plane applies only to the active viewport. It is hidden right after, so
             // its own object stays out of the preview while the section shows.
             m_TransparentPlaneId = RhinoDoc.ActiveDoc.Objects.AddClippingPlane(clippingPlane1, 10, 10, RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewportID);
-            var hide = RhinoDoc.ActiveDoc.Objects.Hide(m_TransparentPlaneId, true);
+            RhinoDoc.ActiveDoc.Objects.Hide(m_TransparentPlaneId, true);
             RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
         }
 
@@ -278,14 +278,14 @@ namespace RhinoGold.Comandos.Mold.DynamicSection
             // applies it.
             if (m_TransparentPlaneId != Guid.Empty)
             {
-                var revert = RhinoDoc.ActiveDoc.Objects.Show(m_TransparentPlaneId, true);
-                var deleteClippingPlane = RhinoDoc.ActiveDoc.Objects.Delete(m_TransparentPlaneId, true);
+                RhinoDoc.ActiveDoc.Objects.Show(m_TransparentPlaneId, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(m_TransparentPlaneId, true);
 
                 var clippingPlane1 = new Plane(m_UserPlaneTool.ConstraintPlane);
                 if (m_FlipSectionButton.Checked) clippingPlane1.Flip();
 
                 m_TransparentPlaneId = RhinoDoc.ActiveDoc.Objects.AddClippingPlane(clippingPlane1, 10, 10, RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewportID);
-                var hide = RhinoDoc.ActiveDoc.Objects.Hide(m_TransparentPlaneId, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(m_TransparentPlaneId, true);
                 RhinoDoc.ActiveDoc.Views.ActiveView.Redraw();
             }
         }

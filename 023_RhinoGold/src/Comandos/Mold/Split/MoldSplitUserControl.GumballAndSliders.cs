@@ -184,9 +184,9 @@ namespace RhinoGold.Comandos.Mold.Split {
                 var result = MessageBox.Show(Localize.sThere_are_open_curves_do_you_want_to_delete_them, Localize.sRhinoGold, MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                     foreach (var id in curveId) {
-                        var b = RhinoDoc.ActiveDoc.Objects.Delete(id, true);
+                        RhinoDoc.ActiveDoc.Objects.Delete(id, true);
                         if (UnsignedSurfaceIds.Contains(id)) {
-                            var c = UnsignedSurfaceIds.Remove(id);
+                            UnsignedSurfaceIds.Remove(id);
                         }
                     }
             }
@@ -436,7 +436,7 @@ namespace RhinoGold.Comandos.Mold.Split {
                     if (kv.Key == Guid.Empty)
                         continue;
                     {
-                        var b = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(kv.Key, kv.Value, true);
+                        RhinoDoc.ActiveDoc.Objects.ModifyAttributes(kv.Key, kv.Value, true);
                     }
                 }
         }

@@ -388,7 +388,7 @@ namespace RhinoGold.Comandos.Mold.Split
         {
             Rhino.RhinoApp.ReleaseMouseCapture();
             Rhino.DocObjects.ObjRef[] objRefs;
-            Rhino.Commands.Result result = Rhino.Input.RhinoGet.GetMultipleObjects(Localize.sSelect_surfaces, false, Rhino.DocObjects.ObjectType.Brep, out objRefs);
+            Rhino.Input.RhinoGet.GetMultipleObjects(Localize.sSelect_surfaces, false, Rhino.DocObjects.ObjectType.Brep, out objRefs);
             if (objRefs != null && objRefs.Any())
             {
                 foreach (Rhino.DocObjects.ObjRef objRef in objRefs)
@@ -494,7 +494,7 @@ namespace RhinoGold.Comandos.Mold.Split
             CreateJoinedCurves();
             ApplyGumballTransform();
             UpdateButtonImages();
-            bool end = Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
+            Rhino.RhinoDoc.ActiveDoc.EndUndoRecord(undoRecord);
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
         }
     }

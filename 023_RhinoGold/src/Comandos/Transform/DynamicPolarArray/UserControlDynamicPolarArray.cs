@@ -150,7 +150,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                 return;
             }
 
-            var result = _undoRedoStack.MoveNext();
+            _undoRedoStack.MoveNext();
 
             buttonXRedo.Enabled = _undoRedoStack.Index < _undoRedoStack.Count - 1;
             buttonXUndo.Enabled = true;
@@ -176,7 +176,7 @@ namespace RhinoGold.Comandos.Transform.DynamicPolarArray
                 return;
             }
 
-            var result = _undoRedoStack.MovePrevious();
+            _undoRedoStack.MovePrevious();
 
 
             // Index 0 is the baseline, so undo is disabled on reaching it.

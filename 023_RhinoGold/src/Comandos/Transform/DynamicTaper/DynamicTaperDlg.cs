@@ -537,7 +537,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTaper
                 {
                     var id = selGeometry.ObjectsID[i];
                     var xform = mTransform[i];
-                    var obj = RhinoDoc.ActiveDoc.Objects.Transform(id, xform, swReplace.Value);
+                    RhinoDoc.ActiveDoc.Objects.Transform(id, xform, swReplace.Value);
                 }
             }
             else if (mGeometry != null)

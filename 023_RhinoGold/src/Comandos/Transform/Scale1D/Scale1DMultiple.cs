@@ -615,7 +615,7 @@ namespace RhinoGold.Comandos.Transform.Scale1D
 					    Rhino.Geometry.BoundingBox rgeoBbx = rO.Geometry.GetBoundingBox(false);
 
                     
-					    Boolean temp = rgeoBbx.Transform(this.scale1DMultiple.Transforms[i]);
+					    rgeoBbx.Transform(this.scale1DMultiple.Transforms[i]);
 
 					    e.IncludeBoundingBox(rgeoBbx);
 					}
@@ -640,7 +640,7 @@ namespace RhinoGold.Comandos.Transform.Scale1D
 						
 						Rhino.Geometry.BoundingBox rgeoBbx = rO.Geometry.GetBoundingBox(false);
 					
-						Boolean temp = rgeoBbx.Transform(this.scale1DMultiple.Transforms[i]);
+						rgeoBbx.Transform(this.scale1DMultiple.Transforms[i]);
 
 						e.IncludeBoundingBox(rgeoBbx);
 					}

@@ -349,7 +349,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
             {
                 EvroTra.KeyFrame.KeyFrameSettings.CameraFirstPerson = true;
             }
-            bool res = cfg_KeyFrame.DeleteObject(e.ObjectId, false);
+            cfg_KeyFrame.DeleteObject(e.ObjectId, false);
             // Also clears materials and frames of any other objects that have disappeared
             // meanwhile.
             RemoveDeletedObjects();
@@ -439,7 +439,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                 _displayMaterials.Add(robj.Id, displayMaterial);
             }
             // The new track's first frame is its current state.
-            var kfAdded = cfg_KeyFrame.AddOrModifyFrame(ObjectState, obj.Id);
+            cfg_KeyFrame.AddOrModifyFrame(ObjectState, obj.Id);
 
             ReDrawForm();
 
@@ -993,7 +993,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
             {
                 // First-person mode has no camera mesh, so the stored camera state is cleared
                 // along with it.
-                bool deleted = RhinoDoc.ActiveDoc.Objects.Delete(_cameraObjectId, true);
+                RhinoDoc.ActiveDoc.Objects.Delete(_cameraObjectId, true);
                 _cameraStep = new KeyValuePair<Plane, Mesh>(Plane.Unset, null);
                 _cameraObjectId = Guid.Empty;
                 _cameraMeshOriginal = null;
@@ -1028,9 +1028,9 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                 {
                     if (_displayMaterials.ContainsKey(id))
                     {
-                        bool removed = _displayMaterials.Remove(id);
+                        _displayMaterials.Remove(id);
                     }
-                    bool res = cfg_KeyFrame.DeleteObject(id, false);
+                    cfg_KeyFrame.DeleteObject(id, false);
                 }
             }
         }
@@ -2122,7 +2122,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                             kfobj = rhObj.Geometry.UserData.Find(typeof(KeyFrameObject)) as KeyFrameObject;
                             if (kfobj == null)
                             {
-                                DialogResult k = MessageBox.Show(Localize.sThere_is_a_problem_creating_the_KeyFrame_please_start_a_new_document);
+                                MessageBox.Show(Localize.sThere_is_a_problem_creating_the_KeyFrame_please_start_a_new_document);
                                 continue;
                             }
 
@@ -2140,18 +2140,18 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                         // Objects that carry the camera user string record into the camera track.
                         if (string.IsNullOrEmpty(rhObj.Geometry.GetUserString(Localize.KeyFrameCameraUserStringName)))
                         {
-                            var kfAdded = cfg_KeyFrame.AddOrModifyFrame(ObjectState, rhObj.Id);
+                            cfg_KeyFrame.AddOrModifyFrame(ObjectState, rhObj.Id);
 
                         }
                         else
                         {
-                            var kfAdded = cfg_KeyFrame.AddOrModifyCameraFrame(ObjectState);
+                            cfg_KeyFrame.AddOrModifyCameraFrame(ObjectState);
                         }
                     }
                 }
                 else
                 {
-                    var kfAdded = cfg_KeyFrame.AddOrModifyCameraFrame(cfg_KeyFrame_UpdateCameraState());
+                    cfg_KeyFrame.AddOrModifyCameraFrame(cfg_KeyFrame_UpdateCameraState());
                 }
                 ReDrawForm();
                 return;
@@ -2177,7 +2177,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
                     ObjectState.Position = cfg_KeyFrame.Position;
                     if (string.IsNullOrEmpty(rhObj.Geometry.GetUserString(Localize.KeyFrameCameraUserStringName)))
                     {
-                        var kfAdded = cfg_KeyFrame.AddOrModifyFrame(ObjectState, kfobj.Id);
+                        cfg_KeyFrame.AddOrModifyFrame(ObjectState, kfobj.Id);
                     }
                 }
             }
@@ -2221,7 +2221,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 
             Point3d cameraLocation = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraLocation;
             Vector3d direction = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.CameraDirection;
-            bool res1 = direction.Unitize();
+            direction.Unitize();
             // Up is taken perpendicular to the world Z axis and the view direction, so the placed
             // mesh stays level.
             Vector3d cameraUp = Vector3d.CrossProduct(Plane.WorldXY.Normal, direction);
@@ -2309,7 +2309,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
         public new void Dispose()
         {
             RegistEvents(false);
-            bool deleted = RhinoDoc.ActiveDoc.Objects.Delete(_cameraObjectId, true);
+            RhinoDoc.ActiveDoc.Objects.Delete(_cameraObjectId, true);
             base.Dispose();
         }
 
