@@ -83,7 +83,7 @@ namespace RhinoGold.IXVANOR
 					}
 					else if (idxMetal >= 0)
 					{
-						bool rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[idxMetal]);
+						Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[idxMetal]);
 					}
 				}
 			}
@@ -101,11 +101,11 @@ namespace RhinoGold.IXVANOR
 
 			if (rhObj is GemObject)
 			{
-				bool rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[gemMaterialIdx]);
+				Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[gemMaterialIdx]);
 			}
 			else
 			{
-				bool rc = Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[mentalMaterialIdx]);
+				Rhino.RhinoDoc.ActiveDoc.Objects.ModifyRenderMaterial(rhObj.Id, Rhino.RhinoDoc.ActiveDoc.RenderMaterials[mentalMaterialIdx]);
 			}
 		}
 

@@ -282,7 +282,7 @@ namespace Icons
 
             Rhino.Geometry.Plane midPlane = new Rhino.Geometry.Plane(basePlane);
 
-            bool translated = midPlane.Translate(Rhino.Geometry.Vector3d.ZAxis * bendSupport.GetHeight());
+            midPlane.Translate(Rhino.Geometry.Vector3d.ZAxis * bendSupport.GetHeight());
 
             this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis));
 
@@ -296,9 +296,9 @@ namespace Icons
 
             Rhino.Geometry.Curve curve = Rhino.Geometry.Curve.CreateInterpolatedCurve(new Rhino.Geometry.Point3d[] { midPoint, bendSupport.BendPoint, positionTop }, degree: 3);
 
-            bool hasFrame = curve.FrameAt(curve.Domain.Max, out topFrame);
+            curve.FrameAt(curve.Domain.Max, out topFrame);
 
-            bool topPlaneSet = this.radiusTopGumball.SetPlane(topFrame);
+            this.radiusTopGumball.SetPlane(topFrame);
 
             this.radiusTopGumball.Distance = support.GetRadiusTop();
 
@@ -334,7 +334,7 @@ namespace Icons
 
             // Moving the bend point changes both the direction and the length from bend to top, so
             // the top distance handle is rebuilt from the new bend point.
-            bool planeSet = this.topDistanceGumball.SetPlane(new Rhino.Geometry.Plane(bendSupport.BendPoint, (base.SupportCopy as EvroTra.Objects.Support.SupportObject).GetPositionTop() - bendSupport.BendPoint));
+            this.topDistanceGumball.SetPlane(new Rhino.Geometry.Plane(bendSupport.BendPoint, (base.SupportCopy as EvroTra.Objects.Support.SupportObject).GetPositionTop() - bendSupport.BendPoint));
 
             this.topDistanceGumball.Distance = bendSupport.BendPoint.DistanceTo((base.SupportCopy as EvroTra.Objects.Support.SupportObject).GetPositionTop());
 
@@ -413,7 +413,7 @@ namespace Icons
 
             curve.FrameAt(curve.Domain.Max, out topFrame);
 
-            bool topPlaneSet = this.radiusTopGumball.SetPlane(topFrame);
+            this.radiusTopGumball.SetPlane(topFrame);
 
             // Re-anchors the top distance handle between the new bend point and the top.
             this.topDistanceGumball.SetValues(bendPoint, positionTop);
@@ -436,9 +436,9 @@ namespace Icons
                 Origin = (bendSupport as EvroTra.Objects.Support.SupportObject).GetPosition()
             };
 
-            bool translated = midPlane.Translate(Rhino.Geometry.Vector3d.ZAxis * bendSupport.GetHeight());
+            midPlane.Translate(Rhino.Geometry.Vector3d.ZAxis * bendSupport.GetHeight());
 
-            bool planeSet = this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis));
+            this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis));
         }
 
         protected override void OnGumballChanged(object sender, System.EventArgs e)
@@ -549,7 +549,7 @@ namespace Icons
 
             midPlane.Translate(Rhino.Geometry.Vector3d.ZAxis * copy.GetHeight());
 
-            bool planeSet = this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis));
+            this.radiusMidGumball.SetPlane(new Rhino.Geometry.Plane(midPlane.Origin, midPlane.XAxis));
 
             this.heightGumball.Distance = height;
         }

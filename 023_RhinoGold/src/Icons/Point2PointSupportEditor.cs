@@ -280,7 +280,7 @@ namespace Icons
 			Vector3d fp         = initPoint - piso;
 			Plane pfp           = new Plane(piso, fp);
 
-			bool t1             = g1.SetPlane(new Plane(pfp.Origin, pfp.XAxis));
+			g1.SetPlane(new Plane(pfp.Origin, pfp.XAxis));
 
 		}
 

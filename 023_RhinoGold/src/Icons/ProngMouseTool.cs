@@ -171,8 +171,8 @@ namespace Icons
                 newParameters.PlaneProng = plane;
                 prongs[index].Parameters = newParameters;
 
-                Brep prongBrep = prongs[index].ComputeProng();
-                bool meshComputed = prongs[index].ComputeMesh();
+                prongs[index].ComputeProng();
+                prongs[index].ComputeMesh();
 
                 // Refreshing the mesh and box keeps drawing, hover tests and zoom extents in step
                 // with the new shape.
@@ -329,8 +329,8 @@ namespace Icons
                 prongs[index].Parameters.TableHeight = totalHeight - pavilionHeight;
 
 
-                Brep prongBrep = prongs[index].ComputeProng();
-                bool meshComputed = prongs[index].ComputeMesh();
+                prongs[index].ComputeProng();
+                prongs[index].ComputeMesh();
 
                 prongMeshes[index] = prongs[index].ProngMesh;
                 prongBoxes[index] = prongs[index].ProngMesh.GetBoundingBox(false);
@@ -376,7 +376,7 @@ namespace Icons
 
                     if (targetMesh != null)
                     {
-                        var hits = Intersection.MeshLine(targetMesh, frustumLine, out var faceIds);
+                        Intersection.MeshLine(targetMesh, frustumLine, out var faceIds);
 
                         var prongCenter = prongMeshes[hoverIndex].GetBoundingBox(true).Center;
                         targetMesh.ClosestPoint(prongCenter);
@@ -528,8 +528,8 @@ namespace Icons
                         var faceNormal = (Vector3d)targetMesh.FaceNormals[faceIndex];
                         prongs[hoverIndex].Parameters.PlaneProng.Transform(Transform.Rotation(prongPlane.Normal, faceNormal, prongPlane.Origin));
 
-                        var prongBrep = prongs[hoverIndex].ComputeProng();
-                        bool meshComputed = prongs[hoverIndex].ComputeMesh();
+                        prongs[hoverIndex].ComputeProng();
+                        prongs[hoverIndex].ComputeMesh();
 
                         prongMeshes[hoverIndex] = prongs[hoverIndex].ProngMesh;
                         prongBoxes[hoverIndex] = prongs[hoverIndex].ProngMesh.GetBoundingBox(false);
@@ -651,8 +651,8 @@ namespace Icons
                 prongs[index].Parameters.RadiusMid += .05;
                 prongs[index].Parameters.RadiusTop += .05;
 
-                Brep prongBrep = prongs[index].ComputeProng();
-                bool meshComputed = prongs[index].ComputeMesh();
+                prongs[index].ComputeProng();
+                prongs[index].ComputeMesh();
 
                 prongMeshes[index] = prongs[index].ProngMesh;
                 prongBoxes[index] = prongs[index].ProngMesh.GetBoundingBox(false);
@@ -669,8 +669,8 @@ namespace Icons
                 prongs[index].Parameters.RadiusMid -= .05;
                 prongs[index].Parameters.RadiusTop -= .05;
 
-                Brep prongBrep = prongs[index].ComputeProng();
-                bool meshComputed = prongs[index].ComputeMesh();
+                prongs[index].ComputeProng();
+                prongs[index].ComputeMesh();
 
                 prongMeshes[index] = prongs[index].ProngMesh;
                 prongBoxes[index] = prongs[index].ProngMesh.GetBoundingBox(false);

@@ -813,7 +813,7 @@ namespace Icons
             // Si se activa dejarlo solo para el base.
             double radius_mid =  !this.useDynamicRadius ? this.parameters.RadiusMid :  this.dynamicRadius == -1 ? this.parameters.RadiusMid :  this.dynamicRadius;
 
-            bool z = this.constructionPlane.RemapToPlaneSpace(this.cursorPoint, out Point3d point_prj);
+            this.constructionPlane.RemapToPlaneSpace(this.cursorPoint, out Point3d point_prj);
 
             // The cursor is near an axis through the base centre when its plane coordinate is
             // within snapTolerance, and it is then pinned to that axis. A point on the Y axis (X =
@@ -866,7 +866,7 @@ namespace Icons
                 this.mainProng.Parameters.RadiusBottom = this.useDynamicRadius ? radius_mid : this.parameters.RadiusBottom;
                 // ComputeProng is called to rebuild the geometry after the parameters change. Its
                 // return value is not used.
-                Brep foo = this.mainProng.ComputeProng();
+                this.mainProng.ComputeProng();
             }
 
             // mirror_position is transformed in place and then reused by the XY branch below. That
@@ -911,7 +911,7 @@ namespace Icons
                             this.mirrorProngX.Parameters.RadiusTop = radius_mid;
                             this.mirrorProngX.Parameters.RadiusMid = radius_mid;
                             this.mirrorProngX.Parameters.RadiusBottom = radius_mid;
-                            Brep foo = this.mirrorProngX.ComputeProng();
+                            this.mirrorProngX.ComputeProng();
                         }
                     }
                 }
@@ -952,7 +952,7 @@ namespace Icons
                             this.mirrorProngY.Parameters.RadiusTop = radius_mid;
                             this.mirrorProngY.Parameters.RadiusMid = radius_mid;
                             this.mirrorProngY.Parameters.RadiusBottom = radius_mid;
-                            Brep foo = this.mirrorProngY.ComputeProng();
+                            this.mirrorProngY.ComputeProng();
                         }
                     }
                 }
@@ -995,7 +995,7 @@ namespace Icons
                             this.mirrorProngXY.Parameters.RadiusTop = radius_mid;
                             this.mirrorProngXY.Parameters.RadiusMid = radius_mid;
                             this.mirrorProngXY.Parameters.RadiusBottom = radius_mid;
-                            Brep foo = this.mirrorProngXY.ComputeProng();
+                            this.mirrorProngXY.ComputeProng();
                         }
                     }
                 }
@@ -1014,7 +1014,7 @@ namespace Icons
             bool snapped_X = false;
             bool snapped_Y = false;
 
-            bool z = this.constructionPlane.RemapToPlaneSpace(this.cursorPoint, out Point3d point_prj);
+            this.constructionPlane.RemapToPlaneSpace(this.cursorPoint, out Point3d point_prj);
 
             // Apply a mejoar, separara los clicks.
             double radius_mid =  !this.useDynamicRadius ? this.parameters.RadiusMid :  this.dynamicRadius == -1 ? this.parameters.RadiusMid :  this.dynamicRadius;
@@ -1054,7 +1054,7 @@ namespace Icons
                 this.mainProng.Parameters.RadiusTop = radius_mid;
                 this.mainProng.Parameters.RadiusMid = radius_mid;
                 this.mainProng.Parameters.RadiusBottom = radius_mid;
-                Brep foo = this.mainProng.ComputeProng();
+                this.mainProng.ComputeProng();
             }
 
             // With no mirrors active there is nothing more to place. The mirror fields are already
@@ -1123,7 +1123,7 @@ namespace Icons
                         this.mirrorProngY.Parameters.RadiusTop = radius_mid;
                         this.mirrorProngY.Parameters.RadiusMid = radius_mid;
                         this.mirrorProngY.Parameters.RadiusBottom = radius_mid;
-                        Brep foo = this.mirrorProngY.ComputeProng();
+                        this.mirrorProngY.ComputeProng();
                     }
                 }
                 else

@@ -145,7 +145,7 @@ namespace Icons
             Plane plane = planeGumball.CurrentPlane;
             // This changes a local copy of the plane, so the plane handle itself stays where it
             // is.
-            bool moved = plane.Transform(Transform.Translation(plane.Normal * heightGumball.Distance));
+            plane.Transform(Transform.Translation(plane.Normal * heightGumball.Distance));
             topRadiusGumball.SetPlane(new Plane(plane.Origin, plane.XAxis));
             UpdateBranchGumballs();
         }
@@ -155,10 +155,10 @@ namespace Icons
             ((TreeSupportObject)SupportCopy).TransformMasterBranch(Transform.Translation(plane.Origin - SupportCopy.GetPosition()));
             SupportCopy.UpdateMesh(true, false);
             Plane topPlane = new Plane(plane);
-            bool topMoved = topPlane.Transform(Transform.Translation(plane.Normal * heightGumball.Distance));
-            bool heightSet = heightGumball.SetPlane(plane);
-            bool bottomSet = bottomRadiusGumball.SetPlane(new Plane(plane.Origin, plane.XAxis));
-            bool topSet = topRadiusGumball.SetPlane(new Plane(topPlane.Origin, topPlane.XAxis));
+            topPlane.Transform(Transform.Translation(plane.Normal * heightGumball.Distance));
+            heightGumball.SetPlane(plane);
+            bottomRadiusGumball.SetPlane(new Plane(plane.Origin, plane.XAxis));
+            topRadiusGumball.SetPlane(new Plane(topPlane.Origin, topPlane.XAxis));
             UpdateBranchGumballs();
         }
 
@@ -181,7 +181,7 @@ namespace Icons
                     Point3d position = branches[index].GetPosition();
                     Vector3d direction = position - top;
                     Plane branchPlane = new Plane(top, direction);
-                    bool planeSet = branchGumballs[index].SetPlane(branchPlane);
+                    branchGumballs[index].SetPlane(branchPlane);
                     branchGumballs[index].Distance = direction.Length;
                     branchPlane.Transform(Transform.Translation(branchPlane.ZAxis * direction.Length));
                     branchRadiusGumballs[index].SetPlane(new Plane(branchPlane.Origin, branchPlane.XAxis));
@@ -212,22 +212,22 @@ namespace Icons
             Plane basePlane = Plane.WorldXY;
             basePlane.Origin = basePosition;
             Plane topPlane = basePlane;
-            bool topMoved = topPlane.Transform(Transform.Translation(topPosition - basePosition));
+            topPlane.Transform(Transform.Translation(topPosition - basePosition));
             if( planeGumball == null)
                 planeGumball = new GumballOnPlaneOrtho(basePlane);
             else planeGumball.CurrentPlane = basePlane;
             if( heightGumball == null) heightGumball = new Gumball1D(basePlane, Gumball1D.Gumball1DMode.Move); else {
-                bool heightSet = heightGumball.SetPlane(basePlane);
+                heightGumball.SetPlane(basePlane);
             }
             heightGumball.Distance = (topPosition - basePosition).Length;
             if( bottomRadiusGumball == null)
                 bottomRadiusGumball = new Gumball1D(new Plane(basePlane.Origin, basePlane.XAxis), Gumball1D.Gumball1DMode.EditableDistance); else {
-                bool bottomSet = bottomRadiusGumball.SetPlane(new Plane(basePlane.Origin, basePlane.XAxis));
+                bottomRadiusGumball.SetPlane(new Plane(basePlane.Origin, basePlane.XAxis));
             }
             bottomRadiusGumball.Distance = treeSupport.GetRadius();
             if( topRadiusGumball == null)
                 topRadiusGumball = new Gumball1D(new Plane(topPlane.Origin, topPlane.XAxis), Gumball1D.Gumball1DMode.EditableDistance); else {
-                bool topSet = topRadiusGumball.SetPlane(new Plane(topPlane.Origin, topPlane.XAxis));
+                topRadiusGumball.SetPlane(new Plane(topPlane.Origin, topPlane.XAxis));
             }
             topRadiusGumball.Distance = treeSupport.GetRadiusTop();
             List<Branch> branches = treeSupport.GetBranches();
@@ -235,9 +235,9 @@ namespace Icons
                 Point3d position = branches[index].GetPosition();
                 Vector3d direction = position - topPosition;
                 Plane branchPlane = new Plane(topPosition, direction);
-                bool planeSet = branchGumballs[index].SetPlane(branchPlane);
+                branchGumballs[index].SetPlane(branchPlane);
                 branchGumballs[index].Distance = direction.Length;
-                bool branchMoved = branchPlane.Transform(Transform.Translation(branchPlane.ZAxis * direction.Length));
+                branchPlane.Transform(Transform.Translation(branchPlane.ZAxis * direction.Length));
                 branchRadiusGumballs[index].SetPlane(new Plane(branchPlane.Origin, branchPlane.XAxis));
                 branchRadiusGumballs[index].Distance = branches[index].GetRadius();
             }

@@ -297,7 +297,7 @@ namespace RGSavePreset
                 }
                 foreach (var item in topElements)
                 {
-                    bool s = item.Save();
+                    item.Save();
                 }
                 return true;
             }

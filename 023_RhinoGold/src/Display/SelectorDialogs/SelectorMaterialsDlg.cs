@@ -140,7 +140,7 @@ namespace RhinoGold.Display.SelectorDialogs
                             _Images.Images.Add(material.Icon);
                             // The icon was just appended, so its index is Count - 1. For example,
                             // the third icon added gets index 2.
-                            ListViewItem item = _ListMaterials.Items.Add(material.Name, _Images.Images.Count - 1);
+                            _ListMaterials.Items.Add(material.Name, _Images.Images.Count - 1);
                         }
                     }
                 }

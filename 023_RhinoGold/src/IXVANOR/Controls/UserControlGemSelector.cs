@@ -138,7 +138,7 @@ namespace RhinoGold.IXVANOR.Controls
 			}
 			if (Kernel.LibraryGemTemplates.GemTemplateList == null || Kernel.LibraryGemTemplates.GemTemplateList.Count < 1)
 			{
-				DialogResult dialogResult = Rhino.UI.Dialogs.ShowMessageBox(Localize.sGem_Templates_not_found, Localize.AplicationTitle);
+				Rhino.UI.Dialogs.ShowMessageBox(Localize.sGem_Templates_not_found, Localize.AplicationTitle);
 				this.boolInterlockEvents = false;
 				return;
 			}
@@ -186,7 +186,7 @@ namespace RhinoGold.IXVANOR.Controls
 			List<RhinoGoldMaterial> rhinoGoldMaterials = Kernel.LibraryMaterial.RhinoGoldMaterials;
 			if (rhinoGoldMaterials == null || rhinoGoldMaterials.Count == 0)
 			{
-				DialogResult dialogResult = MessageBox.Show(Localize.sPlease_reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder);
+				MessageBox.Show(Localize.sPlease_reset_the_userFolder_by_executing_command__RhinoGoldResetUserFolder);
 				this.boolInterlockEvents = false;
 				return;
 			}

@@ -301,7 +301,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
                     RhinoObject rhinoGem = gem;
                     if (rhinoGem.Geometry.UserDictionary.ContainsKey("GemInfoSave"))
                     {
-                        var x = RhinoDoc.ActiveDoc.Objects.Show(rhinoGem, true);
+                        RhinoDoc.ActiveDoc.Objects.Show(rhinoGem, true);
                     }
                 }
 
@@ -513,7 +513,7 @@ namespace RhinoGold.RhinoGoldSystem.Content
 
             if (isErrorMessage)
             {
-                DialogResult result = MessageBox.Show(strErrorMessage);
+                MessageBox.Show(strErrorMessage);
             }
 
             if (e.Merge)m_GuidImportedObjects = null;

@@ -312,253 +312,253 @@ namespace RhinoGold.UI.MiddleButton
         {
             // The result of RunScript is kept but never read. The palette closes whether or not
             // the command succeeded, and the same pattern holds for the handlers below.
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByPoints, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByPoints, true);
             this.Close();
         }
 
         private void selectPointClouds_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByPointClouds, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByPointClouds, true);
             this.Close();
         }
 
         private void selectBlockInstances_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectBlockInstances, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectBlockInstances, true);
             this.Close();
         }
 
         private void selectByLayer_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByLayer, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByLayer, true);
             this.Close();
         }
 
         private void selectById_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectById, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectById, true);
             this.Close();
         }
 
         private void selectLights_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectLights, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectLights, true);
             this.Close();
         }
 
         private void selectHatches_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectHatches, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectHatches, true);
             this.Close();
         }
 
         private void selectDimensions_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectDimensions, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectDimensions, true);
             this.Close();
         }
 
         private void selectByDimStyle_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByDimStyle, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByDimStyle, true);
             this.Close();
         }
 
         private void selecByGroupName_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByGroupName, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByGroupName, true);
             this.Close();
         }
 
         private void selectDots_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectDots, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectDots, true);
             this.Close();
         }
 
         private void selectPolysurfaces_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectPolysurfaces, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectPolysurfaces, true);
             this.Close();
         }
 
         private void selectOpenPolysurface_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectOpenPolysurface, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectOpenPolysurface, true);
             this.Close();
         }
 
         private void selectClosedPolysurface_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectClosedPolysurface, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectClosedPolysurface, true);
             this.Close();
         }
 
         private void selectSurfaces_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectSurfaces, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectSurfaces, true);
             this.Close();
         }
 
         private void selectedUntrimmedSurfaces_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectUntrimmedSurface, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectUntrimmedSurface, true);
             this.Close();
         }
 
         private void selectedTrimmedSurfaces_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectTrimmedSurface, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectTrimmedSurface, true);
             this.Close();
         }
 
         private void selectMeshes_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectMeshes, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectMeshes, true);
             this.Close();
         }
 
         private void selectOpenMeshes_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectOpenMeshes, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectOpenMeshes, true);
             this.Close();
         }
 
         private void selectClosedMeshes_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectClosedMeshes, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectClosedMeshes, true);
             this.Close();
         }
 
         private void selectCurves_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectCurves, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectCurves, true);
             this.Close();
         }
 
         private void selectOpenCurves_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectOpenCurves, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectOpenCurves, true);
             this.Close();
         }
 
         private void selectBySphere_Click(object sender, EventArgs e)
         {
-            bool success = Rhino.RhinoApp.RunScript(Strings.RunSelectBySphere, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectBySphere, true);
             this.Close();
         }
 
         private void selectByBox_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByBox, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByBox, true);
             this.Close();
         }
 
         private void selectByCircle_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByCircle, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByCircle, true);
             this.Close();
         }
 
         private void selectBySilhouette_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectBySilhouette, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectBySilhouette, true);
             this.Close();
         }
 
         private void selectByBrushing_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectByBrushing, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectByBrushing, true);
             this.Close();
         }
 
         private void selectFilter_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectFilter, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectFilter, true);
             this.Close();
         }
 
         private void selectHistory_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectHistory, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectHistory, true);
             this.Close();
         }
 
         private void selectParent_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectParent, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectParent, true);
             this.Close();
         }
 
         private void selectChildren_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectChildren, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectChildren, true);
             this.Close();
         }
 
         private void selectChain_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectChain, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectChain, true);
             this.Close();
         }
 
         private void selectGems_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectGems, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectGems, true);
             this.Close();
         }
 
         private void selectCabochons_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectCabochons, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectCabochons, true);
             this.Close();
         }
 
         private void selectPearls_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectPearls, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectPearls, true);
             this.Close();
         }
 
         private void selectGauges_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectGauges, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectGauges, true);
             this.Close();
         }
 
         private void selectRings_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectRings, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectRings, true);
             this.Close();
         }
 
         private void selectProfiles_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectProfiles, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectProfiles, true);
             this.Close();
         }
 
         private void selectChannels_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectChannels, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectChannels, true);
             this.Close();
         }
 
         private void selectCutters_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectCutters, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectCutters, true);
             this.Close();
         }
 
         private void selectBevels_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectBevels, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectBevels, true);
             this.Close();
         }
 
         private void selectHeads_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectHeads, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectHeads, true);
             // This handler hides the palette instead of closing it, so the form instance and its
             // timer are not disposed here.
             this.Hide();
@@ -566,55 +566,55 @@ namespace RhinoGold.UI.MiddleButton
 
         private void selectProngs_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectProngs, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectProngs, true);
             this.Close();
         }
 
         private void selectMillgrains_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectMillgrains, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectMillgrains, true);
             this.Close();
         }
 
         private void selectRopes_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectRopes, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectRopes, true);
             this.Close();
         }
 
         private void selectHexaFlap_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectHexaFlaps, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectHexaFlaps, true);
             this.Close();
         }
 
         private void selectFlanges_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectFlanges, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectFlanges, true);
             this.Close();
         }
 
         private void hexCutterByCurve_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectAndEditRhinogoldObjects, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectAndEditRhinogoldObjects, true);
             this.Close();
         }
 
         private void AdvRingCurve_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectAdvancedRingCurves, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectAdvancedRingCurves, true);
             this.Close();
         }
 
         private void SelectClusters_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectClusters, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectClusters, true);
             this.Close();
         }
 
         private void SelectHalos_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectHalos, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectHalos, true);
             this.Close();
         }
 
@@ -624,19 +624,19 @@ namespace RhinoGold.UI.MiddleButton
         /// </summary>
         private void SelectChannel_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectChannels, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectChannels, true);
             this.Close();
         }
 
         private void SelectSupHeads_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectSupHeads, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectSupHeads, true);
             this.Close();
         }
 
         private void SelectEternity_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectEternityRings, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectEternityRings, true);
             this.Close();
         }
 
@@ -645,7 +645,7 @@ namespace RhinoGold.UI.MiddleButton
             // The palette is hidden before the command runs, so it is off screen during any
             // prompts from the command. It is then closed once the command returns.
             this.Visible = false;
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectCuts, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectCuts, true);
             this.Close();
         }
 
@@ -654,7 +654,7 @@ namespace RhinoGold.UI.MiddleButton
         /// </summary>
         private void SelectSupport_Click(object sender, EventArgs e)
         {
-            var success = Rhino.RhinoApp.RunScript(Strings.RunSelectSupport, true);
+            Rhino.RhinoApp.RunScript(Strings.RunSelectSupport, true);
             this.Close();
         }
     }

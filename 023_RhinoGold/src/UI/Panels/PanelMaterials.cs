@@ -290,7 +290,7 @@ namespace RhinoGold.UI.Panels
             }
             catch (System.IO.FileLoadException)
             {
-                var result = MessageBox.Show(Localize.sAn_other_IXVANOR_Rhino_plugin_is_out_of_date_please_update_it);
+                MessageBox.Show(Localize.sAn_other_IXVANOR_Rhino_plugin_is_out_of_date_please_update_it);
             }
             BackColor = AppearanceSettings.GetPaintColor(PaintColor.NormalEnd);
 
@@ -516,7 +516,7 @@ namespace RhinoGold.UI.Panels
             // must stay the material's GUID string or Guid.Parse throws. No finish texture is
             // applied here, unlike GetSelectedMaterial.
             var materialID = this.listViewMaterials.SelectedItems[0].ImageKey;
-            bool result = Kernel.LibraryMaterial.Find((Guid.Parse(materialID)), out o_material);
+            Kernel.LibraryMaterial.Find((Guid.Parse(materialID)), out o_material);
             if(o_material==null)
             {
                 return false;

@@ -374,7 +374,7 @@ namespace RhinoGold.UI.SelectorDialogs
                     }
                     catch (Exception ex)
                     {
-                        System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(global::RGLocalization.Localize.sUnable_to_override_the_file);
+                        System.Windows.Forms.MessageBox.Show(global::RGLocalization.Localize.sUnable_to_override_the_file);
                         RhinoApp.WriteLine(ex.ToString());
                     }
 
@@ -416,7 +416,7 @@ namespace RhinoGold.UI.SelectorDialogs
                         }
                         catch
                         {
-                            DialogResult result = System.Windows.Forms.MessageBox.Show(global::RGLocalization.Localize.sPattern_could_not_be_deleted);
+                            System.Windows.Forms.MessageBox.Show(global::RGLocalization.Localize.sPattern_could_not_be_deleted);
                         }
                     }
                     // Preview files are removed along with the pattern, and failures there are

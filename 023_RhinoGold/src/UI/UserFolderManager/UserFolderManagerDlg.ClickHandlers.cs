@@ -97,7 +97,7 @@ namespace RhinoGold.UI.UserFolderManager
             LoadSignetTopCurves();
             if (is_all_OK == false)
             {
-                DialogResult r = MessageBox.Show(Localize.sERRORalgrabar);
+                MessageBox.Show(Localize.sERRORalgrabar);
             }
             Show();
             this.Visible = true;
@@ -107,7 +107,7 @@ namespace RhinoGold.UI.UserFolderManager
         {
             // Same hide-and-pick sequence as for signet tops, but storing into the bail library.
             Hide();
-            bool rc = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             this.Visible = false;
             ObjRef[] OriginalRef;
             RhinoGet.GetMultipleObjects(Localize.sSelect_a_closed_curve, true, ObjectType.Curve, out OriginalRef);
@@ -156,7 +156,7 @@ namespace RhinoGold.UI.UserFolderManager
             LoadBailCurves();
             if (is_all_OK == false)
             {
-                DialogResult r = MessageBox.Show(Localize.sERRORalgrabar);
+                MessageBox.Show(Localize.sERRORalgrabar);
             }
             Show();
             this.Visible = true;
@@ -213,7 +213,7 @@ namespace RhinoGold.UI.UserFolderManager
                         Kernel.LibraryBailCurves.FindByName(item.Name);
                     if (crv != null)
                     {
-                        bool ok = Kernel.LibraryBailCurves.Remove(crv);
+                        Kernel.LibraryBailCurves.Remove(crv);
                     }                
                 }
             }
@@ -223,7 +223,7 @@ namespace RhinoGold.UI.UserFolderManager
         private void AddChannelProfilesClick(object sender, EventArgs e)
         {
             Hide();
-            bool rc = RhinoApp.ReleaseMouseCapture();
+            RhinoApp.ReleaseMouseCapture();
             this.Visible = false;
             ObjRef[] OriginalRef;
             // Channel profiles must be open curves, the opposite of the signet-top and bail rules.
@@ -300,7 +300,7 @@ namespace RhinoGold.UI.UserFolderManager
                 for (int i = 0; i < items.Count; i++)
                 {
                     ListViewItem item = items[i];
-                    bool ok = Kernel.LibraryChannelProfiles.Remove(Kernel.LibraryChannelProfiles.FindByName(item.Text));
+                    Kernel.LibraryChannelProfiles.Remove(Kernel.LibraryChannelProfiles.FindByName(item.Text));
                 }
             }
             PopulateChannelProfiles();
@@ -315,7 +315,7 @@ namespace RhinoGold.UI.UserFolderManager
                 // An empty file name is ignored even after OK.
                 if (String.IsNullOrEmpty(ofd.FileName))
                     return;
-                var r = Kernel.LibraryMillingStructures.AddUserFile(ofd.FileName);
+                Kernel.LibraryMillingStructures.AddUserFile(ofd.FileName);
                 LoadMillingStructures();
             }
         }
@@ -352,14 +352,14 @@ namespace RhinoGold.UI.UserFolderManager
         {
             // The dialog is hidden while the command runs and is closed after RunScript returns.
             Visible = false;
-            bool ok=RhinoApp.RunScript("_RGGoldUserFolder", true);
+            RhinoApp.RunScript("_RGGoldUserFolder", true);
             Close();
         }
 
         private void RunOtherScriptAndClose(object sender, EventArgs e)
         {
             Visible = false;
-            bool ok = RhinoApp.RunScript("_RGTitaniumFolder", true);
+            RhinoApp.RunScript("_RGTitaniumFolder", true);
             Close();
         }
 

@@ -214,7 +214,7 @@ namespace RhinoGold.UI.UserFolderManager
 						continue;
 					}
 					string text = string.Empty;
-					DialogResult dialogResult = InputBox.InputBoxTool(RGLocalization.Localize.Profile_Name, RGLocalization.Localize.Profile_Name, ref text);
+					InputBox.InputBoxTool(RGLocalization.Localize.Profile_Name, RGLocalization.Localize.Profile_Name, ref text);
 					if (text != string.Empty)
 					{
 						List<RGCurve>.Enumerator enumerator = Kernel.LibraryProfiles.Curves.GetEnumerator();
@@ -320,7 +320,7 @@ namespace RhinoGold.UI.UserFolderManager
 			Rhino.RhinoApp.ReleaseMouseCapture();
 			this.Visible = false;
 			ObjRef[] array;
-			Rhino.Commands.Result multipleObjects = Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_closed_curves, true, ObjectType.Curve, out array);
+			Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_closed_curves, true, ObjectType.Curve, out array);
 			// Only a null result returns early. An empty array falls through, reloads the list and
 			// shows the dialog again.
 			if (array == null)
@@ -340,12 +340,12 @@ namespace RhinoGold.UI.UserFolderManager
 				{
 					// An open curve only gets a message here, and the loop moves on to the next
 					// picked curve.
-					DialogResult dialogResult = MessageBox.Show(RGLocalization.Localize.The_Curve_must_be_a_closed_curve, RGLocalization.Localize.AplicationTitle);
+					MessageBox.Show(RGLocalization.Localize.The_Curve_must_be_a_closed_curve, RGLocalization.Localize.AplicationTitle);
 				}
 				else
 				{
 					string text = string.Empty;
-					DialogResult dialogResult2 = InputBox.InputBoxTool(RGLocalization.Localize.Curve_Name, RGLocalization.Localize.Curve_Name, ref text);
+					InputBox.InputBoxTool(RGLocalization.Localize.Curve_Name, RGLocalization.Localize.Curve_Name, ref text);
 					if (text != string.Empty)
 					{
 						List<RGCurve>.Enumerator enumerator = Kernel.LibraryBaseCurves.Curves.GetEnumerator();
@@ -534,7 +534,7 @@ namespace RhinoGold.UI.UserFolderManager
 			this.Hide();
 			this.Visible = false;
 			ObjRef[] array;
-			Rhino.Commands.Result multipleObjects = Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_open_curves, true, ObjectType.Curve, out array);
+			Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_open_curves, true, ObjectType.Curve, out array);
 			if (array == null)
 			{
 				this.Visible = true;
@@ -550,7 +550,7 @@ namespace RhinoGold.UI.UserFolderManager
 				Curve curve = objRef.Curve();
 				if (curve.IsClosed)
 				{
-					DialogResult dialogResult = MessageBox.Show(RGLocalization.Localize.The_Curve_must_be_an_open_curve_, RGLocalization.Localize.AplicationTitle);
+					MessageBox.Show(RGLocalization.Localize.The_Curve_must_be_an_open_curve_, RGLocalization.Localize.AplicationTitle);
 				}
 				else
 				{
@@ -631,7 +631,7 @@ namespace RhinoGold.UI.UserFolderManager
 			Rhino.RhinoApp.ReleaseMouseCapture();
 			ObjRef[] start_rhobjs;
 			// Unlike the other pickers, this passes false for accepting an empty selection.
-			Rhino.Commands.Result multipleObjects = Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_curves__Each_one_will_be_a_file, false, ObjectType.Curve, out start_rhobjs);
+			Rhino.Input.RhinoGet.GetMultipleObjects(RGLocalization.Localize.sSelect_curves__Each_one_will_be_a_file, false, ObjectType.Curve, out start_rhobjs);
 			if (start_rhobjs == null)
 			{
 				if (!base.IsDisposed)
@@ -650,7 +650,7 @@ namespace RhinoGold.UI.UserFolderManager
 				// selection are already in the library, and the list is not reloaded on this path.
 				if (!nurbsCurve.IsClosed)
 				{
-					DialogResult dialogResult = MessageBox.Show(RGLocalization.Localize.The_Curve_must_be_a_closed_curve, RGLocalization.Localize.AplicationTitle);
+					MessageBox.Show(RGLocalization.Localize.The_Curve_must_be_a_closed_curve, RGLocalization.Localize.AplicationTitle);
 					this.Visible = true;
 					if (!base.IsDisposed)
 					{
@@ -660,7 +660,7 @@ namespace RhinoGold.UI.UserFolderManager
 				}
 				if (!nurbsCurve.IsPlanar())
 				{
-					DialogResult dialogResult2 = MessageBox.Show(RGLocalization.Localize.sThe_curve_must_be_plannar, RGLocalization.Localize.AplicationTitle);
+					MessageBox.Show(RGLocalization.Localize.sThe_curve_must_be_plannar, RGLocalization.Localize.AplicationTitle);
 					this.Visible = true;
 					if (!base.IsDisposed)
 					{
@@ -669,7 +669,7 @@ namespace RhinoGold.UI.UserFolderManager
 					return;
 				}
 				string text = string.Empty;
-				DialogResult dialogResult3 = InputBox.InputBoxTool(RGLocalization.Localize.Curve_Name, RGLocalization.Localize.Curve_Name, ref text);
+				InputBox.InputBoxTool(RGLocalization.Localize.Curve_Name, RGLocalization.Localize.Curve_Name, ref text);
 				if (text != string.Empty)
 				{
 					List<RGCurve>.Enumerator enumerator = Kernel.LibrarySecondRings.Curves.GetEnumerator();

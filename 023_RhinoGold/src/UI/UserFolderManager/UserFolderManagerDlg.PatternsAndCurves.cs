@@ -63,7 +63,7 @@ namespace RhinoGold.UI.UserFolderManager
             // The new object is selected right after it is added so the inserted pattern is ready
             // to move or edit.
             var objectId = RhinoDoc.ActiveDoc.Objects.Add(geometryBase);
-            var result = RhinoDoc.ActiveDoc.Objects.Select(objectId, true);
+            RhinoDoc.ActiveDoc.Objects.Select(objectId, true);
 
             RhinoDoc.ActiveDoc.Views.Redraw();
         }
@@ -236,7 +236,7 @@ namespace RhinoGold.UI.UserFolderManager
                         nameFailed0 += Environment.NewLine + noDeleted[index];
                     }
 
-                    var resul3t = MessageBox.Show(string.Format(Localize.sError_Transforming_the_geometry, nameFailed0));
+                    MessageBox.Show(string.Format(Localize.sError_Transforming_the_geometry, nameFailed0));
                 }
             }
         }
@@ -294,7 +294,7 @@ namespace RhinoGold.UI.UserFolderManager
                         nameFailed0 += Environment.NewLine + noDeleted[index];
                     }
 
-                    var resul3t = MessageBox.Show(string.Format(Localize.sThe_following_files_couldnt_be_deleted, nameFailed0));
+                    MessageBox.Show(string.Format(Localize.sThe_following_files_couldnt_be_deleted, nameFailed0));
                 }
 
             }
@@ -352,7 +352,7 @@ namespace RhinoGold.UI.UserFolderManager
             if (brep != null)
             {
                 var patternName = "Noname";
-                var dialog = InputBox.InputBoxTool(Localize.sEnter_a_name, Localize.sPattern_name, ref patternName);
+                InputBox.InputBoxTool(Localize.sEnter_a_name, Localize.sPattern_name, ref patternName);
 
                 // The overwrite check uses the name typed by the user. Answering anything but Yes
                 // keeps the existing pattern.

@@ -599,7 +599,7 @@ namespace RhinoGold.IXVANOR.Controls.Elements
 
             // Stores the chosen size text. FillSizes reads it back to restore the selection the
             // next time the list is built.
-            bool flag = Register.SaveOnCu(A.sSelectorElements, this.comboBoxExSize.Text);
+            Register.SaveOnCu(A.sSelectorElements, this.comboBoxExSize.Text);
             // Writing the diameter here fires numericUpDownSize_ValueChanged, which recomputes the
             // length and raises OnChanged. If the diameter equals the current value, NumericUpDown
             // raises no event and no OnChanged follows.

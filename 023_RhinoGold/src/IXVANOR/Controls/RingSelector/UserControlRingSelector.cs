@@ -309,7 +309,7 @@ namespace RhinoGold.IXVANOR.Controls.RingSelector
             string errorMessage;
             if (!ValidateRegions(out errorMessage))
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(errorMessage);
+                System.Windows.Forms.MessageBox.Show(errorMessage);
 
                 return;
             }

@@ -297,7 +297,7 @@ namespace RhinoGold.IXVANOR.PrivateTools.PresetMaker
         {
             System.Windows.Forms.FolderBrowserDialog fbd = new FolderBrowserDialog();
 
-            DialogResult result = fbd.ShowDialog(NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()));
+            fbd.ShowDialog(NativeWindow.FromHandle(Rhino.RhinoApp.MainWindowHandle()));
             // A new dialog starts with an empty SelectedPath, so Cancel clears the box and the run
             // below returns immediately. Choosing a folder starts the run at once.
             textBoxFolder.Text = fbd.SelectedPath;

@@ -148,7 +148,7 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
             foreach (var preset in _presetsV4)
             {
                 this.imageList.Images.Add(preset.Title, preset.Thumbnail);
-                var node = this.listView1.Items.Add(preset.Title, preset.Title);
+                this.listView1.Items.Add(preset.Title, preset.Title);
             }
             SetViewIcons(listView1, 110, 100);
         }
@@ -236,7 +236,7 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
                 // A preset with no preview gets the NOIMAGE placeholder. The item below finds its
                 // thumbnail through the same name key.
                 imageList.Images.Add(preset.Name, preset.Preview ?? Resources.NOIMAGE);
-                var node = this.listView1.Items.Add(preset.Name, preset.Name);
+                this.listView1.Items.Add(preset.Name, preset.Name);
             }
         }
 
