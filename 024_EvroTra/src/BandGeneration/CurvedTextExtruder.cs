@@ -190,14 +190,14 @@ namespace BandGeneration
                 // glyphCurves, which later outlines may still test against.
                 Curve profile = innerCurve.DuplicateCurve();
                 profile.Transform(toWorld);
-                var added = extrusion.AddInnerProfile(profile);
+                extrusion.AddInnerProfile(profile);
             }
 
             var brep = extrusion.ToBrep();
             var bounds = brep.GetBoundingBox(true);
             // Shifting by the negative of the lowest Z sets the solid on the ground plane; for
             // example, a minimum Z of -1.2 moves the brep up by 1.2.
-            var moved = brep.Translate(new Vector3d(0, 0, -bounds.Min.Z));
+            brep.Translate(new Vector3d(0, 0, -bounds.Min.Z));
 
             return brep;
         }

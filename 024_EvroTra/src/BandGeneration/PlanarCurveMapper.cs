@@ -97,7 +97,7 @@ namespace BandGeneration
             }
             else
             {
-                var rotate = faceCreator.Curve.Rotate(angle, Plane.WorldXY.ZAxis, Plane.WorldXY.Origin);
+                faceCreator.Curve.Rotate(angle, Plane.WorldXY.ZAxis, Plane.WorldXY.Origin);
                 faceCreator.Curve.Transform(transform);
                 faceCreator.Curve.Transform(Transform.PlaneToPlane(Plane.WorldXY, position.CentralPlane));
             }

@@ -82,7 +82,7 @@ namespace BandGeneration {
 			if (joined == null || joined.Length != 1) return null;
 			var curve = joined[0].ToNurbsCurve();
 			var directionShift = Math.Cos(angle) * offset;
-			var unitized = direction.Unitize();
+			direction.Unitize();
 			curve.Transform(Rhino.Geometry.Transform.Translation(direction * directionShift));
 			// With no tilt the curve is returned here, and only the direction shift has been
 			// applied to it.
@@ -113,7 +113,7 @@ namespace BandGeneration {
 					// within tolerance, so the list can be shorter than the segment list.
 					if (start.DistanceTo(_segments[previous].PointAtEnd) < RhinoDoc.ActiveDoc.ModelAbsoluteTolerance) {
 						var cross = Vector3d.CrossProduct(_segments[previous].TangentAtEnd, _segments[i].TangentAtStart);
-						var unitized = cross.Unitize();
+						cross.Unitize();
 						cornerNormals.Add(cross);
 					}
 				}
@@ -237,7 +237,7 @@ namespace BandGeneration {
 			var count = (int)(curve.GetLength() / step);
 			if (count < 2) return;
 			Point3d[] points;
-			var parameters = curve.DivideByCount(count, includeEnds, out points);
+			curve.DivideByCount(count, includeEnds, out points);
 			if (_points == null) _points = new List<Point3d>();
 			if (points != null) _points.AddRange(points);
 		}
@@ -248,7 +248,7 @@ namespace BandGeneration {
 			// are produced.
 			if (count - 1 < 2) count = 3;
 			Point3d[] points;
-			var parameters = curve.DivideByCount(count - 1, true, out points);
+			curve.DivideByCount(count - 1, true, out points);
 			_points.AddRange(points);
 		}
 

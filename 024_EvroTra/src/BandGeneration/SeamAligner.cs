@@ -47,7 +47,7 @@ namespace BandGeneration {
             // Just in case it can find more than one intersection use the first one since the line is going in one direction only
             if (ci.Count > 0) {
                 // The seam changes on the shared instance, so callers holding the curve see it.
-                bool changed = this.curve.ChangeClosedCurveSeam(ci[0].ParameterB);
+                this.curve.ChangeClosedCurveSeam(ci[0].ParameterB);
             }
         }
     }

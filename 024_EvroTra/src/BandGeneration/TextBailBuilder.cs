@@ -183,7 +183,7 @@ namespace BandGeneration
         internal BitArray GetFitFlags()
         {
             BitArray fitFlags;
-            int status = CheckBailsInsideText(out fitFlags);
+            CheckBailsInsideText(out fitFlags);
             return fitFlags;
         }
 

@@ -226,8 +226,8 @@ namespace EvroTra.Geometry
 					Interval i2 = new Interval(0, p1.DistanceTo(p3));
 					Plane pl = new Plane(p1, p2, p3);
 					PlaneSurface plsrf = new PlaneSurface(pl, i1, i2);
-					bool result1 = plsrf.SetDomain(0, i1); 
-					bool result2 = plsrf.SetDomain(1, i2); 
+					plsrf.SetDomain(0, i1); 
+					plsrf.SetDomain(1, i2); 
 					// ToBrep is called twice, so the Brep that is kept is a second conversion, not
 					// the one tested for null.
 					if (plsrf.ToBrep() != null) brp = plsrf.ToBrep();
@@ -242,8 +242,8 @@ namespace EvroTra.Geometry
 					Interval i2 = new Interval(0, p1.DistanceTo(p3));
 					Plane pl = new Plane(p1, p2, p3);
 					PlaneSurface plsrf = new PlaneSurface(pl, i1, i2);
-					bool result1 = plsrf.SetDomain(0, i1);
-					bool result2 = plsrf.SetDomain(1, i2);
+					plsrf.SetDomain(0, i1);
+					plsrf.SetDomain(1, i2);
 					if (plsrf.ToBrep() != null) brp = plsrf.ToBrep();
 					break;
 				}
@@ -256,8 +256,8 @@ namespace EvroTra.Geometry
 					Interval i2 = new Interval(0, p1.DistanceTo(p3));
 					Plane pl = new Plane(p1, p2, p3);
 					PlaneSurface plsrf = new PlaneSurface(pl, i1, i2);
-					bool result1 = plsrf.SetDomain(0, i1);
-					bool result2 = plsrf.SetDomain(1, i2);
+					plsrf.SetDomain(0, i1);
+					plsrf.SetDomain(1, i2);
 					if (plsrf.ToBrep() != null) brp = plsrf.ToBrep();
 					break;
 				}

@@ -576,7 +576,7 @@ namespace EvroTra.Geometry
       double scaleFY = Parameters.TopHeight / legYAxis;
       double scaleFX = Parameters.TopWidth / legXAxis;
       Transform scal = Transform.Scale(new Plane(bbox.Center, Vector3d.ZAxis), scaleFX, scaleFY, 1.0);
-      bool b = clonetopCurve.Transform(scal);
+      clonetopCurve.Transform(scal);
       // This lifts the outline above the finger hole by radius plus FrontTopThick. For example,
       // diameter 18 and thickness 1.5 give z = 10.5.
       clonetopCurve.Transform(Transform.Translation(Vector3d.ZAxis * ((Parameters.RingSizeDiameter / 2.0) + Parameters.FrontTopThick)));

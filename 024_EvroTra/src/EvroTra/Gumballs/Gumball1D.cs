@@ -477,7 +477,7 @@ namespace EvroTra.Gumballs
         e.View.ActiveViewport.GetFrustumLine(v.X, v.Y, out lin);
         Point3d ptcls, clscrv;
 
-        var clsPts = _lineCurve.ClosestPoints(new LineCurve(lin), out ptcls, out clscrv);
+        _lineCurve.ClosestPoints(new LineCurve(lin), out ptcls, out clscrv);
         // This is the gap between the grab point and the end point. Moves subtract it so the
         // handle does not jump to the cursor.
         _distance1 = _endPoint.DistanceTo(ptcls);
@@ -536,7 +536,7 @@ namespace EvroTra.Gumballs
         Point3d ptcls = Point3d.Unset, clscrv = Point3d.Unset;
         if (_lineCurve != null)
         {
-          var clsPts = _lineCurve.ClosestPoints(new LineCurve(lin), out ptcls, out clscrv);
+          _lineCurve.ClosestPoints(new LineCurve(lin), out ptcls, out clscrv);
           // This shifts the hit back by the grab gap, so the end point keeps its offset from the
           // cursor.
           ptcls.Transform(Transform.Translation(_lineCurve.Line.UnitTangent * -_distance1));

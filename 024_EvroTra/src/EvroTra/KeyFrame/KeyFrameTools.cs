@@ -133,7 +133,7 @@ namespace EvroTra.KeyFrame
                     var dot = geo as TextDot;
                     if (dot != null)
                     {
-                        var success = RhinoDoc.ActiveDoc.Objects.Replace(id, dot);
+                        RhinoDoc.ActiveDoc.Objects.Replace(id, dot);
                     }
 
                     break;
@@ -143,7 +143,7 @@ namespace EvroTra.KeyFrame
             // the new geometry.
             if (Rhino.ApplicationSettings.ModelAidSettings.AutoGumballEnabled)
             {
-                var success = RhinoApp.RunScript("ToggleUsingFastAutoGumball", true);
+                RhinoApp.RunScript("ToggleUsingFastAutoGumball", true);
             }
         }
 
@@ -184,7 +184,7 @@ namespace EvroTra.KeyFrame
             }
 
             // The tag marks the mesh as the camera only when it came from the file.
-            var success = mesh.SetUserString(RhinoGoldSettings.Settings.PlugInNameRhinoGold, RhinoGoldSettings.Settings.ObjectPropCamera);
+            mesh.SetUserString(RhinoGoldSettings.Settings.PlugInNameRhinoGold, RhinoGoldSettings.Settings.ObjectPropCamera);
             return true;
         }
 

@@ -61,16 +61,16 @@ namespace EvroTra.Mold
                 // Colours are stored as the signed 32-bit ARGB integer in invariant culture, so
                 // LoadSettings can parse them back with int.TryParse; opaque colours give negative
                 // numbers because alpha 255 sets the sign bit.
-                var bSaved = RegistryAccess.Register.SaveOnCu(sSubkey, "ColorPositive", Settings.DraftAngle.ColorPositive.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
-                var bSaved2 = RegistryAccess.Register.SaveOnCu(sSubkey, "ColorWarningPositive", Settings.DraftAngle.ColorWarningPositive.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
-                var bSaved3 = RegistryAccess.Register.SaveOnCu(sSubkey, "ColorWarningNegative", Settings.DraftAngle.ColorWarningNegative.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                RegistryAccess.Register.SaveOnCu(sSubkey, "ColorPositive", Settings.DraftAngle.ColorPositive.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                RegistryAccess.Register.SaveOnCu(sSubkey, "ColorWarningPositive", Settings.DraftAngle.ColorWarningPositive.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                RegistryAccess.Register.SaveOnCu(sSubkey, "ColorWarningNegative", Settings.DraftAngle.ColorWarningNegative.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
                 RegistryAccess.Register.SaveOnCu(sSubkey, "ColorNegative", Settings.DraftAngle.ColorNegative.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             else if (type == Settings.SettingType.RULER)
             {
-                var bSaved = RegistryAccess.Register.SaveOnCu(sSubkey, "Ruler_ColorMayorLines", Settings.Ruler.ColorMayorLines.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
-                var bSaved2 = RegistryAccess.Register.SaveOnCu(sSubkey, "Ruler_ColorMinorLines", Settings.Ruler.ColorMinorLines.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
-                var bSaved3 = RegistryAccess.Register.SaveOnCu(sSubkey, "Ruler_ColorText", Settings.Ruler.ColorText.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                RegistryAccess.Register.SaveOnCu(sSubkey, "Ruler_ColorMayorLines", Settings.Ruler.ColorMayorLines.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                RegistryAccess.Register.SaveOnCu(sSubkey, "Ruler_ColorMinorLines", Settings.Ruler.ColorMinorLines.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                RegistryAccess.Register.SaveOnCu(sSubkey, "Ruler_ColorText", Settings.Ruler.ColorText.ToArgb().ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 

@@ -28,7 +28,7 @@ namespace EvroTra.Mold
         {
             var top = 0;
             var bot = 0;
-            var res = vector.Unitize();
+            vector.Unitize();
             var normals = GetNormalsArray(brep.Faces[0]);
 
             foreach (var normal in normals)

@@ -162,7 +162,7 @@ namespace EvroTra.RhinoShoe
                         if (hide)
                         {
                             createdCurves.Add(obj.Id);
-                            bool hidden = RhinoDoc.ActiveDoc.Objects.Hide(obj.Id, true);
+                            RhinoDoc.ActiveDoc.Objects.Hide(obj.Id, true);
                         }
                     }
                 }
@@ -178,7 +178,7 @@ namespace EvroTra.RhinoShoe
                     curves.Add(obj.Curve().DuplicateCurve());
                     if (hide)
                     {
-                        bool hidden = RhinoDoc.ActiveDoc.Objects.Hide(obj.ObjectId, true);
+                        RhinoDoc.ActiveDoc.Objects.Hide(obj.ObjectId, true);
                     }
                 }
             }
@@ -196,7 +196,7 @@ namespace EvroTra.RhinoShoe
                         curves.Add(a);
                         if (hide)
                         {
-                            bool hidden = RhinoDoc.ActiveDoc.Objects.Hide(obj.Id, true);
+                            RhinoDoc.ActiveDoc.Objects.Hide(obj.Id, true);
                         }
                     }
                 }
@@ -207,14 +207,14 @@ namespace EvroTra.RhinoShoe
             {
                 foreach (var pre in curveSelector)
                 {
-                    bool h = RhinoDoc.ActiveDoc.Objects.Hide(pre, true);
+                    RhinoDoc.ActiveDoc.Objects.Hide(pre, true);
                 }
             }
 
             // Candidate curves are hidden again whatever the user chose.
             foreach (var pre in curvesToShow)
             {
-                bool h = RhinoDoc.ActiveDoc.Objects.Hide(pre, true);
+                RhinoDoc.ActiveDoc.Objects.Hide(pre, true);
             }
 
             working = false;

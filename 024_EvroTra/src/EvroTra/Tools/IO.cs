@@ -117,7 +117,7 @@ namespace EvroTra.Tools
             // If the destination directory doesn't exist, create it. 
             if (!Directory.Exists(destDirName))
             {
-                DirectoryInfo di = Directory.CreateDirectory(destDirName);
+                Directory.CreateDirectory(destDirName);
             }
 
 

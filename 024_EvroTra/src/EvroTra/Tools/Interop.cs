@@ -223,7 +223,7 @@ namespace EvroTra.Tools
                     if (Vector3d.VectorAngle(espNormal2, pla.Normal) > 0.1)
                     {
                         var R = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var moveplane = pla.Transform(R);
+                        pla.Transform(R);
                     }
                     break;
                 case 2: // Pentagon
@@ -291,7 +291,7 @@ namespace EvroTra.Tools
                     if (Vector3d.VectorAngle(Octanormal, pla.Normal) > 0.1)
                     {
                         var R = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var moveplane = pla.Transform(R);
+                        pla.Transform(R);
                     }
                     break;
                 case 5: // Square
@@ -321,7 +321,7 @@ namespace EvroTra.Tools
                     if (Vector3d.VectorAngle(Squarenormal, pla.Normal) > 0.1)
                     {
                         var Rr = Transform.Rotation(Math.PI, pla.YAxis, pla.Origin);
-                        var moveplane = pla.Transform(Rr);
+                        pla.Transform(Rr);
                     }
                     break;
                 case 6: // Marquise

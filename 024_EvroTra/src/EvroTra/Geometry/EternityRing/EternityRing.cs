@@ -249,7 +249,7 @@ namespace EvroTra.Geometry.EternityRing
             m_ProngsOrientationTransforms[index] = new List<Transform>();
 
             Curve girdle_curve = m_Gem.GetGemCurve();
-            bool boolean = girdle_curve.Transform(m_GemTransforms[index]);
+            girdle_curve.Transform(m_GemTransforms[index]);
             Curve newDistributionCurve;
 
             // Zero distance is treated as no offset, since offsetting by zero would fail or give a
@@ -783,7 +783,7 @@ namespace EvroTra.Geometry.EternityRing
                 var ln = new Line(m_Gem.Plane.Origin, new Vector3d(p) * 100);
                 Point3d point1;
                 Point3d point2;
-                var c = ln.ToNurbsCurve().ClosestPoints(distributionCurve, out point1, out point2);
+                ln.ToNurbsCurve().ClosestPoints(distributionCurve, out point1, out point2);
                 double t1;
                 var a = distributionCurve.ClosestPoint(point1, out t1);
                 var n = distributionCurve.Domain.NormalizedParameterAt(t1);
@@ -814,7 +814,7 @@ namespace EvroTra.Geometry.EternityRing
                 m_ProngsOrientationTransforms.Add(new List<Transform>());
 
                 Curve girdle_curve = m_Gem.GetGemCurve();
-                bool boolean = girdle_curve.Transform(m_GemTransforms[j]);
+                girdle_curve.Transform(m_GemTransforms[j]);
                 Plane morida = m_Gem.Plane;
                 morida.Transform(m_GemTransforms[j]);
                 Curve newDistributionCurve;

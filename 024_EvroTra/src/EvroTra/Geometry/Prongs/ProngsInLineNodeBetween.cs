@@ -233,7 +233,7 @@ namespace EvroTra.Geometry.Prongs
             parameters.RadiusBottom = radius;
             prong.Parameters = parameters;
             prong.ComputeProng();
-            var success = prong.ComputeMesh();
+            prong.ComputeMesh();
         }
 
         private void SetProngsPlanes(IEnumerable<IGem> gems)
@@ -317,8 +317,8 @@ namespace EvroTra.Geometry.Prongs
             {
                 Parameters.Add(parameters.Duplicate());
                 var p = new Prong(parameters);
-                var result = p.ComputeProng();
-                var success = p.ComputeMesh();
+                p.ComputeProng();
+                p.ComputeMesh();
                 Prongs.Add(p); //store the prong set up with the parameters
             }
         }

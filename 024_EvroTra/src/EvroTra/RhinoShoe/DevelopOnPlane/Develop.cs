@@ -111,7 +111,7 @@ namespace EvroTra.RhinoShoe.DevelopOnPlane
                 Curve dupCurve = c.DuplicateCurve();
                 // Morph changes dupCurve in place. The result is ignored, so a copy that failed to
                 // morph is returned as it is.
-                bool b = ctl.Morph(dupCurve);
+                ctl.Morph(dupCurve);
                 results.Add(dupCurve);
             }
 

@@ -80,7 +80,7 @@ namespace EvroTra.RhinoShoe.Scale3D
                     foreach (var geometryBase in settings.Scale)
                     {
                         var duplicates = geometryBase.Duplicate();
-                        var morphResult = duplicates.Transform(operationPlane);
+                        duplicates.Transform(operationPlane);
                         result.ScaledCurves.Add(duplicates);
                     }
                 }
@@ -96,7 +96,7 @@ namespace EvroTra.RhinoShoe.Scale3D
             foreach (var geometryBase in settings.Sole)
             {
                 var duplicates = geometryBase.Duplicate();
-                var morphResult = duplicates.Transform(operationPlane);
+                duplicates.Transform(operationPlane);
                 result.ScaledCurves.Add(duplicates);
             }
         }

@@ -109,9 +109,9 @@ namespace EvroTra.Geometry.Head.HeadProngs
             if(pp.Y<0)
                 v2 = -v2;
 
-            bool transformArgs = curve.Transform(Transform.Rotation(gemPlane.Normal, v2, _p.PlaneProng.Origin));
+            curve.Transform(Transform.Rotation(gemPlane.Normal, v2, _p.PlaneProng.Origin));
 
-            bool success = curve.Transform(Transform.Translation(v1));
+            curve.Transform(Transform.Translation(v1));
 
             // Returned so the caller can move its centre point with the curve.
             return v1;

@@ -70,11 +70,11 @@ namespace EvroTra.Mold.Weight.Controller
                 }
                 else if (action.DBAction == DatabaseAction.EnumAction.UPDATE)
                 {
-                    bool succes = WeightDatabaseFile.Update(action.Item);
+                    WeightDatabaseFile.Update(action.Item);
                 }
                 else if (action.DBAction == DatabaseAction.EnumAction.DELETE)
                 {
-                    bool succes = WeightDatabaseFile.Remove(action.Item);
+                    WeightDatabaseFile.Remove(action.Item);
                 } 
             }
             // The queue is cleared even for actions that found no matching row.
