@@ -73,7 +73,7 @@ namespace RhinoGold.Comandos.Elements
             {
                 // An empty document has nothing to hand over, so the command stops before saving
                 // or copying.
-                var res = MessageBox.Show(RGLocalization.Localize.sThere_are_not_objects_in_this_document, "",
+                MessageBox.Show(RGLocalization.Localize.sThere_are_not_objects_in_this_document, "",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return Result.Failure;

@@ -580,7 +580,7 @@ namespace RhinoGold.Comandos.Elements
 
                 GemObject gemObject = new GemObject(gem, gem.GemMesh.DuplicateMesh()); //creamos un nuevo objeto
                 RhinoDoc.ActiveDoc.Objects.AddRhinoObject(gemObject); //lo añadimos al documento original
-                bool res = RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject.Id, attributes, true); // le asignamos el material para las piedras
+                RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject.Id, attributes, true); // le asignamos el material para las piedras
                 idGems.Add(gemObject.Id); // Guardamos su instancia
             }
 

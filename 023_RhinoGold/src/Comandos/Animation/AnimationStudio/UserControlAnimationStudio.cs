@@ -507,7 +507,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
             this.listViewShots.Items.Clear();
             for (int i = 0; i < imageListShots.Images.Count; i++)
             {
-                var item = listViewShots.Items.Add(
+                listViewShots.Items.Add(
                     string.Format(Localize.sShot_0_, i + 1),
                     i);
             }

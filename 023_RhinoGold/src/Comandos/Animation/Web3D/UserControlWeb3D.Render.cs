@@ -111,8 +111,7 @@ namespace RhinoGold.Comandos.Animation.Web3D
                     }
                     catch
                     {
-                        var dr =
-                          MessageBox.Show(Localize.sFolder_couldn_t_be_deleted);
+                        MessageBox.Show(Localize.sFolder_couldn_t_be_deleted);
                     }
                 }
             }

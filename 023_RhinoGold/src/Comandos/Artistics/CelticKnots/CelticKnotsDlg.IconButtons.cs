@@ -257,7 +257,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
         // Catches every exception from the listing, such as a missing folder, a null or malformed
         // path, or denied access. The message shows the configured path, and the method then
         // returns false.
-        DialogResult result = MessageBox.Show(String.Format(RGLocalization.Localize.There_is_a_problem_with_folder__0___Please_contact_to_support_tdmsolutions_com, InitialPath),
+        MessageBox.Show(String.Format(RGLocalization.Localize.There_is_a_problem_with_folder__0___Please_contact_to_support_tdmsolutions_com, InitialPath),
           RGLocalization.Localize.AplicationTitle);
       }
 

@@ -217,7 +217,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 }
                 else
                 {
-                    DialogResult show = MessageBox.Show(Localize.sError_sorting_the_models_please_close_the_Cloud_and_try_again_later_, Localize.AplicationTitle,
+                    MessageBox.Show(Localize.sError_sorting_the_models_please_close_the_Cloud_and_try_again_later_, Localize.AplicationTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -393,7 +393,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
             
             int index = lvModels.SelectedIndices[0];
             Clipboard.SetText(m_models[index].PublicUrl);
-            DialogResult show = MessageBox.Show(this, Localize.sThe_url_is_copied_to_your_clipboard, Localize.AplicationTitle,
+            MessageBox.Show(this, Localize.sThe_url_is_copied_to_your_clipboard, Localize.AplicationTitle,
                                                 MessageBoxButtons.OK);
         }
 
@@ -550,7 +550,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 }
                 else
                 {
-                    DialogResult show = MessageBox.Show(Localize.sError_updating_the_category_please_try_again_later, Localize.AplicationTitle,
+                    MessageBox.Show(Localize.sError_updating_the_category_please_try_again_later, Localize.AplicationTitle,
                                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
@@ -607,7 +607,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                             output_text = Localize.sModel_not_found;
                         if( result == "0x67152F9")
                             output_text = Localize.sThe_model_is_not_specified;
-                        DialogResult show = MessageBox.Show(output_text, Localize.AplicationTitle,
+                        MessageBox.Show(output_text, Localize.AplicationTitle,
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -653,7 +653,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                         output_text = Localize.sCategory_not_found_please_close_the_Cloud_and_try_it_again_later;
                     else if (result == "0x670F111")
                         output_text = Localize.sCategory_not_specified_please_close_the_Cloud_and_try_it_again_later;
-                    DialogResult show = MessageBox.Show(output_text, Localize.AplicationTitle,
+                    MessageBox.Show(output_text, Localize.AplicationTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -677,7 +677,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
             }
             else
             {
-                DialogResult show = MessageBox.Show(output_text, Localize.AplicationTitle,
+                MessageBox.Show(output_text, Localize.AplicationTitle,
                                                     MessageBoxButtons.OK);
             }
             // Both the session and the dialog are closed, so any later call in this form would use
@@ -722,7 +722,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                     return;
                 }
 
-                DialogResult show = MessageBox.Show(Localize.sError_getting_the_categories_please_close_the_Cloud_and_try_again_later, Localize.AplicationTitle,
+                MessageBox.Show(Localize.sError_getting_the_categories_please_close_the_Cloud_and_try_again_later, Localize.AplicationTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -929,7 +929,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                     output_text = Localize.sError_updating_the_model_please_contact_support;
                     if (value == "0x66D6F1C")
                         output_text = Localize.sYou_don_t_have_more_slots_available;
-                    DialogResult show = MessageBox.Show(output_text, Localize.AplicationTitle,
+                    MessageBox.Show(output_text, Localize.AplicationTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }

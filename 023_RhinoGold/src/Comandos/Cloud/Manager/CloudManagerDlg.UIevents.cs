@@ -165,7 +165,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 return;
             int index = LvmModels.SelectedIndices[0] - 1;
             Clipboard.SetText(m_categories[index].CatalogUrl);
-            DialogResult show = MessageBox.Show(this, Localize.sThe_url_is_copied_to_your_clipboard, Localize.AplicationTitle,
+            MessageBox.Show(this, Localize.sThe_url_is_copied_to_your_clipboard, Localize.AplicationTitle,
                                                 MessageBoxButtons.OK);
         }
 
@@ -281,7 +281,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 }
                 else
                 {
-                    DialogResult show = MessageBox.Show(Localize.sError_creating_the_category_please_try_again_later, Localize.AplicationTitle,
+                    MessageBox.Show(Localize.sError_creating_the_category_please_try_again_later, Localize.AplicationTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
@@ -436,7 +436,7 @@ namespace RhinoGold.Comandos.Cloud.Manager
                 }
                 else
                 {
-                    DialogResult show = MessageBox.Show(Localize.sError_sorting_the__categories_please_close_the_Cloud_and_try_again_later, Localize.AplicationTitle,
+                    MessageBox.Show(Localize.sError_sorting_the__categories_please_close_the_Cloud_and_try_again_later, Localize.AplicationTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }

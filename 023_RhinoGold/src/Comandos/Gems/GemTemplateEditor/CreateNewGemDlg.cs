@@ -221,7 +221,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 }
                 catch (Exception e1)
                 {
-                    var r = MessageBox.Show(string.Format(Localize.sError_loading_file___0__Caused_by___1_, filepath,
+                    MessageBox.Show(string.Format(Localize.sError_loading_file___0__Caused_by___1_, filepath,
                         e1));
                 }
 
@@ -357,7 +357,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             }
 
             RhinoApp.ReleaseMouseCapture();
-            var res = RhinoGet.GetMultipleObjects(Localize
+            RhinoGet.GetMultipleObjects(Localize
                     .Select_Border_Crown_Gridle_Vertices, false, ObjectType.MeshVertex, out go);
 
             var vertexIndex = new List<int>();
@@ -392,7 +392,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 return;
 
             RhinoApp.ReleaseMouseCapture();
-            var res = RhinoGet.GetMultipleObjects(Localize
+            RhinoGet.GetMultipleObjects(Localize
                     .sSelect_border_table_crown_Vertices, false, ObjectType.MeshVertex, out tableCrownBorderVertex);
 
             var vertexIndex = new List<int>();

@@ -108,7 +108,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
         {
             if (advancedPave == null)
             {
-                var dlg = MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
+                MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -218,7 +218,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
 
             if (advancedPave == null || advancedPave.UserMesh == null)
             {
-                var dlg = MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
+                MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -265,7 +265,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
         {
             if (advancedPave == null)
             {
-                var dlg = MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
+                MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -382,7 +382,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic
         {
             if (advancedPave == null || advancedPave.UserMesh == null)
             {
-                var dlg = MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
+                MessageBox.Show(Localize.sPlease_select_objects_to_create_the_pave, Localize.AplicationTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -73,7 +73,7 @@ namespace RhinoGold.Comandos.Gems.PaveAutomatic {
 
             //1- Select Pave/Prong Surface
             ObjRef selectedObject;
-            Result errorCode = RhinoGet.GetOneObject(RGLocalization.Localize.sSelectSurface,
+            RhinoGet.GetOneObject(RGLocalization.Localize.sSelectSurface,
                 false, Rhino.DocObjects.ObjectType.Surface, out selectedObject);
 
             // A cancelled surface pick leaves SurfaceId and SubObjectIndex as they were, which is

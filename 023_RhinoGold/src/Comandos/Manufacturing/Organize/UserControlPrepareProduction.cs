@@ -166,7 +166,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
             if (e.Result == null)
             {
                 CalculationFinished();
-                DialogResult xresult = MessageBox.Show(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()), RGLocalization.Localize.sError_placing_the_objects_please_modify_the_parameters_and_try_again,
+                MessageBox.Show(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()), RGLocalization.Localize.sError_placing_the_objects_please_modify_the_parameters_and_try_again,
                                                        RGLocalization.Localize.sRhinoGold, MessageBoxButtons.OK);
             }
             else

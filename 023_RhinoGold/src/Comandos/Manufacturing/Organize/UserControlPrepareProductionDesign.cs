@@ -157,7 +157,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
                 // first such object aborts the whole pick, so none of the picked objects is added.
                 if (_GeneratedObjectsIds.Contains(xindex.ObjectId))
                 {
-                    DialogResult xresult = MessageBox.Show(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()), RGLocalization.Localize.sIts_not_allowed_to_select_objects_which_are_the_result_from_the_organize_until_the_command_is_validated_please_select_another_object,
+                    MessageBox.Show(NativeWindow.FromHandle(RhinoApp.MainWindowHandle()), RGLocalization.Localize.sIts_not_allowed_to_select_objects_which_are_the_result_from_the_organize_until_the_command_is_validated_please_select_another_object,
                                                            RGLocalization.Localize.sRhinoGold, MessageBoxButtons.OK);
                     return; //don't add anymore item. repeated...							
                 }

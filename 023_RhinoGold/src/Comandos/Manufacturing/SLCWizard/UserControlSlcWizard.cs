@@ -121,7 +121,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 					bool res = SLCExporter.ExportSLC(_mySlicer, saveFileDialog.FileName);
 					if (res)
 					{
-						DialogResult q = MessageBox.Show(RGLocalization.Localize.sYour_file_has_been_created_successfully, RGLocalization.Localize.AplicationTitle,
+						MessageBox.Show(RGLocalization.Localize.sYour_file_has_been_created_successfully, RGLocalization.Localize.AplicationTitle,
 							MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						// The wizard closes only after a successful export. On failure it stays
 						// open so the user can retry.
@@ -230,7 +230,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 			}
 			else
 			{
-				DialogResult re = MessageBox.Show(RGLocalization.Localize.sThere_are_not_printers_defined_Please_define_one_before_to_proceed,
+				MessageBox.Show(RGLocalization.Localize.sThere_are_not_printers_defined_Please_define_one_before_to_proceed,
 					RGLocalization.Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}

@@ -375,7 +375,7 @@ namespace RhinoGold.Comandos.Mold.DynamicRule
                 var t2 = _ruler.XRulerValues[i].Value;
                 t2.Transform(xformToWorld);
                 plane.Origin = t2;
-                var g = RhinoDoc.ActiveDoc.Objects.AddText(_ruler.XRulerValues[i].Key,
+                RhinoDoc.ActiveDoc.Objects.AddText(_ruler.XRulerValues[i].Key,
                     plane, txtSize, defaultFont, false, false, TextJustification.MiddleCenter, attr);
             }
 
@@ -393,7 +393,7 @@ namespace RhinoGold.Comandos.Mold.DynamicRule
                 t2.Transform(xformToWorld);
                 plane.Origin = t2;
 
-                var g = RhinoDoc.ActiveDoc.Objects.AddText(_ruler.YRulerValues[i].Key,
+                RhinoDoc.ActiveDoc.Objects.AddText(_ruler.YRulerValues[i].Key,
                     plane, txtSize, defaultFont, false, false, TextJustification.MiddleCenter, attr);
             }
 
@@ -408,7 +408,7 @@ namespace RhinoGold.Comandos.Mold.DynamicRule
                 var t2 = _ruler.XFinalPoint.Value;
                 t2.Transform(xformToWorld);
                 plane.Origin = t2;
-                var g = RhinoDoc.ActiveDoc.Objects.AddText(_ruler.XFinalPoint.Key,
+                RhinoDoc.ActiveDoc.Objects.AddText(_ruler.XFinalPoint.Key,
                     plane, txtSize, defaultFont, false, false, TextJustification.MiddleCenter, attr);
             }
 
@@ -423,7 +423,7 @@ namespace RhinoGold.Comandos.Mold.DynamicRule
                 var t2 = _ruler.YFinalPoint.Value;
                 t2.Transform(xformToWorld);
                 plane.Origin = t2;
-                var g = RhinoDoc.ActiveDoc.Objects.AddText(_ruler.YFinalPoint.Key,
+                RhinoDoc.ActiveDoc.Objects.AddText(_ruler.YFinalPoint.Key,
                     plane, txtSize, defaultFont, false, false, TextJustification.MiddleCenter, attr);
             }
 

@@ -287,7 +287,7 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
 
                     // The third argument chooses between replacing the original and keeping it
                     // alongside a transformed copy.
-                    Guid newObjectID = RhinoDoc.ActiveDoc.Objects.Transform(guid, projectedTransform,
+                    RhinoDoc.ActiveDoc.Objects.Transform(guid, projectedTransform,
                                                                             this.switchButtonReplace.Value);
                 }
             }

@@ -391,7 +391,7 @@ namespace RhinoGold.Comandos.Transform.DynamicTwist
                     var xfm = _transforms[i];
                     // The last argument deletes the original when replacing is on; otherwise a
                     // transformed copy is added.
-                    var ret = RhinoDoc.ActiveDoc.Objects.Transform(id, xfm, _replaceOriginal.Value);	//true = delete
+                    RhinoDoc.ActiveDoc.Objects.Transform(id, xfm, _replaceOriginal.Value);	//true = delete
                 }
             }
             else if (_startPreviewGeometry != null && _startPreviewGeometry.Any())
