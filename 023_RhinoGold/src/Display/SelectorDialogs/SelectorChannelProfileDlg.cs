@@ -119,7 +119,7 @@ namespace RhinoGold.Display.SelectorDialogs
             // height 90 give 90*65536+100 = 5898340 (0x005A0064).
             lParam = (ItemHeight * 65536) + (ColumnWidth & 65535);
             IntPtr Param = new IntPtr(lParam);
-            IntPtr returnValue = SendMessage(LVList.Handle, LVM_SETICONSPACING, IntPtr.Zero, Param); // &H1035
+            SendMessage(LVList.Handle, LVM_SETICONSPACING, IntPtr.Zero, Param); // &H1035
         }
         #endregion
 

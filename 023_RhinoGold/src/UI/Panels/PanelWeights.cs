@@ -212,7 +212,7 @@ namespace RhinoGold.UI.Panels
             // Up to two decimals with trailing zeros dropped, e.g. 3.14159 gives "3.14 " plus the
             // unit and 2.0 gives "2 " plus the unit.
             string weightText = string.Format("{0:0.##}", weight) + " " + unitType;
-            int index = dataGridObjects.Rows.Add(
+            dataGridObjects.Rows.Add(
                 name,
                 weightText);
         }
