@@ -423,7 +423,7 @@ namespace EvroTra.Geometry
 
       Transform xform;
 
-      bool bRotate = ComputeTransformFromTwoPlane(ptOldSource0, ptOldSource1, ptOldTarget0,
+      ComputeTransformFromTwoPlane(ptOldSource0, ptOldSource1, ptOldTarget0,
                                                   ptNewTarget0, ptNewTarget1, ptAxis,
                                                   out xform);
       bret = curveResult.Transform(xform);

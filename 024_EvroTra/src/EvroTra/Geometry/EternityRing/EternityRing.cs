@@ -369,14 +369,11 @@ namespace EvroTra.Geometry.EternityRing
             Curve sweepProfileLeftExt;
             Curve sweepProfileRigth;
             Curve sweepProfileBottomExt;
-            bool createOK =
-                Tools.Geometry.CreateProfile(shankParameters.ProfileParametersSides, perpendicularFrames[0],
+            Tools.Geometry.CreateProfile(shankParameters.ProfileParametersSides, perpendicularFrames[0],
                     out sweepProfileRight, out sweepProfileLeft, 0);
-            bool createOK2 =
-                Tools.Geometry.CreateProfile(shankParameters.ProfileParametersBottom, perpendicularFrames[1],
+            Tools.Geometry.CreateProfile(shankParameters.ProfileParametersBottom, perpendicularFrames[1],
                     out sweepProfileBottom, out sweepProfileBottomExt, 0);
-            bool createOK3 =
-                Tools.Geometry.CreateProfile(shankParameters.ProfileParametersSides, perpendicularFrames[2],
+            Tools.Geometry.CreateProfile(shankParameters.ProfileParametersSides, perpendicularFrames[2],
                     out sweepProfileLeftExt, out sweepProfileRigth, 0);
 
             var sweep = new SweepOneRail

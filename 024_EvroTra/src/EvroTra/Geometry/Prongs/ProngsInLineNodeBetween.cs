@@ -77,7 +77,7 @@ namespace EvroTra.Geometry.Prongs
                 var p2 = new Plane(newMidPlane);
                 // The mirror is taken about the mid plane's Y-Z plane. Flip then reverses the Z
                 // axis of the mirrored copy.
-                var t2 = p2.Transform(Transform.Mirror(
+                p2.Transform(Transform.Mirror(
                     new Plane(midPlane.Origin, midPlane.ZAxis, midPlane.YAxis)));
                 p2.Flip();
                 pp.Add(p2);
