@@ -186,8 +186,7 @@ namespace Icons {
 				// to ring 0.
 				int selected = (-1);
 				for (int i = 0; i < curves.Count; i++) {
-					bool selectedOver = Rings[i].SetSelectedOver();
-					if (selectedOver) {
+					if (Rings[i].SetSelectedOver()) {
 						changed = true;
 					}
 					if (Rings[i].Selected) {
@@ -275,8 +274,7 @@ namespace Icons {
 			}
 			RhinoGold.Comandos.Jewellery.HeadStudio.HeadRing ring = rings[index];
 			HeadRingParameters parameters = ring.GetHeadRingParameters();
-			HeadRingInfoArgs info = new HeadRingInfoArgs() {Orient = parameters.ProfileOrientation, Position = parameters.Position, RingsNum = Rings.Count, Shape = parameters.Shape, XFactor = parameters.XProfileSizeFactor, YFactor = parameters.YProfileSizeFactor, Diameter = parameters.RailDiameter, RadiusBend = parameters.RadiusBend};
-			return info;
+			return new HeadRingInfoArgs() {Orient = parameters.ProfileOrientation, Position = parameters.Position, RingsNum = Rings.Count, Shape = parameters.Shape, XFactor = parameters.XProfileSizeFactor, YFactor = parameters.YProfileSizeFactor, Diameter = parameters.RailDiameter, RadiusBend = parameters.RadiusBend};
 		}
 		public void Dispose() {
 			if (rings != null) {

@@ -117,8 +117,7 @@ namespace Icons
                 {
                     var objRef = new ObjRef(rhinoObject);
                     var brep = objRef.Brep();
-                    var isNull = object.ReferenceEquals(brep, null);
-                    if (isNull) return;
+                    if (object.ReferenceEquals(brep, null)) return;
                     brep.Transform(_transform);
                     e.Display.DrawBrepWires(brep,
                         System.Drawing.Color.Black);

@@ -429,8 +429,7 @@ namespace RhinoGold.Comandos.Belronix
             // either way.
             nameExcelFile = Path.ChangeExtension(nameExcelFile, "xlsx");
 
-            var createdR = builder.Create(nameExcelFile);
-            if (createdR)
+            if (builder.Create(nameExcelFile))
               orderParams.ReportExcelFile = nameExcelFile;
 
             backgroundWorker.RunWorkerAsync(orderParams);

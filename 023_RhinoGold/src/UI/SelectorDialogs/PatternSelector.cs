@@ -100,8 +100,7 @@ namespace RhinoGold.UI.SelectorDialogs
                 selector.SetPreview(new Bitmap(bitmap, width, height));
                 selector.BackgroundImageLayout = ImageLayout.Center;
 
-                var obj = File.ReadAllText(file).FromJson() as Brep;
-                return obj;
+                return File.ReadAllText(file).FromJson() as Brep;
             }
             // With no .bgo file, name is empty, null is returned and the preview is left
             // unchanged.
@@ -448,8 +447,7 @@ namespace RhinoGold.UI.SelectorDialogs
 
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var boolean = AddPatternFromGeometry();
-            if (boolean) Close();
+            if (AddPatternFromGeometry()) Close();
             else LoadPatterns();
         }
 

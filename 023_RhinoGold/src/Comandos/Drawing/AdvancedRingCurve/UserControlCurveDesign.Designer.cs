@@ -344,8 +344,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
         {
             DesignRightBorder(pt);
 
-            var validPt = m_Curve.Points.Count > 2;
-            if (validPt)
+            if (m_Curve.Points.Count > 2)
             {
                 if (closePoint > 1)
                 {
@@ -428,8 +427,7 @@ namespace RhinoGold.Comandos.Drawing.AdvancedRingCurve
                             new PointF(currPoint.X + AdvancedRingCurve.CONTROL_POINT_SIZE / 2f, currPoint.Y + AdvancedRingCurve.CONTROL_POINT_SIZE / 2f);
             var leftButtom =
                             new PointF(currPoint.X - AdvancedRingCurve.CONTROL_POINT_SIZE / 2f, currPoint.Y + AdvancedRingCurve.CONTROL_POINT_SIZE / 2f);
-            var pointsToPaint = new[] { leftTop, rightTop, rightButtom, leftButtom };
-            return pointsToPaint;
+            return new[] { leftTop, rightTop, rightButtom, leftButtom };
         }
 
         private void PaintPoints(Graphics grap)

@@ -259,8 +259,7 @@ namespace RhinoGold.Comandos.File.TechReport
                 return;
             }
 
-            var viewDdoesntExists = detailViewObjects.All(consideredDetail => consideredDetail.Id != e.Viewport.Id);
-            if (viewDdoesntExists)
+            if (detailViewObjects.All(consideredDetail => consideredDetail.Id != e.Viewport.Id))
             {
 	            return;
             }

@@ -111,8 +111,7 @@ namespace RhinoGold.Comandos.Gems.GemsRecovery
             {
                 ObjRef objRef = new ObjRef(kvp.Key);
                 GemObject gemObj = new GemObject(kvp.Value);
-                bool replace = RhinoDoc.ActiveDoc.Objects.Replace(objRef, gemObj);
-                if (replace)
+                if (RhinoDoc.ActiveDoc.Objects.Replace(objRef, gemObj))
                 {
                     RhinoObject replaced = RhinoDoc.ActiveDoc.Objects.Find(kvp.Key);
                     if (replaced != null)

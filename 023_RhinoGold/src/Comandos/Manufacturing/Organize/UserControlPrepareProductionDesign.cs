@@ -472,8 +472,7 @@ namespace RhinoGold.Comandos.Manufacturing.Organize
             RhinoNestKernel.Kernel.Nesting.ValuesRhinoNest.ResetInitialValues();
             _ResultKernels.ApplyIds();
             RhinoNestKernel.Kernel.Sheet.RhinoNestSheet xsheet = new RhinoNestSheet((double)_CurrentMachine.SizeX, (double) _CurrentMachine.SizeY, UnitSystem.None);
-            RhinoNestKernel.Nesting.RhinoNestNesting xnestingplate  = new RhinoNestKernel.Nesting.RhinoNestNesting(_ResultKernels, xsheet, xparameters);
-            return xnestingplate;
+            return new RhinoNestKernel.Nesting.RhinoNestNesting(_ResultKernels, xsheet, xparameters);
         }
 
         #region Control/Language/RhinoObject validations

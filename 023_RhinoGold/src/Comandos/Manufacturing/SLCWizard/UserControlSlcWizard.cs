@@ -118,8 +118,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				if (saveFileDialog.FileName != "")
 				{
-					bool res = SLCExporter.ExportSLC(_mySlicer, saveFileDialog.FileName);
-					if (res)
+					if (SLCExporter.ExportSLC(_mySlicer, saveFileDialog.FileName))
 					{
 						MessageBox.Show(RGLocalization.Localize.sYour_file_has_been_created_successfully, RGLocalization.Localize.AplicationTitle,
 							MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -155,8 +155,7 @@ namespace RhinoGold.Comandos.Mold.Compare {
                 foreach (CompareItem mod2 in _vrModel2)
                     for (int x = 0; x < mod1.Curves.Count; x++)
                         for (int y = 0; y < mod2.Curves.Count; y++) {
-                            bool isDup = Rhino.Geometry.NurbsCurve.IsDuplicate(mod1.Curves[x].ToNurbsCurve(), mod2.Curves[y].ToNurbsCurve(), true, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
-                            if (isDup) {
+                            if (Rhino.Geometry.NurbsCurve.IsDuplicate(mod1.Curves[x].ToNurbsCurve(), mod2.Curves[y].ToNurbsCurve(), true, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)) {
                                 // The foreach variables are struct copies, but CurveColors is a
                                 // shared List, so writing its elements reaches the stored item.
                                 // Every curve was reset to red above, so only curves that match

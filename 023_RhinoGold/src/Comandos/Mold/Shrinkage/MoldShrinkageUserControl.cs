@@ -260,8 +260,7 @@ namespace RhinoGold.Comandos.Mold.Shrinkage
                 // place instead of moving relative to the world origin.
                 if (mLocation == ScaleOrigin.Center)
                     xyPlane.Origin = bbOriginal.Center;
-                var unityZero = scaleWithLinkX.Value == 0 && scaleWithLinkY.Value == 0  && uisScalePercentageZ.Value == 0;
-                if (unityZero)
+                if (scaleWithLinkX.Value == 0 && scaleWithLinkY.Value == 0  && uisScalePercentageZ.Value == 0)
                 {
                     mTransformations = null;
                     return;

@@ -911,8 +911,7 @@ namespace RhinoGold.Comandos.Animation.KeyframeAnimation.Controls
 					{
 						if (enumerator.Current == frame)
 						{
-							KeyFrameStates result = this.FramesSorted[i];
-							return result;
+							return this.FramesSorted[i];
 						}
 					}
 				}
