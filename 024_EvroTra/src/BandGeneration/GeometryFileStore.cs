@@ -43,8 +43,7 @@ namespace BandGeneration
             try
             {
                 var text = File.ReadAllText(path, Encoding.UTF8);
-                var result = GeometryCodec.Decode(text);
-                return result;
+                return GeometryCodec.Decode(text);
             }
             catch (IOException)
             {

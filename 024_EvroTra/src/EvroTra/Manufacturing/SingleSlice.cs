@@ -118,8 +118,7 @@ namespace EvroTra.Manufacturing
             {
                 for (int j = i + 1; j < len; j++)
                 {
-                    var result = _AreIntersected( polylines[i], polylines[j]);
-                    if (result) return true;
+                    if (_AreIntersected( polylines[i], polylines[j])) return true;
                 }
             }
             return false;
@@ -152,8 +151,7 @@ namespace EvroTra.Manufacturing
                 }
                 for (var j = i + 1; j < len; j++)
                 {
-                    var result = _AreIntersected(lstPolylines[i], lstPolylines[j]);
-                    if (result)
+                    if (_AreIntersected(lstPolylines[i], lstPolylines[j]))
                     {
 
                         Polyline[] polylinesBoolUnion;

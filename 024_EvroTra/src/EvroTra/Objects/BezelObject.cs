@@ -218,8 +218,7 @@ namespace EvroTra.Objects
 
             // The loaded object reuses the stored geometry as a Brep. If a non-Brep geometry
             // reaches this line, the cast throws.
-            BezelObject curBezel = new BezelObject(parent, bezel, (Brep)obj.Geometry);
-            return curBezel;
+            return new BezelObject(parent, bezel, (Brep)obj.Geometry);
         }
 
         /// <summary>

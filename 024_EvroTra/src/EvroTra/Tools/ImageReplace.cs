@@ -25,8 +25,7 @@ namespace EvroTra.Tools
 				return null;
 			// The stream must stay open for the lifetime of the image.
 			var stream = new MemoryStream(replace._data);
-			var result = Image.FromStream (stream);
-			return result;
+			return Image.FromStream (stream);
 		}
 	}
 }

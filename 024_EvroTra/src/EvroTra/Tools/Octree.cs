@@ -211,8 +211,7 @@ namespace EvroTra.Tools
 
             // The test uses the full item extents, not the centre box, so a line crossing only the
             // overhanging part of a gem still reaches it.
-            bool result = Rhino.Geometry.Intersect.Intersection.LineBox(frustrumline, _boundingBox, _DistanceCheckTolerance, out Interval _);
-            if (result)
+            if (Rhino.Geometry.Intersect.Intersection.LineBox(frustrumline, _boundingBox, _DistanceCheckTolerance, out Interval _))
             {
                 if (IsLeaf())
                     return LeafIntersection(frustrumline, out item, out distance);

@@ -252,8 +252,7 @@ namespace EvroTra.Tools
         {
             // get application path without name
             string pathWithName = Assembly.GetExecutingAssembly().Location;
-            string pathWithoutName = Path.GetDirectoryName(pathWithName);
-            return pathWithoutName;
+            return Path.GetDirectoryName(pathWithName);
         }
 
         static public string GetInstallationPath()

@@ -63,8 +63,7 @@ namespace EvroTra.RhinoShoe.Scale2D
 
                 // The curve is changed in place. Curves whose operation reports failure, including
                 // None, are left out of the map.
-                var transformed = TransformCurve(c, scale, curve.GetOperation());
-                if (transformed)
+                if (TransformCurve(c, scale, curve.GetOperation()))
                 {
                     if (!curvesMap.ContainsKey(curve.GetId()))
                     {
