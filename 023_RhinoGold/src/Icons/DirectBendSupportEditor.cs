@@ -330,7 +330,7 @@ namespace Icons
                 return;
             }
 
-            bendSupport.BendPoint = ((Rhino.Geometry.Plane)this.bendPointGumball.CurrentPlane).Origin;
+            bendSupport.BendPoint = this.bendPointGumball.CurrentPlane.Origin;
 
             // Moving the bend point changes both the direction and the length from bend to top, so
             // the top distance handle is rebuilt from the new bend point.
@@ -357,7 +357,7 @@ namespace Icons
             // The offset is measured from the original support's base, not from the copy, so each
             // event gives the full move since the edit began rather than a step on top of the last
             // one.
-            Rhino.Geometry.Vector3d offset = ((Rhino.Geometry.Plane)this.positionGumball.CurrentPlane).Origin - position;
+            Rhino.Geometry.Vector3d offset = this.positionGumball.CurrentPlane.Origin - position;
 
             position.Transform(Rhino.Geometry.Transform.Translation(offset));
 
@@ -564,7 +564,7 @@ namespace Icons
             {
                 return;
             }
-            Rhino.Geometry.Point3d bendPoint = (Point3d)original.BendPoint;
+            Rhino.Geometry.Point3d bendPoint = original.BendPoint;
             // As with height, the increment is added to the original bend-to-top length, not the
             // copy's.
             double distance = bendPoint.DistanceTo((original as EvroTra.Objects.Support.SupportObject).GetPositionTop()) + increment;

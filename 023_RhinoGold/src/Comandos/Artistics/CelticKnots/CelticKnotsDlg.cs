@@ -257,7 +257,7 @@ namespace RhinoGold.Comandos.Artistics.CelticKnots
                 string name = "C_" + j.ToString(CultureInfo.InvariantCulture);
                 var c = GetControlByName(name, this);
                 if (c == null) continue;
-                ButtonX mycb = (ButtonX)c;
+                ButtonX mycb = c;
                 if (mycb.Checked)
                 {
                     // The pattern stored here is what AddtoRhino later reads for this cell, so the

@@ -744,7 +744,7 @@ namespace RhinoGold.Comandos.Drawing.Layout
 		        element = pageSize.Width;
 		    }
 
-		    int detailSize = (int) (element/5);
+		    int detailSize = (element/5);
 
 		    Size detailViewPortSize = new Size(detailSize, detailSize);
 

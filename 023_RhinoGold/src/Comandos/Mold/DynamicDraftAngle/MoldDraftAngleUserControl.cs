@@ -699,7 +699,7 @@ namespace RhinoGold.Comandos.Mold.DynamicDraftAngle
             // The swatch image is split into four horizontal bands of a quarter of its height
             // each. For a height of 109, the bands end at y 27.25, 54.5 and 81.75, and the rest is
             // the last band.
-            int posy = (int)e.Y;
+            int posy = e.Y;
 
             if (posy < btn_color.Height * 0.25D)
             {

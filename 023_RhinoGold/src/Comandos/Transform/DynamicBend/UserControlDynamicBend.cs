@@ -333,7 +333,7 @@ namespace RhinoGold.Comandos.Transform.DynamicBend
                 {
                     // The cached mesh is duplicated so every drag starts from the unbent shape
                     // instead of compounding earlier bends.
-                    geometries = new List<GeometryBase> { (Mesh)this.mesh.DuplicateMesh() };
+                    geometries = new List<GeometryBase> { this.mesh.DuplicateMesh() };
                 }
                 else
                 {

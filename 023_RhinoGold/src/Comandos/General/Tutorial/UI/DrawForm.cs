@@ -207,7 +207,7 @@ namespace RhinoGold.Comandos.General.Tutorial.UI  {
 
         // The panel extends 30 px on every side. For example, a label at (100,50) sized 200x20
         // gets a panel at (70,20) sized 260x80.
-        panel.Location = new Point((int)(lb.Location.X) - BackPanelOffset, (int)(lb.Location.Y) - BackPanelOffset);
+        panel.Location = new Point(lb.Location.X - BackPanelOffset, lb.Location.Y - BackPanelOffset);
         panel.Size = new Size(lb.Size.Width + BackPanelMarge, lb.Size.Height + BackPanelMarge);
       }
     }
