@@ -111,9 +111,9 @@ namespace EvroTra.Geometry
             this.TopWidth = other.TopWidth;
             this.Origin = other.Origin;
 
-            if (other.SideShape != null) this.SideShape = ((RGCurve)other.SideShape).Duplicate();
-            if (other.TopShape != null) this.TopShape = ((RGCurve)other.TopShape).Duplicate();
-            if (other.MidShape != null) this.MidShape = ((RGCurve)other.MidShape).Duplicate();
+            if (other.SideShape != null) this.SideShape = other.SideShape.Duplicate();
+            if (other.TopShape != null) this.TopShape = other.TopShape.Duplicate();
+            if (other.MidShape != null) this.MidShape = other.MidShape.Duplicate();
         }
 
         public SignetRingParameters Duplicate() => new SignetRingParameters(this);

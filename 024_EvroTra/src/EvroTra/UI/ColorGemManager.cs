@@ -66,7 +66,7 @@ namespace EvroTra.UI
                 val += 256;
             var r = val;
             var g = (int)(val * 1.5);
-            var b = (int)(val * 2);
+            var b = val * 2;
             while (g > 255)
                 g -= 256; // circular, so make color smaller if too big
             while (b > 255)

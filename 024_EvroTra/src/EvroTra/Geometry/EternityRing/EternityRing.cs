@@ -260,7 +260,7 @@ namespace EvroTra.Geometry.EternityRing
             }
             else
             {
-                newDistributionCurve = (Curve)girdle_curve.DuplicateCurve();
+                newDistributionCurve = girdle_curve.DuplicateCurve();
             }
 
             foreach (double t in m_Tnormal[index])
