@@ -242,9 +242,7 @@ namespace RhinoGold.Comandos.Belronix
                         RhinoGoldMaterial rgM;
                         EvroTra.Kernel.LibraryMaterial.GetMaterialFromName(material, out rgM);
 
-                        var result = rgM != null && belronix.ConvertToBelronixMaterial(rgM.IxvanorId, out quality);
-
-                        if (result)
+                        if (rgM != null && belronix.ConvertToBelronixMaterial(rgM.IxvanorId, out quality))
                             castJobMetals.Add(new KeyValuePair<string, CamJobMetalCastType>(rgM.IxvanorId, castingMode));
                         else
                         {

@@ -699,9 +699,7 @@ namespace RhinoGold.Comandos.Artistics.Texture3D
             }
 
             _BrepBase = pBrepOut.DuplicateSubBrep(pListInt);
-            Brep pSrep = pBrepOut.DuplicateSubBrep(pListIntOut);
-
-            return pSrep;
+            return pBrepOut.DuplicateSubBrep(pListIntOut);
         }
 
         protected override void Dispose(bool disposing)

@@ -242,11 +242,9 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 System.IO.Directory.CreateDirectory(EvroTra.RhinoGoldSettings.Settings.FolderGemTemplates);
             }
             var route = System.IO.Path.Combine(EvroTra.RhinoGoldSettings.Settings.FolderGemTemplates, documentName);
-            var saveResult = gemTemplate.SaveAs(route);
-
             // The dialog closes only after a successful save, so on failure the user can correct
             // things and press Save again.
-            if (saveResult)
+            if (gemTemplate.SaveAs(route))
             {
                 MessageBox.Show(string.Format(Localize.File___0___saved_successful, route), Localize.AplicationTitle, System.Windows.Forms.MessageBoxButtons.OK);
 

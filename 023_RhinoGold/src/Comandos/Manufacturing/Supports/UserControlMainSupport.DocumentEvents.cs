@@ -248,9 +248,8 @@ namespace RhinoGold.Comandos.Manufacturing.Supports
                 var optionThickness = new OptionDouble(cachedSpacing);
                 var optionProngNumbers = new OptionInteger(segmentCount);
 
-                var clippingMeshIsValid = targetMesh != null && targetMesh.IsValid;
                 // Picked points are constrained onto the target mesh surface.
-                if (clippingMeshIsValid) pointPicker.Constrain(targetMesh, false);
+                if (targetMesh != null && targetMesh.IsValid) pointPicker.Constrain(targetMesh, false);
 
                 pointPicker.DynamicDraw += OnDynamicDraw;
                 pointPicker.MouseMove += OnDirectMouseMove;
