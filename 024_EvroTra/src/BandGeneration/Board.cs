@@ -300,9 +300,7 @@ namespace BandGeneration
             var gemStructure = gem.Structure;
             bool[,] structure = StructurePlusIntersection(gemStructure);
             DisplayMaterial[,] gemColors = OverlayColors(gem.Colors);
-            var gemOverlaid = new Board(structure, gemColors);
-
-            return gemOverlaid;
+            return new Board(structure, gemColors);
         }
 
         private DisplayMaterial[,] OverlayColors(DisplayMaterial[,] gemColors)

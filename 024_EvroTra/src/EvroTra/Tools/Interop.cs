@@ -479,9 +479,7 @@ namespace EvroTra.Tools
 
             if (splittedParameters.Length == 10) // Invariant properties are on 0
             {
-                bool ok = Int32.TryParse(splittedParameters[0], out gemType);
-
-                return ok;
+                return Int32.TryParse(splittedParameters[0], out gemType);
             }
 
             return false;

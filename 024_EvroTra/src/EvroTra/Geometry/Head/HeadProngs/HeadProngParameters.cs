@@ -192,10 +192,7 @@ namespace EvroTra.Geometry.Head.HeadProngs
             }
             else NormalizedPosition = normalizedParameterAt;
             PlaneProng = CalculateProngPlane();
-            var transformation = Transform.PlaneToPlane(p1, PlaneProng);
-
-
-            return transformation;
+            return Transform.PlaneToPlane(p1, PlaneProng);
         }
 
 
