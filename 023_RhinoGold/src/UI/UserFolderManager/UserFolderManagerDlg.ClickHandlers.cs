@@ -376,7 +376,7 @@ namespace RhinoGold.UI.UserFolderManager
                 if (Directory.Exists(f.SelectedPath))
                 {
                     RhinoGoldSettings.Settings.FolderUserFolder = f.SelectedPath;
-                    bool ok=global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "FolderUserFolder", RhinoGoldSettings.Settings.FolderUserFolder);
+                    global::IXVANOR.Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, "FolderUserFolder", RhinoGoldSettings.Settings.FolderUserFolder);
                 }
         }
 

@@ -323,7 +323,7 @@ namespace RhinoGold.Comandos.Mold.Compare {
                 else {
                     for (int i = 0; i < _vrModel2.Count; i++) {
                         var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[i].ObjectId);
-                        var r = rhobj?.Select(true);
+                        rhobj?.Select(true);
                     }
                 }
             }
@@ -335,13 +335,13 @@ namespace RhinoGold.Comandos.Mold.Compare {
                         if (sNode.Index == 0) {
                             for (int i = 0; i < _iModel1Different.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Different[i]].ObjectId);
-                                var r = rhobj?.Select(true);
+                                rhobj?.Select(true);
                             }
                         }
                         else {
                             for (int i = 0; i < _iModel1Same.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Same[i]].ObjectId);
-                                var r = rhobj?.Select(true);
+                                rhobj?.Select(true);
                             }
                         }
                     }
@@ -349,13 +349,13 @@ namespace RhinoGold.Comandos.Mold.Compare {
                         if (sNode.Index == 0) {
                             for (int i = 0; i < _iModel2Different.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Different[i]].ObjectId);
-                                var r = rhobj?.Select(true);
+                                rhobj?.Select(true);
                             }
                         }
                         else {
                             for (int i = 0; i < _iModel2Same.Count; i++) {
                                 var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Same[i]].ObjectId);
-                                var r = rhobj?.Select(true);
+                                rhobj?.Select(true);
                             }
                         }
                     }
@@ -365,21 +365,21 @@ namespace RhinoGold.Comandos.Mold.Compare {
                     if (this.treeCompare.SelectedNode.Parent.Parent.Index == 0) {
                         if (pNode.Index == 0) {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Different[id]].ObjectId);
-                            var r = rhobj?.Select(true);
+                            rhobj?.Select(true);
                         }
                         else {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel1[_iModel1Same[id]].ObjectId);
-                            var r = rhobj?.Select(true);
+                            rhobj?.Select(true);
                         }
                     }
                     else {
                         if (pNode.Index == 0) {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Different[id]].ObjectId);
-                            var r = rhobj?.Select(true);
+                            rhobj?.Select(true);
                         }
                         else {
                             var rhobj = RhinoDoc.ActiveDoc.Objects.Find(_vrModel2[_iModel2Same[id]].ObjectId);
-                            var r = rhobj?.Select(true);
+                            rhobj?.Select(true);
                         }
                     }
                 }
