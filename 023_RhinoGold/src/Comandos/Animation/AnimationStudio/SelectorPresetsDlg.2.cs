@@ -48,6 +48,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
             {
                 var files = Directory.GetFiles(Settings.FolderPresetsAnimation);
                 var formatter = new BinaryFormatter();
+                formatter.Binder = new RhinoGold.UI.SelectorDialogs.PresetSelector.PresetBinder();
                 _parameters = new List<AnimationParameters>();
                 foreach (var file in files)
                 {

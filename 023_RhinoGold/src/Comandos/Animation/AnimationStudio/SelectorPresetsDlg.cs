@@ -135,6 +135,7 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                 //load all files
                 string[] files = Directory.GetFiles(RhinoGoldSettings.Settings.FolderPresetsAnimation);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                formatter.Binder = new RhinoGold.UI.SelectorDialogs.PresetSelector.PresetBinder();
 
                 presets = new List<AnimationParameters>();
                 foreach (string sFile in files)

@@ -309,6 +309,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 try
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new GemTemplateBinder();
                     if (!File.Exists(gemPath))
                         return;
                     FileStream fs = new FileStream(gemPath, FileMode.Open);

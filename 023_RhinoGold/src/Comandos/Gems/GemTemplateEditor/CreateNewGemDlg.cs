@@ -482,12 +482,35 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
             private static readonly string[] AllowedAssemblies =
                 {"mscorlib", "System", "System.Drawing", "RhinoCommon", "EvroTra"};
 
+            // The types GemTemplate.SaveAs writes: the template, its sizes and curve kind, its id and thumbnails, and
+            // the user strings its base curve may carry.
+            private static readonly Type[] AllowedTypes =
+            {
+                typeof(GemTemplate), typeof(GemSize), typeof(GemCurveType), typeof(Guid), typeof(Bitmap), typeof(Color),
+                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), EqualityComparer<string>.Default.GetType()
+            };
+
             public override Type BindToType(string assemblyName, string typeName)
             {
                 var simpleName = new System.Reflection.AssemblyName(assemblyName).Name;
                 if (Array.IndexOf(AllowedAssemblies, simpleName) < 0)
                     throw new SerializationException(string.Format("Type not allowed: {0}", typeName));
-                return Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+                var type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException(string.Format("Type not allowed: {0}", typeName));
+                return type;
+            }
+
+            // An allowed type, a primitive, a list or array of those, or the host's geometry (the base curve, the
+            // mesh and the points and lists they hold).
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                    return IsAllowed(type.GetElementType());
+                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+                    return IsAllowed(type.GetGenericArguments()[0]);
+                return type.IsPrimitive || Array.IndexOf(AllowedTypes, type) >= 0 ||
+                       type.Assembly == typeof(GeometryBase).Assembly && type.Namespace != null && type.Namespace.StartsWith("Rhino.Geometry");
             }
         }
     }

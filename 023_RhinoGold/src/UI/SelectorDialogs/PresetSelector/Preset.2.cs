@@ -249,6 +249,7 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
             try
             {
               BinaryFormatter fo = new BinaryFormatter();
+              fo.Binder = new PresetBinder();
               
               FileStream fs = new FileStream(file, FileMode.Open);
               object obj = fo.Deserialize(fs);

@@ -239,6 +239,7 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
                     try
                     {
                         BinaryFormatter bFormatter = new BinaryFormatter();
+                        bFormatter.Binder = new PresetBinder();
                         FileStream stream = new FileStream(file, FileMode.Open);
                         object preset = bFormatter.Deserialize(stream);
 
