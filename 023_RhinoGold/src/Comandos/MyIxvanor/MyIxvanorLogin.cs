@@ -4,6 +4,8 @@ namespace RhinoGold.Comandos.MyIxvanor
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Drawing;
+    using System.Security.Cryptography;
+    using System.Text;
     using System.Windows.Forms;
 
     using DevComponents.DotNetBar;
@@ -71,7 +73,9 @@ namespace RhinoGold.Comandos.MyIxvanor
             string code = Register.LoadOnCu(RhinoGoldSettings.ProductAndVersionKey, StringTable2.ReadString(104306));
             if (!string.IsNullOrEmpty(code))
             {
-                this.passwordTextBox.Text = EvroTra.Tools.Encryption.Decrypt(code);
+                // The password is kept with the user's data protection; one stored before that is still read.
+                try { this.passwordTextBox.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(code), null, DataProtectionScope.CurrentUser)); }
+                catch (Exception) { this.passwordTextBox.Text = EvroTra.Tools.Encryption.Decrypt(code); }
                 this.DoLogin();
             }
             else
@@ -137,7 +141,7 @@ namespace RhinoGold.Comandos.MyIxvanor
         }
 
         /// <summary>
-        /// On success the email and the encrypted password are saved and the form closes. On
+        /// On success the email and the password, protected for the current user, are saved and the form closes. On
         /// failure a message is shown and the user can retry.
         /// </summary>
         private void DoLogin()
@@ -154,7 +158,7 @@ namespace RhinoGold.Comandos.MyIxvanor
                 Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, StringTable2.ReadString(104287), user_id);
                 // The dialog result is set before Close, so the caller sees OK.
                 base.DialogResult = DialogResult.OK;
-                bool b_codigo = Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, StringTable2.ReadString(104306), EvroTra.Tools.Encryption.Encrypt(password));
+                bool b_codigo = Register.SaveOnCu(RhinoGoldSettings.ProductAndVersionKey, StringTable2.ReadString(104306), Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser)));
                 base.Close();
             }
             else
@@ -178,7 +182,7 @@ namespace RhinoGold.Comandos.MyIxvanor
                     DialogResult result = MessageBox.Show(error, Localize.AplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
-                // Only the text box is cleared. The stored encrypted password stays in the
+                // Only the text box is cleared. The stored protected password stays in the
                 // registry, so the next load tries it again.
                 this.passwordTextBox.Text = string.Empty;
                 this.passwordTextBox.Focus();
