@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using Rhino.Geometry;
 
@@ -140,12 +141,41 @@ namespace EvroTra.Geometry
         public static GemTemplate Load(string path)
         {
             using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
-                return new BinaryFormatter().Deserialize(stream) as GemTemplate;
+                return new BinaryFormatter { Binder = new GemTemplateBinder() }.Deserialize(stream) as GemTemplate;
         }
 
         public override string ToString()
         {
             return Name;
+        }
+
+        // Builds only what SaveAs writes: the template, its sizes and curve kind, its id and thumbnails, the user
+        // strings its base curve may carry, lists and arrays of those, and the host's geometry.
+        private sealed class GemTemplateBinder : SerializationBinder
+        {
+            private static readonly Type[] AllowedTypes =
+            {
+                typeof(GemTemplate), typeof(GemSize), typeof(GemCurveType), typeof(Guid), typeof(Bitmap), typeof(Color),
+                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), EqualityComparer<string>.Default.GetType()
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException(string.Format("Type not allowed: {0}", typeName));
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                    return IsAllowed(type.GetElementType());
+                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+                    return IsAllowed(type.GetGenericArguments()[0]);
+                return type.IsPrimitive || Array.IndexOf(AllowedTypes, type) >= 0 ||
+                       type.Assembly == typeof(GeometryBase).Assembly && type.Namespace != null && type.Namespace.StartsWith("Rhino.Geometry");
+            }
         }
     }
 }
