@@ -288,7 +288,7 @@ namespace App.MeshSubdivision
 				else if (isFixedEnd)
 					pc.CurveType = MultiplePipe.MultiplePipeCurves.Type.EndFree;
 				else
-					pc.CurveType = MultiplePipe.MultiplePipeCurves.Type.BothFree;
+					pc.CurveType = MultiplePipe.MultiplePipeCurves.Type.BothIntersected;
 			}
 		}
 	}
