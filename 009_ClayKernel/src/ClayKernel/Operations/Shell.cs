@@ -95,11 +95,11 @@ namespace ClayKernel.Operations
             // Only the change since the last call is applied, so repeated calls with a new
             // distance move the copy incrementally.
             double delta = distance - _lastDistance;
-            _totalDistance += delta;
-            // Changes under 0.001 are ignored but still counted in the total, so small steps add
-            // up.
+            // Changes under 0.001 are ignored; the last distance is kept, so small steps add up
+            // until they pass it.
             if (Abs(delta) < 0.001)
                 return;
+            _totalDistance += delta;
             // When the total distance changes sign, all faces are flipped so the normals stay
             // outward-facing.
             if (_totalDistance < 0.0 && _isOutward || _totalDistance > 0.0 && !_isOutward)
