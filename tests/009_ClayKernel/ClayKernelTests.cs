@@ -143,6 +143,22 @@ namespace Tests.ClayKernelParts
             Assert.True(Shapes.VertexAt(fine, 0.5f, 0.5f, 0) >= 0);
             Assert.True(Shapes.VertexAt(fine, 0.5f, 0, 0) >= 0);
         }
+
+        [Fact]
+        public void PipeNetwork_APieceJoinedAtBothEnds_IsMarkedIntersectedAtBoth()
+        {
+            // A triangle of three lines, with a tail going off from one corner.
+            Point3d a = new Point3d(0, 0, 0), b = new Point3d(10, 0, 0), c = new Point3d(0, 10, 0), d = new Point3d(-10, 20, 0);
+            var curves = new List<Curve> { new LineCurve(a, b), new LineCurve(b, c), new LineCurve(c, a), new LineCurve(c, d) };
+
+            var pieces = new ClayKernel.Ctor.MultiplePipe.MultiplePipe(curves).inputCurves;
+
+            Assert.Equal(4, pieces.Count);
+            var side = pieces.Single(p => p.InCurve.PointAtStart.DistanceTo(a) < 1e-6 && p.InCurve.PointAtEnd.DistanceTo(b) < 1e-6);
+            var tail = pieces.Single(p => p.InCurve.PointAtEnd.DistanceTo(d) < 1e-6);
+            Assert.Equal(ClayKernel.Ctor.MultiplePipe.MultiplePipeCurves.Type.BothIntersected, side.CurveType);
+            Assert.Equal(ClayKernel.Ctor.MultiplePipe.MultiplePipeCurves.Type.EndFree, tail.CurveType);
+        }
     }
 
     public class ClayOperationTests
@@ -295,6 +311,27 @@ namespace Tests.ClayKernelParts
             Assert.Equal(before, clay.Faces[0].Vertices);
             Assert.Equal(clay.Faces[1].Vertices, result.Faces[1].Vertices);
             Shapes.AssertConsistent(result);
+        }
+
+        [Fact]
+        public void Shell_SmallStepsBelowTheThreshold_DoNotFlipTheFacesOfALaterOutwardShell()
+        {
+            var all = new Tuple<List<int>, BitArray>(Enumerable.Range(0, 6).ToList(), new BitArray(6, true));
+            var direct = new Shell(new Clay(Shapes.BoxMesh()), all);
+            direct.DoShell(0);
+            direct.ApplyDistance(0.002);
+            // The same end distance, reached after a small drag inwards that stays under 0.001 and is repeated.
+            var stepped = new Shell(new Clay(Shapes.BoxMesh()), all);
+            stepped.DoShell(0);
+            for (int i = 0; i < 3; i++)
+                stepped.ApplyDistance(-0.0008);
+            stepped.ApplyDistance(0.002);
+
+            Assert.Equal(direct.Result.Faces.Length, stepped.Result.Faces.Length);
+            for (int f = 0; f < direct.Result.Faces.Length; f++)
+                Assert.Equal(direct.Result.Faces[f].Vertices, stepped.Result.Faces[f].Vertices);
+            for (int v = 0; v < direct.Result.Vertices.Length; v++)
+                Shapes.AssertNear(direct.Result.Vertices[v].Location, stepped.Result.Vertices[v].Location);
         }
     }
 
