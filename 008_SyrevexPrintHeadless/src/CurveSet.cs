@@ -96,8 +96,8 @@ namespace Syrevex.Print.Headless {
     }
 
     public IEnumerator<int> GetEnumerator() {
-      // If getIterator returns a CurvesIter that does not implement IEnumerator<int>, the "as"
-      // cast yields null and a foreach over the set fails with a null reference.
+      // getIterator gives null when the native side hands out no iterator, and a foreach over the
+      // set then fails with a null reference.
       return getIterator() as IEnumerator<int>;
     }
 

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Wraps a native curve iterator. The native pointer is kept here as well as upcast for the base,
 /// so this class and Primitive each hold their own view of the same object.
 /// </summary>
-public class CurvesIter : Primitive {
+public class CurvesIter : Primitive, System.Collections.Generic.IEnumerator<int> {
   private HandleRef swigCPtr;
 
   /// <summary>
@@ -42,6 +42,26 @@ public class CurvesIter : Primitive {
       GC.SuppressFinalize(this);
       base.Dispose();
     }
+  }
+
+  public int Current {
+    get {
+      return currentItem();
+    }
+  }
+
+  object System.Collections.IEnumerator.Current {
+    get {
+      return currentItem();
+    }
+  }
+
+  bool System.Collections.IEnumerator.MoveNext() {
+    return nextItem();
+  }
+
+  void System.Collections.IEnumerator.Reset() {
+    reset();
   }
 
   public CurvesIter() : this(csharpprintheadlessPINVOKE.new_CurvesIter__SWIG_0(), true) {
