@@ -18,6 +18,7 @@ using System.Runtime.Serialization;
 
 using System.Xml;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace ClayTools
@@ -72,7 +73,7 @@ namespace ClayTools
         if (mesh.UserDictionary.ContainsKey(StringResolver.ReadString(14872)))
         {
           byte[] bytes = (byte[])mesh.UserDictionary[StringResolver.ReadString(14872)];
-          BinaryFormatter formatter = new BinaryFormatter();
+          BinaryFormatter formatter = new BinaryFormatter { Binder = new SurfaceBinder() };
           using (MemoryStream stream = new MemoryStream(bytes))
             surface = Clayoo.Kernel.ClayooSurface.ToBaseGeometry(formatter.Deserialize(stream) as Clayoo.Kernel.ClayooSurface);
         }
@@ -84,7 +85,7 @@ namespace ClayTools
       else
       {
         byte[] storedBytes = (byte[])mesh.UserDictionary[StringResolver.ReadString(14872)];
-        BinaryFormatter storedFormatter = new BinaryFormatter();
+        BinaryFormatter storedFormatter = new BinaryFormatter { Binder = new SurfaceBinder() };
         using (MemoryStream storedStream = new MemoryStream(storedBytes))
           surface = storedFormatter.Deserialize(storedStream) as Clayoo.Kernel.Geometry.BaseGeometry.ClayooSurface;
       }
@@ -258,6 +259,47 @@ namespace ClayTools
         }
       }
       return result;
+    }
+
+    /// <summary>
+    /// Admits only the types that a stored surface of either kernel is made of, so the stored
+    /// bytes can build nothing else; any other type makes Deserialize throw. Names are compared
+    /// without assembly versions, as the formatter's own binding ignores them.
+    /// </summary>
+    private sealed class SurfaceBinder : SerializationBinder
+    {
+      private static readonly Type[] AllowedTypes =
+      {
+        typeof(Clayoo.Kernel.ClayooSurface), typeof(Clayoo.Kernel.Edges), typeof(Clayoo.Kernel.Edge),
+        typeof(Clayoo.Kernel.edgeKey), typeof(Clayoo.Kernel.edgeKey.EqualityComparer), typeof(Clayoo.Kernel.Faces),
+        typeof(Clayoo.Kernel.Face), typeof(Clayoo.Kernel.Vertexs), typeof(Clayoo.Kernel.Vertex),
+        typeof(List<Clayoo.Kernel.Edge>), typeof(List<Clayoo.Kernel.Face>), typeof(List<Clayoo.Kernel.Vertex>),
+        typeof(Dictionary<Clayoo.Kernel.edgeKey, int>), typeof(KeyValuePair<Clayoo.Kernel.edgeKey, int>),
+        typeof(Clayoo.Kernel.Geometry.BaseGeometry.ClayooSurface), typeof(Clayoo.Kernel.Geometry.BaseGeometry.Edges),
+        typeof(Clayoo.Kernel.Geometry.BaseGeometry.Edge), typeof(Clayoo.Kernel.Geometry.BaseGeometry.EdgeKey),
+        typeof(Clayoo.Kernel.Geometry.BaseGeometry.EdgeKey.EqualityComparer), typeof(Clayoo.Kernel.Geometry.BaseGeometry.Faces),
+        typeof(Clayoo.Kernel.Geometry.BaseGeometry.Face), typeof(Clayoo.Kernel.Geometry.BaseGeometry.Vertexs),
+        typeof(Clayoo.Kernel.Geometry.BaseGeometry.Vertex), typeof(List<Clayoo.Kernel.Geometry.BaseGeometry.Edge>),
+        typeof(List<Clayoo.Kernel.Geometry.BaseGeometry.Face>), typeof(List<Clayoo.Kernel.Geometry.BaseGeometry.Vertex>),
+        typeof(Dictionary<Clayoo.Kernel.Geometry.BaseGeometry.EdgeKey, int>), typeof(KeyValuePair<Clayoo.Kernel.Geometry.BaseGeometry.EdgeKey, int>),
+        EqualityComparer<Clayoo.Kernel.Geometry.BaseGeometry.EdgeKey>.Default.GetType(),
+        typeof(List<int>), typeof(Dictionary<int, List<int>>), typeof(KeyValuePair<int, List<int>>),
+        EqualityComparer<int>.Default.GetType(), typeof(Point3d), typeof(Vector3d), typeof(Color)
+      };
+
+      public override Type BindToType(string assemblyName, string typeName)
+      {
+        foreach (var type in AllowedTypes)
+        {
+          if (WithoutVersions(type.FullName) == WithoutVersions(typeName)) return type;
+        }
+        throw new SerializationException(typeName);
+      }
+
+      private static string WithoutVersions(string typeName)
+      {
+        return Regex.Replace(typeName, @", (Version|Culture|PublicKeyToken)=[^,\]]*", string.Empty);
+      }
     }
   }
 }
