@@ -246,7 +246,7 @@ namespace ClayTools
             float[] pnts = source.host.surfaces.Positions; // point position vector
             int[] ffv = source.host.curves.GetQuadIndices();
             List<uint> vt = source.host.meshes.GetEdgeUseCounts();
-            int[] vc = new int[source.host.curves.GetFaceCount() * 4];
+            int[] vc = source.host.meshes.adjacency;
             uint[] vertFacesNE = source.host.surfaces.GetBoundaryFlags();
             uint[] vertEdgesNE = source.host.surfaces.GetAdjacencyRanges();
             uint[] vertNE = source.host.surfaces.GetNeighborList();

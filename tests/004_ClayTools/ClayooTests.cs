@@ -287,6 +287,33 @@ namespace Tests.Clayoo
             });
         }
 
+        /// <summary>
+        /// Subdividing a flat open 2 × 2 quad grid moves each vertex in the middle of a border side by the border rule alone
+        /// (3/4 of itself, 1/8 of each of its two border neighbours), so it stays where it was.
+        /// </summary>
+        [Fact]
+        public void Subdividing_an_open_grid_keeps_the_middle_border_vertices_on_their_border()
+        {
+            InHost(() =>
+            {
+                var positions = new float[9 * 3];
+                for (int v = 0; v < 9; v++)
+                {
+                    positions[v * 3] = v % 3;
+                    positions[v * 3 + 1] = v / 3;
+                }
+                var quads = new List<int>();
+                foreach (var corner in new[] { 0, 1, 3, 4 })
+                    quads.AddRange(new[] { corner, corner + 1, corner + 4, corner + 3 });
+                var model = new ModelContext(new GeometryHelper());
+                model.host.surfaces.Positions = positions;
+                model.host.curves.SetQuadIndices(quads.ToArray());
+                model.UpdateAll();
+                var smooth = new CatmullClarkSubdivider().SubdivideMesh(model, new ModelContext(new GeometryHelper())).host.surfaces.Positions;
+                Assert.All(new[] { 1, 3, 5, 7 }, v => Assert.Equal(positions.Skip(v * 3).Take(3), smooth.Skip(v * 3).Take(3)));
+            });
+        }
+
         [Fact]
         public void The_options_page_shows_the_smoothing_settings_and_applies_its_values()
         {
