@@ -108,7 +108,7 @@
 	                SmoothDisplay = new MeshEdgeBuffers(ref BaseMeshCache, ClayooPlugIn.Session.UserSettings.SmoothLevel, clay.Edges.Length);
 	            EdgeCache = new ClayWireframe(ref clay);
 	            VertexMap = (int[])source.VertexMap.Clone();
-	            Selection = new ClaySelectionTool(source);
+	            Selection = new ClaySelectionTool(this);
 	            SetSelection(source.GetSelection().Item1, source.GetSelection().Item2, false);
 	            BaseColor = source.BaseColor;
 			}

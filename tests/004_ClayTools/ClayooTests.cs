@@ -314,6 +314,32 @@ namespace Tests.Clayoo
             });
         }
 
+        /// <summary>
+        /// The working copy of a clay object (as an edit session makes it) picks its own vertices: once its vertices are
+        /// moved and its selection mode is set again, a window around the moved copy picks all eight.
+        /// </summary>
+        [Fact]
+        public void A_moved_working_copy_picks_its_own_vertices()
+        {
+            InHost(() =>
+            {
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Vertex;
+                var box = Clay.AddBox(EnabledState.Disabled);
+                var copy = ClayConverter.DuplicateClayObject(box);
+                copy.TransformVertices(Rhino.Geometry.Transform.Translation(100, 0, 0), Enumerable.Range(0, 8).ToList(), true);
+                copy.ChangeSelectionMode(ClayKernel.SelectionMode.Vertex, ClayKernel.SelectionMode.Vertex);
+                // The window takes x from 50 to 150 and y from -100 to 100 to the pick square.
+                var window = Rhino.Geometry.Transform.Identity;
+                window.M00 = 1.0 / 50;
+                window.M03 = -2;
+                window.M11 = 1.0 / 100;
+                var pick = new Rhino.Input.Custom.PickContext { PickStyle = Rhino.Input.Custom.PickStyle.WindowPick };
+                pick.SetPickTransform(window);
+                copy.PickVertices(pick);
+                Assert.Equal(8, copy.GetSelection().Item1.Count);
+            });
+        }
+
         [Fact]
         public void The_options_page_shows_the_smoothing_settings_and_applies_its_values()
         {
