@@ -90,9 +90,10 @@ namespace ClayTools {
         }
 
 		/// <summary>
-		/// Returns true only when edge mode is on and the object has at least one selected edge;
-		/// filledClay then already holds the result. nakedEdgeGroups is always set to every
-		/// connected group of naked edges, whatever the return value.
+		/// Returns true when edge mode is on and the object has at least one selected edge, with
+		/// filledClay then already holding the result, and when edge mode is off, with filledClay
+		/// left null for the caller to fill every naked-edge group. nakedEdgeGroups is always set
+		/// to every connected group of naked edges, whatever the return value.
 		/// </summary>
 		private static bool TryCollectFill (RhinoObject rhinoObject , Fill fill , out SubdivisionMeshObject clayObject , out List<List<int>> nakedEdgeGroups , out Clay filledClay) 
 		{
@@ -120,7 +121,8 @@ namespace ClayTools {
 					return true;
 				}
 			}
-			return false;
+			clayObject = clay;
+			return !fill.GetEdgeState();
 		}
 
 		/// <summary>
