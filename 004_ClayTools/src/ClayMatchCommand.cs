@@ -153,7 +153,11 @@ namespace ClayTools
                 var J = new Match(first_clay, second_clay, componentAEdgeIndices, componentBEdgeIndices, Match.MatchMode.Edge);
                 J.DoMatch(weldEdges, average);
                 ClayKernel.Clay j = J.ResultA;
-
+                if (j == null)
+                {
+		    RhinoApp.WriteLine(LocalizationGlobal.Localization.Localize.sThe_selection_is_invalid, LocalizationGlobal.Localization.Localize._ClayMatch);
+		    return false;
+                }
 
 		var first_clay_after_modification = ClayConverter.CreateClayObject(j, ClayooPlugIn.Session.Options.CreaseAngle, ClayooPlugIn.Session.UserSettings.SmoothLevel, this.first.GetSymmetry(), true);
 		((RhinoObject)first_clay_after_modification).Attributes = ((RhinoObject)this.first).Attributes.Duplicate();
