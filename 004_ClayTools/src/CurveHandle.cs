@@ -193,7 +193,6 @@ namespace ClayTools
             set
             {
                 domain = value;
-                domain = curve.Domain;
                 workCurve = curve.Trim(domain);
             }
         }
