@@ -34,7 +34,8 @@ namespace ClayTools
             edgePairs = new int[edgeCount * 2];
             int[] faceIndices = model.host.curves.GetQuadIndices();
             int faceCount = model.host.curves.GetFaceCount();
-            int[] faceEdges = new int[faceCount * 4];
+            int[] faceEdges = model.host.meshes.adjacency;
+            int[] triangles = model.host.curves.GetTriangleIndices();
             uint[] faceStarts = model.host.curves.GetFaceTriangleStart();
             int count = 0;
             // One bit per edge id ensures an edge shared by two faces is written only once.
@@ -46,14 +47,15 @@ namespace ClayTools
                 int p1;
                 int p2;
                 int p3 = faceIndices[offset + 3];
-                // Face points begin at three times the face's start value.
+                // Face points are read from the triangle indices, beginning at three times the
+                // face's start value.
                 int start = (int)faceStarts[face] * 3;
-                p0 = start;
-                p1 = start + 1;
-                p2 = start + 2;
+                p0 = triangles[start];
+                p1 = triangles[start + 1];
+                p2 = triangles[start + 2];
                 if (p3 >= 0)
                 {
-                    p3 = start + 5;
+                    p3 = triangles[start + 5];
                 }
 
                 int e0 = faceEdges[offset];
