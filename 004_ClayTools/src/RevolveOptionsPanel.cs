@@ -61,7 +61,7 @@ namespace ClayTools
             capEndPanel.CapCheckBox.Text = LocalizationGlobal.Localization.Localize.Cap_End;
         }
 
-        private void UpdateOptionsFromControls()
+        private void UpdateOptionsFromControls(bool readAxis = true)
         {
             // Without this guard, a pass before Load could take the custom-axis branch and open a
             // line prompt.
@@ -81,35 +81,39 @@ namespace ClayTools
             var selectedIndex = axisComboBox.SelectedIndex;
             // Index 0, 1 and 2 rebuild the base plane at its current origin with the active
             // construction plane's X, Y or Z axis as the normal. Any other index, including -1
-            // when nothing is selected, counts as a custom axis.
+            // when nothing is selected, counts as a custom axis. The plane is only rebuilt when
+            // readAxis is set (on load); later the combo box and the handle own it.
             switch (selectedIndex)
             {
                 case 0:
                     revolvePattern.Mode =
                     PatternMode.None;
-                    revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
-                                        doc.Views.ActiveView.ActiveViewport.ConstructionPlane().XAxis);
+                    if (readAxis)
+                        revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
+                                            doc.Views.ActiveView.ActiveViewport.ConstructionPlane().XAxis);
                     break;
                 case 1:
                     revolvePattern.Mode =
                     PatternMode.Solid;
-                    revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
-                                        doc.Views.ActiveView.ActiveViewport.ConstructionPlane().YAxis);
+                    if (readAxis)
+                        revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
+                                            doc.Views.ActiveView.ActiveViewport.ConstructionPlane().YAxis);
                     break;
                 case 2:
                     revolvePattern.Mode =
                     PatternMode.Hollow;
-                    revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
-                                        doc.Views.ActiveView.ActiveViewport.ConstructionPlane().ZAxis);
+                    if (readAxis)
+                        revolvePattern.BasePlane = new Plane(revolvePattern.BasePlane.Origin,
+                                            doc.Views.ActiveView.ActiveViewport.ConstructionPlane().ZAxis);
                     break;
                 default:
                     revolvePattern.Mode =
                     PatternMode.Mixed;
                     Line axisLine;
-                    // Prompts the user for a line every time this runs with the custom axis
-                    // selected, so each slider or cap change asks for the line again. If the user
-                    // cancels, the mode is still CustomAxis but the previous base plane is kept.
-                    if (RhinoGet.GetLine(out axisLine) == Result.Success)
+                    // Prompts the user for a line only when the axis is read (on load), not on each
+                    // slider or cap change. If the user cancels, the mode is still CustomAxis but
+                    // the previous base plane is kept.
+                    if (readAxis && RhinoGet.GetLine(out axisLine) == Result.Success)
                         revolvePattern.BasePlane = new Plane(axisLine.From, axisLine.UnitTangent);
                     break;
             }
@@ -226,7 +230,7 @@ namespace ClayTools
             if (!isLoaded)
                 return;
 
-            UpdateOptionsFromControls();
+            UpdateOptionsFromControls(false);
             UpdatePreview();
         }
         private void planeHandle_OriginChanged(object sender, EventArgs
