@@ -556,9 +556,12 @@ namespace ClayTools
                 switch (MSelectionMode)
                 {
                     case SelectionMode.Object:
-                        // Object mode in this pipeline always shades the whole mesh with the
-                        // selection material.
-                        e.DrawMeshShaded(DisplayMesh, selectionMaterial);
+                        // Object mode shades the whole mesh with the selection material when
+                        // something is selected, else with the base material outside Wireframe.
+                        if (selectedIndices.Count != 0)
+                            e.DrawMeshShaded(DisplayMesh, selectionMaterial);
+                        else if (e.Viewport.DisplayMode.EnglishName != "Wireframe")
+                            e.DrawMeshShaded(DisplayMesh, material);
                         break;
                     case SelectionMode.Face:
                         if (selectedIndices.Count != 0)
