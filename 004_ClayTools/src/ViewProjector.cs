@@ -34,7 +34,7 @@ namespace ClayTools
              float[] projMatrix, float[] modelview,
             int w,int h)
         {
-            // The projection matrix is applied first and the model-view matrix second, in both
+            // The model-view matrix is applied first and the projection matrix second, in both
             // directions; the arrays are kept as passed rather than copied.
             ProjMatrix = projMatrix;
             ModelViewMatrix = modelview;
@@ -55,10 +55,10 @@ namespace ClayTools
             B[1] = (float)pt.Y;
             B[2] = (float)pt.Z;
             B[3] = 1;
-            // Projection is applied before model-view here, and UnprojectFromScreen multiplies the
+            // Model-view is applied before projection here, and UnprojectFromScreen multiplies the
             // same two matrices, so the inverse there matches this order.
-            helper.TransformPoint(out B, B, ProjMatrix);
             helper.TransformPoint(out B, B, ModelViewMatrix);
+            helper.TransformPoint(out B, B, ProjMatrix);
 
             // Dividing by the homogeneous w gives normalized coordinates in [-1, 1]; w of zero
             // gives infinities.
@@ -118,7 +118,7 @@ namespace ClayTools
             // model-view and projection matrices in the order used when projecting.
             matrix = helper.MultiplyMatrices(
                 matrix,
-                ModelViewMatrix, ProjMatrix);
+                ProjMatrix, ModelViewMatrix);
             helper.TransformPoint(
                 out v, v,
                 helper.InvertMatrix(matrix, matrix));
