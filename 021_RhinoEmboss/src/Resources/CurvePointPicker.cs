@@ -302,9 +302,6 @@ namespace Resources
             set
             {
                 theInterval = value;
-                // The given value is overwritten straight away, so the trim always covers the
-                // whole domain of the current curve.
-                theInterval = theOutlineCurve.Domain;
                 theTrimmedOutlineCurve = theOutlineCurve.Trim(theInterval);
             }
         }
