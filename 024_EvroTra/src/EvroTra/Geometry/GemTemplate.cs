@@ -150,13 +150,14 @@ namespace EvroTra.Geometry
         }
 
         // Builds only what SaveAs writes: the template, its sizes and curve kind, its id and thumbnails, the user
-        // strings its base curve may carry, lists and arrays of those, and the host's geometry.
+        // strings and dictionary its base curve may carry, lists and arrays of those, and the host's geometry.
         private sealed class GemTemplateBinder : SerializationBinder
         {
             private static readonly Type[] AllowedTypes =
             {
                 typeof(GemTemplate), typeof(GemSize), typeof(GemCurveType), typeof(Guid), typeof(Bitmap), typeof(Color),
-                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), EqualityComparer<string>.Default.GetType()
+                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), typeof(Dictionary<string, object>), typeof(KeyValuePair<string, object>),
+                EqualityComparer<string>.Default.GetType()
             };
 
             public override Type BindToType(string assemblyName, string typeName)
@@ -174,7 +175,7 @@ namespace EvroTra.Geometry
                 if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
                     return IsAllowed(type.GetGenericArguments()[0]);
                 return type.IsPrimitive || Array.IndexOf(AllowedTypes, type) >= 0 ||
-                       type.Assembly == typeof(GeometryBase).Assembly && type.Namespace != null && type.Namespace.StartsWith("Rhino.Geometry");
+                       type.Assembly == typeof(GeometryBase).Assembly && type.Namespace != null && (type.Namespace.StartsWith("Rhino.Geometry") || type.Namespace == "Rhino.Collections");
             }
         }
     }

@@ -483,11 +483,12 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 {"mscorlib", "System", "System.Drawing", "RhinoCommon", "EvroTra"};
 
             // The types GemTemplate.SaveAs writes: the template, its sizes and curve kind, its id and thumbnails, and
-            // the user strings its base curve may carry.
+            // the user strings and dictionary its base curve may carry.
             private static readonly Type[] AllowedTypes =
             {
                 typeof(GemTemplate), typeof(GemSize), typeof(GemCurveType), typeof(Guid), typeof(Bitmap), typeof(Color),
-                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), EqualityComparer<string>.Default.GetType()
+                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), typeof(Dictionary<string, object>), typeof(KeyValuePair<string, object>),
+                EqualityComparer<string>.Default.GetType()
             };
 
             public override Type BindToType(string assemblyName, string typeName)
@@ -510,7 +511,7 @@ namespace RhinoGold.Comandos.Gems.GemTemplateEditor
                 if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
                     return IsAllowed(type.GetGenericArguments()[0]);
                 return type.IsPrimitive || Array.IndexOf(AllowedTypes, type) >= 0 ||
-                       type.Assembly == typeof(GeometryBase).Assembly && type.Namespace != null && type.Namespace.StartsWith("Rhino.Geometry");
+                       type.Assembly == typeof(GeometryBase).Assembly && type.Namespace != null && (type.Namespace.StartsWith("Rhino.Geometry") || type.Namespace == "Rhino.Collections");
             }
         }
     }

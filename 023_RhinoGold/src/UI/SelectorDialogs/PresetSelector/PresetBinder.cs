@@ -19,14 +19,16 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
         private static readonly string[] AllowedAssemblies =
             {"mscorlib", "System.Drawing", "RhinoCommon", "EvroTra", "RhinoGold"};
 
-        // The parameter classes and what they hold, the preset's picture, and the user strings a curve may carry.
+        // The parameter classes and what they hold, the preset's picture, and the user strings and dictionary a curve
+        // may carry.
         private static readonly Type[] AllowedTypes =
         {
             typeof(Preset), typeof(PresetType), typeof(AnimationParameters), typeof(Camera), typeof(FpsMode), typeof(Mode),
             typeof(TargetMode), typeof(NewBezelParameters), typeof(NewCutterParameters), typeof(BaseCurves), typeof(RGCurve),
             typeof(RGCurve.CurveType), typeof(HeadObjectParams), typeof(HeadObjectParameters), typeof(HeadObjectParamsRG5),
             typeof(ProngObjParams), typeof(ProngObjParamsRG5), typeof(RingObjParamsRG5), typeof(Guid), typeof(Bitmap), typeof(Color),
-            typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), EqualityComparer<string>.Default.GetType()
+            typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), typeof(Dictionary<string, object>), typeof(KeyValuePair<string, object>),
+            EqualityComparer<string>.Default.GetType()
         };
 
         public override Type BindToType(string assemblyName, string typeName)
@@ -47,7 +49,7 @@ namespace RhinoGold.UI.SelectorDialogs.PresetSelector
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
                 return IsAllowed(type.GetGenericArguments()[0]);
             return type.IsPrimitive || Array.IndexOf(AllowedTypes, type) >= 0 ||
-                   type.Assembly == typeof(Rhino.Geometry.GeometryBase).Assembly && type.Namespace != null && type.Namespace.StartsWith("Rhino.Geometry");
+                   type.Assembly == typeof(Rhino.Geometry.GeometryBase).Assembly && type.Namespace != null && (type.Namespace.StartsWith("Rhino.Geometry") || type.Namespace == "Rhino.Collections");
         }
     }
 }
