@@ -46,10 +46,17 @@ namespace ProjetForRhinoGold
                 return Result.Cancel;
             }
              
-            // The conduit's build meshes and bounding box are not refreshed here, and no redraw is
-            // requested.
             Projet1200.AutoPlace(Projet1200.InputMeshes);
+            // The conduit draws the new placement: its build meshes and their box are refreshed.
+            var MeshesToBeBuilt = Projet1200.GetBuildMeshes(Projet1200.InputMeshes);
+            var buildbbox = BoundingBox.Unset;
+            foreach (var mesh in MeshesToBeBuilt)
+                buildbbox.Union(mesh.GetBoundingBox(true));
+            Projet1200.ProjetRhinoConduit.BuildMeshBoundingBox = buildbbox;
+            Projet1200.ProjetRhinoConduit.BuildMeshes.Clear();
+            Projet1200.ProjetRhinoConduit.BuildMeshes.AddRange(MeshesToBeBuilt);
 
+            doc.Views.Redraw();
             return Result.Success;
         }
     }

@@ -89,6 +89,18 @@ namespace Tests.Projet
         }
 
         [Fact]
+        public void Auto_arrange_shows_the_loaded_models_where_they_were_placed()
+        {
+            string output;
+            using (new DialogAnswers(BoxStl(5)))
+                output = Run("ProjetLoadStl", "ProjetAutoArrange", "ProJetSavePrintMeshesToDoc");
+
+            Assert.Contains("ProJetSavePrintMeshesToDoc: Success", output);
+            // The box is set on the platform with its 1 mm margin, 3 mm up for its supports.
+            Assert.Matches(@"Added Mesh \S+ box 1,1,3 - 6,6,8", output);
+        }
+
+        [Fact]
         public void Instant_print_places_the_selected_mesh_raises_it_on_supports_and_starts_the_job()
         {
             string output;
