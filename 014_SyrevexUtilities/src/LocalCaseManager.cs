@@ -22,7 +22,7 @@ namespace Syrevex.Utilities
 		{
 			get
 			{
-				return _CaseToFilePathLookup.Keys;
+				lock (_CaseToFilePathLookup) return _CaseToFilePathLookup.Keys.ToList();
 			}
 		}
 
@@ -261,8 +261,11 @@ namespace Syrevex.Utilities
 		{
 			if (!IsRunning) return;
 
-			_FilePathToCaseLookup.Clear();
-			_CaseToFilePathLookup.Clear();
+			lock (_CaseToFilePathLookup)
+			{
+				_FilePathToCaseLookup.Clear();
+				_CaseToFilePathLookup.Clear();
+			}
 
 			// Dispose of all the watchers appropriately.
 
@@ -374,25 +377,28 @@ namespace Syrevex.Utilities
 			T parsedCase;
 			if (Parser.Read(FilePath, out parsedCase))
 			{
-				// If existing case was updated, simply update the dictionary's file path key.
-
-				if (!Cases.Contains(parsedCase))
+				lock (_CaseToFilePathLookup)
 				{
-					// Got a new case. Add its file path to our lookup dictionaries.
+					// If existing case was updated, simply update the dictionary's file path key.
 
-					_FilePathToCaseLookup.Add(FilePath, parsedCase);
-					_CaseToFilePathLookup.Add(parsedCase, FilePath);
-
-					NotifyCaseAdded(parsedCase);
-				}
-				else if (RefreshIfAlreadyExists)
-				{
-					var existingFilePath = _CaseToFilePathLookup[parsedCase];
-					if (existingFilePath != FilePath)
+					if (!Cases.Contains(parsedCase))
 					{
-						_CaseToFilePathLookup[parsedCase] = FilePath;
-						_FilePathToCaseLookup.Remove(existingFilePath);
+						// Got a new case. Add its file path to our lookup dictionaries.
+
 						_FilePathToCaseLookup.Add(FilePath, parsedCase);
+						_CaseToFilePathLookup.Add(parsedCase, FilePath);
+
+						NotifyCaseAdded(parsedCase);
+					}
+					else if (RefreshIfAlreadyExists)
+					{
+						var existingFilePath = _CaseToFilePathLookup[parsedCase];
+						if (existingFilePath != FilePath)
+						{
+							_CaseToFilePathLookup[parsedCase] = FilePath;
+							_FilePathToCaseLookup.Remove(existingFilePath);
+							_FilePathToCaseLookup.Add(FilePath, parsedCase);
+						}
 					}
 				}
 			}
@@ -429,21 +435,24 @@ namespace Syrevex.Utilities
 		{
 			// Give the folders one more scan and see what has been removed.
 			var filePathsToRemove = new List<String>();
-			foreach (var filePath in _FilePathToCaseLookup.Keys)
+			lock (_CaseToFilePathLookup)
 			{
-				if (!File.Exists(filePath))
+				foreach (var filePath in _FilePathToCaseLookup.Keys)
 				{
-					filePathsToRemove.Add(filePath);
+					if (!File.Exists(filePath))
+					{
+						filePathsToRemove.Add(filePath);
+					}
 				}
-			}
 
-			foreach (var filePath in filePathsToRemove)
-			{
-				var _case = _FilePathToCaseLookup[filePath];
-				_CaseToFilePathLookup.Remove(_case);
-				_FilePathToCaseLookup.Remove(filePath);
+				foreach (var filePath in filePathsToRemove)
+				{
+					var _case = _FilePathToCaseLookup[filePath];
+					_CaseToFilePathLookup.Remove(_case);
+					_FilePathToCaseLookup.Remove(filePath);
 
-				NotifyCaseDeleted(_case);
+					NotifyCaseDeleted(_case);
+				}
 			}
 		}
 
