@@ -416,14 +416,14 @@ namespace Resources
 
             if (bShowArrow)
             {
-                // The arrow always marks the end the picker treats as its start. After an odd
-                // number of reversals it is drawn at the end point, with the end tangent flipped.
+                // The arrow stays at the point where the curve first started and follows the
+                // curve's direction there. After an odd number of reversals that point is the end
+                // point, and the arrow runs along the end tangent, so it turns round.
                 Vector3d VectorOnCurve = theOutlineCurve.TangentAtStart;
                 Point3d StartPoint = theOutlineCurve.PointAtStart;
                 if (bDirection)
                 {
                     VectorOnCurve = theOutlineCurve.TangentAtEnd;
-                    VectorOnCurve.Reverse();
                     StartPoint = theOutlineCurve.PointAtEnd;
                 }
 
