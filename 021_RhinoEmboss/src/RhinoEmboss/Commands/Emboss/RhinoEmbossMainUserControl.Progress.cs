@@ -264,10 +264,10 @@ namespace RhinoEmboss.Commands.Emboss
         /// </summary>
         public void SetProgress(int? max, int? current)
         {
-            // The current value is set before the maximum; a value above the old maximum can
-            // therefore be applied before the limit is raised.
-            if (current.HasValue) SetProgressCurrentValue(current.Value);
+            // The maximum is set before the current value, so a value above the old maximum is
+            // applied once the limit is raised.
             if (max.HasValue) SetProgressMaxValue(max.Value);
+            if (current.HasValue) SetProgressCurrentValue(current.Value);
         }
         /// <summary>
         /// Starts openGL visualization of mesh.
