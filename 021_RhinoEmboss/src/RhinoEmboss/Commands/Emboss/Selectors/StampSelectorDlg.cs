@@ -146,14 +146,14 @@ namespace RhinoEmboss.Commands.Emboss.Selectors
             HelpLauncher.OpenHelpPage(StringResolver.GetString(16956));
         }
         /// <summary>
-        /// Wired to the OK button: sets OK first, but only closes and fills StampData when exactly
-        /// one stamp is selected.
+        /// Wired to the OK button: sets OK, fills StampData and closes only when exactly one stamp
+        /// is selected; otherwise the dialog stays open.
         /// </summary>
         private void OnFormClose(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.OK;
             if (listViewEx1.SelectedItems.Count == 1)
             {
+                DialogResult = DialogResult.OK;
                 StampData = SessionState.Instance.StampsLibrary.FindByName(listViewEx1.SelectedItems[0].Text);
                 Close();
             }
