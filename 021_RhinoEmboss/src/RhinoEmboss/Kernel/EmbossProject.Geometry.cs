@@ -625,6 +625,8 @@ namespace RhinoEmboss.Kernel
             List<Curve> curves = GetMergedBoundaryCurves(false);
             var faceIndexToDelete = new List<int>();
             var newFaces = new List<MeshFace>();
+            // Faces that no curve crosses and no curve contains lie wholly outside every curve.
+            var facesOutside = new HashSet<int>(Enumerable.Range(0, mesh.Faces.Count));
 
             // total steps. As individual curves usually cannot be merged, there is a possibility that more than one curve has been discovered
             // on the big mesh is less expensive to check for these cases
@@ -661,8 +663,11 @@ namespace RhinoEmboss.Kernel
                 Intersection.MeshPolyline(meshCopy, polyLine, out faceIndices);
                 faceIndices = faceIndices.Distinct().ToArray();
 
-                // Only faces the polyline crosses are checked. Faces that lie entirely inside or
-                // entirely outside the curve are never visited here.
+                // A face the polyline does not cross lies wholly inside or wholly outside the
+                // curve, so one corner tells which; the crossed faces are checked below.
+                facesOutside.ExceptWith(faceIndices);
+                facesOutside.RemoveWhere(f => curve.Contains(meshCopy.Vertices[meshCopy.Faces[f].A], Plane.WorldXY, 0) != PointContainment.Outside);
+
                 for (int i = 0; i < faceIndices.Length; i++)
                 {
                     int faceIndex = faceIndices[i];
@@ -866,6 +871,7 @@ namespace RhinoEmboss.Kernel
                     }
                 }
             }
+            faceIndexToDelete.AddRange(facesOutside);
             // New faces are added before the old ones are deleted. New faces go to the end of the
             // face list, so the stored indices of the faces to delete still point at the original
             // faces.
