@@ -202,6 +202,65 @@ namespace Tests.Emboss
                 Assert.Equal(highLeft ? 1 : 0, left.Y, 6);
             }
         }
+
+        [Fact]
+        public void Reversing_the_curve_turns_the_direction_arrow_round()
+        {
+            var picker = new CurvePointPicker(new LineCurve(new Point3d(0, 0, 0), new Point3d(10, 0, 0))) { ShowArrow = true };
+            var draw = typeof(CurvePointPicker).GetMethod("CurvePointPicker_DrawOverlay", BindingFlags.Instance | BindingFlags.NonPublic);
+            var arrowField = typeof(CurvePointPicker).GetField("theArrowLineSegment", BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<Line> arrow = () => { draw.Invoke(picker, new object[] { null, new Rhino.Display.DrawEventArgs() }); return (Line)arrowField.GetValue(picker); };
+
+            var before = arrow();
+            // What a click on the arrow does.
+            picker.ReverseCurve = true;
+            var after = arrow();
+            Assert.True(before.Direction * after.Direction < 0);
+        }
+
+        [Fact]
+        public void Progress_above_the_old_maximum_is_set_with_its_new_maximum()
+        {
+            var control = new RhinoEmboss.Commands.Emboss.RhinoEmbossMainUserControl();
+            control.SetProgress(200, 150);
+            var bar = (System.Windows.Forms.ProgressBar)typeof(RhinoEmboss.Commands.Emboss.RhinoEmbossMainUserControl)
+                .GetField("progressBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            Assert.Equal(200, bar.Maximum);
+            Assert.Equal(150, bar.Value);
+        }
+
+        [Fact]
+        public void The_stamp_selector_stays_open_on_ok_with_no_stamp_selected()
+        {
+            var dialog = new RhinoEmboss.Commands.Emboss.Selectors.StampSelectorDlg();
+            var ok = (System.Windows.Forms.Button)dialog.GetType().GetField("okButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+            var afterOk = System.Windows.Forms.DialogResult.Abort;
+            dialog.Shown += (s, e) =>
+            {
+                ok.PerformClick();
+                afterOk = dialog.DialogResult;
+                dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            };
+            dialog.ShowDialog();
+            Assert.Equal(System.Windows.Forms.DialogResult.None, afterOk);
+            Assert.Null(dialog.StampData);
+        }
+
+        [Fact]
+        public void Cutting_the_relief_at_its_outline_deletes_the_faces_outside_it()
+        {
+            var curveId = RhinoDoc.ActiveDoc.Objects.AddCurve(new Circle(Point3d.Origin, 2).ToNurbsCurve());
+            var project = new EmbossProject(10, 10, 40, 40, ProjectPosition.Centered, ProjectCapType.None);
+            project.AddOperation(new EmbossOperationByHeight { CurvesID = new List<Guid> { curveId } });
+            project.Geometry = Mesh.CreateFromPlane(Plane.WorldXY, new Interval(-5, 5), new Interval(-5, 5), 10, 10);
+            project.EdgeCut(null);
+
+            var mesh = (Mesh)project.Geometry;
+            Assert.True(mesh.Faces.Count > 0);
+            var box = mesh.GetBoundingBox(true);
+            Assert.InRange(box.Max.X, 2, 3);
+            Assert.InRange(box.Min.Y, -3, -2);
+        }
     }
 
     /// <summary>The plug-in is the .rhp file beside the tests (the host loads it by that name); kept apart from the tests'
