@@ -154,6 +154,39 @@ namespace Tests.RenderStudio
             Assert.Contains("Explorer: " + root + System.Environment.NewLine + "  Metals" + System.Environment.NewLine, browser);
         }
 
+        /// <summary>
+        /// A material dragged out of the panel's list is dropped elsewhere, so the list gets no release; a later press on
+        /// another material measures the drag threshold from that press: a slight move starts no drag, a longer one does.
+        /// </summary>
+        [Fact]
+        public void A_new_press_in_the_material_list_starts_the_drag_threshold_again()
+        {
+            bool afterSlightMove = true, afterLongMove = false;
+            using (new DialogAnswers("OK"))
+                InHost(new Action(() =>
+                {
+                    if (Directory.Exists(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot))
+                        Directory.Delete(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, true);
+                    Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
+                    var list = All(RenderStudioPanel.Instance).OfType<ListView>().First(c => c.Name == "viewCollapseListView");
+                    var gold = list.Items.Add("Gold");
+                    var ruby = list.Items.Add("Ruby");
+                    gold.Selected = true;
+                    Action<string, System.Drawing.Point> mouse = (name, at) => typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+                    var goldAt = System.Drawing.Point.Add(gold.Bounds.Location, new Size(5, 5));
+                    var rubyAt = System.Drawing.Point.Add(ruby.Bounds.Location, new Size(5, 5));
+                    mouse("OnMouseDown", goldAt);
+                    mouse("OnMouseDown", rubyAt);
+                    mouse("OnMouseMove", System.Drawing.Point.Add(rubyAt, new Size(2, 2)));
+                    afterSlightMove = ruby.Selected;
+                    mouse("OnMouseMove", System.Drawing.Point.Add(rubyAt, new Size(10, 0)));
+                    afterLongMove = ruby.Selected;
+                }));
+            Assert.False(afterSlightMove);
+            Assert.True(afterLongMove);
+        }
+
         static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)

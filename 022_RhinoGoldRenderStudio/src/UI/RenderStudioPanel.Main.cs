@@ -463,11 +463,9 @@ namespace RhinoGoldRenderStudio.UI
 
         private void OnMaterialListMouseDown(object sender, MouseEventArgs e)
         {
-            // Only the first press is recorded. The point stays fixed until the mouse leaves the
-            // list and resets it to Point.Empty, so every later move is measured from that first
-            // press.
-            if (dragStartPoint.IsEmpty)
-                dragStartPoint = e.Location;
+            // Every press is recorded, so the moves that follow are measured from this press even
+            // when no release reached the list to reset the point (a drag dropped elsewhere).
+            dragStartPoint = e.Location;
         }
 
         /// <summary>

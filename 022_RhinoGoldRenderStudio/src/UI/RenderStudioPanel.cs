@@ -112,12 +112,8 @@ namespace RhinoGoldRenderStudio.UI
 
         private void RecordDragOrigin(object sender, MouseEventArgs e)
         {
-            // Only the first position after a reset is kept, so the drag is measured from where
-            // the press started. A press at exactly (0,0) counts as unset.
-            if (lastMouseLocation.IsEmpty)
-            {
-                lastMouseLocation = e.Location;
-            }
+            // Every press is kept, so the drag is measured from where this press started.
+            lastMouseLocation = e.Location;
         }
         private void ShowEditorPanels(object sender, MouseEventArgs e)
         {
