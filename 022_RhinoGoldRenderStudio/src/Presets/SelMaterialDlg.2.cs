@@ -14,7 +14,7 @@ namespace RhinoGoldRenderStudio.Presets
 {
     /// <summary>
     /// Browses the materials folder tree. A double-click on a material sets MaterialName,
-    /// MaterialIcon and FullPath, and closes with OK.
+    /// MaterialFamily, MaterialIcon and FullPath, and closes with OK.
     /// </summary>
     public class SelMaterialDlg : Form
     {
@@ -36,6 +36,7 @@ namespace RhinoGoldRenderStudio.Presets
         #region Properties
 
         public string MaterialName { get; private set; }
+        public string MaterialFamily { get; private set; }
         public System.Drawing.Bitmap MaterialIcon { get; private set; }
         public string FullPath { get; private set; }
 
@@ -189,6 +190,8 @@ namespace RhinoGoldRenderStudio.Presets
             string material = listView1.SelectedItems[0].ImageKey.ToString(System.Globalization.CultureInfo.InvariantCulture);
             MaterialName = material;
             FullPath = (listView1.SelectedItems[0].Tag as Tuple<string, string>).Item2;
+            // The family is the material's folder under the materials root.
+            MaterialFamily = Path.GetDirectoryName(FullPath).Replace(MaterialsRoot, string.Empty).Trim(Path.DirectorySeparatorChar);
             Bitmap icon = new Bitmap(FullPath);
             MaterialIcon = icon;
 

@@ -33,6 +33,10 @@ namespace RhinoGoldRenderStudio.Presets
         /// </value>
         public string MaterialName { get; private set; }
         /// <summary>
+        /// Gets the family of the material: its folder under the materials root.
+        /// </summary>
+        public string MaterialFamily { get; private set; }
+        /// <summary>
         /// Gets the material icon.
         /// </summary>
         /// <value>
@@ -163,10 +167,11 @@ namespace RhinoGoldRenderStudio.Presets
 
                 MaterialName = key;
                 FullPath = (materialsView.SelectedItems[0].Tag as Tuple<string, string>).Item2;
+                MaterialFamily = Path.GetDirectoryName(FullPath).Replace(rootFolder, string.Empty).Trim(Path.DirectorySeparatorChar);
                 Bitmap icon = new Bitmap(FullPath);
                 MaterialIcon = icon;
 
-                // Setting OK lets the caller of ShowDialog read the three properties.
+                // Setting OK lets the caller of ShowDialog read the four properties.
                 DialogResult = DialogResult.OK;
 
 

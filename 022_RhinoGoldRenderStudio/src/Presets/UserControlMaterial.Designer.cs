@@ -114,6 +114,7 @@ namespace RhinoGoldRenderStudio.Presets {
             System.Windows.Forms.DialogResult dlgResult = dlg.ShowDialog();
             if ((dlg.DialogResult == System.Windows.Forms.DialogResult.OK)) {
                 this.material = dlg.MaterialName;
+                this.materialFamily = dlg.MaterialFamily;
                 this.SetText(dlg.MaterialName);
                 this.SetImage(dlg.MaterialIcon);
                 this.FullPath = dlg.FullPath;

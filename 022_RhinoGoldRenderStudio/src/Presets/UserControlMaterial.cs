@@ -121,12 +121,12 @@ namespace RhinoGoldRenderStudio.Presets
         {
             var frm = new SelMaterialDlg();
             var dialogSult = frm.ShowDialog();
-            // Only an OK result updates the row; the family is left as it was and only the name,
-            // picture and path change.
+            // Only an OK result updates the row: its name, family, picture and path.
             if (frm.DialogResult == DialogResult.OK)
             {
 
                 _sMaterialName = frm.MaterialName;
+                _sMaterialFamily = frm.MaterialFamily;
                 this.SetText(frm.MaterialName);
                 this.SetImage(frm.MaterialIcon);
                 this.FullPath = frm.FullPath;
