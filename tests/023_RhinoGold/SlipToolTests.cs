@@ -373,6 +373,24 @@ namespace Tests.RhinoGold
             Assert.All(prongs, b => Assert.InRange(((Vector3d)new Point3d(b.Center.X, b.Center.Y, 0)).Length, 0.5, 1.5));
             Assert.Equal(prongs.Length, edited);
         }
+        /// <summary>The prong editor opened with no prong selected, the studio's prongs, their gem and a brep under them in the document:
+        /// it opens without a fault, and its accept leaves the prongs as they were.</summary>
+        [Fact]
+        public void Prong_editor_opens_with_no_prong_selected()
+        {
+            var studio = new ToolPanel<global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl>(() => new global::RhinoGold.Comandos.Jewellery.ProngStudio.ProngStudioCtrl());
+            var editor = new ToolPanel<global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl>(() => new global::RhinoGold.Comandos.Gems.ProngEditor.ProngEditorCtrl());
+            Guid[] before = null, after = null;
+            RhinoGoldHost.InHost(SelectedGem, studio.Open, studio.Accept, new Action(() =>
+            {
+                before = Added<ProngObject>().Select(o => o.Id).ToArray();
+                Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(-2, -2, -2, 2, 2, -1).GetCorners()));
+                Doc.Objects.UnselectAll();
+            }), editor.Open, editor.Accept, new Action(() => after = Added<ProngObject>().Select(o => o.Id).ToArray()));
+            Assert.NotEmpty(before);
+            Assert.Equal(before, after);
+        }
+
         /// <summary>The prong editor on the studio's prongs of its start values (cap 0, under the editor's cap box's least 0.01), its cap
         /// height typed 0.5 and its smooth cap checked: each prong rises 0.5 over its table height, rounded to a single tip on its axis.</summary>
         [Fact]

@@ -310,7 +310,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 		/// Builds the tool's target mesh from visible breps (excluding prongs and gems), surfaces
 		/// and extrusions. An object is included when its bounding-box centre lies within 3.0 units
 		/// of a prong, or when a prong has no brep. It is appended once for each prong that meets
-		/// this test.
+		/// this test. The tool exists only when prongs were pre-selected; with none, no mesh is set.
 		/// </summary>
 		private void ProngEditorCtrl_Load(object sender, EventArgs e)
 		{
@@ -430,7 +430,7 @@ namespace RhinoGold.Comandos.Gems.ProngEditor
 					}
 				}
 			}
-			this._pe.SetTargetMesh(mesh);
+			this._pe?.SetTargetMesh(mesh);
 		}
 
 		/// <summary>
