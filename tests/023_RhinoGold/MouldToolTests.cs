@@ -42,6 +42,24 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(0, 0, 0, 10, 10, 10), stl.GetBoundingBox(true));
         }
 
+        /// <summary>One click send to print's window on a cube and a mesh of the user's: it meshes the cube for the STL and removes
+        /// that mesh again when done; the user's mesh stays.</summary>
+        [Fact]
+        public void One_click_print_window_removes_only_the_mesh_it_made()
+        {
+            Guid mesh = Guid.Empty;
+            Guid[] meshes = null;
+            RhinoGoldHost.InHost(new Action(() =>
+            {
+                mesh = Doc.Objects.AddMesh(Mesh.CreateFromBox(new BoundingBox(20, 20, 20, 22, 22, 22), 1, 1, 1));
+                Doc.Objects.AddBrep(Cube(0, 10));
+                using (var window = new global::RhinoGold.Comandos.Elements.OneClickSendToPrintDlg())
+                    window.ShowDialog();
+                meshes = Doc.Objects.GetObjectList(ObjectType.Mesh).Select(o => o.Id).ToArray();
+            }));
+            Assert.Equal(new[] { mesh }, meshes);
+        }
+
         /// <summary>A model raised 5 above the build plate: the automatic supports (2 apart, typed at their prompt) stand on the
         /// plate under it, up to its underside.</summary>
         [Fact]

@@ -136,9 +136,9 @@ namespace RhinoGold.Comandos.Elements
             //Unhide objects to detele them
             RhinoApp.RunScript("_-UnhideObject _Enter", true);
 
-            // Every mesh in the document is deleted, not only those produced by the export, so
-            // meshes that existed beforehand are removed too.
-            foreach (RhinoObject rhinoObject in RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Mesh))
+            // Only the mesh the export added (stl.ID) is deleted; meshes that existed beforehand
+            // stay.
+            foreach (RhinoObject rhinoObject in RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Mesh).Where(o => o.Id == stl.ID))
                 RhinoDoc.ActiveDoc.Objects.Delete(rhinoObject, quiet: true);
 
             //Undo to turn back document to previous state
@@ -235,8 +235,8 @@ namespace RhinoGold.Comandos.Elements
             timer1.Enabled = false;
 
 
-            // remove the geometry again.
-            foreach (RhinoObject rhinoObject in RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Mesh))
+            // remove the geometry again: the mesh the export added.
+            foreach (RhinoObject rhinoObject in RhinoDoc.ActiveDoc.Objects.GetObjectList(ObjectType.Mesh).Where(o => o.Id == stl.ID))
                 RhinoDoc.ActiveDoc.Objects.Delete(rhinoObject, quiet : true);
 
             RhinoDoc.ActiveDoc.Views.Redraw();
