@@ -366,8 +366,8 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
         {
             if (AniP.CurveMain != null)
             {
-                // The main curve is restored only when the preset carries both geometry and an id.
-                // Otherwise mainCurve keeps its current value.
+                // The main curve is restored whenever the preset carries its geometry (the panel
+                // saves no id with it). Otherwise mainCurve keeps its current value.
                 if (AniP.CurveMainId != Guid.Empty)
                 {
                     // If the id is not in the current document, the curve is added again and the
@@ -376,9 +376,9 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
                     {
                         AniP.CurveMainId = RhinoDoc.ActiveDoc.Objects.AddCurve(AniP.CurveMain);
                     }
-                    // The panel keeps its own copy, separate from the curve held by the preset.
-                    this.mainCurve = AniP.CurveMain.DuplicateCurve();
                 }
+                // The panel keeps its own copy, separate from the curve held by the preset.
+                this.mainCurve = AniP.CurveMain.DuplicateCurve();
             }
 
             Duration = AniP.DurationInMillis;

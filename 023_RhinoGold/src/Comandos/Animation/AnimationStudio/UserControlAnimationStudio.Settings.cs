@@ -288,13 +288,14 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
 		private void ApplyAnimationParameters(AnimationParameters ap)
 		{
-			// The curve is added back to the document only when its stored id is no longer found
-			// there, so loading the same preset twice does not duplicate it. Both the curve and a
-			// non-empty id are needed; otherwise the current path curve stays.
-			if (ap.CurveMain != null && ap.CurveMainId != Guid.Empty)
+			// A preset with a curve restores it as the path curve; without one the current path
+			// curve stays. A curve saved with an id is added back to the document only when that
+			// id is no longer found there, so loading the same preset twice does not duplicate it.
+			// The panel saves no id, as its path curve is not a document object.
+			if (ap.CurveMain != null)
 			{
 				var originalLine = Document.ActiveDoc.Objects.Find(ap.CurveMainId);
-				if (originalLine == null)
+				if (originalLine == null && ap.CurveMainId != Guid.Empty)
 					ap.CurveMainId = Document.ActiveDoc.Objects.AddCurve(ap.CurveMain);
 				// The panel keeps its own copy, separate from the curve held by the preset.
 				pathCurve = ap.CurveMain.DuplicateCurve();
