@@ -262,13 +262,13 @@ namespace RhinoGold.Comandos.Animation.AnimationStudio
 
         private void Fps15Button_Click(object sender, EventArgs e)
         {
-            currentFPs = 6;
+            currentFPs = 15;
             SetFps(FpsMode.Fps15);
         }
 
         private void Fps20Button_Click(object sender, EventArgs e)
         {
-            currentFPs = 15;
+            currentFPs = 20;
             SetFps(FpsMode.Fps20);
         }
 
