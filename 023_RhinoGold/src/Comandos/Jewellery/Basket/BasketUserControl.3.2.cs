@@ -95,17 +95,15 @@ namespace RhinoGold.Comandos.Jewellery.Basket
                             // ModifyAttributes needs an object that is already in the document.
                             RhinoDoc.ActiveDoc.Objects.ModifyAttributes(gemObject, _attributes, true);
                         }
-
-                        // This is reached only when the template was found. If the name is not in
-                        // the library, no gem is created and the preset's own main curve is left
-                        // as it was.
-                        if (gemObject != null)
-                        {
-                            c3c23f39108f3b0490f1a063f734774ff.SetGemAndCabochonIDs(new List<Guid> { gemObject.Id });
-                            preset.Parameters.SetMainCurve(gemObject.Gem.GetGemCurve());
-                        }
-
                     }
+                }
+
+                // The selected gem, or the one just built. If the template name is not in the
+                // library, no gem is created and the preset's own main curve is left as it was.
+                if (gemObject != null)
+                {
+                    c3c23f39108f3b0490f1a063f734774ff.SetGemAndCabochonIDs(new List<Guid> { gemObject.Id });
+                    preset.Parameters.SetMainCurve(gemObject.Gem.GetGemCurve());
                 }
             }
 
