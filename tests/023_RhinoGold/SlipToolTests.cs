@@ -751,6 +751,26 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { -9, -4.5, 0, 4.5, 9 }, gems);
         }
 
+        /// <summary>Along a 20 mm line, gem size 2, the fill button clicked and a count of 1 typed: the spacing shows the length the
+        /// one gem leaves, 18, and the one gem is baked in the middle.</summary>
+        [Fact]
+        public void Channel_studio_takes_a_typed_count_of_one_gem()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio>(() => new global::RhinoGold.Comandos.Jewellery.Channel.UserControlChannelStudio());
+            decimal spacing = 0;
+            double[] gems = null;
+            RhinoGoldHost.InHost(new Action(() => Doc.Objects.Select(Doc.Objects.AddCurve(new LineCurve(new Point3d(-10, 0, 0), new Point3d(10, 0, 0))))),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "frameWidthInput").Value = 2;
+                    PanelInput.Find<DevComponents.DotNetBar.ButtonX>(c, "fillChannelButton").PerformClick();
+                    PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "gemCountInput").Value = 1;
+                    spacing = PanelInput.Find<System.Windows.Forms.NumericUpDown>(c, "fillInput").Value;
+                }), tool.Accept, new Action(() => gems = Doc.Objects.Where(o => o.ObjectType == ObjectType.Mesh && o.Visible).Select(o => Math.Round(o.Geometry.GetBoundingBox(true).Center.X, 3)).ToArray()));
+            Assert.Equal(18m, spacing);
+            Assert.Equal(new[] { 0.0 }, gems);
+        }
+
         /// <summary>Along a 20 mm line, ground 1.2 typed, then thickness 1: the ground input keeps 1.2 and the baked channel is
         /// 1.2 deep under its floor (2.2 high with the cutter's 1 above it).</summary>
         [Fact]

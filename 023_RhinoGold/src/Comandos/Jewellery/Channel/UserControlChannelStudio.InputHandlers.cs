@@ -287,8 +287,8 @@ namespace RhinoGold.Comandos.Jewellery.Channel
                 return Double.NaN;
             // This is the spacing left once numGems girdles are laid along the length, split over
             // the numGems - 1 gaps. With a length of 20, an XGirdle of 2 and 5 gems, the result is
-            // (20 - 10) / 4 = 2.5.
-            return (model.GetDistanceBetweenGems() - (model.ChannelParameters.ChannelFinalSurface.Grids.XGirdle * numGems )) / (numGems - 1);
+            // (20 - 10) / 4 = 2.5. A single gem leaves it all in one gap: (20 - 2) / 1 = 18.
+            return (model.GetDistanceBetweenGems() - (model.ChannelParameters.ChannelFinalSurface.Grids.XGirdle * numGems )) / Math.Max(numGems - 1, 1);
         }
         private void OnCurveChanged(object sender, EventArgs e)
 		{
