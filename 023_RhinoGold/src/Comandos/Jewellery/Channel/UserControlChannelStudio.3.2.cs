@@ -109,12 +109,12 @@ namespace RhinoGold.Comandos.Jewellery.Channel
 
         private void SimpleButton_Cancel_Click(object sender, EventArgs e)
         {
-            KillControl(true);
+            KillControl(false);
         }
 
         private void SimpleButton_Ok_Click(object sender, EventArgs e)
         {
-            KillControl(false);
+            KillControl(true);
         }
 
         private void linkButton1_LinkClicked(object sender, EventArgs e)
