@@ -44,7 +44,7 @@ namespace RhinoGold.Comandos.Jewellery.EternityRing
             rptBackRank.Profile = preset.ShankParameters.ProfileParametersBottom.ProfileTemplateCurve;
             myGemControl1.GemTemplate = preset.GemParameters.GemCut;
             nudGemWidth.Value = Convert.ToDecimal(preset.GemParameters.GemSize.XGirdle);
-            nudGemLength.Value = Convert.ToDecimal(preset.GemParameters.GemSize.XGirdle);
+            nudGemLength.Value = Convert.ToDecimal(preset.GemParameters.GemSize.YGirdle);
 
             nudGemDistance.Value = Convert.ToDecimal(preset.GemParameters.Distance);
             nudHeight.Value = Convert.ToDecimal(preset.GemParameters.Height);
