@@ -340,15 +340,15 @@ namespace RhinoGold.Comandos.Jewellery.Halo
                 // draw external prongy objects
                 if (_halo.ExternalProngGeometry != null)
                 {
-                    // There is one identity transform per prong position, so the shared prong
-                    // geometry is drawn once for each position in place.
-                    var tranformsEx = _halo.ProngsExternal.Select(plane => Transform.Identity).ToList();
+                    // There is one transform per prong position, so the shared prong geometry is
+                    // drawn once at each prong plane.
+                    var tranformsEx = _halo.ProngsExternal.Select(plane => Transform.PlaneToPlane(Plane.WorldXY, plane)).ToList();
                     _halo.ExternalProngGeometry.Brep().DrawShaded(e, _material.GetDisplayMaterial(), tranformsEx);
                 }
                 // draw internal prongy objects
                 if (_halo.InternalProngGeometry != null)
                 {
-                    var tranformsin = _halo.ProngsInternal.Select(plane => Transform.Identity).ToList();
+                    var tranformsin = _halo.ProngsInternal.Select(plane => Transform.PlaneToPlane(Plane.WorldXY, plane)).ToList();
                     _halo.InternalProngGeometry.Brep().DrawShaded(e, _material.GetDisplayMaterial(), tranformsin);
                 }
             }
