@@ -460,7 +460,7 @@ namespace RhinoGold.Comandos.Jewellery.Cluster
             }
             else if (numberProngs == 5)
             {
-                result.ProngNumber = ProngConfiguration.EightProngs;
+                result.ProngNumber = ProngConfiguration.FiveProngs;
             }
             else // if is 6 or whatever
             {

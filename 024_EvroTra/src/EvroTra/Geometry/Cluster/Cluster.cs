@@ -168,7 +168,7 @@ namespace EvroTra.Geometry.Cluster
             {
                 case ProngConfiguration.Three: count = 3; break;
                 case ProngConfiguration.Six: case ProngConfiguration.SixProngs: case ProngConfiguration.Star: count = 6; break;
-                case ProngConfiguration.EightProngs: count = 8; break;
+                case ProngConfiguration.FiveProngs: count = 5; break;
                 default: count = 4; break;
             }
             for (int i = 0; i < count; i++)

@@ -8,7 +8,7 @@ namespace EvroTra.Geometry.Prongs
         Six,
         FourProngs,
         SixProngs,
-        EightProngs,
+        FiveProngs,
         Diamond,
         Star,
         /// <summary>Four prongs per gem, each shared with the neighbouring gem (halos).</summary>
