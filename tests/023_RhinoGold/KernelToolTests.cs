@@ -42,6 +42,42 @@ namespace Tests.RhinoGold
             Assert.Equal(2, ring.Diagonal.Y, 3);
         }
 
+        /// <summary>The box bent with Reverse on and 180 typed, seen from the front (the ring's plane): its handle, drawn, then
+        /// pressed and dragged 10 degrees along the ring, takes the angle 20 away from 180, not its reading about the other turn
+        /// (720 less).</summary>
+        [Fact]
+        public void Ring_by_objects_handle_dragged_with_reverse_on_turns_the_typed_angle_a_little()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.RingByObject.UserControlRingByObjects>(() => new global::RhinoGold.Comandos.Jewellery.RingByObject.UserControlRingByObjects());
+            decimal angle = 0;
+            RhinoGoldHost.InHost(
+                new Action(() => Doc.Views.ActiveView.ActiveViewport.SetCameraLocations(Point3d.Origin, new Point3d(0, -100, 0))),
+                AddSelected(new Box(Plane.WorldXY, new Interval(-5, 5), new Interval(-1, 1), new Interval(0, 1.5)).ToBrep()),
+                tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "_switchButtonFlip").Value = true;
+                    PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "angleInput").Value = 180;
+                    var handle = PanelInput.Field<global::EvroTra.Gumballs.GumballOnCurve>(c, "_gumballOnCurve");
+                    var view = Doc.Views.ActiveView;
+                    Action<string, System.Windows.Forms.MouseButtons, Point3d> mouse = (name, button, p) =>
+                    {
+                        var client = view.ActiveViewport.WorldToClient(p);
+                        typeof(global::EvroTra.Gumballs.GumballOnCurve).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(handle,
+                            new object[] { new Rhino.UI.MouseCallbackEventArgs(view, button, new System.Drawing.Point((int)Math.Round(client.X), (int)Math.Round(client.Y))) });
+                    };
+                    handle.ConduitDraw(null, new Rhino.Display.DrawEventArgs());
+                    var from = handle.PointOnCurve;
+                    var to = from;
+                    to.Transform(Transform.Rotation(RhinoMath.ToRadians(10), Vector3d.YAxis, Point3d.Origin));
+                    mouse("OnMouseMove", System.Windows.Forms.MouseButtons.None, from);
+                    mouse("OnMouseDown", System.Windows.Forms.MouseButtons.Left, from);
+                    mouse("OnMouseMove", System.Windows.Forms.MouseButtons.Left, to);
+                    mouse("OnMouseUp", System.Windows.Forms.MouseButtons.Left, to);
+                    angle = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "angleInput").Value;
+                }), tool.Accept);
+            Assert.InRange(Math.Abs(Math.Abs((double)angle - 180) - 20), 0, 1.5);
+        }
+
         [Fact]
         public void Dynamic_cap_domes_a_circle_and_the_circle_inside_it()
         {

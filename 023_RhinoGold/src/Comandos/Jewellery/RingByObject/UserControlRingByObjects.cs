@@ -408,9 +408,11 @@ namespace RhinoGold.Comandos.Jewellery.RingByObject
             // there is no intersection, and the gumball stays where it was.
             var sizeTransform = _switchButtonFlip.Value ? 100 : -100;
             var lineRefPlane = new Rhino.Geometry.Line(ptOrigin, vector * sizeTransform);
-            // The slider angle is halved before rotating about Y. So the default of 360 turns the
-            // line half a turn, and the input limit of 720 turns it back to the start.
-            lineRefPlane.Transform(Rhino.Geometry.Transform.Rotation(Rhino.RhinoMath.ToRadians(angle / 2), Rhino.Geometry.Vector3d.YAxis, Rhino.Geometry.Point3d.Origin));
+            // The slider angle is halved before rotating about Y, or about -Y when Flip is on (the
+            // mirror across WorldXY that toggling Flip applies and the drag measures). So the
+            // default of 360 turns the line half a turn, and the input limit of 720 turns it back
+            // to the start.
+            lineRefPlane.Transform(Rhino.Geometry.Transform.Rotation(Rhino.RhinoMath.ToRadians(angle / 2), _switchButtonFlip.Value ? -Rhino.Geometry.Vector3d.YAxis : Rhino.Geometry.Vector3d.YAxis, Rhino.Geometry.Point3d.Origin));
             var interCurves = Rhino.Geometry.Intersect.Intersection.CurveCurve(_gumballOnCurve.Curve, lineRefPlane.ToNurbsCurve(), 0.001, 0.001);
             if (interCurves == null || !interCurves.Any())
                 return;
