@@ -504,6 +504,10 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 i++;
             }
 
+            // The undo record starts before the old geometry is deleted, so one undo brings the
+            // old heads back as it removes the new ones.
+            uint currentTimeStamp = RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sEditing_Heads);
+
             //Delete previous geometry and updated the guid
             foreach (Guid guid in cb3509ba893c821f43835af6a0c7cc729)
             {
@@ -523,10 +527,6 @@ namespace RhinoGold.Comandos.Jewellery.HeadStudio
                 }
             }
             int aa = RhinoDoc.ActiveDoc.Objects.Delete(cb3509ba893c821f43835af6a0c7cc729, true);
-
-            // The undo record starts only after the old geometry has been deleted, so the
-            // deletions are not part of this record.
-            uint currentTimeStamp = RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sEditing_Heads);
 
             //Add the heads to the doc
             Dictionary<Guid, List<HeadObject>> dictionaryGemGuid_HeadObjects = new Dictionary<Guid, List<HeadObject>>();
