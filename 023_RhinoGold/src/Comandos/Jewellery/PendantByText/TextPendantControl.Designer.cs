@@ -136,7 +136,7 @@ namespace RhinoGold.Comandos.Jewellery.PendantByText
             // 
             this.ButtonPreview.Size = new System.Drawing.Size(29, 47);
             this.ButtonPreview.Visible = true;
-            this.ButtonPreview.Click += new System.EventHandler(this.ButtonUndo_Click);
+            this.ButtonPreview.Click += new System.EventHandler(this.ActualizaParametrosSegunControles);
             // 
             // groupPanelText
             // 
