@@ -42,7 +42,7 @@ namespace RhinoGold.Comandos.Jewellery.Report
                     for (int i = 0; i < c9e36881f4e69dbc3b2665639b9c7a5e1.Rows.Count - 1; i++)
                     {
                         string name = "";
-                        int quantity = 0;
+                        double quantity = 0;
                         double unitPrice = 0;
                         if (c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[i].Cells[1]!=null)
                         {
@@ -58,10 +58,10 @@ namespace RhinoGold.Comandos.Jewellery.Report
                         {
                             if (c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[i].Cells[0].Value != null)
                             {
-                                // Quantity is parsed as an int here, so a fractional quantity such
-                                // as a metal weight of 3.5 or 1.25 design hours fails to parse and
-                                // is saved as 0, even though the grid total used it.
-                                _ = int.TryParse(c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[i].Cells[0].Value.ToString(), out quantity);
+                                // Quantity is parsed as a double, so a fractional quantity such as
+                                // a metal weight of 3.5 or 1.25 design hours is saved as the grid
+                                // total used it.
+                                _ = double.TryParse(c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[i].Cells[0].Value.ToString(), out quantity);
                             }
                         }
                         if (c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[i].Cells[2] != null)
@@ -131,8 +131,8 @@ namespace RhinoGold.Comandos.Jewellery.Report
             {
                 if (c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[e.RowIndex].Cells[2].Value != null)
                 {
-                    // Quantity is parsed as a double here, unlike the int parse used when saving,
-                    // so 2.5 units at 10.00 shows 25 in the total column.
+                    // Quantity is parsed as a double here, as when saving, so 2.5 units at 10.00
+                    // shows 25 in the total column.
                     _ = double.TryParse(c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[e.RowIndex].Cells[2].Value.ToString(), out double mm_v);
                     _ = double.TryParse(c9e36881f4e69dbc3b2665639b9c7a5e1.Rows[e.RowIndex].Cells[0].Value.ToString(), out double qt_v);
                     // Column 3 is the line total, quantity times unit price; a value that fails to
