@@ -43,12 +43,12 @@ namespace RhinoGold.Comandos.Jewellery.Report
                             if (!string.IsNullOrEmpty(reportGrid.Rows[i].Cells[1].Value.ToString()))
                                 description = reportGrid.Rows[i].Cells[1].Value.ToString();
 
-                    // Quantity is stored as an integer. Text that is not a whole number, such as
-                    // "2.5", fails the parse and is saved as 0.
-                    int quantity = 0;
+                    // Quantity is stored as a double, so a fractional quantity such as "2.5" (a
+                    // metal weight or design hours) is saved as the grid total used it.
+                    double quantity = 0;
                     if (reportGrid.Rows[i].Cells[0] != null)
                         if (reportGrid.Rows[i].Cells[0].Value != null)
-                            int.TryParse(reportGrid.Rows[i].Cells[0].Value.ToString(), out quantity);
+                            double.TryParse(reportGrid.Rows[i].Cells[0].Value.ToString(), out quantity);
 
                     double unitPrice = 0;
                     if (reportGrid.Rows[i].Cells[2] != null)
