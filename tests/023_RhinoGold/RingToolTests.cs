@@ -196,6 +196,26 @@ namespace Tests.RhinoGold
             Assert.Equal(new[] { 9.0, 9.0, 10.6, 10.0 }, added.Select(o => Math.Round(Box(o).Max.X, 3)));
         }
 
+        /// <summary>Diameter 18, Regular comfort (0.5), the first profile picked, a height of 0.3 typed (less than the comfort), a
+        /// width of 3, then a height of 2: the profile keeps the last height, less its comfort.</summary>
+        [Fact]
+        public void RingWizard_takes_a_height_typed_after_one_below_its_comfort()
+        {
+            var wizard = new ToolPanel<UserControlRingWizard>(() => new UserControlRingWizard());
+            double height = 0;
+            RhinoGoldHost.InHost(wizard.Open, wizard.Input(c =>
+            {
+                PanelInput.Diameter(c, 18);
+                PanelInput.Advanced(c);
+                PanelInput.Field<ComboBox>(c, "_ringWizardComboComfort").SelectedIndex = 2;
+                PanelInput.Field<RingWizardProfileSelector>(c, "_profileSelector").SelectProfile(0);
+                PanelInput.Field<NumericUpDown>(c, "_ringWizardNumericHeight").Value = 0.3m;
+                PanelInput.Field<NumericUpDown>(c, "_ringWizardNumericWidth").Value = 3;
+                PanelInput.Field<NumericUpDown>(c, "_ringWizardNumericHeight").Value = 2;
+            }), wizard.Accept, new Action(() => height = Doc.Objects.OfType<global::EvroTra.Objects.RingWizardObject>().Single().RingParameters.Profiles[0].Height));
+            Assert.Equal(1.5, height, 3);
+        }
+
         /// <summary>A gauge of diameter 18 edited to 19, then to 20: the second edit shows 19; one gauge and its one cylinder, of radius 10, shown.</summary>
         [Fact]
         public void RingSizeCreator_edited_twice_keeps_one_cylinder()

@@ -243,7 +243,10 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             // A zero or negative height or width gives no usable profile, so the boxes keep their
             // current values. The designer minimum of 0.01 keeps user entries above this limit.
             if (parameters.Height < double.Epsilon || parameters.Width < double.Epsilon)
+            {
+                _updating = false;
                 return;
+            }
 
             double sliderValue = GetSliderComfortValue();
 
