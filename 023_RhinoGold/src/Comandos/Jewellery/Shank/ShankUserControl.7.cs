@@ -213,8 +213,8 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 
 		/// <summary>
 		/// Panel for creating or editing a shank with a live viewport preview. StartEditing runs
-		/// lazily on the first preset or advanced-tab click; from then on the display pipeline
-		/// handlers stay subscribed until KillControl.
+		/// lazily on the first preset or advanced-tab click, or on OK; from then on the display
+		/// pipeline handlers stay subscribed until KillControl.
 		/// </summary>
 		public ShankUserControl()
 		{
@@ -506,6 +506,10 @@ namespace RhinoGold.Comandos.Jewellery.Shank
 		/// </summary>
 		public override void KillControl(bool addToDoc = true)
 		{
+			if (addToDoc && !_isInitialized)
+			{
+				StartEditing();
+			}
 			if (_previewConduit != null)
 			{
 				_previewConduit.Enabled = false;
