@@ -18,8 +18,9 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
         #region SelectGeometry
 
         /// <summary>
-        /// The left profile is the source: each checked toggle copies it onto the front or right
-        /// selector before the rebuild, so mirrored sides match the new ring.
+        /// The right bottom profile is the source: applyButton copies it onto the left selector and
+        /// resetButton onto the central one before the rebuild, as PropagateTopRightValue does
+        /// for the heights, so locked sides match the new ring.
         /// </summary>
         private void OnProfileSelectorChanged(object sender, GeometryArgs e)
         {
