@@ -183,7 +183,7 @@ namespace RhinoGold.Comandos.Jewellery.RingSignetAdvanced
             list.Controls.Add(this.selectGeometryBottomProfile);
             this.selectGeometryBottomProfile.SelectedGeometry += new EventHandler<GeometryArgs>(this.OnSelectorGeometryChanged);
             list.Controls.Add(this.selectGeometrySideBottomRight);
-            this.selectGeometrySideBottomRight.SelectedGeometry += new EventHandler<GeometryArgs>(this.OnSelectorGeometryChanged);
+            this.selectGeometrySideBottomRight.SelectedGeometry += new EventHandler<GeometryArgs>(this.OnProfileSelectorChanged);
             list.Controls.Add(this.numericSideBottomAngleRight);
             this.numericSideBottomAngleRight.ValueChanged += new EventHandler(this.OnParametersChanged);
             list.Controls.Add(this.selectGeometrySideMidLeft);
