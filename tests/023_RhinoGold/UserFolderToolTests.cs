@@ -515,5 +515,34 @@ namespace Tests.RhinoGold
             Assert.Equal(20, layers.Length);
             Assert.All(layers, l => Assert.EndsWith(";THICK=0.05", l));
         }
+
+        /// <summary>A printer saved without a manufacturer ("A", filed before the installed "Printer") is not listed: the
+        /// listed installed printer still brings its own 0.05 mm layer height.</summary>
+        [Fact]
+        public void Slc_wizard_takes_the_listed_printers_resolutions_when_an_unlisted_printer_files_before_it()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Manufacturing.SLCWizard.UserControlSlcWizard>(() => new global::RhinoGold.Comandos.Manufacturing.SLCWizard.UserControlSlcWizard());
+            var unlisted = new EvroTra.Manufacturing.Printer3Dcam { MachineName = "A", Resolutions = new System.Collections.Generic.List<double> { 0.1 } };
+            string file = null;
+            string[] printers = null, heights = null;
+            try
+            {
+                RhinoGoldHost.InHost(new Action(() =>
+                    {
+                        Assert.True(unlisted.Save());
+                        file = System.IO.Path.Combine(EvroTra.RhinoGoldSettings.Settings.Folder3DPrinters, "A.3dprint");
+                    }), Box, tool.Open, tool.Input(c =>
+                    {
+                        printers = PanelInput.Field<ComboBox>(c, "comboPrinters").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                        heights = PanelInput.Field<ComboBox>(c, "comboHeight").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    }));
+            }
+            finally
+            {
+                if (file != null) System.IO.File.Delete(file);
+            }
+            Assert.Single(printers);
+            Assert.Equal(new[] { "0.05" }, heights);
+        }
     }
 }

@@ -40,6 +40,8 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 		private readonly DisplayBitmap _bmResultError;
 
 		private Slicer _mySlicer;
+		/// <summary>The printer file of each entry of comboPrinters, at the same index.</summary>
+		private readonly System.Collections.Generic.List<string> _printerFiles = new System.Collections.Generic.List<string>();
 		/// <summary>Where the save dialog opens: the active document's folder, else My Documents.</summary>
 		private static string DefaultDirectory => !string.IsNullOrEmpty(RhinoDoc.ActiveDoc?.Path) ? System.IO.Path.GetDirectoryName(RhinoDoc.ActiveDoc.Path) : Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 		private bool _previous = true;
@@ -214,9 +216,9 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 			_groupAnalyse.Enabled = false;
 			comboHeight.Items.Clear();
 
-			// The combo index is used directly as an index into PrinterFileNames, so both lists
-			// must hold the same entries in the same order.
-			string printerFile = LibraryPrinters.PrinterFileNames[comboPrinters.SelectedIndex];
+			// The combo index is used as an index into _printerFiles, which Load fills with the
+			// combo's entries in the same order.
+			string printerFile = _printerFiles[comboPrinters.SelectedIndex];
 			Printer3Dcam myPrinter = LibraryPrinters.GetPrinterByName(printerFile);
 			foreach (double res in myPrinter.Resolutions)
 				comboHeight.Items.Add(res.ToString(CultureInfo.InvariantCulture));
@@ -292,6 +294,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 		{
 			// Update Combo Printers
 			comboPrinters.Items.Clear();
+			_printerFiles.Clear();
 			foreach (string s in LibraryPrinters.PrinterFileNames)
 			{
 				Printer3Dcam myPrinter = LibraryPrinters.GetPrinterByName(s);
@@ -300,6 +303,7 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 				// against. Changing the format stops saved printers from being restored.
 				string composedName = string.Format("{0}, {1}", myPrinter.Manufacturer, myPrinter.MachineName);
 				comboPrinters.Items.Add(composedName);
+				_printerFiles.Add(s);
 			}
 
 			if (comboPrinters.Items.Count > 0)
