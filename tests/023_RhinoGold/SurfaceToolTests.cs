@@ -53,6 +53,32 @@ namespace Tests.RhinoGold
             Assert.Equal(new Point3d(6, 6, 5), box.Max);
         }
 
+        /// <summary>A closed curve on the top of the second of two boxes, selected, and both boxes picked as the solids: the second
+        /// box, the one the curve starts on, is pulled and replaced; the first is left as it was.</summary>
+        [Fact]
+        public void Pull_push_replaces_the_solid_the_curve_starts_on_not_the_first_selected()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Modelling.PullPush.UserControlPullPushNew>(
+                () => new global::RhinoGold.Comandos.Modelling.PullPush.UserControlPullPushNew());
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
+            BoundingBox firstBox = BoundingBox.Empty, secondBox = BoundingBox.Empty;
+            RhinoGoldHost.InHost(
+                new Action(() =>
+                {
+                    RhinoDoc.ActiveDoc.Objects.AddBrep(Box(0, 0, 0, 10, 10, 10), new Rhino.DocObjects.ObjectAttributes { ObjectId = first });
+                    RhinoDoc.ActiveDoc.Objects.AddBrep(Box(20, 0, 0, 30, 10, 10), new Rhino.DocObjects.ObjectAttributes { ObjectId = second });
+                    RhinoDoc.ActiveDoc.Objects.Select(RhinoDoc.ActiveDoc.Objects.AddCurve(new Circle(new Plane(new Point3d(25, 5, 10), Vector3d.ZAxis), 2).ToNurbsCurve()));
+                }),
+                tool.Open, tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "SolidSelect"))), first + " " + second, tool.Accept,
+                new Action(() =>
+                {
+                    firstBox = RhinoDoc.ActiveDoc.Objects.FindId(first).Geometry.GetBoundingBox(true);
+                    secondBox = RhinoDoc.ActiveDoc.Objects.FindId(second).Geometry.GetBoundingBox(true);
+                }));
+            Assert.Equal(new BoundingBox(0, 0, 0, 10, 10, 10), firstBox);
+            Assert.True(secondBox.Min.X >= 20 - 1e-6, secondBox.ToString());
+        }
+
         [Fact]
         public void Color_by_bitmap_gives_each_object_the_colour_of_the_image_over_its_place()
         {

@@ -38,6 +38,8 @@ namespace RhinoGold.Comandos.Modelling.PullPush
 
         private readonly EvroTra.Geometry.PullPush _PullPush;
         private DisplayMaterial Material;
+        /// <summary>The id of the solid the result was computed from (the one nearest the curve's start).</summary>
+        private Guid _solidId;
 
         public override void KillControl(bool addToDoc = true)
         {
@@ -65,7 +67,7 @@ namespace RhinoGold.Comandos.Modelling.PullPush
                 // solid.
                 var ur = RhinoDoc.ActiveDoc.BeginUndoRecord(Localize.sPull_Push);
 
-                RhinoDoc.ActiveDoc.Objects.Replace(SolidSelect.BrepsID[0], _PullPush.Result);
+                RhinoDoc.ActiveDoc.Objects.Replace(_solidId, _PullPush.Result);
 
                 var isUndo = RhinoDoc.ActiveDoc.EndUndoRecord(ur);
             }
@@ -114,6 +116,7 @@ namespace RhinoGold.Comandos.Modelling.PullPush
 
             _PullPush.Curve = CurvesSelect.Curves[0];
             _PullPush.Brep = SolidSelect.Breps[index];
+            _solidId = SolidSelect.BrepsID[index];
             _PullPush.Distance = (double)numericDistance.Value;
             _PullPush.Compute();
 
