@@ -115,6 +115,57 @@ namespace Tests.RhinoGold
             Assert.Equal(new BoundingBox(0, 0, -3, 10, 10, 7), moved);
         }
 
+        /// <summary>Two boxes selected (centres 5 and 15 mm above a mesh on XY), the mesh as reference, the input, then accept: the boxes.</summary>
+        static BoundingBox[] MovedNormalToAMesh(Action<Control> input)
+        {
+            var tool = new ToolPanel<T.MoveNormalToSurface.UserControlMoveNormalToSurface>(() => new T.MoveNormalToSurface.UserControlMoveNormalToSurface());
+            Guid low = Guid.NewGuid(), high = Guid.NewGuid(), mesh = Guid.NewGuid();
+            BoundingBox[] moved = null;
+            RhinoGoldHost.InHost(SelectedBox(low),
+                new Action(() => Doc.Objects.Select(Doc.Objects.AddBrep(new BoundingBox(20, 0, 10, 30, 10, 20).ToBrep(), new ObjectAttributes { ObjectId = high }))),
+                tool.Open,
+                new Action(() => Doc.Objects.AddMesh(Mesh.CreateFromPlane(Plane.WorldXY, new Interval(-50, 50), new Interval(-50, 50), 2, 2), new ObjectAttributes { ObjectId = mesh })),
+                tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "selectGeometry2"))), mesh.ToString(),
+                tool.Input(c => input(c)), tool.Accept,
+                new Action(() => moved = new[] { Box(low), Box(high) }));
+            return moved;
+        }
+
+        /// <summary>The handle of the low box dragged to the distance and let go (its drag and change events, as the mouse
+        /// raises them: the host stand-in feeds no mouse drags to the viewport handles).</summary>
+        static void DragLowHandle(Control tool, double distance)
+        {
+            var handle = PanelInput.Field<System.Collections.Generic.List<EvroTra.Gumballs.Gumball1D>>(tool, "_gumball1D").Single(h => h.GumballOriginPoint.X < 10);
+            handle.Distance = distance;
+            foreach (var name in new[] { "OnDragging", "OnChange" })
+                PanelInput.Field<EventHandler>(handle, name)?.Invoke(handle, EventArgs.Empty);
+        }
+
+        /// <summary>With the show-original switch off a drag moves only the dragged box; letting go keeps it there, and the
+        /// other box keeps the 2 mm typed before.</summary>
+        [Fact]
+        public void Move_normal_keeps_a_single_handle_drag_when_a_distance_was_typed()
+        {
+            var boxes = MovedNormalToAMesh(c =>
+            {
+                PanelInput.Field<DevComponents.DotNetBar.Controls.SwitchButton>(c, "sbShowOriginal").Value = false;
+                PanelInput.Field<NumericUpDown>(c, "nudMove").Value = 2;
+                DragLowHandle(c, 4);
+            });
+            Assert.Equal(new BoundingBox(0, 0, -1, 10, 10, 9), boxes[0]);
+            Assert.Equal(new BoundingBox(20, 0, -3, 30, 10, 7), boxes[1]);
+        }
+
+        /// <summary>In increment mode (as the panel opens) a 2 mm drag of one handle moves both boxes 2 mm further out; letting
+        /// go keeps each at its own distance.</summary>
+        [Fact]
+        public void Move_normal_keeps_each_box_its_own_distance_after_an_increment_drag()
+        {
+            var boxes = MovedNormalToAMesh(c => DragLowHandle(c, 7));
+            Assert.Equal(new BoundingBox(0, 0, 2, 10, 10, 12), boxes[0]);
+            Assert.Equal(new BoundingBox(20, 0, 12, 30, 10, 22), boxes[1]);
+        }
+
         /// <summary>The top handle moved 5 mm along X in its plane (by the handle's own SetValues, as a drag leaves it: the host
         /// stand-in feeds no mouse drags to the viewport handles): the box is bent about its centre, its top swinging a
         /// radian round the 5 mm bend radius, and replaces the original.</summary>

@@ -247,9 +247,11 @@ namespace RhinoGold.Comandos.Transform.MoveNormalToSurface
 
         private void gumb_OnChange(object sender, EventArgs e)
         {
-            // The box shows the distance from the last drag. Setting it raises
-            // nudMove_ValueChanged, which applies that distance to all movers and handles.
+            // The box shows the distance from the last drag. It is set without raising
+            // nudMove_ValueChanged, so the distances the drag gave each mover and handle are kept.
+            nudMove.ValueChanged -= nudMove_ValueChanged;
             nudMove.Value = Math.Max(nudMove.Minimum, Math.Min(nudMove.Maximum, Convert.ToDecimal(_step)));
+            nudMove.ValueChanged += nudMove_ValueChanged;
         }
 
         private void UpdateRhinoObjects()
