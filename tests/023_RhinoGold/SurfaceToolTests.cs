@@ -79,6 +79,28 @@ namespace Tests.RhinoGold
             Assert.True(secondBox.Min.X >= 20 - 1e-6, secondBox.ToString());
         }
 
+        /// <summary>A distance typed before the curve and solid are picked waits for them: once both are picked, the pull is
+        /// computed at that distance.</summary>
+        [Fact]
+        public void Pull_push_takes_a_distance_typed_before_the_picks()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Modelling.PullPush.UserControlPullPushNew>(
+                () => new global::RhinoGold.Comandos.Modelling.PullPush.UserControlPullPushNew());
+            Guid solid = Guid.NewGuid(), curve = Guid.NewGuid();
+            double distance = 0;
+            RhinoGoldHost.InHost(
+                new Action(() =>
+                {
+                    RhinoDoc.ActiveDoc.Objects.AddBrep(Box(20, 0, 0, 30, 10, 10), new Rhino.DocObjects.ObjectAttributes { ObjectId = solid });
+                    RhinoDoc.ActiveDoc.Objects.AddCurve(new Circle(new Plane(new Point3d(25, 5, 10), Vector3d.ZAxis), 2).ToNurbsCurve(), new Rhino.DocObjects.ObjectAttributes { ObjectId = curve });
+                }),
+                tool.Open, tool.Input(c => PanelInput.Field<NumericUpDown>(c, "numericDistance").Value = 1),
+                tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "CurvesSelect"))), curve.ToString(),
+                tool.Input(c => PanelInput.Click(PanelInput.Field<Control>(c, "SolidSelect"))), solid.ToString(),
+                tool.Input(c => distance = PanelInput.Field<EvroTra.Geometry.PullPush>(c, "_PullPush").Distance), tool.Accept);
+            Assert.Equal(1, distance);
+        }
+
         [Fact]
         public void Color_by_bitmap_gives_each_object_the_colour_of_the_image_over_its_place()
         {

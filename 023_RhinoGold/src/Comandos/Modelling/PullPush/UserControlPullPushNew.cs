@@ -179,6 +179,9 @@ namespace RhinoGold.Comandos.Modelling.PullPush
 
         private void numericDistance_ValueChanged(object sender, System.EventArgs e)
         {
+            // Before a curve and a solid are picked there is nothing to compute; the distance is
+            // read again when they are.
+            if (_PullPush.Brep == null || _PullPush.Curve == null) return;
             _PullPush.Distance = (double)numericDistance.Value;
             _PullPush.Compute();
 
