@@ -200,6 +200,29 @@ namespace Tests.RhinoGold
             Assert.True(found);
         }
 
+        /// <summary>The user folder manager on its user gems page, listing a saved 4 mm round gem (filled by the page's loader, as
+        /// opening the page does): the gem selected, its delete button clicked and Yes answered, the gem leaves the user gem library.</summary>
+        [Fact]
+        public void User_folder_manager_deletes_the_selected_user_gem()
+        {
+            int left = -1;
+            using (new DialogAnswers("Yes"))
+                RhinoGoldHost.InHost(new Action(() =>
+                {
+                    var gems = EvroTra.Kernel.LibraryUserGems.Gems;
+                    gems.Clear();
+                    gems.Add(EvroTra.Kernel.LibraryGemTemplates.GetGem("Round", 4));
+                    var manager = new global::RhinoGold.UI.UserFolderManager.UserFolderManagerDlg(global::RhinoGold.UI.UserFolderManager.UserFolderManagerPages.UserGems);
+                    manager.Show();
+                    typeof(global::RhinoGold.UI.UserFolderManager.UserFolderManagerDlg).GetMethod("LoadUserGems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, null);
+                    PanelInput.Field<ListView>(manager, "gemsList").Items[0].Selected = true;
+                    PanelInput.Field<Button>(manager, "userGemsSelectButton").PerformClick();
+                    left = gems.Count;
+                    manager.Close();
+                }));
+            Assert.Equal(0, left);
+        }
+
         [Fact]
         public void Cluster_sets_small_round_gems_about_a_selected_gem()
         {

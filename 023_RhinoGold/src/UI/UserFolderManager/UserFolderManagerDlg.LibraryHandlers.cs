@@ -506,7 +506,7 @@ namespace RhinoGold.UI.UserFolderManager
 
 		private void DeleteUserGems(object sender, EventArgs e)
 		{
-			System.Windows.Forms.ListView.SelectedListViewItemCollection selectedItems = this.texturesListView.SelectedItems;
+			System.Windows.Forms.ListView.SelectedListViewItemCollection selectedItems = this.gemsList.SelectedItems;
 			if (selectedItems.Count == 0)
 			{
 				return;
