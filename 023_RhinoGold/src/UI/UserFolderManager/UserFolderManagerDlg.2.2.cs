@@ -762,7 +762,7 @@ namespace RhinoGold.UI.UserFolderManager
 
         private void buttonDeleteUserGem_Click(object sender, EventArgs e)
         {
-            var items = texturesListView.SelectedItems;
+            var items = gemsList.SelectedItems;
 
             if (items.Count == 0)
                 return;
