@@ -121,6 +121,37 @@ namespace Tests.EvroTraKernel
             Assert.True(plane.Origin.DistanceTo(new Point3d(0, 0, 1)) < 1e-6, plane.Origin.ToString());
         }
 
+        /// <summary>A square step cut 2 x 2 (table 1.4 x 1.4 at z 0.2, girdle band from z 0 to -0.1, pavilion to a keel 0.8 long at
+        /// z -0.6) whose long pavilion facets are meshed as two triangles each (1.12 + 0.45, less than the table's 1.96): the table is
+        /// still the largest facet, so the gem stands on +Z with its 2 x 2 girdle.</summary>
+        [Fact]
+        public void Recognition_takes_the_largest_facet_as_table_when_other_facets_are_meshed_in_several_faces()
+        {
+            var mesh = new Mesh();
+            foreach (var p in new[] { new Point3d(-0.7, -0.7, 0.2), new Point3d(0.7, -0.7, 0.2), new Point3d(0.7, 0.7, 0.2), new Point3d(-0.7, 0.7, 0.2),
+                new Point3d(-1, -1, 0), new Point3d(1, -1, 0), new Point3d(1, 1, 0), new Point3d(-1, 1, 0),
+                new Point3d(-1, -1, -0.1), new Point3d(1, -1, -0.1), new Point3d(1, 1, -0.1), new Point3d(-1, 1, -0.1),
+                new Point3d(-0.4, 0, -0.6), new Point3d(0.4, 0, -0.6) })
+                mesh.Vertices.Add(p);
+            mesh.Faces.AddFace(0, 1, 2, 3);
+            for (int i = 0; i < 4; i++)
+            {
+                mesh.Faces.AddFace(4 + i, 4 + (i + 1) % 4, (i + 1) % 4, i);
+                mesh.Faces.AddFace(8 + i, 8 + (i + 1) % 4, 4 + (i + 1) % 4, 4 + i);
+            }
+            foreach (var f in new[] { new[] { 8, 13, 9 }, new[] { 8, 12, 13 }, new[] { 10, 12, 11 }, new[] { 10, 13, 12 }, new[] { 9, 13, 10 }, new[] { 11, 12, 8 } })
+                mesh.Faces.AddFace(f[0], f[1], f[2]);
+            mesh.FaceNormals.ComputeFaceNormals();
+            Assert.True(mesh.IsClosed);
+
+            var recognition = new EvroTra.Geometry.Gems.Recognition.GemRecognition(mesh, EvroTra.Geometry.Gems.Recognition.GemRecognitionParameters.Default);
+            recognition.Compute();
+            Assert.Equal(new[] { 0 }, recognition.GemInfo.TableIndices);
+            Assert.Equal(EvroTra.Geometry.Gems.Recognition.RecognitionError.None, recognition.Error);
+            Assert.True(recognition.GemInfo.Plane.ZAxis.IsParallelTo(Vector3d.ZAxis) == 1, recognition.GemInfo.Plane.ZAxis.ToString());
+            Assert.Equal(new[] { 2.0, 2 }, new[] { recognition.GemInfo.Sizes.XGirdle, recognition.GemInfo.Sizes.YGirdle }.Select(v => Math.Round(v, 6)));
+        }
+
         [Fact]
         public void GetGemsFromDoc_finds_the_gems_or_only_the_selected_ones()
         {

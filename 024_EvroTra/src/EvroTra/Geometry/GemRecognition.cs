@@ -183,13 +183,13 @@ namespace EvroTra.Geometry
                         mmm.Faces.AddFace(vIndex0, vIndex1, vIndex2);
                     }
 
-                    // A face whose area cannot be computed adds nothing and is drawn in red in the
-                    // document.
+                    // The area is that of the group's faces gathered so far; while it cannot be
+                    // computed it stays as it was and those faces are drawn in red in the document.
                     var area2 = AreaMassProperties.Compute(mmm);
                     if (area2 == null)
                         mmm.AddToDoc(Color.Red);
                     else
-                        area += area2.Area;
+                        area = area2.Area;
                 }
 
                 // Ties keep the earlier group, because only a strictly larger area replaces it.
