@@ -186,6 +186,42 @@ namespace Tests.EvroTraJewellery
             Assert.Equal(halo.GemPlanes.Count - 1, halo.ProngsExternal.Count);
         }
 
+        /// <summary>A prong's parameters as they are stored: each value under its field's name.</summary>
+        [System.Serializable]
+        sealed class StoredProng : System.Runtime.Serialization.ISerializable
+        {
+            public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            {
+                info.SetType(typeof(EvroTra.Geometry.Prongs.ProngParameters));
+                info.AddValue("TableHeight", 0.3);
+                info.AddValue("CapHeight", 0.1);
+                info.AddValue("PavillionHeight", 0.5);
+                info.AddValue("SmoothCap", true);
+                foreach (var radius in new[] { "RadiusTop", "RadiusMid", "RadiusBottom" }) info.AddValue(radius, 0.2);
+                info.AddValue("Orientation", System.Math.PI / 2);
+                info.AddValue("PlaneProng", Plane.WorldXY);
+                info.AddValue("GemCurve", null, typeof(Curve));
+                info.AddValue("GemInside", 0.0);
+                info.AddValue("PositionOnCurve", 0.0);
+                info.AddValue("BaseCurves", null, typeof(BaseCurves));
+            }
+        }
+
+        /// <summary>Stored prong parameters with a table height of 0.3 and a cap height of 0.1 read back both as stored.</summary>
+        [Fact]
+        public void Stored_prong_parameters_read_back_their_table_and_cap_heights()
+        {
+            byte[] stored;
+            using (var stream = new System.IO.MemoryStream())
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new StoredProng());
+                stored = stream.ToArray();
+            }
+            var prong = EvroTra.Geometry.Prongs.ProngParameters.Deserialize(stored);
+            Assert.Equal(new[] { 0.3, 0.1, 0.5 }, new[] { prong.TableHeight, prong.CapHeight, prong.PavillionHeight });
+            Assert.True(prong.SmoothCap);
+        }
+
         /// <summary>A halo's channel round a circle of radius 3 (3 wide, 0.6 deep, its seat 0.5 up), as the halo panel reads it,
         /// with wall angle 45, an opening of 90 (270 degrees kept) and gem setting thickness 1: its walls rise to 1 and lean out to
         /// 5.6 from the centre, and it runs round 270 degrees, its gap at the circle's seam (+X).</summary>

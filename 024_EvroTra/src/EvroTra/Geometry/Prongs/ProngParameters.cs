@@ -30,7 +30,7 @@ namespace EvroTra.Geometry.Prongs
         public const string KEY_ORIENTATION = "Orientation";
         public const string KEY_SHAPE = "Shape";
         public const string KEY_SMOOTHCAP = "SmoothCap";
-        public const string KEY_CAPHEIGHT = "TableHeight";
+        public const string KEY_CAPHEIGHT = "CapHeight";
         public const string KEY_GEMCURVE = "GemCurve";
         public const string KEY_GEMINSIDE = "GemInside";
         public const string KEY_POSITIONONCURVE = "PositionOnCurve";
@@ -43,7 +43,7 @@ namespace EvroTra.Geometry.Prongs
 
         public ProngParameters(SerializationInfo info, StreamingContext context)
         {
-            CapHeight = info.GetDouble("TableHeight");
+            CapHeight = info.GetDouble("CapHeight");
 
             GemCurve = info.GetValue("GemCurve", typeof(Curve)) as Curve;
             GemInside = info.GetDouble("GemInside");
