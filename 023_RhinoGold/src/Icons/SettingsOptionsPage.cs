@@ -26,7 +26,7 @@ namespace Icons
 
         public override void OnCancel()
         {
-            // Reapplies the control's values before base cancel handling.
+            // Writes back the values the page opened with, undoing the edits, before base cancel handling.
             settingsControl.RestoreSettings();
             base.OnCancel();
         }
