@@ -121,11 +121,10 @@ namespace Tests.EvroTraKernel
             Assert.True(plane.Origin.DistanceTo(new Point3d(0, 0, 1)) < 1e-6, plane.Origin.ToString());
         }
 
-        /// <summary>A square step cut 2 x 2 (table 1.4 x 1.4 at z 0.2, girdle band from z 0 to -0.1, pavilion to a keel 0.8 long at
-        /// z -0.6) whose long pavilion facets are meshed as two triangles each (1.12 + 0.45, less than the table's 1.96): the table is
-        /// still the largest facet, so the gem stands on +Z with its 2 x 2 girdle.</summary>
-        [Fact]
-        public void Recognition_takes_the_largest_facet_as_table_when_other_facets_are_meshed_in_several_faces()
+        /// <summary>A square step cut 2 x 2: table 1.4 x 1.4 at z 0.2 (face 0), crown facets (1, 3, 5, 7) down to the girdle band (2, 4, 6, 8)
+        /// from z 0 to -0.1, pavilion (9 to 14) to a keel 0.8 long at z -0.6, its long facets meshed as two triangles each (1.12 + 0.45,
+        /// less than the table's 1.96).</summary>
+        static Mesh StepCut()
         {
             var mesh = new Mesh();
             foreach (var p in new[] { new Point3d(-0.7, -0.7, 0.2), new Point3d(0.7, -0.7, 0.2), new Point3d(0.7, 0.7, 0.2), new Point3d(-0.7, 0.7, 0.2),
@@ -142,14 +141,37 @@ namespace Tests.EvroTraKernel
             foreach (var f in new[] { new[] { 8, 13, 9 }, new[] { 8, 12, 13 }, new[] { 10, 12, 11 }, new[] { 10, 13, 12 }, new[] { 9, 13, 10 }, new[] { 11, 12, 8 } })
                 mesh.Faces.AddFace(f[0], f[1], f[2]);
             mesh.FaceNormals.ComputeFaceNormals();
-            Assert.True(mesh.IsClosed);
+            return mesh;
+        }
 
+        static EvroTra.Geometry.Gems.Recognition.GemRecognition Recognized(Mesh mesh)
+        {
             var recognition = new EvroTra.Geometry.Gems.Recognition.GemRecognition(mesh, EvroTra.Geometry.Gems.Recognition.GemRecognitionParameters.Default);
             recognition.Compute();
+            return recognition;
+        }
+
+        /// <summary>The step cut's table is still its largest facet, so the gem stands on +Z with its 2 x 2 girdle.</summary>
+        [Fact]
+        public void Recognition_takes_the_largest_facet_as_table_when_other_facets_are_meshed_in_several_faces()
+        {
+            var mesh = StepCut();
+            Assert.True(mesh.IsClosed);
+            var recognition = Recognized(mesh);
             Assert.Equal(new[] { 0 }, recognition.GemInfo.TableIndices);
             Assert.Equal(EvroTra.Geometry.Gems.Recognition.RecognitionError.None, recognition.Error);
             Assert.True(recognition.GemInfo.Plane.ZAxis.IsParallelTo(Vector3d.ZAxis) == 1, recognition.GemInfo.Plane.ZAxis.ToString());
             Assert.Equal(new[] { 2.0, 2 }, new[] { recognition.GemInfo.Sizes.XGirdle, recognition.GemInfo.Sizes.YGirdle }.Select(v => Math.Round(v, 6)));
+        }
+
+        /// <summary>The step cut's facets between table and girdle are its crown, those below the girdle its pavilion.</summary>
+        [Fact]
+        public void Recognition_puts_the_facets_on_the_table_side_in_the_crown()
+        {
+            var info = Recognized(StepCut()).GemInfo;
+            Assert.Equal(new[] { 1, 3, 5, 7 }, info.CrownIndices);
+            Assert.Equal(new[] { 2, 4, 6, 8 }, info.GirdleIndices);
+            Assert.Equal(new[] { 9, 10, 11, 12, 13, 14 }, info.PavillionIndices);
         }
 
         [Fact]

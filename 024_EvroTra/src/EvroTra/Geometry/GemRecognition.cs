@@ -259,17 +259,17 @@ namespace EvroTra.Geometry
 
                 normal.Transform(transform);
 
-                // Same bands as the shared defaults: Z in (-0.98, -0.04) is crown, (0.04, 0.98) is
-                // pavilion, and anything else is girdle.
+                // The axis is the table's outward normal: with the defaults, Z in (-0.98, -0.04) is
+                // pavilion, (0.04, 0.98) is crown, and anything else is girdle.
                 if (normal.Z > -MaxZVector && normal.Z < -MinZVector)
                 {
-                    crownFaceIndices.Add(i);
+                    pavillionFaceIndices.Add(i);
                     continue;
                 }
 
                 if (normal.Z < MaxZVector && normal.Z > MinZVector)
                 {
-                    pavillionFaceIndices.Add(i);
+                    crownFaceIndices.Add(i);
                     continue;
                 }
 
