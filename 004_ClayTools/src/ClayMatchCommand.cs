@@ -394,13 +394,13 @@ namespace ClayTools
 
                 // The selection on each object must form exactly one vertex-connected group, which
                 // means a single loop or chain.
-                var selectionA = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Face);
+                var selectionA = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Edge);
                 if (selectionA.Count != 1)
                     return false;
                 else
                     this.componentAEdgeIndices = new List<int>(selectionA[0]);
 
-                var selectionB = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.second.ClayGeometry, this.second.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Face);
+                var selectionB = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.second.ClayGeometry, this.second.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Edge);
                 if (selectionB.Count != 1)
                     return false;
                 else
@@ -475,7 +475,7 @@ namespace ClayTools
                 this.first = this.first ?? select[0];
                 this.second = null;
 
-                var connectionGroups = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Face);
+                var connectionGroups = ClayKernel.Connectivity.Connectivity.GetConnectedSelectedGroups(this.first.ClayGeometry, this.first.GetSelection().Item1, ClayKernel.Connectivity.Connectivity.ConnectionType.Edge);
                 // A single object must yield two groups of equal edge count, and these become loop
                 // A and loop B.
                 if (connectionGroups.Count != 2 || connectionGroups[0].Count != connectionGroups[1].Count)

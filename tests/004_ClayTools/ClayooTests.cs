@@ -175,6 +175,31 @@ namespace Tests.Clayoo
             });
         }
 
+        /// <summary>
+        /// Two grids side by side, each with its facing open side selected (a chain of two edges each for grids of two quads)
+        /// and both objects selected: the match pairs the sides and welds the grids into one.
+        /// </summary>
+        [Theory]
+        [InlineData(2)]
+        public void Matching_the_facing_open_sides_of_two_objects_welds_them_into_one(int quads)
+        {
+            InHost(() =>
+            {
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Edge;
+                var left = Clay.AddGrid(quads, 0);
+                var right = Clay.AddGrid(quads, Clay.Width(left.ClayGeometry) * 2);
+                left.SetSelection(Clay.SideEdges(left.ClayGeometry, true), false);
+                right.SetSelection(Clay.SideEdges(right.ClayGeometry, false), false);
+                Assert.Equal(quads, left.GetSelection().Item1.Count);
+                left.Select(true);
+                right.Select(true);
+                var weld = typeof(ClayMatchCommand).GetMethod("WeldMatch", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(true, weld.Invoke(new ClayMatchCommand(), new object[] { RhinoDoc.ActiveDoc, Rhino.Commands.RunMode.Interactive }));
+                var welded = Assert.Single(Clay.ClayObjects());
+                Assert.Equal(2 * quads, welded.ClayGeometry.Faces.Length);
+            });
+        }
+
         [Fact]
         public void The_smooth_view_shows_each_clay_object_subdivided_at_the_smooth_level()
         {
@@ -371,6 +396,27 @@ namespace Tests.Clayoo
             var obj = ClayConverter.CreateClayObject(clay, smoothing, 1, symmetry, true);
             RhinoDoc.ActiveDoc.Objects.AddRhinoObject(obj, obj.MeshGeometry);
             return obj;
+        }
+
+        /// <summary>Adds a clay grid of the given number of quads along Y (one along X), moved along X by the given distance.</summary>
+        internal static SubdivisionMeshObject AddGrid(int quads, double x)
+        {
+            var clay = new GridClayBuilder(new GridSettings { Rows = 1, Columns = quads }).GetClay();
+            clay.Transform(Rhino.Geometry.Transform.Translation(x, 0, 0));
+            var obj = ClayConverter.CreateClayObject(clay, EnabledState.Disabled, 1, null, true);
+            RhinoDoc.ActiveDoc.Objects.AddRhinoObject(obj, obj.MeshGeometry);
+            return obj;
+        }
+
+        internal static double Width(ClayKernel.Clay clay) =>
+            clay.Vertices.Max(v => v.Location.X) - clay.Vertices.Min(v => v.Location.X);
+
+        /// <summary>The edges of the clay's right (or left) side: both ends at its largest (or smallest) X.</summary>
+        internal static List<int> SideEdges(ClayKernel.Clay clay, bool right)
+        {
+            var x = right ? clay.Vertices.Max(v => v.Location.X) : clay.Vertices.Min(v => v.Location.X);
+            return Enumerable.Range(0, clay.Edges.Length)
+                .Where(e => clay.Vertices[clay.Edges[e].I].Location.X == x && clay.Vertices[clay.Edges[e].J].Location.X == x).ToList();
         }
 
         internal static List<SubdivisionMeshObject> ClayObjects() =>
