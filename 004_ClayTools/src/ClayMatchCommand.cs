@@ -423,10 +423,10 @@ namespace ClayTools
 		this.componentAEdgeIndices = ClayKernel.Connectivity.Connectivity.SortConnectedEdges(this.first.ClayGeometry, this.componentAEdgeIndices, false, uint.MaxValue);
 		this.componentBEdgeIndices = ClayKernel.Connectivity.Connectivity.SortConnectedEdges(this.second.ClayGeometry, this.componentBEdgeIndices, false, uint.MaxValue);
 
-                // For a closed loop only the direction is settled here. If A's first edge lies
-                // nearer to B's last edge than to B's first edge, B is reversed so that the two
-                // loops run the same way.
-                if (type1 == LoopAnalysis.ClosedLoop)
+                // For a closed loop or a single edge only the direction is settled here. If A's
+                // first edge lies nearer to B's last edge than to B's first edge, B is reversed so
+                // that the two loops run the same way.
+                if (type1 == LoopAnalysis.ClosedLoop || componentAEdgeIndices.Count == 1)
                 {
                     var estimate1 = SelectionGeometry.GetEdgeMidpoint(this.first.ClayGeometry, componentAEdgeIndices[0]);
                     var estimate2 = SelectionGeometry.GetEdgeMidpoint(this.second.ClayGeometry, componentBEdgeIndices[0]);
@@ -491,7 +491,7 @@ namespace ClayTools
                 if (clayLoopType1 == LoopAnalysis.None || clayLoopType2 != clayLoopType1)
                     return false;
 
-                if (clayLoopType1 == LoopAnalysis.ClosedLoop)
+                if (clayLoopType1 == LoopAnalysis.ClosedLoop || componentAEdgeIndices.Count == 1)
                 {
                     var estimate1 = SelectionGeometry.GetEdgeMidpoint(this.first.ClayGeometry, componentAEdgeIndices[0]);
                     var estimate2 = SelectionGeometry.GetEdgeMidpoint(this.first.ClayGeometry, componentBEdgeIndices[0]);

@@ -176,10 +176,11 @@ namespace Tests.Clayoo
         }
 
         /// <summary>
-        /// Two grids side by side, each with its facing open side selected (a chain of two edges each for grids of two quads)
-        /// and both objects selected: the match pairs the sides and welds the grids into one.
+        /// Two grids side by side, each with its facing open side selected (one edge each for one-quad grids, a chain of two
+        /// edges each for grids of two quads) and both objects selected: the match pairs the sides and welds the grids into one.
         /// </summary>
         [Theory]
+        [InlineData(1)]
         [InlineData(2)]
         public void Matching_the_facing_open_sides_of_two_objects_welds_them_into_one(int quads)
         {
@@ -197,6 +198,42 @@ namespace Tests.Clayoo
                 Assert.Equal(true, weld.Invoke(new ClayMatchCommand(), new object[] { RhinoDoc.ActiveDoc, Rhino.Commands.RunMode.Interactive }));
                 var welded = Assert.Single(Clay.ClayObjects());
                 Assert.Equal(2 * quads, welded.ClayGeometry.Faces.Length);
+            });
+        }
+
+        /// <summary>
+        /// One clay object of two separate quads, 1 apart along X, with the facing open edge of each selected and itself
+        /// selected: the match pairs the two single edges within the object and welds them halfway, into two quads that share
+        /// an edge.
+        /// </summary>
+        [Fact]
+        public void Matching_one_open_edge_of_each_of_two_patches_of_one_object_welds_them()
+        {
+            InHost(() =>
+            {
+                ClayooPlugIn.Session.Options.CurrentSelectionMode = ClayKernel.SelectionMode.Edge;
+                var mesh = new Rhino.Geometry.Mesh();
+                foreach (var x in new[] { 0, 2 })
+                {
+                    mesh.Vertices.Add(x, 0, 0);
+                    mesh.Vertices.Add(x + 1, 0, 0);
+                    mesh.Vertices.Add(x + 1, 1, 0);
+                    mesh.Vertices.Add(x, 1, 0);
+                    mesh.Faces.AddFace(2 * x, 2 * x + 1, 2 * x + 2, 2 * x + 3);
+                }
+                var patches = ClayConverter.CreateClayObject(new ClayKernel.Clay(mesh), EnabledState.Disabled, 1, null, true);
+                RhinoDoc.ActiveDoc.Objects.AddRhinoObject(patches, patches.MeshGeometry);
+                var clay = patches.ClayGeometry;
+                var facing = Enumerable.Range(0, clay.Edges.Length).Where(e => new[] { 1f, 2f }.Any(x =>
+                    clay.Vertices[clay.Edges[e].I].Location.X == x && clay.Vertices[clay.Edges[e].J].Location.X == x)).ToList();
+                Assert.Equal(2, facing.Count);
+                patches.SetSelection(facing, false);
+                patches.Select(true);
+                var weld = typeof(ClayMatchCommand).GetMethod("WeldMatch", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(true, weld.Invoke(new ClayMatchCommand(), new object[] { RhinoDoc.ActiveDoc, Rhino.Commands.RunMode.Interactive }));
+                var welded = Assert.Single(Clay.ClayObjects()).ClayGeometry;
+                Assert.Equal(2, welded.Faces.Length);
+                Assert.Equal(6, welded.Vertices.Length);
             });
         }
 
