@@ -118,10 +118,6 @@ namespace ClayTools
 		protected override Rhino.Commands.Result RunCommand(Rhino.RhinoDoc doc, RunMode mode)
 		{
 
-			if (ClayMehGet() == false)
-				return Rhino.Commands.Result.Failure;
-			
-	
 			Rhino.UI.Panels.OpenPanel(new Guid("8268bd8f-73ab-47e3-8b60-cd9f8d82bc63"));
 
 			var pDlg = SharedPanel.GetInstance();
@@ -140,6 +136,9 @@ namespace ClayTools
 					return Rhino.Commands.Result.Success;
 				}
 			}
+
+			if (ClayMehGet() == false)
+				return Rhino.Commands.Result.Failure;
 
 			if(ClayooPlugIn.Session.Options.IsJapanese)
 				RhinoApp.RunScript("_ClaySculptOperations", false);
