@@ -57,6 +57,7 @@ namespace ClayTools {
             }
             if (doc.Objects.GetObjectList(typeof(SubdivisionMeshObject)).ToList().Count <= 0) {
                 if (!ObjectSelector.PickObjects(Localization.Localize.Select_edges_and_press_Enter, 0, 0)) {
+                    ClayooPlugIn.Session.Options.CurrentSelectionMode = selectionMode;
                     return Result.Nothing;
                 }
             }
