@@ -61,6 +61,7 @@ namespace ClayTools
 	    weldEdges = lastWeld;
 	    average = lastAverage;
 	    sameObject = false;
+	    first = second = null;
 
 	    SharedPanel master = SharedPanel.GetInstance();
 	    if (master == null) { return Result.Failure; }
