@@ -118,6 +118,11 @@ namespace ClayTools
 		protected override Rhino.Commands.Result RunCommand(Rhino.RhinoDoc doc, RunMode mode)
 		{
 
+			// With a session open, this run only closes it below, so no objects are asked for.
+			if ((SharedPanel.GetInstance()?.Controls.Count ?? 0) == 0 && ClayMehGet() == false)
+				return Rhino.Commands.Result.Failure;
+			
+	
 			Rhino.UI.Panels.OpenPanel(new Guid("8268bd8f-73ab-47e3-8b60-cd9f8d82bc63"));
 
 			var pDlg = SharedPanel.GetInstance();
@@ -136,9 +141,6 @@ namespace ClayTools
 					return Rhino.Commands.Result.Success;
 				}
 			}
-
-			if (ClayMehGet() == false)
-				return Rhino.Commands.Result.Failure;
 
 			if(ClayooPlugIn.Session.Options.IsJapanese)
 				RhinoApp.RunScript("_ClaySculptOperations", false);
