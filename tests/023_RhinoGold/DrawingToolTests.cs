@@ -178,6 +178,23 @@ namespace Tests.RhinoGold
                 Assert.Equal(0, map.GetPixel(0, 0).R);
             }
         }
+
+        /// <summary>With the size lock on (its start), 256 x 256: the height raised to 300 moves the width to 300, then the width
+        /// raised to 310 moves the height by the same 10.</summary>
+        [Fact]
+        public void Texture_creator_with_the_lock_on_moves_the_height_by_a_width_edit_after_a_height_edit()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Artistics.TextureCreator.UserControlTextureCreator>(() => new global::RhinoGold.Comandos.Artistics.TextureCreator.UserControlTextureCreator());
+            decimal height = 0;
+            RhinoGoldHost.InHost(tool.Open, tool.Input(c =>
+            {
+                PanelInput.Find<NumericUpDown>(c, "numTrackSizeHeight").Value = 300;
+                PanelInput.Find<NumericUpDown>(c, "numTrackSizeWith").Value = 310;
+                height = PanelInput.Find<NumericUpDown>(c, "numTrackSizeHeight").Value;
+            }), tool.Accept);
+            Assert.Equal(310, height);
+        }
+
         /// <summary>A picture of a black 60 x 40 ellipse on a white 100 x 60 ground, picked with the selector and previewed at the
         /// panel's settings: one closed curve round the ellipse, the picture centred on the origin, one unit a pixel.</summary>
         [Fact]

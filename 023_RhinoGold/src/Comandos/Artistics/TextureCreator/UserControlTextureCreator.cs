@@ -415,6 +415,7 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
                     numTrackSizeWith.Value = numTrackSizeWith.Minimum;
                 else
                     numTrackSizeWith.Value = numTrackSizeWith.Value + type;
+                _tempWith = (int)numTrackSizeWith.Value;
             }
             else
                 _tempHeight = (int)numTrackSizeHeight.Value;
@@ -439,6 +440,7 @@ namespace RhinoGold.Comandos.Artistics.TextureCreator
                     numTrackSizeHeight.Value = numTrackSizeHeight.Minimum;
                 else
                     numTrackSizeHeight.Value = numTrackSizeHeight.Value + wind;
+                _tempHeight = (int)numTrackSizeHeight.Value;
             }
             else
                 _tempWith = (int)numTrackSizeWith.Value;
