@@ -596,7 +596,7 @@ partial class csharpprintheadlessPINVOKE {
   /// <summary>
   /// This converter registers both of its paths under the key given below.
   /// EvaluateMeshPrintabilityInfoConverter and EvaluateOptimalPrintDirectionInfoConverter register
-  /// under the same key, so changes to these three keys should be made together.
+  /// under the native names of their own types, so each type keeps its own converter.
   /// </summary>
   class GetPrinterPropertiesInfoConverter {
     [TypeRegistration]
@@ -627,8 +627,8 @@ partial class csharpprintheadlessPINVOKE {
   class EvaluateMeshPrintabilityInfoConverter {
     [TypeRegistration]
     public static void registerTypeConversion() {
-      TypeConversionService.registerTypeDO("",     new TypeConversionService.ConvertDO(_getDO));
-      TypeConversionService.registerTypeDS("",     new TypeConversionService.ConvertDS(_getDS));
+      TypeConversionService.registerTypeDO("geoapi.masterdatalib.MeshAnalysisMasterData",     new TypeConversionService.ConvertDO(_getDO));
+      TypeConversionService.registerTypeDS("geoapi.masterdatalib.MeshAnalysisMasterData",     new TypeConversionService.ConvertDS(_getDS));
     }
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;
@@ -653,8 +653,8 @@ partial class csharpprintheadlessPINVOKE {
   class EvaluateOptimalPrintDirectionInfoConverter {
     [TypeRegistration]
     public static void registerTypeConversion() {
-      TypeConversionService.registerTypeDO("",     new TypeConversionService.ConvertDO(_getDO));
-      TypeConversionService.registerTypeDS("",     new TypeConversionService.ConvertDS(_getDS));
+      TypeConversionService.registerTypeDO("geoapi.masterdatalib.OptimalPrintDirectionList",     new TypeConversionService.ConvertDO(_getDO));
+      TypeConversionService.registerTypeDS("geoapi.masterdatalib.OptimalPrintDirectionList",     new TypeConversionService.ConvertDS(_getDS));
     }
     public static Object _getDO(DataObject dataObject) {
       global::System.IntPtr cPtr = DataObject.getCPtr(dataObject).Handle;

@@ -379,6 +379,16 @@ namespace Syrevex.Utilities
 			{
 				lock (_CaseToFilePathLookup)
 				{
+					// A file edited to hold another case no longer holds the case it held before.
+
+					T oldCase;
+					if (_FilePathToCaseLookup.TryGetValue(FilePath, out oldCase) && !EqualityComparer<T>.Default.Equals(oldCase, parsedCase))
+					{
+						_FilePathToCaseLookup.Remove(FilePath);
+						_CaseToFilePathLookup.Remove(oldCase);
+						NotifyCaseDeleted(oldCase);
+					}
+
 					// If existing case was updated, simply update the dictionary's file path key.
 
 					if (!Cases.Contains(parsedCase))

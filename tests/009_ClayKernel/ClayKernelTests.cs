@@ -145,6 +145,22 @@ namespace Tests.ClayKernelParts
         }
 
         [Fact]
+        public void TopologyOfAHexagonFace_ExportsAllSixCorners()
+        {
+            var grid = Shapes.Grid(3, 2);
+            var border = Enumerable.Range(0, grid.Edges.Length).Where(e => grid.Edges[e].FacesAdj == 1).ToList();
+            var filled = Fill.GetFill(grid, new List<List<int>> { border });
+            int hexagon = Array.FindIndex(filled.Faces, f => f.Vertices.Length == 6);
+            var clay = Delete.DeleteItems(filled, Enumerable.Range(0, filled.Faces.Length).Where(f => f != hexagon).ToList(), SelectionMode.Face);
+
+            var topology = new MeshTopologyBuilder();
+            topology.BuildFromClay(clay);
+            var mesh = topology.ToMesh();
+
+            Assert.Equal(6, mesh.Faces.SelectMany(f => new[] { f.A, f.B, f.C, f.D }).Distinct().Count());
+        }
+
+        [Fact]
         public void PipeNetwork_APieceJoinedAtBothEnds_IsMarkedIntersectedAtBoth()
         {
             // A triangle of three lines, with a tail going off from one corner.

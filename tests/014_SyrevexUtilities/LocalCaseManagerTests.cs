@@ -44,6 +44,31 @@ namespace Tests.SyrevexUtilities
             }
         }
 
+        [Fact]
+        public void Case_file_edited_to_hold_another_case_replaces_the_old_case()
+        {
+            string dir = NewFolder();
+            string file = Path.Combine(dir, "a.xml");
+            var manager = new LocalCaseManager<string> { Filter = "*.xml" };
+            var deleted = new List<string>();
+            manager.CaseDeleted += (s, e) => deleted.Add(e.Obj);
+            var onFileChanged = typeof(LocalCaseManager<string>).GetMethod("OnFileChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                XmlSerialize.ToFile("case-17", file);
+                onFileChanged.Invoke(manager, new object[] { null, new FileSystemEventArgs(WatcherChangeTypes.Created, dir, "a.xml") });
+                XmlSerialize.ToFile("case-18", file);
+                onFileChanged.Invoke(manager, new object[] { null, new FileSystemEventArgs(WatcherChangeTypes.Changed, dir, "a.xml") });
+
+                Assert.Equal(new[] { "case-18" }, manager.Cases);
+                Assert.Equal(new[] { "case-17" }, deleted);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>A case that holds back each hash until a second thread hashes too (or 300 ms pass).</summary>
         public class MeetingCase
         {

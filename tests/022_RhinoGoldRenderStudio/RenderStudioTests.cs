@@ -197,6 +197,23 @@ namespace Tests.RenderStudio
             }
         }
 
+        /// <summary>Checking the ground selector shows the add-ground button whole in its bar.</summary>
+        [Fact]
+        public void The_ground_selector_shows_the_add_ground_button()
+        {
+            using (new DialogAnswers("OK"))
+                InHost(new Action(() =>
+                {
+                    if (Directory.Exists(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot))
+                        Directory.Delete(RhinoGoldRenderStudioPlugIn.ThePlugIn.PathMaterialsRoot, true);
+                    Panels.OpenPanelAsSibling(RenderStudioPanel.Guid, Guid.Empty);
+                    ((Button)All(RenderStudioPanel.Instance).First(c => c.Name == "btnMaterialNew")).PerformClick();
+                    var add = All(RenderStudioPanel.Instance).First(c => c.Name == "addgroundButton");
+                    Assert.True(add.Height > 0);
+                    Assert.True(add.Parent.ClientRectangle.Contains(add.Bounds));
+                }));
+        }
+
         /// <summary>The ground button lays its tiles at the bottom of a model that sits away from the origin, around that model.</summary>
         [Fact]
         public void The_ground_is_laid_at_the_bottom_of_a_model_away_from_the_origin()

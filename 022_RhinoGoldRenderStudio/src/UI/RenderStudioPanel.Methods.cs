@@ -302,9 +302,9 @@ namespace RhinoGoldRenderStudio.UI
 
                 alphaPanel.Controls.Add(btn);
                 alphaPanel.Visible = true;
-                // Height is set to 0 after the button is sized to the old panel size, so the
-                // ground button is kept but the panel takes no vertical space in the layout below.
-                alphaPanel.Height = 0;
+                // The panel keeps the bar's height of 45, so the ground button, sized to the old
+                // panel size, is shown whole.
+                alphaPanel.Height = 45;
             }
 
             // The list is placed right below whichever bar is the lowest visible one, overlapping

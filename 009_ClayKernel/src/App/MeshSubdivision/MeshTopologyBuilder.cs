@@ -150,15 +150,20 @@ namespace App.MeshSubdivision
             }
             foreach (var face in faces)
             {
-                // Any face not of three corners is written from its first four, so longer faces
-                // lose their remaining corners.
+                // Triangles and quads are written as they are; a face of more corners is written
+                // as a fan of triangles from its first corner, so none of its corners is lost.
                 if (face.VertexIndices.Length == 3)
                 {
                     int added = mesh.Faces.AddFace(face.VertexIndices[0], face.VertexIndices[1], face.VertexIndices[2]);
                 }
-                else
+                else if (face.VertexIndices.Length == 4)
                 {
                     int added = mesh.Faces.AddFace(face.VertexIndices[0], face.VertexIndices[1], face.VertexIndices[2], face.VertexIndices[3]);
+                }
+                else
+                {
+                    for (int i = 1; i < face.VertexIndices.Length - 1; i++)
+                        mesh.Faces.AddFace(face.VertexIndices[0], face.VertexIndices[i], face.VertexIndices[i + 1]);
                 }
             }
             return mesh;
