@@ -125,6 +125,24 @@ namespace Tests.RhinoGold
             Assert.Equal(rowBeads, beads);
         }
 
+        /// <summary>Beads along the selected circle set to 0.9 and at once to 0.8 (the second change made while the first is
+        /// computed): the beads accepted are as many as a row of 0.8 holds.</summary>
+        [Fact]
+        public void Millgrain_radius_changed_while_computing_sets_the_beads_of_the_last_radius()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl>(() => new global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl());
+            Func<global::RhinoGold.Comandos.Jewellery.Millgrain.MillGrainCtrl, bool> done = c => !PanelInput.Field<System.ComponentModel.BackgroundWorker>(c, "bw").IsBusy;
+            int beads = 0;
+            RhinoGoldHost.InHost(SelectedCircle, tool.Open, Until(() => done(tool.Control)), tool.Input(c =>
+                {
+                    var radius = PanelInput.Field<System.Windows.Forms.NumericUpDown>(c, "nudRadius");
+                    radius.Value = 0.9m;
+                    radius.Value = 0.8m;
+                }), Until(() => done(tool.Control)), tool.Accept,
+                new Action(() => beads = Doc.Objects.Count(o => o.ObjectType == ObjectType.Brep)));
+            Assert.Equal(11, beads);
+        }
+
         [Fact]
         public void Bail_and_old_text_pendant_are_added()
         {

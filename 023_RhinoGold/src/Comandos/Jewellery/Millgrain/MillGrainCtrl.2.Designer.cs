@@ -61,6 +61,8 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain {
         /// </summary>
         private bool updating;
 
+        private bool calculationPending;
+
         private IContainer components;
 
         private SelectGeometry selectorCurve;
@@ -377,6 +379,7 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain {
 
         private void StartCalculation()
         {
+            calculationPending = worker.IsBusy;
             if (!worker.IsBusy &&
                 curves != null &&
                 curves.Count != 0)
@@ -398,6 +401,10 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain {
 
             Rhino.RhinoDoc.ActiveDoc.Views.Redraw();
             progressBar.ProgressType = eProgressItemType.Standard;
+
+            if (calculationPending) {
+                StartCalculation();
+            }
         }
 
         private void Worker_DoWork(object sender, DoWorkEventArgs e) {

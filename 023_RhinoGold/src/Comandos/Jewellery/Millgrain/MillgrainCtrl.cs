@@ -35,6 +35,7 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain
 
         private int idxMaterial;
         private bool initializingData = false;
+        private bool refreshPending;
         private List<Guid> millgrainsID;
         private Brep _sPherebrep = null;
         /// <summary>
@@ -208,6 +209,8 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain
             RhinoDoc.ActiveDoc.Views.Redraw();
 
             pbWait.ProgressType = eProgressItemType.Standard;
+
+            if (refreshPending) Refresh();
         }
 
         #endregion
@@ -255,8 +258,10 @@ namespace RhinoGold.Comandos.Jewellery.Millgrain
         /// </summary>
         private void Refresh()
         {
-            // A change made while a computation is running does not start a new run.
-            if (bw.IsBusy) return;
+            // A change made while a computation is running is kept, and a new run is started for it
+            // when that one completes.
+            refreshPending = bw.IsBusy;
+            if (refreshPending) return;
             if (cCurves == null || cCurves.Count == 0) return;
             pbWait.ProgressType = eProgressItemType.Marquee;
             pbWait.MarqueeAnimationSpeed = 1000;
