@@ -389,6 +389,9 @@ namespace RhinoGold.Comandos.Gems.GemsByCurve
             {
                 var firstGem = RhinoDoc.ActiveDoc.Objects.Find(_geoSelected[0]);
                 _paramsGemsByCurve = GemsByCurveParameters.Load(firstGem.Geometry.UserDictionary);
+                // The holder object of the row is the one whose gem list holds the first gem.
+                _objectBaseId = RhinoDoc.ActiveDoc.Objects.GetObjectList(typeof(GemsByCurveObject)).OfType<GemsByCurveObject>()
+                    .Where(o => o.GetGems() != null && o.GetGems().Contains(_geoSelected[0])).Select(o => o.Id).FirstOrDefault();
                 var curveObject = RhinoDoc.ActiveDoc.Objects.Find(_paramsGemsByCurve.CurveID);
                 if (curveObject != null)
                 {
