@@ -216,6 +216,28 @@ namespace Tests.RhinoGold
             Assert.Equal(1.5, height, 3);
         }
 
+        /// <summary>Diameter 18, the first profile picked, a width of 3 and a height of 4, then a thickness of 2 typed (above half
+        /// the width): the box shows half the width less five tolerances, 1.495, and the profile takes it.</summary>
+        [Fact]
+        public void RingWizard_takes_the_capped_thickness_of_one_typed_above_half_the_width()
+        {
+            var wizard = new ToolPanel<UserControlRingWizard>(() => new UserControlRingWizard());
+            decimal shown = 0;
+            double thickness = 0;
+            RhinoGoldHost.InHost(wizard.Open, wizard.Input(c =>
+            {
+                PanelInput.Diameter(c, 18);
+                PanelInput.Advanced(c);
+                PanelInput.Field<RingWizardProfileSelector>(c, "_profileSelector").SelectProfile(0);
+                PanelInput.Field<NumericUpDown>(c, "_ringWizardNumericWidth").Value = 3;
+                PanelInput.Field<NumericUpDown>(c, "_ringWizardNumericHeight").Value = 4;
+                PanelInput.Field<NumericUpDown>(c, "_ringWizardNumericThickness").Value = 2;
+                shown = PanelInput.Field<NumericUpDown>(c, "_ringWizardNumericThickness").Value;
+            }), wizard.Accept, new Action(() => thickness = Doc.Objects.OfType<global::EvroTra.Objects.RingWizardObject>().Single().RingParameters.Profiles[0].Thickness));
+            Assert.Equal(1.495m, shown);
+            Assert.Equal(1.495, thickness, 3);
+        }
+
         /// <summary>A gauge of diameter 18 edited to 19, then to 20: the second edit shows 19; one gauge and its one cylinder, of radius 10, shown.</summary>
         [Fact]
         public void RingSizeCreator_edited_twice_keeps_one_cylinder()

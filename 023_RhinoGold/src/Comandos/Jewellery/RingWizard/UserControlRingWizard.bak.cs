@@ -767,14 +767,13 @@ namespace RhinoGold.Comandos.Jewellery.RingWizard
             // Thickness is capped just under half the width, with a margin of five model
             // tolerances. For example, a width of 2.50 and a tolerance of 0.001 gives a cap of
             // 1.245. The clamped value is written under _updating, so the write does not call this
-            // handler again.
+            // handler again; it is applied below.
             var maxThickness = Convert.ToDouble(_ringWizardNumericWidth.Value / 2) - RhinoDoc.ActiveDoc.ModelAbsoluteTolerance * 5;
             if (Convert.ToDouble(_ringWizardNumericThickness.Value) > maxThickness)
             {
                 _updating = true;
                 _ringWizardNumericThickness.Value = Convert.ToDecimal(maxThickness);
                 _updating = false;
-                return;
             }
 
             _profileSelector.UpdateThickness(Convert.ToDouble(_ringWizardNumericThickness.Value), true);
