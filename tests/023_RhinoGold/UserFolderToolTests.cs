@@ -539,6 +539,26 @@ namespace Tests.RhinoGold
             Assert.All(layers, l => Assert.EndsWith(";THICK=0.05", l));
         }
 
+        /// <summary>Under a culture that writes decimals with a comma (set once the plug-in has loaded, as its load sets one), the 1 mm
+        /// high box is sliced in the listed 0.05 mm layers: 20 of them.</summary>
+        [Fact]
+        public void Slc_wizard_slices_at_the_listed_resolution_under_a_comma_culture()
+        {
+            var tool = new ToolPanel<global::RhinoGold.Comandos.Manufacturing.SLCWizard.UserControlSlcWizard>(() => new global::RhinoGold.Comandos.Manufacturing.SLCWizard.UserControlSlcWizard());
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            int layers = 0;
+            try
+            {
+                RhinoGoldHost.InHost(new Action(() => System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE")), Box, tool.Open, tool.Input(c =>
+                {
+                    PanelInput.Run(c, "buttonPreview", "m_slicerWorker");
+                    layers = PanelInput.Field<DevComponents.DotNetBar.Controls.Slider>(c, "slideProfiles").Maximum;
+                }));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(20, layers);
+        }
+
         /// <summary>A printer saved without a manufacturer ("A", filed before the installed "Printer") is not listed: the
         /// listed installed printer still brings its own 0.05 mm layer height.</summary>
         [Fact]

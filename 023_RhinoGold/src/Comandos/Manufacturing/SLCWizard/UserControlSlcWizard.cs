@@ -188,8 +188,9 @@ namespace RhinoGold.Comandos.Manufacturing.SLCWizard
 
 			// Do Init
 			double layerHeight;
-			// If the text does not parse, layerHeight stays 0 and is passed on unchanged.
-			double.TryParse(comboHeight.Text, out layerHeight);
+			// The heights are listed in the invariant format. If the text does not parse, layerHeight
+			// stays 0 and is passed on unchanged.
+			double.TryParse(comboHeight.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out layerHeight);
 			_mySlicer = new Slicer(mesh, layerHeight);
 			_mySlicer.OnChange += new EventHandler(slicer_OnChange);
 			_mySlicer.OnFinish += new EventHandler(slicer_OnFinish);
