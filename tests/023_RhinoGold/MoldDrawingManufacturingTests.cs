@@ -52,6 +52,21 @@ namespace Tests.RhinoGold
             Assert.True(selected);
         }
 
+        /// <summary>Two surfaces picked with a curve selected: the split of each (the host's) is given the curve.</summary>
+        [Fact]
+        public void MoldSplitUnsignedSurfaces_splits_each_surface_picked_by_the_selected_curve()
+        {
+            Guid line = Guid.Empty;
+            var output = RhinoGoldHost.InHost(new Action(() =>
+            {
+                line = Doc.Objects.AddLine(new Point3d(-5, 5, 0), new Point3d(25, 5, 0));
+                Doc.Objects.Select(line);
+                Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(0, 0, 3, 10, 10, 5).GetCorners()));
+                Doc.Objects.AddBrep(Brep.CreateFromBox(new BoundingBox(12, 0, 3, 22, 10, 5).GetCorners()));
+            }), "MoldSplitUnsignedSurfaces", "all");
+            Assert.Equal(2, output.Split('\n').Count(l => l.Contains("ExtractIsoCurve _SelID " + line)));
+        }
+
         /// <summary>The faces that look down (within 30 degrees) are the ones a 3D print has to support: they come out with their edges and a base point.</summary>
         [Fact]
         public void FindArea_adds_the_downward_faces_with_their_edges_and_base_point()

@@ -93,10 +93,17 @@ namespace RhinoGold.Comandos.Mold.Split
             var preselect = Rhino.Input.RhinoGet.GetMultipleObjects(Localize.sSelect_surfaces, true, ObjectType.Surface, out objs);
             // objs is null when the pick is cancelled, so nothing is split.
             if (objs == null) return Result.Failure;
+            // The curves selected with the surfaces cut each of them: a split changes the selection,
+            // so they are selected again for each surface, and they are deleted once all are done,
+            // when a surface was split (a split surface is deleted).
+            var cutters = doc.Objects.GetSelectedObjects(false, false).OfType<CurveObject>().Select(c => c.Id).ToList();
             foreach (var item in objs)
             {
+                doc.Objects.Select(cutters);
                 SplitUnsigned(item.ObjectId);
             }
+            if (objs.Any(o => doc.Objects.FindId(o.ObjectId) == null))
+                doc.Objects.Delete(cutters, true);
             return Result.Success;
         }
         public void SplitUnsigned(Guid id)
@@ -148,12 +155,11 @@ namespace RhinoGold.Comandos.Mold.Split
                 if (csosb != null)
                     ids.Add(csosb.Id);
             }
-            // More than one selected result means the surface was split into pieces. Only then are
-            // the cutter curves and the original surface deleted. A single result keeps
-            // everything.
+            // More than one selected result means the surface was split into pieces. Only then is
+            // the original surface deleted. A single result keeps it. The cutter curves are
+            // deleted by RunCommand.
             if(ids.Count() > 1)
             {
-                int af = RhinoDoc.ActiveDoc.Objects.Delete(ls, true);
                 RhinoDoc.ActiveDoc.Objects.Delete(id, true);
             }
             

@@ -40,9 +40,17 @@ namespace RhinoGold.Comandos.Mold.Split
 			return Rhino.Commands.Result.Failure;
       
       		// Each surface is split on its own, and an unsuccessful split leaves that surface and
-      		// its curves in place.
+      		// its curves in place. The curves selected with the surfaces cut each of them: a split
+      		// changes the selection, so they are selected again for each surface, and they are
+      		// deleted once all are done, when a surface was split (a split surface is deleted).
+      		List<Guid> cutters = doc.Objects.GetSelectedObjects(false, false).OfType<CurveObject>().Select(c => c.Id).ToList();
       		foreach (ObjRef objr in objRefs)
+      		{
+      			doc.Objects.Select(cutters);
       			SplitUnsigned(objr.ObjectId);
+      		}
+      		if (objRefs.Any(o => doc.Objects.FindId(o.ObjectId) == null))
+      			doc.Objects.Delete(cutters, true);
 
       		return Result.Success;
     }
@@ -104,11 +112,10 @@ namespace RhinoGold.Comandos.Mold.Split
 					list_new_crvs.Add(c.Id);
 			}
       		
-      		// The surface and its curves are deleted only when more than one selected object
-      		// remains after extraction; otherwise everything stays in the document.
+      		// The surface is deleted only when more than one selected object remains after
+      		// extraction; otherwise it stays in the document. Its curves are deleted by RunCommand.
       		if( list_new_crvs.Count>1)
       		{
-      			Rhino.RhinoDoc.ActiveDoc.Objects.Delete(list_id_crvs ,true);
       			Rhino.RhinoDoc.ActiveDoc.Objects.Delete(id, true);
       		}
 
