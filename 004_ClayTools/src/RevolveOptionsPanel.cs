@@ -167,9 +167,10 @@ namespace ClayTools
             planeHandle.Enabled = true;
             // Must be set before the call below, or UpdateOptionsFromControls would return without
             // reading the controls. That call then settles the axis choice, so a custom mode
-            // prompts for a line once on load.
+            // prompts for a line once on load, and the handle takes the settled plane.
             isLoaded = true;
             UpdateOptionsFromControls();
+            planeHandle.HandlePlane = revolvePattern.BasePlane;
             UpdatePreview();
         }
 
@@ -236,8 +237,8 @@ namespace ClayTools
         private void planeHandle_OriginChanged(object sender, EventArgs
                                                           e)
         {
-            // The handle's plane replaces the base plane outright, including its normal, so any
-            // fixed axis chosen earlier is overridden until the axis is picked again.
+            // The handle's plane replaces the base plane outright, including its normal; the handle
+            // is kept on the chosen axis (on load and on each axis change), so the axis stays.
             revolvePattern.BasePlane =
                 planeHandle.HandlePlane;
             UpdatePreview();

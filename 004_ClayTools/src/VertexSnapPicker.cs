@@ -227,10 +227,15 @@ namespace ClayTools
                     pcList.Add(pcnew);
                     break;
                 case SelectionMode2.Multiple:
+                    // One point per edge of the start vertex, at that edge's other end;
+                    // dicNewOldVertices maps each cloud index back to that clay vertex index.
+                    dicNewOldVertices = new Dictionary<int, int>();
                     Point3d[] vertex1 = new Point3d[listClay[SurfaceIndex].Vertices[Vertex_indexInClay].CurrentEdges];
                     for (int j = 0; j < listClay[SurfaceIndex].Vertices[Vertex_indexInClay].CurrentEdges; j++)
                     {
-                        vertex1[j] = listClay[SurfaceIndex].Vertices[j].Location;
+                        var edge = listClay[SurfaceIndex].Edges[listClay[SurfaceIndex].Vertices[Vertex_indexInClay].Edges[j]];
+                        dicNewOldVertices[j] = edge.I == Vertex_indexInClay ? edge.J : edge.I;
+                        vertex1[j] = listClay[SurfaceIndex].Vertices[dicNewOldVertices[j]].Location;
                     }
                     PointCloud pcnew1 = new PointCloud(vertex1);
                     pcList.Add(pcnew1);
@@ -285,7 +290,7 @@ namespace ClayTools
                 if (closestPointInCLay.DistanceTo(VertexPoint3D) < distanceToSnap)
                 {
                     IsVertex = true;
-                    InternalVertexIndex = vertibdex;
+                    InternalVertexIndex = dicNewOldVertices != null ? dicNewOldVertices[vertibdex] : vertibdex;
                     VertexPoint3D = pcList[surfaceIndex][vertibdex].Location;
                 }
             }

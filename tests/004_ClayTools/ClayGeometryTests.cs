@@ -119,6 +119,29 @@ namespace Tests.Clayoo
         }
 
         /// <summary>
+        /// The revolve panel opens on the first fixed axis, the construction plane's X: a drag of the handle afterwards keeps
+        /// that axis instead of writing back the plane the pattern came with.
+        /// </summary>
+        [Fact]
+        public void Dragging_the_revolve_handle_keeps_the_axis_set_on_opening()
+        {
+            InHost(() =>
+            {
+                var pattern = new RadialPattern(new LineCurve(new Point3d(1, 0, 0), new Point3d(1, 0, 5)), Plane.WorldXY);
+                var panel = new RevolveOptionsPanel(RhinoDoc.ActiveDoc, pattern);
+                Clay.Shown(panel, () =>
+                {
+                    var axis = RhinoDoc.ActiveDoc.Views.ActiveView.ActiveViewport.ConstructionPlane().XAxis;
+                    Assert.Equal(axis, pattern.BasePlane.ZAxis);
+                    typeof(RevolveOptionsPanel).GetMethod("planeHandle_Dragged", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(panel, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(axis, pattern.BasePlane.ZAxis);
+                    panel.ClosePanel(false);
+                });
+            });
+        }
+
+        /// <summary>
         /// A point 10 in front of a camera looking down -Z (model-view: a move of 10 along -Z) with a 90° perspective
         /// (near 1, far 100) lands where the camera sees it in an 800 × 600 window, and that screen point maps back to it.
         /// </summary>

@@ -402,6 +402,26 @@ namespace Tests.Clayoo
             });
         }
 
+        /// <summary>
+        /// A vertex picker started, in Multiple mode, from the middle vertex of a 4 × 4 clay grid snaps to that vertex's
+        /// neighbours: a pick on the last of them (typed twice, as the first pick only sets the snap distance) gives it.
+        /// </summary>
+        [Fact]
+        public void A_multiple_mode_vertex_picker_snaps_to_a_neighbour_of_its_start_vertex()
+        {
+            InHost(() =>
+            {
+                var clay = new GridClayBuilder(new GridSettings { Rows = 4, Columns = 4 }).GetClay();
+                var middle = Enumerable.Range(0, clay.Vertices.Length).Single(v => clay.Vertices[v].Location == new Rhino.Geometry.Point3f(0, 0, 0));
+                var neighbour = clay.VertexConnectedVertices(middle, clay.GetTag()).Skip(1).Max();
+                var at = clay.Vertices[neighbour].Location;
+                RhinoApp.SendKeystrokes(FormattableString.Invariant($"{at.X},{at.Y},{at.Z}"), true);
+                RhinoApp.SendKeystrokes(FormattableString.Invariant($"{at.X},{at.Y},{at.Z}"), true);
+                Assert.True(new VertexSnapPicker(clay, middle, SelectionMode2.Multiple).PickVertex(out int picked));
+                Assert.Equal(neighbour, picked);
+            });
+        }
+
         [Fact]
         public void The_options_page_shows_the_smoothing_settings_and_applies_its_values()
         {
